@@ -1,0 +1,97 @@
+#region
+
+using System.Data;
+using System.Linq;
+using Titanium;
+using Titanium.Utilitarios;
+using Global = Cash.Global;
+
+#endregion
+
+namespace Cash.Movimento.ContasPagar
+{
+    /// <summary>
+    /// Registers, on construction, deletion checks for records that payable bills depend on. Each
+    /// check returns an empty string when the item is not its type or nothing links to it;
+    /// otherwise it returns one line per linked bill.
+    /// </summary>
+    public class RegraExclusao : RegraExclusaoCreator
+    {
+        /// <summary>
+        /// Construtor
+        /// </summary>
+        public RegraExclusao()
+        {
+            // Every new instance adds these four checks to the shared list again, so the same
+            // messages can appear more than once.
+            GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
+            {
+                if (itemAVerificar is geral_relacionamento)
+                {
+                    geral_relacionamento relacionamento = itemAVerificar as geral_relacionamento;
+
+                    // Opens a new context on each check and enumerates the query once, during
+                    // Aggregate.
+                    var contasReceberdoRelacionamento = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar.Where(p => p.codi_relacionamento == relacionamento.codi_relacionamento);
+
+                    // data_emissao must have a value for every linked bill; a null date makes
+                    // .Value throw instead of producing a message. For bill 15 issued 3/2 the line
+                    // reads "... nº 15 de 03/02/...", with the date in the current culture's short
+                    // format.
+                    return contasReceberdoRelacionamento.Aggregate("", (current, contaReceberdoRelacionamento) => current + ("Este relacionamento é Cliente do Contas a Pagar nº " + contaReceberdoRelacionamento.codi_conta_pagar + " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() + "." + '\n'));
+                }
+
+                return "";
+            }
+           );
+
+            GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
+            {
+                if (itemAVerificar is cash_conta_operacional)
+                {
+                    cash_conta_operacional cadastroVerificar = itemAVerificar as cash_conta_operacional;
+
+                    var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_conta_operacional == cadastroVerificar.codi_conta_operacional);
+
+                    // Reading cash_conta_pagar goes through the navigation property of each
+                    // apportionment row.
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Esta Conta está  no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                }
+
+                return "";
+            }
+           );
+
+            GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
+            {
+                if (itemAVerificar is cash_centro_custo)
+                {
+                    cash_centro_custo cadastroVerificar = itemAVerificar as cash_centro_custo;
+
+                    var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_conta_operacional == cadastroVerificar.codi_centro_custo);
+
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                }
+
+                return "";
+            }
+           );
+
+            GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
+            {
+                if (itemAVerificar is cash_carteira_cobranca)
+                {
+                    cash_carteira_cobranca cadastroVerificar = itemAVerificar as cash_carteira_cobranca;
+
+                    // An empty result gives "", which lets the deletion go on.
+                    var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar.Where(p => p.codi_carteira_cobranca == cadastroVerificar.codi_carteira_cobranca);
+
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Carteira de Cobrança usada no  Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                }
+
+                return "";
+            }
+           );
+        }
+    }
+}

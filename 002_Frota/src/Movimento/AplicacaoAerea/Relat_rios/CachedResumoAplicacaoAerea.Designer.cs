@@ -1,0 +1,68 @@
+namespace Frota.Movimento.AplicacaoAerea.Relatórios
+{
+    using System;
+    
+    
+    /// <summary>
+    /// Summary description for CachedResumoAplicacaoAerea.
+    /// </summary>
+    [global::System.Drawing.ToolboxBitmap(typeof(global::CrystalDecisions.Shared.ExportOptions), "report.bmp")]
+    public class CachedResumoAplicacaoAerea : global::System.ComponentModel.Component, global::CrystalDecisions.ReportSource.ICachedReport
+    {
+        public CachedResumoAplicacaoAerea()
+        {
+        }
+        
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public virtual bool IsCacheable
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+        
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public virtual bool ShareDBLogonInfo
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+        
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public virtual global::System.TimeSpan CacheTimeOut
+        {
+            get
+            {
+                return CrystalDecisions.ReportSource.CachedReportConstants.DEFAULT_TIMEOUT;
+            }
+            set
+            {
+            }
+        }
+        
+        public virtual global::CrystalDecisions.CrystalReports.Engine.ReportDocument CreateReport()
+        {
+            ResumoAplicacaoAerea rpt = new ResumoAplicacaoAerea();
+            rpt.Site = this.Site;
+            return rpt;
+        }
+
+        public virtual string GetCustomizedCacheKey(global::CrystalDecisions.Shared.RequestContext request)
+        {
+            string key = null;
+            return key;
+        }
+    }
+}

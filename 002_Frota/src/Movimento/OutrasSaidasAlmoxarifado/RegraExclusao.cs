@@ -1,0 +1,69 @@
+using System.Linq;
+using Titanium;
+
+namespace Frota.Movimento.OutrasSaidasAlmoxarifado
+{
+    public class RegraExclusao : Titanium.Utilitarios.RegraExclusaoCreator
+    {
+        public RegraExclusao()
+            : base()
+        {
+            #region é usado no cadastro de Destinacao de Outra Saída de Almoxarifado
+
+            // Each rule gets every entity about to be deleted. An empty string means this rule has
+            // no objection. Non-empty text blocks the deletion and lists where the record is used.
+            Titanium.Utilitarios.GerenciadorExclusao.RegrasExclusao.Add((itemAVerificar) =>
+            {
+                // Verifica se é do cadastro que estamos falando
+                if (!(itemAVerificar is frota_destinacao_outra_saida))
+                    return "";
+                var itemDoCadastro = itemAVerificar as frota_destinacao_outra_saida;
+
+                string mensagemErros = "";
+
+                // The int? cast matches the nullable foreign key, so withdrawals with no
+                // destination never match.
+                var x = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado
+                        .Where(p => p.codi_destinacao_outra_saida == (int?)itemDoCadastro.codi_destinacao_outra_saida);
+
+                // Adds one line per withdrawal. When there are no matches the message stays empty
+                // and deletion is allowed.
+                foreach (var i in x)
+                    mensagemErros += "DESTINAÇÃO usada em Outra Saída do Almoxarifado nº " + i.codi_outra_saida_almoxarifado
+                                                                            + " de " + i.data_outra_saida_almoxarifado.Value.ToShortDateString() + ".\n";
+
+                return mensagemErros;
+
+            });
+
+            #endregion
+
+
+
+            #region é usado no cadastro de Peça de Reposição (item da Outra Saída de Almoxarifado)
+
+            Titanium.Utilitarios.GerenciadorExclusao.RegrasExclusao.Add((itemAVerificar) =>
+            {
+                // Verifica se é do cadastro que estamos falando
+                if (!(itemAVerificar is frota_peca_reposicao))
+                    return "";
+                var pecaReposicao = itemAVerificar as frota_peca_reposicao;
+
+                string mensagemErros = "";
+
+                // Filters items, not withdrawals, so a withdrawal using this part on several items
+                // is listed once per item.
+                var x = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado_item
+                        .Where(p => p.codi_peca_reposicao == (int?)pecaReposicao.codi_peca_reposicao);
+
+                foreach (var i in x)
+                    mensagemErros += "PEÇA usada em Outra Saída do Almoxarifado nº " + i.codi_outra_saida_almoxarifado + ".\n";
+
+                return mensagemErros;
+
+            });
+
+            #endregion
+        }
+    }
+}

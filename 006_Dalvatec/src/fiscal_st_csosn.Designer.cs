@@ -1,0 +1,104 @@
+using System;
+using System.Data.Objects.DataClasses;
+using System.Runtime.Serialization;
+
+namespace Dalvatec
+{
+    #region Entities
+
+    /// <summary>
+    /// No Comments
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName = "DalvatecModelo", Name = "fiscal_st_csosn")]
+    [Serializable()]
+    [DataContractAttribute(IsReference = true)]
+    public class fiscal_st_csosn : EntityObject
+    {
+        #region Factory Method
+    
+        /// <summary>
+        /// Create a new fiscal_st_csosn object.
+        /// </summary>
+        /// <param name="codi_st_csosn">Initial value of the codi_st_csosn property.</param>
+        public static fiscal_st_csosn Createfiscal_st_csosn(global::System.Int16 codi_st_csosn)
+        {
+            fiscal_st_csosn fiscal_st_csosn = new fiscal_st_csosn();
+            fiscal_st_csosn.codi_st_csosn = codi_st_csosn;
+            return fiscal_st_csosn;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+    
+        /// <summary>
+        /// No Comments
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty = true, IsNullable = false)]
+        [DataMemberAttribute()]
+        public global::System.Int16 codi_st_csosn
+        {
+            get
+            {
+                return _codi_st_csosn;
+            }
+            set
+            {
+                if (_codi_st_csosn != value)
+                {
+                    this.ReportPropertyChanging("codi_st_csosn");
+                    _codi_st_csosn = StructuralObject.SetValidValue(value, "codi_st_csosn");
+                    this.ReportPropertyChanged("codi_st_csosn");
+                }
+            }
+        }
+        private global::System.Int16 _codi_st_csosn;
+    
+        /// <summary>
+        /// No Comments
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [DataMemberAttribute()]
+        public global::System.String codi_situacao_tributaria
+        {
+            get
+            {
+                return _codi_situacao_tributaria;
+            }
+            set
+            {
+                this.ReportPropertyChanging("codi_situacao_tributaria");
+                _codi_situacao_tributaria = StructuralObject.SetValidValue(value, true, "codi_situacao_tributaria");
+                this.ReportPropertyChanged("codi_situacao_tributaria");
+            }
+        }
+        private global::System.String _codi_situacao_tributaria;
+    
+        /// <summary>
+        /// No Comments
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [DataMemberAttribute()]
+        public global::System.String desc_situacao_tributaria
+        {
+            get
+            {
+                return _desc_situacao_tributaria;
+            }
+            set
+            {
+                this.ReportPropertyChanging("desc_situacao_tributaria");
+                _desc_situacao_tributaria = StructuralObject.SetValidValue(value, true, "desc_situacao_tributaria");
+                this.ReportPropertyChanged("desc_situacao_tributaria");
+            }
+        }
+        private global::System.String _desc_situacao_tributaria;
+    
+        #endregion
+
+    }
+
+    #endregion
+
+    
+}

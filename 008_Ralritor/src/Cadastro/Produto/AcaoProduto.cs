@@ -1,0 +1,9 @@
+namespace Ralritor.Cadastro.Produto
+{
+    public enum AcaoProduto
+    {
+        INATIVAR,
+        EXCLUIR,
+        REATIVAR
+    }
+}

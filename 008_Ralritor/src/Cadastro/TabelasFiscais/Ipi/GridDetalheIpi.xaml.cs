@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Documents;
+using System.Windows.Media.Animation;
+using System.Data.Objects;
+using System.Data.SqlClient;
+using Ralritor;
+using Ralritor.Resources;
+using Titanium;
+using Titanium.Controles;
+using Titanium.Utilitarios;
+
+namespace Ralritor.Cadastro.TabelasFiscais.Ipi
+{
+    public partial class GridDetalheIpi : UserControl
+    {
+        /// <summary>
+        /// Does not declare IDetalheGrid, though it has the same members as the other detail grids.
+        /// </summary>
+        public List<string> ErrosValidacao { get; set; }
+        /// <summary>
+        /// Static view shared by all instances; each constructor replaces it.
+        /// </summary>
+        static BindingListCollectionView View;
+        public Enum PermissaoTela
+        {
+            get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; }
+        }
+ 
+        public BindingListCollectionView ViewAtual
+        {
+            get { return GridDetalheIpi.View; }
+        }
+
+        public Panel ContainerCampos
+        {
+            get { return this.camposGrid; }
+        }
+
+        public UIElement PrimeiroCampo
+        {
+            get { return codigoTextBox; }
+        }
+
+        public GridDetalheIpi(RalritorEntidades contexto)
+        {
+            // DataContext is set before InitializeComponent, although the two text boxes in the
+            // XAML have no bindings.
+            this.DataContext = contexto.fiscal_st_ipi;
+            InitializeComponent();
+            ErrosValidacao = new List<string>();
+            View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
+        }
+
+        public void InicializaNovo(object itemPrevio)
+        {
+            // AddNew adds the row and makes it current in the shared view.
+            fiscal_st_ipi NewIpi = (fiscal_st_ipi)View.AddNew();
+        }
+
+        /// <summary>
+        /// No checks before saving, so the save always proceeds.
+        /// </summary>
+        public bool AntesDeGravar()
+        {
+            return true;
+        }
+
+        public bool DepoisDeGravar(bool isInsercao, object item)
+        {
+            return true;
+        }
+
+        public bool AoCancelar()
+        {
+            return true; //proceguir com a ação de cancelar
+        }
+
+        public bool AoAlterarOuIncluir()
+        {
+            return true;
+        }
+
+        public void AlteracaoEncerrada()
+        {
+        } 
+    }
+}

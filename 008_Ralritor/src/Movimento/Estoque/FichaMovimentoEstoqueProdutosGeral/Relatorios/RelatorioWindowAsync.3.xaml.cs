@@ -1,0 +1,58 @@
+using Ralritor.Clientes.Marketing.FichaClientes.Relatorio;
+using Ralritor.Cadastros.SecoesGruposSubgrupos.Subgrupo.InformacoesReceitaEstoque;
+using Gourmet.Documentos.Conhecimentos.Modais.BuscaNumeroOperacao;
+using Ralritor.Cadastros.SecoesGruposSubgrupos.Relatorios;
+using Ralritor.Cash.Relatorios;
+using Ralritor.Estoque.EmissaoCodigoBarras;
+using Ralritor.Financeiro.EmissaoCobrancaEnvioEmail;
+using Ralritor.Frota.Relatorios;
+using Ralritor.Movimento.Estoque.FichaEntradaProdutosPormenor.Relatorios;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.InventarioFinanceiro;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.InventarioFinanceiro.EstoqueCusto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.InventarioFinanceiro.EstoqueCustoQuantidade;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.InventarioFinanceiro.EstoqueQuantidade;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.MapaSituacaoProdutoProdVendidosNaoVendidos;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.RelatorioCurvaABC;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.RelatorioEtiquetasProduto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Fornecedores;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Fornecedores.CompraFornecedorPeriodo;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Fornecedores.ResumoAquisicaoPorFornecedor;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.GrupoMarcaLocalEstoque;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.MovimentoProdutoSimplificado;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.MovimentoSintetico.AgrupadoSemCusto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.MovimentoSintetico.AgrupadoSemCusto.AgrupadoCompleto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.MovimentoSintetico.ComCusto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.MovimentoSintetico.SemCusto;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.OutroSintetico;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.OutroSintetico.Agrupado;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.OutroSinteticoInventario.Completo;
+using Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.FichaMovimentoEstoqueProduto.Relatorios.Sintetico.OutroSinteticoInventario.Simplificado;
+using Ralritor.Movimento.Estoque.ProdutosRetirados;
+using Ralritor.Movimento.Estoque.RelatorioCorrecaoEstoque;
+using Ralritor.Movimento.RelatorioInventarioCompleto;
+using Ralritor.Movimento.RelatorioProdutoValidade;
+using Ralritor.Movimento.Vendas.RelatorioVendas;
+using Titanium;
+using Titanium.Administrativo.ManutencaoLog;
+using Ralritor.Administrativo.MalaDireta;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Xps.Packaging;
+using System.Windows.Xps;
+using System.Printing;
+using System.Windows.Markup;
+using System.Windows.Interop;
+using System.Windows.Documents.Serialization;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatorios
+{
+	/// <summary>
+	/// Interaction logic for RelatorioWindowAsync.xaml
+	/// </summary>
+	public partial class RelatorioWindowAsync : Window
+	{
+	}
+}

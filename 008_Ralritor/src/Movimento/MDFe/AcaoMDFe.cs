@@ -1,0 +1,9 @@
+namespace Ralritor.Movimento.MDFe
+{
+    public enum AcaoMDFe
+    {
+        TRANSMITIR,
+        CANCELAR,
+        ENCERRAR
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace Ralritor.Movimento.ManifestacaoDestinatario
+{
+    /// <summary>
+    /// Interaction logic for manifestacaodestinatario.xaml
+    /// </summary>
+    public partial class GridDetalheManifestacaoDestinatario : UserControl
+    {
+        public GridDetalheManifestacaoDestinatario()
+        {
+            // Builds the control from its XAML; without it nothing displays.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Ralritor.Movimento.NotaFiscal.ConvertTxt
+{
+}

@@ -1,0 +1,314 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Xml;
+using Ralritor.Utilitarios;
+using Titanium;
+using Titanium.Controles;
+using Titanium.Utilitarios;
+
+namespace Ralritor.Movimento.NotaFiscal
+{
+	public class SelecaoCartaDeCorrecaoLista : Window, IComponentConnector
+	{
+		public RalritorEntidades Contexto;
+		private fiscal_nfe NotaFiscal;
+
+		private EventHandler selecaoSucesso;
+
+		internal DataGrid cartasCorrecaoDataGrid;
+
+		internal TitaniumButton transmitirButton;
+
+		internal TitaniumButton dacceButton;
+
+		internal TitaniumButton cancelarButton;
+
+		private bool _contentLoaded;
+
+		public event EventHandler SelecaoSucesso
+		{
+			add
+			{
+				EventHandler eventHandler = this.selecaoSucesso;
+				EventHandler eventHandler2;
+				do
+				{
+					eventHandler2 = eventHandler;
+					EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selecaoSucesso, value2, eventHandler2);
+				}
+				while (eventHandler != eventHandler2);
+			}
+			remove
+			{
+				EventHandler eventHandler = this.selecaoSucesso;
+				EventHandler eventHandler2;
+				do
+				{
+					eventHandler2 = eventHandler;
+					EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
+					eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selecaoSucesso, value2, eventHandler2);
+				}
+				while (eventHandler != eventHandler2);
+			}
+		}
+
+		public SelecaoCartaDeCorrecaoLista(fiscal_nfe notaFiscal, RalritorEntidades contexto)
+		{
+			this.NotaFiscal = notaFiscal;
+			this.Contexto = contexto;
+			this.InitializeComponent();
+			base.DataContext = this.NotaFiscal;
+			this.cancelarButton.Focus();
+		}
+
+		private void SelecaoNotaFiscalListaCartaCorrecao_OnLoaded(object sender, RoutedEventArgs e)
+		{
+			double primaryScreenWidth = SystemParameters.PrimaryScreenWidth;
+			double primaryScreenHeight = SystemParameters.PrimaryScreenHeight;
+			this.Left = primaryScreenWidth / 2.0 - base.Width / 2.0;
+			this.Top = primaryScreenHeight * 0.10000000000000001;
+			fiscal_emissor_nf fiscal_emissor_nf = this.Contexto.fiscal_emissor_nf.First((fiscal_emissor_nf p) => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa);
+			string text = "";
+			if (!string.IsNullOrEmpty(fiscal_emissor_nf.sistema_empresa.nume_cnpj))
+			{
+				text = fiscal_emissor_nf.sistema_empresa.nume_cnpj;
+			}
+			else if (!string.IsNullOrEmpty(fiscal_emissor_nf.sistema_empresa.nume_inscricao_estadual))
+			{
+				text = TrataString.RemoveNaoNumeros(fiscal_emissor_nf.sistema_empresa.nume_inscricao_estadual);
+			}
+			string text2 = Path.Combine(new string[]
+			{
+				GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.LocalArquivosXMLNFe)
+			});
+			string text3 = text2;
+			if (string.IsNullOrEmpty(text2) || text2 == Login.PastaArquivosComunsValrazo)
+			{
+				text3 = Path.Combine(Login.PastaArquivosComunsValrazo, "Nfe");
+			}
+			string sourcePath = Path.Combine(text3, text);
+			foreach (fiscal_nfe_carta_correcao carta in this.NotaFiscal.fiscal_nfe_carta_correcao)
+			{
+				if (string.IsNullOrEmpty(carta.proc_retNProt))
+				{
+					string text4 = "20" + this.NotaFiscal.protNFe_infProt_chNFe.Substring(2, 4);
+					string path = Path.Combine(new string[]
+					{
+						sourcePath,
+						"Enviado",
+						"Autorizados",
+						text4,
+						this.NotaFiscal.protNFe_infProt_chNFe + "_" + carta.nume_carta_correcao.ToString().PadLeft(2, '0') + "-procEventoNFe.xml"
+					});
+					if (File.Exists(path))
+					{
+						XmlDocument xmlDocument = new XmlDocument();
+						xmlDocument.Load(path);
+						string empty = string.Empty;
+						DateTime value = DateTime.MinValue;
+						string empty2 = string.Empty;
+						XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("cStat");
+						if (elementsByTagName.Count > 0)
+						{
+							empty = elementsByTagName[elementsByTagName.Count - 1].InnerText;
+						}
+						elementsByTagName = xmlDocument.GetElementsByTagName("dhRegEvento");
+						if (elementsByTagName.Count > 0)
+						{
+							DateTime.TryParse(elementsByTagName[elementsByTagName.Count - 1].InnerText, out value);
+						}
+						elementsByTagName = xmlDocument.GetElementsByTagName("nProt");
+						if (elementsByTagName.Count > 0)
+						{
+							empty2 = elementsByTagName[elementsByTagName.Count - 1].InnerText;
+						}
+						carta.proc_retNProt = empty2;
+						carta.proc_retDhRegEvento = new DateTime?(value);
+						carta.proc_eventoStatus = empty;
+						this.Contexto.SaveChanges();
+					}
+				}
+			}
+		}
+
+		private void cancelarButton_OnClick(object sender, RoutedEventArgs e)
+		{
+			this.Close();
+		}
+
+		private void SelecaoInformacoesAdicionais_OnPreviewKeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.Key == Key.Escape)
+			{
+				e.Handled = true;
+				this.cancelarButton_OnClick(null, null);
+			}
+			if (e.Key == Key.Insert)
+			{
+				e.Handled = true;
+				this.NovaCartaCorrecaoButton_OnClick(null, null);
+			}
+			if (e.Key == Key.Delete)
+			{
+				e.Handled = true;
+				this.ExcluiCartaCorrecaoButton_OnClick(null, null);
+			}
+			if (e.Key == Key.T && (Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control)
+			{
+				e.Handled = true;
+				this.transmitirButton_OnClick(null, null);
+			}
+			if (e.Key == Key.D && (Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control)
+			{
+				e.Handled = true;
+				this.dacceButton_OnClick(null, null);
+			}
+		}
+
+		private void NovaCartaCorrecaoButton_OnClick(object sender, RoutedEventArgs e)
+		{
+			if (this.NotaFiscal.situ_nfe != "TRANSMITIDA")
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", só é possível gerar cartas de correção para Notas Fiscais na situação TRANSMITIDA.", CorFundo.VERMELHO, 0);
+				return;
+			}
+			SelecaoCartaDeCorrecao selecaoCartaDeCorrecao = new SelecaoCartaDeCorrecao(this.NotaFiscal, this.Contexto);
+			selecaoCartaDeCorrecao.Owner = Window.GetWindow(this);
+			selecaoCartaDeCorrecao.SelecaoSucesso += delegate(object param0, EventArgs param1)
+			{
+				this.cartasCorrecaoDataGrid.ItemsSource = this.NotaFiscal.fiscal_nfe_carta_correcao;
+			};
+			selecaoCartaDeCorrecao.ShowDialog();
+		}
+
+		private void CartasCorrecaoDataGrid_OnLoadingRow(object sender, DataGridRowEventArgs e)
+		{
+			e.Row.Header = (e.Row.GetIndex() + 1).ToString();
+		}
+
+		private void SelecaoNotaFiscalListaCartaCorrecao_OnActivated(object sender, EventArgs e)
+		{
+			this.Owner.Opacity = 0.60000002384185791;
+		}
+
+		private void SelecaoNotaFiscalListaCartaCorrecao_OnDeactivated(object sender, EventArgs e)
+		{
+			this.Owner.Opacity = 1.0;
+		}
+
+		private void dacceButton_OnClick(object sender, RoutedEventArgs e)
+		{
+			fiscal_nfe notaFiscal = this.NotaFiscal;
+			if (!notaFiscal.fiscal_nfe_carta_correcao.Any<fiscal_nfe_carta_correcao>())
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Nota Fiscal não possui cartas de correção.", CorFundo.VERMELHO, 0);
+				this.dacceButton.Focus();
+				return;
+			}
+			GeradorDacceNFe dacceFisico = new GeradorDacceNFe(notaFiscal, this.Contexto);
+			dacceFisico.ExibeDacceNFe();
+		}
+
+		private void transmitirButton_OnClick(object sender, RoutedEventArgs e)
+		{
+			if (this.cartasCorrecaoDataGrid.SelectedItem == null)
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione a Carta de Correção que deseja transmitir.", CorFundo.VERMELHO, 0);
+				return;
+			}
+			fiscal_nfe_carta_correcao fiscal_nfe_carta_correcao = this.cartasCorrecaoDataGrid.SelectedItem as fiscal_nfe_carta_correcao;
+			SelecaoTransmissaoNFe selecaoTransmissaoNFe = new SelecaoTransmissaoNFe(this.NotaFiscal, this.Contexto, AcaoNfe.CARTA_CORRECAO, fiscal_nfe_carta_correcao.proc_eventoXCorrecao, fiscal_nfe_carta_correcao.codi_nfe_carta_correcao, 0, "", false, TipoManifestacaoNFe.Ciencia, null);
+			selecaoTransmissaoNFe.Owner = Window.GetWindow(this);
+			selecaoTransmissaoNFe.ShowDialog();
+			if (selecaoTransmissaoNFe.Resultado.Contains("Sucesso"))
+			{
+				this.selecaoSucesso(null, null);
+				return;
+			}
+			MensagemAlerta.Exibe(selecaoTransmissaoNFe.Resultado, CorFundo.VERMELHO, 0);
+		}
+
+		private void ExcluiCartaCorrecaoButton_OnClick(object sender, RoutedEventArgs e)
+		{
+			if (this.cartasCorrecaoDataGrid.SelectedItem == null)
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione a Carta de Correção que deseja EXCLUIR.", CorFundo.VERMELHO, 0);
+				return;
+			}
+			fiscal_nfe_carta_correcao fiscal_nfe_carta_correcao = this.cartasCorrecaoDataGrid.SelectedItem as fiscal_nfe_carta_correcao;
+			if (!string.IsNullOrEmpty(fiscal_nfe_carta_correcao.proc_retNProt))
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", essa Carta de Correção já foi Transmitida.", CorFundo.VERMELHO, 0);
+				return;
+			}
+			this.NotaFiscal.fiscal_nfe_carta_correcao.Remove(fiscal_nfe_carta_correcao);
+			this.Contexto.fiscal_nfe_carta_correcao.DeleteObject(fiscal_nfe_carta_correcao);
+			this.Contexto.SaveChanges();
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[DebuggerNonUserCode]
+		public void InitializeComponent()
+		{
+			if (this._contentLoaded)
+			{
+				return;
+			}
+			this._contentLoaded = true;
+			Application.LoadComponent(this, new Uri("/Ralritor;component/movimento/notafiscal/selecaocartadecorrecaolista.xaml", UriKind.Relative));
+		}
+
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		[DebuggerNonUserCode]
+		void IComponentConnector.Connect(int connectionId, object target)
+		{
+			switch (connectionId)
+			{
+			case 1:
+				((SelecaoCartaDeCorrecaoLista)target).Loaded += new RoutedEventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnLoaded);
+				((SelecaoCartaDeCorrecaoLista)target).PreviewKeyDown += new KeyEventHandler(this.SelecaoInformacoesAdicionais_OnPreviewKeyDown);
+				((SelecaoCartaDeCorrecaoLista)target).Deactivated += new EventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnDeactivated);
+				((SelecaoCartaDeCorrecaoLista)target).Activated += new EventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnActivated);
+				return;
+			case 2:
+				((TitaniumButton)target).Click += new RoutedEventHandler(this.ExcluiCartaCorrecaoButton_OnClick);
+				return;
+			case 3:
+				((TitaniumButton)target).Click += new RoutedEventHandler(this.NovaCartaCorrecaoButton_OnClick);
+				return;
+			case 4:
+				this.cartasCorrecaoDataGrid = (DataGrid)target;
+				this.cartasCorrecaoDataGrid.LoadingRow += new EventHandler<DataGridRowEventArgs>(this.CartasCorrecaoDataGrid_OnLoadingRow);
+				return;
+			case 5:
+				this.transmitirButton = (TitaniumButton)target;
+				this.transmitirButton.Click += new RoutedEventHandler(this.transmitirButton_OnClick);
+				return;
+			case 6:
+				this.dacceButton = (TitaniumButton)target;
+				this.dacceButton.Click += new RoutedEventHandler(this.dacceButton_OnClick);
+				return;
+			case 7:
+				this.cancelarButton = (TitaniumButton)target;
+				this.cancelarButton.Click += new RoutedEventHandler(this.cancelarButton_OnClick);
+				return;
+			default:
+				this._contentLoaded = true;
+				return;
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace RalritorPdvTitanium
+{
+    class ListaPdvVenda
+    {
+    }
+}

@@ -1,0 +1,81 @@
+using System.Windows.Input;
+
+namespace Titanium.Controles
+{
+    public class MensagemStatusWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
+    {
+
+        public MensagemStatusWindow(string textoMensagem, CorFundo corFundoJanela)
+        {
+            Mouse.OverrideCursor = null;
+            InitializeComponent();
+            MensagemLabel.Content = textoMensagem;
+            if (textoMensagem.Length < 300)
+                mensagemStackPanel.MaxWidth = 550;
+            mensagemStackPanel.MinHeight = MensagemLabel.MinHeight = 25;
+            Margin = new System.Windows.Thickness(40);
+
+            switch (corFundoJanela)
+            {
+                case CorFundo.AMARELO:
+                    mensagemStackPanel.Background = Resources[@"FundoAmarelo"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.AZUL:
+                    mensagemStackPanel.Background = Resources[@"FundoAzul"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.BORDO:
+                    mensagemStackPanel.Background = Resources[@"FundoBordo"] as System.Windows.Media.LinearGradientBrush;
+                    MensagemLabel.Foreground = System.Windows.Media.Brushes.White;
+                    break;
+                case CorFundo.ROXO:
+                    mensagemStackPanel.Background = Resources[@"FundoVioleta"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.VERDE:
+                    mensagemStackPanel.Background = Resources[@"FundoVerde"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.CINZA:
+                    mensagemStackPanel.Background = Resources[@"FundoCinza"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.CINZACLARO:
+                    mensagemStackPanel.Background = Resources[@"FundoCinzaClaro"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.LARANJA:
+                    mensagemStackPanel.Background = Resources[@"FundoLaranja"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+                case CorFundo.VERMELHO:
+                    mensagemStackPanel.Background = Resources[@"FundoVermelho"] as System.Windows.Media.LinearGradientBrush;
+                    break;
+            }
+        }
+
+        internal System.Windows.Controls.StackPanel mensagemStackPanel;
+        internal System.Windows.Controls.Label MensagemLabel;
+        private bool _contentLoaded;
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0"), System.Diagnostics.DebuggerNonUserCode]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded) return;
+
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/Titanium;component/controles/mensagemstatus.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never), System.Diagnostics.DebuggerNonUserCode]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+                case 1:
+                    mensagemStackPanel = (System.Windows.Controls.StackPanel)(target);
+                    break;
+                case 2:
+                    MensagemLabel = (System.Windows.Controls.Label)(target);
+                    break;
+                default:
+                    _contentLoaded = true;
+                    break;
+            }
+        }
+    }
+}
