@@ -1,0 +1,16 @@
+// Stand-in for PayGo's TEF library (PGWebLib), a card-payment billing service that can't be had here: no terminal or
+// server answers, so it confirms and approves nothing; each call answers with a failure code.
+namespace PayGoWebLib
+{
+    public static class Interop
+    {
+        /// <summary>Answer of every call: the payment service is not there, so nothing is done or paid.</summary>
+        public const int PWRET_SEM_SERVICO = -2000;
+
+        /// <summary>Confirms or undoes a pending transaction: with no payment service, nothing is resolved.</summary>
+        public static int PW_iConfirmation(uint confirmacao, string numeroRequisicao, string referenciaLocal, string referenciaExterna, string estabelecimentoVirtual, string sistemaAutorizador)
+        {
+            return PWRET_SEM_SERVICO;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+// Stand-in for Unimake.DFe (the tax authority's NF-e/NFC-e/CT-e/MDF-e services, which can't be had here): the
+// namespaces that the code's usings name. The fiscal classes and services are added as the fiscal screens come in.
+namespace Unimake.DFe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Driver
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Security
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Utility
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos.Enums
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos.NFe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos.NFCe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos.CTe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Servicos.MDFe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Xml.NFe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Xml.NFCe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Xml.NFCom
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Xml.CTe
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Unimake.Business.DFe.Xml.MDFe
+{
+    internal static class NamespaceMarker { }
+}
