@@ -35,17 +35,7 @@ namespace Unimake.Business.DFe.Servicos.NFe
     internal static class NamespaceMarker { }
 }
 
-namespace Unimake.Business.DFe.Servicos.NFCe
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Unimake.Business.DFe.Servicos.CTe
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Servicos.MDFe
 {
     internal static class NamespaceMarker { }
 }
@@ -61,16 +51,6 @@ namespace Unimake.Business.DFe.Xml.NFCe
 }
 
 namespace Unimake.Business.DFe.Xml.NFCom
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Xml.CTe
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Xml.MDFe
 {
     internal static class NamespaceMarker { }
 }
