@@ -1,0 +1,12 @@
+// Stand-in for two MouseKeyboardLibrary types that the code names only in using aliases
+// (Dalvatec's EntradaToras report window and Ralritor's selecaovalorapurado) and never uses.
+namespace MouseKeyboardLibrary
+{
+    public enum MouseButtons
+    {
+    }
+
+    public class KeyboardKey
+    {
+    }
+}
