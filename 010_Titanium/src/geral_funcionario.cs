@@ -1175,6 +1175,23 @@ namespace Titanium
             }
         }
         private bool _stat_conta_comissao;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> stat_atend_pet_vet
+        {
+            get
+            {
+                return _stat_atend_pet_vet;
+            }
+            set
+            {
+                ReportPropertyChanging("stat_atend_pet_vet");
+                _stat_atend_pet_vet = StructuralObject.SetValidValue(value, "stat_atend_pet_vet");
+                ReportPropertyChanged("stat_atend_pet_vet");
+            }
+        }
+        private Nullable<bool> _stat_atend_pet_vet;
 
         #endregion
 

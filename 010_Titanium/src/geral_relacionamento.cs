@@ -577,6 +577,195 @@ namespace Titanium
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public Nullable<global::System.Int16> codi_banco1
+        {
+            get
+            {
+                return _codi_banco1;
+            }
+            set
+            {
+                Oncodi_banco1Changing(value);
+                ReportPropertyChanging("codi_banco1");
+                _codi_banco1 = StructuralObject.SetValidValue(value, "codi_banco1");
+                ReportPropertyChanged("codi_banco1");
+                Oncodi_banco1Changed();
+            }
+        }
+        private Nullable<global::System.Int16> _codi_banco1;
+        partial void Oncodi_banco1Changing(Nullable<global::System.Int16> value);
+        partial void Oncodi_banco1Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_agencia1
+        {
+            get
+            {
+                return _nume_banco_agencia1;
+            }
+            set
+            {
+                Onnume_banco_agencia1Changing(value);
+                ReportPropertyChanging("nume_banco_agencia1");
+                _nume_banco_agencia1 = StructuralObject.SetValidValue(value, true, "nume_banco_agencia1");
+                ReportPropertyChanged("nume_banco_agencia1");
+                Onnume_banco_agencia1Changed();
+            }
+        }
+        private global::System.String _nume_banco_agencia1;
+        partial void Onnume_banco_agencia1Changing(global::System.String value);
+        partial void Onnume_banco_agencia1Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_conta_corrente1
+        {
+            get
+            {
+                return _nume_banco_conta_corrente1;
+            }
+            set
+            {
+                Onnume_banco_conta_corrente1Changing(value);
+                ReportPropertyChanging("nume_banco_conta_corrente1");
+                _nume_banco_conta_corrente1 = StructuralObject.SetValidValue(value, true, "nume_banco_conta_corrente1");
+                ReportPropertyChanged("nume_banco_conta_corrente1");
+                Onnume_banco_conta_corrente1Changed();
+            }
+        }
+        private global::System.String _nume_banco_conta_corrente1;
+        partial void Onnume_banco_conta_corrente1Changing(global::System.String value);
+        partial void Onnume_banco_conta_corrente1Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int16> codi_banco2
+        {
+            get
+            {
+                return _codi_banco2;
+            }
+            set
+            {
+                Oncodi_banco2Changing(value);
+                ReportPropertyChanging("codi_banco2");
+                _codi_banco2 = StructuralObject.SetValidValue(value, "codi_banco2");
+                ReportPropertyChanged("codi_banco2");
+                Oncodi_banco2Changed();
+            }
+        }
+        private Nullable<global::System.Int16> _codi_banco2;
+        partial void Oncodi_banco2Changing(Nullable<global::System.Int16> value);
+        partial void Oncodi_banco2Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_agencia2
+        {
+            get
+            {
+                return _nume_banco_agencia2;
+            }
+            set
+            {
+                Onnume_banco_agencia2Changing(value);
+                ReportPropertyChanging("nume_banco_agencia2");
+                _nume_banco_agencia2 = StructuralObject.SetValidValue(value, true, "nume_banco_agencia2");
+                ReportPropertyChanged("nume_banco_agencia2");
+                Onnume_banco_agencia2Changed();
+            }
+        }
+        private global::System.String _nume_banco_agencia2;
+        partial void Onnume_banco_agencia2Changing(global::System.String value);
+        partial void Onnume_banco_agencia2Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_conta_corrente2
+        {
+            get
+            {
+                return _nume_banco_conta_corrente2;
+            }
+            set
+            {
+                Onnume_banco_conta_corrente2Changing(value);
+                ReportPropertyChanging("nume_banco_conta_corrente2");
+                _nume_banco_conta_corrente2 = StructuralObject.SetValidValue(value, true, "nume_banco_conta_corrente2");
+                ReportPropertyChanged("nume_banco_conta_corrente2");
+                Onnume_banco_conta_corrente2Changed();
+            }
+        }
+        private global::System.String _nume_banco_conta_corrente2;
+        partial void Onnume_banco_conta_corrente2Changing(global::System.String value);
+        partial void Onnume_banco_conta_corrente2Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int16> codi_banco3
+        {
+            get
+            {
+                return _codi_banco3;
+            }
+            set
+            {
+                Oncodi_banco3Changing(value);
+                ReportPropertyChanging("codi_banco3");
+                _codi_banco3 = StructuralObject.SetValidValue(value, "codi_banco3");
+                ReportPropertyChanged("codi_banco3");
+                Oncodi_banco3Changed();
+            }
+        }
+        private Nullable<global::System.Int16> _codi_banco3;
+        partial void Oncodi_banco3Changing(Nullable<global::System.Int16> value);
+        partial void Oncodi_banco3Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_agencia3
+        {
+            get
+            {
+                return _nume_banco_agencia3;
+            }
+            set
+            {
+                Onnume_banco_agencia3Changing(value);
+                ReportPropertyChanging("nume_banco_agencia3");
+                _nume_banco_agencia3 = StructuralObject.SetValidValue(value, true, "nume_banco_agencia3");
+                ReportPropertyChanged("nume_banco_agencia3");
+                Onnume_banco_agencia3Changed();
+            }
+        }
+        private global::System.String _nume_banco_agencia3;
+        partial void Onnume_banco_agencia3Changing(global::System.String value);
+        partial void Onnume_banco_agencia3Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nume_banco_conta_corrente3
+        {
+            get
+            {
+                return _nume_banco_conta_corrente3;
+            }
+            set
+            {
+                Onnume_banco_conta_corrente3Changing(value);
+                ReportPropertyChanging("nume_banco_conta_corrente3");
+                _nume_banco_conta_corrente3 = StructuralObject.SetValidValue(value, true, "nume_banco_conta_corrente3");
+                ReportPropertyChanged("nume_banco_conta_corrente3");
+                Onnume_banco_conta_corrente3Changed();
+            }
+        }
+        private global::System.String _nume_banco_conta_corrente3;
+        partial void Onnume_banco_conta_corrente3Changing(global::System.String value);
+        partial void Onnume_banco_conta_corrente3Changed();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<global::System.Int16> codi_cnae
         {
             get

@@ -193,6 +193,90 @@ namespace Titanium
         partial void Oncodi_municipioChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_municipioChanged();
     
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String fone_primario
+        {
+            get
+            {
+                return _fone_primario;
+            }
+            set
+            {
+                Onfone_primarioChanging(value);
+                ReportPropertyChanging("fone_primario");
+                _fone_primario = StructuralObject.SetValidValue(value, true, "fone_primario");
+                ReportPropertyChanged("fone_primario");
+                Onfone_primarioChanged();
+            }
+        }
+        private global::System.String _fone_primario;
+        partial void Onfone_primarioChanging(global::System.String value);
+        partial void Onfone_primarioChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String fone_secundario
+        {
+            get
+            {
+                return _fone_secundario;
+            }
+            set
+            {
+                Onfone_secundarioChanging(value);
+                ReportPropertyChanging("fone_secundario");
+                _fone_secundario = StructuralObject.SetValidValue(value, true, "fone_secundario");
+                ReportPropertyChanged("fone_secundario");
+                Onfone_secundarioChanged();
+            }
+        }
+        private global::System.String _fone_secundario;
+        partial void Onfone_secundarioChanging(global::System.String value);
+        partial void Onfone_secundarioChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String fone_celular
+        {
+            get
+            {
+                return _fone_celular;
+            }
+            set
+            {
+                Onfone_celularChanging(value);
+                ReportPropertyChanging("fone_celular");
+                _fone_celular = StructuralObject.SetValidValue(value, true, "fone_celular");
+                ReportPropertyChanged("fone_celular");
+                Onfone_celularChanged();
+            }
+        }
+        private global::System.String _fone_celular;
+        partial void Onfone_celularChanging(global::System.String value);
+        partial void Onfone_celularChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String mail_vendedor_representante
+        {
+            get
+            {
+                return _mail_vendedor_representante;
+            }
+            set
+            {
+                Onmail_vendedor_representanteChanging(value);
+                ReportPropertyChanging("mail_vendedor_representante");
+                _mail_vendedor_representante = StructuralObject.SetValidValue(value, true, "mail_vendedor_representante");
+                ReportPropertyChanged("mail_vendedor_representante");
+                Onmail_vendedor_representanteChanged();
+            }
+        }
+        private global::System.String _mail_vendedor_representante;
+        partial void Onmail_vendedor_representanteChanging(global::System.String value);
+        partial void Onmail_vendedor_representanteChanged();
+    
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Decimal perc_comissao

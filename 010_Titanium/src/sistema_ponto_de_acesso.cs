@@ -260,6 +260,48 @@ namespace Titanium
         partial void Onnome_usuario_loginChanging(global::System.String value);
         partial void Onnome_usuario_loginChanged();
     
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> data_hora_logout
+        {
+            get
+            {
+                return _data_hora_logout;
+            }
+            set
+            {
+                Ondata_hora_logoutChanging(value);
+                ReportPropertyChanging("data_hora_logout");
+                _data_hora_logout = StructuralObject.SetValidValue(value, "data_hora_logout");
+                ReportPropertyChanged("data_hora_logout");
+                Ondata_hora_logoutChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _data_hora_logout;
+        partial void Ondata_hora_logoutChanging(Nullable<global::System.DateTime> value);
+        partial void Ondata_hora_logoutChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.TimeSpan> hora_final_atividade
+        {
+            get
+            {
+                return _hora_final_atividade;
+            }
+            set
+            {
+                Onhora_final_atividadeChanging(value);
+                ReportPropertyChanging("hora_final_atividade");
+                _hora_final_atividade = StructuralObject.SetValidValue(value, "hora_final_atividade");
+                ReportPropertyChanged("hora_final_atividade");
+                Onhora_final_atividadeChanged();
+            }
+        }
+        private Nullable<global::System.TimeSpan> _hora_final_atividade;
+        partial void Onhora_final_atividadeChanging(Nullable<global::System.TimeSpan> value);
+        partial void Onhora_final_atividadeChanged();
+    
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Int16 codi_empresa_venda

@@ -131,6 +131,27 @@ namespace Titanium
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> data_cadastro
+        {
+            get
+            {
+                return _data_cadastro;
+            }
+            set
+            {
+                Ondata_cadastroChanging(value);
+                ReportPropertyChanging("data_cadastro");
+                _data_cadastro = StructuralObject.SetValidValue(value, "data_cadastro");
+                ReportPropertyChanged("data_cadastro");
+                Ondata_cadastroChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _data_cadastro;
+        partial void Ondata_cadastroChanging(Nullable<global::System.DateTime> value);
+        partial void Ondata_cadastroChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public global::System.String path_imagem
         {
             get
