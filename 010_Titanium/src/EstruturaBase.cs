@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Titanium.Properties;
 using Titanium.Utilitarios;
 
 namespace Titanium

@@ -7,10 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Windows;
 using Titanium.Controles;
-using Titanium.GerenciadorDados.Valrazo_dados;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.FtpWeb;
-using Titanium.Utilitarios.OracleConnection;
 
 namespace Titanium
 {

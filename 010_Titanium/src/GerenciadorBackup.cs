@@ -9,9 +9,7 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO.Compression;
-using Titanium.Properties;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.FtpWeb;
 
 namespace Titanium
 {

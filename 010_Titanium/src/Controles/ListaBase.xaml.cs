@@ -13,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using MouseKeyboardLibrary;
-using Titanium.Models;
 using Titanium.Utilitarios;
 using Key = System.Windows.Input.Key;
 using UserControl = System.Windows.Controls.UserControl;

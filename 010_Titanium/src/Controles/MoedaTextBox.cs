@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Titanium.Controles.Property_Change;
 
 namespace Titanium.Controles
 {

@@ -10,7 +10,7 @@ namespace Titanium.Controles
     /// <summary>
     /// Interaction logic for Panorama.xaml
     /// </summary>
-    public partial class Panorama : StackPanel
+    public partial class Panorama : System.Windows.Controls.StackPanel
     {
         /// <summary>
         /// The order of this list sets where each main button is placed in the columns.

@@ -10,7 +10,7 @@ namespace Titanium.Controles
     /// <summary>
     /// Lógica interna para TitaniumButton.xaml
     /// </summary>
-    public partial class TitaniumButton : Button, IControleValrazo
+    public partial class TitaniumButton : System.Windows.Controls.Button, IControleValrazo
     {
         private string _titulo;
 

@@ -14,13 +14,13 @@ namespace Titanium.Utilitarios
     public static DateTime? ObterDataHoraServidor()
     { // versão 1.2 - 23/02/2020
       // prioridade busca hora do cliente caso base esteja LOCALHOST
-      if(Properties.Settings.Default.enderecoBanco.ToUpper() == TrataString.RemoveAcentos(SystemInformation.ComputerName, null).ToUpper() 
-        || Properties.Settings.Default.enderecoBanco.ToUpper() == "LOCALHOST")
+      if(Settings.Default.enderecoBanco.ToUpper() == TrataString.RemoveAcentos(SystemInformation.ComputerName, null).ToUpper() 
+        || Settings.Default.enderecoBanco.ToUpper() == "LOCALHOST")
         return  DateTime.Today;
 
       using(var cn = new MySqlConnection(
-        "server=" + Properties.Settings.Default.enderecoBanco
-        + "; database=" + Properties.Settings.Default.nomeBanco
+        "server=" + Settings.Default.enderecoBanco
+        + "; database=" + Settings.Default.nomeBanco
         + "; uid=" + Login.UserBanco
         + "; password=" + Login.PasswordBanco
         + "; port=" + Login.PortaMySqlServer))
@@ -34,7 +34,7 @@ namespace Titanium.Utilitarios
           return null;
         }
 
-        if(string.IsNullOrEmpty(Properties.Settings.Default.nomeBanco))
+        if(string.IsNullOrEmpty(Settings.Default.nomeBanco))
         {
           cn.Close();
           return null;

@@ -1,6 +1,5 @@
 using Titanium.Controles;
 using Titanium.Utilitarios.Impressoras;
-using Titanium.Utilitarios.Impressoras.Configuracao;
 using System.Linq;
 using System.Drawing.Printing;
 using System;

@@ -1,7 +1,6 @@
 using Titanium.Utilitarios;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using Titanium.Funcionalidades;
 
 namespace Titanium.Utilitarios
 {

@@ -1,14 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Titanium.ModuloArquivosGerados.Controller;
-using Titanium.ModuloArquivosGerados.Repository;
-using Titanium.ModuloGrupoEmpresa.Controller;
-using Titanium.ModuloGrupoEmpresa.Modelo;
-using Titanium.ModuloGrupoEmpresa.Repository;
-using Titanium.ModuloPessoa.Controller;
-using Titanium.ModuloPessoa.Repository;
-using Titanium.ModuloSistema.Controller;
-using Titanium.ModuloSistema.Repository;
 
 namespace Titanium.Utilitarios
 {

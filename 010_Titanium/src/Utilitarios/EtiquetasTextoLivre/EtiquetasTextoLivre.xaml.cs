@@ -3,10 +3,8 @@ using System;
 using System.Windows;
 using Titanium.Utilitarios.EtiquetasTextoLivre;
 using System.Linq;
-using Titanium.Rotinas.LiberacaoExpedicao;
 using System.Windows.Input;
 using System.Windows.Controls;
-using Titanium.Models;
 using System.Text;
 using WpfAnimatedGif;
 using System.Windows.Media.Animation;
@@ -16,7 +14,6 @@ using System.Media;
 using Microsoft.Win32;
 using Ionic.Zip;
 using System.Windows.Threading;
-using Titanium.Utilitarios.Etiquetas;
 using System.Drawing.Printing;
 using System.Printing;
 

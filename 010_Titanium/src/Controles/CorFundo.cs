@@ -1,0 +1,61 @@
+namespace Titanium.Controles
+{
+    /// <summary>
+    /// Background colour of the message and status windows (MensagemAlertaWindow and
+    /// MensagemStatusWindow pick their gradient from it; TRANSPARENTE keeps the window's own).
+    /// </summary>
+    public enum CorFundo
+    {
+        AMARELO,
+        AZUL,
+        BORDO,
+        ROXO,
+        VERDE,
+        VERDECLARO,
+        CINZA,
+        CINZACLARO,
+        LARANJA,
+        VERMELHO,
+        TRANSPARENTE
+    }
+
+    /// <summary>
+    /// Background of the framework's buttons (GerenciadorCores.AplicaCorButton paints it);
+    /// Transparente is the focused and hovered look.
+    /// </summary>
+    public enum TitaniumCorFundo
+    {
+        AzulNaval,
+        Transparente
+    }
+
+    /// <summary>
+    /// Which buttons MensagemAlertaWindow shows; NENHUM is only for a window that closes itself
+    /// after its waiting time.
+    /// </summary>
+    public enum BotoesVisiveis
+    {
+        NENHUM,
+        OK,
+        SIM_NAO,
+        CONTINUAR_CANCELAR,
+        VISUALIZAR_IMPRIMIR,
+        VISUALIZAR_IMPRIMIR_SAIR
+    }
+
+    /// <summary>
+    /// The answer MensagemAlerta.Pergunta returns: the button or shortcut chosen, or NENHUM when
+    /// the waiting time closed the window.
+    /// </summary>
+    public enum BotaoSelecao
+    {
+        NENHUM,
+        OK,
+        SIM,
+        NAO,
+        CONTINUAR,
+        CANCELAR,
+        VISUALIZAR,
+        IMPRIMIR
+    }
+}
