@@ -10,6 +10,7 @@ using System.Data.EntityClient;
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_agrupamento_conta_recebercash_agrupamento_conta_receber_recebimento", "cash_agrupamento_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_agrupamento_conta_receber), "cash_agrupamento_conta_receber_recebimento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_agrupamento_conta_receber_recebimento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_balanco_financeiro_controlecash_balanco_financeiro", "cash_balanco_financeiro_controle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_balanco_financeiro_controle), "cash_balanco_financeiro", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_balanco_financeiro))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_banco_caixa), "cash_caixa_diario_controle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_caixa_diario_controle))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_banco_caixacash_cheque_proprio", "cash_banco_caixa", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_banco_caixa), "cash_cheque_proprio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cheque_proprio))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_banco_caixacash_conta_corrente_transferencia", "cash_banco_caixa", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_banco_caixa), "cash_conta_corrente_transferencia", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_corrente_transferencia))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_bandeira_cartaocash_conta_receber", "cash_bandeira_cartao", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_bandeira_cartao), "cash_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_receber))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_boleto_cobrancageral_relacionamento", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_boleto_cobranca", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_boleto_cobranca))]
@@ -23,6 +24,7 @@ using System.Data.EntityClient;
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_cartao_prepagogeral_relacionamento", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_cartao_prepago", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cartao_prepago))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_carteira_cobrancacash_agrupamento_conta_receber", "cash_carteira_cobranca", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_carteira_cobranca), "cash_agrupamento_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_agrupamento_conta_receber))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_carteira_cobrancacash_conta_receber", "cash_carteira_cobranca", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_carteira_cobranca), "cash_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_receber))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_cheque_propriocash_cheque_proprio_rateio", "cash_cheque_proprio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_cheque_proprio), "cash_cheque_proprio_rateio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cheque_proprio_rateio))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_cheque_propriocash_conta_corrente", "cash_cheque_proprio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_cheque_proprio), "cash_conta_corrente", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_corrente))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_cheque_propriocash_conta_pagar_pagamento", "cash_cheque_proprio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_cheque_proprio), "cash_conta_pagar_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_pagamento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_cheque_recebido_rateiocash_cheque_recebido", "cash_cheque_recebido", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_cheque_recebido), "cash_cheque_recebido_rateio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cheque_recebido_rateio))]
@@ -53,6 +55,7 @@ using System.Data.EntityClient;
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_correntecash_folha_pagamento", "cash_conta_corrente", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_corrente), "cash_folha_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_folha_pagamento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_correntegeral_funcionario", "geral_funcionario", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_funcionario), "cash_conta_corrente", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_corrente))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_pagar_agrupamento_itemcash_conta_pagar", "cash_conta_pagar", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_pagar), "cash_conta_pagar_agrupamento_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_agrupamento_item))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_pagar_agrupamentocash_conta_pagar_agrupamento_item", "cash_conta_pagar_agrupamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_pagar_agrupamento), "cash_conta_pagar_agrupamento_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_agrupamento_item))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_pagar_agrupamentocash_conta_pagar_agrupamento_pagamento", "cash_conta_pagar_agrupamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_pagar_agrupamento), "cash_conta_pagar_agrupamento_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_agrupamento_pagamento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_pagar_pagamentocash_caixa_diario", "cash_conta_pagar_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_pagar_pagamento), "cash_caixa_diario", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_caixa_diario))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_conta_pagar_provisao_rateiocash_conta_pagar_provisao", "cash_conta_pagar_provisao", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_pagar_provisao), "cash_conta_pagar_provisao_rateio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_provisao_rateio))]
@@ -96,9 +99,14 @@ using System.Data.EntityClient;
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_funcionariogeral_departamento_setor", "geral_departamento_setor", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_departamento_setor), "geral_funcionario", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.geral_funcionario))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_relacionamentocash_agrupamento_conta_receber", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_agrupamento_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_agrupamento_conta_receber))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_relacionamentocash_cheque", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_cheque_recebido", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cheque_recebido))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_relacionamentocash_cheque_proprio", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_cheque_proprio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_cheque_proprio))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_relacionamentocash_conta_pagar_agrupamento", "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.geral_relacionamento), "cash_conta_pagar_agrupamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_conta_pagar_agrupamento))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "geral_relacionamentosistema_municipio", "sistema_municipio", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.sistema_municipio), "geral_relacionamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.geral_relacionamento))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_mapa_bombasupra_mapa_bomba_item", "ralritor_mapa_bomba", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_mapa_bomba), "ralritor_mapa_bomba_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_mapa_bomba_item))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_venda_parcelacash_caixa_diario", "cash_caixa_diario", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_caixa_diario), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_venda_parcelacash_conta_receber", "cash_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_receber), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendacash_caixa_diario_controle", "cash_caixa_diario_controle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_caixa_diario_controle), "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendaralritor_venda_forma_pagamento", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_forma_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_forma_pagamento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendasupra_venda_item", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_item))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendasupra_venda_parcela", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 
@@ -441,6 +449,38 @@ namespace Cash
         private ObjectSet<cash_cheque_proprio> _cash_cheque_proprio;
     
         /// <summary>
+        /// Não há comentários para cash_cheque_proprio_emitente nos metadados.
+        /// </summary>
+        public ObjectSet<cash_cheque_proprio_emitente> cash_cheque_proprio_emitente
+        {
+            get
+            {
+                if ((_cash_cheque_proprio_emitente == null))
+                {
+                    _cash_cheque_proprio_emitente = base.CreateObjectSet<cash_cheque_proprio_emitente>("cash_cheque_proprio_emitente");
+                }
+                return _cash_cheque_proprio_emitente;
+            }
+        }
+        private ObjectSet<cash_cheque_proprio_emitente> _cash_cheque_proprio_emitente;
+    
+        /// <summary>
+        /// Não há comentários para cash_cheque_proprio_layout nos metadados.
+        /// </summary>
+        public ObjectSet<cash_cheque_proprio_layout> cash_cheque_proprio_layout
+        {
+            get
+            {
+                if ((_cash_cheque_proprio_layout == null))
+                {
+                    _cash_cheque_proprio_layout = base.CreateObjectSet<cash_cheque_proprio_layout>("cash_cheque_proprio_layout");
+                }
+                return _cash_cheque_proprio_layout;
+            }
+        }
+        private ObjectSet<cash_cheque_proprio_layout> _cash_cheque_proprio_layout;
+    
+        /// <summary>
         /// Não há comentários para cash_cheque_proprio_rateio nos metadados.
         /// </summary>
         public ObjectSet<cash_cheque_proprio_rateio> cash_cheque_proprio_rateio
@@ -503,6 +543,22 @@ namespace Cash
             }
         }
         private ObjectSet<cash_cheque_recebido_status> _cash_cheque_recebido_status;
+    
+        /// <summary>
+        /// Não há comentários para cash_conciliacao_tef nos metadados.
+        /// </summary>
+        public ObjectSet<cash_conciliacao_tef> cash_conciliacao_tef
+        {
+            get
+            {
+                if ((_cash_conciliacao_tef == null))
+                {
+                    _cash_conciliacao_tef = base.CreateObjectSet<cash_conciliacao_tef>("cash_conciliacao_tef");
+                }
+                return _cash_conciliacao_tef;
+            }
+        }
+        private ObjectSet<cash_conciliacao_tef> _cash_conciliacao_tef;
     
         /// <summary>
         /// Não há comentários para cash_conta_cliente nos metadados.
@@ -1129,6 +1185,22 @@ namespace Cash
         private ObjectSet<geral_relacionamento> _geral_relacionamento;
     
         /// <summary>
+        /// Não há comentários para geral_unidade_medida nos metadados.
+        /// </summary>
+        public ObjectSet<geral_unidade_medida> geral_unidade_medida
+        {
+            get
+            {
+                if ((_geral_unidade_medida == null))
+                {
+                    _geral_unidade_medida = base.CreateObjectSet<geral_unidade_medida>("geral_unidade_medida");
+                }
+                return _geral_unidade_medida;
+            }
+        }
+        private ObjectSet<geral_unidade_medida> _geral_unidade_medida;
+    
+        /// <summary>
         /// Não há comentários para geral_veiculo_maquina nos metadados.
         /// </summary>
         public ObjectSet<geral_veiculo_maquina> geral_veiculo_maquina
@@ -1143,6 +1215,22 @@ namespace Cash
             }
         }
         private ObjectSet<geral_veiculo_maquina> _geral_veiculo_maquina;
+    
+        /// <summary>
+        /// Não há comentários para ralritor_contrato_recorrencia nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_contrato_recorrencia> ralritor_contrato_recorrencia
+        {
+            get
+            {
+                if ((_ralritor_contrato_recorrencia == null))
+                {
+                    _ralritor_contrato_recorrencia = base.CreateObjectSet<ralritor_contrato_recorrencia>("ralritor_contrato_recorrencia");
+                }
+                return _ralritor_contrato_recorrencia;
+            }
+        }
+        private ObjectSet<ralritor_contrato_recorrencia> _ralritor_contrato_recorrencia;
     
         /// <summary>
         /// Não há comentários para ralritor_contrato_recorrencia_item nos metadados.
@@ -1177,6 +1265,70 @@ namespace Cash
         private ObjectSet<ralritor_departamento_produto> _ralritor_departamento_produto;
     
         /// <summary>
+        /// Não há comentários para ralritor_devolucao_venda nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_devolucao_venda> ralritor_devolucao_venda
+        {
+            get
+            {
+                if ((_ralritor_devolucao_venda == null))
+                {
+                    _ralritor_devolucao_venda = base.CreateObjectSet<ralritor_devolucao_venda>("ralritor_devolucao_venda");
+                }
+                return _ralritor_devolucao_venda;
+            }
+        }
+        private ObjectSet<ralritor_devolucao_venda> _ralritor_devolucao_venda;
+    
+        /// <summary>
+        /// Não há comentários para ralritor_mapa_bomba nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_mapa_bomba> ralritor_mapa_bomba
+        {
+            get
+            {
+                if ((_ralritor_mapa_bomba == null))
+                {
+                    _ralritor_mapa_bomba = base.CreateObjectSet<ralritor_mapa_bomba>("ralritor_mapa_bomba");
+                }
+                return _ralritor_mapa_bomba;
+            }
+        }
+        private ObjectSet<ralritor_mapa_bomba> _ralritor_mapa_bomba;
+    
+        /// <summary>
+        /// Não há comentários para ralritor_mapa_bomba_item nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_mapa_bomba_item> ralritor_mapa_bomba_item
+        {
+            get
+            {
+                if ((_ralritor_mapa_bomba_item == null))
+                {
+                    _ralritor_mapa_bomba_item = base.CreateObjectSet<ralritor_mapa_bomba_item>("ralritor_mapa_bomba_item");
+                }
+                return _ralritor_mapa_bomba_item;
+            }
+        }
+        private ObjectSet<ralritor_mapa_bomba_item> _ralritor_mapa_bomba_item;
+    
+        /// <summary>
+        /// Não há comentários para ralritor_produto nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_produto> ralritor_produto
+        {
+            get
+            {
+                if ((_ralritor_produto == null))
+                {
+                    _ralritor_produto = base.CreateObjectSet<ralritor_produto>("ralritor_produto");
+                }
+                return _ralritor_produto;
+            }
+        }
+        private ObjectSet<ralritor_produto> _ralritor_produto;
+    
+        /// <summary>
         /// Não há comentários para ralritor_venda nos metadados.
         /// </summary>
         public ObjectSet<ralritor_venda> ralritor_venda
@@ -1191,6 +1343,22 @@ namespace Cash
             }
         }
         private ObjectSet<ralritor_venda> _ralritor_venda;
+    
+        /// <summary>
+        /// Não há comentários para ralritor_venda_forma_pagamento nos metadados.
+        /// </summary>
+        public ObjectSet<ralritor_venda_forma_pagamento> ralritor_venda_forma_pagamento
+        {
+            get
+            {
+                if ((_ralritor_venda_forma_pagamento == null))
+                {
+                    _ralritor_venda_forma_pagamento = base.CreateObjectSet<ralritor_venda_forma_pagamento>("ralritor_venda_forma_pagamento");
+                }
+                return _ralritor_venda_forma_pagamento;
+            }
+        }
+        private ObjectSet<ralritor_venda_forma_pagamento> _ralritor_venda_forma_pagamento;
     
         /// <summary>
         /// Não há comentários para ralritor_venda_item nos metadados.
@@ -1271,6 +1439,22 @@ namespace Cash
             }
         }
         private ObjectSet<sistema_municipio> _sistema_municipio;
+    
+        /// <summary>
+        /// Não há comentários para sistema_usuario nos metadados.
+        /// </summary>
+        public ObjectSet<sistema_usuario> sistema_usuario
+        {
+            get
+            {
+                if ((_sistema_usuario == null))
+                {
+                    _sistema_usuario = base.CreateObjectSet<sistema_usuario>("sistema_usuario");
+                }
+                return _sistema_usuario;
+            }
+        }
+        private ObjectSet<sistema_usuario> _sistema_usuario;
 
         #endregion
 
@@ -1421,6 +1605,22 @@ namespace Cash
         }
     
         /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet cash_cheque_proprio_emitente. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddTocash_cheque_proprio_emitente(cash_cheque_proprio_emitente cash_cheque_proprio_emitente)
+        {
+            base.AddObject("cash_cheque_proprio_emitente", cash_cheque_proprio_emitente);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet cash_cheque_proprio_layout. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddTocash_cheque_proprio_layout(cash_cheque_proprio_layout cash_cheque_proprio_layout)
+        {
+            base.AddObject("cash_cheque_proprio_layout", cash_cheque_proprio_layout);
+        }
+    
+        /// <summary>
         /// Método preterido para adicionar um novo objeto ao EntitySet cash_cheque_proprio_rateio. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
         /// </summary>
         public void AddTocash_cheque_proprio_rateio(cash_cheque_proprio_rateio cash_cheque_proprio_rateio)
@@ -1450,6 +1650,14 @@ namespace Cash
         public void AddTocash_cheque_recebido_status(cash_cheque_recebido_status cash_cheque_recebido_status)
         {
             base.AddObject("cash_cheque_recebido_status", cash_cheque_recebido_status);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet cash_conciliacao_tef. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddTocash_conciliacao_tef(cash_conciliacao_tef cash_conciliacao_tef)
+        {
+            base.AddObject("cash_conciliacao_tef", cash_conciliacao_tef);
         }
     
         /// <summary>
@@ -1765,11 +1973,27 @@ namespace Cash
         }
     
         /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet geral_unidade_medida. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddTogeral_unidade_medida(geral_unidade_medida geral_unidade_medida)
+        {
+            base.AddObject("geral_unidade_medida", geral_unidade_medida);
+        }
+    
+        /// <summary>
         /// Método preterido para adicionar um novo objeto ao EntitySet geral_veiculo_maquina. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
         /// </summary>
         public void AddTogeral_veiculo_maquina(geral_veiculo_maquina geral_veiculo_maquina)
         {
             base.AddObject("geral_veiculo_maquina", geral_veiculo_maquina);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_contrato_recorrencia. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_contrato_recorrencia(ralritor_contrato_recorrencia ralritor_contrato_recorrencia)
+        {
+            base.AddObject("ralritor_contrato_recorrencia", ralritor_contrato_recorrencia);
         }
     
         /// <summary>
@@ -1789,11 +2013,51 @@ namespace Cash
         }
     
         /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_devolucao_venda. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_devolucao_venda(ralritor_devolucao_venda ralritor_devolucao_venda)
+        {
+            base.AddObject("ralritor_devolucao_venda", ralritor_devolucao_venda);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_mapa_bomba. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_mapa_bomba(ralritor_mapa_bomba ralritor_mapa_bomba)
+        {
+            base.AddObject("ralritor_mapa_bomba", ralritor_mapa_bomba);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_mapa_bomba_item. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_mapa_bomba_item(ralritor_mapa_bomba_item ralritor_mapa_bomba_item)
+        {
+            base.AddObject("ralritor_mapa_bomba_item", ralritor_mapa_bomba_item);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_produto. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_produto(ralritor_produto ralritor_produto)
+        {
+            base.AddObject("ralritor_produto", ralritor_produto);
+        }
+    
+        /// <summary>
         /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_venda. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
         /// </summary>
         public void AddToralritor_venda(ralritor_venda ralritor_venda)
         {
             base.AddObject("ralritor_venda", ralritor_venda);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_venda_forma_pagamento. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddToralritor_venda_forma_pagamento(ralritor_venda_forma_pagamento ralritor_venda_forma_pagamento)
+        {
+            base.AddObject("ralritor_venda_forma_pagamento", ralritor_venda_forma_pagamento);
         }
     
         /// <summary>
@@ -1834,6 +2098,14 @@ namespace Cash
         public void AddTosistema_municipio(sistema_municipio sistema_municipio)
         {
             base.AddObject("sistema_municipio", sistema_municipio);
+        }
+    
+        /// <summary>
+        /// Método preterido para adicionar um novo objeto ao EntitySet sistema_usuario. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
+        /// </summary>
+        public void AddTosistema_usuario(sistema_usuario sistema_usuario)
+        {
+            base.AddObject("sistema_usuario", sistema_usuario);
         }
 
         #endregion

@@ -15,12 +15,12 @@ namespace Cash
         /// <summary>
         /// Crie um objeto cash_cheque_recebido_status novo.
         /// </summary>
-        /// <param name="codi_cheque_recebido_status">Valor inicial da propriedade codi_cheque_recebido_status.</param>
+        /// <param name="codi_cheque_status">Valor inicial da propriedade codi_cheque_status.</param>
         /// <param name="stat_visivel_venda">Valor inicial da propriedade stat_visivel_venda.</param>
-        public static cash_cheque_recebido_status Createcash_cheque_recebido_status(global::System.Int16 codi_cheque_recebido_status, global::System.Boolean stat_visivel_venda)
+        public static cash_cheque_recebido_status Createcash_cheque_recebido_status(global::System.Int16 codi_cheque_status, global::System.Boolean stat_visivel_venda)
         {
             cash_cheque_recebido_status cash_cheque_recebido_status = new cash_cheque_recebido_status();
-            cash_cheque_recebido_status.codi_cheque_recebido_status = codi_cheque_recebido_status;
+            cash_cheque_recebido_status.codi_cheque_status = codi_cheque_status;
             cash_cheque_recebido_status.stat_visivel_venda = stat_visivel_venda;
             return cash_cheque_recebido_status;
         }
@@ -34,27 +34,27 @@ namespace Cash
         /// </summary>
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Int16 codi_cheque_recebido_status
+        public global::System.Int16 codi_cheque_status
         {
             get
             {
-                return _codi_cheque_recebido_status;
+                return _codi_cheque_status;
             }
             set
             {
-                if (_codi_cheque_recebido_status != value)
+                if (_codi_cheque_status != value)
                 {
-                    Oncodi_cheque_recebido_statusChanging(value);
-                    ReportPropertyChanging("codi_cheque_recebido_status");
-                    _codi_cheque_recebido_status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "codi_cheque_recebido_status");
-                    ReportPropertyChanged("codi_cheque_recebido_status");
-                    Oncodi_cheque_recebido_statusChanged();
+                    Oncodi_cheque_statusChanging(value);
+                    ReportPropertyChanging("codi_cheque_status");
+                    _codi_cheque_status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "codi_cheque_status");
+                    ReportPropertyChanged("codi_cheque_status");
+                    Oncodi_cheque_statusChanged();
                 }
             }
         }
-        private global::System.Int16 _codi_cheque_recebido_status;
-        partial void Oncodi_cheque_recebido_statusChanging(global::System.Int16 value);
-        partial void Oncodi_cheque_recebido_statusChanged();
+        private global::System.Int16 _codi_cheque_status;
+        partial void Oncodi_cheque_statusChanging(global::System.Int16 value);
+        partial void Oncodi_cheque_statusChanged();
     
         /// <summary>
         /// Não há uma descrição disponível para essa propriedade.

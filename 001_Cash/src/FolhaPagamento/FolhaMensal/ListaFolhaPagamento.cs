@@ -206,7 +206,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         codi_funcionario = itemEvento.codi_funcionario,
                         nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2,'0') }/{ ultimoDiaPeriodoAtual.Year}",
                         data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                        hist_lancamento = itemEvento.hist_lancamento,
+                        hist_lancamento = itemEvento.hist_padrao,
                         tipo_provento_desconto = evento.tipo_provento_desconto,
                         valo_lancamento = itemEvento.valo_lancamento
                     };
@@ -811,7 +811,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesas_Compra_Serv)),
                             nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
                             data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                            hist_lancamento = itemEvento.hist_lancamento,
+                            hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = System.Math.Abs(saldoACompensar)
                         };
@@ -843,7 +843,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesas_Compra_Serv)),
                             nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
                             data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                            hist_lancamento = itemEvento.hist_lancamento,
+                            hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = valorSaldoDevedorAtual.valo_lancamento
                         };
@@ -942,7 +942,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesa_Salario_Base)),
                             nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
                             data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                            hist_lancamento = itemEvento.hist_lancamento,
+                            hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = saldoACompensar
                         };
@@ -972,7 +972,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesa_Salario_Base)),
                             nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
                             data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                            hist_lancamento = itemEvento.hist_lancamento,
+                            hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = valorSaldoCredorAtual.valo_lancamento
                         };
