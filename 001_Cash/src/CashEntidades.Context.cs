@@ -2,6 +2,7 @@ using System;
 using System.Data.Objects;
 using System.Data.EntityClient;
 
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
 #region Metadados de Relação EDM
 
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "cash_agrupamento_conta_receber_itemcash_conta_receber", "cash_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_receber), "cash_agrupamento_conta_receber_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.cash_agrupamento_conta_receber_item))]
