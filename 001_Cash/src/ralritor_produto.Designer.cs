@@ -16,10 +16,12 @@ namespace Cash
         /// Crie um objeto ralritor_produto novo.
         /// </summary>
         /// <param name="codi_produto">Valor inicial da propriedade codi_produto.</param>
-        public static ralritor_produto Createralritor_produto(global::System.Int32 codi_produto)
+        /// <param name="codi_barras">Valor inicial da propriedade codi_barras.</param>
+        public static ralritor_produto Createralritor_produto(global::System.Int32 codi_produto, global::System.Int64 codi_barras)
         {
             ralritor_produto ralritor_produto = new ralritor_produto();
             ralritor_produto.codi_produto = codi_produto;
+            ralritor_produto.codi_barras = codi_barras;
             return ralritor_produto;
         }
 
@@ -57,9 +59,9 @@ namespace Cash
         /// <summary>
         /// Não há uma descrição disponível para essa propriedade.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public Nullable<global::System.Int64> codi_barras
+        public global::System.Int64 codi_barras
         {
             get
             {
@@ -74,8 +76,8 @@ namespace Cash
                 Oncodi_barrasChanged();
             }
         }
-        private Nullable<global::System.Int64> _codi_barras;
-        partial void Oncodi_barrasChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _codi_barras;
+        partial void Oncodi_barrasChanging(global::System.Int64 value);
         partial void Oncodi_barrasChanged();
     
         /// <summary>

@@ -1,13 +1,4 @@
 using Titanium;
-using CERP.Forms;
-using CERP.Controle;
-using CERP.Alertas;
-using CERP.Base;
-using ERP.Terceiros;
-using CERP.Ofertas;
-using CERP.Repositorio;
-using Titanium.Repositorio;
-using CERP.Sistema;
 
 namespace Gourmet
 {
