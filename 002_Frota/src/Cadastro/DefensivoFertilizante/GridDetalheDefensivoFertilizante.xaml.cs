@@ -6,13 +6,12 @@ using System.Windows;
 using System.Windows.Data;
 using Frota.Cadastro.GrupoDefensivoFertilizante;
 using Frota.Cadastro.SecaoEstoqueDefensivoFertilizante;
-using Frota.Cadastro.TabelasBase.Operacao;
 using Frota.Utilitarios;
 using MySql.Data.MySqlClient;
 using Titanium.Cadastro.MarcasFabricantes;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.DefensivoFertilizante

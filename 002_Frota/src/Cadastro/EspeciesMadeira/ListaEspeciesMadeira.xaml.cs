@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Titanium.Controles;
 using System.Windows.Data;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.EspeciesMadeira

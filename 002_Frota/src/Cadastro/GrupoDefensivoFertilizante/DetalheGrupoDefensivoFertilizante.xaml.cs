@@ -3,7 +3,7 @@ using System.Data.Objects;
 using System.Windows;
 using Titanium.Controles;
 using System.Windows.Data;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.GrupoDefensivoFertilizante

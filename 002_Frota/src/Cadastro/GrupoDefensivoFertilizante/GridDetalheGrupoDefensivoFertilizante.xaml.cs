@@ -6,7 +6,7 @@ using System.Security.Policy;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Window = System.Windows.Window;

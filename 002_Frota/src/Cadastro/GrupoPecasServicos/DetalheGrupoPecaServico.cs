@@ -2,7 +2,6 @@ using Titanium;
 using Titanium.Utilitarios;
 using System.Windows.Controls;
 using Titanium.Controles;
-using Titanium.Utilities.Topicos;
 
 namespace Frota.Cadastro.GrupoPecasServicos
 {

@@ -8,7 +8,6 @@ using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilities.Topicos;
 
 namespace Frota.Cadastro.GrupoPecasServicos
 {

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Frota.Cadastro.Pessoa;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Utilities.Topicos;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.GrupoPecasServicos

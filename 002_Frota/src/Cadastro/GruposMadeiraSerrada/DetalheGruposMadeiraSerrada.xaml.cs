@@ -3,7 +3,6 @@ using System.Data.Objects;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Frota.cadastros;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

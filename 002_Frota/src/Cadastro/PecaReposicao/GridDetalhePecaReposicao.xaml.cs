@@ -8,7 +8,7 @@ using Titanium;
 using Titanium.Cadastro.MarcasFabricantes;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Frota.Cadastro.PecaReposicao
 {

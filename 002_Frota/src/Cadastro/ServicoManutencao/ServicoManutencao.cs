@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Controles.DataGridAgrupadoNamespace;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.ServicoManutencao

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Frota.Cadastro.TiposMadeiraSerrada
 {

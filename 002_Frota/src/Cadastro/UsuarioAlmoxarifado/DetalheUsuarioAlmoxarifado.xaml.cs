@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Cadastro.UsuarioAlmoxarifado

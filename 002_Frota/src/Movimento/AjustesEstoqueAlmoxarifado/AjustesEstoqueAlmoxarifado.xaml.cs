@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Login;
+using static Titanium.Login;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
 using System.Linq;

@@ -12,7 +12,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Frota.Movimento.Almoxarifado;
-using Frota.Movimento.Almoxarifado.AjustesEstoqueAlmoxarifado;
 
 namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
 {

@@ -1,13 +1,9 @@
 using System.Windows;
 using Titanium;
-using Titanium.Filtros;
 using System.Windows.Controls;
-using Titanium.Validadores;
 using System.Data.Objects;
 using System.Linq.Expressions;
 using System.Windows.Data;
-using Titanium.Consulta;
-using Titanium.Componentes;
 using Titanium.Controles;
 
 namespace Frota.Movimento.ControlePneu

@@ -14,7 +14,7 @@ using Titanium;
 using Titanium.Cadastro.MotoristaOperador;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.ControlePneu

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 
-using Frota.Entidades;
 using Frota.Movimento.ControlePneu.Relatorios;
 using Frota.Utilitarios;
 

@@ -1,4 +1,3 @@
-using Frota.Consultas.ConsultaLivre;
 using Frota.Utilitarios;
 using System;
 using System.Collections.Generic;

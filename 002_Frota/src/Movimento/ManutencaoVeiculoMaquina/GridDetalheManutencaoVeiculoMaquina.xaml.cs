@@ -7,14 +7,11 @@ using System.Windows.Data;
 using System.Windows.Input;
 
 using Titanium.Cadastro.Relacionamentos;
-using Titanium.Cadastro.Veiculos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Cadastro.Motoristas;
-using Titanium.Login;
+using static Titanium.Login;
 
 using Titanium.Cadastro.MotoristaOperador;
-using Titanium.Cadastro.PecaServico;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using MouseKeyboardLibrary;
 using Titanium;

@@ -9,12 +9,10 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Frota.Cadastro.DestinacaoOutrasSaidas;
-using Frota.Cadastro.Utilitarios;
-using Frota.Movimento.Almoxarifado.OutrasSaidasAlmoxarifado.TelasDetalhe.SelecaoItens;
 using Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina.Relatorios;
 using Frota.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.OutrasSaidasAlmoxarifado

@@ -15,7 +15,6 @@ using System.Windows.Data;
 using Frota.Cadastro;
 using System.Data.Objects.DataClasses;
 using Frota.Movimento.Almoxarifado.OutrasSaidasAlmoxarifado;
-using Frota.Movimento.Almoxarifado.SaidaConsumo;
 using Frota.Utilitarios;
 using Frota.Cadastro;
 using Frota.Cadastro.PecaReposicao;

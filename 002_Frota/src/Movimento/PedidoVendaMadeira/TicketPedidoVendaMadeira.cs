@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Frota.Utilitarios;
 using Titanium;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.PedidoVendaMadeira

@@ -1,6 +1,3 @@
-using Frota.Geral;
-using Frota.Geral.Classes;
-using Frota.Movimento.Carregamento;
 using System.Data;
 using System.Linq;
 using System.Windows;
@@ -8,7 +5,6 @@ using System.Windows.Data;
 using System.Windows.Threading;
 using Titanium;
 using Titanium.Controles;
-using Titanium.RelatorioDevExpress;
 
 namespace Frota.Movimento.Pesagem
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using Frota;
-using FrotaDataModel;
 using Titanium;
 using Titanium.Utilitarios;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using FrotaDataModel;
 using Titanium;
 using Titanium.Controles;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using FrotaReboque.NET;
 using System.Data.Entity.Infrastructure;
 using Titanium;
 using Titanium.Controles;

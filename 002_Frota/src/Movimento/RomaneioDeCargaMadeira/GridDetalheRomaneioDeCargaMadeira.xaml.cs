@@ -5,11 +5,9 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Tabelas;
 using System.Windows;
 using System.Windows.Controls;
 using System.Linq;
-using Frota.Relacionamento.MotoristaTerceirizado;
 using Titanium.Utilitarios;
 using Keys = System.Windows.Forms.Keys;
 

@@ -1,7 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using Frota.Movimento.RomaneioDeCarga.Relatorios;
 using Frota.Movimento.RomaneioDeCargaMadeira.Relatorios;
-using FrotaReboque.NET;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Frota.Utilitarios;
 using Titanium;
-using Titanium.Login;
+using static Titanium.Login;
 using MensagemAlerta = Titanium.Controles.MensagemAlerta;
 using Popup = Titanium.Controles.Popup;
 

@@ -1,4 +1,3 @@
-using Frota.Properties;
 using Frota.Utilitarios;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Servidor;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {

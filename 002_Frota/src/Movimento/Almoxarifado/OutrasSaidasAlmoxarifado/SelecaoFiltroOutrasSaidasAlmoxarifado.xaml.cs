@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Frota.Movimento.OutrasSaidasAlmoxarifado;
 using Frota.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.Almoxarifado.OutrasSaidasAlmoxarifado {

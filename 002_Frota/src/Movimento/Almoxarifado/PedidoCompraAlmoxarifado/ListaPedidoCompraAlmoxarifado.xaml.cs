@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Frota.Movimento.Almoxarifado.OutrasSaidasAlmoxarifado;
-using Frota.Movimento.Almoxarifado.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

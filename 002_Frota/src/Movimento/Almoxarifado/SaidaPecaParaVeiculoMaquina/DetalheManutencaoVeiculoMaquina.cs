@@ -1,12 +1,7 @@
-using Frota.AdmSistema.Codigo;
 using Titanium;
 using System.Data.Objects;
 using System.Windows;
 using System.Windows.Controls;
-using Titanium.Grid;
-using Frota.Movimento.Manutencao.Localiza;
-using Frota.Movimento.Almoxarifado.SaidaPecaParaOficina;
-using Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculo;
 
 namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
 {

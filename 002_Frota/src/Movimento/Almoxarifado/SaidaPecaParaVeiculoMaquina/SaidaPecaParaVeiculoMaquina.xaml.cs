@@ -17,7 +17,7 @@ using Titanium;
 using Titanium.Cadastro.MotoristaOperador;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using ComboBox = System.Windows.Controls.ComboBox;
 using DataGrid = System.Windows.Controls.DataGrid;

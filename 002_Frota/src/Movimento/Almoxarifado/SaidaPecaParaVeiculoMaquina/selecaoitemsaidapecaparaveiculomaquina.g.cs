@@ -24,22 +24,11 @@ using System.Windows.Media.Effects;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
 using Frota;
-using Frota.Cadastro.Base;
-using Frota.Cadastro.CentroCusto;
-using Frota.Cadastro.EstruturaItemContaReceitaDespesa;
-using Frota.Cadastro.Fornecedor;
-using Frota.Cadastro.Maquina;
 using Frota.Cadastro.PecaReposicao;
-using Frota.MetodosExtensao;
 using Frota.Utilitarios;
-using Frota.Utilitarios.Relatorios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Hardware;
-using Titanium.MetodosExtensao;
-using Titanium.Sql;
 using Titanium.Utilitarios;
-using Titanium.Windows;
 
 
 namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina {

@@ -4,7 +4,6 @@ using System.Windows.Data;
 
 using Titanium;
 using Titanium.Controles;
-using Titanium.Relatorios;
 
 namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 	public class DetalheAbastecimentoVeiculoMaquina : UserControl {

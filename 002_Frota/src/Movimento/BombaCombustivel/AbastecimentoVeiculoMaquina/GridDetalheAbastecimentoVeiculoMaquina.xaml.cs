@@ -4,14 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using Frota.Cadastro.BombasCombustivel;
 using Titanium;
 using Titanium.Cadastro.MotoristaOperador;
-using Titanium.Cadastro.Base.VeiculoMaquinaBase;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Relatorios;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {

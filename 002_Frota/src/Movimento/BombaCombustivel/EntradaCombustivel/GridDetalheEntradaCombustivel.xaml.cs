@@ -4,11 +4,10 @@ using System.Windows;
 using System.Windows.Data;
 using System.Linq;
 using System.Windows.Controls;
-using Frota.Cadastro.BombasCombustivel;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel

@@ -4,8 +4,7 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Filtros;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using System.Linq;
 

@@ -9,11 +9,8 @@ using System.Windows.Controls;
 using System.Windows.Data;
 
 using System.Data.SqlClient;
-using Titanium.Clientes.CadastroComum;
 using System.Linq.Expressions;
-using Titanium.Clientes.ConexaoBanco;
 using System.Windows.Media;
-using Titanium.Clientes.Utilitarios;
 
 namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel 
 { 

@@ -3,7 +3,6 @@
 namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 {
     using Cadastro.DestinacaoOutrasSaidas;
-    using Frota.Cadastro.BombasCombustivel;
     using Frota.Utilitarios;
     using System;
     using System.Collections.Generic;
@@ -14,7 +13,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
     using System.Windows.Data;
     using Titanium;
     using Titanium.Controles;
-    using Titanium.Login;
+    using static Titanium.Login;
     using Titanium.Utilitarios;
 
     public partial class GridDetalheOutraSaidaCombustivel : UserControl, IDetalheGrid

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 using Titanium.Controles;

@@ -7,11 +7,10 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
     using System.Windows.Controls;
     using System.Windows.Data;
     using System.Windows.Markup;
-    using Frota.Cadastro.BombasCombustivel;
     using Titanium;
     using Titanium.Cadastro.Relacionamentos;
     using Titanium.Controles;
-    using Titanium.Login;
+    using static Titanium.Login;
     using Titanium.Utilitarios;
 
     /// <summary>

@@ -5,7 +5,6 @@ using System.Data.Objects;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Frota.Entidades.Utilitarios;
 using Frota.Utilitarios;
 using MouseKeyboardLibrary;
 using Titanium;

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Frota;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante

@@ -11,7 +11,6 @@ using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using MouseKeyboardLibrary;
-using Frota.Relatorios.Estoque.DefensivoFertilizante;
 
 namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 {

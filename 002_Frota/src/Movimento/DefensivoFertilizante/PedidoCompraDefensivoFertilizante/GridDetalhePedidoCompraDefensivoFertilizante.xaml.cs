@@ -13,7 +13,7 @@ using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using KeyboardSimulator=MouseKeyboardLibrary.KeyboardSimulator;
 using Forms = System.Windows.Forms;

@@ -11,11 +11,10 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Frota.Cadastro.DestinacaoOutrasSaidas;
 using Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina.Relatorios;
-using Frota.Movimento.DefensivoFertilizante.ControleEntregaDefensivoFertilizante.Relatorios;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 #endregion

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Reports;
 
 namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria
 {

@@ -6,8 +6,7 @@ using System.Windows.Input;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Relatorio;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Mouse = System.Windows.Input.Mouse;
 

@@ -8,7 +8,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using Frota.Movimento.PedidoVendaMadeira;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Application = System.Windows.Application;
 using Button = System.Windows.Controls.Button;

@@ -8,7 +8,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.RomaneioDeCarga.Relatorios

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Key = System.Windows.Input.Key;
 
 namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado.Relatorios

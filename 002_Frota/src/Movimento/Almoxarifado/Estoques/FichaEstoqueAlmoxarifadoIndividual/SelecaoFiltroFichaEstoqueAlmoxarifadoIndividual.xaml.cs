@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Frota.Cadastro.PecaReposicao;
 using Frota.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividual
 {

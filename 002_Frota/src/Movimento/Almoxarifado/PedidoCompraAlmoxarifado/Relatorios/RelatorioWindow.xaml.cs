@@ -10,7 +10,6 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado.Relatorios
     using MouseKeyboardLibrary;
     using Titanium;
     using Titanium.Controles;
-    using Titanium.Properties;
     using Key = System.Windows.Input.Key;
     using MessageBox = Titanium.Controles.MensagemAlerta;
 

@@ -8,19 +8,11 @@ using System.Windows.Input;
 
 
 using Titanium;
-using Titanium.Cadastros;
-using Titanium.Cadastros.Funcionario;
-using Titanium.Cadastros.Usuarios;
 using Titanium.Controles;
 using Titanium.Movimento;
 
 using Titanium.Utilitarios;
-using Titanium.Movimento.BaixarContasPagar;
-using Titanium.Movimento.Cobrancas.BoletosRegistrados;
 using CrystalDecisions.CrystalReports.Engine;
-using Titanium.Movimento.Cobrancas.BoletosRegistrados.Windows;
-using Frota.RelatoriosGerenciais;
-using Titanium.DatabaseMagic;
 
 
 namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado.Relatorios

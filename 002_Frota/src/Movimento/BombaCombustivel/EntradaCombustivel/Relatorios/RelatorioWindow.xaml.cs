@@ -12,7 +12,7 @@ using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 using MessageBox = Titanium.Controles.MensagemAlerta;

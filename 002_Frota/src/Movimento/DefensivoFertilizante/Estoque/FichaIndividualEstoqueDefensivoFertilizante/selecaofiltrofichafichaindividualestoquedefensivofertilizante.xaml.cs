@@ -5,7 +5,7 @@ using System.Windows.Input;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Frota.Movimento.DefensivoFertilizante.Estoque.FichaIndividualEstoqueDefensivoFertilizante
 {

@@ -12,7 +12,6 @@ using Frota.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
-using Titanium.Fechamentos.UtilitariosFaturamento;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
 using Titanium;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Data.Entity;

@@ -1,7 +1,5 @@
 using System.Web;
-using Frota.Modelo;
 using CrystalDecisions.CrystalReports.Engine;
-using Frota.Isolated;
 
 namespace Frota.Movimento.DefensivoFertilizante.Estoque.EstoqueGeralDefensivoFertilizante.Relatorios
 {
