@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Frota.Movimento.PedidoVendaMadeira.Relatorios;
 using Frota.Utilitarios;
 using Titanium;
 using static Titanium.Login;
