@@ -8,6 +8,7 @@ using Titanium;
 using Titanium.Controles;
 using System.Data;
 using Titanium.Utilitarios;
+using Frota.Utilitarios;
 using System.Collections.Generic;
 using Titanium.Movimento.Pesagem.Relatorios;
 
