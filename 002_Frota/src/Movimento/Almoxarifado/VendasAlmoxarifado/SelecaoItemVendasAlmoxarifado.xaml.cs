@@ -6,11 +6,7 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using frota_venda_almoxarifado=Frota.Movimento.Almoxarifado.EntidadesVendaAlmoxarifado.frota_venda_almoxarifado;
-using frota_venda_almoxarifado_item=Frota.Movimento.Almoxarifado.EntidadesVendaAlmoxarifado.frota_venda_almoxarifado_item;
-using frota_peca_reposicao=Frota.Cadastro.PecaReposicao.frota_peca_reposicao;
 using CorFundo=Titanium.Controles.CorFundo;
-using frota_os_item_nota_fiscal=Frota.Movimento.EntidadesOrdemServico.frota_os_item_nota_fiscal;
 using Frota.Utilitarios;
 using Frota.Cadastro.PecaReposicao;
 

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
+using Frota.Movimento.AplicacaoAerea.Relatórios;
 using Titanium;
 using Titanium.Controles;
 
