@@ -257,7 +257,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             {
                 case "Quantidade":
                     valorUnit = itemAtual.valo_unitario.Value;
-                    quantidade = itemAtual.qtde_produto = novoValorEditado;
+                    itemAtual.qtde_produto = quantidade = novoValorEditado;
                     valorDesconto = itemAtual.valo_desconto.Value;
                     // The gross is rounded to cents before the discount comes off. Example: 2.5 ×
                     // 12.3456 = 30.864 → 30.86, and minus a 1.00 discount gives 29.86.
@@ -265,7 +265,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
                     break;
                 case "Valor Unitário":
                     if (novoValorEditado > 100000) { e.Cancel = true; return; }
-                    valorUnit = itemAtual.valo_unitario = novoValorEditado;
+                    itemAtual.valo_unitario = valorUnit = novoValorEditado;
                     quantidade = itemAtual.qtde_produto.Value;
                     valorDesconto = itemAtual.valo_desconto.Value;
                     itemAtual.valo_total_liquido = (Math.Round(valorUnit * quantidade, 2) - valorDesconto);
@@ -273,7 +273,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
                 case "Desconto (R$)":
                     valorUnit = itemAtual.valo_unitario.Value;
                     quantidade = itemAtual.qtde_produto.Value;
-                    valorDesconto = itemAtual.valo_desconto = novoValorEditado;
+                    itemAtual.valo_desconto = valorDesconto = novoValorEditado;
                     // Example: a 10.00 discount on 2 × 100 gives 5%. The zero test skips the
                     // division when the discount is cleared.
                     itemAtual.perc_desconto = valorDesconto == 0 ? 0: (valorDesconto * 100) / (valorUnit * quantidade);
@@ -284,7 +284,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
                 case "Desconto (%)":
                     valorUnit = itemAtual.valo_unitario.Value;
                     quantidade = itemAtual.qtde_produto.Value;
-                    percDesconto = itemAtual.perc_desconto = novoValorEditado;
+                    itemAtual.perc_desconto = percDesconto = novoValorEditado;
                     // Example: 5% of 200.00 gives 10.00, rounded to cents.
                     itemAtual.valo_desconto = Math.Round(Math.Round(valorUnit * quantidade, 2) * (percDesconto / 100), 2);
                     itemAtual.valo_total_liquido = Math.Round(valorUnit * quantidade, 2) - itemAtual.valo_desconto;

@@ -38,13 +38,13 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
 
         public EspelhoRomaneioDeCarga(FrotaEntidades contexto, frota_romaneio_carga_madeira romaneioDeCarga)
         {
-            var layout_romaneio = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_LAY_OUT_ROMANEIO_DE_MADEIRA_SERRADA);
+            var layout_romaneio = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Frota.Parametros.E_LAY_OUT_ROMANEIO_DE_MADEIRA_SERRADA);
             // When the parameter is missing, layout "0" is used. Any value other than "2" gives
             // the width-first layout.
             if (string.IsNullOrEmpty(layout_romaneio)) layout_romaneio = "0";
             this.CodigoRomaneioCampo = romaneioDeCarga.nume_romaneio_carga_madeira;
             this.NotaFiscal = romaneioDeCarga.nume_nota_fiscal.ToString();
-            var cliente = romaneioDeCarga.geral_relacionamento as geral_relacionamento;
+            var cliente = romaneioDeCarga.geral_relacionamento as Frota.geral_relacionamento;
             this.NomeClienteCampo = cliente.nome_razao_social;
             // Whether CPF/RG or CNPJ/IE is shown depends only on the person type "F" or "J". Any
             // other type leaves both fields null.
@@ -91,7 +91,7 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
                 }
                 else
                 {
-                    var transportadora = romaneioDeCarga.geral_transportador.geral_transportadora as geral_transportadora;
+                    var transportadora = romaneioDeCarga.geral_transportador.geral_transportadora as Frota.geral_transportadora;
                     this.ProprietarioCaminhao = transportadora.nome_transportadora;
                     // The company's CNPJ is used when present. Otherwise the carrier's CPF is
                     // shown in the same field.

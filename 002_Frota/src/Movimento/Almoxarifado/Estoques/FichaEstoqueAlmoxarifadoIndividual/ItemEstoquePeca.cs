@@ -9,7 +9,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
     public class ItemEstoquePeca
     {
         public Int32 codigoLancamento { get; set; }
-        public Int32 codigoAlmoxarifado { get; set; }
+        public Int16 codigoAlmoxarifado { get; set; }
         public Int32 codigoPeca { get; set; }
         public String nomePeca { get; set; }
         public DateTime dataLancamento { get; set; }
