@@ -12,6 +12,7 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Frota.Movimento.Almoxarifado;
+using Frota.Movimento.Almoxarifado.AjustesEstoqueAlmoxarifado;
 using Frota.Utilitarios;
 
 namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
