@@ -1,4 +1,4 @@
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("DalvatecModelo", "geral_motorista_operadorgeral_veiculo_maquina", "geral_motorista_operador", System.Data.Objects.DataClasses.RelationshipMultiplicity.ZeroOrOne, typeof(Dalvatec.geral_motorista_operador), "geral_veiculo_maquina", System.Data.Objects.DataClasses.RelationshipMultiplicity.Many, typeof(Dalvatec.geral_veiculo_maquina), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("DalvatecModelo", "geral_motorista_operadorgeral_veiculo_maquina", "geral_motorista_operador", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Dalvatec.geral_motorista_operador), "geral_veiculo_maquina", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Dalvatec.geral_veiculo_maquina), true)]
 
 namespace Dalvatec
 {

@@ -1,7 +1,6 @@
 namespace Dalvatec
 {
     using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
     using System.Data.Objects;
     using System.Data.Objects.DataClasses;
     

@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Dalvatec
+{
+    /// <summary>
+    /// Nenhuma documentação de metadados disponível.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_documento_vistoria")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class frota_documento_vistoria : EntityObject
+    {
+        #region Método de Fábrica
+    
+        /// <summary>
+        /// Criar um novo objeto frota_documento_vistoria.
+        /// </summary>
+        /// <param name="codi_documento_vistoria">Valor inicial da propriedade codi_documento_vistoria.</param>
+        public static frota_documento_vistoria Createfrota_documento_vistoria(global::System.Int16 codi_documento_vistoria)
+        {
+            frota_documento_vistoria frota_documento_vistoria = new frota_documento_vistoria();
+            frota_documento_vistoria.codi_documento_vistoria = codi_documento_vistoria;
+            return frota_documento_vistoria;
+        }
+
+        #endregion
+        #region Propriedades Primitivas
+    
+        /// <summary>
+        /// Nenhuma documentação de metadados disponível.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int16 codi_documento_vistoria
+        {
+            get
+            {
+                return _codi_documento_vistoria;
+            }
+            set
+            {
+                if (_codi_documento_vistoria != value)
+                {
+                    Oncodi_documento_vistoriaChanging(value);
+                    ReportPropertyChanging("codi_documento_vistoria");
+                    _codi_documento_vistoria = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("codi_documento_vistoria");
+                    Oncodi_documento_vistoriaChanged();
+                }
+            }
+        }
+        private global::System.Int16 _codi_documento_vistoria;
+        partial void Oncodi_documento_vistoriaChanging(global::System.Int16 value);
+        partial void Oncodi_documento_vistoriaChanged();
+    
+        /// <summary>
+        /// Nenhuma documentação de metadados disponível.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String desc_documento_vistoria
+        {
+            get
+            {
+                return _desc_documento_vistoria;
+            }
+            set
+            {
+                Ondesc_documento_vistoriaChanging(value);
+                ReportPropertyChanging("desc_documento_vistoria");
+                _desc_documento_vistoria = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("desc_documento_vistoria");
+                Ondesc_documento_vistoriaChanged();
+            }
+        }
+        private global::System.String _desc_documento_vistoria;
+        partial void Ondesc_documento_vistoriaChanging(global::System.String value);
+        partial void Ondesc_documento_vistoriaChanged();
+    
+        /// <summary>
+        /// Nenhuma documentação de metadados disponível.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String peri_vencimento
+        {
+            get
+            {
+                return _peri_vencimento;
+            }
+            set
+            {
+                Onperi_vencimentoChanging(value);
+                ReportPropertyChanging("peri_vencimento");
+                _peri_vencimento = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("peri_vencimento");
+                Onperi_vencimentoChanged();
+            }
+        }
+        private global::System.String _peri_vencimento;
+        partial void Onperi_vencimentoChanging(global::System.String value);
+        partial void Onperi_vencimentoChanged();
+
+        #endregion
+    }
+}
