@@ -5,7 +5,6 @@ using System.Data.Entity;
 using MySql.Data.MySqlClient;
 using System.Windows.Controls;
 using Titanium;
-using Shortcut;
 
 namespace Dalvatec.Utilitarios
 {
@@ -88,6 +87,38 @@ namespace Dalvatec.Utilitarios
                     // The caption row carries key 0 and the given text, and goes at index 0 ahead
                     // of the name-sorted items, so the caller can tell "nothing chosen" from a
                     // real row by its key.
+                    ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(null, 0, primeiroItem));
+                }
+            }
+        }
+    }
+
+    public class MatoExtracaoItem
+    {
+        public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public MatoExtracaoItem() : this(p => true, null)
+        {
+        }
+
+        public MatoExtracaoItem(Func<dalvatec_mato_extracao, bool> filtro, string primeiroItem = null)
+        {
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+
+            using (DalvatecEntidades entidade = new DalvatecEntidades(Login.ConexaoStringDalvatec))
+            {
+                foreach (dalvatec_mato_extracao mato in entidade.dalvatec_mato_extracao.Where(filtro).OrderBy(p => p.nome_mato_extracao))
+                {
+                    ListaItens.Add(
+                        new Titanium.Controles.ItemCaixaCombinacao()
+                        {
+                            chaveNumerica = mato.codi_mato_extracao,
+                            texto = mato.nome_mato_extracao
+                        });
+                }
+
+                if (!string.IsNullOrEmpty(primeiroItem) && ListaItens.Count > 1)
+                {
                     ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(null, 0, primeiroItem));
                 }
             }

@@ -8,7 +8,6 @@ using System.Linq;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Contratos;
 using Dalvatec.Utilitarios;
 
 namespace Dalvatec.Movimento.AlteracaoCadastroToras

@@ -1,7 +1,5 @@
 using Titanium;
-using Titanium.Contratos;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Estrutura;
 
 namespace Dalvatec.Movimento.AlteracaoCadastroToras
 {

@@ -15,7 +15,6 @@ using Dalvatec.Utilitarios;
 using System.Collections.Generic;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
 using MouseKeyboardLibrary;
 
 #endregion

@@ -1,8 +1,5 @@
 using Titanium;
-using Titanium.Database;
 using Titanium.Utilitarios;
-using Dalvatec.Administrativo.Embarcacao;
-using Titanium.Seguranca;
 namespace Dalvatec.Movimento.ExtracaoToras
 {
     /// <summary>

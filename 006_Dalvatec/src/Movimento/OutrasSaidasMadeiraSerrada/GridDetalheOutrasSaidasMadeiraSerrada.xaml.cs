@@ -11,7 +11,6 @@ using Dalvatec.Cadastro.PatiosEstoques;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Relatorios;
 using MouseKeyboardLibrary;
 using System.Data.Metadata.Edm;
 

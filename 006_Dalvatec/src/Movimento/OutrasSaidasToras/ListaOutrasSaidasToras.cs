@@ -6,10 +6,8 @@ using System.Windows.Controls;
 using Titanium.Controles;
 using System.Windows.Data;
 using Titanium.Utilitarios;
-using Titanium.Validacoes;
 using System.Windows;
 using System.Windows.Media;
-using Titanium.CamadaNegocio;
 using System.Data.SqlClient;
 
 

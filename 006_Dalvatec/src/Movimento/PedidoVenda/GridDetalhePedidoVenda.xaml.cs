@@ -10,7 +10,6 @@ using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Cadastro.VendedoresRepresentantes;
 using Titanium.Controles;
-using Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Dalvatec.Movimento.PedidoVenda

@@ -8,7 +8,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
-using Titanium.Cadastro.TabelasBase.Utilitarios;
 namespace Dalvatec.Movimento.PedidoVenda
 {
     /// <summary>

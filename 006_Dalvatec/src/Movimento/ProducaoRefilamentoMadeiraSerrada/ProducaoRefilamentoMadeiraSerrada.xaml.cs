@@ -7,7 +7,6 @@ using System.Linq;
 using Dalvatec.Cadastro.PatiosEstoques;
 using Titanium.Controles;
 using System.Data.Objects;
-using Dalvatec.Cadastro.Gerais;
 using Dalvatec.Utilitarios;
 using MouseKeyboardLibrary;
 using System.Collections.Generic;

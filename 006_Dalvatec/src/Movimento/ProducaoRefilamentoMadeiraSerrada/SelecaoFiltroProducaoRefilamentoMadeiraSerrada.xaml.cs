@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data.Entity.Core.EntityClient;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

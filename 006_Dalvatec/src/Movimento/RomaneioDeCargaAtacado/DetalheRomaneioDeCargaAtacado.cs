@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Entidades;
 
 namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Entidades;
 
 namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 {

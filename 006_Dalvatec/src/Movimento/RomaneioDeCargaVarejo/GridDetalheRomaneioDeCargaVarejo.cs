@@ -13,7 +13,6 @@ using Dalvatec.Movimento.RomaneioDeCargaVarejo.Relatorios;
 using Dalvatec.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
 using Titanium.Utilitarios;
 using Forms = System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Titanium.Controles;
-using Titanium.Login;
 
 namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 {

@@ -11,7 +11,6 @@ using Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios;
 using Dalvatec.Utilitarios;
 using Titanium.Controles;
 using Crystal = CrystalDecisions.CrystalReports.Engine;
-using Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada

@@ -10,10 +10,7 @@ using System.Data.Objects;
 using System.Linq.Expressions;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Entidades;
-using Titanium.Consultas;
 using Dalvatec.Utilitarios;
-using Titanium.Seguranca;
 
 namespace Dalvatec.Movimento.TransporteToras
 {

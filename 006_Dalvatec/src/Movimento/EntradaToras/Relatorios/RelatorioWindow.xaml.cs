@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
-using Dalvatec.Producao.CargaDiaria.Relatorios;
 using Dalvatec.Utilitarios;
 using Titanium;
 using Titanium.Controles;

@@ -8,7 +8,6 @@ using CrystalDecisions.ReportSource;
 using Dalvatec;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Database;
 using Dalvatec.Utilitarios;
 
 namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Dalvatec;
 using Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios;
-using Dalvatec.Relatorios.Estoque.Visitantes;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
-using Dalvatec.Movimento.SaidasMadeiraTosca.Relatorios;
 using Titanium;
 using Titanium.Utilitarios;
 using Window = System.Windows.Window;

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
-using Dalvatec.Geral;
 using Dalvatec.Utilitarios;
 using Titanium;
 using Titanium.Controles;

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Dalvatec.Movimento.EntradaToras.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class EntradaTorasPorMatoEspecieAmbiental : ReportClass
+    {
+        public EntradaTorasPorMatoEspecieAmbiental() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "EntradaTorasPorMatoEspecieAmbiental.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Dalvatec.Movimento.EntradaToras.Relatorios.EntradaTorasPorMatoEspecieAmbiental.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

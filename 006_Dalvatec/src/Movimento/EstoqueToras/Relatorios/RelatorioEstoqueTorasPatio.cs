@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Dalvatec.Movimento.EstoqueToras.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class RelatorioEstoqueTorasPatio : ReportClass
+    {
+        public RelatorioEstoqueTorasPatio() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "RelatorioEstoqueTorasPatio.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Dalvatec.Movimento.EstoqueToras.Relatorios.RelatorioEstoqueTorasPatio.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}
