@@ -1,6 +1,7 @@
 using System.Data.Metadata.Edm;
 using System.Data.Objects.DataClasses;
 
+[assembly: EdmSchemaAttribute()]
 #region EDM Relationship Metadata
 [assembly: EdmRelationshipAttribute("RalritorModelo", "cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa", RelationshipMultiplicity.ZeroOrOne, typeof(Ralritor.cash_banco_caixa), "cash_caixa_diario_controle", RelationshipMultiplicity.Many, typeof(Ralritor.cash_caixa_diario_controle), true)]
 [assembly: EdmRelationshipAttribute("RalritorModelo", "cash_bandeira_cartaosistema_municipio", "sistema_municipio", RelationshipMultiplicity.ZeroOrOne, typeof(Ralritor.sistema_municipio), "cash_bandeira_cartao", RelationshipMultiplicity.Many, typeof(Ralritor.cash_bandeira_cartao), true)]
