@@ -1,0 +1,538 @@
+using Titanium;
+
+namespace Titanium
+{
+
+    /// <summary>
+    /// The tables of the TitaniumModelo model, as Titanium.Tabela definitions that EstruturaBase.VerificaEstrutura
+    /// creates and brings up to date: the first column of each is its AUTO_INCREMENT key. Written by
+    /// tools/gera-metadados.sh from the entity classes and the column types of the other parts' Estrutura.
+    /// </summary>
+    public class Estrutura
+    {
+        public System.Collections.Generic.List<Titanium.Tabela> Tabelas = new System.Collections.Generic.List<Titanium.Tabela>();
+
+        public Estrutura()
+        {
+
+
+
+            Titanium.Tabela geral_cargo = new Titanium.Tabela("geral_cargo", "", false);
+            geral_cargo.Campos.Add(new Titanium.Campo("codi_cargo", "smallint AUTO_INCREMENT", true));
+            geral_cargo.Campos.Add(new Titanium.Campo("desc_cargo", "varchar(500)", false));
+            this.Tabelas.Add(geral_cargo);
+
+
+
+            Titanium.Tabela geral_departamento_setor = new Titanium.Tabela("geral_departamento_setor", "", false);
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("codi_departamento_setor", "smallint AUTO_INCREMENT", true));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nome_departamento_setor", "varchar(100)", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("codi_centro_custo", "smallint", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_salario_base", "int not null", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_outros_proventos", "int not null", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_pro_labore", "smallint not null", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_salario_familia", "int not null", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_ferias", "int not null", false));
+            geral_departamento_setor.Campos.Add(new Titanium.Campo("nume_conta_decimo_terceiro", "int not null", false));
+            this.Tabelas.Add(geral_departamento_setor);
+
+
+
+            Titanium.Tabela geral_funcionario = new Titanium.Tabela("geral_funcionario", "", false);
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint AUTO_INCREMENT", true));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nome_funcionario", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_admissao", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_saida", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("obse_funcionario", "varchar(500)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("sala_fixo", "decimal(10,2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_cargo", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_vendedor", "tinyint(1)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_desligamento", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_usuario_desligamento", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nome_pai", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nome_mae", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_rg", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_pis", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_reservista", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_cnh", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("vali_cnh", "datetime", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ctps_numero", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ctps_serie", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ctps_emissao", "datetime", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ctps_uf", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_nacionalidade", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_chegada_brasil", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("sexo_masc_fem", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("esta_civil", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("mail_funcionario", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_aviso_previo", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("data_afastamento", "date", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("tipo_demissao", "varchar(2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("sala_inicial", "decimal(10,2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("sala_quinzenal", "decimal(10,2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("sala_adicional", "decimal(10,2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("grau_instrucao", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("tipo_remuneracao", "varchar(2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("turn_trabalho", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("hora_semanal", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("hora_entrada", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("peri_intervalo", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("hora_saida", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("peri_descanso", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_dep_irr", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_dep_salario_familia", "smallint", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_auxilio_energia", "tinyint(1)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_funcionario", "varchar(2)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_departamento_setor", "smallint not null", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint not null", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("nume_rfid_funcionario", "varchar(100)", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_atend_clinico", "tinyint(1) not null", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_conta_comissao", "tinyint(1) not null", false));
+            this.Tabelas.Add(geral_funcionario);
+
+
+
+            Titanium.Tabela geral_relacionamento = new Titanium.Tabela("geral_relacionamento", "", false);
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint AUTO_INCREMENT", true));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("tipo_fisica_juridica", "varchar(2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_ie", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_rg", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("mail_relacionamento", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_ativo", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_restricao", "tinyint(1) not null", false));
+            this.Tabelas.Add(geral_relacionamento);
+
+
+
+            Titanium.Tabela geral_veiculo_maquina = new Titanium.Tabela("geral_veiculo_maquina", "", false);
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint AUTO_INCREMENT", true));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("desc_veiculo_maquina", "varchar(500)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("afab_veiculo_maquina", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("mode_veiculo_maquina", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_serie", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_veiculo_maquina", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_combustivel", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_marcador", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("obse_veiculo_maquina", "varchar(500)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_veiculo_maquina", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("hora_km_atual", "decimal(10,2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_centro_custo_padrao", "smallint not null", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_aquisicao", "date", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("valo_aquisicao", "decimal(10,2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("vida_util_meses", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_baixa", "date", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_renavam", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_maquina_colheitadeira", "tinyint(1)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_patrimonio", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_aeronave", "tinyint(1)", false));
+            this.Tabelas.Add(geral_veiculo_maquina);
+
+
+
+            Titanium.Tabela sistema_banco = new Titanium.Tabela("sistema_banco", "", false);
+            sistema_banco.Campos.Add(new Titanium.Campo("codi_banco", "smallint AUTO_INCREMENT", true));
+            sistema_banco.Campos.Add(new Titanium.Campo("nume_codigo_compensacao", "varchar(100)", false));
+            sistema_banco.Campos.Add(new Titanium.Campo("nome_banco", "varchar(100)", false));
+            this.Tabelas.Add(sistema_banco);
+
+
+
+            Titanium.Tabela sistema_municipio = new Titanium.Tabela("sistema_municipio", "", false);
+            sistema_municipio.Campos.Add(new Titanium.Campo("codi_municipio", "smallint AUTO_INCREMENT", true));
+            sistema_municipio.Campos.Add(new Titanium.Campo("codi_ibge", "varchar(100)", false));
+            sistema_municipio.Campos.Add(new Titanium.Campo("nome_municipio", "varchar(100)", false));
+            sistema_municipio.Campos.Add(new Titanium.Campo("esta_municipio", "varchar(100)", false));
+            this.Tabelas.Add(sistema_municipio);
+
+
+
+            Titanium.Tabela geral_marca_fabricante = new Titanium.Tabela("geral_marca_fabricante", "", false);
+            geral_marca_fabricante.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint AUTO_INCREMENT", true));
+            geral_marca_fabricante.Campos.Add(new Titanium.Campo("nome_marca_fabricante", "varchar(100)", false));
+            this.Tabelas.Add(geral_marca_fabricante);
+
+
+
+            Titanium.Tabela geral_motorista_operador = new Titanium.Tabela("geral_motorista_operador", "", false);
+            geral_motorista_operador.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint AUTO_INCREMENT", true));
+            geral_motorista_operador.Campos.Add(new Titanium.Campo("nome_motorista_operador", "varchar(100)", false));
+            geral_motorista_operador.Campos.Add(new Titanium.Campo("data_inicio_atividade", "date", false));
+            geral_motorista_operador.Campos.Add(new Titanium.Campo("data_final_atividade", "date", false));
+            geral_motorista_operador.Campos.Add(new Titanium.Campo("obse_motorista_operador", "varchar(500)", false));
+            this.Tabelas.Add(geral_motorista_operador);
+
+
+
+            Titanium.Tabela geral_transportador = new Titanium.Tabela("geral_transportador", "", false);
+            geral_transportador.Campos.Add(new Titanium.Campo("codi_transportador", "smallint AUTO_INCREMENT", true));
+            geral_transportador.Campos.Add(new Titanium.Campo("codi_transportadora", "smallint", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nome_transportador", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_transportador", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("n_rg_transportador", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("mode_veiculo", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("obse_transportador", "varchar(500)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nome_proprietario", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_cpf_proprietario", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_cnpj_proprietario", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_uf_veiculo", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_rntrc_veiculo", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tipo_carroceria_veiculo", "varchar(2)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tipo_rodado_veiculo", "varchar(2)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tara_veiculo", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_kg_veiculo", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_m3_veiculo", "decimal(10,2) not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_uf_carreta1", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tipo_carroceria_carreta1", "varchar(2)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_rntrc_carreta1", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_renavam_carreta1", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tara_carreta1", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_kg_carreta1", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_m3_carreta1", "decimal(10,2) not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_uf_carreta2", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tipo_carroceria_carreta2", "varchar(2)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_rntrc_carreta2", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_renavam_carreta2", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tara_carreta2", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_kg_carreta2", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_m3_carreta2", "decimal(10,2) not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_uf_carreta3", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tipo_carroceria_carreta3", "varchar(2)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_rntrc_carreta3", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_renavam_carreta3", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("tara_carreta3", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_kg_carreta3", "int not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("capa_carga_m3_carreta3", "decimal(10,2) not null", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nume_renavam_veiculo", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("data_hora_cadastro", "date", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nome_usuario_cadastro", "varchar(25)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("data_hora_alteracao", "date", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("nome_usuario_alteracao", "varchar(100)", false));
+            this.Tabelas.Add(geral_transportador);
+
+
+
+            Titanium.Tabela geral_transportadora = new Titanium.Tabela("geral_transportadora", "", false);
+            geral_transportadora.Campos.Add(new Titanium.Campo("codi_transportadora", "smallint AUTO_INCREMENT", true));
+            geral_transportadora.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("nome_transportadora", "varchar(30)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("tipo_transportadora", "varchar(2)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_transportadora", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("stat_contribuinte_icms", "tinyint(1)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("nume_inscricao_estadual", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("obse_transportadora", "varchar(500)", false));
+            this.Tabelas.Add(geral_transportadora);
+
+
+
+            Titanium.Tabela geral_unidade_medida = new Titanium.Tabela("geral_unidade_medida", "", false);
+            geral_unidade_medida.Campos.Add(new Titanium.Campo("codi_unidade_medida", "smallint AUTO_INCREMENT", true));
+            geral_unidade_medida.Campos.Add(new Titanium.Campo("unid_medida", "varchar(100)", false));
+            geral_unidade_medida.Campos.Add(new Titanium.Campo("desc_unidade_medida", "varchar(500)", false));
+            this.Tabelas.Add(geral_unidade_medida);
+
+
+
+            Titanium.Tabela geral_vendedor_representante = new Titanium.Tabela("geral_vendedor_representante", "", false);
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_vendedor_representante", "smallint AUTO_INCREMENT", true));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            this.Tabelas.Add(geral_vendedor_representante);
+
+
+
+            Titanium.Tabela geral_carta_frete = new Titanium.Tabela("geral_carta_frete", "", false);
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_carta_frete", "int AUTO_INCREMENT", true));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("data_carta_frete", "date", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_transportador", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_total_frete", "decimal(10,2) not null", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_adiantamento", "decimal(10,2) not null", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("qtde_carga", "decimal(8,3) not null default 0", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("unid_medida", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("nume_nota_fiscal", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_impostos_outros", "decimal(10,2) not null", false));
+            this.Tabelas.Add(geral_carta_frete);
+
+
+
+            Titanium.Tabela geral_categoria_imobilizado = new Titanium.Tabela("geral_categoria_imobilizado", "", false);
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint AUTO_INCREMENT", true));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("nome_categoria_imobilizado", "varchar(100)", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_combustivel", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_horimetro_hodometro", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_operador", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_renavam", "tinyint(1) not null", false));
+            this.Tabelas.Add(geral_categoria_imobilizado);
+
+
+
+            Titanium.Tabela geral_contato = new Titanium.Tabela("geral_contato", "", false);
+            geral_contato.Campos.Add(new Titanium.Campo("codi_contato", "smallint AUTO_INCREMENT", true));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("mail_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
+            geral_contato.Campos.Add(new Titanium.Campo("nome_pessoa_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("obse_contato", "varchar(500)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("tipo_pessoa", "varchar(2)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_pessoa", "smallint", false));
+            this.Tabelas.Add(geral_contato);
+
+
+
+            Titanium.Tabela geral_contato_grupo = new Titanium.Tabela("geral_contato_grupo", "", false);
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint AUTO_INCREMENT", true));
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("nome_contato_grupo", "varchar(100)", false));
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("hexa_cor_grupo", "varchar(100)", false));
+            this.Tabelas.Add(geral_contato_grupo);
+
+
+
+            Titanium.Tabela geral_marcacao_ponto = new Titanium.Tabela("geral_marcacao_ponto", "", false);
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_marcacao_ponto", "int AUTO_INCREMENT", true));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("data_ponto", "date", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_entrada", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida_almoco", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_retorno_almoco", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("obse_marcacao", "varchar(500)", false));
+            this.Tabelas.Add(geral_marcacao_ponto);
+
+
+
+            Titanium.Tabela geral_relacionamento_anotacao_item = new Titanium.Tabela("geral_relacionamento_anotacao_item", "", false);
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento_anotacao_item", "int AUTO_INCREMENT", true));
+            this.Tabelas.Add(geral_relacionamento_anotacao_item);
+
+
+
+            Titanium.Tabela sistema_ambiente = new Titanium.Tabela("sistema_ambiente", "", false);
+            sistema_ambiente.Campos.Add(new Titanium.Campo("codi_parametro", "smallint AUTO_INCREMENT", true));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("codi_clientepacto", "smallint", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("tipo_parametro", "varchar(2)", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("nome_parametro", "varchar(100)", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("tipo_sistema", "varchar(2)", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("desc_parametro", "varchar(500)", false));
+            sistema_ambiente.Campos.Add(new Titanium.Campo("codi_ponto_de_acesso", "smallint", false));
+            this.Tabelas.Add(sistema_ambiente);
+
+
+
+            Titanium.Tabela sistema_clientepacto = new Titanium.Tabela("sistema_clientepacto", "", false);
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("codi_clientepacto", "smallint AUTO_INCREMENT", true));
+            this.Tabelas.Add(sistema_clientepacto);
+
+
+
+            Titanium.Tabela sistema_empresa = new Titanium.Tabela("sistema_empresa", "", false);
+            sistema_empresa.Campos.Add(new Titanium.Campo("codi_empresa", "smallint AUTO_INCREMENT", true));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("ende_numero", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("mail_empresa", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("data_inicio", "date", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("codi_clientepacto", "smallint", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("obse_empresa", "varchar(500)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_inscricao_estadual", "varchar(100) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_junta_comercial", "varchar(100) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("codi_cnae", "smallint not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("codi_regime_tributario", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_ultNSU", "varchar(100) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_maxNSU", "varchar(100) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("mail_login_usuario", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("mail_senha_usuario", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("mail_smtp_server", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_razao_social_emitente", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_fantasia_emitente", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("tipo_tributacao_lucro", "varchar(2) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("data_final_atividade", "date", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("hora_final_atividade", "time", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nome_usuario_final_atividade", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("stat_ativa", "tinyint(1) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("port_smtp_server", "smallint not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("prot_smtp_ssl_tls", "tinyint(1) not null", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_codigo_agente_simp", "varchar(100)", false));
+            sistema_empresa.Campos.Add(new Titanium.Campo("nume_codigo_instalacao_simp", "varchar(100)", false));
+            this.Tabelas.Add(sistema_empresa);
+
+
+
+            Titanium.Tabela sistema_licenca_liberacao = new Titanium.Tabela("sistema_licenca_liberacao", "", false);
+            sistema_licenca_liberacao.Campos.Add(new Titanium.Campo("codi_licenca_liberacao", "smallint AUTO_INCREMENT", true));
+            sistema_licenca_liberacao.Campos.Add(new Titanium.Campo("codi_licenca_software", "smallint", false));
+            sistema_licenca_liberacao.Campos.Add(new Titanium.Campo("data_emissao_licenca", "date", false));
+            sistema_licenca_liberacao.Campos.Add(new Titanium.Campo("data_validade_licenca", "date", false));
+            sistema_licenca_liberacao.Campos.Add(new Titanium.Campo("nome_usuario_emissao", "varchar(100)", false));
+            this.Tabelas.Add(sistema_licenca_liberacao);
+
+
+
+            Titanium.Tabela sistema_licenca_software = new Titanium.Tabela("sistema_licenca_software", "", false);
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("codi_licenca_software", "smallint AUTO_INCREMENT", true));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("codi_software", "smallint", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("info_local_instalacao", "varchar(100)", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("data_instalacao", "date", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("nome_banco_atual", "varchar(100)", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("maxi_multi_empresa", "smallint not null", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("tipo_licenca", "varchar(2)", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("maxi_acesso_simultaneo", "smallint not null", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("data_dia_renovacao", "tinyint not null", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("data_mes_renovacao", "tinyint not null", false));
+            sistema_licenca_software.Campos.Add(new Titanium.Campo("qtde_dias_tolerancia", "tinyint not null", false));
+            this.Tabelas.Add(sistema_licenca_software);
+
+
+
+            Titanium.Tabela sistema_log_edicao = new Titanium.Tabela("sistema_log_edicao", "", false);
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("codi_log_edicao", "int AUTO_INCREMENT", true));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("nome_tabela_alterada", "varchar(100)", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("nome_campo_alterado", "varchar(100)", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("codi_registro_alterado", "int", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("text_valor_novo", "varchar(100)", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("data_hora_edicao", "date", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("codi_ponto_acesso", "smallint", false));
+            sistema_log_edicao.Campos.Add(new Titanium.Campo("orig_operacao", "varchar(100)", false));
+            this.Tabelas.Add(sistema_log_edicao);
+
+
+
+            Titanium.Tabela sistema_mensagem = new Titanium.Tabela("sistema_mensagem", "", false);
+            sistema_mensagem.Campos.Add(new Titanium.Campo("codi_mensagem", "smallint AUTO_INCREMENT", true));
+            sistema_mensagem.Campos.Add(new Titanium.Campo("text_titulo", "varchar(100)", false));
+            sistema_mensagem.Campos.Add(new Titanium.Campo("text_descricao", "varchar(100)", false));
+            sistema_mensagem.Campos.Add(new Titanium.Campo("tipo_mensagem", "varchar(2)", false));
+            sistema_mensagem.Campos.Add(new Titanium.Campo("acao_mensagem", "varchar(100)", false));
+            sistema_mensagem.Campos.Add(new Titanium.Campo("data_mensagem", "date", false));
+            this.Tabelas.Add(sistema_mensagem);
+
+
+
+            Titanium.Tabela sistema_mensagem_leitura = new Titanium.Tabela("sistema_mensagem_leitura", "", false);
+            sistema_mensagem_leitura.Campos.Add(new Titanium.Campo("codi_mensagem_leitura", "smallint AUTO_INCREMENT", true));
+            sistema_mensagem_leitura.Campos.Add(new Titanium.Campo("codi_mensagem", "smallint", false));
+            sistema_mensagem_leitura.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            sistema_mensagem_leitura.Campos.Add(new Titanium.Campo("esta_leitura", "varchar(100)", false));
+            this.Tabelas.Add(sistema_mensagem_leitura);
+
+
+
+            Titanium.Tabela sistema_permissao = new Titanium.Tabela("sistema_permissao", "", false);
+            sistema_permissao.Campos.Add(new Titanium.Campo("codi_permissao", "smallint AUTO_INCREMENT", true));
+            sistema_permissao.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            sistema_permissao.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            sistema_permissao.Campos.Add(new Titanium.Campo("matriz_permissoes", "varchar(100)", false));
+            sistema_permissao.Campos.Add(new Titanium.Campo("nome_sistema", "varchar(100)", false));
+            this.Tabelas.Add(sistema_permissao);
+
+
+
+            Titanium.Tabela sistema_ponto_de_acesso = new Titanium.Tabela("sistema_ponto_de_acesso", "", false);
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("codi_ponto_de_acesso", "smallint AUTO_INCREMENT", true));
+            this.Tabelas.Add(sistema_ponto_de_acesso);
+
+
+
+            Titanium.Tabela sistema_trava = new Titanium.Tabela("sistema_trava", "", false);
+            sistema_trava.Campos.Add(new Titanium.Campo("codi_trava", "int AUTO_INCREMENT", true));
+            this.Tabelas.Add(sistema_trava);
+
+
+
+            Titanium.Tabela sistema_usuario = new Titanium.Tabela("sistema_usuario", "", false);
+            sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario", "smallint AUTO_INCREMENT", true));
+            this.Tabelas.Add(sistema_usuario);
+
+
+
+            Titanium.Tabela sistema_usuario_banco_caixa_permissao = new Titanium.Tabela("sistema_usuario_banco_caixa_permissao", "", false);
+            sistema_usuario_banco_caixa_permissao.Campos.Add(new Titanium.Campo("codi_usuario_banco_caixa_permissao", "int AUTO_INCREMENT", true));
+            this.Tabelas.Add(sistema_usuario_banco_caixa_permissao);
+        }
+
+    }
+}
