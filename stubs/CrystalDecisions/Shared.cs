@@ -79,9 +79,10 @@ namespace CrystalDecisions.Shared
         public ParameterValues CurrentValues { get; set; } = new ParameterValues();
     }
 
-    public class ParameterFields : List<ParameterField>
+    /// <summary>A list of ParameterField (an ArrayList, as the code casts it to one).</summary>
+    public class ParameterFields : ArrayList
     {
-        public ParameterField this[string nome] => this.FirstOrDefault(p => string.Equals(p.Name, nome, StringComparison.OrdinalIgnoreCase));
+        public ParameterField this[string nome] => this.OfType<ParameterField>().FirstOrDefault(p => string.Equals(p.Name, nome, StringComparison.OrdinalIgnoreCase));
     }
 
     /// <summary>A database connection of a report: kept as given, since the stand-in reads no database itself.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the Crystal Reports WPF viewer: shows the report that ViewerCore.ReportSource gets as the plain text
 // that the Crystal Reports stand-in writes out (name, parameters, rows), since the .rpt layouts are missing.
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -59,7 +60,7 @@ namespace SAPBusinessObjects.WPF.Viewer
                 reportSource = value;
                 var relatorio = value as ReportDocument;
                 if (relatorio != null && ParameterFieldInfo != null)
-                    foreach (var campo in ParameterFieldInfo)
+                    foreach (var campo in ParameterFieldInfo.OfType<ParameterField>())
                     {
                         var valores = campo.CurrentValues.ConvertAll(v => (v as ParameterDiscreteValue)?.Value).ToArray();
                         relatorio.SetParameterValue(campo.Name, valores.Length == 1 ? valores[0] : valores);
