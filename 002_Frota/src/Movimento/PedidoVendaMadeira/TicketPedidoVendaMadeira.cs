@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Frota.Movimento.PedidoVendaMadeira.Relatorios;
 using Frota.Utilitarios;
 using Titanium;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Frota.Movimento.PedidoVendaMadeira
