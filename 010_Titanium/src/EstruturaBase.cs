@@ -467,13 +467,13 @@ namespace Titanium
                             con.Open();
                             string versao = Login.VersaoSistema.Split(' ')[1];
                             string colunaNomeVersao = "nume_versao_instalada";
-                            if (Login.CodigoSoftware == (int)Enumeradores.Software.ContaCerta)
+                            if (Login.CodigoSoftware == (int)TipoSistema.ContaCerta)
                                 colunaNomeVersao = "nume_versao_contacerta";
-                            else if (Login.CodigoSoftware == (int)Enumeradores.Software.Personal)
+                            else if (Login.CodigoSoftware == (int)TipoSistema.Personal)
                                 colunaNomeVersao = "nume_versao_personal";
-                            else if (Login.CodigoSoftware == (int)Enumeradores.Software.GDoc)
+                            else if (Login.CodigoSoftware == (int)TipoSistema.GDoc)
                                 colunaNomeVersao = "nume_versao_gdoc";
-                            else if (Login.CodigoSoftware == (int)Enumeradores.Software.Gourmet)
+                            else if (Login.CodigoSoftware == (int)TipoSistema.Gourmet)
                                 colunaNomeVersao = "nume_versao_gourmet";
 
                             MySqlCommand cmd = new MySqlCommand("UPDATE sistema_clientepacto SET " + colunaNomeVersao + " = @versao WHERE codi_clientepacto > 0;", con)

@@ -12,8 +12,9 @@ namespace Titanium
         /// The same query with its results left out of the context's tracking, for lists that
         /// are only read. The set itself keeps tracking.
         /// </summary>
-        public static IQueryable<T> AsNoTracking<T>(this ObjectQuery<T> consulta)
+        public static IQueryable<T> AsNoTracking<T>(this IQueryable<T> consulta)
         {
+            if (!(consulta is ObjectQuery<T>)) return consulta;
             var copia = (ObjectQuery<T>)consulta.Select(p => p);
             copia.MergeOption = MergeOption.NoTracking;
             return copia;

@@ -12,5 +12,11 @@ namespace PayGoWebLib
         {
             return PWRET_SEM_SERVICO;
         }
+
+        /// <summary>Shows a message on the PIN pad: with no terminal there, nothing is shown.</summary>
+        public static int PW_iPPDisplay(string mensagem)
+        {
+            return PWRET_SEM_SERVICO;
+        }
     }
 }

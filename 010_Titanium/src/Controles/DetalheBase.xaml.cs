@@ -128,6 +128,9 @@ namespace Titanium.Controles
                 !GerenciadorPermissoes.UsuarioAtualPossui(grid.PermissaoTela, TipoPermissao.Alterar, Window.GetWindow(this), false, true))
                 return;
 
+            // Another user editing the same record holds its lock.
+            if (View != null && !Trava.SolicitaTrava(View.CurrentItem)) return;
+
             IniciaEdicao(grid);
         }
 
@@ -229,6 +232,7 @@ namespace Titanium.Controles
 
             EstaInserindo = false;
             grid.DepoisDeGravar(insercao, item);
+            Trava.LiberaTravas(item, Login.UsuarioRegistrado.codi_usuario);
 
             if (NotificaGravacaoSucesso)
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", registro gravado com sucesso.", CorFundo.VERDE);
@@ -262,6 +266,7 @@ namespace Titanium.Controles
 
             var inserindo = EstaInserindo;
             EstaInserindo = false;
+            if (!inserindo && View != null) Trava.LiberaTravas(View.CurrentItem, Login.UsuarioRegistrado.codi_usuario);
             if (grid != null) grid.AlteracaoEncerrada();
 
             if (inserindo)

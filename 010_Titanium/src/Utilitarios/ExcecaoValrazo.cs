@@ -28,7 +28,7 @@ namespace Titanium.Utilitarios
             }
         }
 
-        public static void mostrarMensagem(string mensagemUsuario, List<string> mensagemMedidas, Exception ex, bool gerarMensagemOculta = false)
+        public static void mostrarMensagem(string mensagemUsuario, List<string> mensagemMedidas = null, Exception ex = null, bool gerarMensagemOculta = false)
         {
             if (ex == null)
                 return;

@@ -79,7 +79,7 @@ namespace Titanium.Utilitarios
         /// access-denied dialog when the level is too low.
         /// </summary>
         public static bool UsuarioPossui(short codigoEmpresa, sistema_usuario usuario, Enum operacao, TipoPermissao tipoPermissao,
-            Window origem)
+            Window origem = null)
         {
             if (usuario.logi_usuario == "TPS")
                 return true;
