@@ -153,6 +153,27 @@ namespace Titanium
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public global::System.String nume_ie
+        {
+            get
+            {
+                return _nume_ie;
+            }
+            set
+            {
+                Onnume_ieChanging(value);
+                ReportPropertyChanging("nume_ie");
+                _nume_ie = StructuralObject.SetValidValue(value, true, "nume_ie");
+                ReportPropertyChanged("nume_ie");
+                Onnume_ieChanged();
+            }
+        }
+        private global::System.String _nume_ie;
+        partial void Onnume_ieChanging(global::System.String value);
+        partial void Onnume_ieChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<global::System.Int16> codi_funcionario
         {
             get

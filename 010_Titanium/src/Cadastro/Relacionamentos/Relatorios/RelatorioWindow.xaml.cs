@@ -352,11 +352,11 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
                         relatorio.endeCep = relacionamento.ende_cep;
                         // Missing bank data prints as "NÃO INFORMADO". Both operation fields
                         // always print that text.
-                        relatorio.numeAgencia1 = relacionamento.nume_agencia1 ?? "NÃO INFORMADO";
-                        relatorio.numeConta1 = relacionamento.nume_conta1 ?? "NÃO INFORMADO";
+                        relatorio.numeAgencia1 = relacionamento.nume_banco_agencia1 ?? "NÃO INFORMADO";
+                        relatorio.numeConta1 = relacionamento.nume_banco_conta_corrente1 ?? "NÃO INFORMADO";
                         relatorio.numeOperacao1 = "NÃO INFORMADO";
-                        relatorio.numeAgencia2 = relacionamento.nume_agencia2 ?? "NÃO INFORMADO";
-                        relatorio.numeConta2 = relacionamento.nume_conta2 ?? "NÃO INFORMADO";
+                        relatorio.numeAgencia2 = relacionamento.nume_banco_agencia2 ?? "NÃO INFORMADO";
+                        relatorio.numeConta2 = relacionamento.nume_banco_conta_corrente2 ?? "NÃO INFORMADO";
                         relatorio.numeOperacao2 = "NÃO INFORMADO";
 
                         relatorio.statAtivo = relacionamento.stat_ativo ? "SIM" : "NÃO";
