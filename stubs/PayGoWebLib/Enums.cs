@@ -11,6 +11,13 @@ namespace PayGoWebLib.Enums
 
     public enum E_PWCNF : uint
     {
-        PWCNF_REV_ABORT = 1
+        PWCNF_REV_ABORT = 1,
+        PWCNF_CNF_MANU_AUT = 2,
+        PWCNF_REV_MANU_AUT = 3
+    }
+
+    public enum E_PWINFO : ushort
+    {
+        PWINFO_TOTAMNT = 1
     }
 }

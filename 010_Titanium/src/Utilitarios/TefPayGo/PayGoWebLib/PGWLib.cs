@@ -1,4 +1,6 @@
+using System;
 using PayGoWebLib;
+using PayGoWebLib.Enums;
 
 namespace Titanium.Utilitarios.TefPayGo.PayGoWebLib
 {
@@ -14,6 +16,22 @@ namespace Titanium.Utilitarios.TefPayGo.PayGoWebLib
         public int DisplayOnPP(string mensagem)
         {
             return Interop.PW_iPPDisplay(mensagem);
+        }
+
+        /// <summary>
+        /// Runs the operation named by E_PWOPER (install, configure, admin, sale), with the amount
+        /// when one is given.
+        /// </summary>
+        public int ExecutaTransacao(string operacao, decimal valor)
+        {
+            var resultado = Interop.PW_iNewTransac((byte)(E_PWOPER)Enum.Parse(typeof(E_PWOPER), operacao));
+            if (resultado != 0) return resultado;
+            if (valor > 0)
+            {
+                resultado = Interop.PW_iAddParam(E_PWINFO.PWINFO_TOTAMNT, Math.Round(valor * 100).ToString("0"));
+                if (resultado != 0) return resultado;
+            }
+            return Interop.PW_iExecTransac();
         }
     }
 }
