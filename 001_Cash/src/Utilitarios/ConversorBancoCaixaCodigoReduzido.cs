@@ -31,7 +31,7 @@ namespace Cash.Utilitarios
             // throws instead of giving a default.
             short codigo = short.Parse(value.ToString());
 
-            cash_banco_caixa banco = new CashEntidades(Login.ConexaoStringCash).cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigo);
+            var banco = new CashEntidades(Login.ConexaoStringCash).cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigo);
 
             if (banco != null)
                 return banco.nume_codigo_reduzido;
@@ -58,7 +58,7 @@ namespace Cash.Utilitarios
 
             // The text is compared as typed, so surrounding spaces or different formatting find no
             // account.
-            cash_banco_caixa banco = new CashEntidades(Login.ConexaoStringCash).cash_banco_caixa.FirstOrDefault(p => p.nume_codigo_reduzido == textoDigitado);
+            var banco = new CashEntidades(Login.ConexaoStringCash).cash_banco_caixa.FirstOrDefault(p => p.nume_codigo_reduzido == textoDigitado);
 
             if (banco != null)
                 return banco.codi_banco_caixa;

@@ -206,7 +206,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         codi_funcionario = itemEvento.codi_funcionario,
                         nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2,'0') }/{ ultimoDiaPeriodoAtual.Year}",
                         data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                        hist_lancamento = itemEvento.hist_padrao,
+                        hist_lancamento = itemEvento.hist_lancamento,
                         tipo_provento_desconto = evento.tipo_provento_desconto,
                         valo_lancamento = itemEvento.valo_lancamento
                     };

@@ -267,7 +267,7 @@ namespace Cash.Movimento.ContasReceber
         // block.
         using (TitaniumEntidades conexao = new TitaniumEntidades(Login.ConexaoStringTitanium))
         {
-          cash_conta_operacional contaOperacional = conexao.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == Rateio.codi_conta_operacional);
+          Titanium.cash_conta_operacional contaOperacional = conexao.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == Rateio.codi_conta_operacional);
 
           if (contaOperacional != null)
             Rateio.codi_conta_radar = contaOperacional.codi_conta_radar;
