@@ -107,7 +107,6 @@ using System.Data.EntityClient;
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_venda_parcelacash_caixa_diario", "cash_caixa_diario", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_caixa_diario), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_venda_parcelacash_conta_receber", "cash_conta_receber", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_conta_receber), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendacash_caixa_diario_controle", "cash_caixa_diario_controle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.cash_caixa_diario_controle), "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda))]
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendaralritor_venda_forma_pagamento", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_forma_pagamento", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_forma_pagamento))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendasupra_venda_item", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_item))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CashModelo", "ralritor_vendasupra_venda_parcela", "ralritor_venda", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::Cash.ralritor_venda), "ralritor_venda_parcela", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::Cash.ralritor_venda_parcela))]
 
@@ -1346,22 +1345,6 @@ namespace Cash
         private ObjectSet<ralritor_venda> _ralritor_venda;
     
         /// <summary>
-        /// Não há comentários para ralritor_venda_forma_pagamento nos metadados.
-        /// </summary>
-        public ObjectSet<ralritor_venda_forma_pagamento> ralritor_venda_forma_pagamento
-        {
-            get
-            {
-                if ((_ralritor_venda_forma_pagamento == null))
-                {
-                    _ralritor_venda_forma_pagamento = base.CreateObjectSet<ralritor_venda_forma_pagamento>("ralritor_venda_forma_pagamento");
-                }
-                return _ralritor_venda_forma_pagamento;
-            }
-        }
-        private ObjectSet<ralritor_venda_forma_pagamento> _ralritor_venda_forma_pagamento;
-    
-        /// <summary>
         /// Não há comentários para ralritor_venda_item nos metadados.
         /// </summary>
         public ObjectSet<ralritor_venda_item> ralritor_venda_item
@@ -2051,14 +2034,6 @@ namespace Cash
         public void AddToralritor_venda(ralritor_venda ralritor_venda)
         {
             base.AddObject("ralritor_venda", ralritor_venda);
-        }
-    
-        /// <summary>
-        /// Método preterido para adicionar um novo objeto ao EntitySet ralritor_venda_forma_pagamento. Considere usar o método .Add da propriedade ObjectSet&lt;T&gt; associada.
-        /// </summary>
-        public void AddToralritor_venda_forma_pagamento(ralritor_venda_forma_pagamento ralritor_venda_forma_pagamento)
-        {
-            base.AddObject("ralritor_venda_forma_pagamento", ralritor_venda_forma_pagamento);
         }
     
         /// <summary>

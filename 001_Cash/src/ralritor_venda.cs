@@ -17,7 +17,7 @@ namespace Cash
     [EdmEntityTypeAttribute(NamespaceName="CashModelo", Name="ralritor_venda")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class ralritor_venda : EntityObject
+    public class ralritor_venda : EntityObject
     {
         /// <summary>
         /// Factory that sets only the key and the properties mapped as non-nullable. Every nullable
