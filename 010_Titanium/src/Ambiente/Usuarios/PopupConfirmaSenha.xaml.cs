@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Titanium.Classes.Fiscal;
-using Titanium.Classes.Gerencial;
 using Titanium.Controles;
 
 namespace Titanium.Ambiente.Usuarios
@@ -19,7 +17,7 @@ namespace Titanium.Ambiente.Usuarios
 			Owner = owner;
 			InitializeComponent();
 			TentativasRestantes = maximoTentativas;
-			Usuario = BancoDados.Entidades.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
+			Usuario = Login.ContextoTitanium.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
 
 			nomeUsuarioLabel.Content = Usuario.nome_usuario;
 		}
