@@ -13,21 +13,24 @@ namespace Titanium.Utilitarios
     public static class GerenciadorLicenca
     {
         /// <summary>
-        /// Lê a validade da licença do sistema em uso e, se pedido, avisa quando ela já venceu
+        /// Lê a validade da licença do sistema em uso e, se pedido, avisa quando ela já venceu; verdadeiro com a licença em vigor
         /// </summary>
-        public static void CheckLicenca(TitaniumEntidades contexto, bool exibeAviso)
+        public static bool CheckLicenca(TitaniumEntidades contexto, bool exibeAviso)
         {
             var cliente = Login.ClienteValrazo ?? contexto.sistema_clientepacto.First();
             Login.ValidadeLicenca = LeValidade(cliente, Login.NomeSistema);
 
-            if (!exibeAviso || Login.ValidadeLicenca >= DateTime.Today)
-                return;
+            if (Login.ValidadeLicenca >= DateTime.Today)
+                return true;
+            if (!exibeAviso)
+                return false;
             if (LicencaBloqueada(Login.ValidadeLicenca, DateTime.Today, Login.DiasBloqueioAposAtraso))
                 AvisaBloqueio();
             else
                 MensagemAlerta.Exibe("A Licença de uso do " + Login.NomeSistema + " venceu em " + Login.ValidadeLicenca.ToShortDateString() +
                     ".\nO sistema será bloqueado em " + Login.ValidadeLicenca.AddDays(Login.DiasBloqueioAposAtraso + 1).ToShortDateString() +
                     ". Solicite a liberação da nova Licença.", CorFundo.LARANJA, 0);
+            return false;
         }
 
         /// <summary>
@@ -69,7 +72,18 @@ namespace Titanium.Utilitarios
                 default: gravada = null; break;
             }
             DateTime validade;
-            return DateTime.TryParse(new ValrazoCrypto().Descriptografa(gravada), out validade) ? validade : DateTime.MinValue;
+            try
+            {
+                return DateTime.TryParse(new ValrazoCrypto().Descriptografa(gravada), out validade) ? validade : DateTime.MinValue;
+            }
+            catch (FormatException)
+            {
+                return DateTime.MinValue;
+            }
+            catch (OverflowException)
+            {
+                return DateTime.MinValue;
+            }
         }
 
         private static void AvisaBloqueio()
