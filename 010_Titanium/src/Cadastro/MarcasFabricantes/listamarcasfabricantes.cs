@@ -95,10 +95,10 @@ namespace Titanium.Cadastro.MarcasFabricantes
         {
             // Accents are stripped from both sides so "Citroen" matches "Citroën". The comparison
             // stays case-sensitive. A blank search matches every row.
-            string texto = RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            string texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var item = (geral_marca_fabricante)o;
             string nome = item.nome_marca_fabricante;
-            return string.IsNullOrWhiteSpace(texto) || RemoveAcentos(nome).Contains(texto);
+            return string.IsNullOrWhiteSpace(texto) || TrataString.RemoveAcentos(nome).Contains(texto);
         }
 
         public void AbrePesquisaComposta()
