@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
@@ -9,7 +10,7 @@ namespace Titanium.Utilitarios
     /// Colours of the framework's buttons: the gradient of each TitaniumCorFundo and the text
     /// colour that reads on a background.
     /// </summary>
-    public static class GerenciadorCores
+    public class GerenciadorCores
     {
         public static Brush AplicaCorButton(LinearGradientBrush gradiente, TitaniumCorFundo cor)
         {
@@ -47,6 +48,28 @@ namespace Titanium.Utilitarios
             if (cor == null || cor.Value.A < 128) return Brushes.Black;
             var luminancia = 0.299 * cor.Value.R + 0.587 * cor.Value.G + 0.114 * cor.Value.B;
             return luminancia < 128 ? Brushes.White : Brushes.Black;
+        }
+
+        /// <summary>
+        /// The named colours a user picks from (contact groups), each by its hexadecimal code.
+        /// </summary>
+        public List<Cor> Cores
+        {
+            get { return typeof(Colors).GetProperties().Select(p => new Cor((Color)p.GetValue(null, null), p.Name)).ToList(); }
+        }
+    }
+
+    public class Cor
+    {
+        public string Codigo { get; private set; }
+        public string Nome { get; private set; }
+        public Brush Brush { get; private set; }
+
+        public Cor(Color cor, string nome)
+        {
+            Codigo = cor.ToString();
+            Nome = nome;
+            Brush = new SolidColorBrush(cor);
         }
     }
 }

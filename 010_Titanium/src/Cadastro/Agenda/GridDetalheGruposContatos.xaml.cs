@@ -49,7 +49,7 @@ namespace Titanium.Cadastro.Agenda
             template.VisualTree = spTemplate;
 
             //Binding
-            corComboBox.SetBinding(System.Windows.Controls.ComboBox.SelectedValuePathProperty, new Binding("Codigo"));
+            corComboBox.SelectedValuePath = "Codigo";
             corComboBox.ItemTemplate = template;
 
             //Cores

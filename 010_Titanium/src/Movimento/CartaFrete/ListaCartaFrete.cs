@@ -203,10 +203,7 @@ namespace Titanium.Movimento.CartaFrete
             }
             catch (Exception erro)
             {
-                ExcecaoValrazo.mostrarMensagem(
-                    mensagemAlerta: "Falha ao Excluir Carta Frete.",
-                    mensagemClasse: null,
-                    excecao: erro, abortar: false);
+                ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Carta Frete.", null, erro);
             }
 
 
