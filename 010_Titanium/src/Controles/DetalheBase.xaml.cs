@@ -104,7 +104,7 @@ namespace Titanium.Controles
         /// Starts a new record through the grid's InicializaNovo; itemPrevio is the record entered
         /// before (or the one the caller wants copied), which the grid may use to fill the new one.
         /// </summary>
-        public void iniciaInsercao(object itemPrevio)
+        public void iniciaInsercao(object itemPrevio = null)
         {
             var grid = GridDetalhe;
             if (grid == null) return;

@@ -82,6 +82,23 @@ namespace Titanium.Controles
         public bool VisivelAoVisualizar { get; set; }
         public System.Windows.Media.Brush Frente { get; set; }
 
+        private UIElement _imageContent;
+        /// <summary>
+        /// An image shown before the title, inside the button's panel.
+        /// </summary>
+        public UIElement ImageContent
+        {
+            get { return _imageContent; }
+            set
+            {
+                if (_imageContent != null) botaoPanel.Children.Remove(_imageContent);
+                _imageContent = value;
+                if (value == null) return;
+                DockPanel.SetDock(value, Dock.Left);
+                botaoPanel.Children.Insert(0, value);
+            }
+        }
+
 
         public TitaniumCorFundo Fundo
         {

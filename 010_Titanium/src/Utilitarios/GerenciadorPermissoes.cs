@@ -7,7 +7,7 @@ namespace Titanium.Utilitarios
 {
     public class GerenciadorPermissoes
     {
-        public static bool UsuarioAtualPossui(Enum operacao, TipoPermissao permissao, Window origem = null, bool solicitaAdministrador = false, bool exibeAviso = false)
+        public static bool UsuarioAtualPossui(Enum operacao, TipoPermissao permissao = TipoPermissao.Sim, Window origem = null, bool solicitaAdministrador = false, bool exibeAviso = false)
         {
             // The "TPS" login bypasses every check and never reaches the database.
             if (Login.UsuarioRegistrado.logi_usuario == "TPS")

@@ -234,7 +234,7 @@ namespace Titanium.Utilitarios
         /// <param name="text">String a ser formatada</param>
         /// <param name="preserveAcronyms">Caso true, manterá siglas maisculas contidas juntas na string, Ex: HelloUSER -> Hello USER</param>
         /// <returns></returns>
-        public static string AdicionaEspacos(this string text, bool preserveAcronyms)
+        public static string AdicionaEspacos(this string text, bool preserveAcronyms = true)
         {
             if (string.IsNullOrEmpty(text))
                 return string.Empty;
@@ -418,7 +418,7 @@ namespace Titanium.Utilitarios
             return res;
         }
 
-        public static string FormataIeMt(this string input, bool validar)
+        public static string FormataIeMt(this string input, bool validar = false)
         {
             if (string.IsNullOrEmpty(input))
                 return "";

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Ambiente.Empresas;
 using Titanium.Utilitarios;
 
 namespace Titanium.Ambiente.Usuarios

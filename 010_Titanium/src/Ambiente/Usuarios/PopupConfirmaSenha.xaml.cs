@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Titanium.Classes.Fiscal;
-using Titanium.Classes.Gerencial;
 using Titanium.Controles;
 
 namespace Titanium.Ambiente.Usuarios

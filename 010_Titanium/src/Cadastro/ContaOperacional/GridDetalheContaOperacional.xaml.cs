@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.CrossCutting;
 using Titanium.Utilitarios;
 
 namespace Titanium.Cadastro.ContaOperacional
@@ -145,6 +144,11 @@ namespace Titanium.Cadastro.ContaOperacional
 			novaContaOperacional.codi_centro_custo_padrao = 0;
 			novaContaOperacional.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
 			novaContaOperacional.esta_inativo = false;
+		}
+
+		public bool AntesDeGravar()
+		{
+			return true;
 		}
 
 		public bool DepoisDeGravar(bool isInsercao, object item)

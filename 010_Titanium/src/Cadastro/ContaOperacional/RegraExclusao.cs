@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Linq;
-using Titanium.Funcionalidades;
 using Titanium.Utilitarios;
 
 namespace Titanium.Cadastro.ContaOperacional

@@ -1,6 +1,5 @@
 using Titanium.Controles;
 using System.Windows.Data;
-using Titanium.Atributos;
 using System.Windows.Controls;
 
 namespace Titanium.Cadastro.Funcionarios

@@ -1,4 +1,3 @@
-using Titanium.Cadastro.Bases;
 using Titanium.Cadastro.DepartamentoSetor;
 using Titanium.Cadastro.TabelasBase.Cargos;
 using Titanium.Cadastro.TabelasBase.Municipios;

@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Auxiliares;
 // ReSharper disable InconsistentNaming
 
 namespace Titanium.Cadastro.Relacionamentos

@@ -58,31 +58,31 @@ namespace Titanium.Cadastro.Relacionamentos
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var colunasLista = new List<DataGridColumn>
                                    {
-                                        new ColunaTexto("Código", new Binding("nume_codigo_reduzido"), 0.05,AlinhamentoColuna.ESQUERDA),
-                                        new ColunaTexto("Nome/Razão Social", new Binding("nome_razao_social"), 0.28,AlinhamentoColuna.ESQUERDA),
-                                        new ColunaTexto(Login.NomeSistema.Replace("-","").ToUpper() == "FARMS" && Login.AtividadeSementeira && FiltroRelacionamentoTipo == 'C' ? "Fazenda" : "Nome Fantasia", new Binding("nome_fantasia"), 0.2,AlinhamentoColuna.ESQUERDA),
+                                        new ColunaTexto("Código", new Binding("nume_codigo_reduzido"), 0.05,AlinhamentoColuna.Esquerda),
+                                        new ColunaTexto("Nome/Razão Social", new Binding("nome_razao_social"), 0.28,AlinhamentoColuna.Esquerda),
+                                        new ColunaTexto(Login.NomeSistema.Replace("-","").ToUpper() == "FARMS" && Login.AtividadeSementeira && FiltroRelacionamentoTipo == 'C' ? "Fazenda" : "Nome Fantasia", new Binding("nome_fantasia"), 0.2,AlinhamentoColuna.Esquerda),
                                         new ColunaTexto("Nº Celular", new Binding("fone_celular")
                                                                           {
                                                                             Converter = new ConversorNumTelefone()
-                                                                          }, 0.13,AlinhamentoColuna.ESQUERDA),
+                                                                          }, 0.13,AlinhamentoColuna.Esquerda),
                                         new ColunaTexto("Nº Telefone", new Binding("fone_primario")
                                                                           {
                                                                               Converter = new ConversorNumTelefone()
-                                                                          }, 0.13,AlinhamentoColuna.ESQUERDA),
+                                                                          }, 0.13,AlinhamentoColuna.Esquerda),
                                         new ColunaTexto("CPF ou CNPJ",new Binding(".")
                                                                           {
                                                                               Converter = new ConversorCpfOuCnpjRelacionamento()
-                                                                          }, 0.13,AlinhamentoColuna.CENTRO),
-                                        new ColunaTexto("Insc.Estadual", new Binding("nume_ie"), 0.1,AlinhamentoColuna.ESQUERDA),
-                                        new ColunaTexto("Bairro", new Binding("ende_bairro"), 0.07,AlinhamentoColuna.ESQUERDA),
-                                        new ColunaTexto("Município", new Binding("sistema_municipio.nome_municipio"), 0.14,AlinhamentoColuna.ESQUERDA),
+                                                                          }, 0.13,AlinhamentoColuna.Centro),
+                                        new ColunaTexto("Insc.Estadual", new Binding("nume_ie"), 0.1,AlinhamentoColuna.Esquerda),
+                                        new ColunaTexto("Bairro", new Binding("ende_bairro"), 0.07,AlinhamentoColuna.Esquerda),
+                                        new ColunaTexto("Município", new Binding("sistema_municipio.nome_municipio"), 0.14,AlinhamentoColuna.Esquerda),
                                      };
             // Limit columns are added only for lists other than suppliers, and only when the
             // company parameter is "S".
             if (FiltroRelacionamentoTipo != 'F' && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_LIMITE_PARA_VENDAS_A_PRAZO_SN) == "S")
-                colunasLista.Add(new ColunaTexto("Lim.A Prazo", new Binding("limi_disponivel") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.DIREITA));
+                colunasLista.Add(new ColunaTexto("Lim.A Prazo", new Binding("limi_disponivel") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.Direita));
             if (FiltroRelacionamentoTipo != 'F' && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_LIMITE_CARTAO_PRE_PAGO_SN) == "S")
-                colunasLista.Add(new ColunaTexto("Lim.Pré-Pago", new Binding("limi_pre_pago") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.DIREITA));
+                colunasLista.Add(new ColunaTexto("Lim.Pré-Pago", new Binding("limi_pre_pago") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.Direita));
             ListaBaseTela = new Controles.ListaBase(Titulo, Contexto, Colecao, colunasLista)
                                 {
                                     TipoJanelaRelatorio = typeof(RelatorioWindow),
@@ -90,7 +90,7 @@ namespace Titanium.Cadastro.Relacionamentos
                                 };
             // The client access button appears only on a database whose name contains
             // "VALRAZO_SISTEMAS" and for users holding that permission.
-            if (Properties.Settings.Default.nomeBanco.ToUpper().Contains("VALRAZO_SISTEMAS")  && 
+            if (Settings.Default.nomeBanco.ToUpper().Contains("VALRAZO_SISTEMAS")  && 
                 GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Titanium_Cadastro_Relacionamentos_Licenca_MonitorarAcessoDeClienteValrazoSN,TipoPermissao.Sim))
                 ListaBaseTela.AdicionaNovoBotaoOperacao("Acesso Cli", "Ctrl A", AcessoCliButton_Click, Controles.ListaBase.AlinhamentoBotao.DIREITA);
             ListaBaseTela.AdicionaNovoBotaoOperacao("Envelope", "Ctrl E", envelopeButton_Click, Controles.ListaBase.AlinhamentoBotao.DIREITA);

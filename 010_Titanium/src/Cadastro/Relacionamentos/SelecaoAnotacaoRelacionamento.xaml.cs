@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Utilitarios.Auxiliares;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using System.Windows.Interop;

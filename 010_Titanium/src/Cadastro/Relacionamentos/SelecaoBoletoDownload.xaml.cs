@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 using Titanium.Controles;
 using System.Collections.Generic;
-using Titanium.Utilitarios.GerenciadorHttp;
+using static Titanium.Utilitarios.GerenciadorHttp;
 using System.IO;
 
 namespace Titanium.Cadastro.Relacionamentos

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Auxiliares;
 using Key = System.Windows.Input.Key;
 
 namespace Titanium.Cadastro.Relacionamentos

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Utilitarios.Auxiliares;
 
 namespace Titanium.Cadastro.Relacionamentos
 {

@@ -9,6 +9,7 @@ using Titanium.Cadastra.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using MouseKeyboardLibrary;
+using TextBox = System.Windows.Controls.TextBox;
 namespace Titanium.Cadastro.Relacionamentos
 {
     public partial class SelecaoSoftware : Window, INotifyPropertyChanged

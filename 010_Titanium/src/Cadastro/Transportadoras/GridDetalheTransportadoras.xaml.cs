@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using static Titanium.Utilitarios.ClasseComumExibicao;
 using static Titanium.Utilitarios.PesquisaWeb;
 
 namespace Titanium.Cadastro.Transportadoras {

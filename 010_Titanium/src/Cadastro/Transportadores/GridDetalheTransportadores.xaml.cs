@@ -25,7 +25,7 @@ namespace Titanium.Cadastro.Transportadores
         
         private readonly TitaniumEntidades Contexto;
 
-        internal StackPanel camposGrid;
+        internal System.Windows.Controls.StackPanel camposGrid;
         internal TextBox nomeMotoristaTextBox;
         internal ComboBox rodadoComboBox;
         internal TextBoxMascarada numeroCpfMotoristaTextBox;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using CrystalDecisions.CrystalReports.Engine;
 using MouseKeyboardLibrary;
-using Titanium.Parametros;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 
 namespace Titanium.Cadastro.DepartamentoSetor.Relatorios

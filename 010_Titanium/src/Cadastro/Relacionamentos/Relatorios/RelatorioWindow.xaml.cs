@@ -423,7 +423,7 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
 
             relatorioSelecionado.FonteDeDadosLocal = true;
 
-            new Report(relatorioSelecionado, AberturaRelatorioPagarReceber:true,MarcaDagua: false);
+            new Report(relatorioSelecionado, true);
         }
 
         /// <summary>

@@ -47,6 +47,26 @@ namespace Titanium.Cadastro.TabelasBase.Municipios
         {
         }
 
+        public bool AntesDeGravar()
+        {
+            return true;
+        }
+
+        public bool DepoisDeGravar(bool isInsercao, object item)
+        {
+            return true;
+        }
+
+        public bool AoCancelar()
+        {
+            return true;
+        }
+
+        public bool AoAlterarOuIncluir()
+        {
+            return true;
+        }
+
         public void AlteracaoEncerrada()
         {
             

@@ -143,7 +143,7 @@ namespace Titanium.Cadastro.Transportadoras.Relatorios {
     /// <summary>
     /// Summary description for CachedTransportadorasSintetico.
     /// </summary>
-    [ToolboxBitmapAttribute(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmapAttribute(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedTransportadorasSintetico : Component, ICachedReport {
         
         /// <summary>

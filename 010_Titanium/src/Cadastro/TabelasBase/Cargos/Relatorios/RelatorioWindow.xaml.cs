@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Titanium.Cadastro.TabelasBase.Bancos.Relatorios;
-using Titanium.Cadastro.TabelasBase.Nativos.Relatorios;
 using Titanium.Controles;
 
 namespace Titanium.Cadastro.TabelasBase.Cargos.Relatorios
