@@ -49,9 +49,16 @@ namespace Titanium.Controles
             set { tituloLabel.Content = value; }
         }
 
+        /// <summary>
+        /// The record's grid: a child of GridDetalheDados, or the first one inside it.
+        /// </summary>
         public IDetalheGrid GridDetalhe
         {
-            get { return GridDetalheDados.Children.OfType<IDetalheGrid>().FirstOrDefault(); }
+            get
+            {
+                return GridDetalheDados.Children.OfType<IDetalheGrid>().FirstOrDefault()
+                       ?? GridDetalheDados.FindChildren<DependencyObject>().OfType<IDetalheGrid>().FirstOrDefault();
+            }
         }
 
         private IEditableCollectionView ViewEditavel
@@ -157,17 +164,17 @@ namespace Titanium.Controles
         }
 
         /// <summary>
-        /// Validates the grid's fields: each one redraws its border and reports whether it is
-        /// valid. The messages go to the grid's ErrosValidacao and are shown together.
+        /// Validates the record: the binding errors the grid keeps in ErrosValidacao, and each of
+        /// its fields, which redraws its border and reports whether it is valid. All the
+        /// messages are shown together.
         /// </summary>
         public bool VerificaValidade()
         {
             var grid = GridDetalhe;
             if (grid == null) return true;
 
-            if (grid.ErrosValidacao == null)
-                grid.ErrosValidacao = new System.Collections.Generic.List<string>();
-            grid.ErrosValidacao.Clear();
+            var erros = new System.Collections.Generic.List<string>();
+            if (grid.ErrosValidacao != null) erros.AddRange(grid.ErrosValidacao);
 
             foreach (var campo in Campos(grid))
             {
@@ -175,13 +182,13 @@ namespace Titanium.Controles
                 if (!campo.getValid())
                 {
                     var mensagem = campo.getMensagemErro();
-                    grid.ErrosValidacao.Add(string.IsNullOrEmpty(mensagem) ? "Há um campo destacado com valor inválido." : mensagem);
+                    erros.Add(string.IsNullOrEmpty(mensagem) ? "Há um campo destacado com valor inválido." : mensagem);
                 }
             }
 
-            if (grid.ErrosValidacao.Count == 0) return true;
+            if (erros.Count == 0) return true;
 
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", verifique:\n" + string.Join("\n", grid.ErrosValidacao.Distinct()), CorFundo.VERMELHO);
+            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", verifique:\n" + string.Join("\n", erros.Distinct()), CorFundo.VERMELHO);
             return false;
         }
 
@@ -294,11 +301,12 @@ namespace Titanium.Controles
             foreach (var entrada in gerenciador.GetObjectStateEntries(EntityState.Added).Where(p => !p.IsRelationship && p.Entity != null).ToList())
                 Contexto.Detach(entrada.Entity);
 
+            // A relationship whose other end has already left the context has nothing to undo.
             foreach (var entrada in gerenciador.GetObjectStateEntries(EntityState.Added).Where(p => p.IsRelationship).ToList())
-                entrada.ChangeState(EntityState.Detached);
+                try { entrada.ChangeState(EntityState.Detached); } catch (InvalidOperationException) { }
 
-            foreach (var entrada in gerenciador.GetObjectStateEntries(EntityState.Deleted).ToList())
-                entrada.ChangeState(EntityState.Unchanged);
+            foreach (var entrada in gerenciador.GetObjectStateEntries(EntityState.Deleted).OrderBy(p => p.IsRelationship).ToList())
+                try { entrada.ChangeState(EntityState.Unchanged); } catch (InvalidOperationException) { }
 
             var alterados = gerenciador.GetObjectStateEntries(EntityState.Modified)
                 .Where(p => !p.IsRelationship && p.Entity != null).Select(p => p.Entity).ToList();
@@ -346,6 +354,15 @@ namespace Titanium.Controles
             if (grid == null) return;
             foreach (var campo in Campos(grid))
                 campo.defineEditavel(editavel);
+        }
+
+        /// <summary>
+        /// A screen closed without inserting (its window's close box included) leaves no
+        /// inserted record behind.
+        /// </summary>
+        private void DetalheBase_OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            if (!houveInsercao) ItemInserido = null;
         }
 
         private void DetalheBase_OnLoaded(object sender, RoutedEventArgs e)
