@@ -18,7 +18,7 @@ namespace Titanium.Controles
         /// </summary>
         public static BotaoSelecao BotaoRetorno = BotaoSelecao.OK;
 
-        public static void Exibe(String mensagem, CorFundo tipoJanela, short tempoEspera = 0)
+        public static void Exibe(String mensagem, CorFundo corFundo = CorFundo.CINZA, short tempoEspera = 0)
         {
             try
             {   
@@ -26,7 +26,7 @@ namespace Titanium.Controles
                 // is closed before this modal one is shown.
                 FechaJanelaMensagemAberta();
 
-                var mensagemAlertaWindow = new MensagemAlertaWindow(mensagem, tipoJanela, BotoesVisiveis.OK, tempoEspera);
+                var mensagemAlertaWindow = new MensagemAlertaWindow(mensagem, corFundo, BotoesVisiveis.OK, tempoEspera);
                 mensagemAlertaWindow.ShowDialog();
             }
             catch(Exception ) {
@@ -43,7 +43,7 @@ namespace Titanium.Controles
 
         }
 
-        public static BotaoSelecao Pergunta(String mensagem, CorFundo corFundoJanela, BotoesVisiveis botoes, int tempoEspera = 0)
+        public static BotaoSelecao Pergunta(String mensagem, CorFundo corFundoJanela = CorFundo.CINZA, BotoesVisiveis botoes = BotoesVisiveis.SIM_NAO, int tempoEspera = 0)
         {
             FechaJanelaMensagemAberta();
 

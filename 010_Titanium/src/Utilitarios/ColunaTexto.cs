@@ -47,5 +47,35 @@ namespace Titanium.Utilitarios
         {
             SortMemberPath = caminho.Trim();
         }
+
+        private Binding _bindingTexto;
+        /// <summary>
+        /// The cell's text when it is not the property's own value (a converter over it).
+        /// </summary>
+        public Binding BindingTexto
+        {
+            get { return _bindingTexto; }
+            set
+            {
+                _bindingTexto = value;
+                Binding = value;
+            }
+        }
+
+        private Binding _bindingFundo;
+        /// <summary>
+        /// The cell's background, bound to the row (for example a colour kept in the record).
+        /// </summary>
+        public Binding BindingFundo
+        {
+            get { return _bindingFundo; }
+            set
+            {
+                _bindingFundo = value;
+                var estilo = new Style(typeof(DataGridCell));
+                estilo.Setters.Add(new Setter(Control.BackgroundProperty, value));
+                CellStyle = estilo;
+            }
+        }
     }
 }

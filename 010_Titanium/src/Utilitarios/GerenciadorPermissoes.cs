@@ -78,7 +78,7 @@ namespace Titanium.Utilitarios
         /// Unlike UsuarioAtualPossui, this checks any user and company and always shows the
         /// access-denied dialog when the level is too low.
         /// </summary>
-        public static bool UsuarioPossui(short codigoEmpresa, sistema_usuario usuario, Enum operacao, TipoPermissao tipoPermissao,
+        public static bool UsuarioPossui(short codigoEmpresa, sistema_usuario usuario, Enum operacao, TipoPermissao tipoPermissao = TipoPermissao.Sim,
             Window origem = null)
         {
             if (usuario.logi_usuario == "TPS")

@@ -8,6 +8,7 @@ using System.Windows.Shapes;
 using Titanium.Utilitarios;
 using Titanium.Controles;
 using System.Collections.Generic;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Titanium.Cadastro.Agenda
 {

@@ -16,6 +16,7 @@ using Titanium.Utilitarios;
 using TextBox = Titanium.Controles.TextBox;
 using ComboBox = Titanium.Controles.ComboBox;
 using Label = System.Windows.Controls.Label;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Titanium.Cadastro.Transportadores
 {
