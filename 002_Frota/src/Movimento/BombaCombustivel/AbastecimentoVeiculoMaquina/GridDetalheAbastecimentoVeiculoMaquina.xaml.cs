@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
+using Frota.Cadastro.BombasCombustivel;
 using Titanium;
 using Titanium.Cadastro.MotoristaOperador;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Linq;
 using System.Windows.Controls;
+using Frota.Cadastro.BombasCombustivel;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;

@@ -3,6 +3,7 @@
 namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 {
     using Cadastro.DestinacaoOutrasSaidas;
+    using Frota.Cadastro.BombasCombustivel;
     using Frota.Utilitarios;
     using System;
     using System.Collections.Generic;

@@ -7,6 +7,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
     using System.Windows.Controls;
     using System.Windows.Data;
     using System.Windows.Markup;
+    using Frota.Cadastro.BombasCombustivel;
     using Titanium;
     using Titanium.Cadastro.Relacionamentos;
     using Titanium.Controles;
