@@ -336,7 +336,7 @@ namespace Frota.Movimento.BombaCombustivel
                             // being multiplied, and the total is rounded to 2.
                             if (saidaCombustivel.cust_unitario == null)
                             {
-                                saidaCombustivel.cust_unitario = ObterCustoMedio(Contexto, item.codigoBombaCombustivel, item.dataLancamento);
+                                saidaCombustivel.cust_unitario = ObterCustoMedio(Contexto, (Int16)item.codigoBombaCombustivel, item.dataLancamento);
                                 saidaCombustivel.cust_total = Math.Round((Decimal)(saidaCombustivel.qtde_venda_combustivel * (Decimal)Math.Round((Decimal)saidaCombustivel.cust_unitario, 3)), 2);
                                 salvarContexto = true;
                             }

@@ -123,7 +123,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel
                     // 5.167 = 516.70.
                     if (saidavenda.cust_unitario == null)
                     {
-                        saidavenda.cust_unitario = GerenciadorEstoqueCombustivel.ObterCustoMedio(Contexto, item.codigoBombaCombustivel, item.dataLancamento);
+                        saidavenda.cust_unitario = GerenciadorEstoqueCombustivel.ObterCustoMedio(Contexto, (short)item.codigoBombaCombustivel, item.dataLancamento);
                         saidavenda.cust_total = Math.Round((decimal)saidavenda.qtde_venda_combustivel * Math.Round((decimal)saidavenda.cust_unitario, 3), 2);
                         atualizado = true;
                     }

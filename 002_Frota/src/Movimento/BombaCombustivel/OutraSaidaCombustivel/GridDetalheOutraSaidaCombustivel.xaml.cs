@@ -32,7 +32,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
         /// </summary>
         public static frota_outra_saida_combustivel ItemAlterado;
 
-        public Enum PermissaoTela => Permissoes.Frota_Movimento_Outra_Saida_CombustivelTL;
+        public Enum PermissaoTela => Frota.Permissoes.Frota_Movimento_Outra_Saida_CombustivelTL;
 
         public List<string> ErrosValidacao { get; set; }
 

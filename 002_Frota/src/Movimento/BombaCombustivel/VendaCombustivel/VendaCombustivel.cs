@@ -24,7 +24,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
         /// </summary>
         public Enum PermissaoTela
         {
-            get { return Permissoes.Frota_Movimento_Venda_CombustivelTL; }
+            get { return Frota.Permissoes.Frota_Movimento_Venda_CombustivelTL; }
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
                     // A positive quantity returns the originally sold litres to the original
                     // pump's stock for the original date. This undoes the earlier deduction before
                     // the new one is applied.
-                    GerenciadorEstoqueCombustivel.AtualizaEstoque(contexto: Contexto, codigoBombaCombustivel: (Int16)ItemAlterado.codi_bomba_combustivel, dataMovimentacao: (DateTime)ItemAlterado.data_venda_combustivel, qtdeCombustivel: (Decimal)ItemAlterado.qtde_venda_combustivel, qtdeCombustivelAdd: 0, tipoMovimento:"VENDA");
+                    GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto: Contexto, codigoBombaCombustivel: (Int16)ItemAlterado.codi_bomba_combustivel, dataMovimento: (DateTime)ItemAlterado.data_venda_combustivel, quantidade: (Decimal)ItemAlterado.qtde_venda_combustivel, valorEntrada: 0, entradaSaida:"VENDA");
                     exec = true;
                 }
 
@@ -161,7 +161,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
             // why it is negated. For example, an edit from 100 L to 120 L first returns 100 and
             // then removes 120, a net change of -20.
             if (exec)
-                GerenciadorEstoqueCombustivel.AtualizaEstoque(contexto: Contexto, codigoBombaCombustivel: (Int16)itemAtual.codi_bomba_combustivel, dataMovimentacao: (DateTime)itemAtual.data_venda_combustivel, qtdeCombustivel: -(Decimal)itemAtual.qtde_venda_combustivel, qtdeCombustivelAdd: 0, tipoMovimento: "VENDA");
+                GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto: Contexto, codigoBombaCombustivel: (Int16)itemAtual.codi_bomba_combustivel, dataMovimento: (DateTime)itemAtual.data_venda_combustivel, quantidade: -(Decimal)itemAtual.qtde_venda_combustivel, valorEntrada: 0, entradaSaida: "VENDA");
 
             return true;
         }
