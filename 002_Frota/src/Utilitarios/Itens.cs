@@ -74,7 +74,7 @@ namespace Frota.Utilitarios
         /// Same filtering rules as the destination list: an in-memory filter, and a placeholder
         /// only when more than one row remains.
         /// </summary>
-        public UsuarioAlmoxarifadoItem(Func<frota_usuario_almoxarifado, bool> filtro, String primeiroItem)
+        public UsuarioAlmoxarifadoItem(Func<frota_usuario_almoxarifado, bool> filtro, String primeiroItem = null)
         {
             this.ListaItens = new List<Ti.Controles.ItemCaixaCombinacao>();
             using (var c = new FrotaEntidades(Ti.Login.ConexaoStringFrota))
@@ -192,7 +192,7 @@ namespace Frota.Utilitarios
                     this.ListaItens.Add(new Ti.Controles.ItemCaixaCombinacao() { chaveNumerica = p.codi_documento_vistoria, texto = p.desc_documento_vistoria, });
             }
         }
-        public DocumentoVistoriaItem(Func<frota_documento_vistoria, bool> filtro, String primeiroItem)
+        public DocumentoVistoriaItem(Func<frota_documento_vistoria, bool> filtro, String primeiroItem = null)
         {
             this.ListaItens = new List<Ti.Controles.ItemCaixaCombinacao>();
             // The placeholder goes in before the query, so it is added even when no rows match,

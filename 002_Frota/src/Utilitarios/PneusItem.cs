@@ -38,7 +38,7 @@ namespace Frota.Utilitarios
         /// The filter is a Func, not an Expression, so Where runs in memory after every frota_pneu
         /// row has been loaded.
         /// </summary>
-        public PneusItem(Func<frota_pneu, bool> filtro, string primeiroItem)
+        public PneusItem(Func<frota_pneu, bool> filtro, string primeiroItem = null)
         {
             ListaItens = new List<ItemCaixaCombinacao>();
 

@@ -32,7 +32,7 @@ namespace Frota.Utilitarios
         /// The filter is a Func, so all services are read and then filtered and sorted in memory.
         /// Unlike the default constructor, this list has no "NÃO INFORMADO" entry.
         /// </summary>
-        public ServicoManutencaoItem(Func<frota_servico_manutencao, Boolean> filtro, string primeiroItem)
+        public ServicoManutencaoItem(Func<frota_servico_manutencao, Boolean> filtro, string primeiroItem = null)
         {
             ListaItens = new List<ItemCaixaCombinacao>();
 

@@ -27,7 +27,7 @@ namespace Frota.Utilitarios
         /// <summary>
         /// The filter is a Func, so the whole table is read and then filtered and sorted in memory.
         /// </summary>
-        public TipoPneusItem(Func<frota_tipo_pneu, Boolean> filtro, string primeiroItem)
+        public TipoPneusItem(Func<frota_tipo_pneu, Boolean> filtro, string primeiroItem = null)
         {
             ListaItens = new List<ItemCaixaCombinacao>();
 
