@@ -324,5 +324,74 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.EstoqueGeralDefensivoFer
         {
             if (Owner != null) Owner.Opacity = 1;
         }
+
+        /// <summary>
+        /// Fills ListaEstoque with one row per product of the chosen brand, group and section (0 =
+        /// all): its balance before dataInicial and at dataFinal, read from the dated balance rows
+        /// (frota_estoque_defensivo_fertilizante), with the stock value and the average cost they
+        /// give. filtroPosNeg keeps the positive (P), negative (N) or zero (Z) balances, or all (T).
+        /// </summary>
+        public string CarregaDadosRelatorio(DateTime dataInicial, DateTime dataFinal, string filtroPosNeg, int codigoMarca, int codigoGrupo, int codigoSecao)
+        {
+            try
+            {
+                using (var contexto = new FrotaEntidades(ConexaoStringFrota))
+                {
+                    var produtos = contexto.frota_defensivo_fertilizante.Where(p =>
+                        (codigoMarca == 0 || p.codi_marca_fabricante == codigoMarca) &&
+                        (codigoGrupo == 0 || p.codi_grupo_defensivo_fertilizante == codigoGrupo) &&
+                        (codigoSecao == 0 || p.codi_secao_estoque == codigoSecao)).OrderBy(p => p.nome_defensivo_fertilizante).ToList();
+
+                    int q = 0;
+                    foreach (var produto in produtos)
+                    {
+                        q++;
+                        PercentualProgresso = (int)Math.Round(q * 100.0 / produtos.Count, 0);
+                        TarefaAtual = "Processando " + produto.nome_defensivo_fertilizante + "|" + q + " de " + produtos.Count;
+
+                        var codigo = produto.codi_defensivo_fertilizante;
+                        var anterior = contexto.frota_estoque_defensivo_fertilizante.Where(p => p.codi_defensivo_fertilizante == codigo && p.data_estoque < dataInicial)
+                            .OrderByDescending(p => p.data_estoque).FirstOrDefault();
+                        var final = contexto.frota_estoque_defensivo_fertilizante.Where(p => p.codi_defensivo_fertilizante == codigo && p.data_estoque <= dataFinal)
+                            .OrderByDescending(p => p.data_estoque).FirstOrDefault();
+
+                        decimal qtdeFinal = final == null ? 0 : final.qtde_estoque ?? 0;
+                        decimal valorFinal = final == null ? 0 : final.valo_estoque ?? 0;
+
+                        if ((filtroPosNeg == "P" && qtdeFinal <= 0) || (filtroPosNeg == "N" && qtdeFinal >= 0) || (filtroPosNeg == "Z" && qtdeFinal != 0))
+                            continue;
+
+                        var grupo = contexto.frota_grupo_defensivo_fertilizante.FirstOrDefault(p => p.codi_grupo_defensivo_fertilizante == produto.codi_grupo_defensivo_fertilizante);
+                        var secao = contexto.frota_secao_defensivo_fertilizante.FirstOrDefault(p => p.codi_secao_defensivo_fertilizante == produto.codi_secao_estoque);
+
+                        ListaEstoque.Add(new ItemEstoqueDefensivoFertilizanteGeral
+                        {
+                            codigoProduto = codigo,
+                            numeCodigoBarras = produto.codi_barras.ToString(),
+                            nomeProduto = produto.nome_defensivo_fertilizante,
+                            codigoMarcaFabricante = produto.codi_marca_fabricante ?? 0,
+                            nomeMarcaFabricante = produto.geral_marca_fabricante == null ? "" : produto.geral_marca_fabricante.nome_marca_fabricante,
+                            codigoGrupo = produto.codi_grupo_defensivo_fertilizante ?? 0,
+                            nomeGrupo = grupo == null ? "" : grupo.nome_grupo_defensivo_fertilizante,
+                            codigoSecao = produto.codi_secao_estoque ?? 0,
+                            nomeSecao = secao == null ? "" : secao.nome_secao_defensivo_fertilizante,
+                            nomeUnidadeMedida = produto.geral_unidade_medida == null ? "" : produto.geral_unidade_medida.unid_medida,
+                            qtdeEstoqueAnterior = anterior == null ? 0 : anterior.qtde_estoque ?? 0,
+                            qtdeEstoqueAtual = qtdeFinal,
+                            qtdeEstoqueFinal = qtdeFinal,
+                            valorEstoqueFinal = valorFinal,
+                            custoMedio = qtdeFinal > 0 ? Math.Round(valorFinal / qtdeFinal, 3) : 0,
+                            custoEstoque = qtdeFinal > 0 ? valorFinal : 0,
+                        });
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                ErroOcorrido = e;
+                return "Erro:" + e.Message;
+            }
+            return "Sucesso";
+        }
     }
 }
