@@ -13,7 +13,7 @@ namespace Frota
         {
             try
             {
-                new Dados();
+                new Frota.Dados();
             }
             catch (Exception e)
             {
