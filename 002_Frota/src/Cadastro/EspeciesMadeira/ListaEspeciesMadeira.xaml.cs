@@ -42,7 +42,7 @@ namespace Frota.Cadastro.EspeciesMadeira
 		{
 			// This list owns its own context; the detail screen receives it through ListaBase, so
 			// edits and deletions share one context.
-			Contexto = new FrotaEntidades(UsuarioRegistrado.ConexaoStringFrota);
+			Contexto = new FrotaEntidades(ConexaoStringFrota);
 
 			var colunas = new List<DataGridColumn>
 			{  

@@ -48,6 +48,49 @@ namespace Frota.Movimento.PedidoVendaMadeira
         private Func<object, bool> _Filtro;
         public Func<object, bool> Filtro { get => _Filtro; set => _Filtro = value; }
 
+        public ListaPedidoVendaMadeiras()
+        {
+            Contexto = new FrotaEntidades(Login.ConexaoStringFrota);
+
+            var colunas = new List<DataGridColumn>
+            {
+                new ColunaTexto("NºPedido", new System.Windows.Data.Binding("nume_pedido_venda"), 0.08, AlinhamentoColuna.Centro),
+                new ColunaTexto("Data", new System.Windows.Data.Binding("data_pedido_venda") { StringFormat = "{0:d}" }, 0.1, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Cliente", new System.Windows.Data.Binding("geral_relacionamento.nome_razao_social"), 0.3, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Vendedor/Representante", new System.Windows.Data.Binding("geral_vendedor_representante.nome_razao_social"), 0.2, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Valor Líquido", new System.Windows.Data.Binding("valo_liquido") { StringFormat = "c2" }, 0.12, AlinhamentoColuna.Direita),
+                new ColunaTexto("Situação", new System.Windows.Data.Binding("stat_pedido_venda") { Converter = new Utilitarios.ConversorStatusPedidoVendaMadeira() }, 0.12, AlinhamentoColuna.Esquerda),
+            };
+
+            ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas)
+            {
+                TipoTelaDetalhe = typeof(DetalhePedidoVendaMadeira),
+                TipoJanelaRelatorio = typeof(Relatorios.RelatorioWindow)
+            };
+
+            ListaBaseTela.AdicionaParametroPesquisa("NºPedido", "nume_pedido_venda");
+            ListaBaseTela.AdicionaParametroPesquisa("Data", "data_pedido_venda");
+            ListaBaseTela.AdicionaParametroPesquisa("Cliente", "geral_relacionamento.nome_razao_social");
+            ListaBaseTela.AdicionaParametroPesquisa("Vendedor", "geral_vendedor_representante.nome_razao_social");
+
+            ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("TODOS");
+            ListaBaseTela.AdicionaNovoTituloFiltro("Situação:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("");
+            ListaBaseTela.AdicionaNovoTituloFiltro("Vendedor:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("");
+            ListaBaseTela.AdicionaNovoTituloFiltro("Cliente:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("");
+
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Pedido", "Ctrl P", imprimirPedidoButton_Click);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Ordem de Embarque", "Ctrl O", ordemDeEmbarqueButton_Click);
+            ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
+
+            AddChild(ListaBaseTela);
+
+            exibeFiltrosAtivos();
+        }
+
         #region METODOS
 
         /// <summary>

@@ -36,6 +36,50 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
         }
         public Func<object, bool> Filtro { get; set; }
 
+        public ListaEntradaCombustivel()
+        {
+            Contexto = new FrotaEntidades(ConexaoStringFrota);
+
+            var colunas = new List<DataGridColumn>
+            {
+                new ColunaTexto("Nº Lançto", new System.Windows.Data.Binding("codi_entrada_combustivel"), 0.13, AlinhamentoColuna.Direita),
+                new ColunaTexto("Data de Entrada", new System.Windows.Data.Binding("data_entrada_combustivel") {StringFormat = "d"}, 0.2, AlinhamentoColuna.Centro),
+                new ColunaTexto("Bomba de Combustível", new System.Windows.Data.Binding("frota_bomba_combustivel.nome_bomba_combustivel"), 0.3, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Fornecedor", new System.Windows.Data.Binding("geral_relacionamento.nome_razao_social"), 0.5, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Nº Documento", new System.Windows.Data.Binding("nume_documento"), 0.2, AlinhamentoColuna.Centro),
+                new ColunaTexto("Quantidade", new System.Windows.Data.Binding("qtde_entrada_combustivel") {StringFormat = "n1"}, 0.15, AlinhamentoColuna.Direita),
+                new ColunaTexto("Preço Unitário", new System.Windows.Data.Binding("prec_unitario") {StringFormat = "c3"}, 0.15, AlinhamentoColuna.Direita),
+                new ColunaTexto("Valor Total", new System.Windows.Data.Binding("valo_total_entrada") {StringFormat = "c2"}, 0.15, AlinhamentoColuna.Direita)
+            };
+
+            ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas)
+            {
+                TipoJanelaRelatorio = typeof(Relatorios.RelatorioWindow),
+                TipoTelaDetalhe = typeof(DetalheEntradaCombustivel),
+                JanelaPesquisaComposta = new SelecaoFiltroEntradaCombustivel(),
+                AbrePrimeiroJanelaPesquisaComposta = true
+            };
+
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += ListaBaseFiltroClick;
+
+            ListaBaseTela.AdicionaParametroPesquisa("Geral", "codi_entrada_combustivel");
+            ListaBaseTela.AdicionaParametroPesquisa("Data", "data_entrada_combustivel");
+            ListaBaseTela.AdicionaParametroPesquisa("Fornecedor", "geral_relacionamento.nome_razao_social");
+            ListaBaseTela.AdicionaParametroPesquisa("Bomba Combustível", "frota_bomba_combustivel.nome_bomba_combustivel");
+            ListaBaseTela.AdicionaParametroPesquisa("Nº Documento", "nume_documento");
+
+            ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Bomba de Combustível:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Fornecedor:");
+            ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
+
+            ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
+
+            AddChild(ListaBaseTela);
+        }
+
         /// <summary>
         /// Refreshes the captions of filter slots 1, 3 and 5. A pump or supplier value of 0 means
         /// no restriction and is shown in gray; an active restriction is shown in green. When start

@@ -33,6 +33,50 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 
 		public System.Func<object, bool> Filtro { set; get; }
 
+		public ListaOutraSaidaCombustivel()
+		{
+			Contexto = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
+
+			var colunas = new System.Collections.Generic.List<DataGridColumn>
+			{
+				new Titanium.Utilitarios.ColunaTexto("Nº Lançto", new System.Windows.Data.Binding("codi_outra_saida_combustivel"), 0.13, Titanium.Utilitarios.AlinhamentoColuna.Direita),
+				new Titanium.Utilitarios.ColunaTexto("Data da Saída", new System.Windows.Data.Binding("data_outra_saida_combustivel") {StringFormat = "d"}, 0.2, Titanium.Utilitarios.AlinhamentoColuna.Centro),
+				new Titanium.Utilitarios.ColunaTexto("Bomba de Combustível", new System.Windows.Data.Binding("frota_bomba_combustivel.nome_bomba_combustivel"), 0.3, Titanium.Utilitarios.AlinhamentoColuna.Esquerda),
+				new Titanium.Utilitarios.ColunaTexto("Destinação", new System.Windows.Data.Binding("frota_destinacao_outra_saida.nome_destinacao_outra_saida"), 0.4, Titanium.Utilitarios.AlinhamentoColuna.Esquerda),
+				new Titanium.Utilitarios.ColunaTexto("Nº Documento", new System.Windows.Data.Binding("nume_documento"), 0.2, Titanium.Utilitarios.AlinhamentoColuna.Centro),
+				new Titanium.Utilitarios.ColunaTexto("Litros", new System.Windows.Data.Binding("qtde_litros") {StringFormat = "n1"}, 0.15, Titanium.Utilitarios.AlinhamentoColuna.Direita),
+				new Titanium.Utilitarios.ColunaTexto("Custo Unitário", new System.Windows.Data.Binding("cust_unitario") {StringFormat = "c3"}, 0.15, Titanium.Utilitarios.AlinhamentoColuna.Direita),
+				new Titanium.Utilitarios.ColunaTexto("Custo Total", new System.Windows.Data.Binding("cust_total") {StringFormat = "c2"}, 0.15, Titanium.Utilitarios.AlinhamentoColuna.Direita)
+			};
+
+			ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas)
+			{
+				TipoJanelaRelatorio = typeof(Relatorios.RelatorioWindow),
+				TipoTelaDetalhe = typeof(DetalheOutraSaidaCombustivel),
+				JanelaPesquisaComposta = new SelecaoFiltroOutraSaidaCombustivel(),
+				AbrePrimeiroJanelaPesquisaComposta = true
+			};
+
+			ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += ListaBaseTela_OnPesquisaCompostaOk;
+
+			ListaBaseTela.AdicionaParametroPesquisa("Geral", "codi_outra_saida_combustivel");
+			ListaBaseTela.AdicionaParametroPesquisa("Data", "data_outra_saida_combustivel");
+			ListaBaseTela.AdicionaParametroPesquisa("Bomba Combustível", "frota_bomba_combustivel.nome_bomba_combustivel");
+			ListaBaseTela.AdicionaParametroPesquisa("Destinação", "frota_destinacao_outra_saida.nome_destinacao_outra_saida");
+			ListaBaseTela.AdicionaParametroPesquisa("Nº Documento", "nume_documento");
+
+			ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
+			ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.DarkMagenta);
+			ListaBaseTela.AdicionaNovoTituloFiltro("Bomba de Combustível:");
+			ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
+			ListaBaseTela.AdicionaNovoTituloFiltro("Destinação:");
+			ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
+
+			ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
+
+			AddChild(ListaBaseTela);
+		}
+
 		private void exibeFiltrosAtivos()
 		{
 			// A single-day range shows only one date; otherwise it is shown as "start a end".
@@ -73,7 +117,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 
 			// Accents are stripped from both the search text and the row text, so the match
 			// ignores accents but still respects case.
-			var textoCompleto = Utilitarios.TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+			var textoCompleto = Titanium.Utilitarios.TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
 			// The document number and entry code are always searched; the combo index adds at most
 			// one more field, and indexes 0 and 4 add nothing.
@@ -97,7 +141,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 					break;
 			}
 
-			var textoDaListagem = Utilitarios.TrataString.RemoveAcentos(darUmaOlhada);
+			var textoDaListagem = Titanium.Utilitarios.TrataString.RemoveAcentos(darUmaOlhada);
 
 			return textoDaListagem.Contains(textoCompleto);
 		}

@@ -127,7 +127,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel.Relatorios
 
 			carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-			var entidadesFrota	= new FrotaEntidades(UsuarioRegistrado.ConexaoStringFrota);
+			var entidadesFrota	= new FrotaEntidades(ConexaoStringFrota);
 
 			if (classeRelatorio is EntradasDeCombustivelBomba)
 			{
@@ -263,7 +263,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel.Relatorios
 
 		private void limpaFiltrosButton_Click(object sender, RoutedEventArgs e)
 		{
-			var entidadesFrota			= new FrotaEntidades(UsuarioRegistrado.ConexaoStringFrota);
+			var entidadesFrota			= new FrotaEntidades(ConexaoStringFrota);
 
 			// Recarrega as listas de fornecedores para carregar apenas quem possui lançamentos.
 			var listaFornecedorCompleta		= new RelacionamentosItem(p => p.tipo_relacionamento == "F", "TODOS").ListaItens;

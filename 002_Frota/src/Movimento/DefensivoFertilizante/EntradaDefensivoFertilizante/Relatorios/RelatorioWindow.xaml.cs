@@ -122,7 +122,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante.Rel
             
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-            var entidades = new FrotaEntidades(UsuarioRegistrado.ConexaoStringFrota);
+            var entidades = new FrotaEntidades(ConexaoStringFrota);
             
             if (relatorio is EntradaDefensivoFertilizante)
             {
