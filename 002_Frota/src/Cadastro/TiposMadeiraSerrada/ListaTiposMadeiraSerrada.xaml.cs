@@ -82,7 +82,7 @@ namespace Frota.Cadastro.TiposMadeiraSerrada
             bool excluido = MensagemAlerta.ConfirmaExclusao("o Tipo de Madeira selecionado ");
             if (excluido)
             {
-                (ListaBaseTela.Contexto as FrotaEntidades).frota_madeira_serrada.DeleteObject(ListaBaseTela.ItemSelecionado);
+                (ListaBaseTela.Contexto as FrotaEntidades).frota_madeira_serrada.DeleteObject((frota_madeira_serrada)ListaBaseTela.ItemSelecionado);
                 ListaBaseTela.Contexto.SaveChanges();
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Item excluído com sucesso");
             }

@@ -179,7 +179,7 @@ namespace Frota.Movimento.Pesagem
 
         private void transportadorPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            ListaTransportadores userControl = new ListaTransportadores()
+            ListaTransportadores userControl = new ListaTransportadores(null)
             {
                 ListaBaseTela =
                 {

@@ -36,7 +36,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 if (Filtro == null) return new List<frota_manutencao>();
                 // Passing a Func rather than an expression makes Where run in memory, so all
                 // maintenance rows are loaded before filtering.
-                var lista = Contexto.frota_manutencao.Where(Filtro).OrderByDescending(p => p.codi_manutencao);
+                var lista = Contexto.frota_manutencao.Where(Filtro).OrderByDescending(p => ((frota_manutencao)p).codi_manutencao);
                 return lista;
             }
         }

@@ -15,7 +15,7 @@ using CrystalDecisions.Shared;
 
 namespace Frota.Movimento.BombaCombustivel.VendaCombustivel.Relatorios
 {
-    [ToolboxBitmapAttribute(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmapAttribute(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedVendaCombustivel : Component, ICachedReport
     {
         public CachedVendaCombustivel()
