@@ -62,7 +62,7 @@ namespace Frota.Utilitarios
         protected override System.Collections.Generic.List<ItemCaixaCombinacao> Itens { get { return new PeriodicidadeItem().ListaItens; } }
     }
 
-    /// <summary>stat_pedido_venda of the timber sale order: P on insertion, E when it is closed.</summary>
+    /// <summary>stat_pedido_venda of the timber sale order: P on insertion, E once it is shipped (embarcado).</summary>
     public class ConversorStatusPedidoVendaMadeira : ConversorCodigoTexto
     {
         protected override System.Collections.Generic.List<ItemCaixaCombinacao> Itens
@@ -72,7 +72,7 @@ namespace Frota.Utilitarios
                 return new System.Collections.Generic.List<ItemCaixaCombinacao>
                 {
                     new ItemCaixaCombinacao { chaveCaractere = "P", texto = "PENDENTE" },
-                    new ItemCaixaCombinacao { chaveCaractere = "E", texto = "ENCERRADO" }
+                    new ItemCaixaCombinacao { chaveCaractere = "E", texto = "EMBARCADO" }
                 };
             }
         }
