@@ -7,22 +7,19 @@ using System.Xml.Serialization;
 
 namespace Dalvatec
 {
-    /// <summary>
-    /// No Metadata Documentation available.
-    /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="cash_caixa_diario_controle")]
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
-    public partial class cash_caixa_diario_controle : EntityObject
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="cash_caixa_diario_controle")]
+    [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
+    [global::System.Serializable()]
+    public class cash_caixa_diario_controle : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory Method
-    
+        
         /// <summary>
         /// Create a new cash_caixa_diario_controle object.
         /// </summary>
-        /// <param name="codi_caixa_diario_controle">Initial value of the codi_caixa_diario_controle property.</param>
-        /// <param name="nume_caixa_diario_controle">Initial value of the nume_caixa_diario_controle property.</param>
-        /// <param name="stat_conferido">Initial value of the stat_conferido property.</param>
+        /// <param name="codi_caixa_diario_controle">Initial value of codi_caixa_diario_controle.</param>
+        /// <param name="nume_caixa_diario_controle">Initial value of nume_caixa_diario_controle.</param>
+        /// <param name="stat_conferido">Initial value of stat_conferido.</param>
         public static cash_caixa_diario_controle Createcash_caixa_diario_controle(global::System.Int32 codi_caixa_diario_controle, global::System.Int32 nume_caixa_diario_controle, global::System.Boolean stat_conferido)
         {
             cash_caixa_diario_controle cash_caixa_diario_controle = new cash_caixa_diario_controle();
@@ -33,13 +30,11 @@ namespace Dalvatec
         }
 
         #endregion
-        #region Primitive Properties
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
-        [DataMemberAttribute()]
+        #region Primitive Properties
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 codi_caixa_diario_controle
         {
             get
@@ -50,25 +45,17 @@ namespace Dalvatec
             {
                 if (_codi_caixa_diario_controle != value)
                 {
-                    Oncodigo_caixa_diario_controleChanging(value);
                     ReportPropertyChanging("codi_caixa_diario_controle");
-                    _codi_caixa_diario_controle = StructuralObject.SetValidValue(value, "codi_caixa_diario_controle");
+                    _codi_caixa_diario_controle = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "codi_caixa_diario_controle");
                     ReportPropertyChanged("codi_caixa_diario_controle");
-                    Oncodigo_caixa_diario_controleChanged();
                 }
             }
         }
-
         private global::System.Int32 _codi_caixa_diario_controle;
-        partial void Oncodigo_caixa_diario_controleChanging(global::System.Int32 value);
-        partial void Oncodigo_caixa_diario_controleChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.Int16> codi_empresa
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int16> codi_empresa
         {
             get
             {
@@ -76,24 +63,16 @@ namespace Dalvatec
             }
             set
             {
-                Oncodi_empresaChanging(value);
                 ReportPropertyChanging("codi_empresa");
-                _codi_empresa = StructuralObject.SetValidValue(value, "codi_empresa");
+                _codi_empresa = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "codi_empresa");
                 ReportPropertyChanged("codi_empresa");
-                Oncodi_empresaChanged();
             }
         }
-
-        private Nullable<global::System.Int16> _codi_empresa;
-        partial void Oncodi_empresaChanging(Nullable<global::System.Int16> value);
-        partial void Oncodi_empresaChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.Int16> codi_banco_caixa
+        private global::System.Nullable<global::System.Int16> _codi_empresa;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int16> codi_banco_caixa
         {
             get
             {
@@ -101,24 +80,16 @@ namespace Dalvatec
             }
             set
             {
-                Oncodi_banco_caixaChanging(value);
                 ReportPropertyChanging("codi_banco_caixa");
-                _codi_banco_caixa = StructuralObject.SetValidValue(value, "codi_banco_caixa");
+                _codi_banco_caixa = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "codi_banco_caixa");
                 ReportPropertyChanged("codi_banco_caixa");
-                Oncodi_banco_caixaChanged();
             }
         }
-
-        private Nullable<global::System.Int16> _codi_banco_caixa;
-        partial void Oncodi_banco_caixaChanging(Nullable<global::System.Int16> value);
-        partial void Oncodi_banco_caixaChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> data_hora_abertura
+        private global::System.Nullable<global::System.Int16> _codi_banco_caixa;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> data_hora_abertura
         {
             get
             {
@@ -126,24 +97,16 @@ namespace Dalvatec
             }
             set
             {
-                Ondata_hora_aberturaChanging(value);
                 ReportPropertyChanging("data_hora_abertura");
-                _data_hora_abertura = StructuralObject.SetValidValue(value, "data_hora_abertura");
+                _data_hora_abertura = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "data_hora_abertura");
                 ReportPropertyChanged("data_hora_abertura");
-                Ondata_hora_aberturaChanged();
             }
         }
-
-        private Nullable<global::System.DateTime> _data_hora_abertura;
-        partial void Ondata_hora_aberturaChanging(Nullable<global::System.DateTime> value);
-        partial void Ondata_hora_aberturaChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> data_hora_fechamento
+        private global::System.Nullable<global::System.DateTime> _data_hora_abertura;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> data_hora_fechamento
         {
             get
             {
@@ -151,23 +114,15 @@ namespace Dalvatec
             }
             set
             {
-                Ondata_hora_fechamentoChanging(value);
                 ReportPropertyChanging("data_hora_fechamento");
-                _data_hora_fechamento = StructuralObject.SetValidValue(value, "data_hora_fechamento");
+                _data_hora_fechamento = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "data_hora_fechamento");
                 ReportPropertyChanged("data_hora_fechamento");
-                Ondata_hora_fechamentoChanged();
             }
         }
-
-        private Nullable<global::System.DateTime> _data_hora_fechamento;
-        partial void Ondata_hora_fechamentoChanging(Nullable<global::System.DateTime> value);
-        partial void Ondata_hora_fechamentoChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
+        private global::System.Nullable<global::System.DateTime> _data_hora_fechamento;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String usua_abertura
         {
             get
@@ -176,23 +131,15 @@ namespace Dalvatec
             }
             set
             {
-                Onusua_aberturaChanging(value);
                 ReportPropertyChanging("usua_abertura");
-                _usua_abertura = StructuralObject.SetValidValue(value, true, "usua_abertura");
+                _usua_abertura = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "usua_abertura");
                 ReportPropertyChanged("usua_abertura");
-                Onusua_aberturaChanged();
             }
         }
-
         private global::System.String _usua_abertura;
-        partial void Onusua_aberturaChanging(global::System.String value);
-        partial void Onusua_aberturaChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String usua_fechamento
         {
             get
@@ -201,24 +148,16 @@ namespace Dalvatec
             }
             set
             {
-                Onusua_fechamentoChanging(value);
                 ReportPropertyChanging("usua_fechamento");
-                _usua_fechamento = StructuralObject.SetValidValue(value, true, "usua_fechamento");
+                _usua_fechamento = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "usua_fechamento");
                 ReportPropertyChanged("usua_fechamento");
-                Onusua_fechamentoChanged();
             }
         }
-
         private global::System.String _usua_fechamento;
-        partial void Onusua_fechamentoChanging(global::System.String value);
-        partial void Onusua_fechamentoChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> saldo_inicial
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> saldo_inicial
         {
             get
             {
@@ -226,24 +165,16 @@ namespace Dalvatec
             }
             set
             {
-                Onsaldo_inicialChanging(value);
                 ReportPropertyChanging("saldo_inicial");
-                _saldo_inicial = StructuralObject.SetValidValue(value, "saldo_inicial");
+                _saldo_inicial = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "saldo_inicial");
                 ReportPropertyChanged("saldo_inicial");
-                Onsaldo_inicialChanged();
             }
         }
-
-        private Nullable<global::System.Decimal> _saldo_inicial;
-        partial void Onsaldo_inicialChanging(Nullable<global::System.Decimal> value);
-        partial void Onsaldo_inicialChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> saldo_final
+        private global::System.Nullable<global::System.Decimal> _saldo_inicial;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> saldo_final
         {
             get
             {
@@ -251,24 +182,16 @@ namespace Dalvatec
             }
             set
             {
-                Onsaldo_finalChanging(value);
                 ReportPropertyChanging("saldo_final");
-                _saldo_final = StructuralObject.SetValidValue(value, "saldo_final");
+                _saldo_final = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "saldo_final");
                 ReportPropertyChanged("saldo_final");
-                Onsaldo_finalChanged();
             }
         }
-
-        private Nullable<global::System.Decimal> _saldo_final;
-        partial void Onsaldo_finalChanging(Nullable<global::System.Decimal> value);
-        partial void Onsaldo_finalChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> data_movimento
+        private global::System.Nullable<global::System.Decimal> _saldo_final;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> data_movimento
         {
             get
             {
@@ -276,23 +199,15 @@ namespace Dalvatec
             }
             set
             {
-                Ondata_movimentoChanging(value);
                 ReportPropertyChanging("data_movimento");
-                _data_movimento = StructuralObject.SetValidValue(value, "data_movimento");
+                _data_movimento = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "data_movimento");
                 ReportPropertyChanged("data_movimento");
-                Ondata_movimentoChanged();
             }
         }
-
-        private Nullable<global::System.DateTime> _data_movimento;
-        partial void Ondata_movimentoChanging(Nullable<global::System.DateTime> value);
-        partial void Ondata_movimentoChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
+        private global::System.Nullable<global::System.DateTime> _data_movimento;
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 nume_caixa_diario_controle
         {
             get
@@ -301,23 +216,15 @@ namespace Dalvatec
             }
             set
             {
-                Onnume_caixa_diario_controleChanging(value);
                 ReportPropertyChanging("nume_caixa_diario_controle");
-                _nume_caixa_diario_controle = StructuralObject.SetValidValue(value, "nume_caixa_diario_controle");
+                _nume_caixa_diario_controle = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "nume_caixa_diario_controle");
                 ReportPropertyChanged("nume_caixa_diario_controle");
-                Onnume_caixa_diario_controleChanged();
             }
         }
-
         private global::System.Int32 _nume_caixa_diario_controle;
-        partial void Onnume_caixa_diario_controleChanging(global::System.Int32 value);
-        partial void Onnume_caixa_diario_controleChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean stat_conferido
         {
             get
@@ -326,62 +233,62 @@ namespace Dalvatec
             }
             set
             {
-                Onstat_conferidoChanging(value);
                 ReportPropertyChanging("stat_conferido");
-                _stat_conferido = StructuralObject.SetValidValue(value, "stat_conferido");
+                _stat_conferido = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "stat_conferido");
                 ReportPropertyChanged("stat_conferido");
-                Onstat_conferidoChanged();
             }
         }
-
         private global::System.Boolean _stat_conferido;
-        partial void Onstat_conferidoChanging(global::System.Boolean value);
-        partial void Onstat_conferidoChanged();
 
         #endregion
 
         #region Navigation Properties
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [XmlIgnoreAttribute()]
-        [SoapIgnoreAttribute()]
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "cash_caixa_diario_controlecash_caixa_diario", "cash_caixa_diario")]
-        public EntityCollection<cash_caixa_diario> cash_caixa_diario
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public Dalvatec.cash_banco_caixa cash_banco_caixa
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<cash_caixa_diario>("DalvatecModelo.cash_caixa_diario_controlecash_caixa_diario", "cash_caixa_diario");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Dalvatec.cash_banco_caixa>("DalvatecModelo.cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa").Value;
+            }
+            set
+            {
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Dalvatec.cash_banco_caixa>("DalvatecModelo.cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa").Value = value;
+            }
+        }
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Data.Objects.DataClasses.EntityReference<Dalvatec.cash_banco_caixa> cash_banco_caixaReference
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Dalvatec.cash_banco_caixa>("DalvatecModelo.cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<cash_caixa_diario>("DalvatecModelo.cash_caixa_diario_controlecash_caixa_diario", "cash_caixa_diario", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Dalvatec.cash_banco_caixa>("DalvatecModelo.cash_banco_caixacash_caixa_diario_controle", "cash_banco_caixa", value);
                 }
             }
         }
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [ System.Xml.Serialization.XmlIgnore()]
-        [ System.Xml.Serialization.SoapIgnore()]
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "cash_caixa_diario_controlegourmet_mesa_controle", "gourmet_mesa_controle")]
-        public EntityCollection<gourmet_mesa_controle> gourmet_mesa_controle
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "ralritor_vendacash_caixa_diario_controle", "ralritor_venda")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Data.Objects.DataClasses.EntityCollection<Dalvatec.ralritor_venda> ralritor_venda
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<gourmet_mesa_controle>("DalvatecModelo.cash_caixa_diario_controlegourmet_mesa_controle", "gourmet_mesa_controle");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Dalvatec.ralritor_venda>("DalvatecModelo.ralritor_vendacash_caixa_diario_controle", "ralritor_venda");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<gourmet_mesa_controle>("DalvatecModelo.cash_caixa_diario_controlegourmet_mesa_controle", "gourmet_mesa_controle", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Dalvatec.ralritor_venda>("DalvatecModelo.ralritor_vendacash_caixa_diario_controle", "ralritor_venda", value);
                 }
             }
         }

@@ -7,31 +7,24 @@ using System.Xml.Serialization;
 
 namespace Dalvatec
 {
-    /// <summary>
-    /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-    /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="cash_forma_pagamento")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class cash_forma_pagamento : EntityObject
-    {
-        #region Método de fábrica
-        
+    public class cash_forma_pagamento : EntityObject {
         /// <summary>
-        /// Criar um novo objeto cash_forma_pagamento.
+        /// Create a new cash_forma_pagamento object.
         /// </summary>
-        /// <param name="codi_forma_pagamento">Valor inicial da propriedade codi_forma_pagamento.</param>
-        /// <param name="stat_exclusivo_atacado">Valor inicial da propriedade stat_exclusivo_atacado.</param>
-        /// <param name="stat_exclusivo_varejo">Valor inicial da propriedade stat_exclusivo_varejo.</param>
-        /// <param name="codi_banco_caixa_baixa_automatica">Valor inicial da propriedade codi_banco_caixa_baixa_automatica.</param>
-        /// <param name="stat_baixa_automatica">Valor inicial da propriedade stat_baixa_automatica.</param>
-        /// <param name="stat_inativa">Valor inicial da propriedade stat_inativa.</param>
-        /// <param name="perc_auto_acrescimo">Valor inicial da propriedade perc_auto_acrescimo.</param>
-        /// <param name="perc_taxa_adm">Valor inicial da propriedade perc_taxa_adm.</param>
-        /// <param name="stat_atend_medico">Valor inicial da propriedade stat_atend_medico.</param>
-        /// <param name="stat_modalidade_venda_fixa">Valor inicial da propriedade stat_modalidade_venda_fixa.</param>
-        public static cash_forma_pagamento Createcash_forma_pagamento(global::System.Int16 codi_forma_pagamento, global::System.Boolean stat_exclusivo_atacado, global::System.Boolean stat_exclusivo_varejo, global::System.Int16 codi_banco_caixa_baixa_automatica, global::System.Boolean stat_baixa_automatica, global::System.Boolean stat_inativa, global::System.Decimal perc_auto_acrescimo, global::System.Decimal perc_taxa_adm, global::System.Boolean stat_atend_medico, global::System.Boolean stat_modalidade_venda_fixa)
-        {
+        /// <param name="codi_forma_pagamento">Initial value of the codi_forma_pagamento property.</param>
+        /// <param name="stat_exclusivo_atacado">Initial value of the stat_exclusivo_atacado property.</param>
+        /// <param name="stat_exclusivo_varejo">Initial value of the stat_exclusivo_varejo property.</param>
+        /// <param name="codi_banco_caixa_baixa_automatica">Initial value of the codi_banco_caixa_baixa_automatica property.</param>
+        /// <param name="stat_baixa_automatica">Initial value of the stat_baixa_automatica property.</param>
+        /// <param name="stat_inativa">Initial value of the stat_inativa property.</param>
+        /// <param name="perc_auto_acrescimo">Initial value of the perc_auto_acrescimo property.</param>
+        /// <param name="perc_taxa_adm">Initial value of the perc_taxa_adm property.</param>
+        /// <param name="stat_atend_medico">Initial value of the stat_atend_medico property.</param>
+        /// <param name="stat_modalidade_venda_fixa">Initial value of the stat_modalidade_venda_fixa property.</param>
+        public static cash_forma_pagamento Createcash_forma_pagamento(global::System.Int16 codi_forma_pagamento, global::System.Boolean stat_exclusivo_atacado, global::System.Boolean stat_exclusivo_varejo, global::System.Int16 codi_banco_caixa_baixa_automatica, global::System.Boolean stat_baixa_automatica, global::System.Boolean stat_inativa, global::System.Decimal perc_auto_acrescimo, global::System.Decimal perc_taxa_adm, global::System.Boolean stat_atend_medico, global::System.Boolean stat_modalidade_venda_fixa) {
             cash_forma_pagamento cash_forma_pagamento = new cash_forma_pagamento();
             cash_forma_pagamento.codi_forma_pagamento = codi_forma_pagamento;
             cash_forma_pagamento.stat_exclusivo_atacado = stat_exclusivo_atacado;
@@ -45,687 +38,382 @@ namespace Dalvatec
             cash_forma_pagamento.stat_modalidade_venda_fixa = stat_modalidade_venda_fixa;
             return cash_forma_pagamento;
         }
-        #endregion
-        #region Propriedades primitivas
-        
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Int16 _codi_forma_pagamento;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int16 codi_forma_pagamento
-        {
-            get
-            {
+        public Int16 codi_forma_pagamento {
+            get {
                 return _codi_forma_pagamento;
             }
-            set
-            {
-                if (_codi_forma_pagamento != value)
-                {
-                    Oncodi_forma_pagamentoChanging(value);
+            set {
+                if (_codi_forma_pagamento != value) {
                     ReportPropertyChanging("codi_forma_pagamento");
                     _codi_forma_pagamento = StructuralObject.SetValidValue(value, "codi_forma_pagamento");
                     ReportPropertyChanged("codi_forma_pagamento");
-                    Oncodi_forma_pagamentoChanged();
                 }
             }
         }
-        private global::System.Int16 _codi_forma_pagamento;
-        partial void Oncodi_forma_pagamentoChanging(global::System.Int16 value);
-        partial void Oncodi_forma_pagamentoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private String _desc_forma_pagamento;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.String desc_forma_pagamento
-        {
-            get
-            {
+        public String desc_forma_pagamento {
+            get {
                 return _desc_forma_pagamento;
             }
-            set
-            {
-                Ondesc_forma_pagamentoChanging(value);
+            set {
                 ReportPropertyChanging("desc_forma_pagamento");
                 _desc_forma_pagamento = StructuralObject.SetValidValue(value, true, "desc_forma_pagamento");
                 ReportPropertyChanged("desc_forma_pagamento");
-                Ondesc_forma_pagamentoChanged();
             }
         }
-        private global::System.String _desc_forma_pagamento;
-        partial void Ondesc_forma_pagamentoChanging(global::System.String value);
-        partial void Ondesc_forma_pagamentoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _codi_cliente_padrao;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_cliente_padrao
-        {
-            get
-            {
+        public Nullable<Int16> codi_cliente_padrao {
+            get {
                 return _codi_cliente_padrao;
             }
-            set
-            {
-                Oncodi_cliente_padraoChanging(value);
+            set {
                 ReportPropertyChanging("codi_cliente_padrao");
                 _codi_cliente_padrao = StructuralObject.SetValidValue(value, "codi_cliente_padrao");
                 ReportPropertyChanged("codi_cliente_padrao");
-                Oncodi_cliente_padraoChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_cliente_padrao;
-        partial void Oncodi_cliente_padraoChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Oncodi_cliente_padraoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Boolean> _exig_cliente_cadastrado;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Boolean> exig_cliente_cadastrado
-        {
-            get
-            {
+        public Nullable<Boolean> exig_cliente_cadastrado {
+            get {
                 return _exig_cliente_cadastrado;
             }
-            set
-            {
-                Onexig_cliente_cadastradoChanging(value);
+            set {
                 ReportPropertyChanging("exig_cliente_cadastrado");
                 _exig_cliente_cadastrado = StructuralObject.SetValidValue(value, "exig_cliente_cadastrado");
                 ReportPropertyChanged("exig_cliente_cadastrado");
-                Onexig_cliente_cadastradoChanged();
             }
         }
-        private global::System.Nullable<global::System.Boolean> _exig_cliente_cadastrado;
-        partial void Onexig_cliente_cadastradoChanging(global::System.Nullable<global::System.Boolean> value);
-        partial void Onexig_cliente_cadastradoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _dias_prazo_emissao_cobranca;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> dias_prazo_emissao_cobranca
-        {
-            get
-            {
+        public Nullable<Int16> dias_prazo_emissao_cobranca {
+            get {
                 return _dias_prazo_emissao_cobranca;
             }
-            set
-            {
-                Ondias_prazo_emissao_cobrancaChanging(value);
+            set {
                 ReportPropertyChanging("dias_prazo_emissao_cobranca");
                 _dias_prazo_emissao_cobranca = StructuralObject.SetValidValue(value, "dias_prazo_emissao_cobranca");
                 ReportPropertyChanged("dias_prazo_emissao_cobranca");
-                Ondias_prazo_emissao_cobrancaChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _dias_prazo_emissao_cobranca;
-        partial void Ondias_prazo_emissao_cobrancaChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Ondias_prazo_emissao_cobrancaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Boolean> _exig_entrada;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Boolean> exig_entrada
-        {
-            get
-            {
+        public Nullable<Boolean> exig_entrada {
+            get {
                 return _exig_entrada;
             }
-            set
-            {
-                Onexig_entradaChanging(value);
+            set {
                 ReportPropertyChanging("exig_entrada");
                 _exig_entrada = StructuralObject.SetValidValue(value, "exig_entrada");
                 ReportPropertyChanged("exig_entrada");
-                Onexig_entradaChanged();
             }
         }
-        private global::System.Nullable<global::System.Boolean> _exig_entrada;
-        partial void Onexig_entradaChanging(global::System.Nullable<global::System.Boolean> value);
-        partial void Onexig_entradaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Boolean> _exig_cheques;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Boolean> exig_cheques
-        {
-            get
-            {
+        public Nullable<Boolean> exig_cheques {
+            get {
                 return _exig_cheques;
             }
-            set
-            {
-                Onexig_chequesChanging(value);
+            set {
                 ReportPropertyChanging("exig_cheques");
                 _exig_cheques = StructuralObject.SetValidValue(value, "exig_cheques");
                 ReportPropertyChanged("exig_cheques");
-                Onexig_chequesChanged();
             }
         }
-        private global::System.Nullable<global::System.Boolean> _exig_cheques;
-        partial void Onexig_chequesChanging(global::System.Nullable<global::System.Boolean> value);
-        partial void Onexig_chequesChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _nume_parcelas;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> nume_parcelas
-        {
-            get
-            {
+        public Nullable<Int16> nume_parcelas {
+            get {
                 return _nume_parcelas;
             }
-            set
-            {
-                Onnume_parcelasChanging(value);
+            set {
                 ReportPropertyChanging("nume_parcelas");
                 _nume_parcelas = StructuralObject.SetValidValue(value, "nume_parcelas");
                 ReportPropertyChanged("nume_parcelas");
-                Onnume_parcelasChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _nume_parcelas;
-        partial void Onnume_parcelasChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Onnume_parcelasChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _dias_intervalo_prim_segunda;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> dias_intervalo_primeira
-        {
-            get
-            {
-                return _dias_intervalo_primeira;
-            }
-            set
-            {
-                Ondias_intervalo_primeiraChanging(value);
-                ReportPropertyChanging("dias_intervalo_primeira");
-                _dias_intervalo_primeira = StructuralObject.SetValidValue(value, "dias_intervalo_primeira");
-                ReportPropertyChanged("dias_intervalo_primeira");
-                Ondias_intervalo_primeiraChanged();
-            }
-        }
-        private global::System.Nullable<global::System.Int16> _dias_intervalo_primeira;
-        partial void Ondias_intervalo_primeiraChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Ondias_intervalo_primeiraChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> dias_intervalo_prim_segunda
-        {
-            get
-            {
+        public Nullable<Int16> dias_intervalo_prim_segunda {
+            get {
                 return _dias_intervalo_prim_segunda;
             }
-            set
-            {
-                Ondias_intervalo_prim_segundaChanging(value);
+            set {
                 ReportPropertyChanging("dias_intervalo_prim_segunda");
                 _dias_intervalo_prim_segunda = StructuralObject.SetValidValue(value, "dias_intervalo_prim_segunda");
                 ReportPropertyChanged("dias_intervalo_prim_segunda");
-                Ondias_intervalo_prim_segundaChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _dias_intervalo_prim_segunda;
-        partial void Ondias_intervalo_prim_segundaChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Ondias_intervalo_prim_segundaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _dias_intervalo_seg_terceira;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> dias_intervalo_seg_terceira
-        {
-            get
-            {
+        public Nullable<Int16> dias_intervalo_seg_terceira {
+            get {
                 return _dias_intervalo_seg_terceira;
             }
-            set
-            {
-                Ondias_intervalo_seg_terceiraChanging(value);
+            set {
                 ReportPropertyChanging("dias_intervalo_seg_terceira");
                 _dias_intervalo_seg_terceira = StructuralObject.SetValidValue(value, "dias_intervalo_seg_terceira");
                 ReportPropertyChanged("dias_intervalo_seg_terceira");
-                Ondias_intervalo_seg_terceiraChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _dias_intervalo_seg_terceira;
-        partial void Ondias_intervalo_seg_terceiraChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Ondias_intervalo_seg_terceiraChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _dias_intervalo_primeira;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> nume_preco_base
-        {
-            get
-            {
-                return _nume_preco_base;
+        public Nullable<Int16> dias_intervalo_primeira {
+            get {
+                return _dias_intervalo_primeira;
             }
-            set
-            {
-                Onnume_preco_baseChanging(value);
-                ReportPropertyChanging("nume_preco_base");
-                _nume_preco_base = StructuralObject.SetValidValue(value, "nume_preco_base");
-                ReportPropertyChanged("nume_preco_base");
-                Onnume_preco_baseChanged();
+            set {
+                ReportPropertyChanging("dias_intervalo_primeira");
+                _dias_intervalo_primeira = StructuralObject.SetValidValue(value, "dias_intervalo_primeira");
+                ReportPropertyChanged("dias_intervalo_primeira");
             }
         }
-        private global::System.Nullable<global::System.Int16> _nume_preco_base;
-        partial void Onnume_preco_baseChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Onnume_preco_baseChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _codi_modalidade_venda;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_modalidade_venda
-        {
-            get
-            {
+        public Nullable<Int16> codi_modalidade_venda {
+            get {
                 return _codi_modalidade_venda;
             }
-            set
-            {
-                Oncodi_modalidade_vendaChanging(value);
+            set {
                 ReportPropertyChanging("codi_modalidade_venda");
                 _codi_modalidade_venda = StructuralObject.SetValidValue(value, "codi_modalidade_venda");
                 ReportPropertyChanged("codi_modalidade_venda");
-                Oncodi_modalidade_vendaChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_modalidade_venda;
-        partial void Oncodi_modalidade_vendaChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Oncodi_modalidade_vendaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _nume_preco_base;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_carteira_cobranca
-        {
-            get
-            {
+        public Nullable<Int16> nume_preco_base {
+            get {
+                return _nume_preco_base;
+            }
+            set {
+                ReportPropertyChanging("nume_preco_base");
+                _nume_preco_base = StructuralObject.SetValidValue(value, "nume_preco_base");
+                ReportPropertyChanged("nume_preco_base");
+            }
+        }
+        private Nullable<Int16> _codi_carteira_cobranca;
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<Int16> codi_carteira_cobranca {
+            get {
                 return _codi_carteira_cobranca;
             }
-            set
-            {
-                Oncodi_carteira_cobrancaChanging(value);
+            set {
                 ReportPropertyChanging("codi_carteira_cobranca");
                 _codi_carteira_cobranca = StructuralObject.SetValidValue(value, "codi_carteira_cobranca");
                 ReportPropertyChanged("codi_carteira_cobranca");
-                Oncodi_carteira_cobrancaChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_carteira_cobranca;
-        partial void Oncodi_carteira_cobrancaChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Oncodi_carteira_cobrancaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _codi_cheque_recebido_status;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_cheque_recebido_status
-        {
-            get
-            {
+        public Nullable<Int16> codi_cheque_recebido_status {
+            get {
                 return _codi_cheque_recebido_status;
             }
-            set
-            {
-                Oncodi_cheque_recebido_statusChanging(value);
+            set {
                 ReportPropertyChanging("codi_cheque_recebido_status");
                 _codi_cheque_recebido_status = StructuralObject.SetValidValue(value, "codi_cheque_recebido_status");
                 ReportPropertyChanged("codi_cheque_recebido_status");
-                Oncodi_cheque_recebido_statusChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_cheque_recebido_status;
-        partial void Oncodi_cheque_recebido_statusChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Oncodi_cheque_recebido_statusChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Boolean> _stat_forma_pagamento_padrao_venda;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Boolean> stat_forma_pagamento_padrao_venda
-        {
-            get
-            {
+        public Nullable<Boolean> stat_forma_pagamento_padrao_venda {
+            get {
                 return _stat_forma_pagamento_padrao_venda;
             }
-            set
-            {
-                Onstat_forma_pagamento_padrao_vendaChanging(value);
+            set {
                 ReportPropertyChanging("stat_forma_pagamento_padrao_venda");
                 _stat_forma_pagamento_padrao_venda = StructuralObject.SetValidValue(value, "stat_forma_pagamento_padrao_venda");
                 ReportPropertyChanged("stat_forma_pagamento_padrao_venda");
-                Onstat_forma_pagamento_padrao_vendaChanged();
             }
         }
-        private global::System.Nullable<global::System.Boolean> _stat_forma_pagamento_padrao_venda;
-        partial void Onstat_forma_pagamento_padrao_vendaChanging(global::System.Nullable<global::System.Boolean> value);
-        partial void Onstat_forma_pagamento_padrao_vendaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Boolean> _stat_emissao_nfce_auto;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Boolean> stat_emissao_nfce_auto
-        {
-            get
-            {
+        public Nullable<Boolean> stat_emissao_nfce_auto {
+            get {
                 return _stat_emissao_nfce_auto;
             }
-            set
-            {
-                Onstat_emissao_nfce_autoChanging(value);
+            set {
                 ReportPropertyChanging("stat_emissao_nfce_auto");
                 _stat_emissao_nfce_auto = StructuralObject.SetValidValue(value, "stat_emissao_nfce_auto");
                 ReportPropertyChanged("stat_emissao_nfce_auto");
-                Onstat_emissao_nfce_autoChanged();
             }
         }
-        private global::System.Nullable<global::System.Boolean> _stat_emissao_nfce_auto;
-        partial void Onstat_emissao_nfce_autoChanging(global::System.Nullable<global::System.Boolean> value);
-        partial void Onstat_emissao_nfce_autoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_exclusivo_atacado;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_exclusivo_atacado
-        {
-            get
-            {
+        public Boolean stat_exclusivo_atacado {
+            get {
                 return _stat_exclusivo_atacado;
             }
-            set
-            {
-                Onstat_exclusivo_atacadoChanging(value);
+            set {
                 ReportPropertyChanging("stat_exclusivo_atacado");
                 _stat_exclusivo_atacado = StructuralObject.SetValidValue(value, "stat_exclusivo_atacado");
                 ReportPropertyChanged("stat_exclusivo_atacado");
-                Onstat_exclusivo_atacadoChanged();
             }
         }
-        private global::System.Boolean _stat_exclusivo_atacado;
-        partial void Onstat_exclusivo_atacadoChanging(global::System.Boolean value);
-        partial void Onstat_exclusivo_atacadoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_exclusivo_varejo;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_exclusivo_varejo
-        {
-            get
-            {
+        public Boolean stat_exclusivo_varejo {
+            get {
                 return _stat_exclusivo_varejo;
             }
-            set
-            {
-                Onstat_exclusivo_varejoChanging(value);
+            set {
                 ReportPropertyChanging("stat_exclusivo_varejo");
                 _stat_exclusivo_varejo = StructuralObject.SetValidValue(value, "stat_exclusivo_varejo");
                 ReportPropertyChanged("stat_exclusivo_varejo");
-                Onstat_exclusivo_varejoChanged();
             }
         }
-        private global::System.Boolean _stat_exclusivo_varejo;
-        partial void Onstat_exclusivo_varejoChanging(global::System.Boolean value);
-        partial void Onstat_exclusivo_varejoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Int16 _codi_banco_caixa_baixa_automatica;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int16 codi_banco_caixa_baixa_automatica
-        {
-            get
-            {
+        public Int16 codi_banco_caixa_baixa_automatica {
+            get {
                 return _codi_banco_caixa_baixa_automatica;
             }
-            set
-            {
-                Oncodi_banco_caixa_baixa_automaticaChanging(value);
+            set {
                 ReportPropertyChanging("codi_banco_caixa_baixa_automatica");
                 _codi_banco_caixa_baixa_automatica = StructuralObject.SetValidValue(value, "codi_banco_caixa_baixa_automatica");
                 ReportPropertyChanged("codi_banco_caixa_baixa_automatica");
-                Oncodi_banco_caixa_baixa_automaticaChanged();
             }
         }
-        private global::System.Int16 _codi_banco_caixa_baixa_automatica;
-        partial void Oncodi_banco_caixa_baixa_automaticaChanging(global::System.Int16 value);
-        partial void Oncodi_banco_caixa_baixa_automaticaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_baixa_automatica;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_baixa_automatica
-        {
-            get
-            {
+        public Boolean stat_baixa_automatica {
+            get {
                 return _stat_baixa_automatica;
             }
-            set
-            {
-                Onstat_baixa_automaticaChanging(value);
+            set {
                 ReportPropertyChanging("stat_baixa_automatica");
                 _stat_baixa_automatica = StructuralObject.SetValidValue(value, "stat_baixa_automatica");
                 ReportPropertyChanged("stat_baixa_automatica");
-                Onstat_baixa_automaticaChanged();
             }
         }
-        private global::System.Boolean _stat_baixa_automatica;
-        partial void Onstat_baixa_automaticaChanging(global::System.Boolean value);
-        partial void Onstat_baixa_automaticaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_inativa;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_inativa
-        {
-            get
-            {
+        public Boolean stat_inativa {
+            get {
                 return _stat_inativa;
             }
-            set
-            {
-                Onstat_inativaChanging(value);
+            set {
                 ReportPropertyChanging("stat_inativa");
                 _stat_inativa = StructuralObject.SetValidValue(value, "stat_inativa");
                 ReportPropertyChanged("stat_inativa");
-                Onstat_inativaChanged();
             }
         }
-        private global::System.Boolean _stat_inativa;
-        partial void Onstat_inativaChanging(global::System.Boolean value);
-        partial void Onstat_inativaChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Decimal _perc_auto_acrescimo;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Decimal perc_auto_acrescimo
-        {
-            get
-            {
+        public Decimal perc_auto_acrescimo {
+            get {
                 return _perc_auto_acrescimo;
             }
-            set
-            {
-                Onperc_auto_acrescimoChanging(value);
+            set {
                 ReportPropertyChanging("perc_auto_acrescimo");
                 _perc_auto_acrescimo = StructuralObject.SetValidValue(value, "perc_auto_acrescimo");
                 ReportPropertyChanged("perc_auto_acrescimo");
-                Onperc_auto_acrescimoChanged();
             }
         }
-        private global::System.Decimal _perc_auto_acrescimo;
-        partial void Onperc_auto_acrescimoChanging(global::System.Decimal value);
-        partial void Onperc_auto_acrescimoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Decimal _perc_taxa_adm;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Decimal perc_taxa_adm
-        {
-            get
-            {
+        public Decimal perc_taxa_adm {
+            get {
                 return _perc_taxa_adm;
             }
-            set
-            {
-                Onperc_taxa_admChanging(value);
+            set {
                 ReportPropertyChanging("perc_taxa_adm");
                 _perc_taxa_adm = StructuralObject.SetValidValue(value, "perc_taxa_adm");
                 ReportPropertyChanged("perc_taxa_adm");
-                Onperc_taxa_admChanged();
             }
         }
-        private global::System.Decimal _perc_taxa_adm;
-        partial void Onperc_taxa_admChanging(global::System.Decimal value);
-        partial void Onperc_taxa_admChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Nullable<Int16> _codi_conta_operacional_taxa_adm;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_conta_operacional_taxa_adm
-        {
-            get
-            {
+        public Nullable<Int16> codi_conta_operacional_taxa_adm {
+            get {
                 return _codi_conta_operacional_taxa_adm;
             }
-            set
-            {
-                Oncodi_conta_operacional_taxa_admChanging(value);
+            set {
                 ReportPropertyChanging("codi_conta_operacional_taxa_adm");
                 _codi_conta_operacional_taxa_adm = StructuralObject.SetValidValue(value, "codi_conta_operacional_taxa_adm");
                 ReportPropertyChanged("codi_conta_operacional_taxa_adm");
-                Oncodi_conta_operacional_taxa_admChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_conta_operacional_taxa_adm;
-        partial void Oncodi_conta_operacional_taxa_admChanging(global::System.Nullable<global::System.Int16> value);
-        partial void Oncodi_conta_operacional_taxa_admChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_atend_medico;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_atend_medico
-        {
-            get
-            {
+        public Boolean stat_atend_medico {
+            get {
                 return _stat_atend_medico;
             }
-            set
-            {
-                Onstat_atend_medicoChanging(value);
+            set {
                 ReportPropertyChanging("stat_atend_medico");
                 _stat_atend_medico = StructuralObject.SetValidValue(value, "stat_atend_medico");
                 ReportPropertyChanged("stat_atend_medico");
-                Onstat_atend_medicoChanged();
             }
         }
-        private global::System.Boolean _stat_atend_medico;
-        partial void Onstat_atend_medicoChanging(global::System.Boolean value);
-        partial void Onstat_atend_medicoChanged();
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
+        private Boolean _stat_modalidade_venda_fixa;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_modalidade_venda_fixa
-        {
-            get
-            {
+        public Boolean stat_modalidade_venda_fixa {
+            get {
                 return _stat_modalidade_venda_fixa;
             }
-            set
-            {
-                Onstat_modalidade_venda_fixaChanging(value);
+            set {
                 ReportPropertyChanging("stat_modalidade_venda_fixa");
                 _stat_modalidade_venda_fixa = StructuralObject.SetValidValue(value, "stat_modalidade_venda_fixa");
                 ReportPropertyChanged("stat_modalidade_venda_fixa");
-                Onstat_modalidade_venda_fixaChanged();
             }
         }
-        private global::System.Boolean _stat_modalidade_venda_fixa;
-        partial void Onstat_modalidade_venda_fixaChanging(global::System.Boolean value);
-        partial void Onstat_modalidade_venda_fixaChanged();
-
-        #endregion
-    
-        #region Propriedades de navegação
-    
-        /// <summary>
-        /// Não possui documentação. Adicione <summary> e </summary> no arquivo de orientação.
-        /// </summary>
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "gourmet_mesa_controlecash_forma_pagamento", "gourmet_mesa_controle")]
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
-        public EntityCollection<gourmet_mesa_controle> gourmet_mesa_controle
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<gourmet_mesa_controle>("DalvatecModelo.gourmet_mesa_controlecash_forma_pagamento", "gourmet_mesa_controle");
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "cash_forma_pagamentogeral_relacionamento", "geral_relacionamento")]
+        public geral_relacionamento geral_relacionamento {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_relacionamento>("DalvatecModelo.cash_forma_pagamentogeral_relacionamento", "geral_relacionamento").Value;
             }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<gourmet_mesa_controle>("DalvatecModelo.gourmet_mesa_controlecash_forma_pagamento", "gourmet_mesa_controle", value);
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_relacionamento>("DalvatecModelo.cash_forma_pagamentogeral_relacionamento", "geral_relacionamento").Value = value;
+            }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_relacionamento> geral_relacionamentoReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_relacionamento>("DalvatecModelo.cash_forma_pagamentogeral_relacionamento", "geral_relacionamento");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_relacionamento>("DalvatecModelo.cash_forma_pagamentogeral_relacionamento", "geral_relacionamento", value);
                 }
             }
         }
-
-        #endregion
-
     }
 }

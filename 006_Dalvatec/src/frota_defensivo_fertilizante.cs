@@ -8,33 +8,31 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// No Metadata Documentation available.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_defensivo_fertilizante")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class frota_defensivo_fertilizante : EntityObject
     {
-        #region Método de Fábrica
-    
+        #region Factory Method
+
         /// <summary>
-        /// Criar um novo objeto frota_defensivo_fertilizante.
+        /// Create a new frota_defensivo_fertilizante object.
         /// </summary>
-        /// <param name="codi_defensivo_fertilizante">Valor inicial da propriedade codi_defensivo_fertilizante.</param>
-        /// <param name="codi_barras">Valor inicial da propriedade codi_barras.</param>
-        public static frota_defensivo_fertilizante Createfrota_defensivo_fertilizante(global::System.Int32 codi_defensivo_fertilizante, global::System.Int64 codi_barras)
+        /// <param name="codi_defensivo_fertilizante">Initial value of the codi_defensivo_fertilizante property.</param>
+        public static frota_defensivo_fertilizante Createfrota_defensivo_fertilizante(global::System.Int32 codi_defensivo_fertilizante)
         {
             frota_defensivo_fertilizante frota_defensivo_fertilizante = new frota_defensivo_fertilizante();
             frota_defensivo_fertilizante.codi_defensivo_fertilizante = codi_defensivo_fertilizante;
-            frota_defensivo_fertilizante.codi_barras = codi_barras;
             return frota_defensivo_fertilizante;
         }
 
         #endregion
-        #region Propriedades Primitivas
-    
+        #region Primitive Properties
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -50,7 +48,7 @@ namespace Dalvatec
                 {
                     Oncodi_defensivo_fertilizanteChanging(value);
                     ReportPropertyChanging("codi_defensivo_fertilizante");
-                    _codi_defensivo_fertilizante = StructuralObject.SetValidValue(value);
+                    _codi_defensivo_fertilizante = StructuralObject.SetValidValue(value, "codi_defensivo_fertilizante");
                     ReportPropertyChanged("codi_defensivo_fertilizante");
                     Oncodi_defensivo_fertilizanteChanged();
                 }
@@ -59,9 +57,9 @@ namespace Dalvatec
         private global::System.Int32 _codi_defensivo_fertilizante;
         partial void Oncodi_defensivo_fertilizanteChanging(global::System.Int32 value);
         partial void Oncodi_defensivo_fertilizanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
@@ -75,7 +73,7 @@ namespace Dalvatec
             {
                 Oncodi_barrasChanging(value);
                 ReportPropertyChanging("codi_barras");
-                _codi_barras = StructuralObject.SetValidValue(value);
+                _codi_barras = StructuralObject.SetValidValue(value, "codi_barras");
                 ReportPropertyChanged("codi_barras");
                 Oncodi_barrasChanged();
             }
@@ -83,9 +81,9 @@ namespace Dalvatec
         private global::System.Int64 _codi_barras;
         partial void Oncodi_barrasChanging(global::System.Int64 value);
         partial void Oncodi_barrasChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -99,7 +97,7 @@ namespace Dalvatec
             {
                 Onnome_defensivo_fertilizanteChanging(value);
                 ReportPropertyChanging("nome_defensivo_fertilizante");
-                _nome_defensivo_fertilizante = StructuralObject.SetValidValue(value, true);
+                _nome_defensivo_fertilizante = StructuralObject.SetValidValue(value, true, "nome_defensivo_fertilizante");
                 ReportPropertyChanged("nome_defensivo_fertilizante");
                 Onnome_defensivo_fertilizanteChanged();
             }
@@ -107,9 +105,9 @@ namespace Dalvatec
         private global::System.String _nome_defensivo_fertilizante;
         partial void Onnome_defensivo_fertilizanteChanging(global::System.String value);
         partial void Onnome_defensivo_fertilizanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -123,7 +121,7 @@ namespace Dalvatec
             {
                 Oncodi_marca_fabricanteChanging(value);
                 ReportPropertyChanging("codi_marca_fabricante");
-                _codi_marca_fabricante = StructuralObject.SetValidValue(value);
+                _codi_marca_fabricante = StructuralObject.SetValidValue(value, "codi_marca_fabricante");
                 ReportPropertyChanged("codi_marca_fabricante");
                 Oncodi_marca_fabricanteChanged();
             }
@@ -131,9 +129,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_marca_fabricante;
         partial void Oncodi_marca_fabricanteChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_marca_fabricanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -147,7 +145,7 @@ namespace Dalvatec
             {
                 Onrefe_fabricanteChanging(value);
                 ReportPropertyChanging("refe_fabricante");
-                _refe_fabricante = StructuralObject.SetValidValue(value, true);
+                _refe_fabricante = StructuralObject.SetValidValue(value, true, "refe_fabricante");
                 ReportPropertyChanged("refe_fabricante");
                 Onrefe_fabricanteChanged();
             }
@@ -155,9 +153,9 @@ namespace Dalvatec
         private global::System.String _refe_fabricante;
         partial void Onrefe_fabricanteChanging(global::System.String value);
         partial void Onrefe_fabricanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -171,7 +169,7 @@ namespace Dalvatec
             {
                 Oncodi_unidade_medidaChanging(value);
                 ReportPropertyChanging("codi_unidade_medida");
-                _codi_unidade_medida = StructuralObject.SetValidValue(value);
+                _codi_unidade_medida = StructuralObject.SetValidValue(value, "codi_unidade_medida");
                 ReportPropertyChanged("codi_unidade_medida");
                 Oncodi_unidade_medidaChanged();
             }
@@ -179,9 +177,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_unidade_medida;
         partial void Oncodi_unidade_medidaChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_unidade_medidaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -195,7 +193,7 @@ namespace Dalvatec
             {
                 Oncodi_grupo_defensivo_fertilizanteChanging(value);
                 ReportPropertyChanging("codi_grupo_defensivo_fertilizante");
-                _codi_grupo_defensivo_fertilizante = StructuralObject.SetValidValue(value);
+                _codi_grupo_defensivo_fertilizante = StructuralObject.SetValidValue(value, "codi_grupo_defensivo_fertilizante");
                 ReportPropertyChanged("codi_grupo_defensivo_fertilizante");
                 Oncodi_grupo_defensivo_fertilizanteChanged();
             }
@@ -203,9 +201,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_grupo_defensivo_fertilizante;
         partial void Oncodi_grupo_defensivo_fertilizanteChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_grupo_defensivo_fertilizanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -219,7 +217,7 @@ namespace Dalvatec
             {
                 Oncodi_secao_estoqueChanging(value);
                 ReportPropertyChanging("codi_secao_estoque");
-                _codi_secao_estoque = StructuralObject.SetValidValue(value);
+                _codi_secao_estoque = StructuralObject.SetValidValue(value, "codi_secao_estoque");
                 ReportPropertyChanged("codi_secao_estoque");
                 Oncodi_secao_estoqueChanged();
             }
@@ -227,9 +225,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_secao_estoque;
         partial void Oncodi_secao_estoqueChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_secao_estoqueChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -243,7 +241,7 @@ namespace Dalvatec
             {
                 Onesto_minimoChanging(value);
                 ReportPropertyChanging("esto_minimo");
-                _esto_minimo = StructuralObject.SetValidValue(value);
+                _esto_minimo = StructuralObject.SetValidValue(value, "esto_minimo");
                 ReportPropertyChanged("esto_minimo");
                 Onesto_minimoChanged();
             }
@@ -251,9 +249,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _esto_minimo;
         partial void Onesto_minimoChanging(Nullable<global::System.Decimal> value);
         partial void Onesto_minimoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -267,7 +265,7 @@ namespace Dalvatec
             {
                 Onesto_atualChanging(value);
                 ReportPropertyChanging("esto_atual");
-                _esto_atual = StructuralObject.SetValidValue(value);
+                _esto_atual = StructuralObject.SetValidValue(value, "esto_atual");
                 ReportPropertyChanged("esto_atual");
                 Onesto_atualChanged();
             }
@@ -275,9 +273,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _esto_atual;
         partial void Onesto_atualChanging(Nullable<global::System.Decimal> value);
         partial void Onesto_atualChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -291,7 +289,7 @@ namespace Dalvatec
             {
                 Onprec_ultima_compraChanging(value);
                 ReportPropertyChanging("prec_ultima_compra");
-                _prec_ultima_compra = StructuralObject.SetValidValue(value);
+                _prec_ultima_compra = StructuralObject.SetValidValue(value, "prec_ultima_compra");
                 ReportPropertyChanged("prec_ultima_compra");
                 Onprec_ultima_compraChanged();
             }
@@ -299,9 +297,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _prec_ultima_compra;
         partial void Onprec_ultima_compraChanging(Nullable<global::System.Decimal> value);
         partial void Onprec_ultima_compraChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -315,7 +313,7 @@ namespace Dalvatec
             {
                 Oncust_medio_atualChanging(value);
                 ReportPropertyChanging("cust_medio_atual");
-                _cust_medio_atual = StructuralObject.SetValidValue(value);
+                _cust_medio_atual = StructuralObject.SetValidValue(value, "cust_medio_atual");
                 ReportPropertyChanged("cust_medio_atual");
                 Oncust_medio_atualChanged();
             }
@@ -323,9 +321,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _cust_medio_atual;
         partial void Oncust_medio_atualChanging(Nullable<global::System.Decimal> value);
         partial void Oncust_medio_atualChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -339,7 +337,7 @@ namespace Dalvatec
             {
                 Onform_defensivo_fertilizanteChanging(value);
                 ReportPropertyChanging("form_defensivo_fertilizante");
-                _form_defensivo_fertilizante = StructuralObject.SetValidValue(value, true);
+                _form_defensivo_fertilizante = StructuralObject.SetValidValue(value, true, "form_defensivo_fertilizante");
                 ReportPropertyChanged("form_defensivo_fertilizante");
                 Onform_defensivo_fertilizanteChanged();
             }
@@ -347,9 +345,9 @@ namespace Dalvatec
         private global::System.String _form_defensivo_fertilizante;
         partial void Onform_defensivo_fertilizanteChanging(global::System.String value);
         partial void Onform_defensivo_fertilizanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -363,7 +361,7 @@ namespace Dalvatec
             {
                 Onapli_defensivo_fertilizanteChanging(value);
                 ReportPropertyChanging("apli_defensivo_fertilizante");
-                _apli_defensivo_fertilizante = StructuralObject.SetValidValue(value, true);
+                _apli_defensivo_fertilizante = StructuralObject.SetValidValue(value, true, "apli_defensivo_fertilizante");
                 ReportPropertyChanged("apli_defensivo_fertilizante");
                 Onapli_defensivo_fertilizanteChanged();
             }
@@ -371,9 +369,9 @@ namespace Dalvatec
         private global::System.String _apli_defensivo_fertilizante;
         partial void Onapli_defensivo_fertilizanteChanging(global::System.String value);
         partial void Onapli_defensivo_fertilizanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -387,7 +385,7 @@ namespace Dalvatec
             {
                 Ondata_cadastroChanging(value);
                 ReportPropertyChanging("data_cadastro");
-                _data_cadastro = StructuralObject.SetValidValue(value);
+                _data_cadastro = StructuralObject.SetValidValue(value, "data_cadastro");
                 ReportPropertyChanged("data_cadastro");
                 Ondata_cadastroChanged();
             }
@@ -395,9 +393,9 @@ namespace Dalvatec
         private Nullable<global::System.DateTime> _data_cadastro;
         partial void Ondata_cadastroChanging(Nullable<global::System.DateTime> value);
         partial void Ondata_cadastroChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -411,7 +409,7 @@ namespace Dalvatec
             {
                 Ondata_baixa_cadastroChanging(value);
                 ReportPropertyChanging("data_baixa_cadastro");
-                _data_baixa_cadastro = StructuralObject.SetValidValue(value);
+                _data_baixa_cadastro = StructuralObject.SetValidValue(value, "data_baixa_cadastro");
                 ReportPropertyChanged("data_baixa_cadastro");
                 Ondata_baixa_cadastroChanged();
             }
@@ -421,5 +419,86 @@ namespace Dalvatec
         partial void Ondata_baixa_cadastroChanged();
 
         #endregion
+
+        #region Navigation Properties
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_defensivo_fertilizantegeral_marca_fabricante", "geral_marca_fabricante")]
+        public geral_marca_fabricante geral_marca_fabricante
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_defensivo_fertilizantegeral_marca_fabricante", "geral_marca_fabricante").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_defensivo_fertilizantegeral_marca_fabricante", "geral_marca_fabricante").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_marca_fabricante> geral_marca_fabricanteReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_defensivo_fertilizantegeral_marca_fabricante", "geral_marca_fabricante");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_defensivo_fertilizantegeral_marca_fabricante", "geral_marca_fabricante", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_defensivo_fertilizantegeral_unidade_medida", "geral_unidade_medida")]
+        public geral_unidade_medida geral_unidade_medida
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_defensivo_fertilizantegeral_unidade_medida", "geral_unidade_medida").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_defensivo_fertilizantegeral_unidade_medida", "geral_unidade_medida").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_unidade_medida> geral_unidade_medidaReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_defensivo_fertilizantegeral_unidade_medida", "geral_unidade_medida");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_defensivo_fertilizantegeral_unidade_medida", "geral_unidade_medida", value);
+                }
+            }
+        }
+
+        #endregion
+
     }
 }

@@ -8,19 +8,19 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// No Metadata Documentation available.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_destinacao_outra_saida")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class frota_destinacao_outra_saida : EntityObject
     {
-        #region Método de Fábrica
-    
+        #region Factory Method
+
         /// <summary>
-        /// Criar um novo objeto frota_destinacao_outra_saida.
+        /// Create a new frota_destinacao_outra_saida object.
         /// </summary>
-        /// <param name="codi_destinacao_outra_saida">Valor inicial da propriedade codi_destinacao_outra_saida.</param>
+        /// <param name="codi_destinacao_outra_saida">Initial value of the codi_destinacao_outra_saida property.</param>
         public static frota_destinacao_outra_saida Createfrota_destinacao_outra_saida(global::System.Int16 codi_destinacao_outra_saida)
         {
             frota_destinacao_outra_saida frota_destinacao_outra_saida = new frota_destinacao_outra_saida();
@@ -29,10 +29,10 @@ namespace Dalvatec
         }
 
         #endregion
-        #region Propriedades Primitivas
-    
+        #region Primitive Properties
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -48,7 +48,7 @@ namespace Dalvatec
                 {
                     Oncodi_destinacao_outra_saidaChanging(value);
                     ReportPropertyChanging("codi_destinacao_outra_saida");
-                    _codi_destinacao_outra_saida = StructuralObject.SetValidValue(value);
+                    _codi_destinacao_outra_saida = StructuralObject.SetValidValue(value, "codi_destinacao_outra_saida");
                     ReportPropertyChanged("codi_destinacao_outra_saida");
                     Oncodi_destinacao_outra_saidaChanged();
                 }
@@ -57,9 +57,9 @@ namespace Dalvatec
         private global::System.Int16 _codi_destinacao_outra_saida;
         partial void Oncodi_destinacao_outra_saidaChanging(global::System.Int16 value);
         partial void Oncodi_destinacao_outra_saidaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -73,7 +73,7 @@ namespace Dalvatec
             {
                 Onnome_destinacao_outra_saidaChanging(value);
                 ReportPropertyChanging("nome_destinacao_outra_saida");
-                _nome_destinacao_outra_saida = StructuralObject.SetValidValue(value, true);
+                _nome_destinacao_outra_saida = StructuralObject.SetValidValue(value, true, "nome_destinacao_outra_saida");
                 ReportPropertyChanged("nome_destinacao_outra_saida");
                 Onnome_destinacao_outra_saidaChanged();
             }
@@ -81,9 +81,9 @@ namespace Dalvatec
         private global::System.String _nome_destinacao_outra_saida;
         partial void Onnome_destinacao_outra_saidaChanging(global::System.String value);
         partial void Onnome_destinacao_outra_saidaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -97,7 +97,7 @@ namespace Dalvatec
             {
                 Ondata_inicio_atividadeChanging(value);
                 ReportPropertyChanging("data_inicio_atividade");
-                _data_inicio_atividade = StructuralObject.SetValidValue(value);
+                _data_inicio_atividade = StructuralObject.SetValidValue(value, "data_inicio_atividade");
                 ReportPropertyChanged("data_inicio_atividade");
                 Ondata_inicio_atividadeChanged();
             }
@@ -105,9 +105,9 @@ namespace Dalvatec
         private Nullable<global::System.DateTime> _data_inicio_atividade;
         partial void Ondata_inicio_atividadeChanging(Nullable<global::System.DateTime> value);
         partial void Ondata_inicio_atividadeChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -121,7 +121,7 @@ namespace Dalvatec
             {
                 Ondata_final_atividadeChanging(value);
                 ReportPropertyChanging("data_final_atividade");
-                _data_final_atividade = StructuralObject.SetValidValue(value);
+                _data_final_atividade = StructuralObject.SetValidValue(value, "data_final_atividade");
                 ReportPropertyChanged("data_final_atividade");
                 Ondata_final_atividadeChanged();
             }
@@ -131,5 +131,6 @@ namespace Dalvatec
         partial void Ondata_final_atividadeChanged();
 
         #endregion
+
     }
 }

@@ -8,19 +8,19 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// No Metadata Documentation available.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_documento_vistoria")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class frota_documento_vistoria : EntityObject
     {
-        #region Método de Fábrica
-    
+        #region Factory Method
+
         /// <summary>
-        /// Criar um novo objeto frota_documento_vistoria.
+        /// Create a new frota_documento_vistoria object.
         /// </summary>
-        /// <param name="codi_documento_vistoria">Valor inicial da propriedade codi_documento_vistoria.</param>
+        /// <param name="codi_documento_vistoria">Initial value of the codi_documento_vistoria property.</param>
         public static frota_documento_vistoria Createfrota_documento_vistoria(global::System.Int16 codi_documento_vistoria)
         {
             frota_documento_vistoria frota_documento_vistoria = new frota_documento_vistoria();
@@ -29,10 +29,10 @@ namespace Dalvatec
         }
 
         #endregion
-        #region Propriedades Primitivas
-    
+        #region Primitive Properties
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -48,7 +48,7 @@ namespace Dalvatec
                 {
                     Oncodi_documento_vistoriaChanging(value);
                     ReportPropertyChanging("codi_documento_vistoria");
-                    _codi_documento_vistoria = StructuralObject.SetValidValue(value);
+                    _codi_documento_vistoria = StructuralObject.SetValidValue(value, "codi_documento_vistoria");
                     ReportPropertyChanged("codi_documento_vistoria");
                     Oncodi_documento_vistoriaChanged();
                 }
@@ -57,9 +57,9 @@ namespace Dalvatec
         private global::System.Int16 _codi_documento_vistoria;
         partial void Oncodi_documento_vistoriaChanging(global::System.Int16 value);
         partial void Oncodi_documento_vistoriaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -73,7 +73,7 @@ namespace Dalvatec
             {
                 Ondesc_documento_vistoriaChanging(value);
                 ReportPropertyChanging("desc_documento_vistoria");
-                _desc_documento_vistoria = StructuralObject.SetValidValue(value, true);
+                _desc_documento_vistoria = StructuralObject.SetValidValue(value, true, "desc_documento_vistoria");
                 ReportPropertyChanged("desc_documento_vistoria");
                 Ondesc_documento_vistoriaChanged();
             }
@@ -81,9 +81,9 @@ namespace Dalvatec
         private global::System.String _desc_documento_vistoria;
         partial void Ondesc_documento_vistoriaChanging(global::System.String value);
         partial void Ondesc_documento_vistoriaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -97,7 +97,7 @@ namespace Dalvatec
             {
                 Onperi_vencimentoChanging(value);
                 ReportPropertyChanging("peri_vencimento");
-                _peri_vencimento = StructuralObject.SetValidValue(value, true);
+                _peri_vencimento = StructuralObject.SetValidValue(value, true, "peri_vencimento");
                 ReportPropertyChanged("peri_vencimento");
                 Onperi_vencimentoChanged();
             }
@@ -107,5 +107,6 @@ namespace Dalvatec
         partial void Onperi_vencimentoChanged();
 
         #endregion
+
     }
 }

@@ -8,19 +8,19 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// No Metadata Documentation available.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_pedido_venda_madeira_item")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class frota_pedido_venda_madeira_item : EntityObject
     {
-        #region Método de Fábrica
-    
+        #region Factory Method
+
         /// <summary>
-        /// Criar um novo objeto frota_pedido_venda_madeira_item.
+        /// Create a new frota_pedido_venda_madeira_item object.
         /// </summary>
-        /// <param name="codi_pedido_venda_madeira_item">Valor inicial da propriedade codi_pedido_venda_madeira_item.</param>
+        /// <param name="codi_pedido_venda_madeira_item">Initial value of the codi_pedido_venda_madeira_item property.</param>
         public static frota_pedido_venda_madeira_item Createfrota_pedido_venda_madeira_item(global::System.Int16 codi_pedido_venda_madeira_item)
         {
             frota_pedido_venda_madeira_item frota_pedido_venda_madeira_item = new frota_pedido_venda_madeira_item();
@@ -29,10 +29,10 @@ namespace Dalvatec
         }
 
         #endregion
-        #region Propriedades Primitivas
-    
+        #region Primitive Properties
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -48,7 +48,7 @@ namespace Dalvatec
                 {
                     Oncodi_pedido_venda_madeira_itemChanging(value);
                     ReportPropertyChanging("codi_pedido_venda_madeira_item");
-                    _codi_pedido_venda_madeira_item = StructuralObject.SetValidValue(value);
+                    _codi_pedido_venda_madeira_item = StructuralObject.SetValidValue(value, "codi_pedido_venda_madeira_item");
                     ReportPropertyChanged("codi_pedido_venda_madeira_item");
                     Oncodi_pedido_venda_madeira_itemChanged();
                 }
@@ -57,9 +57,9 @@ namespace Dalvatec
         private global::System.Int16 _codi_pedido_venda_madeira_item;
         partial void Oncodi_pedido_venda_madeira_itemChanging(global::System.Int16 value);
         partial void Oncodi_pedido_venda_madeira_itemChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -73,7 +73,7 @@ namespace Dalvatec
             {
                 Oncodi_pedido_venda_madeiraChanging(value);
                 ReportPropertyChanging("codi_pedido_venda_madeira");
-                _codi_pedido_venda_madeira = StructuralObject.SetValidValue(value);
+                _codi_pedido_venda_madeira = StructuralObject.SetValidValue(value, "codi_pedido_venda_madeira");
                 ReportPropertyChanged("codi_pedido_venda_madeira");
                 Oncodi_pedido_venda_madeiraChanged();
             }
@@ -81,9 +81,9 @@ namespace Dalvatec
         private Nullable<global::System.Int32> _codi_pedido_venda_madeira;
         partial void Oncodi_pedido_venda_madeiraChanging(Nullable<global::System.Int32> value);
         partial void Oncodi_pedido_venda_madeiraChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -97,7 +97,7 @@ namespace Dalvatec
             {
                 Oncodi_unidade_medidaChanging(value);
                 ReportPropertyChanging("codi_unidade_medida");
-                _codi_unidade_medida = StructuralObject.SetValidValue(value);
+                _codi_unidade_medida = StructuralObject.SetValidValue(value, "codi_unidade_medida");
                 ReportPropertyChanged("codi_unidade_medida");
                 Oncodi_unidade_medidaChanged();
             }
@@ -105,9 +105,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_unidade_medida;
         partial void Oncodi_unidade_medidaChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_unidade_medidaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -121,7 +121,7 @@ namespace Dalvatec
             {
                 Ondesc_produtoChanging(value);
                 ReportPropertyChanging("desc_produto");
-                _desc_produto = StructuralObject.SetValidValue(value, true);
+                _desc_produto = StructuralObject.SetValidValue(value, true, "desc_produto");
                 ReportPropertyChanged("desc_produto");
                 Ondesc_produtoChanged();
             }
@@ -129,9 +129,9 @@ namespace Dalvatec
         private global::System.String _desc_produto;
         partial void Ondesc_produtoChanging(global::System.String value);
         partial void Ondesc_produtoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -145,7 +145,7 @@ namespace Dalvatec
             {
                 Onqtde_produtoChanging(value);
                 ReportPropertyChanging("qtde_produto");
-                _qtde_produto = StructuralObject.SetValidValue(value);
+                _qtde_produto = StructuralObject.SetValidValue(value, "qtde_produto");
                 ReportPropertyChanged("qtde_produto");
                 Onqtde_produtoChanged();
             }
@@ -153,9 +153,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _qtde_produto;
         partial void Onqtde_produtoChanging(Nullable<global::System.Decimal> value);
         partial void Onqtde_produtoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -169,7 +169,7 @@ namespace Dalvatec
             {
                 Onvalo_unitarioChanging(value);
                 ReportPropertyChanging("valo_unitario");
-                _valo_unitario = StructuralObject.SetValidValue(value);
+                _valo_unitario = StructuralObject.SetValidValue(value, "valo_unitario");
                 ReportPropertyChanged("valo_unitario");
                 Onvalo_unitarioChanged();
             }
@@ -177,9 +177,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _valo_unitario;
         partial void Onvalo_unitarioChanging(Nullable<global::System.Decimal> value);
         partial void Onvalo_unitarioChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -193,7 +193,7 @@ namespace Dalvatec
             {
                 Onvalo_total_liquidoChanging(value);
                 ReportPropertyChanging("valo_total_liquido");
-                _valo_total_liquido = StructuralObject.SetValidValue(value);
+                _valo_total_liquido = StructuralObject.SetValidValue(value, "valo_total_liquido");
                 ReportPropertyChanged("valo_total_liquido");
                 Onvalo_total_liquidoChanged();
             }
@@ -201,9 +201,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _valo_total_liquido;
         partial void Onvalo_total_liquidoChanging(Nullable<global::System.Decimal> value);
         partial void Onvalo_total_liquidoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -217,7 +217,7 @@ namespace Dalvatec
             {
                 Onvalo_descontoChanging(value);
                 ReportPropertyChanging("valo_desconto");
-                _valo_desconto = StructuralObject.SetValidValue(value);
+                _valo_desconto = StructuralObject.SetValidValue(value, "valo_desconto");
                 ReportPropertyChanged("valo_desconto");
                 Onvalo_descontoChanged();
             }
@@ -225,9 +225,9 @@ namespace Dalvatec
         private Nullable<global::System.Decimal> _valo_desconto;
         partial void Onvalo_descontoChanging(Nullable<global::System.Decimal> value);
         partial void Onvalo_descontoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -241,7 +241,7 @@ namespace Dalvatec
             {
                 Onperc_descontoChanging(value);
                 ReportPropertyChanging("perc_desconto");
-                _perc_desconto = StructuralObject.SetValidValue(value);
+                _perc_desconto = StructuralObject.SetValidValue(value, "perc_desconto");
                 ReportPropertyChanged("perc_desconto");
                 Onperc_descontoChanged();
             }
@@ -251,5 +251,86 @@ namespace Dalvatec
         partial void Onperc_descontoChanged();
 
         #endregion
+
+        #region Navigation Properties
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_pedido_venda_madeirafrota_pedido_venda_madeira_item", "frota_pedido_venda_madeira")]
+        public frota_pedido_venda_madeira frota_pedido_venda_madeira
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_pedido_venda_madeira>("DalvatecModelo.frota_pedido_venda_madeirafrota_pedido_venda_madeira_item", "frota_pedido_venda_madeira").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_pedido_venda_madeira>("DalvatecModelo.frota_pedido_venda_madeirafrota_pedido_venda_madeira_item", "frota_pedido_venda_madeira").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<frota_pedido_venda_madeira> frota_pedido_venda_madeiraReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_pedido_venda_madeira>("DalvatecModelo.frota_pedido_venda_madeirafrota_pedido_venda_madeira_item", "frota_pedido_venda_madeira");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<frota_pedido_venda_madeira>("DalvatecModelo.frota_pedido_venda_madeirafrota_pedido_venda_madeira_item", "frota_pedido_venda_madeira", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_pedido_venda_madeira_itemgeral_unidade_medida", "geral_unidade_medida")]
+        public geral_unidade_medida geral_unidade_medida
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_pedido_venda_madeira_itemgeral_unidade_medida", "geral_unidade_medida").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_pedido_venda_madeira_itemgeral_unidade_medida", "geral_unidade_medida").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_unidade_medida> geral_unidade_medidaReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_pedido_venda_madeira_itemgeral_unidade_medida", "geral_unidade_medida");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_unidade_medida>("DalvatecModelo.frota_pedido_venda_madeira_itemgeral_unidade_medida", "geral_unidade_medida", value);
+                }
+            }
+        }
+
+        #endregion
+
     }
 }

@@ -556,5 +556,45 @@ namespace Dalvatec
         partial void Onstat_exclusaoChanged();
 
         #endregion
+        #region Navigation Properties
+        /// <summary>
+        /// Não há documentação disponível.
+        /// </summary>
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "geral_transportadorfrota_pesagem", "geral_transportador")]
+        public geral_transportador geral_transportador
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_transportador>("DalvatecModelo.geral_transportadorfrota_pesagem", "geral_transportador").Value;
+            }
+            set
+            {
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_transportador>("DalvatecModelo.geral_transportadorfrota_pesagem", "geral_transportador").Value = value;
+            }
+        }
+        /// <summary>
+        /// Não há documentação disponível.
+        /// </summary>
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Data.Objects.DataClasses.EntityReference<geral_transportador> geral_transportadorReference
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_transportador>("DalvatecModelo.geral_transportadorfrota_pesagem", "geral_transportador");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_transportador>("DalvatecModelo.geral_transportadorfrota_pesagem", "geral_transportador", value);
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -8,19 +8,19 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// No Metadata Documentation available.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="frota_pneu")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class frota_pneu : EntityObject
     {
-        #region Método de Fábrica
-    
+        #region Factory Method
+
         /// <summary>
-        /// Criar um novo objeto frota_pneu.
+        /// Create a new frota_pneu object.
         /// </summary>
-        /// <param name="codi_pneu">Valor inicial da propriedade codi_pneu.</param>
+        /// <param name="codi_pneu">Initial value of the codi_pneu property.</param>
         public static frota_pneu Createfrota_pneu(global::System.Int16 codi_pneu)
         {
             frota_pneu frota_pneu = new frota_pneu();
@@ -29,10 +29,10 @@ namespace Dalvatec
         }
 
         #endregion
-        #region Propriedades Primitivas
-    
+        #region Primitive Properties
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -48,7 +48,7 @@ namespace Dalvatec
                 {
                     Oncodi_pneuChanging(value);
                     ReportPropertyChanging("codi_pneu");
-                    _codi_pneu = StructuralObject.SetValidValue(value);
+                    _codi_pneu = StructuralObject.SetValidValue(value, "codi_pneu");
                     ReportPropertyChanged("codi_pneu");
                     Oncodi_pneuChanged();
                 }
@@ -57,9 +57,9 @@ namespace Dalvatec
         private global::System.Int16 _codi_pneu;
         partial void Oncodi_pneuChanging(global::System.Int16 value);
         partial void Oncodi_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -73,7 +73,7 @@ namespace Dalvatec
             {
                 Onnume_pneuChanging(value);
                 ReportPropertyChanging("nume_pneu");
-                _nume_pneu = StructuralObject.SetValidValue(value, true);
+                _nume_pneu = StructuralObject.SetValidValue(value, true, "nume_pneu");
                 ReportPropertyChanged("nume_pneu");
                 Onnume_pneuChanged();
             }
@@ -81,9 +81,9 @@ namespace Dalvatec
         private global::System.String _nume_pneu;
         partial void Onnume_pneuChanging(global::System.String value);
         partial void Onnume_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -97,7 +97,7 @@ namespace Dalvatec
             {
                 Oncodi_marca_fabricanteChanging(value);
                 ReportPropertyChanging("codi_marca_fabricante");
-                _codi_marca_fabricante = StructuralObject.SetValidValue(value);
+                _codi_marca_fabricante = StructuralObject.SetValidValue(value, "codi_marca_fabricante");
                 ReportPropertyChanged("codi_marca_fabricante");
                 Oncodi_marca_fabricanteChanged();
             }
@@ -105,9 +105,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_marca_fabricante;
         partial void Oncodi_marca_fabricanteChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_marca_fabricanteChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -121,7 +121,7 @@ namespace Dalvatec
             {
                 Onnume_medida_pneuChanging(value);
                 ReportPropertyChanging("nume_medida_pneu");
-                _nume_medida_pneu = StructuralObject.SetValidValue(value, true);
+                _nume_medida_pneu = StructuralObject.SetValidValue(value, true, "nume_medida_pneu");
                 ReportPropertyChanged("nume_medida_pneu");
                 Onnume_medida_pneuChanged();
             }
@@ -129,9 +129,9 @@ namespace Dalvatec
         private global::System.String _nume_medida_pneu;
         partial void Onnume_medida_pneuChanging(global::System.String value);
         partial void Onnume_medida_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -145,7 +145,7 @@ namespace Dalvatec
             {
                 Onmode_pneuChanging(value);
                 ReportPropertyChanging("mode_pneu");
-                _mode_pneu = StructuralObject.SetValidValue(value, true);
+                _mode_pneu = StructuralObject.SetValidValue(value, true, "mode_pneu");
                 ReportPropertyChanged("mode_pneu");
                 Onmode_pneuChanged();
             }
@@ -153,9 +153,9 @@ namespace Dalvatec
         private global::System.String _mode_pneu;
         partial void Onmode_pneuChanging(global::System.String value);
         partial void Onmode_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -169,7 +169,7 @@ namespace Dalvatec
             {
                 Oncodi_tipo_pneuChanging(value);
                 ReportPropertyChanging("codi_tipo_pneu");
-                _codi_tipo_pneu = StructuralObject.SetValidValue(value);
+                _codi_tipo_pneu = StructuralObject.SetValidValue(value, "codi_tipo_pneu");
                 ReportPropertyChanged("codi_tipo_pneu");
                 Oncodi_tipo_pneuChanged();
             }
@@ -177,9 +177,9 @@ namespace Dalvatec
         private Nullable<global::System.Int16> _codi_tipo_pneu;
         partial void Oncodi_tipo_pneuChanging(Nullable<global::System.Int16> value);
         partial void Oncodi_tipo_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -193,7 +193,7 @@ namespace Dalvatec
             {
                 Onstat_pneuChanging(value);
                 ReportPropertyChanging("stat_pneu");
-                _stat_pneu = StructuralObject.SetValidValue(value, true);
+                _stat_pneu = StructuralObject.SetValidValue(value, true, "stat_pneu");
                 ReportPropertyChanged("stat_pneu");
                 Onstat_pneuChanged();
             }
@@ -201,9 +201,9 @@ namespace Dalvatec
         private global::System.String _stat_pneu;
         partial void Onstat_pneuChanging(global::System.String value);
         partial void Onstat_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -217,7 +217,7 @@ namespace Dalvatec
             {
                 Ondata_cadastroChanging(value);
                 ReportPropertyChanging("data_cadastro");
-                _data_cadastro = StructuralObject.SetValidValue(value);
+                _data_cadastro = StructuralObject.SetValidValue(value, "data_cadastro");
                 ReportPropertyChanged("data_cadastro");
                 Ondata_cadastroChanged();
             }
@@ -225,9 +225,9 @@ namespace Dalvatec
         private Nullable<global::System.DateTime> _data_cadastro;
         partial void Ondata_cadastroChanging(Nullable<global::System.DateTime> value);
         partial void Ondata_cadastroChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -241,7 +241,7 @@ namespace Dalvatec
             {
                 Onnome_usuario_cadastroChanging(value);
                 ReportPropertyChanging("nome_usuario_cadastro");
-                _nome_usuario_cadastro = StructuralObject.SetValidValue(value, true);
+                _nome_usuario_cadastro = StructuralObject.SetValidValue(value, true, "nome_usuario_cadastro");
                 ReportPropertyChanged("nome_usuario_cadastro");
                 Onnome_usuario_cadastroChanged();
             }
@@ -249,9 +249,9 @@ namespace Dalvatec
         private global::System.String _nome_usuario_cadastro;
         partial void Onnome_usuario_cadastroChanging(global::System.String value);
         partial void Onnome_usuario_cadastroChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -265,7 +265,7 @@ namespace Dalvatec
             {
                 Ondata_movimentoChanging(value);
                 ReportPropertyChanging("data_movimento");
-                _data_movimento = StructuralObject.SetValidValue(value);
+                _data_movimento = StructuralObject.SetValidValue(value, "data_movimento");
                 ReportPropertyChanged("data_movimento");
                 Ondata_movimentoChanged();
             }
@@ -273,9 +273,9 @@ namespace Dalvatec
         private Nullable<global::System.DateTime> _data_movimento;
         partial void Ondata_movimentoChanging(Nullable<global::System.DateTime> value);
         partial void Ondata_movimentoChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -289,7 +289,7 @@ namespace Dalvatec
             {
                 Ondata_baixa_pneuChanging(value);
                 ReportPropertyChanging("data_baixa_pneu");
-                _data_baixa_pneu = StructuralObject.SetValidValue(value);
+                _data_baixa_pneu = StructuralObject.SetValidValue(value, "data_baixa_pneu");
                 ReportPropertyChanged("data_baixa_pneu");
                 Ondata_baixa_pneuChanged();
             }
@@ -297,9 +297,9 @@ namespace Dalvatec
         private Nullable<global::System.DateTime> _data_baixa_pneu;
         partial void Ondata_baixa_pneuChanging(Nullable<global::System.DateTime> value);
         partial void Ondata_baixa_pneuChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -313,7 +313,7 @@ namespace Dalvatec
             {
                 Onnome_usuario_baixaChanging(value);
                 ReportPropertyChanging("nome_usuario_baixa");
-                _nome_usuario_baixa = StructuralObject.SetValidValue(value, true);
+                _nome_usuario_baixa = StructuralObject.SetValidValue(value, true, "nome_usuario_baixa");
                 ReportPropertyChanged("nome_usuario_baixa");
                 Onnome_usuario_baixaChanged();
             }
@@ -321,9 +321,9 @@ namespace Dalvatec
         private global::System.String _nome_usuario_baixa;
         partial void Onnome_usuario_baixaChanging(global::System.String value);
         partial void Onnome_usuario_baixaChanged();
-    
+
         /// <summary>
-        /// Nenhuma documentação de metadados disponível.
+        /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -337,7 +337,7 @@ namespace Dalvatec
             {
                 Onobse_pneuChanging(value);
                 ReportPropertyChanging("obse_pneu");
-                _obse_pneu = StructuralObject.SetValidValue(value, true);
+                _obse_pneu = StructuralObject.SetValidValue(value, true, "obse_pneu");
                 ReportPropertyChanged("obse_pneu");
                 Onobse_pneuChanged();
             }
@@ -347,5 +347,86 @@ namespace Dalvatec
         partial void Onobse_pneuChanged();
 
         #endregion
+
+        #region Navigation Properties
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_pneufrota_tipo_pneu", "frota_tipo_pneu")]
+        public frota_tipo_pneu frota_tipo_pneu
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_tipo_pneu>("DalvatecModelo.frota_pneufrota_tipo_pneu", "frota_tipo_pneu").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_tipo_pneu>("DalvatecModelo.frota_pneufrota_tipo_pneu", "frota_tipo_pneu").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<frota_tipo_pneu> frota_tipo_pneuReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_tipo_pneu>("DalvatecModelo.frota_pneufrota_tipo_pneu", "frota_tipo_pneu");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<frota_tipo_pneu>("DalvatecModelo.frota_pneufrota_tipo_pneu", "frota_tipo_pneu", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "frota_pneugeral_marca_fabricante", "geral_marca_fabricante")]
+        public geral_marca_fabricante geral_marca_fabricante
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_pneugeral_marca_fabricante", "geral_marca_fabricante").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_pneugeral_marca_fabricante", "geral_marca_fabricante").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_marca_fabricante> geral_marca_fabricanteReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_pneugeral_marca_fabricante", "geral_marca_fabricante");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_marca_fabricante>("DalvatecModelo.frota_pneugeral_marca_fabricante", "geral_marca_fabricante", value);
+                }
+            }
+        }
+
+        #endregion
+
     }
 }

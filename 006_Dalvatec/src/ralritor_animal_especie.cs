@@ -8,47 +8,33 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Nenhuma documentação de metadados disponível.
+    /// O objeto EntityObject 'ralritor_animal_especie' está mapeado para a 'ralritor_animal_especie' EntitySet.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="ralritor_animal_especie")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class ralritor_animal_especie : EntityObject
-    {
-        #region Método de Fábrica
-    
+    public partial class ralritor_animal_especie : EntityObject {
         /// <summary>
-        /// Criar um novo objeto ralritor_animal_especie.
+        /// Crie um novo objeto de 'ralritor_animal_especie'.
         /// </summary>
-        /// <param name="codi_animal_especie">Valor inicial da propriedade codi_animal_especie.</param>
-        public static ralritor_animal_especie Createralritor_animal_especie(global::System.Int16 codi_animal_especie)
-        {
+        public static ralritor_animal_especie Createralritor_animal_especie(global::System.Int16 codi_animal_especie) {
             ralritor_animal_especie ralritor_animal_especie = new ralritor_animal_especie();
             ralritor_animal_especie.codi_animal_especie = codi_animal_especie;
             return ralritor_animal_especie;
         }
-
-        #endregion
-        #region Propriedades Primitivas
+        #region Primitive Properties
     
-        /// <summary>
-        /// Nenhuma documentação de metadados disponível.
-        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int16 codi_animal_especie
-        {
-            get
-            {
+        public global::System.Int16 codi_animal_especie {
+            get {
                 return _codi_animal_especie;
             }
-            set
-            {
-                if (_codi_animal_especie != value)
-                {
+            set {
+                if (_codi_animal_especie != value) {
                     Oncodi_animal_especieChanging(value);
                     ReportPropertyChanging("codi_animal_especie");
-                    _codi_animal_especie = StructuralObject.SetValidValue(value);
+                    _codi_animal_especie = StructuralObject.SetValidValue(value, "codi_animal_especie");
                     ReportPropertyChanged("codi_animal_especie");
                     Oncodi_animal_especieChanged();
                 }
@@ -57,7 +43,25 @@ namespace Dalvatec
         private global::System.Int16 _codi_animal_especie;
         partial void Oncodi_animal_especieChanging(global::System.Int16 value);
         partial void Oncodi_animal_especieChanged();
-
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nome_especie {
+            get {
+                return _nome_especie;
+            }
+            set {
+                Onnome_especieChanging(value);
+                ReportPropertyChanging("nome_especie");
+                _nome_especie = StructuralObject.SetValidValue(value, true, "nome_especie");
+                ReportPropertyChanged("nome_especie");
+                Onnome_especieChanged();
+            }
+        }
+        private global::System.String _nome_especie;
+        partial void Onnome_especieChanging(global::System.String value);
+        partial void Onnome_especieChanged();
+    
         #endregion
     }
 }

@@ -7,20 +7,11 @@ using System.Xml.Serialization;
 
 namespace Dalvatec
 {
-    /// <summary>
-    /// Nenhuma documentação de metadados disponível.
-    /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="sistema_trava")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class sistema_trava : EntityObject
     {
-        #region Método de Fábrica
-    
-        /// <summary>
-        /// Criar um novo objeto sistema_trava.
-        /// </summary>
-        /// <param name="codi_trava">Valor inicial da propriedade codi_trava.</param>
         public static sistema_trava Createsistema_trava(global::System.Int32 codi_trava)
         {
             sistema_trava sistema_trava = new sistema_trava();
@@ -28,12 +19,8 @@ namespace Dalvatec
             return sistema_trava;
         }
 
-        #endregion
-        #region Propriedades Primitivas
+        #region Primitive Properties
     
-        /// <summary>
-        /// Nenhuma documentação de metadados disponível.
-        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Int32 codi_trava
@@ -48,7 +35,7 @@ namespace Dalvatec
                 {
                     Oncodi_travaChanging(value);
                     ReportPropertyChanging("codi_trava");
-                    _codi_trava = StructuralObject.SetValidValue(value);
+                    _codi_trava = StructuralObject.SetValidValue(value, "codi_trava");
                     ReportPropertyChanged("codi_trava");
                     Oncodi_travaChanged();
                 }
@@ -57,6 +44,48 @@ namespace Dalvatec
         private global::System.Int32 _codi_trava;
         partial void Oncodi_travaChanging(global::System.Int32 value);
         partial void Oncodi_travaChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int16> codi_usuario
+        {
+            get
+            {
+                return _codi_usuario;
+            }
+            set
+            {
+                Oncodi_usuarioChanging(value);
+                ReportPropertyChanging("codi_usuario");
+                _codi_usuario = StructuralObject.SetValidValue(value, "codi_usuario");
+                ReportPropertyChanged("codi_usuario");
+                Oncodi_usuarioChanged();
+            }
+        }
+        private Nullable<global::System.Int16> _codi_usuario;
+        partial void Oncodi_usuarioChanging(Nullable<global::System.Int16> value);
+        partial void Oncodi_usuarioChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> hora_trava
+        {
+            get
+            {
+                return _hora_trava;
+            }
+            set
+            {
+                Onhora_travaChanging(value);
+                ReportPropertyChanging("hora_trava");
+                _hora_trava = StructuralObject.SetValidValue(value, "hora_trava");
+                ReportPropertyChanged("hora_trava");
+                Onhora_travaChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _hora_trava;
+        partial void Onhora_travaChanging(Nullable<global::System.DateTime> value);
+        partial void Onhora_travaChanged();
 
         #endregion
     }
