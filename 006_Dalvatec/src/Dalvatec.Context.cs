@@ -1,6 +1,7 @@
 namespace Dalvatec
 {
     using System.Data.Entity;
+    using System.Data.Entity.Infrastructure;
     using System.Data.Objects;
     using System.Data.Objects.DataClasses;
     

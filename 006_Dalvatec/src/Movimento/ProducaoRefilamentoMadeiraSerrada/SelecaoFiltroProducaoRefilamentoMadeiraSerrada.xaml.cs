@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data.Entity.Core.EntityClient;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
