@@ -15,7 +15,7 @@ namespace Ralritor {
         /// <summary>
         /// Crie um novo objeto de 'ralritor_produto_inativo'.
         /// </summary>
-        public static ralritor_produto_inativo Createralritor_produto_inativo(global::System.Int32 codi_produto, global::System.Int64 codi_barras, global::System.Decimal prec_custo_atual_unitario, global::System.Int16 qtde_unidade_embalagem, global::System.Decimal prec_unitario1, global::System.Decimal prec_compra, global::System.Decimal prec_unitario2, global::System.Decimal prec_embalagem1, global::System.Decimal perc_comissao_venda, global::System.Decimal perc_imposto_federal, global::System.Decimal perc_issqn, global::System.Decimal perc_icms_venda, global::System.Decimal prec_embalagem2, global::System.Decimal prec_embalagem3, global::System.Decimal prec_unitario3, global::System.Decimal perc_preco_unitario1, global::System.Decimal perc_preco_unitario2, global::System.Decimal perc_preco_unitario3, global::System.Decimal perc_preco_embalagem1, global::System.Decimal perc_preco_embalagem2, global::System.Decimal qtde_estoque_inicial, global::System.Boolean stat_grade_cor, global::System.Boolean stat_grade_lote, global::System.Boolean stat_grade_tamanho, global::System.Boolean stat_grade_vencimento, global::System.Decimal perc_icms_credito, global::System.Decimal perc_icms_st, global::System.Decimal perc_ipi, global::System.Decimal perc_frete, global::System.Decimal prec_custo_medio_unitario, global::System.Decimal qtde_estoque_balcao, global::System.Decimal perc_custo_fixo, global::System.Decimal qtde_unidade_nfe, global::System.Decimal perc_outras, global::System.Decimal perc_seguros, global::System.Decimal qtde_estoque_deposito, global::System.Decimal qtde_estoque_ralritor_plus, global::System.Decimal qtde_estoque_total, global::System.Boolean stat_produto_balanca, global::System.Boolean stat_venda_por_metro_linear, global::System.Decimal metr_esquerda, global::System.Decimal metr_frente, global::System.Decimal metr_fundo, global::System.Boolean stat_banho_petvet, global::System.Boolean stat_sessao_estetica, global::System.Boolean stat_sessao_laser, global::System.Boolean stat_tosa_petvet, global::System.Decimal metr_direita, global::System.Decimal area_imovel, global::System.Decimal prec_unitario_minimo, global::System.SByte indi_importacao_combustivel, global::System.Boolean stat_gera_nfe_sem_impostos, global::System.Decimal valo_icms_mono_un, global::System.Decimal perc_mistura_biodiesel, global::System.Int16 dias_para_retorno_petvet, global::System.Boolean stat_clinico_petvet, global::System.Boolean stat_procedimento_medico, global::System.Boolean stat_servico, global::System.Decimal peso_kg_unidade, global::System.Boolean stat_vacina_petvet, global::System.Boolean stat_vermifugo_petvet, global::System.Decimal valo_icms_mono_retencao_un) {
+        public static ralritor_produto_inativo Createralritor_produto_inativo(global::System.Int32 codi_produto, global::System.Int64 codi_barras, global::System.Decimal prec_custo_atual_unitario, global::System.Int16 qtde_unidade_embalagem, global::System.Decimal prec_unitario1, global::System.Decimal prec_compra, global::System.Decimal prec_unitario2, global::System.Decimal prec_embalagem1, global::System.Decimal perc_comissao_venda, global::System.Decimal perc_imposto_federal, global::System.Decimal perc_issqn, global::System.Decimal perc_icms_venda, global::System.Decimal prec_embalagem2, global::System.Decimal prec_embalagem3, global::System.Decimal prec_unitario3, global::System.Decimal perc_preco_unitario1, global::System.Decimal perc_preco_unitario2, global::System.Decimal perc_preco_unitario3, global::System.Decimal perc_preco_embalagem1, global::System.Decimal perc_preco_embalagem2, global::System.Decimal qtde_estoque_inicial, global::System.Boolean stat_grade_cor, global::System.Boolean stat_grade_lote, global::System.Boolean stat_grade_tamanho, global::System.Boolean stat_grade_vencimento, global::System.Decimal perc_icms_credito, global::System.Decimal perc_icms_st, global::System.Decimal perc_ipi, global::System.Decimal perc_frete, global::System.Decimal prec_custo_medio_unitario, global::System.Decimal qtde_estoque_balcao, global::System.Decimal perc_custo_fixo, global::System.Decimal qtde_unidade_nfe, global::System.Decimal perc_outras, global::System.Decimal perc_seguros, global::System.Decimal qtde_estoque_deposito, global::System.Decimal qtde_estoque_ralritor_plus, global::System.Decimal qtde_estoque_total, global::System.Boolean stat_produto_balanca, global::System.Boolean stat_venda_por_metro_linear, global::System.Decimal metr_esquerda, global::System.Decimal metr_frente, global::System.Decimal metr_fundo, global::System.Boolean stat_banho_petvet, global::System.Boolean stat_sessao_estetica, global::System.Boolean stat_sessao_laser, global::System.Boolean stat_tosa_petvet, global::System.Decimal metr_direita, global::System.Decimal area_imovel, global::System.Decimal prec_unitario_minimo, global::System.SByte indi_importacao_combustivel, global::System.Int32 prox_troca_km, global::System.Boolean stat_gera_nfe_sem_impostos, global::System.Decimal valo_icms_mono_un, global::System.Decimal perc_mistura_biodiesel, global::System.Int16 dias_para_retorno_petvet, global::System.Boolean stat_clinico_petvet, global::System.Boolean stat_procedimento_medico, global::System.Boolean stat_servico, global::System.Decimal peso_kg_unidade, global::System.Boolean stat_vacina_petvet, global::System.Boolean stat_vermifugo_petvet, global::System.Decimal valo_icms_mono_retencao_un) {
             ralritor_produto_inativo ralritor_produto_inativo = new ralritor_produto_inativo();
             ralritor_produto_inativo.codi_produto = codi_produto;
             ralritor_produto_inativo.codi_barras = codi_barras;
@@ -68,6 +68,7 @@ namespace Ralritor {
             ralritor_produto_inativo.area_imovel = area_imovel;
             ralritor_produto_inativo.prec_unitario_minimo = prec_unitario_minimo;
             ralritor_produto_inativo.indi_importacao_combustivel = indi_importacao_combustivel;
+            ralritor_produto_inativo.prox_troca_km = prox_troca_km;
             ralritor_produto_inativo.stat_gera_nfe_sem_impostos = stat_gera_nfe_sem_impostos;
             ralritor_produto_inativo.valo_icms_mono_un = valo_icms_mono_un;
             ralritor_produto_inativo.perc_mistura_biodiesel = perc_mistura_biodiesel;
@@ -1489,9 +1490,9 @@ namespace Ralritor {
         partial void Onnume_produto_anpChanging(global::System.String value);
         partial void Onnume_produto_anpChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int32> prox_troca_km {
+        public global::System.Int32 prox_troca_km {
             get {
                 return _prox_troca_km;
             }
@@ -1503,8 +1504,8 @@ namespace Ralritor {
                 Onprox_troca_kmChanged();
             }
         }
-        private global::System.Nullable<global::System.Int32> _prox_troca_km;
-        partial void Onprox_troca_kmChanging(global::System.Nullable<global::System.Int32> value);
+        private global::System.Int32 _prox_troca_km;
+        partial void Onprox_troca_kmChanging(global::System.Int32 value);
         partial void Onprox_troca_kmChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
