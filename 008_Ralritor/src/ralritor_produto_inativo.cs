@@ -15,7 +15,7 @@ namespace Ralritor {
         /// <summary>
         /// Crie um novo objeto de 'ralritor_produto_inativo'.
         /// </summary>
-        public static ralritor_produto_inativo Createralritor_produto_inativo(global::System.Int32 codi_produto, global::System.Int64 codi_barras, global::System.Decimal prec_custo_atual_unitario, global::System.Int16 qtde_unidade_embalagem, global::System.Decimal prec_unitario1, global::System.Decimal prec_compra, global::System.Decimal prec_unitario2, global::System.Decimal prec_embalagem1, global::System.Decimal perc_comissao_venda, global::System.Decimal perc_imposto_federal, global::System.Decimal perc_issqn, global::System.Decimal perc_icms_venda, global::System.Decimal prec_embalagem2, global::System.Decimal prec_embalagem3, global::System.Decimal prec_unitario3, global::System.Decimal perc_preco_unitario1, global::System.Decimal perc_preco_unitario2, global::System.Decimal perc_preco_unitario3, global::System.Decimal perc_preco_embalagem1, global::System.Decimal perc_preco_embalagem2, global::System.Decimal qtde_estoque_inicial, global::System.Boolean stat_grade_cor, global::System.Boolean stat_grade_lote, global::System.Boolean stat_grade_tamanho, global::System.Boolean stat_grade_vencimento, global::System.Decimal perc_icms_credito, global::System.Decimal perc_icms_st, global::System.Decimal perc_ipi, global::System.Decimal perc_frete, global::System.Decimal prec_custo_medio_unitario, global::System.Decimal qtde_estoque_balcao, global::System.Decimal perc_custo_fixo, global::System.Decimal qtde_unidade_nfe, global::System.Decimal perc_outras, global::System.Decimal perc_seguros, global::System.Decimal qtde_estoque_deposito, global::System.Decimal qtde_estoque_ralritor_plus, global::System.Decimal qtde_estoque_total, global::System.Boolean stat_produto_balanca, global::System.Boolean stat_venda_por_metro_linear, global::System.Decimal metr_esquerda, global::System.Decimal metr_frente, global::System.Decimal metr_fundo, global::System.Boolean stat_banho_petvet, global::System.Boolean stat_sessao_estetica, global::System.Boolean stat_sessao_laser, global::System.Boolean stat_tosa_petvet, global::System.Decimal metr_direita, global::System.Decimal area_imovel, global::System.Decimal prec_unitario_minimo, global::System.SByte indi_importacao_combustivel, global::System.Int32 prox_troca_km, global::System.Boolean stat_gera_nfe_sem_impostos, global::System.Decimal valo_icms_mono_un, global::System.Decimal perc_mistura_biodiesel, global::System.Int16 dias_para_retorno_petvet, global::System.Boolean stat_clinico_petvet, global::System.Boolean stat_procedimento_medico, global::System.Boolean stat_servico, global::System.Decimal peso_kg_unidade, global::System.Boolean stat_vacina_petvet, global::System.Boolean stat_vermifugo_petvet, global::System.Decimal valo_icms_mono_retencao_un) {
+        public static ralritor_produto_inativo Createralritor_produto_inativo(global::System.Int32 codi_produto, global::System.Int64 codi_barras, global::System.Decimal prec_custo_atual_unitario, global::System.Int16 qtde_unidade_embalagem, global::System.Decimal prec_unitario1, global::System.Decimal prec_compra, global::System.Decimal prec_unitario2, global::System.Decimal prec_embalagem1, global::System.Decimal perc_comissao_venda, global::System.Decimal perc_imposto_federal, global::System.Decimal perc_issqn, global::System.Decimal perc_icms_venda, global::System.Decimal prec_embalagem2, global::System.Decimal prec_embalagem3, global::System.Decimal prec_unitario3, global::System.Decimal perc_preco_unitario1, global::System.Decimal perc_preco_unitario2, global::System.Decimal perc_preco_unitario3, global::System.Decimal perc_preco_embalagem1, global::System.Decimal perc_preco_embalagem2, global::System.Decimal qtde_estoque_inicial, global::System.Decimal perc_icms_credito, global::System.Decimal perc_icms_st, global::System.Decimal perc_ipi, global::System.Decimal perc_frete, global::System.Decimal prec_custo_medio_unitario, global::System.Decimal qtde_estoque_balcao, global::System.Decimal perc_custo_fixo, global::System.Decimal qtde_unidade_nfe, global::System.Decimal perc_outras, global::System.Decimal perc_seguros, global::System.Decimal qtde_estoque_deposito, global::System.Decimal qtde_estoque_ralritor_plus, global::System.Decimal qtde_estoque_total, global::System.Boolean stat_produto_balanca, global::System.Decimal metr_esquerda, global::System.Decimal metr_frente, global::System.Decimal metr_fundo, global::System.Boolean stat_banho_petvet, global::System.Boolean stat_sessao_estetica, global::System.Boolean stat_sessao_laser, global::System.Boolean stat_tosa_petvet, global::System.Decimal metr_direita, global::System.Decimal area_imovel, global::System.Decimal prec_unitario_minimo, global::System.SByte indi_importacao_combustivel, global::System.Int32 prox_troca_km, global::System.Boolean stat_gera_nfe_sem_impostos, global::System.Decimal valo_icms_mono_un, global::System.Decimal perc_mistura_biodiesel, global::System.Int16 dias_para_retorno_petvet, global::System.Boolean stat_clinico_petvet, global::System.Boolean stat_procedimento_medico, global::System.Boolean stat_servico, global::System.Decimal peso_kg_unidade, global::System.Boolean stat_vacina_petvet, global::System.Boolean stat_vermifugo_petvet, global::System.Decimal valo_icms_mono_retencao_un) {
             ralritor_produto_inativo ralritor_produto_inativo = new ralritor_produto_inativo();
             ralritor_produto_inativo.codi_produto = codi_produto;
             ralritor_produto_inativo.codi_barras = codi_barras;
@@ -38,10 +38,6 @@ namespace Ralritor {
             ralritor_produto_inativo.perc_preco_embalagem1 = perc_preco_embalagem1;
             ralritor_produto_inativo.perc_preco_embalagem2 = perc_preco_embalagem2;
             ralritor_produto_inativo.qtde_estoque_inicial = qtde_estoque_inicial;
-            ralritor_produto_inativo.stat_grade_cor = stat_grade_cor;
-            ralritor_produto_inativo.stat_grade_lote = stat_grade_lote;
-            ralritor_produto_inativo.stat_grade_tamanho = stat_grade_tamanho;
-            ralritor_produto_inativo.stat_grade_vencimento = stat_grade_vencimento;
             ralritor_produto_inativo.perc_icms_credito = perc_icms_credito;
             ralritor_produto_inativo.perc_icms_st = perc_icms_st;
             ralritor_produto_inativo.perc_ipi = perc_ipi;
@@ -56,7 +52,6 @@ namespace Ralritor {
             ralritor_produto_inativo.qtde_estoque_ralritor_plus = qtde_estoque_ralritor_plus;
             ralritor_produto_inativo.qtde_estoque_total = qtde_estoque_total;
             ralritor_produto_inativo.stat_produto_balanca = stat_produto_balanca;
-            ralritor_produto_inativo.stat_venda_por_metro_linear = stat_venda_por_metro_linear;
             ralritor_produto_inativo.metr_esquerda = metr_esquerda;
             ralritor_produto_inativo.metr_frente = metr_frente;
             ralritor_produto_inativo.metr_fundo = metr_fundo;
@@ -734,9 +729,9 @@ namespace Ralritor {
         partial void Oninfo_adicionaisChanging(global::System.String value);
         partial void Oninfo_adicionaisChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_grade_cor {
+        public global::System.Nullable<global::System.Boolean> stat_grade_cor {
             get {
                 return _stat_grade_cor;
             }
@@ -748,13 +743,13 @@ namespace Ralritor {
                 Onstat_grade_corChanged();
             }
         }
-        private global::System.Boolean _stat_grade_cor;
-        partial void Onstat_grade_corChanging(global::System.Boolean value);
+        private global::System.Nullable<global::System.Boolean> _stat_grade_cor;
+        partial void Onstat_grade_corChanging(global::System.Nullable<global::System.Boolean> value);
         partial void Onstat_grade_corChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_grade_lote {
+        public global::System.Nullable<global::System.Boolean> stat_grade_lote {
             get {
                 return _stat_grade_lote;
             }
@@ -766,13 +761,13 @@ namespace Ralritor {
                 Onstat_grade_loteChanged();
             }
         }
-        private global::System.Boolean _stat_grade_lote;
-        partial void Onstat_grade_loteChanging(global::System.Boolean value);
+        private global::System.Nullable<global::System.Boolean> _stat_grade_lote;
+        partial void Onstat_grade_loteChanging(global::System.Nullable<global::System.Boolean> value);
         partial void Onstat_grade_loteChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_grade_tamanho {
+        public global::System.Nullable<global::System.Boolean> stat_grade_tamanho {
             get {
                 return _stat_grade_tamanho;
             }
@@ -784,13 +779,13 @@ namespace Ralritor {
                 Onstat_grade_tamanhoChanged();
             }
         }
-        private global::System.Boolean _stat_grade_tamanho;
-        partial void Onstat_grade_tamanhoChanging(global::System.Boolean value);
+        private global::System.Nullable<global::System.Boolean> _stat_grade_tamanho;
+        partial void Onstat_grade_tamanhoChanging(global::System.Nullable<global::System.Boolean> value);
         partial void Onstat_grade_tamanhoChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_grade_vencimento {
+        public global::System.Nullable<global::System.Boolean> stat_grade_vencimento {
             get {
                 return _stat_grade_vencimento;
             }
@@ -802,8 +797,8 @@ namespace Ralritor {
                 Onstat_grade_vencimentoChanged();
             }
         }
-        private global::System.Boolean _stat_grade_vencimento;
-        partial void Onstat_grade_vencimentoChanging(global::System.Boolean value);
+        private global::System.Nullable<global::System.Boolean> _stat_grade_vencimento;
+        partial void Onstat_grade_vencimentoChanging(global::System.Nullable<global::System.Boolean> value);
         partial void Onstat_grade_vencimentoChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
@@ -1220,9 +1215,9 @@ namespace Ralritor {
         partial void Onstat_produto_balancaChanging(global::System.Boolean value);
         partial void Onstat_produto_balancaChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Boolean stat_venda_por_metro_linear {
+        public global::System.Nullable<global::System.Boolean> stat_venda_por_metro_linear {
             get {
                 return _stat_venda_por_metro_linear;
             }
@@ -1234,8 +1229,8 @@ namespace Ralritor {
                 Onstat_venda_por_metro_linearChanged();
             }
         }
-        private global::System.Boolean _stat_venda_por_metro_linear;
-        partial void Onstat_venda_por_metro_linearChanging(global::System.Boolean value);
+        private global::System.Nullable<global::System.Boolean> _stat_venda_por_metro_linear;
+        partial void Onstat_venda_por_metro_linearChanging(global::System.Nullable<global::System.Boolean> value);
         partial void Onstat_venda_por_metro_linearChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
