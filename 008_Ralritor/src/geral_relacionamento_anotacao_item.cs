@@ -15,9 +15,10 @@ namespace Ralritor {
         /// <summary>
         /// Crie um novo objeto de 'geral_relacionamento_anotacao_item'.
         /// </summary>
-        public static geral_relacionamento_anotacao_item Creategeral_relacionamento_anotacao_item(global::System.Int32 codi_relacionamento_anotacao_item) {
+        public static geral_relacionamento_anotacao_item Creategeral_relacionamento_anotacao_item(global::System.Int32 codi_relacionamento_anotacao_item, global::System.Int16 codi_relacionamento) {
             geral_relacionamento_anotacao_item geral_relacionamento_anotacao_item = new geral_relacionamento_anotacao_item();
             geral_relacionamento_anotacao_item.codi_relacionamento_anotacao_item = codi_relacionamento_anotacao_item;
+            geral_relacionamento_anotacao_item.codi_relacionamento = codi_relacionamento;
             return geral_relacionamento_anotacao_item;
         }
         #region Primitive Properties
@@ -42,9 +43,9 @@ namespace Ralritor {
         partial void Oncodi_relacionamento_anotacao_itemChanging(global::System.Int32 value);
         partial void Oncodi_relacionamento_anotacao_itemChanged();
     
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_relacionamento {
+        public global::System.Int16 codi_relacionamento {
             get {
                 return _codi_relacionamento;
             }
@@ -56,8 +57,8 @@ namespace Ralritor {
                 Oncodi_relacionamentoChanged();
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_relacionamento;
-        partial void Oncodi_relacionamentoChanging(global::System.Nullable<global::System.Int16> value);
+        private global::System.Int16 _codi_relacionamento;
+        partial void Oncodi_relacionamentoChanging(global::System.Int16 value);
         partial void Oncodi_relacionamentoChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
