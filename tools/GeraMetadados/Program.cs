@@ -381,7 +381,13 @@ namespace GeraMetadados
 
         static void AdicionaColuna(Tabela t, string nome, Type tipo, bool nula, bool chave, Dictionary<string, string> conhecidos)
         {
-            if (t.Colunas.Any(c => c.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase))) return;
+            var existente = t.Colunas.FirstOrDefault(c => c.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase));
+            if (existente != null)
+            {
+                // Uma cópia da entidade que aceita nulo: a coluna aceita nulo.
+                if (nula && !existente.Chave) existente.Atributos = Regex.Replace(existente.Atributos, @"\s+not\s+null.*$", "", RegexOptions.IgnoreCase);
+                return;
+            }
             string atr;
             string k;
             if (!(conhecidos.TryGetValue(t.Nome + "." + nome, out k) && Compativel(k, tipo)) && !(!chave && conhecidos.TryGetValue(nome, out k) && Compativel(k, tipo)))
@@ -682,7 +688,7 @@ namespace GeraMetadados
                         avisos.Add(m.Nome + ": " + e.Nome + "." + p.Nome + " é " + p.Tipo.Name + " na entidade e '" + c.Atributos + "' na tabela");
                     }
                     bool chave = p != null && p.Chave;
-                    bool nula = !chave && !Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase);
+                    bool nula = !chave && (!Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase) || p == null || p.Nula);
                     var pe = new XElement(ssdl + "Property", new XAttribute("Name", p != null ? p.Nome : c.Nome), new XAttribute("Type", tipo), new XAttribute("Nullable", nula ? "true" : "false"));
                     if (tam.HasValue) pe.Add(new XAttribute("MaxLength", tam.Value));
                     if (pre.HasValue) { pe.Add(new XAttribute("Precision", pre.Value)); pe.Add(new XAttribute("Scale", esc.Value)); }
