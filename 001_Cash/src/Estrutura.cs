@@ -17,6 +17,93 @@ namespace Cash
 
 
 
+            Titanium.Tabela cash_banco_caixa = new Titanium.Tabela("cash_banco_caixa", "", false);
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint AUTO_INCREMENT", true));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_banco_caixa", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_banco_caixa", "varchar(2)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_agencia", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_operacao", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_conta_corrente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cheque_inicial", "int", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("qtde_cheque_talao", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cheque_proximo", "int", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_layout_cheque", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("impr_apuracao_resultado", "tinyint(1)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("impr_fluxo_caixa", "tinyint(1)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("seri_cheque", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_talao_atual", "int", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_carteira", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_proximo_boleto", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("text_instrucao_boleto", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_especie_documento_boleto", "varchar(2)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_titular", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("cnpj_cpf_titular", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("valo_limite_conta", "decimal(10,2)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_diario", "tinyint(1) not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_mapa_de_bomba", "tinyint(1)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_debito_funcionario", "tinyint(1)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_variacao_carteira", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_convenio_cobranca", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_razao_social_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cnpj_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_logradouro_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_numero_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_complemento_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_bairro_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_municipio_cedente", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_cep_cedente", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_proxima_remessa", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_manual", "tinyint(1) not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_diario_multi_data", "tinyint(1) not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_rateio_entrada_caixa_manual", "tinyint(1) not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("desc_rateio_entrada_caixa_manual", "varchar(500)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_conta_operacional_despesa_cobranca", "smallint", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_chave_pix", "tinyint not null", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("chav_pix", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("oaut_client_id", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("oaut_client_secret", "varchar(100)", false));
+            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_instituicao_financeira", "smallint", false));
+            this.Tabelas.Add(cash_banco_caixa);
+
+
+
+            Titanium.Tabela cash_centro_custo = new Titanium.Tabela("cash_centro_custo", "", false);
+            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_centro_custo", "smallint AUTO_INCREMENT", true));
+            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_centro_custo.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
+            cash_centro_custo.Campos.Add(new Titanium.Campo("nome_centro_custo", "varchar(100)", false));
+            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
+            this.Tabelas.Add(cash_centro_custo);
+
+
+
+            Titanium.Tabela cash_conta_operacional = new Titanium.Tabela("cash_conta_operacional", "", false);
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint AUTO_INCREMENT", true));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nome_conta_operacional", "varchar(100)", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_primeiro", "smallint", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_segundo", "smallint", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_terceiro", "smallint", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_quarto", "smallint not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_codigo_extendido", "varchar(100)", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("tipo_natureza_conta", "varchar(2)", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("esta_inativo", "tinyint(1) not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("stat_oculta_relatorio_operacional", "tinyint(1) not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_centro_custo_padrao", "smallint not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("stat_nao_contabiliza", "tinyint(1) not null", false));
+            cash_conta_operacional.Campos.Add(new Titanium.Campo("tipo_fixa_variavel", "varchar(2)", false));
+            this.Tabelas.Add(cash_conta_operacional);
+
+
+
             Titanium.Tabela cash_agrupamento_conta_receber = new Titanium.Tabela("cash_agrupamento_conta_receber", "", false);
             cash_agrupamento_conta_receber.Campos.Add(new Titanium.Campo("codi_agrupamento_conta_receber", "int AUTO_INCREMENT", true));
             cash_agrupamento_conta_receber.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
@@ -107,61 +194,6 @@ namespace Cash
             cash_balanco_financeiro_controle.Campos.Add(new Titanium.Campo("usua_abertura", "varchar(100)", false));
             cash_balanco_financeiro_controle.Campos.Add(new Titanium.Campo("usua_fechamento", "varchar(100)", false));
             this.Tabelas.Add(cash_balanco_financeiro_controle);
-
-
-
-            Titanium.Tabela cash_banco_caixa = new Titanium.Tabela("cash_banco_caixa", "", false);
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint AUTO_INCREMENT", true));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_banco_caixa", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_banco_caixa", "varchar(2)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_agencia", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_operacao", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_banco_conta_corrente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cheque_inicial", "int", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("qtde_cheque_talao", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cheque_proximo", "int", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_layout_cheque", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("impr_apuracao_resultado", "tinyint(1)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("impr_fluxo_caixa", "tinyint(1)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("seri_cheque", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_talao_atual", "int", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_carteira", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_proximo_boleto", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("text_instrucao_boleto", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_especie_documento_boleto", "varchar(2)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_titular", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("cnpj_cpf_titular", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("valo_limite_conta", "decimal(10,2)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_diario", "tinyint(1) not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_mapa_de_bomba", "tinyint(1)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_debito_funcionario", "tinyint(1)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_variacao_carteira", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_convenio_cobranca", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nome_razao_social_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_cnpj_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_logradouro_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_numero_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_complemento_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_bairro_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_municipio_cedente", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("ende_cep_cedente", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("nume_proxima_remessa", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_manual", "tinyint(1) not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("stat_caixa_diario_multi_data", "tinyint(1) not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("exig_rateio_entrada_caixa_manual", "tinyint(1) not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("desc_rateio_entrada_caixa_manual", "varchar(500)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_conta_operacional_despesa_cobranca", "smallint", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("tipo_chave_pix", "tinyint not null", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("chav_pix", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("oaut_client_id", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("oaut_client_secret", "varchar(100)", false));
-            cash_banco_caixa.Campos.Add(new Titanium.Campo("codi_instituicao_financeira", "smallint", false));
-            this.Tabelas.Add(cash_banco_caixa);
 
 
 
@@ -347,24 +379,52 @@ namespace Cash
 
 
 
-            Titanium.Tabela cash_centro_custo = new Titanium.Tabela("cash_centro_custo", "", false);
-            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_centro_custo", "smallint AUTO_INCREMENT", true));
-            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            cash_centro_custo.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
-            cash_centro_custo.Campos.Add(new Titanium.Campo("nome_centro_custo", "varchar(100)", false));
-            cash_centro_custo.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
-            this.Tabelas.Add(cash_centro_custo);
-
-
-
             Titanium.Tabela cash_cheque_proprio = new Titanium.Tabela("cash_cheque_proprio", "", false);
             cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_cheque_proprio", "int AUTO_INCREMENT", true));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_cheque_proprio_emitente", "smallint", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("nume_cheque_proprio", "int", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("data_emissao", "date", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("data_vencimento", "date", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("data_compensacao", "date", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("valo_cheque_proprio", "decimal(10,2)", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("tipo_favorecido", "varchar(2)", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("nome_favorecido", "varchar(100)", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("desc_cheque_proprio", "varchar(500)", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("stat_cancelado", "tinyint(1) not null", false));
+            cash_cheque_proprio.Campos.Add(new Titanium.Campo("stat_impresso", "tinyint(1) not null", false));
             this.Tabelas.Add(cash_cheque_proprio);
+
+
+
+            Titanium.Tabela cash_cheque_proprio_emitente = new Titanium.Tabela("cash_cheque_proprio_emitente", "", false);
+            cash_cheque_proprio_emitente.Campos.Add(new Titanium.Campo("codi_cheque_proprio_emitente", "smallint AUTO_INCREMENT", true));
+            cash_cheque_proprio_emitente.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_cheque_proprio_emitente.Campos.Add(new Titanium.Campo("nome_emitente", "varchar(100)", false));
+            this.Tabelas.Add(cash_cheque_proprio_emitente);
+
+
+
+            Titanium.Tabela cash_cheque_proprio_layout = new Titanium.Tabela("cash_cheque_proprio_layout", "", false);
+            cash_cheque_proprio_layout.Campos.Add(new Titanium.Campo("codi_cheque_proprio_layout", "smallint AUTO_INCREMENT", true));
+            cash_cheque_proprio_layout.Campos.Add(new Titanium.Campo("nome_layout", "varchar(100)", false));
+            this.Tabelas.Add(cash_cheque_proprio_layout);
 
 
 
             Titanium.Tabela cash_cheque_proprio_rateio = new Titanium.Tabela("cash_cheque_proprio_rateio", "", false);
             cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_cheque_proprio_rateio", "int AUTO_INCREMENT", true));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_cheque_proprio", "int", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_centro_custo", "smallint", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_conta_contabil_debito", "smallint", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_conta_contabil_credito", "smallint", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("valo_rateio", "decimal(10,2)", false));
+            cash_cheque_proprio_rateio.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
             this.Tabelas.Add(cash_cheque_proprio_rateio);
 
 
@@ -417,11 +477,26 @@ namespace Cash
 
 
             Titanium.Tabela cash_cheque_recebido_status = new Titanium.Tabela("cash_cheque_recebido_status", "", false);
-            cash_cheque_recebido_status.Campos.Add(new Titanium.Campo("codi_cheque_recebido_status", "smallint AUTO_INCREMENT", true));
+            cash_cheque_recebido_status.Campos.Add(new Titanium.Campo("codi_cheque_status", "smallint AUTO_INCREMENT", true));
             cash_cheque_recebido_status.Campos.Add(new Titanium.Campo("abre_cheque_status", "varchar(100)", false));
             cash_cheque_recebido_status.Campos.Add(new Titanium.Campo("desc_cheque_status", "varchar(500)", false));
             cash_cheque_recebido_status.Campos.Add(new Titanium.Campo("stat_visivel_venda", "tinyint(1) not null", false));
             this.Tabelas.Add(cash_cheque_recebido_status);
+
+
+
+            Titanium.Tabela cash_conciliacao_tef = new Titanium.Tabela("cash_conciliacao_tef", "", false);
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("codi_conciliacao_tef", "int AUTO_INCREMENT", true));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("tipo_meio_pagamento", "tinyint not null", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("data_vencimento", "date", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("data_lancamento", "date", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("codi_venda_parcela", "int", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("data_recebimento", "date", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("valo_bruto", "decimal(10,2)", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("valo_taxa", "decimal(10,2)", false));
+            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("valo_recebido", "decimal(10,2)", false));
+            this.Tabelas.Add(cash_conciliacao_tef);
 
 
 
@@ -554,28 +629,6 @@ namespace Cash
 
 
 
-            Titanium.Tabela cash_conta_operacional = new Titanium.Tabela("cash_conta_operacional", "", false);
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint AUTO_INCREMENT", true));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nome_conta_operacional", "varchar(100)", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_primeiro", "smallint", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_segundo", "smallint", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_terceiro", "smallint", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_nivel_quarto", "smallint not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "varchar(100)", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("nume_codigo_extendido", "varchar(100)", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("tipo_natureza_conta", "varchar(2)", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("esta_inativo", "tinyint(1) not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("stat_oculta_relatorio_operacional", "tinyint(1) not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_centro_custo_padrao", "smallint not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("codi_empresa_radar", "smallint not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("stat_nao_contabiliza", "tinyint(1) not null", false));
-            cash_conta_operacional.Campos.Add(new Titanium.Campo("tipo_fixa_variavel", "varchar(2)", false));
-            this.Tabelas.Add(cash_conta_operacional);
-
-
-
             Titanium.Tabela cash_conta_pagar = new Titanium.Tabela("cash_conta_pagar", "", false);
             cash_conta_pagar.Campos.Add(new Titanium.Campo("codi_conta_pagar", "int AUTO_INCREMENT", true));
             cash_conta_pagar.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
@@ -613,13 +666,42 @@ namespace Cash
 
             Titanium.Tabela cash_conta_pagar_agrupamento = new Titanium.Tabela("cash_conta_pagar_agrupamento", "", false);
             cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("codi_conta_pagar_agrupamento", "int AUTO_INCREMENT", true));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("codi_carteira_cobranca", "smallint", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_agrupamento", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_vencimento", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_pagamento", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_documento", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_liquido", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_aberto", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("situ_conta", "varchar(100)", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("perc_multa", "decimal(6,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("perc_juro_diario", "decimal(6,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("obse_documento", "varchar(500)", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_vencimento_inicial", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_vencimento_final", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_emissao_inicial", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_emissao_final", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("data_juros", "date not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("codi_carteira_cobranca_agrupar", "smallint", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("perc_acrescimo", "decimal(6,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_acrescimo", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("perc_deducao", "decimal(6,2) not null", false));
+            cash_conta_pagar_agrupamento.Campos.Add(new Titanium.Campo("valo_deducao", "decimal(10,2) not null", false));
             this.Tabelas.Add(cash_conta_pagar_agrupamento);
 
 
 
             Titanium.Tabela cash_conta_pagar_agrupamento_item = new Titanium.Tabela("cash_conta_pagar_agrupamento_item", "", false);
             cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("codi_conta_pagar_agrupamento_item", "int AUTO_INCREMENT", true));
+            cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("codi_conta_pagar_agrupamento", "int", false));
             cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("codi_conta_pagar", "int", false));
+            cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("valo_acrescimo", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("valo_deducao", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("valo_aberto", "decimal(10,2) not null", false));
+            cash_conta_pagar_agrupamento_item.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2) not null", false));
             this.Tabelas.Add(cash_conta_pagar_agrupamento_item);
 
 
@@ -1088,27 +1170,6 @@ namespace Cash
 
 
 
-            Titanium.Tabela cash_cheque_proprio_emitente = new Titanium.Tabela("cash_cheque_proprio_emitente", "", false);
-            cash_cheque_proprio_emitente.Campos.Add(new Titanium.Campo("codi_cheque_proprio_emitente", "smallint AUTO_INCREMENT", true));
-            this.Tabelas.Add(cash_cheque_proprio_emitente);
-
-
-
-            Titanium.Tabela cash_cheque_proprio_layout = new Titanium.Tabela("cash_cheque_proprio_layout", "", false);
-            cash_cheque_proprio_layout.Campos.Add(new Titanium.Campo("codi_cheque_proprio_layout", "smallint AUTO_INCREMENT", true));
-            this.Tabelas.Add(cash_cheque_proprio_layout);
-
-
-
-            Titanium.Tabela cash_conciliacao_tef = new Titanium.Tabela("cash_conciliacao_tef", "", false);
-            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("codi_conciliacao_tef", "int AUTO_INCREMENT", true));
-            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("tipo_meio_pagamento", "tinyint not null", false));
-            cash_conciliacao_tef.Campos.Add(new Titanium.Campo("data_vencimento", "date", false));
-            this.Tabelas.Add(cash_conciliacao_tef);
-
-
-
             Titanium.Tabela cash_conciliacao_tef_item = new Titanium.Tabela("cash_conciliacao_tef_item", "", false);
             cash_conciliacao_tef_item.Campos.Add(new Titanium.Campo("codi_conciliacao_tef_item", "int AUTO_INCREMENT", true));
             cash_conciliacao_tef_item.Campos.Add(new Titanium.Campo("codi_conciliacao_tef", "int", false));
@@ -1136,7 +1197,7 @@ namespace Cash
             farms_safra.Campos.Add(new Titanium.Campo("nome_registro_mapa", "varchar(100)", false));
             farms_safra.Campos.Add(new Titanium.Campo("area_total_plantada", "decimal(10,2)", false));
             farms_safra.Campos.Add(new Titanium.Campo("saco_total_colhido", "int", false));
-            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "int", false));
+            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "decimal(10,2)", false));
             this.Tabelas.Add(farms_safra);
 
 
@@ -1181,6 +1242,22 @@ namespace Cash
 
 
 
+            Titanium.Tabela ralritor_contrato_recorrencia = new Titanium.Tabela("ralritor_contrato_recorrencia", "", false);
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia", "int AUTO_INCREMENT", true));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("tipo_recorrencia", "varchar(2)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_dia_vencimento", "tinyint not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_mes_vencimento", "tinyint not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("valo_recorrencia", "decimal(10,2) not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("mail_cobranca", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nome_destinatario", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nume_whatsapp_cobranca", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("stat_emissao_nfse", "tinyint(1)", false));
+            this.Tabelas.Add(ralritor_contrato_recorrencia);
+
+
+
             Titanium.Tabela ralritor_contrato_recorrencia_item = new Titanium.Tabela("ralritor_contrato_recorrencia_item", "", false);
             ralritor_contrato_recorrencia_item.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia_item", "int AUTO_INCREMENT", true));
             ralritor_contrato_recorrencia_item.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia", "int", false));
@@ -1216,6 +1293,170 @@ namespace Cash
             ralritor_departamento_produto.Campos.Add(new Titanium.Campo("codi_conta_operacional_venda", "smallint", false));
             ralritor_departamento_produto.Campos.Add(new Titanium.Campo("codi_centro_custo_venda", "smallint", false));
             this.Tabelas.Add(ralritor_departamento_produto);
+
+
+
+            Titanium.Tabela ralritor_devolucao_venda = new Titanium.Tabela("ralritor_devolucao_venda", "", false);
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_devolucao_venda", "int AUTO_INCREMENT", true));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_responsavel", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor", "varchar(45)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_devolucao", "date", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("hora_devolucao", "time", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_devolucao", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("obse_devolucao", "varchar(500)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_cliente", "varchar(45)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_venda", "date", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("situ_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_impressao", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda_parcela", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_troca", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_devolucao", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_devolucao", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfce_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfce_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario", "smallint", false));
+            this.Tabelas.Add(ralritor_devolucao_venda);
+
+
+
+            Titanium.Tabela ralritor_mapa_bomba = new Titanium.Tabela("ralritor_mapa_bomba", "", false);
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int AUTO_INCREMENT", true));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_caixa_diario_controle", "int", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("data_mapa_bomba", "date", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("obse_mapa_bomba", "varchar(500)", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_mapa_bomba);
+
+
+
+            Titanium.Tabela ralritor_mapa_bomba_item = new Titanium.Tabela("ralritor_mapa_bomba_item", "", false);
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba_item", "int AUTO_INCREMENT", true));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_bomba_combustivel", "smallint", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_anterior", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_atual", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("prec_unitario", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_saida_litros", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_mapa_bomba_item);
+
+
+
+            Titanium.Tabela ralritor_produto = new Titanium.Tabela("ralritor_produto", "", false);
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_produto", "int AUTO_INCREMENT", true));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_barras", "bigint not null default 0", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nome_produto", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_departamento_produto", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_unitaria", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_embalagem", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_unidade_embalagem", "smallint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario1", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario2", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem1", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem2", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_unidade_fracionavel", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_cozinha", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_atual_unitario", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("tipo_produto", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nume_referencia_fabricante", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_compra", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_comissao_venda", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_imposto_federal", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_issqn", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_venda", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_ncm", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem3", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario3", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario1", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_atual_imovel", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_combinacao_tributaria", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem3", "decimal(6,2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario2", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario3", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem1", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem2", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_inicial", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("info_adicionais", "varchar(500)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_cor", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_lote", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_tamanho", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_vencimento", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("tipo_controle_estoque", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_credito", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_st", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_ipi", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("quad_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("lote_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_frete", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_medio_unitario", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_balcao", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_alteracao", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_preco", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_custo_fixo", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_unidade_nfe", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_outras", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_seguros", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_deposito", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_fornecedor_exclusivo", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_ralritor_plus", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_secao_estoque", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_nfe", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_natureza_receita_pis_cofins", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_total", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_balanca", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_venda_por_metro_linear", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_esquerda", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_frente", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_fundo", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_banho_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_sessao_estetica", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_sessao_laser", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_tosa_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_direita", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("area_imovel", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario_minimo", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_estoque_atual", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nome_rua_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nume_produto_anp", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prox_troca_km", "int", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("hora_cadastro", "time", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("hora_preco", "time", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_gera_nfe_sem_impostos", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_un", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_mistura_biodiesel", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("desc_produto_anp", "varchar(500)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("dias_para_retorno_petvet", "smallint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_clinico_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_procedimento_medico", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_servico", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_reduzido", "int", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("peso_kg_unidade", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_cubicagem", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida_geral_unidade_medida", "smallint", false));
+            this.Tabelas.Add(ralritor_produto);
 
 
 
@@ -1268,6 +1509,15 @@ namespace Cash
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
             this.Tabelas.Add(ralritor_venda);
+
+
+
+            Titanium.Tabela ralritor_venda_forma_pagamento = new Titanium.Tabela("ralritor_venda_forma_pagamento", "", false);
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda_forma_pagamento", "int AUTO_INCREMENT", true));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_forma_pagamento", "smallint", false));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("valo_forma_pagamento", "decimal(10,2)", false));
+            this.Tabelas.Add(ralritor_venda_forma_pagamento);
 
 
 

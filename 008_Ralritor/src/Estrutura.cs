@@ -17,6 +17,55 @@ namespace Ralritor
 
 
 
+            Titanium.Tabela fiscal_cnae = new Titanium.Tabela("fiscal_cnae", "", false);
+            fiscal_cnae.Campos.Add(new Titanium.Campo("codi_cnae", "smallint AUTO_INCREMENT", true));
+            fiscal_cnae.Campos.Add(new Titanium.Campo("nume_cnae", "varchar(100)", false));
+            fiscal_cnae.Campos.Add(new Titanium.Campo("desc_cnae", "varchar(500)", false));
+            this.Tabelas.Add(fiscal_cnae);
+
+
+
+            Titanium.Tabela fiscal_emissor_nf = new Titanium.Tabela("fiscal_emissor_nf", "", false);
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("codi_emissor_nf", "smallint AUTO_INCREMENT", true));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_nfe", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_nfce", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_mdfe", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_cte", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_id_token_nfce", "tinyint", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("text_token_nfce", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_certificado_digital", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_rntrc", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proxima_nfe", "int", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proxima_nfce", "int", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proximo_mdfe", "int not null", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proximo_cte", "int not null", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_contribuinte", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_fisco", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_nfce", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_porta_impressora_nfce", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_modelo_impressora", "varchar(100)", false));
+            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("data_validade_certificado_digital", "date", false));
+            this.Tabelas.Add(fiscal_emissor_nf);
+
+
+
+            Titanium.Tabela ralritor_contrato_recorrencia = new Titanium.Tabela("ralritor_contrato_recorrencia", "", false);
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia", "int AUTO_INCREMENT", true));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("tipo_recorrencia", "varchar(2)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_dia_vencimento", "tinyint not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_mes_vencimento", "tinyint not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("valo_recorrencia", "decimal(10,2) not null", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("mail_cobranca", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nome_destinatario", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nume_whatsapp_cobranca", "varchar(100)", false));
+            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("stat_emissao_nfse", "tinyint(1)", false));
+            this.Tabelas.Add(ralritor_contrato_recorrencia);
+
+
+
             Titanium.Tabela ralritor_contrato_recorrencia_item = new Titanium.Tabela("ralritor_contrato_recorrencia_item", "", false);
             ralritor_contrato_recorrencia_item.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia_item", "int AUTO_INCREMENT", true));
             ralritor_contrato_recorrencia_item.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia", "int", false));
@@ -52,6 +101,170 @@ namespace Ralritor
             ralritor_departamento_produto.Campos.Add(new Titanium.Campo("codi_conta_operacional_venda", "smallint", false));
             ralritor_departamento_produto.Campos.Add(new Titanium.Campo("codi_centro_custo_venda", "smallint", false));
             this.Tabelas.Add(ralritor_departamento_produto);
+
+
+
+            Titanium.Tabela ralritor_devolucao_venda = new Titanium.Tabela("ralritor_devolucao_venda", "", false);
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_devolucao_venda", "int AUTO_INCREMENT", true));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_responsavel", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor", "varchar(45)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_devolucao", "date", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("hora_devolucao", "time", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_devolucao", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("obse_devolucao", "varchar(500)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_cliente", "varchar(45)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_venda", "date", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("situ_devolucao", "varchar(100)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_impressao", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda_parcela", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_troca", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_devolucao", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_devolucao", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfce_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfce_troca", "int", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario", "smallint", false));
+            this.Tabelas.Add(ralritor_devolucao_venda);
+
+
+
+            Titanium.Tabela ralritor_mapa_bomba = new Titanium.Tabela("ralritor_mapa_bomba", "", false);
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int AUTO_INCREMENT", true));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_caixa_diario_controle", "int", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("data_mapa_bomba", "date", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("obse_mapa_bomba", "varchar(500)", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint", false));
+            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_mapa_bomba);
+
+
+
+            Titanium.Tabela ralritor_mapa_bomba_item = new Titanium.Tabela("ralritor_mapa_bomba_item", "", false);
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba_item", "int AUTO_INCREMENT", true));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_bomba_combustivel", "smallint", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_anterior", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_atual", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("prec_unitario", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_saida_litros", "decimal(10,3) not null", false));
+            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_mapa_bomba_item);
+
+
+
+            Titanium.Tabela ralritor_produto = new Titanium.Tabela("ralritor_produto", "", false);
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_produto", "int AUTO_INCREMENT", true));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_barras", "bigint not null default 0", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nome_produto", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_departamento_produto", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_unitaria", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_embalagem", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_unidade_embalagem", "smallint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario1", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario2", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem1", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem2", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_unidade_fracionavel", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_cozinha", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_atual_unitario", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("tipo_produto", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nume_referencia_fabricante", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_compra", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_comissao_venda", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_imposto_federal", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_issqn", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_venda", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_ncm", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem3", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario3", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario1", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_atual_imovel", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_combinacao_tributaria", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem3", "decimal(6,2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario2", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_unitario3", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem1", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_preco_embalagem2", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_inicial", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("info_adicionais", "varchar(500)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_cor", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_lote", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_tamanho", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_vencimento", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("tipo_controle_estoque", "varchar(2)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_credito", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_st", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_ipi", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("quad_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("lote_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_frete", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_medio_unitario", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_balcao", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_alteracao", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_preco", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_custo_fixo", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_unidade_nfe", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_outras", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_seguros", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_deposito", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_fornecedor_exclusivo", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_ralritor_plus", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_secao_estoque", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_nfe", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_natureza_receita_pis_cofins", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_total", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_balanca", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_venda_por_metro_linear", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_esquerda", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_frente", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_fundo", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_banho_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_sessao_estetica", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_sessao_laser", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_tosa_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("metr_direita", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("area_imovel", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prec_unitario_minimo", "decimal(10,4) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("data_estoque_atual", "date", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nome_rua_imovel", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("nume_produto_anp", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("prox_troca_km", "int", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("hora_cadastro", "time", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("hora_preco", "time", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_gera_nfe_sem_impostos", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_un", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("perc_mistura_biodiesel", "decimal(6,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("desc_produto_anp", "varchar(500)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("dias_para_retorno_petvet", "smallint not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_clinico_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_procedimento_medico", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_servico", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_reduzido", "int", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("peso_kg_unidade", "decimal(10,3) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_cubicagem", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida_geral_unidade_medida", "smallint", false));
+            this.Tabelas.Add(ralritor_produto);
 
 
 
@@ -104,6 +317,15 @@ namespace Ralritor
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
             this.Tabelas.Add(ralritor_venda);
+
+
+
+            Titanium.Tabela ralritor_venda_forma_pagamento = new Titanium.Tabela("ralritor_venda_forma_pagamento", "", false);
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda_forma_pagamento", "int AUTO_INCREMENT", true));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_forma_pagamento", "smallint", false));
+            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("valo_forma_pagamento", "decimal(10,2)", false));
+            this.Tabelas.Add(ralritor_venda_forma_pagamento);
 
 
 
@@ -288,6 +510,11 @@ namespace Ralritor
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_ind_emit", "varchar(2) not null", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_destino_mercadoria", "varchar(2)", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_operacao_presencial", "varchar(2) not null", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_sistema_municipio", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_relacionamento_geral_relacionamento", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_sistema_municipio_sistema_municipio", "smallint", false));
             this.Tabelas.Add(fiscal_nfe);
 
 
@@ -367,6 +594,13 @@ namespace Ralritor
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("data_validade_item", "date", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_csosn", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_origem_mercadoria", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
             this.Tabelas.Add(fiscal_nfe_item);
 
 
@@ -430,14 +664,6 @@ namespace Ralritor
             fiscal_cfop.Campos.Add(new Titanium.Campo("info_cfop", "varchar(100)", false));
             fiscal_cfop.Campos.Add(new Titanium.Campo("natu_operacao", "varchar(100)", false));
             this.Tabelas.Add(fiscal_cfop);
-
-
-
-            Titanium.Tabela fiscal_cnae = new Titanium.Tabela("fiscal_cnae", "", false);
-            fiscal_cnae.Campos.Add(new Titanium.Campo("codi_cnae", "smallint AUTO_INCREMENT", true));
-            fiscal_cnae.Campos.Add(new Titanium.Campo("nume_cnae", "varchar(100)", false));
-            fiscal_cnae.Campos.Add(new Titanium.Campo("desc_cnae", "varchar(500)", false));
-            this.Tabelas.Add(fiscal_cnae);
 
 
 
@@ -666,31 +892,6 @@ namespace Ralritor
 
 
 
-            Titanium.Tabela fiscal_emissor_nf = new Titanium.Tabela("fiscal_emissor_nf", "", false);
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("codi_emissor_nf", "smallint AUTO_INCREMENT", true));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_nfe", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_nfce", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_mdfe", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_serie_cte", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_id_token_nfce", "tinyint", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("text_token_nfce", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_certificado_digital", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_rntrc", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proxima_nfe", "int", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proxima_nfce", "int", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proximo_mdfe", "int not null", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nume_proximo_cte", "int not null", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_contribuinte", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_fisco", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("info_adicionais_nfce", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_porta_impressora_nfce", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("nome_modelo_impressora", "varchar(100)", false));
-            fiscal_emissor_nf.Campos.Add(new Titanium.Campo("data_validade_certificado_digital", "date", false));
-            this.Tabelas.Add(fiscal_emissor_nf);
-
-
-
             Titanium.Tabela fiscal_inventario = new Titanium.Tabela("fiscal_inventario", "", false);
             fiscal_inventario.Campos.Add(new Titanium.Campo("codi_fiscal_inventario", "int AUTO_INCREMENT", true));
             fiscal_inventario.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
@@ -825,6 +1026,8 @@ namespace Ralritor
             fiscal_manifestacao_destinatario.Campos.Add(new Titanium.Campo("data_manifestacao", "date", false));
             fiscal_manifestacao_destinatario.Campos.Add(new Titanium.Campo("valo_nfe", "decimal(10,2) not null", false));
             fiscal_manifestacao_destinatario.Campos.Add(new Titanium.Campo("just_recusa", "varchar(100)", false));
+            fiscal_manifestacao_destinatario.Campos.Add(new Titanium.Campo("nome_ponto_de_acesso", "varchar(100)", false));
+            fiscal_manifestacao_destinatario.Campos.Add(new Titanium.Campo("nome_usuario", "varchar(100)", false));
             this.Tabelas.Add(fiscal_manifestacao_destinatario);
 
 
@@ -900,6 +1103,35 @@ namespace Ralritor
             fiscal_mdfe.Campos.Add(new Titanium.Campo("ncpf_responsavel_ciot", "varchar(100)", false));
             fiscal_mdfe.Campos.Add(new Titanium.Campo("cnpj_responsavel_ciot", "varchar(100)", false));
             fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_ciot", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_contrato", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_global_contrato", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("gtin_ean_produto", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("cnpj_fornecedor_valeped", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("ncpf_pagamento_valeped", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("cnpj_pagamento_valeped", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_compra_valeped", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valor_valeped", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("tipo_valeped", "varchar(2)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("cate_combinacao_veicular", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_ncm_produto", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nome_contratante", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nome_pagador", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("ncpf_pagador", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("cnpj_pagador", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("stat_alto_desempenho", "tinyint(1)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_frete", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_vale_pedagio", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_impostos_taxas", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_despesas_bancarias", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_outras_despesas", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("desc_outras_despesas", "varchar(500)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("tipo_pagamento", "varchar(2)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("valo_adiantamento", "decimal(10,2) not null", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("stat_antecipa_adiantamento", "tinyint(1)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_compe_banco", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("nume_agencia", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("cnpj_pef", "varchar(100)", false));
+            fiscal_mdfe.Campos.Add(new Titanium.Campo("chav_pix_destino", "varchar(100)", false));
             this.Tabelas.Add(fiscal_mdfe);
 
 
@@ -928,6 +1160,8 @@ namespace Ralritor
             fiscal_mdfe_municipio_carga.Campos.Add(new Titanium.Campo("codi_mdfe", "int", false));
             fiscal_mdfe_municipio_carga.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
             fiscal_mdfe_municipio_carga.Campos.Add(new Titanium.Campo("ncep_municipio", "varchar(100)", false));
+            fiscal_mdfe_municipio_carga.Campos.Add(new Titanium.Campo("pont_geografico_latitude", "varchar(100)", false));
+            fiscal_mdfe_municipio_carga.Campos.Add(new Titanium.Campo("pont_geografico_longitude", "varchar(100)", false));
             this.Tabelas.Add(fiscal_mdfe_municipio_carga);
 
 
@@ -937,6 +1171,8 @@ namespace Ralritor
             fiscal_mdfe_municipio_descarga.Campos.Add(new Titanium.Campo("codi_mdfe", "int", false));
             fiscal_mdfe_municipio_descarga.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
             fiscal_mdfe_municipio_descarga.Campos.Add(new Titanium.Campo("ncep_municipio", "varchar(100)", false));
+            fiscal_mdfe_municipio_descarga.Campos.Add(new Titanium.Campo("pont_geografico_latitude", "varchar(100)", false));
+            fiscal_mdfe_municipio_descarga.Campos.Add(new Titanium.Campo("pont_geografico_longitude", "varchar(100)", false));
             this.Tabelas.Add(fiscal_mdfe_municipio_descarga);
 
 
@@ -1426,6 +1662,16 @@ namespace Ralritor
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf_saida_pj_int", "smallint", false));
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_saida_pf", "smallint", false));
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_saida_pj", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_fiscal_st_csosn", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf_fiscal_st_icms_nf", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_ipi_fiscal_st_ipi", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
             this.Tabelas.Add(fiscal_st_combinacao);
 
 
@@ -1550,36 +1796,82 @@ namespace Ralritor
 
             Titanium.Tabela ralritor_aeronave = new Titanium.Tabela("ralritor_aeronave", "", false);
             ralritor_aeronave.Campos.Add(new Titanium.Campo("codi_aeronave", "smallint AUTO_INCREMENT", true));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("pref_aeronave", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("mode_aeronave", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("fabr_aeronave", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("fabr_helice_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("fabr_helice_2", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("fabr_motor_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("fabr_motor_2", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("mode_helice_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("mode_helice_2", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("mode_motor_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("mode_motor_2", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("seri_aeronave", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("seri_helice_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("seri_helice_2", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("seri_motor_1", "varchar(100)", false));
+            ralritor_aeronave.Campos.Add(new Titanium.Campo("seri_motor_2", "varchar(100)", false));
             this.Tabelas.Add(ralritor_aeronave);
 
 
 
             Titanium.Tabela ralritor_animal = new Titanium.Tabela("ralritor_animal", "", false);
             ralritor_animal.Campos.Add(new Titanium.Campo("codi_animal", "smallint AUTO_INCREMENT", true));
+            ralritor_animal.Campos.Add(new Titanium.Campo("nome_animal", "varchar(100)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("sexo_animal", "varchar(100)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("stat_esterilizacao", "varchar(2)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("stat_vivo_obito", "varchar(2)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("ficha_clinica", "varchar(100)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("codi_animal_cor", "smallint", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("codi_animal_pelagem", "smallint", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("obse_animal", "varchar(500)", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("codi_animal_especie", "smallint", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("codi_animal_raca", "smallint", false));
+            ralritor_animal.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
             this.Tabelas.Add(ralritor_animal);
 
 
 
             Titanium.Tabela ralritor_animal_atendimento = new Titanium.Tabela("ralritor_animal_atendimento", "", false);
             ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_animal_atendimento", "int AUTO_INCREMENT", true));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("data_atendimento", "date", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("tipo_atendimento", "varchar(2)", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_animal", "smallint", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("data_retorno", "date", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("qtde_credito_produto", "smallint", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("hora_atendimento", "time", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("qtde_produto_usado", "smallint", false));
+            ralritor_animal_atendimento.Campos.Add(new Titanium.Campo("obse_atendimento", "varchar(500)", false));
             this.Tabelas.Add(ralritor_animal_atendimento);
 
 
 
             Titanium.Tabela ralritor_animal_cor = new Titanium.Tabela("ralritor_animal_cor", "", false);
             ralritor_animal_cor.Campos.Add(new Titanium.Campo("codi_animal_cor", "smallint AUTO_INCREMENT", true));
+            ralritor_animal_cor.Campos.Add(new Titanium.Campo("nome_cor", "varchar(100)", false));
             this.Tabelas.Add(ralritor_animal_cor);
 
 
 
             Titanium.Tabela ralritor_animal_especie = new Titanium.Tabela("ralritor_animal_especie", "", false);
             ralritor_animal_especie.Campos.Add(new Titanium.Campo("codi_animal_especie", "smallint AUTO_INCREMENT", true));
+            ralritor_animal_especie.Campos.Add(new Titanium.Campo("nome_especie", "varchar(100)", false));
             this.Tabelas.Add(ralritor_animal_especie);
 
 
 
             Titanium.Tabela ralritor_animal_pelagem = new Titanium.Tabela("ralritor_animal_pelagem", "", false);
             ralritor_animal_pelagem.Campos.Add(new Titanium.Campo("codi_animal_pelagem", "smallint AUTO_INCREMENT", true));
+            ralritor_animal_pelagem.Campos.Add(new Titanium.Campo("nome_pelagem", "varchar(100)", false));
             this.Tabelas.Add(ralritor_animal_pelagem);
 
 
@@ -1601,6 +1893,7 @@ namespace Ralritor
             ralritor_atend_medico.Campos.Add(new Titanium.Campo("valo_desconto", "decimal(10,2)", false));
             ralritor_atend_medico.Campos.Add(new Titanium.Campo("obse_atend_medico", "varchar(500)", false));
             ralritor_atend_medico.Campos.Add(new Titanium.Campo("situ_atend_medico", "varchar(100)", false));
+            ralritor_atend_medico.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
             this.Tabelas.Add(ralritor_atend_medico);
 
 
@@ -1690,22 +1983,6 @@ namespace Ralritor
 
 
 
-            Titanium.Tabela ralritor_contrato_recorrencia = new Titanium.Tabela("ralritor_contrato_recorrencia", "", false);
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_contrato_recorrencia", "int AUTO_INCREMENT", true));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("tipo_recorrencia", "varchar(2)", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_dia_vencimento", "tinyint not null", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("data_mes_vencimento", "tinyint not null", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("valo_recorrencia", "decimal(10,2) not null", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nome_destinatario", "varchar(100)", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("nume_whatsapp_cobranca", "varchar(100)", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("mail_cobranca", "varchar(100)", false));
-            ralritor_contrato_recorrencia.Campos.Add(new Titanium.Campo("stat_emissao_nfse", "tinyint(1)", false));
-            this.Tabelas.Add(ralritor_contrato_recorrencia);
-
-
-
             Titanium.Tabela ralritor_cubicagem_produto = new Titanium.Tabela("ralritor_cubicagem_produto", "", false);
             ralritor_cubicagem_produto.Campos.Add(new Titanium.Campo("codi_cubicagem_produto", "int AUTO_INCREMENT", true));
             ralritor_cubicagem_produto.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
@@ -1762,37 +2039,6 @@ namespace Ralritor
             ralritor_devolucao_troca_parcela.Campos.Add(new Titanium.Campo("codi_caixa_diario", "int", false));
             ralritor_devolucao_troca_parcela.Campos.Add(new Titanium.Campo("codi_cartao_prepago", "int", false));
             this.Tabelas.Add(ralritor_devolucao_troca_parcela);
-
-
-
-            Titanium.Tabela ralritor_devolucao_venda = new Titanium.Tabela("ralritor_devolucao_venda", "", false);
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_devolucao_venda", "int AUTO_INCREMENT", true));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_venda_parcela", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_responsavel", "smallint", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_impressao", "smallint", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_cliente", "varchar(45)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor", "varchar(45)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor", "varchar(100)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nome_consumidor_devolucao", "varchar(100)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_cpf_cnpj_consumidor_devolucao", "varchar(100)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_venda", "date", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("data_devolucao", "date", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("hora_devolucao", "time", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("situ_devolucao", "varchar(100)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_devolucao", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_total_troca", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("obse_devolucao", "varchar(500)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_devolucao", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_devolucao", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfe_troca", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfe_troca", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_nfce_troca", "int", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfce_troca", "int", false));
-            this.Tabelas.Add(ralritor_devolucao_venda);
 
 
 
@@ -2003,30 +2249,6 @@ namespace Ralritor
             ralritor_leitura_abastecimento.Campos.Add(new Titanium.Campo("codi_venda", "int not null", false));
             ralritor_leitura_abastecimento.Campos.Add(new Titanium.Campo("qtde_litros_venda", "decimal(10,3) not null", false));
             this.Tabelas.Add(ralritor_leitura_abastecimento);
-
-
-
-            Titanium.Tabela ralritor_mapa_bomba = new Titanium.Tabela("ralritor_mapa_bomba", "", false);
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int AUTO_INCREMENT", true));
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint", false));
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("codi_caixa_diario_controle", "int", false));
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("data_mapa_bomba", "date", false));
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
-            ralritor_mapa_bomba.Campos.Add(new Titanium.Campo("obse_mapa_bomba", "varchar(500)", false));
-            this.Tabelas.Add(ralritor_mapa_bomba);
-
-
-
-            Titanium.Tabela ralritor_mapa_bomba_item = new Titanium.Tabela("ralritor_mapa_bomba_item", "", false);
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba_item", "int AUTO_INCREMENT", true));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_mapa_bomba", "int", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("codi_bomba_combustivel", "smallint", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_anterior", "decimal(10,3) not null", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_leitura_atual", "decimal(10,3) not null", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("qtde_saida_litros", "decimal(10,3) not null", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("prec_unitario", "decimal(10,3) not null", false));
-            ralritor_mapa_bomba_item.Campos.Add(new Titanium.Campo("valo_total_saida", "decimal(10,2) not null", false));
-            this.Tabelas.Add(ralritor_mapa_bomba_item);
 
 
 
@@ -2341,12 +2563,6 @@ namespace Ralritor
 
 
 
-            Titanium.Tabela ralritor_produto = new Titanium.Tabela("ralritor_produto", "", false);
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_produto", "int AUTO_INCREMENT", true));
-            this.Tabelas.Add(ralritor_produto);
-
-
-
             Titanium.Tabela ralritor_produto_arquivo = new Titanium.Tabela("ralritor_produto_arquivo", "", false);
             ralritor_produto_arquivo.Campos.Add(new Titanium.Campo("codi_produto_arquivo", "int AUTO_INCREMENT", true));
             this.Tabelas.Add(ralritor_produto_arquivo);
@@ -2363,7 +2579,103 @@ namespace Ralritor
 
 
             Titanium.Tabela ralritor_produto_inativo = new Titanium.Tabela("ralritor_produto_inativo", "", false);
-            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_produto_inativo", "int AUTO_INCREMENT", true));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_produto", "int AUTO_INCREMENT", true));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_barras", "bigint not null default 0", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("nome_produto", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_custo_atual_unitario", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_unidade_embalagem", "smallint not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_unitario1", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_unidade_medida_embalagem", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("tipo_produto", "varchar(2)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_unidade_medida_unitaria", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("nume_referencia_fabricante", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_unidade_fracionavel", "tinyint(1)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_compra", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_unitario2", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_embalagem1", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_comissao_venda", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_imposto_federal", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_issqn", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_icms_venda", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_ncm", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_embalagem2", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_embalagem3", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_unitario3", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_unitario1", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_atual_imovel", "varchar(2)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_combinacao_tributaria", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_departamento_produto", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_embalagem3", "decimal(6,2)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_unitario2", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_unitario3", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_embalagem1", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_preco_embalagem2", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_estoque_inicial", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("info_adicionais", "varchar(500)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_grade_cor", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_grade_lote", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_grade_tamanho", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_grade_vencimento", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("tipo_controle_estoque", "varchar(2)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_icms_credito", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_icms_st", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_ipi", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("quad_imovel", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("lote_imovel", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_frete", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_custo_medio_unitario", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_estoque_balcao", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("data_alteracao", "date", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("data_preco", "date", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_custo_fixo", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_unidade_nfe", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_outras", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_seguros", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_estoque_deposito", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_fornecedor_exclusivo", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_estoque_ralritor_plus", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_secao_estoque", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_unidade_medida_nfe", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_natureza_receita_pis_cofins", "smallint", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("qtde_estoque_total", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_produto_balanca", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_venda_por_metro_linear", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("metr_esquerda", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("metr_frente", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("metr_fundo", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_banho_petvet", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_sessao_estetica", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_sessao_laser", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_tosa_petvet", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("metr_direita", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("area_imovel", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prec_unitario_minimo", "decimal(10,4) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("data_estoque_atual", "date", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("nome_rua_imovel", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("nume_produto_anp", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("prox_troca_km", "int", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("hora_cadastro", "time", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("hora_preco", "time", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_gera_nfe_sem_impostos", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("valo_icms_mono_un", "decimal(10,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("perc_mistura_biodiesel", "decimal(6,2) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("desc_produto_anp", "varchar(500)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("dias_para_retorno_petvet", "smallint not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_clinico_petvet", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_procedimento_medico", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_servico", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("codi_reduzido", "int", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("peso_kg_unidade", "decimal(10,3) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_cubicagem", "tinyint(1)", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
+            ralritor_produto_inativo.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
             this.Tabelas.Add(ralritor_produto_inativo);
 
 
@@ -2393,6 +2705,7 @@ namespace Ralritor
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_ralritor_promocao_produto_associacao", "int AUTO_INCREMENT", true));
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_promocao", "int", false));
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
+            ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_ralritor_promocao_produto", "int", false));
             this.Tabelas.Add(ralritor_promocao_produto_associacao);
 
 
@@ -2517,6 +2830,7 @@ namespace Ralritor
             ralritor_transporte_carga.Campos.Add(new Titanium.Campo("valo_base_calculo", "decimal(10,2)", false));
             ralritor_transporte_carga.Campos.Add(new Titanium.Campo("valo_icms", "decimal(10,2)", false));
             ralritor_transporte_carga.Campos.Add(new Titanium.Campo("valo_total", "decimal(10,2)", false));
+            ralritor_transporte_carga.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
             this.Tabelas.Add(ralritor_transporte_carga);
 
 
@@ -2574,7 +2888,53 @@ namespace Ralritor
 
 
             Titanium.Tabela ralritor_venda_arquivo = new Titanium.Tabela("ralritor_venda_arquivo", "", false);
-            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_venda_arquivo", "int AUTO_INCREMENT", true));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_venda", "int AUTO_INCREMENT", true));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_bruto", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_liquido", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("perc_desconto", "decimal(6,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_desconto", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("obse_venda", "varchar(500)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_forma_pagamento", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("data_venda", "date", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_relacionamento_cliente", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_funcionario_vendedor", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("situ_venda", "varchar(100)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_orcamento", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_prevenda", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_usuario_responsavel", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_nfe", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_custo_venda", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_nfce", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_nfe", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_nfce", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nome_consumidor", "varchar(45)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_ponto_de_acesso", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_cpf_cnpj", "varchar(14)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("perc_taxa_servico", "decimal(6,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_taxa_servico", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("qtde_pessoas", "tinyint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_unitario_couvert_artistico", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_total_couvert_artistico", "decimal(10,2)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("qtde_pessoas_couvert", "tinyint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_caixa_diario_controle", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("qtde_unidades_vendidas", "decimal(10,3) not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_senha_atendimento", "smallint not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_ordem_servico_oficina", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_aeronave", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_animal", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nome_autorizado", "varchar(100)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_ticket_frentista", "int not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_frentista", "smallint not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("form_pagto_contrato", "varchar(100)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("valo_total_contrato", "decimal(10,2) not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("desc_valor_total_contrato", "varchar(500)", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_comprador2_contrato", "smallint", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("data_cancelamento", "date", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_contrato", "smallint not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("nume_venda_empresa", "int not null", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
+            ralritor_venda_arquivo.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
             this.Tabelas.Add(ralritor_venda_arquivo);
 
 
@@ -2690,7 +3050,6 @@ namespace Ralritor
             ralritor_venda_item_arquivo.Campos.Add(new Titanium.Campo("data_abastecimento", "DATE", false));
             ralritor_venda_item_arquivo.Campos.Add(new Titanium.Campo("nume_bico_abastecimento", "tinyint", false));
             ralritor_venda_item_arquivo.Campos.Add(new Titanium.Campo("perc_encargos_sobre_venda", "decimal(6,2) not null", false));
-            ralritor_venda_item_arquivo.Campos.Add(new Titanium.Campo("codi_venda_arquivo", "int", false));
             this.Tabelas.Add(ralritor_venda_item_arquivo);
 
 
@@ -2734,6 +3093,45 @@ namespace Ralritor
             ralritor_venda_parcela_arquivo.Campos.Add(new Titanium.Campo("nume_autorizacao_meio_eletronico", "varchar(100)", false));
             ralritor_venda_parcela_arquivo.Campos.Add(new Titanium.Campo("nume_nsu_meio_eletronico", "varchar(100)", false));
             this.Tabelas.Add(ralritor_venda_parcela_arquivo);
+
+
+
+            Titanium.Tabela fiscal_mdfe_parcelas_frete = new Titanium.Tabela("fiscal_mdfe_parcelas_frete", "", false);
+            fiscal_mdfe_parcelas_frete.Campos.Add(new Titanium.Campo("codi_parcelas_frete", "int AUTO_INCREMENT", true));
+            fiscal_mdfe_parcelas_frete.Campos.Add(new Titanium.Campo("codi_mdfe", "int", false));
+            fiscal_mdfe_parcelas_frete.Campos.Add(new Titanium.Campo("nume_parcela", "varchar(100)", false));
+            fiscal_mdfe_parcelas_frete.Campos.Add(new Titanium.Campo("data_vencimento", "date", false));
+            fiscal_mdfe_parcelas_frete.Campos.Add(new Titanium.Campo("valo_parcela", "decimal(10,2) not null", false));
+            this.Tabelas.Add(fiscal_mdfe_parcelas_frete);
+
+
+
+            Titanium.Tabela fiscal_nfe_guia_transito = new Titanium.Tabela("fiscal_nfe_guia_transito", "", false);
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("codi_nfe_guia_transito", "int AUTO_INCREMENT", true));
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("codi_nfe", "int", false));
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("tipo_guia", "varchar(2)", false));
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("esta_uf_guia", "varchar(100)", false));
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("nume_guia", "varchar(100)", false));
+            fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("seri_guia", "varchar(100)", false));
+            this.Tabelas.Add(fiscal_nfe_guia_transito);
+
+
+
+            Titanium.Tabela ralritor_animal_raca = new Titanium.Tabela("ralritor_animal_raca", "", false);
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_raca", "smallint AUTO_INCREMENT", true));
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_especie", "smallint", false));
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("nome_raca", "varchar(100)", false));
+            this.Tabelas.Add(ralritor_animal_raca);
+
+
+
+            Titanium.Tabela ralritor_associacao_produto = new Titanium.Tabela("ralritor_associacao_produto", "", false);
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_associacao_produto", "int AUTO_INCREMENT", true));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nume_codigo_barras", "varchar(13)", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nome_produto_nf", "varchar(75)", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("qtde_por_unidade_nf", "decimal(12,4)", false));
+            this.Tabelas.Add(ralritor_associacao_produto);
         }
 
     }

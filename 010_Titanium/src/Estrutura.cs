@@ -24,6 +24,68 @@ namespace Titanium
 
 
 
+            Titanium.Tabela geral_carta_frete = new Titanium.Tabela("geral_carta_frete", "", false);
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_carta_frete", "int AUTO_INCREMENT", true));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("data_carta_frete", "date", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_transportador", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_total_frete", "decimal(10,2) not null", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_adiantamento", "decimal(10,2) not null", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("qtde_carga", "decimal(8,3) not null default 0", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("unid_medida", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("nume_nota_fiscal", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_impostos_outros", "decimal(10,2) not null", false));
+            this.Tabelas.Add(geral_carta_frete);
+
+
+
+            Titanium.Tabela geral_categoria_imobilizado = new Titanium.Tabela("geral_categoria_imobilizado", "", false);
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint AUTO_INCREMENT", true));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("nome_categoria_imobilizado", "varchar(100)", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_combustivel", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_horimetro_hodometro", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_operador", "tinyint(1) not null", false));
+            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_renavam", "tinyint(1) not null", false));
+            this.Tabelas.Add(geral_categoria_imobilizado);
+
+
+
+            Titanium.Tabela geral_contato = new Titanium.Tabela("geral_contato", "", false);
+            geral_contato.Campos.Add(new Titanium.Campo("codi_contato", "smallint AUTO_INCREMENT", true));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("mail_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
+            geral_contato.Campos.Add(new Titanium.Campo("nome_pessoa_contato", "varchar(100)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint", false));
+            geral_contato.Campos.Add(new Titanium.Campo("obse_contato", "varchar(500)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("tipo_pessoa", "varchar(2)", false));
+            geral_contato.Campos.Add(new Titanium.Campo("codi_pessoa", "smallint", false));
+            this.Tabelas.Add(geral_contato);
+
+
+
+            Titanium.Tabela geral_contato_grupo = new Titanium.Tabela("geral_contato_grupo", "", false);
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint AUTO_INCREMENT", true));
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("nome_contato_grupo", "varchar(100)", false));
+            geral_contato_grupo.Campos.Add(new Titanium.Campo("hexa_cor_grupo", "varchar(100)", false));
+            this.Tabelas.Add(geral_contato_grupo);
+
+
+
             Titanium.Tabela geral_departamento_setor = new Titanium.Tabela("geral_departamento_setor", "", false);
             geral_departamento_setor.Campos.Add(new Titanium.Campo("codi_departamento_setor", "smallint AUTO_INCREMENT", true));
             geral_departamento_setor.Campos.Add(new Titanium.Campo("nome_departamento_setor", "varchar(100)", false));
@@ -103,78 +165,8 @@ namespace Titanium
             geral_funcionario.Campos.Add(new Titanium.Campo("nume_rfid_funcionario", "varchar(100)", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("stat_atend_clinico", "tinyint(1) not null", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("stat_conta_comissao", "tinyint(1) not null", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("stat_atend_pet_vet", "tinyint(1)", false));
             this.Tabelas.Add(geral_funcionario);
-
-
-
-            Titanium.Tabela geral_relacionamento = new Titanium.Tabela("geral_relacionamento", "", false);
-            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint AUTO_INCREMENT", true));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("tipo_fisica_juridica", "varchar(2)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_ie", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_rg", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("mail_relacionamento", "varchar(100)", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_ativo", "tinyint(1) not null", false));
-            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_restricao", "tinyint(1) not null", false));
-            this.Tabelas.Add(geral_relacionamento);
-
-
-
-            Titanium.Tabela geral_veiculo_maquina = new Titanium.Tabela("geral_veiculo_maquina", "", false);
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint AUTO_INCREMENT", true));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("desc_veiculo_maquina", "varchar(500)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("afab_veiculo_maquina", "varchar(100)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("mode_veiculo_maquina", "varchar(100)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_serie", "varchar(100)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_veiculo_maquina", "varchar(2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_combustivel", "varchar(2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_marcador", "varchar(2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("obse_veiculo_maquina", "varchar(500)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_veiculo_maquina", "varchar(2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("hora_km_atual", "decimal(10,2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_centro_custo_padrao", "smallint not null", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_aquisicao", "date", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("valo_aquisicao", "decimal(10,2)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("vida_util_meses", "smallint", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_baixa", "date", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_renavam", "varchar(100)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_maquina_colheitadeira", "tinyint(1)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_patrimonio", "varchar(100)", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint", false));
-            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_aeronave", "tinyint(1)", false));
-            this.Tabelas.Add(geral_veiculo_maquina);
-
-
-
-            Titanium.Tabela sistema_banco = new Titanium.Tabela("sistema_banco", "", false);
-            sistema_banco.Campos.Add(new Titanium.Campo("codi_banco", "smallint AUTO_INCREMENT", true));
-            sistema_banco.Campos.Add(new Titanium.Campo("nume_codigo_compensacao", "varchar(100)", false));
-            sistema_banco.Campos.Add(new Titanium.Campo("nome_banco", "varchar(100)", false));
-            this.Tabelas.Add(sistema_banco);
-
-
-
-            Titanium.Tabela sistema_municipio = new Titanium.Tabela("sistema_municipio", "", false);
-            sistema_municipio.Campos.Add(new Titanium.Campo("codi_municipio", "smallint AUTO_INCREMENT", true));
-            sistema_municipio.Campos.Add(new Titanium.Campo("codi_ibge", "varchar(100)", false));
-            sistema_municipio.Campos.Add(new Titanium.Campo("nome_municipio", "varchar(100)", false));
-            sistema_municipio.Campos.Add(new Titanium.Campo("esta_municipio", "varchar(100)", false));
-            this.Tabelas.Add(sistema_municipio);
 
 
 
@@ -182,6 +174,19 @@ namespace Titanium
             geral_marca_fabricante.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint AUTO_INCREMENT", true));
             geral_marca_fabricante.Campos.Add(new Titanium.Campo("nome_marca_fabricante", "varchar(100)", false));
             this.Tabelas.Add(geral_marca_fabricante);
+
+
+
+            Titanium.Tabela geral_marcacao_ponto = new Titanium.Tabela("geral_marcacao_ponto", "", false);
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_marcacao_ponto", "int AUTO_INCREMENT", true));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("data_ponto", "date", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_entrada", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida_almoco", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_retorno_almoco", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida", "time", false));
+            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("obse_marcacao", "varchar(500)", false));
+            this.Tabelas.Add(geral_marcacao_ponto);
 
 
 
@@ -195,28 +200,107 @@ namespace Titanium
 
 
 
+            Titanium.Tabela geral_relacionamento = new Titanium.Tabela("geral_relacionamento", "", false);
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint AUTO_INCREMENT", true));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_codigo_reduzido", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("tipo_relacionamento", "varchar(2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("tipo_fisica_juridica", "varchar(2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("tipo_contrato", "varchar(2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_ie", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_rg", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("mail_relacionamento", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("esta_civil", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_banco1", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_agencia1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_conta_corrente1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_banco2", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_agencia2", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_conta_corrente2", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_banco3", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_agencia3", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_banco_conta_corrente3", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_cnae", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_centro_custo", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("limi_total_cliente", "decimal(10,2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("limi_usado", "decimal(10,2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("limi_disponivel", "decimal(10,2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("limi_pre_pago", "decimal(10,2)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_ativo", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_restricao", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_checar_debito_online", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_nf_consumo", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("stat_usa_credito_outorgado_mt", "tinyint(1) not null", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("obse_relacionamento", "varchar(500)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("obse_adicionais", "varchar(500)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_agencia1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_conta1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("codi_pais_exterior", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("func_contato", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_autorizado1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_autorizado2", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_autorizado3", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_autorizado4", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_autorizado5", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nome_pais_exterior", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("nume_cidade_ibge", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("refe_pessoal1", "varchar(100)", false));
+            geral_relacionamento.Campos.Add(new Titanium.Campo("desc_rua", "varchar(500)", false));
+            this.Tabelas.Add(geral_relacionamento);
+
+
+
+            Titanium.Tabela geral_relacionamento_anotacao_item = new Titanium.Tabela("geral_relacionamento_anotacao_item", "", false);
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento_anotacao_item", "int AUTO_INCREMENT", true));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("data_hora_anotacao", "date", false));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("desc_anotacao", "varchar(500)", false));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("nome_usuario", "varchar(100)", false));
+            this.Tabelas.Add(geral_relacionamento_anotacao_item);
+
+
+
             Titanium.Tabela geral_transportador = new Titanium.Tabela("geral_transportador", "", false);
             geral_transportador.Campos.Add(new Titanium.Campo("codi_transportador", "smallint AUTO_INCREMENT", true));
             geral_transportador.Campos.Add(new Titanium.Campo("codi_transportadora", "smallint", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
             geral_transportador.Campos.Add(new Titanium.Campo("nome_transportador", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("n_rg_transportador", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("ende_transportador", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            geral_transportador.Campos.Add(new Titanium.Campo("n_rg_transportador", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("mode_veiculo", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("obse_transportador", "varchar(500)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
+            geral_transportador.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("nome_proprietario", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("nume_cpf_proprietario", "varchar(100)", false));
             geral_transportador.Campos.Add(new Titanium.Campo("nume_cnpj_proprietario", "varchar(100)", false));
@@ -265,17 +349,17 @@ namespace Titanium
             geral_transportadora.Campos.Add(new Titanium.Campo("nume_cpf", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("ende_transportadora", "varchar(100)", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("stat_contribuinte_icms", "tinyint(1)", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("nume_inscricao_estadual", "varchar(100)", false));
-            geral_transportadora.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
             geral_transportadora.Campos.Add(new Titanium.Campo("obse_transportadora", "varchar(500)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("stat_contribuinte_icms", "tinyint(1)", false));
+            geral_transportadora.Campos.Add(new Titanium.Campo("nume_inscricao_estadual", "varchar(100)", false));
             this.Tabelas.Add(geral_transportadora);
 
 
@@ -288,91 +372,52 @@ namespace Titanium
 
 
 
+            Titanium.Tabela geral_veiculo_maquina = new Titanium.Tabela("geral_veiculo_maquina", "", false);
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_veiculo_maquina", "smallint AUTO_INCREMENT", true));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("desc_veiculo_maquina", "varchar(500)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("afab_veiculo_maquina", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("mode_veiculo_maquina", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_serie", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_veiculo_maquina", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_combustivel", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("tipo_marcador", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("obse_veiculo_maquina", "varchar(500)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_veiculo_maquina", "varchar(2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("hora_km_atual", "decimal(10,2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_centro_custo_padrao", "smallint not null", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_aquisicao", "date", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("valo_aquisicao", "decimal(10,2)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("vida_util_meses", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("data_baixa", "date", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("nume_renavam", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_maquina_colheitadeira", "tinyint(1)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_patrimonio", "varchar(100)", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint", false));
+            geral_veiculo_maquina.Campos.Add(new Titanium.Campo("stat_aeronave", "tinyint(1)", false));
+            this.Tabelas.Add(geral_veiculo_maquina);
+
+
+
             Titanium.Tabela geral_vendedor_representante = new Titanium.Tabela("geral_vendedor_representante", "", false);
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_vendedor_representante", "smallint AUTO_INCREMENT", true));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("tipo_vendedor_representante", "varchar(2)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("tipo_fisica_juridica", "varchar(2)", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("mail_vendedor_representante", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("perc_comissao", "decimal(6,2) not null", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("stat_vendedor", "tinyint(1) not null", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
             this.Tabelas.Add(geral_vendedor_representante);
-
-
-
-            Titanium.Tabela geral_carta_frete = new Titanium.Tabela("geral_carta_frete", "", false);
-            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_carta_frete", "int AUTO_INCREMENT", true));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("data_carta_frete", "date", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_transportador", "smallint", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_veiculo", "varchar(7)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta1", "varchar(100)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta2", "varchar(100)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("plac_carreta3", "varchar(100)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_total_frete", "decimal(10,2) not null", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_adiantamento", "decimal(10,2) not null", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("qtde_carga", "decimal(8,3) not null default 0", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("unid_medida", "varchar(100)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("desc_produto", "varchar(45)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("nume_nota_fiscal", "varchar(100)", false));
-            geral_carta_frete.Campos.Add(new Titanium.Campo("valo_impostos_outros", "decimal(10,2) not null", false));
-            this.Tabelas.Add(geral_carta_frete);
-
-
-
-            Titanium.Tabela geral_categoria_imobilizado = new Titanium.Tabela("geral_categoria_imobilizado", "", false);
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("codi_categoria_imobilizado", "smallint AUTO_INCREMENT", true));
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("nome_categoria_imobilizado", "varchar(100)", false));
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_combustivel", "tinyint(1) not null", false));
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_horimetro_hodometro", "tinyint(1) not null", false));
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_operador", "tinyint(1) not null", false));
-            geral_categoria_imobilizado.Campos.Add(new Titanium.Campo("stat_utiliza_renavam", "tinyint(1) not null", false));
-            this.Tabelas.Add(geral_categoria_imobilizado);
-
-
-
-            Titanium.Tabela geral_contato = new Titanium.Tabela("geral_contato", "", false);
-            geral_contato.Campos.Add(new Titanium.Campo("codi_contato", "smallint AUTO_INCREMENT", true));
-            geral_contato.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            geral_contato.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("ende_contato", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            geral_contato.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("mail_contato", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("data_nascimento", "date", false));
-            geral_contato.Campos.Add(new Titanium.Campo("nome_pessoa_contato", "varchar(100)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint", false));
-            geral_contato.Campos.Add(new Titanium.Campo("obse_contato", "varchar(500)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("tipo_pessoa", "varchar(2)", false));
-            geral_contato.Campos.Add(new Titanium.Campo("codi_pessoa", "smallint", false));
-            this.Tabelas.Add(geral_contato);
-
-
-
-            Titanium.Tabela geral_contato_grupo = new Titanium.Tabela("geral_contato_grupo", "", false);
-            geral_contato_grupo.Campos.Add(new Titanium.Campo("codi_contato_grupo", "smallint AUTO_INCREMENT", true));
-            geral_contato_grupo.Campos.Add(new Titanium.Campo("nome_contato_grupo", "varchar(100)", false));
-            geral_contato_grupo.Campos.Add(new Titanium.Campo("hexa_cor_grupo", "varchar(100)", false));
-            this.Tabelas.Add(geral_contato_grupo);
-
-
-
-            Titanium.Tabela geral_marcacao_ponto = new Titanium.Tabela("geral_marcacao_ponto", "", false);
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_marcacao_ponto", "int AUTO_INCREMENT", true));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("data_ponto", "date", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_entrada", "time", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida_almoco", "time", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_retorno_almoco", "time", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("hora_saida", "time", false));
-            geral_marcacao_ponto.Campos.Add(new Titanium.Campo("obse_marcacao", "varchar(500)", false));
-            this.Tabelas.Add(geral_marcacao_ponto);
-
-
-
-            Titanium.Tabela geral_relacionamento_anotacao_item = new Titanium.Tabela("geral_relacionamento_anotacao_item", "", false);
-            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento_anotacao_item", "int AUTO_INCREMENT", true));
-            this.Tabelas.Add(geral_relacionamento_anotacao_item);
 
 
 
@@ -390,8 +435,51 @@ namespace Titanium
 
 
 
+            Titanium.Tabela sistema_banco = new Titanium.Tabela("sistema_banco", "", false);
+            sistema_banco.Campos.Add(new Titanium.Campo("codi_banco", "smallint AUTO_INCREMENT", true));
+            sistema_banco.Campos.Add(new Titanium.Campo("nume_codigo_compensacao", "varchar(100)", false));
+            sistema_banco.Campos.Add(new Titanium.Campo("nome_banco", "varchar(100)", false));
+            this.Tabelas.Add(sistema_banco);
+
+
+
             Titanium.Tabela sistema_clientepacto = new Titanium.Tabela("sistema_clientepacto", "", false);
             sistema_clientepacto.Campos.Add(new Titanium.Campo("codi_clientepacto", "smallint AUTO_INCREMENT", true));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_cnpj", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_ie", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("ende_logradouro", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("ende_nume", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("ende_complemento", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("ende_bairro", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("ende_cep", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("fone_secundario", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("fone_celular", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("mail_clientepacto", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nome_contato", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("data_periodo_ativo", "date", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_versao_instalada", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_versao_contacerta", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_versao_gdoc", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_versao_gourmet", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("nume_versao_personal", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_cash", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_contacerta", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_dalvatec", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_epark", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_farms", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_frota", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_gdoc", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_gourmet", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_hospedare", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_multitaxi", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_personal", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_ralritor", "varchar(100)", false));
+            sistema_clientepacto.Campos.Add(new Titanium.Campo("vali_licenca_suprapdv", "varchar(100)", false));
             this.Tabelas.Add(sistema_clientepacto);
 
 
@@ -501,6 +589,15 @@ namespace Titanium
 
 
 
+            Titanium.Tabela sistema_municipio = new Titanium.Tabela("sistema_municipio", "", false);
+            sistema_municipio.Campos.Add(new Titanium.Campo("codi_municipio", "smallint AUTO_INCREMENT", true));
+            sistema_municipio.Campos.Add(new Titanium.Campo("codi_ibge", "varchar(100)", false));
+            sistema_municipio.Campos.Add(new Titanium.Campo("nome_municipio", "varchar(100)", false));
+            sistema_municipio.Campos.Add(new Titanium.Campo("esta_municipio", "varchar(100)", false));
+            this.Tabelas.Add(sistema_municipio);
+
+
+
             Titanium.Tabela sistema_permissao = new Titanium.Tabela("sistema_permissao", "", false);
             sistema_permissao.Campos.Add(new Titanium.Campo("codi_permissao", "smallint AUTO_INCREMENT", true));
             sistema_permissao.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
@@ -513,18 +610,89 @@ namespace Titanium
 
             Titanium.Tabela sistema_ponto_de_acesso = new Titanium.Tabela("sistema_ponto_de_acesso", "", false);
             sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("codi_ponto_de_acesso", "smallint AUTO_INCREMENT", true));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nome_ponto_de_acesso", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nume_mac_address", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_ativo", "tinyint(1)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nome_usuario_cadastro", "varchar(25)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("data_final_atividade", "date", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nome_usuario_final_atividade", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("data_hora_login", "date", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nome_usuario_login", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("data_hora_logout", "date", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("hora_final_atividade", "time", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("codi_empresa_venda", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("codi_caixa_diario", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("codi_banco_caixa_conta", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_ticket", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_ticket", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_ticket", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_nfce", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_nfce", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_nfce", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_cozinha", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_cozinha", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_cozinha", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_bebida", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_bebida", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_bebida", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_caixa_diario", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_caixa_diario", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_caixa_diario", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_impressora_tef", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_impressora_tef", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_impressora_tef", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("mode_balanca_checkout", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("port_balanca_checkout", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("prov_tef", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("nume_ponto_captura_tef", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("perc_escala_botao_menu", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_danfce", "smallint", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_ticket", "smallint", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_recibo", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_etiqueta_cod_barras", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_etiqueta_gondola", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_etiqueta_joias", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("layo_etiqueta_embalagem", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("marg_esquerda_etiqueta_cod_barras", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("marg_esquerda_etiqueta_gondola", "smallint not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_backup_ponto_acesso", "varchar(100)", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_desativa_backup_auto_webpacto", "tinyint(1) not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_exclusivo_pdv", "tinyint(1) not null", false));
             this.Tabelas.Add(sistema_ponto_de_acesso);
 
 
 
             Titanium.Tabela sistema_trava = new Titanium.Tabela("sistema_trava", "", false);
             sistema_trava.Campos.Add(new Titanium.Campo("codi_trava", "int AUTO_INCREMENT", true));
+            sistema_trava.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
+            sistema_trava.Campos.Add(new Titanium.Campo("hora_trava", "datetime", false));
+            sistema_trava.Campos.Add(new Titanium.Campo("nome_tabela", "varchar(100)", false));
+            sistema_trava.Campos.Add(new Titanium.Campo("codi_registro", "int", false));
             this.Tabelas.Add(sistema_trava);
 
 
 
             Titanium.Tabela sistema_usuario = new Titanium.Tabela("sistema_usuario", "", false);
             sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario", "smallint AUTO_INCREMENT", true));
+            sistema_usuario.Campos.Add(new Titanium.Campo("nome_usuario", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("logi_usuario", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("senh_usuario", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("senh_supervisor_caixa", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("data_cadastro", "DATE", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("path_imagem", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("path_fundo", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("hexa_cor_botao", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("hexa_cor_cabecalho_menu", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("perc_desconto_maximo_venda", "decimal(6,2)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("stat_usuario_registrado", "tinyint(1) not null", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("data_hora_login", "date", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("data_hora_logout", "date", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("nome_ponto_de_acesso_login", "varchar(100)", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("data_desligamento", "date", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario_desligamento", "smallint", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("codi_sistema_usuario_responsavel", "smallint", false));
+            sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario_responsavel", "smallint", false));
             this.Tabelas.Add(sistema_usuario);
 
 

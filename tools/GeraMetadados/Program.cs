@@ -32,6 +32,9 @@ namespace GeraMetadados
     class Propriedade
     {
         public string Nome; public Type Tipo; public bool Nula; public bool Chave;
+        // A coluna da tabela (outra que o nome quando a chave tem outro nome nesta cópia da tabela) e a
+        // nulidade no modelo conceitual (aceita nulo numa chave estrangeira de principal opcional).
+        public string Coluna; public bool NulaNoModelo;
     }
 
     class Navegacao
@@ -113,6 +116,25 @@ namespace GeraMetadados
             foreach (var m in modelos)
                 AnalisaAssociacoes(m);
 
+            // A chave de cada tabela: a da Estrutura que a descreve, senão a da primeira cópia da entidade. Uma
+            // cópia cuja chave tem outro nome a lê da coluna da chave da tabela.
+            var chaveDaTabela = new Dictionary<string, string>();
+            foreach (var t in existentes.Values.Where(x => x.Colunas.Any(c => c.Chave)))
+                chaveDaTabela[t.Nome] = t.Colunas.First(c => c.Chave).Nome;
+            foreach (var m in modelos)
+                foreach (var e in m.Entidades.Where(x => x.Conjunto != null))
+                {
+                    var chaves = e.Propriedades.Where(p => p.Chave).ToList();
+                    string k;
+                    if (chaves.Count != 1) continue;
+                    if (!chaveDaTabela.TryGetValue(e.Nome, out k)) chaveDaTabela[e.Nome] = chaves[0].Nome;
+                    else if (!k.Equals(chaves[0].Nome, StringComparison.OrdinalIgnoreCase))
+                    {
+                        chaves[0].Coluna = k;
+                        avisos.Add(m.Nome + ": chave " + e.Nome + "." + chaves[0].Nome + " lida da coluna " + k + ", a chave da tabela");
+                    }
+                }
+
             // Uma definição por tabela: a união das colunas de todas as cópias da entidade, nos modelos.
             var tabelas = new Dictionary<string, Tabela>();
             var ordem = new List<string>();
@@ -126,7 +148,7 @@ namespace GeraMetadados
                         tabelas[e.Nome] = t; ordem.Add(e.Nome);
                     }
                     foreach (var p in e.Propriedades.OrderBy(p => p.Chave ? 0 : 1))
-                        AdicionaColuna(t, p.Nome, p.Tipo, p.Nula, p.Chave, conhecidos);
+                        AdicionaColuna(t, p.Coluna, p.Tipo, p.Nula, p.Chave, conhecidos);
                 }
             foreach (var m in modelos)
                 foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira && x.EntDependente != null))
@@ -212,7 +234,7 @@ namespace GeraMetadados
         static IEnumerable<Propriedade> PropriedadesDaColuna(List<Modelo> modelos, string tabela, string coluna)
         {
             return modelos.SelectMany(m => m.Entidades).Where(e => e.Nome == tabela && e.Conjunto != null)
-                .SelectMany(e => e.Propriedades).Where(p => p.Nome.Equals(coluna, StringComparison.OrdinalIgnoreCase));
+                .SelectMany(e => e.Propriedades).Where(p => p.Coluna.Equals(coluna, StringComparison.OrdinalIgnoreCase));
         }
 
         static string DonoPorPrefixo(string nome, List<string> modelos)
@@ -256,7 +278,7 @@ namespace GeraMetadados
                     if (sp != null)
                     {
                         var tipo = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                        e.Propriedades.Add(new Propriedade { Nome = p.Name, Tipo = tipo, Nula = sp.IsNullable, Chave = sp.EntityKeyProperty });
+                        e.Propriedades.Add(new Propriedade { Nome = p.Name, Coluna = p.Name, Tipo = tipo, Nula = sp.IsNullable, Chave = sp.EntityKeyProperty });
                         continue;
                     }
                     var np = (EdmRelationshipNavigationPropertyAttribute)p.GetCustomAttributes(typeof(EdmRelationshipNavigationPropertyAttribute), false).FirstOrDefault();
@@ -351,11 +373,10 @@ namespace GeraMetadados
                 if (temTodas && tiposIguais && !dependenteChave)
                 {
                     a.ChaveEstrangeira = true;
-                    // Chave estrangeira que não aceita nulo: o principal é obrigatório ("1"), como o EF exige.
-                    if (props.All(p => !p.Nula))
-                    {
-                        if (umPrincipal) a.Mult1 = "1"; else a.Mult2 = "1";
-                    }
+                    // Chave estrangeira que não aceita nulo, de principal opcional: o EF só a admite se aceita nulo
+                    // no modelo conceitual (o mapeamento para a classe não confere a nulidade).
+                    if (multPrincipal != "1" && props.All(p => !p.Nula))
+                        foreach (var p in props) p.NulaNoModelo = true;
                 }
                 else if (temTodas)
                 {
@@ -386,6 +407,13 @@ namespace GeraMetadados
             {
                 // Uma cópia da entidade que aceita nulo: a coluna aceita nulo.
                 if (nula && !existente.Chave) existente.Atributos = Regex.Replace(existente.Atributos, @"\s+not\s+null.*$", "", RegexOptions.IgnoreCase);
+                // Cópias de inteiros de larguras diferentes: a coluna fica com a mais larga.
+                string atual; int? x, y, z;
+                TipoArmazenamento(existente.Atributos, out atual, out x, out y, out z);
+                var larguras = new List<string> { "tinyint", "utinyint", "smallint", "int", "bigint" };
+                string novo = TipoBase(TipoPadrao(nome, tipo));
+                if (EhInteiro(tipo) && larguras.Contains(atual) && larguras.IndexOf(novo.Split(' ')[0]) > larguras.IndexOf(atual))
+                    existente.Atributos = novo + existente.Atributos.Substring(TipoBase(existente.Atributos).Length);
                 return;
             }
             string atr;
@@ -637,7 +665,7 @@ namespace GeraMetadados
                 var et = new XElement(csdl + "EntityType", new XAttribute("Name", e.Nome),
                     new XElement(csdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(csdl + "PropertyRef", new XAttribute("Name", p.Nome)))));
                 foreach (var p in e.Propriedades)
-                    et.Add(new XElement(csdl + "Property", new XAttribute("Name", p.Nome), new XAttribute("Type", TipoEdm(p.Tipo)), new XAttribute("Nullable", p.Nula ? "true" : "false")));
+                    et.Add(new XElement(csdl + "Property", new XAttribute("Name", p.Nome), new XAttribute("Type", TipoEdm(p.Tipo)), new XAttribute("Nullable", p.Nula || p.NulaNoModelo ? "true" : "false")));
                 foreach (var n in e.Navegacoes)
                 {
                     var a = m.Associacoes.FirstOrDefault(x => x.Nome == n.Relacao);
@@ -668,7 +696,7 @@ namespace GeraMetadados
             var colunasUsadas = new Dictionary<string, HashSet<string>>();
             foreach (var e in entidades)
             {
-                var u = new HashSet<string>(e.Propriedades.Select(p => p.Nome), StringComparer.OrdinalIgnoreCase);
+                var u = new HashSet<string>(e.Propriedades.Select(p => p.Coluna), StringComparer.OrdinalIgnoreCase);
                 foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira && x.EntDependente == e)) u.UnionWith(a.Colunas);
                 colunasUsadas[e.Nome] = u;
             }
@@ -677,19 +705,21 @@ namespace GeraMetadados
                 var t = tabelas[e.Nome];
                 contLoja.Add(new XElement(ssdl + "EntitySet", new XAttribute("Name", e.Nome), new XAttribute("EntityType", loja + "." + e.Nome), new XAttribute(store + "Type", "Tables")));
                 var et = new XElement(ssdl + "EntityType", new XAttribute("Name", e.Nome),
-                    new XElement(ssdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(ssdl + "PropertyRef", new XAttribute("Name", p.Nome)))));
+                    new XElement(ssdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(ssdl + "PropertyRef", new XAttribute("Name", Coluna(t, p.Coluna))))));
                 foreach (var c in t.Colunas.Where(c => colunasUsadas[e.Nome].Contains(c.Nome)))
                 {
                     string tipo; int? tam, pre, esc;
                     TipoArmazenamento(c.Atributos, out tipo, out tam, out pre, out esc);
-                    var p = e.Propriedades.FirstOrDefault(x => x.Nome.Equals(c.Nome, StringComparison.OrdinalIgnoreCase));
+                    var p = e.Propriedades.FirstOrDefault(x => x.Coluna.Equals(c.Nome, StringComparison.OrdinalIgnoreCase));
                     if (p != null && TipoClr(tipo) != p.Tipo)
                     {
+                        // A entidade não lê o tipo da tabela: o modelo declara o tipo que ela lê (o MySQL converte números).
                         avisos.Add(m.Nome + ": " + e.Nome + "." + p.Nome + " é " + p.Tipo.Name + " na entidade e '" + c.Atributos + "' na tabela");
+                        TipoArmazenamento(TipoPadrao(p.Nome, p.Tipo), out tipo, out tam, out pre, out esc);
                     }
                     bool chave = p != null && p.Chave;
-                    bool nula = !chave && (!Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase) || p == null || p.Nula);
-                    var pe = new XElement(ssdl + "Property", new XAttribute("Name", p != null ? p.Nome : c.Nome), new XAttribute("Type", tipo), new XAttribute("Nullable", nula ? "true" : "false"));
+                    bool nula = !chave && (!Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase) || p == null || p.Nula || p.NulaNoModelo);
+                    var pe = new XElement(ssdl + "Property", new XAttribute("Name", c.Nome), new XAttribute("Type", tipo), new XAttribute("Nullable", nula ? "true" : "false"));
                     if (tam.HasValue) pe.Add(new XAttribute("MaxLength", tam.Value));
                     if (pre.HasValue) { pe.Add(new XAttribute("Precision", pre.Value)); pe.Add(new XAttribute("Scale", esc.Value)); }
                     if (Regex.IsMatch(c.Atributos, "AUTO_INCREMENT", RegexOptions.IgnoreCase)) pe.Add(new XAttribute("StoreGeneratedPattern", "Identity"));
@@ -706,17 +736,17 @@ namespace GeraMetadados
                 mapCont.Add(new XElement(msl + "EntitySetMapping", new XAttribute("Name", e.Conjunto),
                     new XElement(msl + "EntityTypeMapping", new XAttribute("TypeName", m.Edm + "." + e.Nome),
                         new XElement(msl + "MappingFragment", new XAttribute("StoreEntitySet", e.Nome),
-                            e.Propriedades.Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", p.Nome)))))));
+                            e.Propriedades.Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[e.Nome], p.Coluna))))))));
             foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira))
             {
                 var chavesP = a.EntPrincipal.Propriedades.Where(p => p.Chave).ToList();
                 var asm = new XElement(msl + "AssociationSetMapping", new XAttribute("Name", a.Nome), new XAttribute("TypeName", m.Edm + "." + a.Nome), new XAttribute("StoreEntitySet", a.EntDependente.Nome),
                     new XElement(msl + "EndProperty", new XAttribute("Name", a.Principal),
-                        chavesP.Zip(a.Colunas, (p, c) => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", c)))),
+                        chavesP.Zip(a.Colunas, (p, c) => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], c))))),
                     new XElement(msl + "EndProperty", new XAttribute("Name", a.Dependente),
-                        a.EntDependente.Propriedades.Where(p => p.Chave).Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", p.Nome)))));
+                        a.EntDependente.Propriedades.Where(p => p.Chave).Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], p.Coluna))))));
                 foreach (var c in a.Colunas)
-                    asm.Add(new XElement(msl + "Condition", new XAttribute("ColumnName", c), new XAttribute("IsNull", "false")));
+                    asm.Add(new XElement(msl + "Condition", new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], c)), new XAttribute("IsNull", "false")));
                 mapCont.Add(asm);
             }
             var mapa = new XElement(msl + "Mapping", new XAttribute("Space", "C-S"), mapCont);
@@ -725,6 +755,13 @@ namespace GeraMetadados
             Escreve(Path.Combine(src, m.Edm + ".csdl"), Xml(esquema));
             Escreve(Path.Combine(src, m.Edm + ".ssdl"), Xml(esquemaLoja));
             Escreve(Path.Combine(src, m.Edm + ".msl"), Xml(mapa));
+        }
+
+        // O nome da coluna como a tabela o escreve.
+        static string Coluna(Tabela t, string nome)
+        {
+            var c = t.Colunas.FirstOrDefault(x => x.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase));
+            return c != null ? c.Nome : nome;
         }
 
         static Entidade Entidade(Modelo m, Type t) { return m.Entidades.First(e => e.Tipo == t); }

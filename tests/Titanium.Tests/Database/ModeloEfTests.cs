@@ -27,8 +27,11 @@ namespace Titanium.Tests.Database
         }
 
         [Theory]
+        [InlineData("Titanium", "TitaniumModelo", "TitaniumEntidades")]
         [InlineData("Cash", "CashModelo", "CashEntidades")]
         [InlineData("Frota", "FrotaModelo", "FrotaEntidades")]
+        [InlineData("Gourmet", "GourmetModelo", "GourmetEntidades")]
+        [InlineData("Ralritor", "RalritorModelo", "RalritorEntidades")]
         public void ConceitualCarregaComAsEntidadesDaParte(string parte, string modelo, string container)
         {
             var edm = ModeloEf.CarregaConceitual(Parte(parte), ModeloEf.Recurso(Parte(parte), modelo + ".csdl"));
@@ -52,9 +55,12 @@ namespace Titanium.Tests.Database
         }
 
         [Theory]
+        [InlineData("Titanium", "TitaniumModelo")]
         [InlineData("Cash", "CashModelo")]
         [InlineData("Frota", "FrotaModelo")]
+        [InlineData("Gourmet", "GourmetModelo")]
         [InlineData("Dalvatec", "DalvatecModelo")]
+        [InlineData("Ralritor", "RalritorModelo")]
         public void ArmazenamentoSaoAsTabelasQueAsEstruturasCriam(string parte, string modelo)
         {
             var ssdl = XDocument.Parse(ModeloEf.Recurso(Parte(parte), modelo + ".ssdl")).Root;
