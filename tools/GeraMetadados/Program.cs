@@ -63,6 +63,7 @@ namespace GeraMetadados
     class Coluna
     {
         public string Nome, Atributos; public bool Chave;
+        public bool Padrao; // tipo suposto (nenhuma Estrutura tinha a coluna)
     }
 
     class Tabela
@@ -158,6 +159,16 @@ namespace GeraMetadados
                         AdicionaColuna(t, col, pk.Tipo, true, false, conhecidos);
                 }
 
+            // Uma tabela nova cujos varchar de tamanho suposto passariam do limite de linha do InnoDB (8126 bytes,
+            // a 4 bytes por caractere): esses ficam text.
+            foreach (var t in tabelas.Values.Where(x => !existentes.ContainsKey(x.Nome)))
+            {
+                int bytes = t.Colunas.Sum(c => { string tp; int? n, p1, p2; TipoArmazenamento(c.Atributos, out tp, out n, out p1, out p2); return tp == "varchar" ? 4 * (n ?? 0) : 8; });
+                if (bytes > 8000)
+                    foreach (var c in t.Colunas.Where(c => c.Padrao && !c.Chave && TipoBase(c.Atributos).StartsWith("varchar")))
+                        c.Atributos = "text" + c.Atributos.Substring(TipoBase(c.Atributos).Length);
+            }
+
             // Dono de cada tabela: a Estrutura que já a descreve, senão a do prefixo do nome.
             foreach (var nome in ordem)
             {
@@ -192,9 +203,9 @@ namespace GeraMetadados
                 }
             }
 
-            // Estruturas geradas: Titanium, Cash, Ralritor. Titanium e Cash estão em todo login; a de
-            // Ralritor (PDV: Titanium, Cash, Ralritor) e a de Cash trazem cópias idênticas das tabelas dos
-            // seus modelos que outra Estrutura descreve e o login do PDV não carrega.
+            // Estruturas geradas: Titanium, Cash, Ralritor. Titanium e Cash estão em todo login; cada uma delas
+            // traz cópias idênticas das tabelas do seu modelo que só uma Estrutura de fora desse par descreve
+            // (o PDV não carrega a de Frota; o programa de frota, a de Ralritor).
             var sempre = new[] { "Titanium", "Cash" };
             var porEstrutura = new Dictionary<string, List<Tabela>>();
             foreach (var m in modelos) porEstrutura[m.Nome] = new List<Tabela>();
@@ -203,11 +214,11 @@ namespace GeraMetadados
                 var t = tabelas[nome];
                 if (!t.Existente) porEstrutura[t.Dono].Add(t);
             }
-            foreach (var m in modelos.Where(x => x.Nome == "Cash" || x.Nome == "Ralritor"))
+            foreach (var m in modelos.Where(x => x.EstruturaGerada))
                 foreach (var e in m.Entidades.Where(x => x.Conjunto != null))
                 {
                     var t = tabelas[e.Nome];
-                    var carregadas = m.Nome == "Cash" ? sempre : sempre.Concat(new[] { "Ralritor" }).ToArray();
+                    var carregadas = sempre.Concat(new[] { m.Nome }).ToArray();
                     if (!carregadas.Contains(t.Dono) && !porEstrutura[m.Nome].Contains(t))
                         porEstrutura[m.Nome].Add(t);
                 }
@@ -429,7 +440,7 @@ namespace GeraMetadados
                 var def = k != null ? Regex.Match(k, @"\bdefault\s+\S+", RegexOptions.IgnoreCase).Value : "";
                 if (!nula) atr += " not null" + (def.Length > 0 ? " " + def : "");
             }
-            var col = new Coluna { Nome = nome, Atributos = atr, Chave = chave };
+            var col = new Coluna { Nome = nome, Atributos = atr, Chave = chave, Padrao = k == null };
             if (chave) t.Colunas.Insert(t.Colunas.Count(c => c.Chave), col); else t.Colunas.Add(col);
         }
 
