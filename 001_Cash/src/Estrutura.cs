@@ -619,12 +619,8 @@ namespace Cash
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("nume_conta_credito_destino", "int not null", false));
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_cheque_recebido_destino", "int", false));
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("usua_responsavel", "varchar(100)", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_banco_caixa", "smallint", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_banco_caixa_cash_banco_caixa", "smallint", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_caixa_diario", "int", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_caixa_diario_cash_caixa_diario", "int", false));
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_conta_corrente", "int", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_conta_corrente_cash_conta_corrente", "int", false));
+            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_conta_corrente_2", "int", false));
             this.Tabelas.Add(cash_conta_corrente_transferencia);
 
 
@@ -1052,8 +1048,6 @@ namespace Cash
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("nume_conta_despesa", "int not null", false));
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_receber", "int not null", false));
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_corrente_transferencia", "int", false));
-            cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_pagar", "int", false));
-            cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_pagar_cash_conta_pagar", "int", false));
             this.Tabelas.Add(cash_folha_pagamento);
 
 
@@ -1324,7 +1318,6 @@ namespace Cash
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario", "smallint", false));
             this.Tabelas.Add(ralritor_devolucao_venda);
 
 
@@ -1452,10 +1445,7 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida", "smallint", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida", "smallint", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida_geral_unidade_medida", "smallint", false));
             this.Tabelas.Add(ralritor_produto);
 
 

@@ -536,7 +536,7 @@ namespace Frota
             frota_manutencao.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             frota_manutencao.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             frota_manutencao.Campos.Add(new Titanium.Campo("codi_usuario_almoxarifado", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
-            frota_manutencao.Campos.Add(new Titanium.Campo("codi_usuario_almoxarifado_frota_usuario_almoxarifado", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
+            frota_manutencao.Campos.Add(new Titanium.Campo("codi_usuario_almoxarifado_recebido", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             this.Tabelas.Add(frota_manutencao);
 
 

@@ -132,7 +132,6 @@ namespace Ralritor
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario", "smallint", false));
             this.Tabelas.Add(ralritor_devolucao_venda);
 
 
@@ -260,10 +259,7 @@ namespace Ralritor
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida", "smallint", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida", "smallint", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_unidade_medida_geral_unidade_medida_geral_unidade_medida", "smallint", false));
             this.Tabelas.Add(ralritor_produto);
 
 
@@ -510,11 +506,9 @@ namespace Ralritor
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_ind_emit", "text not null", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_destino_mercadoria", "text", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_operacao_presencial", "text not null", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_sistema_municipio", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_relacionamento_geral_relacionamento", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_sistema_municipio_sistema_municipio", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_emitente", "smallint", false));
+            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_destinatario", "smallint", false));
             this.Tabelas.Add(fiscal_nfe);
 
 
@@ -600,7 +594,7 @@ namespace Ralritor
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_origem_mercadoria", "smallint", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
+            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis", "smallint", false));
             this.Tabelas.Add(fiscal_nfe_item);
 
 
@@ -1662,16 +1656,8 @@ namespace Ralritor
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf_saida_pj_int", "smallint", false));
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_saida_pf", "smallint", false));
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_saida_pj", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_csosn_fiscal_st_csosn", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_icms_nf_fiscal_st_icms_nf", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_ipi_fiscal_st_ipi", "smallint", false));
             fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
-            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins_fiscal_st_pis_cofins", "smallint", false));
+            fiscal_st_combinacao.Campos.Add(new Titanium.Campo("codi_st_cofins_saida", "smallint", false));
             this.Tabelas.Add(fiscal_st_combinacao);
 
 

@@ -369,12 +369,18 @@ namespace GeraMetadados
                 if (a.EntPrincipal == a.EntDependente)
                     a.Colunas = chaves.Select(p => p.Nome + "_" + a.Principal).ToList();
                 string multPrincipal = umPrincipal ? a.Mult1 : a.Mult2;
-                // Sem propriedade de mesmo nome: a única propriedade do dependente, do tipo da chave, cujo nome
-                // começa pelo nome da chave (codi_relacionamento_cliente para codi_relacionamento).
+                // Sem propriedade de mesmo nome: a do nome da navegação do dependente com "codi" no lugar do prefixo
+                // (fiscal_st_pis_entrada: codi_st_pis_entrada), senão a única cujo nome começa pelo nome da chave
+                // (codi_relacionamento_cliente para codi_relacionamento); do tipo da chave, nenhuma outra associação nela.
+                var usadas = new HashSet<string>(m.Associacoes.TakeWhile(x => x != a).Where(x => x.EntDependente == a.EntDependente).SelectMany(x => x.Colunas));
+                var navegacao = a.EntDependente.Navegacoes.FirstOrDefault(n => n.Relacao == a.Nome && n.PapelDestino == a.Principal);
+                string pelaNavegacao = navegacao != null && navegacao.Nome.Contains("_") ? "codi" + navegacao.Nome.Substring(navegacao.Nome.IndexOf('_')) : null;
                 if (chaves.Count == 1 && a.EntPrincipal != a.EntDependente && !a.EntDependente.Propriedades.Any(p => p.Nome == a.Colunas[0]))
                 {
-                    var candidatas = a.EntDependente.Propriedades.Where(p => !p.Chave && p.Tipo == chaves[0].Tipo && p.Nome.StartsWith(chaves[0].Nome + "_")
-                        && !m.Associacoes.TakeWhile(x => x != a).Any(x => x.EntDependente == a.EntDependente && x.Colunas.Contains(p.Nome))).ToList();
+                    Func<Propriedade, bool> serve = p => !p.Chave && p.Tipo == chaves[0].Tipo && !usadas.Contains(p.Nome);
+                    var candidatas = a.EntDependente.Propriedades.Where(p => serve(p) && p.Nome == pelaNavegacao).ToList();
+                    if (candidatas.Count == 0)
+                        candidatas = a.EntDependente.Propriedades.Where(p => serve(p) && p.Nome.StartsWith(chaves[0].Nome + "_")).ToList();
                     if (candidatas.Count == 1) a.Colunas = new List<string> { candidatas[0].Nome };
                 }
                 var props = a.Colunas.Select(c => a.EntDependente.Propriedades.FirstOrDefault(p => p.Nome == c)).ToList();
@@ -400,12 +406,18 @@ namespace GeraMetadados
                 else
                 {
                     a.ChaveEstrangeira = false;
-                    avisos.Add(m.Nome + ": associação " + a.Nome + " sem propriedade de chave estrangeira em " + a.EntDependente.Nome + "; mapeada na coluna " + string.Join(",", a.Colunas));
                 }
-                // Duas associações independentes na mesma coluna do mesmo dependente: a segunda fica ao lado.
-                foreach (var outra in m.Associacoes.TakeWhile(x => x != a))
-                    if (!outra.ChaveEstrangeira && !a.ChaveEstrangeira && outra.EntDependente == a.EntDependente && outra.Colunas.SequenceEqual(a.Colunas))
-                        a.Colunas = a.Colunas.Select(c => c + "_" + a.Principal).ToList();
+                // Duas associações independentes na mesma coluna do mesmo dependente: a outra fica na coluna do
+                // nome da sua navegação, ou numerada.
+                if (!a.ChaveEstrangeira && a.Colunas.Count == 1 && usadas.Contains(a.Colunas[0]))
+                {
+                    string coluna = pelaNavegacao != null && !usadas.Contains(pelaNavegacao) && !a.EntDependente.Propriedades.Any(p => p.Nome == pelaNavegacao) ? pelaNavegacao : null;
+                    for (int n = 2; coluna == null; n++)
+                        if (!usadas.Contains(a.Colunas[0] + "_" + n)) coluna = a.Colunas[0] + "_" + n;
+                    a.Colunas = new List<string> { coluna };
+                }
+                if (!a.ChaveEstrangeira)
+                    avisos.Add(m.Nome + ": associação " + a.Nome + " sem propriedade de chave estrangeira em " + a.EntDependente.Nome + "; mapeada na coluna " + string.Join(",", a.Colunas));
             }
         }
 
