@@ -32,6 +32,9 @@ namespace GeraMetadados
     class Propriedade
     {
         public string Nome; public Type Tipo; public bool Nula; public bool Chave;
+        // A coluna da tabela (outra que o nome quando a chave tem outro nome nesta cópia da tabela) e a
+        // nulidade no modelo conceitual (aceita nulo numa chave estrangeira de principal opcional).
+        public string Coluna; public bool NulaNoModelo;
     }
 
     class Navegacao
@@ -60,6 +63,7 @@ namespace GeraMetadados
     class Coluna
     {
         public string Nome, Atributos; public bool Chave;
+        public bool Padrao; // tipo suposto (nenhuma Estrutura tinha a coluna)
     }
 
     class Tabela
@@ -113,6 +117,25 @@ namespace GeraMetadados
             foreach (var m in modelos)
                 AnalisaAssociacoes(m);
 
+            // A chave de cada tabela: a da Estrutura que a descreve, senão a da primeira cópia da entidade. Uma
+            // cópia cuja chave tem outro nome a lê da coluna da chave da tabela.
+            var chaveDaTabela = new Dictionary<string, string>();
+            foreach (var t in existentes.Values.Where(x => x.Colunas.Any(c => c.Chave)))
+                chaveDaTabela[t.Nome] = t.Colunas.First(c => c.Chave).Nome;
+            foreach (var m in modelos)
+                foreach (var e in m.Entidades.Where(x => x.Conjunto != null))
+                {
+                    var chaves = e.Propriedades.Where(p => p.Chave).ToList();
+                    string k;
+                    if (chaves.Count != 1) continue;
+                    if (!chaveDaTabela.TryGetValue(e.Nome, out k)) chaveDaTabela[e.Nome] = chaves[0].Nome;
+                    else if (!k.Equals(chaves[0].Nome, StringComparison.OrdinalIgnoreCase))
+                    {
+                        chaves[0].Coluna = k;
+                        avisos.Add(m.Nome + ": chave " + e.Nome + "." + chaves[0].Nome + " lida da coluna " + k + ", a chave da tabela");
+                    }
+                }
+
             // Uma definição por tabela: a união das colunas de todas as cópias da entidade, nos modelos.
             var tabelas = new Dictionary<string, Tabela>();
             var ordem = new List<string>();
@@ -126,7 +149,7 @@ namespace GeraMetadados
                         tabelas[e.Nome] = t; ordem.Add(e.Nome);
                     }
                     foreach (var p in e.Propriedades.OrderBy(p => p.Chave ? 0 : 1))
-                        AdicionaColuna(t, p.Nome, p.Tipo, p.Nula, p.Chave, conhecidos);
+                        AdicionaColuna(t, p.Coluna, p.Tipo, p.Nula, p.Chave, conhecidos);
                 }
             foreach (var m in modelos)
                 foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira && x.EntDependente != null))
@@ -135,6 +158,16 @@ namespace GeraMetadados
                     foreach (var (col, pk) in a.Colunas.Zip(a.EntPrincipal.Propriedades.Where(p => p.Chave), (c, p) => (c, p)))
                         AdicionaColuna(t, col, pk.Tipo, true, false, conhecidos);
                 }
+
+            // Uma tabela nova cujos varchar de tamanho suposto passariam do limite de linha do InnoDB (8126 bytes,
+            // a 4 bytes por caractere): esses ficam text.
+            foreach (var t in tabelas.Values.Where(x => !existentes.ContainsKey(x.Nome)))
+            {
+                int bytes = t.Colunas.Sum(c => { string tp; int? n, p1, p2; TipoArmazenamento(c.Atributos, out tp, out n, out p1, out p2); return tp == "varchar" ? 4 * (n ?? 0) : 8; });
+                if (bytes > 8000)
+                    foreach (var c in t.Colunas.Where(c => c.Padrao && !c.Chave && TipoBase(c.Atributos).StartsWith("varchar")))
+                        c.Atributos = "text" + c.Atributos.Substring(TipoBase(c.Atributos).Length);
+            }
 
             // Dono de cada tabela: a Estrutura que já a descreve, senão a do prefixo do nome.
             foreach (var nome in ordem)
@@ -170,9 +203,9 @@ namespace GeraMetadados
                 }
             }
 
-            // Estruturas geradas: Titanium, Cash, Ralritor. Titanium e Cash estão em todo login; a de
-            // Ralritor (PDV: Titanium, Cash, Ralritor) e a de Cash trazem cópias idênticas das tabelas dos
-            // seus modelos que outra Estrutura descreve e o login do PDV não carrega.
+            // Estruturas geradas: Titanium, Cash, Ralritor. Titanium e Cash estão em todo login; cada uma delas
+            // traz cópias idênticas das tabelas do seu modelo que só uma Estrutura de fora desse par descreve
+            // (o PDV não carrega a de Frota; o programa de frota, a de Ralritor).
             var sempre = new[] { "Titanium", "Cash" };
             var porEstrutura = new Dictionary<string, List<Tabela>>();
             foreach (var m in modelos) porEstrutura[m.Nome] = new List<Tabela>();
@@ -181,11 +214,11 @@ namespace GeraMetadados
                 var t = tabelas[nome];
                 if (!t.Existente) porEstrutura[t.Dono].Add(t);
             }
-            foreach (var m in modelos.Where(x => x.Nome == "Cash" || x.Nome == "Ralritor"))
+            foreach (var m in modelos.Where(x => x.EstruturaGerada))
                 foreach (var e in m.Entidades.Where(x => x.Conjunto != null))
                 {
                     var t = tabelas[e.Nome];
-                    var carregadas = m.Nome == "Cash" ? sempre : sempre.Concat(new[] { "Ralritor" }).ToArray();
+                    var carregadas = sempre.Concat(new[] { m.Nome }).ToArray();
                     if (!carregadas.Contains(t.Dono) && !porEstrutura[m.Nome].Contains(t))
                         porEstrutura[m.Nome].Add(t);
                 }
@@ -212,7 +245,7 @@ namespace GeraMetadados
         static IEnumerable<Propriedade> PropriedadesDaColuna(List<Modelo> modelos, string tabela, string coluna)
         {
             return modelos.SelectMany(m => m.Entidades).Where(e => e.Nome == tabela && e.Conjunto != null)
-                .SelectMany(e => e.Propriedades).Where(p => p.Nome.Equals(coluna, StringComparison.OrdinalIgnoreCase));
+                .SelectMany(e => e.Propriedades).Where(p => p.Coluna.Equals(coluna, StringComparison.OrdinalIgnoreCase));
         }
 
         static string DonoPorPrefixo(string nome, List<string> modelos)
@@ -256,7 +289,7 @@ namespace GeraMetadados
                     if (sp != null)
                     {
                         var tipo = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                        e.Propriedades.Add(new Propriedade { Nome = p.Name, Tipo = tipo, Nula = sp.IsNullable, Chave = sp.EntityKeyProperty });
+                        e.Propriedades.Add(new Propriedade { Nome = p.Name, Coluna = p.Name, Tipo = tipo, Nula = sp.IsNullable, Chave = sp.EntityKeyProperty });
                         continue;
                     }
                     var np = (EdmRelationshipNavigationPropertyAttribute)p.GetCustomAttributes(typeof(EdmRelationshipNavigationPropertyAttribute), false).FirstOrDefault();
@@ -336,12 +369,18 @@ namespace GeraMetadados
                 if (a.EntPrincipal == a.EntDependente)
                     a.Colunas = chaves.Select(p => p.Nome + "_" + a.Principal).ToList();
                 string multPrincipal = umPrincipal ? a.Mult1 : a.Mult2;
-                // Sem propriedade de mesmo nome: a única propriedade do dependente, do tipo da chave, cujo nome
-                // começa pelo nome da chave (codi_relacionamento_cliente para codi_relacionamento).
+                // Sem propriedade de mesmo nome: a do nome da navegação do dependente com "codi" no lugar do prefixo
+                // (fiscal_st_pis_entrada: codi_st_pis_entrada), senão a única cujo nome começa pelo nome da chave
+                // (codi_relacionamento_cliente para codi_relacionamento); do tipo da chave, nenhuma outra associação nela.
+                var usadas = new HashSet<string>(m.Associacoes.TakeWhile(x => x != a).Where(x => x.EntDependente == a.EntDependente).SelectMany(x => x.Colunas));
+                var navegacao = a.EntDependente.Navegacoes.FirstOrDefault(n => n.Relacao == a.Nome && n.PapelDestino == a.Principal);
+                string pelaNavegacao = navegacao != null && navegacao.Nome.Contains("_") ? "codi" + navegacao.Nome.Substring(navegacao.Nome.IndexOf('_')) : null;
                 if (chaves.Count == 1 && a.EntPrincipal != a.EntDependente && !a.EntDependente.Propriedades.Any(p => p.Nome == a.Colunas[0]))
                 {
-                    var candidatas = a.EntDependente.Propriedades.Where(p => !p.Chave && p.Tipo == chaves[0].Tipo && p.Nome.StartsWith(chaves[0].Nome + "_")
-                        && !m.Associacoes.TakeWhile(x => x != a).Any(x => x.EntDependente == a.EntDependente && x.Colunas.Contains(p.Nome))).ToList();
+                    Func<Propriedade, bool> serve = p => !p.Chave && p.Tipo == chaves[0].Tipo && !usadas.Contains(p.Nome);
+                    var candidatas = a.EntDependente.Propriedades.Where(p => serve(p) && p.Nome == pelaNavegacao).ToList();
+                    if (candidatas.Count == 0)
+                        candidatas = a.EntDependente.Propriedades.Where(p => serve(p) && p.Nome.StartsWith(chaves[0].Nome + "_")).ToList();
                     if (candidatas.Count == 1) a.Colunas = new List<string> { candidatas[0].Nome };
                 }
                 var props = a.Colunas.Select(c => a.EntDependente.Propriedades.FirstOrDefault(p => p.Nome == c)).ToList();
@@ -351,11 +390,10 @@ namespace GeraMetadados
                 if (temTodas && tiposIguais && !dependenteChave)
                 {
                     a.ChaveEstrangeira = true;
-                    // Chave estrangeira que não aceita nulo: o principal é obrigatório ("1"), como o EF exige.
-                    if (props.All(p => !p.Nula))
-                    {
-                        if (umPrincipal) a.Mult1 = "1"; else a.Mult2 = "1";
-                    }
+                    // Chave estrangeira que não aceita nulo, de principal opcional: o EF só a admite se aceita nulo
+                    // no modelo conceitual (o mapeamento para a classe não confere a nulidade).
+                    if (multPrincipal != "1" && props.All(p => !p.Nula))
+                        foreach (var p in props) p.NulaNoModelo = true;
                 }
                 else if (temTodas)
                 {
@@ -368,12 +406,18 @@ namespace GeraMetadados
                 else
                 {
                     a.ChaveEstrangeira = false;
-                    avisos.Add(m.Nome + ": associação " + a.Nome + " sem propriedade de chave estrangeira em " + a.EntDependente.Nome + "; mapeada na coluna " + string.Join(",", a.Colunas));
                 }
-                // Duas associações independentes na mesma coluna do mesmo dependente: a segunda fica ao lado.
-                foreach (var outra in m.Associacoes.TakeWhile(x => x != a))
-                    if (!outra.ChaveEstrangeira && !a.ChaveEstrangeira && outra.EntDependente == a.EntDependente && outra.Colunas.SequenceEqual(a.Colunas))
-                        a.Colunas = a.Colunas.Select(c => c + "_" + a.Principal).ToList();
+                // Duas associações independentes na mesma coluna do mesmo dependente: a outra fica na coluna do
+                // nome da sua navegação, ou numerada.
+                if (!a.ChaveEstrangeira && a.Colunas.Count == 1 && usadas.Contains(a.Colunas[0]))
+                {
+                    string coluna = pelaNavegacao != null && !usadas.Contains(pelaNavegacao) && !a.EntDependente.Propriedades.Any(p => p.Nome == pelaNavegacao) ? pelaNavegacao : null;
+                    for (int n = 2; coluna == null; n++)
+                        if (!usadas.Contains(a.Colunas[0] + "_" + n)) coluna = a.Colunas[0] + "_" + n;
+                    a.Colunas = new List<string> { coluna };
+                }
+                if (!a.ChaveEstrangeira)
+                    avisos.Add(m.Nome + ": associação " + a.Nome + " sem propriedade de chave estrangeira em " + a.EntDependente.Nome + "; mapeada na coluna " + string.Join(",", a.Colunas));
             }
         }
 
@@ -381,7 +425,20 @@ namespace GeraMetadados
 
         static void AdicionaColuna(Tabela t, string nome, Type tipo, bool nula, bool chave, Dictionary<string, string> conhecidos)
         {
-            if (t.Colunas.Any(c => c.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase))) return;
+            var existente = t.Colunas.FirstOrDefault(c => c.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase));
+            if (existente != null)
+            {
+                // Uma cópia da entidade que aceita nulo: a coluna aceita nulo.
+                if (nula && !existente.Chave) existente.Atributos = Regex.Replace(existente.Atributos, @"\s+not\s+null.*$", "", RegexOptions.IgnoreCase);
+                // Cópias de inteiros de larguras diferentes: a coluna fica com a mais larga.
+                string atual; int? x, y, z;
+                TipoArmazenamento(existente.Atributos, out atual, out x, out y, out z);
+                var larguras = new List<string> { "tinyint", "utinyint", "smallint", "int", "bigint" };
+                string novo = TipoBase(TipoPadrao(nome, tipo));
+                if (EhInteiro(tipo) && larguras.Contains(atual) && larguras.IndexOf(novo.Split(' ')[0]) > larguras.IndexOf(atual))
+                    existente.Atributos = novo + existente.Atributos.Substring(TipoBase(existente.Atributos).Length);
+                return;
+            }
             string atr;
             string k;
             if (!(conhecidos.TryGetValue(t.Nome + "." + nome, out k) && Compativel(k, tipo)) && !(!chave && conhecidos.TryGetValue(nome, out k) && Compativel(k, tipo)))
@@ -395,7 +452,7 @@ namespace GeraMetadados
                 var def = k != null ? Regex.Match(k, @"\bdefault\s+\S+", RegexOptions.IgnoreCase).Value : "";
                 if (!nula) atr += " not null" + (def.Length > 0 ? " " + def : "");
             }
-            var col = new Coluna { Nome = nome, Atributos = atr, Chave = chave };
+            var col = new Coluna { Nome = nome, Atributos = atr, Chave = chave, Padrao = k == null };
             if (chave) t.Colunas.Insert(t.Colunas.Count(c => c.Chave), col); else t.Colunas.Add(col);
         }
 
@@ -631,7 +688,7 @@ namespace GeraMetadados
                 var et = new XElement(csdl + "EntityType", new XAttribute("Name", e.Nome),
                     new XElement(csdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(csdl + "PropertyRef", new XAttribute("Name", p.Nome)))));
                 foreach (var p in e.Propriedades)
-                    et.Add(new XElement(csdl + "Property", new XAttribute("Name", p.Nome), new XAttribute("Type", TipoEdm(p.Tipo)), new XAttribute("Nullable", p.Nula ? "true" : "false")));
+                    et.Add(new XElement(csdl + "Property", new XAttribute("Name", p.Nome), new XAttribute("Type", TipoEdm(p.Tipo)), new XAttribute("Nullable", p.Nula || p.NulaNoModelo ? "true" : "false")));
                 foreach (var n in e.Navegacoes)
                 {
                     var a = m.Associacoes.FirstOrDefault(x => x.Nome == n.Relacao);
@@ -662,7 +719,7 @@ namespace GeraMetadados
             var colunasUsadas = new Dictionary<string, HashSet<string>>();
             foreach (var e in entidades)
             {
-                var u = new HashSet<string>(e.Propriedades.Select(p => p.Nome), StringComparer.OrdinalIgnoreCase);
+                var u = new HashSet<string>(e.Propriedades.Select(p => p.Coluna), StringComparer.OrdinalIgnoreCase);
                 foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira && x.EntDependente == e)) u.UnionWith(a.Colunas);
                 colunasUsadas[e.Nome] = u;
             }
@@ -671,19 +728,21 @@ namespace GeraMetadados
                 var t = tabelas[e.Nome];
                 contLoja.Add(new XElement(ssdl + "EntitySet", new XAttribute("Name", e.Nome), new XAttribute("EntityType", loja + "." + e.Nome), new XAttribute(store + "Type", "Tables")));
                 var et = new XElement(ssdl + "EntityType", new XAttribute("Name", e.Nome),
-                    new XElement(ssdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(ssdl + "PropertyRef", new XAttribute("Name", p.Nome)))));
+                    new XElement(ssdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(ssdl + "PropertyRef", new XAttribute("Name", Coluna(t, p.Coluna))))));
                 foreach (var c in t.Colunas.Where(c => colunasUsadas[e.Nome].Contains(c.Nome)))
                 {
                     string tipo; int? tam, pre, esc;
                     TipoArmazenamento(c.Atributos, out tipo, out tam, out pre, out esc);
-                    var p = e.Propriedades.FirstOrDefault(x => x.Nome.Equals(c.Nome, StringComparison.OrdinalIgnoreCase));
+                    var p = e.Propriedades.FirstOrDefault(x => x.Coluna.Equals(c.Nome, StringComparison.OrdinalIgnoreCase));
                     if (p != null && TipoClr(tipo) != p.Tipo)
                     {
+                        // A entidade não lê o tipo da tabela: o modelo declara o tipo que ela lê (o MySQL converte números).
                         avisos.Add(m.Nome + ": " + e.Nome + "." + p.Nome + " é " + p.Tipo.Name + " na entidade e '" + c.Atributos + "' na tabela");
+                        TipoArmazenamento(TipoPadrao(p.Nome, p.Tipo), out tipo, out tam, out pre, out esc);
                     }
                     bool chave = p != null && p.Chave;
-                    bool nula = !chave && !Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase);
-                    var pe = new XElement(ssdl + "Property", new XAttribute("Name", p != null ? p.Nome : c.Nome), new XAttribute("Type", tipo), new XAttribute("Nullable", nula ? "true" : "false"));
+                    bool nula = !chave && (!Regex.IsMatch(c.Atributos, @"not\s+null", RegexOptions.IgnoreCase) || p == null || p.Nula || p.NulaNoModelo);
+                    var pe = new XElement(ssdl + "Property", new XAttribute("Name", c.Nome), new XAttribute("Type", tipo), new XAttribute("Nullable", nula ? "true" : "false"));
                     if (tam.HasValue) pe.Add(new XAttribute("MaxLength", tam.Value));
                     if (pre.HasValue) { pe.Add(new XAttribute("Precision", pre.Value)); pe.Add(new XAttribute("Scale", esc.Value)); }
                     if (Regex.IsMatch(c.Atributos, "AUTO_INCREMENT", RegexOptions.IgnoreCase)) pe.Add(new XAttribute("StoreGeneratedPattern", "Identity"));
@@ -700,17 +759,17 @@ namespace GeraMetadados
                 mapCont.Add(new XElement(msl + "EntitySetMapping", new XAttribute("Name", e.Conjunto),
                     new XElement(msl + "EntityTypeMapping", new XAttribute("TypeName", m.Edm + "." + e.Nome),
                         new XElement(msl + "MappingFragment", new XAttribute("StoreEntitySet", e.Nome),
-                            e.Propriedades.Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", p.Nome)))))));
+                            e.Propriedades.Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[e.Nome], p.Coluna))))))));
             foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira))
             {
                 var chavesP = a.EntPrincipal.Propriedades.Where(p => p.Chave).ToList();
                 var asm = new XElement(msl + "AssociationSetMapping", new XAttribute("Name", a.Nome), new XAttribute("TypeName", m.Edm + "." + a.Nome), new XAttribute("StoreEntitySet", a.EntDependente.Nome),
                     new XElement(msl + "EndProperty", new XAttribute("Name", a.Principal),
-                        chavesP.Zip(a.Colunas, (p, c) => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", c)))),
+                        chavesP.Zip(a.Colunas, (p, c) => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], c))))),
                     new XElement(msl + "EndProperty", new XAttribute("Name", a.Dependente),
-                        a.EntDependente.Propriedades.Where(p => p.Chave).Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", p.Nome)))));
+                        a.EntDependente.Propriedades.Where(p => p.Chave).Select(p => new XElement(msl + "ScalarProperty", new XAttribute("Name", p.Nome), new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], p.Coluna))))));
                 foreach (var c in a.Colunas)
-                    asm.Add(new XElement(msl + "Condition", new XAttribute("ColumnName", c), new XAttribute("IsNull", "false")));
+                    asm.Add(new XElement(msl + "Condition", new XAttribute("ColumnName", Coluna(tabelas[a.EntDependente.Nome], c)), new XAttribute("IsNull", "false")));
                 mapCont.Add(asm);
             }
             var mapa = new XElement(msl + "Mapping", new XAttribute("Space", "C-S"), mapCont);
@@ -719,6 +778,13 @@ namespace GeraMetadados
             Escreve(Path.Combine(src, m.Edm + ".csdl"), Xml(esquema));
             Escreve(Path.Combine(src, m.Edm + ".ssdl"), Xml(esquemaLoja));
             Escreve(Path.Combine(src, m.Edm + ".msl"), Xml(mapa));
+        }
+
+        // O nome da coluna como a tabela o escreve.
+        static string Coluna(Tabela t, string nome)
+        {
+            var c = t.Colunas.FirstOrDefault(x => x.Nome.Equals(nome, StringComparison.OrdinalIgnoreCase));
+            return c != null ? c.Nome : nome;
         }
 
         static Entidade Entidade(Modelo m, Type t) { return m.Entidades.First(e => e.Tipo == t); }
