@@ -7,57 +7,71 @@ using Titanium.Controles;
 namespace Titanium.Utilitarios
 {
     /// <summary>
-    /// The licence check. Each program's licence validity is kept encrypted in the client's
-    /// record (sistema_clientepacto.vali_licenca_*, written by the licence release). Past the
-    /// validity the user is warned; DiasBloqueioAposAtraso days later the system is blocked and
-    /// the screens no longer open. A missing licence counts as expired.
+    /// Verificação da licença de uso. A validade de cada sistema fica gravada criptografada no cadastro
+    /// do cliente (vali_licenca_* de sistema_clientepacto, gravada pela liberação da licença); o login a lê
+    /// para Login.ValidadeLicenca. Vencida, o sistema ainda abre as telas por Login.DiasBloqueioAposAtraso
+    /// dias, com aviso; passados esses dias, fica bloqueado até que uma nova licença seja liberada.
     /// </summary>
     public static class GerenciadorLicenca
     {
         /// <summary>
-        /// Reads the program's licence validity into Login.ValidadeLicenca and, with exibeAviso,
-        /// tells the user when it has expired and when the system blocks. Answers whether the
-        /// licence is in force.
+        /// Lê a validade da licença do sistema em uso e, se pedido, avisa quando ela já venceu
         /// </summary>
-        public static bool CheckLicenca(TitaniumEntidades contexto, bool exibeAviso)
+        public static void CheckLicenca(TitaniumEntidades contexto, bool exibeAviso)
         {
-            var cliente = contexto.sistema_clientepacto.FirstOrDefault();
-            var validade = DateTime.MinValue;
-            if (cliente != null)
-            {
-                var validadeCriptografada = ValidadeCriptografada(cliente);
-                if (!string.IsNullOrEmpty(validadeCriptografada))
-                    DateTime.TryParse(new ValrazoCrypto().Descriptografa(validadeCriptografada), out validade);
-            }
-            Login.ValidadeLicenca = validade;
+            var cliente = Login.ClienteValrazo ?? contexto.sistema_clientepacto.First();
+            Login.ValidadeLicenca = LeValidade(cliente, Login.NomeSistema);
 
-            if (validade >= DateTime.Today) return true;
-
-            if (exibeAviso)
-            {
-                var nomeUsuario = Login.UsuarioRegistrado != null ? Login.UsuarioRegistrado.nome_usuario + ", a" : "A";
-                if (SistemaBloqueadoEm(validade))
-                    MensagemAlerta.Exibe(nomeUsuario + " Licença do " + Login.NomeSistema + (validade == DateTime.MinValue ? " não foi registrada" : " venceu em " + validade.ToShortDateString()) +
-                                         " e o sistema está BLOQUEADO.\nInforme o Código de Liberação da Licença.", CorFundo.VERMELHO);
-                else
-                    MensagemAlerta.Exibe(nomeUsuario + " Licença do " + Login.NomeSistema + " venceu em " + validade.ToShortDateString() +
-                                         ".\nO sistema será BLOQUEADO em " + validade.AddDays(Login.DiasBloqueioAposAtraso).ToShortDateString() + ".", CorFundo.LARANJA);
-            }
-            return false;
+            if (!exibeAviso || Login.ValidadeLicenca >= DateTime.Today)
+                return;
+            if (LicencaBloqueada(Login.ValidadeLicenca, DateTime.Today, Login.DiasBloqueioAposAtraso))
+                AvisaBloqueio();
+            else
+                MensagemAlerta.Exibe("A Licença de uso do " + Login.NomeSistema + " venceu em " + Login.ValidadeLicenca.ToShortDateString() +
+                    ".\nO sistema será bloqueado em " + Login.ValidadeLicenca.AddDays(Login.DiasBloqueioAposAtraso + 1).ToShortDateString() +
+                    ". Solicite a liberação da nova Licença.", CorFundo.LARANJA, 0);
         }
 
         /// <summary>
-        /// True once the licence is more than DiasBloqueioAposAtraso days past its validity (or
-        /// was never registered); the user is told so.
+        /// Verdadeiro, com aviso, quando a licença venceu há mais de Login.DiasBloqueioAposAtraso dias
         /// </summary>
         public static bool SistemaBloqueado()
         {
-            if (!SistemaBloqueadoEm(Login.ValidadeLicenca)) return false;
-
-            MensagemAlerta.Exibe((Login.UsuarioRegistrado != null ? Login.UsuarioRegistrado.nome_usuario + ", o " : "O ") + Login.NomeSistema +
-                                 " está BLOQUEADO: a Licença " + (Login.ValidadeLicenca == DateTime.MinValue ? "não foi registrada" : "venceu em " + Login.ValidadeLicenca.ToShortDateString()) +
-                                 ".\nInforme o Código de Liberação da Licença.", CorFundo.VERMELHO);
+            if (!LicencaBloqueada(Login.ValidadeLicenca, DateTime.Today, Login.DiasBloqueioAposAtraso))
+                return false;
+            AvisaBloqueio();
             return true;
+        }
+
+        public static bool LicencaBloqueada(DateTime validade, DateTime hoje, short diasBloqueioAposAtraso)
+        {
+            return validade.AddDays(diasBloqueioAposAtraso) < hoje;
+        }
+
+        /// <summary>
+        /// A validade gravada para o sistema; sem licença gravada, ou ilegível, DateTime.MinValue (bloqueado)
+        /// </summary>
+        public static DateTime LeValidade(sistema_clientepacto cliente, string nomeSistema)
+        {
+            string gravada;
+            switch (nomeSistema)
+            {
+                case "Ralritor": gravada = cliente.vali_licenca_ralritor; break;
+                case "Dalvatec": gravada = cliente.vali_licenca_dalvatec; break;
+                case "RalritorPdv": gravada = cliente.vali_licenca_suprapdv; break;
+                case "G-Doc": gravada = cliente.vali_licenca_gdoc; break;
+                case "Farm-S": gravada = cliente.vali_licenca_farms; break;
+                case "Gourmet": gravada = cliente.vali_licenca_gourmet; break;
+                case "Cash": gravada = cliente.vali_licenca_cash; break;
+                case "Frota": gravada = cliente.vali_licenca_frota; break;
+                case "Personal": gravada = cliente.vali_licenca_personal; break;
+                case "MultiTaxi": gravada = cliente.vali_licenca_multitaxi; break;
+                case "e-Park": gravada = cliente.vali_licenca_epark; break;
+                case "ContaCerta": gravada = cliente.vali_licenca_contacerta; break;
+                default: gravada = null; break;
+            }
+            DateTime validade;
+            return DateTime.TryParse(new ValrazoCrypto().Descriptografa(gravada), out validade) ? validade : DateTime.MinValue;
         }
 
         /// <summary>
@@ -81,32 +95,10 @@ namespace Titanium.Utilitarios
             }
         }
 
-        private static bool SistemaBloqueadoEm(DateTime validade)
+        private static void AvisaBloqueio()
         {
-            return validade == DateTime.MinValue || DateTime.Today > validade.AddDays(Login.DiasBloqueioAposAtraso);
-        }
-
-        /// <summary>
-        /// The client's licence field of the running program, as the offline release writes it.
-        /// </summary>
-        private static string ValidadeCriptografada(sistema_clientepacto cliente)
-        {
-            switch (Login.NomeSistema)
-            {
-                case "Ralritor": return cliente.vali_licenca_ralritor;
-                case "Dalvatec": return cliente.vali_licenca_dalvatec;
-                case "RalritorPdv": return cliente.vali_licenca_suprapdv;
-                case "G-Doc": return cliente.vali_licenca_gdoc;
-                case "Farm-S": return cliente.vali_licenca_farms;
-                case "Gourmet": return cliente.vali_licenca_gourmet;
-                case "Cash": return cliente.vali_licenca_cash;
-                case "Frota": return cliente.vali_licenca_frota;
-                case "Personal": return cliente.vali_licenca_personal;
-                case "MultiTaxi": return cliente.vali_licenca_multitaxi;
-                case "e-Park": return cliente.vali_licenca_epark;
-                case "ContaCerta": return cliente.vali_licenca_contacerta;
-                default: return null;
-            }
+            MensagemAlerta.Exibe("A Licença de uso do " + Login.NomeSistema + " venceu em " + Login.ValidadeLicenca.ToShortDateString() +
+                " e o sistema está bloqueado.\nSolicite a liberação da nova Licença.", CorFundo.VERMELHO, 0);
         }
     }
 }
