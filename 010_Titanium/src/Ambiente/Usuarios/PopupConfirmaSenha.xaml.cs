@@ -17,7 +17,7 @@ namespace Titanium.Ambiente.Usuarios
 			Owner = owner;
 			InitializeComponent();
 			TentativasRestantes = maximoTentativas;
-			Usuario = BancoDados.Entidades.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
+			Usuario = Login.ContextoTitanium.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
 
 			nomeUsuarioLabel.Content = Usuario.nome_usuario;
 		}
