@@ -4,12 +4,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Cash.Formularios;
-using Cash.SuprimentosDeInformatica;
-using Cash.SuprimentosDeInformatica.RegrasNegocios;
 using Cash.VendaRalritor;
 using Titanium;
-using Titanium.Banco;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

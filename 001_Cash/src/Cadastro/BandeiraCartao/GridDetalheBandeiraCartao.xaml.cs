@@ -6,10 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Cadastro.ContaOperacional;
-using Titanium.Cadastro.TabelasBase.NaturezaOrigem;
-using Titanium.Cadastro.TabelasBase.Segmentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Cadastro.BandeiraCartao

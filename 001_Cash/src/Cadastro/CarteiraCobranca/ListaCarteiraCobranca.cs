@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Cash.Cadastro.CarteiraCobranca.Relatorios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

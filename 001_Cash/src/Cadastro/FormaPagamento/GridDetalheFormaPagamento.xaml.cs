@@ -12,7 +12,7 @@ using Titanium.Cadastro.Relacionamentos;
 using Cash.Utilitarios;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Cadastro.FormaPagamento

@@ -1,14 +1,10 @@
-using gestor.Cash_Solutions;
 using System.Linq;
 using System;
 using System.Data.Objects;
 using System.Windows.Interop;
 using System.Windows;
 using Titanium;
-using Titanium.CodigoBarras;
 using Titanium.Utilitarios;
-using Titanium.ToolboxCRPE;
-using Titanium.ToolboxWPF_Animado;
 using Cash.FolhaPagamento;
 using System.Drawing.Design;
 

@@ -9,14 +9,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using Cash.Entidades;
-using Cash.Exceptions;
 using Cash.FolhaPagamento.FolhaMensal.Relatorios;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Entidades;
 using Titanium.Utilitarios;
 using static Titanium.Login;
 

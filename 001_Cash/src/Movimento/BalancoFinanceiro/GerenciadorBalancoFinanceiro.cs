@@ -4,7 +4,7 @@ using System.Data.Entity;
 using System.Linq;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Cash.Movimento.ContaCorrente;
 

@@ -5,8 +5,6 @@ using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
 using System.Data.Objects;
-using Cash.Comercial;
-using Cash.Comercial.NotaFiscal;
 
 namespace Cash.Movimento.CaixaDiario
 {

@@ -6,8 +6,7 @@ using System.Windows;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Conexao;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.CaixaDiario

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Cash.Util;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

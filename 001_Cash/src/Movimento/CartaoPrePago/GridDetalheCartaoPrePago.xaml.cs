@@ -5,14 +5,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Cash.Digitacao;
 using Cash.Movimento.Reprocessamento;
-using Cash.Util;
-using Licenciamento;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Relatorios;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.CartaoPrePago

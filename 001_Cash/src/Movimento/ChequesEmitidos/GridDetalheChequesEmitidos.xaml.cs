@@ -1,5 +1,3 @@
-using Cash.Cadastro.Permissaos;
-using Cash.Movimento.ChequesProprios;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
 using System;
@@ -11,7 +9,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Cash.Cadastro.Financeiro.EmitenteCheque;
-using Cash.Cadastro.Financeiro.RateioPadrao;
 using Titanium;
 using Titanium.Cadastro.Funcionarios;
 using Titanium.Cadastro.Relacionamentos;

@@ -1,4 +1,3 @@
-using Cash.Properties;
 using MouseKeyboardLibrary;
 using System;
 using System.Data.Entity;
@@ -9,7 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ChequesEmitidos

@@ -8,8 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Modelos.Cash;
-using Titanium.Relatorios;
 using Titanium.Utilitarios;
 
 

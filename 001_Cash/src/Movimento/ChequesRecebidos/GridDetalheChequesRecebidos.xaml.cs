@@ -11,7 +11,7 @@ using Cash.VendaRalritor;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Popup = Titanium.Controles.Popup;
 

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ChequesRecebidos

@@ -7,8 +7,7 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Dados;
-using Titanium.Login;
+using static Titanium.Login;
 using UserControl = System.Windows.Controls.UserControl;
 // ReSharper disable InconsistentlySynchronizedField
 

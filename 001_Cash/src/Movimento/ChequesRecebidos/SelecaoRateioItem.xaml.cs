@@ -1,5 +1,4 @@
 using System;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 using Titanium;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Cash.SuporteTecnico;
 using Titanium.Controles;
 
 namespace Cash.Movimento.ConciliacaoTef

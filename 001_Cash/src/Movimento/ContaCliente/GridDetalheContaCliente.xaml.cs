@@ -7,7 +7,7 @@ using Cash.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using System.Windows;
 using System.Windows.Controls;

@@ -10,7 +10,7 @@ using System.Windows.Input;
 using MySql.Data.MySqlClient;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ContaCliente

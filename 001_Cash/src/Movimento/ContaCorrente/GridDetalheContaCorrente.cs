@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
-using Cash.Movimento.ContaCorrente.Relatorios;
 using Cash.Utilitarios;
 using Cash.VendaRalritor;
 using Titanium;

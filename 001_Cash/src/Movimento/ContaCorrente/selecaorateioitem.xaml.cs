@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 using Titanium;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;

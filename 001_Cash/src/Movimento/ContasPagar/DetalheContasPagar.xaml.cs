@@ -1,4 +1,3 @@
-using Cash.Log;
 using Cash.Movimento.ContasReceber;
 using System;
 using System.Data.Objects;

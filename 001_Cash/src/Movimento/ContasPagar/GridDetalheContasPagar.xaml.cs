@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
-using Cash.Movimento.Financeiro;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Cadastro.Funcionarios;

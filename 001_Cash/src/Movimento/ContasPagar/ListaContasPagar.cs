@@ -10,7 +10,6 @@ using Cash.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Enumeradores;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ContasPagar

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Linq;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ContasPagar

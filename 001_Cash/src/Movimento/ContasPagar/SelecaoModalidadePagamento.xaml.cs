@@ -7,7 +7,6 @@ using System.Windows.Input;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Impressao;
 using Keyboard=MouseKeyboardLibrary.KeyboardSimulator;
 
 namespace Cash.Movimento.ContasPagar

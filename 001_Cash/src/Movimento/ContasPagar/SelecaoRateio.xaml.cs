@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Enumeradores;
 using Titanium.Utilitarios;
 using static Titanium.Login;
 using EventArgs = System.EventArgs;

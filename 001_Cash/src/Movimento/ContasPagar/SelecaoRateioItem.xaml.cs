@@ -6,7 +6,6 @@ using System.Windows.Media;
 using Titanium;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -12,7 +12,6 @@ using Titanium;
 using Titanium.Cadastro.Funcionarios;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Extensions;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ContasPagar

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Cash.Movimento.ContasPagarAgrupamento
 {

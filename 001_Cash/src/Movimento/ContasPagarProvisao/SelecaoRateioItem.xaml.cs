@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using Cash.Cadastro.CentroDeCustos;
 using Titanium;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
@@ -15,7 +14,6 @@ using MessageBox = Titanium.Controles.MessageBox;
 using ListaContaOperacional = Titanium.Cadastro.ContaOperacional.ListaContaOperacional;
 using ListaCentroDeCustos = Titanium.Cadastro.CentroDeCustos.ListaCentroDeCustos;
 using ListaVeiculosMaquinasImobilizado = Titanium.Cadastro.VeiculosMaquinasImobilizado.ListaVeiculosMaquinasImobilizado;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 
 namespace Cash.Movimento.ContasPagarProvisao
 {

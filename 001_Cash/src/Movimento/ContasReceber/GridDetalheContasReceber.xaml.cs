@@ -761,7 +761,7 @@ namespace Cash.Movimento.ContasReceber
                 return;
             }
 
-            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.DEDUCAO);
+            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_DEDUCAO);
             selecao.SelecaoSucesso += (param0, param1) =>
             {
                 AtualizaTotais(null, null);
@@ -828,7 +828,7 @@ namespace Cash.Movimento.ContasReceber
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", é necessário sair do modo de edição para concluir essa ação.", CorFundo.Laranja);
                 return;
             }
-            TipoAcrescimoDeducao tipo = TipoAcrescimoDeducao.ACRESCIMO;
+            TipoAcrescimoDeducao tipo = TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_ACRESCIMO;
             var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, tipo);
             selecao.SelecaoSucesso += (param0, param1) =>
             {
@@ -889,7 +889,7 @@ namespace Cash.Movimento.ContasReceber
                 return;
             }
 
-            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.JUROS);
+            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_JUROS);
             selecao.SelecaoSucesso += (param0, param1) =>
             {
                 AtualizaTotais(null, null);
@@ -946,7 +946,7 @@ namespace Cash.Movimento.ContasReceber
                 return;
             }
 
-            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.MULTA);
+            var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_MULTA);
             selecao.SelecaoSucesso += (param0, param1) =>
             {
                 AtualizaTotais(null, null);

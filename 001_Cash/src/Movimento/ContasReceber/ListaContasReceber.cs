@@ -15,7 +15,6 @@ using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using EntidadesCash = Cash.CashEntidades;
-using Cash.CadastroBasico;
 using MouseKeyboardLibrary;
 using Keys = System.Windows.Forms.Keys;
 

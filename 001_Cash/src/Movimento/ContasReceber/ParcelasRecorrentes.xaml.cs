@@ -11,7 +11,7 @@ using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Keys = System.Windows.Forms.Keys;
 

@@ -5,7 +5,7 @@ using System.Linq;
 
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Login;
+using static Titanium.Login;
 
 using MouseKeyboardLibrary;
 

@@ -2,10 +2,9 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Cash.DAO.Sistema;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Cash.Movimento.ContasReceberAgrupamento
 {

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using Cash.Movimento.ContasReceberAgrupamentoSemNfe;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Relatorios;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.ContasReceberAgrupamento

@@ -1,7 +1,4 @@
 using Microsoft.Win32;
-using Cash.ConfiguracoesNfe.Ferramentas.Impressoras;
-using Cash.Impressao.ParametrosOrdenacao;
-using Cash.Movimento.ContasReceberAgrupamentoSemNfe.Impressao;
 using System;
 using System.Data.Objects;
 using System.Linq;

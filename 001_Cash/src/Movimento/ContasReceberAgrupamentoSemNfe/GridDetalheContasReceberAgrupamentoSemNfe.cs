@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.Windows.Media;
 using Cash.Movimento.ContasReceber;
 using Cash.Movimento.ContasReceberAgrupamento;
-using Cash.Movimento.ContasReceberAgrupamentoSemNfe.Relatorios;
 using Cash.Movimento.Reprocessamento;
 using Titanium;
 using Titanium.Controles;

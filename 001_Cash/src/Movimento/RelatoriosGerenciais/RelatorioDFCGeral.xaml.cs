@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Data.Objects;
 using System.Collections.Generic;
 using Titanium;
-using Titanium.Etiquetas;
 using Titanium.Utilitarios;
 using System.ComponentModel;
 #endregion

@@ -1,4 +1,3 @@
-using Cash.Movimento.RelatoriosGerenciais.Dados_Relatorio;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,24 +7,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Cash.Contas;
-using Cash.Contas.Caixa;
-using Cash.Contas.Pagar;
-using Cash.Contas.Receber;
-using Cash.Movimento.BalancoFinanceiroDRE;
-using Cash.Movimento.FechamentoDeCaixa;
-using Cash.Movimento.MapaFinanceiro;
-using Cash.Movimento.OperacoesParalelas;
-using Cash.RelatoriosRdlc;
-using Titanium.AgroPecus.RelatoriosGerenciais;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Runtime.Serialization.Json;
-using Cash.Classes;
 using NReco.PdfGenerator;
 using System.Windows.Annotations.Storage;
 using System.Windows.Controls.Primitives;
-using Cash.Compras.Fornecedores;
 using Gma.QrCodeNet.Encoding.DataEncodation;
 //Relatórios base para os relatorios gerenciais
 namespace Cash.Movimento.RelatoriosGerenciais {

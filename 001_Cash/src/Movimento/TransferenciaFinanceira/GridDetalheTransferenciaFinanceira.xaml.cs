@@ -9,17 +9,12 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
 using Cash.Cadastro.Financeiro.EmitenteCheque;
-using Cash.Financas.Relatorios;
 using Cash.Movimento.CaixaDiario;
 using Cash.Movimento.ChequesRecebidos;
 using Cash.Movimento.ContaCorrente;
-using Cash.Movimento.Transferencias;
-using Cash.Movimento.Transferencias.Relatorios;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Reports;
-using Titanium.TiSendMail;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.TransferenciaFinanceira

@@ -10,7 +10,7 @@ using CrystalDecisions.Shared;
 using EpsonStatusAPI;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Cash.Movimento.CaixaDiario.Relatorios

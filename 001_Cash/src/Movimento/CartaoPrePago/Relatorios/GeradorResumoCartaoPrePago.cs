@@ -1,5 +1,3 @@
-using Cash.Movimento.CartaoPrePago.DTO;
-using Cash.Movimento.Ralritor.DTO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Entidades;
-using Titanium.Entidades.Relacionamento.Cliente;
 using Titanium.Movimento;
 using Key = System.Windows.Input.Key;
 
