@@ -3,3 +3,11 @@ namespace EpsonStatusAPI
 {
     internal static class NamespaceMarker { }
 }
+
+namespace com.epson.pos.driver
+{
+    /// <summary>The printer status monitor; Cash's cash-day summary only declares a field of this type.</summary>
+    public class StatusAPI
+    {
+    }
+}

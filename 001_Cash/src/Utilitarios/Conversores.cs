@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq.Expressions;
 using System.Windows.Media;
 using Cash.FolhaPagamento.Adiantamento;
+using Modelo = Cash;
 namespace Cash.Utilitarios
 {
     /// <summary>

@@ -11,7 +11,6 @@ using Titanium.Cadastro.ContaOperacional;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using ComboBox = Titanium.Controles.ComboBox;
-using TabControl = Titanium.Controles.TabControl;
 using TextBox = Titanium.Controles.TextBox;
 
 namespace Cash.Cadastro.BancosCaixa

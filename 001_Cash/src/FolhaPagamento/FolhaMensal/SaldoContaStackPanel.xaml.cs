@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using Titanium.Controles;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.FolhaPagamento.FolhaMensal
 {

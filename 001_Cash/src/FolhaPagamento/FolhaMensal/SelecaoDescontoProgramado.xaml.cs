@@ -9,7 +9,6 @@ using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using MessageBox = Titanium.Controles.MessageBox;
 
 namespace Cash.FolhaPagamento.FolhaMensal
 {

@@ -8,6 +8,7 @@ using Titanium.Utilitarios;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.CaixaDiario
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Titanium;
 using Titanium.Utilitarios;
-using Global = Cash.Global;
 
 #endregion
 

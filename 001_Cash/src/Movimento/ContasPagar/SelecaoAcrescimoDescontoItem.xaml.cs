@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Titanium.Controles;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.ContasPagar
 {

@@ -12,6 +12,7 @@ using Key = System.Windows.Input.Key;
 using Popup = Titanium.Controles.Popup;
 using MessageBox = System.Windows.MessageBox;
 using Keys = System.Windows.Forms.Keys;
+using StackPanel = System.Windows.Controls.StackPanel;
 namespace Cash.Movimento.ContasPagar
 {
     /// <summary>

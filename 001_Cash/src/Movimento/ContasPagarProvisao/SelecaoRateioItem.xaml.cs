@@ -10,7 +10,6 @@ using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using MessageBox = Titanium.Controles.MessageBox;
 using ListaContaOperacional = Titanium.Cadastro.ContaOperacional.ListaContaOperacional;
 using ListaCentroDeCustos = Titanium.Cadastro.CentroDeCustos.ListaCentroDeCustos;
 using ListaVeiculosMaquinasImobilizado = Titanium.Cadastro.VeiculosMaquinasImobilizado.ListaVeiculosMaquinasImobilizado;

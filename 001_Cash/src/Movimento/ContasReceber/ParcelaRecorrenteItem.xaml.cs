@@ -5,6 +5,7 @@ using System.Windows.Media;
 using Titanium.Controles;
 using static Titanium.Login;
 using Titanium.Utilitarios;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.ContasReceber
 {

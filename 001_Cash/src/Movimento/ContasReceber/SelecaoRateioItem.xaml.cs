@@ -9,6 +9,7 @@ using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.ContasReceber
 {

@@ -17,6 +17,7 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using static Titanium.Login;
 using Keys = System.Windows.Forms.Keys;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
 {

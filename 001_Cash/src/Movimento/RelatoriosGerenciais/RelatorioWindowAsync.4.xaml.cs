@@ -11,7 +11,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
             /// True only when the row's cost centre and operational account match, and its harvest
             /// also matches unless codigoSafra is 0, which accepts every harvest.
             /// </summary>
-            public bool PertenceAoRateio(Titanium.cash_conta_corrente_rateio q)
+            public bool PertenceAoRateio(cash_conta_corrente_rateio q)
             {
                 return q.codi_centro_custo == this.ejw.codigoCentroDeCustos
                        && (this.ejw.codigoSafra == 0 || q.codi_safra == this.ejw.codigoSafra)

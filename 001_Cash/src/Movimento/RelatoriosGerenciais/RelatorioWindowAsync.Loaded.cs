@@ -482,5 +482,141 @@ namespace Cash.Movimento.RelatoriosGerenciais
 
         }
 
+        /// <summary>
+        /// The income statement (accrual basis) of one cost center between diaInicial and diaFinal,
+        /// both inclusive: the allocations of receivables by their issue date (data_emissao) and of
+        /// payables by their expense date (data_despesa_dre), summed per operational account and
+        /// carried up to the parent accounts, laid out as ColecaoDFCPorCentroDeCustoss lays out the
+        /// cash flow (group 1 income, group 2 expenses, then the result). A zero codigoSafra or
+        /// codigoContaOperacional means no filter on that field.
+        /// </summary>
+        private IEnumerable<Titanium.Utilitarios.LinhaRelatorio> ColecaoDREPorCentroDeCustoss(short codigoSafra, short codigoCentroDeCustos, short codigoContaOperacional, DateTime diaInicial, DateTime diaFinal, bool receitasDetalhadas, bool despesasDetalhadas)
+        {
+            var inicio = DateTime.Now;
+            var saida = new List<Titanium.Utilitarios.LinhaRelatorio>();
+            using (var entidade = new CashEntidades(Login.ConexaoStringCash))
+            {
+                entidade.CommandTimeout = 480;
+                var centroCusto = entidade.cash_centro_custo.FirstOrDefault(p => p.codi_centro_custo == codigoCentroDeCustos);
+                TextoFiltro = "Centro de Custos: " + codigoCentroDeCustos + ". " + (centroCusto == null ? "" : centroCusto.nome_centro_custo) +
+                              "  Período: DE " + diaInicial.ToString("dd/MM/yyyy") + "  ATÉ " + diaFinal.ToString("dd/MM/yyyy") + "\n";
+                if (codigoContaOperacional > 0)
+                {
+                    var contaFiltro = entidade.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == codigoContaOperacional);
+                    if (contaFiltro != null)
+                        TextoFiltro = TextoFiltro + "   Conta Operacional: " + contaFiltro.nome_conta_operacional + "\n";
+                }
+
+                TarefaAtual = "Filtrando Rateio das Contas a Receber ...|";
+                var rateiosReceber = entidade.cash_conta_receber_rateio.Where(p => p.cash_conta_receber != null
+                        && p.codi_centro_custo == codigoCentroDeCustos
+                        && (codigoContaOperacional == 0 || p.codi_conta_operacional == codigoContaOperacional)
+                        && (codigoSafra == 0 || p.codi_safra == codigoSafra)
+                        && p.cash_conta_receber.data_emissao >= diaInicial
+                        && p.cash_conta_receber.data_emissao <= diaFinal)
+                    .Select(p => new { rateio = p, conta = p.cash_conta_receber }).ToList();
+
+                TarefaAtual = "Filtrando Rateio das Contas a Pagar ...|";
+                var rateiosPagar = entidade.cash_conta_pagar_rateio.Where(p => p.cash_conta_pagar != null
+                        && p.codi_centro_custo == codigoCentroDeCustos
+                        && (codigoContaOperacional == 0 || p.codi_conta_operacional == codigoContaOperacional)
+                        && (codigoSafra == 0 || p.codi_safra == codigoSafra)
+                        && p.cash_conta_pagar.data_despesa_dre >= diaInicial
+                        && p.cash_conta_pagar.data_despesa_dre <= diaFinal)
+                    .Select(p => new { rateio = p, conta = p.cash_conta_pagar }).ToList();
+
+                var lancamentos = new List<LanctosRateio>();
+                foreach (var item in rateiosReceber)
+                {
+                    if (item.rateio.codi_conta_operacional == null) continue;
+                    lancamentos.Add(new LanctosRateio
+                    {
+                        codigoLancamento = item.conta.codi_conta_receber,
+                        codigoContaOperacional = item.rateio.codi_conta_operacional.Value,
+                        dataMovimento = item.conta.data_emissao.Value,
+                        valorRateio = item.rateio.valo_rateio ?? 0,
+                        historicoLancamento = item.conta.data_emissao.Value.ToShortDateString() + "|" + item.conta.nume_documento + " C.Receber " + item.conta.codi_conta_receber + " " + item.conta.obse_documento
+                    });
+                }
+                foreach (var item in rateiosPagar)
+                {
+                    if (item.rateio.codi_conta_operacional == null) continue;
+                    lancamentos.Add(new LanctosRateio
+                    {
+                        codigoLancamento = item.conta.codi_conta_pagar,
+                        codigoContaOperacional = item.rateio.codi_conta_operacional.Value,
+                        dataMovimento = item.conta.data_despesa_dre.Value,
+                        valorRateio = item.rateio.valo_rateio ?? 0,
+                        historicoLancamento = item.conta.data_despesa_dre.Value.ToShortDateString() + "|" + item.conta.nome_favorecido + " C.Pagar " + item.conta.codi_conta_pagar + " Doc. " + item.conta.nume_documento
+                    });
+                }
+
+                // Each account's total is added to the account and to its parents at levels 3, 2
+                // and 1, so a leaf of 500 adds 500 to each of them.
+                var gerenciadorContaOperacional = new GerenciadorContaOperacional();
+                var Contas = new Dictionary<cash_conta_operacional, decimal>();
+                decimal cont = 0;
+                decimal cont2 = lancamentos.Select(p => p.codigoContaOperacional).Distinct().Count();
+                foreach (var grupo in lancamentos.GroupBy(p => p.codigoContaOperacional))
+                {
+                    PercentualProgresso = (int)Math.Round((cont / cont2) * 100, 0);
+                    TarefaAtual = "Totalizando as Contas Operacionais...|" + GerenciadorTempo.TempoDecorridoHhMmSs(inicio, DateTime.Now) + "  Processando " + cont + " de " + cont2 + " contas";
+                    cont++;
+                    var valor = grupo.Sum(p => p.valorRateio);
+                    var conta = entidade.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == grupo.Key);
+                    var contaTitanium = Login.ContextoTitanium.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == grupo.Key);
+                    if (conta == null || contaTitanium == null)
+                    {
+                        if (!TextoInconsistencia.Contains("Rateio com Conta Operacional inexistente:"))
+                            TextoInconsistencia = TextoInconsistencia + "\nRateio com Conta Operacional inexistente:";
+                        TextoInconsistencia = TextoInconsistencia + " " + grupo.Key;
+                        continue;
+                    }
+                    Contas[conta] = (Contas.ContainsKey(conta) ? Contas[conta] : 0) + valor;
+                    for (short nivel = 3; nivel > 0; nivel--)
+                    {
+                        var contaPai = gerenciadorContaOperacional.ObterPai(contaTitanium, nivel);
+                        var pai = entidade.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == contaPai.codi_conta_operacional);
+                        if (pai == null || pai == conta)
+                            continue;
+                        Contas[pai] = (Contas.ContainsKey(pai) ? Contas[pai] : 0) + valor;
+                    }
+                }
+
+                decimal valorReceitas = 0, valorDespesas = 0;
+                foreach (var grupoPrimeiroNivel in new short[] { 1, 2 })
+                {
+                    var detalhado = grupoPrimeiroNivel == 1 ? receitasDetalhadas : despesasDetalhadas;
+                    var subtotal = Contas.FirstOrDefault(p => p.Key.nume_nivel_primeiro == grupoPrimeiroNivel && Titanium.Utilitarios.GerenciadorObjetos.EstaNuloOuZero(p.Key.nume_nivel_segundo));
+                    var valorSubtotal = subtotal.Key != null ? subtotal.Value : 0;
+                    if (grupoPrimeiroNivel == 1) valorReceitas = valorSubtotal; else valorDespesas = valorSubtotal;
+                    if (!(valorSubtotal > 0 || codigoContaOperacional == 0))
+                        continue;
+
+                    saida.Add(new Titanium.Utilitarios.LinhaRelatorio(" |" + (grupoPrimeiroNivel == 1 ? "RECEITAS" : "DESPESAS") + "|" + string.Format("{0:###,###,###,##0.00}", valorSubtotal) + "|@negrito@sublinhado@12|", ""));
+                    foreach (var conta in Contas.Keys.Where(p => p.nume_nivel_segundo != null && p.nume_nivel_primeiro == grupoPrimeiroNivel).OrderBy(p => p.nume_codigo_extendido))
+                    {
+                        var nomeFormado = conta.nome_conta_operacional;
+                        if (conta.nume_nivel_terceiro != null) nomeFormado = "          " + nomeFormado;
+                        if (conta.nume_nivel_quarto != 0) nomeFormado = "          " + nomeFormado;
+                        saida.Add(new Titanium.Utilitarios.LinhaRelatorio(conta.nume_codigo_extendido + "|" + nomeFormado + "|" + string.Format("{0:###,###,##0.00}", Contas[conta]) + "|" + ((conta.nume_nivel_quarto == 0) ? "@negrito" : (detalhado ? "@negrito@sublinhado" : "")), ""));
+
+                        if (detalhado && conta.nume_nivel_quarto != 0)
+                        {
+                            foreach (var lancamento in lancamentos.Where(p => p.codigoContaOperacional == conta.codi_conta_operacional && p.valorRateio != 0).OrderBy(p => p.dataMovimento))
+                                saida.Add(new Titanium.Utilitarios.LinhaRelatorio("     " + lancamento.historicoLancamento + "|" + string.Format("{0:###,###,##0.00}", lancamento.valorRateio) + "|@8", ""));
+                            saida.Add(new Titanium.Utilitarios.LinhaRelatorio("@emBranco", ""));
+                        }
+                    }
+                    saida.Add(new Titanium.Utilitarios.LinhaRelatorio("@emBranco", ""));
+                }
+
+                // The result is income minus expenses, printed only without an account filter.
+                if (codigoContaOperacional == 0)
+                    saida.Add(new Titanium.Utilitarios.LinhaRelatorio(" |                    RESULTADO DO EXERCÍCIO DO CENTRO DE CUSTOS(R$):|" + string.Format("{0:###,###,###,##0.00}", valorReceitas - valorDespesas) + "|@negrito@12", ""));
+            }
+
+            return saida;
+        }
     }
 }

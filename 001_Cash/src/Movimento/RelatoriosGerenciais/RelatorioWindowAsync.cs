@@ -243,5 +243,143 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 KeyboardSimulator.KeyDown(Keys.Tab);
             }
         }
+
+        /// <summary>
+        /// Checks the choices, then loads the report's data on a worker (ContextoGeracaoRelatorio:
+        /// ProcessarGeracao on a second, hidden instance, FinalizarGeracao back on this window), with
+        /// the loader's task changes shown as progress. F9 comes here too.
+        /// </summary>
+        private void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (GeracaoRptEmAndamento)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Já existe um relatório em andamento. Aguarde o término.", CorFundo.Laranja);
+                return;
+            }
+
+            relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
+            if (relatorio == null || relatorio.ClasseRelatorio == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Vermelho);
+                selecaoRelatorioListBox.Focus();
+                return;
+            }
+
+            DateTime dataInicial, dataFinal;
+            if (!DateTime.TryParse(diaInicialTextBox.Text, out dataInicial) || !DateTime.TryParse(diaFinalTextBox.Text, out dataFinal))
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Período inválido.", CorFundo.Vermelho);
+                diaInicialTextBox.Focus();
+                return;
+            }
+            if (dataInicial > dataFinal)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Data inicial deve ser menor ou igual à Data final.", CorFundo.Vermelho);
+                diaInicialTextBox.Focus();
+                return;
+            }
+            if ((relatorio.ClasseRelatorio is DFCPorCentroDeCustos || relatorio.ClasseRelatorio is DREPorCentroDeCustos) && centroCustosComboBox.SelectedValue == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Centro de Custos não foi selecionado.", CorFundo.Vermelho);
+                centroCustosComboBox.Focus();
+                return;
+            }
+
+            TextoFiltro = TextoInconsistencia = "";
+            OperacaoAsyncCancelada = false;
+            var contexto = new ContextoGeracaoRelatorio
+            {
+                dataInicial = dataInicial,
+                dataFinal = dataFinal,
+                codigoContaOperacional = CodigoSelecionado(contaOperacionalComboBox.SelectedValue),
+                codigoCentroDeCustos = CodigoSelecionado(centroCustosComboBox.SelectedValue),
+                codigoSafra = safraStackPanel.Visibility == Visibility.Visible ? CodigoSelecionado(safraSelecaoComboBox.SelectedValue) : (short)0,
+                codigoMaquina = CodigoSelecionado(veiculoMaquinaComboBox.SelectedValue),
+                relatorioAnalitico = TipoRelatorioComboBox.SelectedIndex == 1,
+                receitasDetalhadas = receitasDetalhadasCheckBox.IsChecked == true,
+                despesasDetalhadas = despesasDetalhadasCheckBox.IsChecked == true,
+                clientesVendasDetalhadas = clientesVendasDetalhadasCheckBox.IsChecked == true,
+                produtosDetalhadosPorDepartamento = produtosPorDepartamentoCheckBox.IsChecked == true,
+                geradorRelatorio = new RelatorioWindowAsync(),
+                janela = this
+            };
+
+            progressoStackPanel.Visibility = Visibility.Visible;
+            RelatorioWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            RelatorioWorker.DoWork += contexto.ProcessarGeracao;
+            RelatorioWorker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
+            {
+                // The loader's task text is "status|elapsed".
+                var partes = (args.UserState ?? "").ToString().Split('|');
+                statusAtualLabel.Content = partes[0];
+                tempoDecorridoLabel.Content = partes.Length > 1 ? partes[1] : "";
+                progressoLabel.Content = args.ProgressPercentage + "%";
+                progressoProgressBar.Value = args.ProgressPercentage;
+            };
+            RelatorioWorker.RunWorkerCompleted += contexto.FinalizarGeracao;
+            RelatorioWorker.RunWorkerAsync();
+        }
+
+        private static short CodigoSelecionado(object valorSelecionado)
+        {
+            short codigo;
+            return valorSelecionado != null && short.TryParse(valorSelecionado.ToString(), out codigo) ? codigo : (short)0;
+        }
+
+        /// <summary>
+        /// Hooked to the loader's TarefaAtualModificada while ProcessarGeracao runs: hands each task
+        /// change on to the worker as progress, and on a cancel request marks the run cancelled so
+        /// the loader stops at its next check.
+        /// </summary>
+        private sealed class lc
+        {
+            public ContextoGeracaoRelatorio edv;
+            public DoWorkEventArgs args;
+
+            public void edw(object sender, EventArgs e)
+            {
+                var worker = edv.janela.RelatorioWorker;
+                if (worker.CancellationPending)
+                {
+                    OperacaoAsyncCancelada = true;
+                    args.Cancel = true;
+                    return;
+                }
+                worker.ReportProgress(edv.geradorRelatorio.PercentualProgresso, edv.geradorRelatorio.TarefaAtual);
+            }
+        }
+
+        /// <summary>The allocation filter of one operational account within a run's choices.</summary>
+        private sealed partial class ne
+        {
+            public ContextoGeracaoRelatorio ejw;
+            public short codigoConta;
+        }
+
+        /// <summary>An operational account with its summed allocations.</summary>
+        private sealed class ly<TConta, TValor>
+        {
+            public ly(TConta conta, TValor valor)
+            {
+                Conta = conta;
+                Valor = valor;
+            }
+
+            public TConta Conta { get; }
+            public TValor Valor { get; }
+        }
+
+        /// <summary>A launch code with its summed allocations.</summary>
+        private sealed class mo<TCodigo, TValor>
+        {
+            public mo(TCodigo codigo, TValor valor)
+            {
+                Codigo = codigo;
+                Valor = valor;
+            }
+
+            public TCodigo Codigo { get; }
+            public TValor Valor { get; }
+        }
     }
 }

@@ -14,7 +14,6 @@ using Titanium;
 using System.ComponentModel.DataAnnotations;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Utilitarios = Titanium.Utilitarios.Utilitarios;
 using WpfAnimatedGif;
 
 namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.Movimento.RelatoriosGerenciais
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class DFCGeral : ReportClass
+    {
+        public DFCGeral() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "DFCGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.Movimento.RelatoriosGerenciais.DFCGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}
