@@ -1384,10 +1384,10 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("codi_marca_fabricante", "smallint", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_inicial", "decimal(10,3) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("info_adicionais", "varchar(500)", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_cor", "tinyint(1) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_lote", "tinyint(1) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_tamanho", "tinyint(1) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_vencimento", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_cor", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_lote", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_tamanho", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_grade_vencimento", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("tipo_controle_estoque", "varchar(2)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_credito", "decimal(6,2) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("perc_icms_st", "decimal(6,2) not null", false));
@@ -1411,7 +1411,7 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("codi_natureza_receita_pis_cofins", "smallint", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("qtde_estoque_total", "decimal(10,3) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_balanca", "tinyint(1) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("stat_venda_por_metro_linear", "tinyint(1) not null", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_venda_por_metro_linear", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("metr_esquerda", "decimal(10,2) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("metr_frente", "decimal(10,2) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("metr_fundo", "decimal(10,2) not null", false));
@@ -1499,15 +1499,6 @@ namespace Cash
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
             this.Tabelas.Add(ralritor_venda);
-
-
-
-            Titanium.Tabela ralritor_venda_forma_pagamento = new Titanium.Tabela("ralritor_venda_forma_pagamento", "", false);
-            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda_forma_pagamento", "int AUTO_INCREMENT", true));
-            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_venda", "int", false));
-            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("codi_forma_pagamento", "smallint", false));
-            ralritor_venda_forma_pagamento.Campos.Add(new Titanium.Campo("valo_forma_pagamento", "decimal(10,2)", false));
-            this.Tabelas.Add(ralritor_venda_forma_pagamento);
 
 
 

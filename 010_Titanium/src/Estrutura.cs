@@ -271,7 +271,7 @@ namespace Titanium
 
             Titanium.Tabela geral_relacionamento_anotacao_item = new Titanium.Tabela("geral_relacionamento_anotacao_item", "", false);
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento_anotacao_item", "int AUTO_INCREMENT", true));
-            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint not null", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("data_hora_anotacao", "date", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("desc_anotacao", "varchar(500)", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("nome_usuario", "varchar(100)", false));
@@ -408,6 +408,7 @@ namespace Titanium
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("tipo_fisica_juridica", "varchar(2)", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("nome_razao_social", "varchar(100)", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("nome_fantasia", "varchar(100)", false));
+            geral_vendedor_representante.Campos.Add(new Titanium.Campo("nume_ie", "varchar(100)", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_funcionario", "smallint", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
             geral_vendedor_representante.Campos.Add(new Titanium.Campo("fone_primario", "varchar(100)", false));
