@@ -50,7 +50,17 @@ namespace Titanium.Tests.Database
                 throw new System.Data.MetadataException(string.Join("\n", erros.Select(e => e.ErrorCode + " linha " + e.Line + ": " + e.Message)));
 
             var objetos = new ObjectItemCollection();
-            objetos.LoadFromAssembly(new TiposCarregaveis(parte), edm);
+            try { objetos.LoadFromAssembly(new TiposCarregaveis(parte), edm); }
+            catch (System.Data.MetadataException)
+            {
+                // Mono lacks the message texts: ask EF's loader for the errors themselves.
+                var cache = typeof(ObjectItemCollection).Assembly.GetType("System.Data.Metadata.Edm.AssemblyCache");
+                var conhecidas = typeof(ObjectItemCollection).Assembly.GetType("System.Data.Metadata.Edm.KnownAssembliesSet");
+                var carrega = cache.GetMethods(BindingFlags.Static | BindingFlags.NonPublic).First(m => m.Name == "LoadAssembly" && m.GetParameters().Length == 8);
+                var args = new object[] { new TiposCarregaveis(parte), false, Activator.CreateInstance(conhecidas, true), edm, null, null, null, null };
+                carrega.Invoke(null, args);
+                throw new System.Data.MetadataException(string.Join("\n", ((System.Collections.IEnumerable)args[7]).Cast<EdmError>().Select(e => e.Message)));
+            }
             var ws = new MetadataWorkspace();
             ws.RegisterItemCollection(edm);
             ws.RegisterItemCollection(objetos);
