@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using Titanium.Cadastra.Relacionamentos;
 using Titanium.Controles;
 
 namespace Titanium.Utilitarios
@@ -70,6 +72,27 @@ namespace Titanium.Utilitarios
             }
             DateTime validade;
             return DateTime.TryParse(new ValrazoCrypto().Descriptografa(gravada), out validade) ? validade : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// Sends a licence released in the client's register (SelecaoLicencaSoftwareItem) to the
+        /// licence server: a file named after the licensed database, with the release's
+        /// authentication key and monitoring code, in the server's LICENCAS folder. Throws when the
+        /// server does not take it.
+        /// </summary>
+        public static void GravaLicencaFTP(SelecaoLicencaSoftwareItem licencaLiberada, string codigoMonitoramento)
+        {
+            var arquivo = Path.Combine(Path.GetTempPath(), licencaLiberada.Licenca.ToUpper() + ".LIC");
+            File.WriteAllLines(arquivo, new[] { licencaLiberada.ChaveAutenticacao, codigoMonitoramento });
+            try
+            {
+                var resultado = FtpWeb.UploadArquivo(Login.ServidorFtpValrazo, Login.PortaFtpValrazo, Login.UsuarioFtpValrazo, Login.SenhaFtpValrazo, "LICENCAS", arquivo);
+                if (resultado != "Sucesso") throw new Exception(resultado);
+            }
+            finally
+            {
+                GerenciadorArquivos.DeletarArquivo(arquivo);
+            }
         }
 
         private static void AvisaBloqueio()
