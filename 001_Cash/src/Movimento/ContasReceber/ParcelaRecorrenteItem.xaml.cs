@@ -3,8 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.ContasReceber
 {
