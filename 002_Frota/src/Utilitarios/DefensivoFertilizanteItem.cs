@@ -59,7 +59,7 @@ namespace Frota.Utilitarios
 
             // The blank entry is inserted after the ordered list is built, so it always stays
             // first with key 0 whatever the names sort to.
-            if (!string.IsNullOrEmpty(primeiroItem)) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(chaveInteira: 0, texto: primeiroItem));
+            if (!string.IsNullOrEmpty(primeiroItem)) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao { chaveInteira = 0, texto = primeiroItem });
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Frota.Utilitarios
 
             // The leading entry is added only when more than one species matches, so a single
             // match is shown alone and preselected; with zero matches the list stays empty.
-            if (!string.IsNullOrEmpty(primeiroItem) && ListaItens.Count > 1) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(chaveInteira: 0, texto: primeiroItem));
+            if (!string.IsNullOrEmpty(primeiroItem) && ListaItens.Count > 1) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao { chaveInteira = 0, texto = primeiroItem });
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Frota.Utilitarios
 
             // Key 0 is used for the optional first entry, so valid parts must not use code 0 or
             // the two will be indistinguishable.
-            if (!string.IsNullOrEmpty(primeiroItem)) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(chaveInteira: 0, texto: primeiroItem));
+            if (!string.IsNullOrEmpty(primeiroItem)) ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao { chaveInteira = 0, texto = primeiroItem });
         }
     }
 }

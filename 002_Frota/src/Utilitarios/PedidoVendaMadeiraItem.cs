@@ -30,7 +30,7 @@ namespace Frota.Utilitarios
 
             // Unlike the other lists, the "Não Informado" entry with key 0 is always added, even
             // when there are no orders.
-            ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(chaveInteira: 0, texto: "Não Informado ----------"));
+            ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao { chaveInteira = 0, texto = "Não Informado ----------" });
         }
 
         public PedidoVendaMadeiraItem(int codigoPedidoEdicao, string statusPedidoVenda)
@@ -49,7 +49,7 @@ namespace Frota.Utilitarios
 
             // The placeholder is inserted after sorting by order number, so index 0 is always "not
             // informed".
-            ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(chaveInteira: 0, texto: "Não Informado ----------"));
+            ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao { chaveInteira = 0, texto = "Não Informado ----------" });
         }
     }
 }

@@ -16,7 +16,17 @@ namespace Titanium.Controles
         CINZACLARO,
         LARANJA,
         VERMELHO,
-        TRANSPARENTE
+        TRANSPARENTE,
+
+        // The names the screens call the same colours by
+        Vermelho = VERMELHO, Vermelha = VERMELHO, vermelho = VERMELHO, Vermelho1 = VERMELHO, Red = VERMELHO, Vermelho_Claro = VERMELHO, Erro = VERMELHO, Perigo = VERMELHO,
+        Amarelo = AMARELO, Amarela = AMARELO, Aviso = AMARELO, Alerta = AMARELO, Atencao = AMARELO, Advertencia = AMARELO, PadraoAviso = AMARELO, Exclamacao = AMARELO,
+        Laranja = LARANJA, LaranjaEscuro = LARANJA,
+        Verde = VERDE, Sucesso = VERDE, Verde_Claro = VERDECLARO,
+        Azul = AZUL, Informacao = AZUL,
+        Cinza_Claro = CINZACLARO, Branca = CINZACLARO,
+        Roxa = ROXO,
+        Mensagem = CINZA, Fechar = CINZA
     }
 
     /// <summary>
@@ -40,7 +50,10 @@ namespace Titanium.Controles
         SIM_NAO,
         CONTINUAR_CANCELAR,
         VISUALIZAR_IMPRIMIR,
-        VISUALIZAR_IMPRIMIR_SAIR
+        VISUALIZAR_IMPRIMIR_SAIR,
+
+        // The names the screens call the same buttons by
+        SimNao = SIM_NAO, BotaoSimNao = SIM_NAO, BotaoSim_BotaoNao = SIM_NAO
     }
 
     /// <summary>
@@ -56,6 +69,11 @@ namespace Titanium.Controles
         CONTINUAR,
         CANCELAR,
         VISUALIZAR,
-        IMPRIMIR
+        IMPRIMIR,
+
+        // The names the screens call the same answers by
+        Sim = SIM, botaoSim = SIM, BtnSim = SIM,
+        Nao = NAO, Não = NAO, BotaoNao = NAO,
+        Cancelar = CANCELAR
     }
 }

@@ -34,7 +34,10 @@ namespace Titanium.Controles
         {
             ESQUERDA,
             CENTRO,
-            DIREITA
+            DIREITA,
+
+            // The names the screens call the same sides by
+            Left = ESQUERDA, Direita = DIREITA
         }
 
         private const double TamanhoGridImpar = 13;
@@ -447,7 +450,7 @@ namespace Titanium.Controles
                 }
         }
 
-        public void AdicionaNovoTituloFiltro(String titulo, Brush fundo = null, Brush frente = null)
+        public void AdicionaNovoTituloFiltro(String titulo = "", Brush fundo = null, Brush frente = null)
         {
             //filtros aplicados
             var Margem = NomeFiltrosGrid.Children.Count == 0 ? new Thickness(10.0, 0, 0, 0) : new Thickness(0.0, 0, 0, 0);

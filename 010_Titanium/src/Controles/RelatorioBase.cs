@@ -31,6 +31,8 @@ namespace Titanium.Controles
         public string Path { get => path; set => path = value; }
         public System.Collections.Generic.List<LinhaRelatorio> Detalhe { get => detalhe; set => detalhe = value; }
         public bool FonteDeDadosLocal { get => fonteDeDadosLocal; set => fonteDeDadosLocal = value; }
+        /// <summary>The report's formula texts by formula name; cleared before each run.</summary>
+        public System.Collections.Generic.Dictionary<string, string> FormulasEmForm { get; } = new System.Collections.Generic.Dictionary<string, string>();
 
         #endregion
 

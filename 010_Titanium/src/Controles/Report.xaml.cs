@@ -27,7 +27,7 @@ namespace Titanium.Controles
 		/// Shows, prints or exports in one call. With exibeRelatorio false, a non-empty
 		/// arquivoPdfSalvar means PDF export; otherwise the report prints to nomeImpressoraDestino.
 		/// </summary>
-		public Report(RelatorioBase relatorio, bool exibeRelatorio, bool capaOsAnac = false, string nomeImpressoraDestino = "", bool ehDanfe = false, string arquivoPdfSalvar = "", short numeroCopias = 1)
+		public Report(RelatorioBase relatorio, bool exibeRelatorio = true, bool capaOsAnac = false, string nomeImpressoraDestino = "", bool ehDanfe = false, string arquivoPdfSalvar = "", short numeroCopias = 1)
 		{
             InitializeComponent();
 

@@ -22,7 +22,7 @@ namespace Titanium.Utilitarios
         /// The filter is a delegate, so the whole table is loaded and filtered in memory; a null
         /// filter keeps every row.
         /// </summary>
-        public BombaCombustivelItem(Func<frota_bomba_combustivel, bool> filtro, string primeiroItem)
+        public BombaCombustivelItem(Func<frota_bomba_combustivel, bool> filtro, string primeiroItem = "")
         {
             using (TitaniumEntidades bd = new TitaniumEntidades(Login.ConexaoStringTitanium))
             {

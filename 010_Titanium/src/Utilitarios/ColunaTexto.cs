@@ -9,7 +9,12 @@ namespace Titanium.Utilitarios
     {
         Esquerda,
         Centro,
-        Direita
+        Direita,
+
+        // The names the screens call the same alignments by
+        Left = Esquerda, ESQUERDA = Esquerda,
+        Center = Centro, Centralizado = Centro, CENTRO = Centro,
+        Right = Direita, DIREITA = Direita
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace Titanium.Utilitarios
         {
         }
 
-        public MarcasFabricantesItem(Expression<Func<geral_marca_fabricante, bool>> filtro, string primeiroItem) : base(filtro, primeiroItem)
+        public MarcasFabricantesItem(Expression<Func<geral_marca_fabricante, bool>> filtro, string primeiroItem = "") : base(filtro, primeiroItem)
         {
         }
 

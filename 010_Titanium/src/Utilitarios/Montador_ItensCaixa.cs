@@ -112,7 +112,7 @@ namespace Titanium.Utilitarios
         /// then the asset code. The result can still end in a trailing space when there is no asset
         /// code.
         /// </summary>
-        public VeiculoMaquinaItem(System.Linq.Expressions.Expression<Func<geral_veiculo_maquina, bool>> filtro, string primeiroItem)
+        public VeiculoMaquinaItem(System.Linq.Expressions.Expression<Func<geral_veiculo_maquina, bool>> filtro, string primeiroItem = "")
         {
             ListaItens = new List<ItemCaixaCombinacao>();
             using (TitaniumEntidades contexto = new TitaniumEntidades(Login.ConexaoStringTitanium))

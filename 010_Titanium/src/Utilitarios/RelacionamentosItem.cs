@@ -30,7 +30,7 @@ namespace Titanium.Utilitarios
         {
         }
 
-        public RelacionamentosItem(Expression<Func<geral_relacionamento, bool>> filtro, string primeiroItem )
+        public RelacionamentosItem(Expression<Func<geral_relacionamento, bool>> filtro, string primeiroItem = "")
         {
             using (var contexto = new TitaniumEntidades(Login.ConexaoStringTitanium))
             {

@@ -61,7 +61,7 @@ namespace Frota.Cadastro.BombasCombustivel
 
             if (mensagem != "")
             {
-                MensagemAlerta.Exibe(mensagem, alertas: CorFundo.Vermelha);
+                MensagemAlerta.Exibe(mensagem, corFundo: CorFundo.Vermelha);
                 return;
             }
 

@@ -73,7 +73,7 @@ namespace Frota.Cadastro.DestinacaoOutrasSaidas
 
             if (mensagem != "")
             {
-                MensagemAlerta.Exibe(mensagem, alertas: CorFundo.Vermelha);
+                MensagemAlerta.Exibe(mensagem, corFundo: CorFundo.Vermelha);
                 return;
             }
 

@@ -72,7 +72,7 @@ namespace Frota.Cadastro.DocumentacaoVistoria
 
             if (mensagem != "")
             {
-                MensagemAlerta.Exibe(mensagem, alertas: CorFundo.Vermelha);
+                MensagemAlerta.Exibe(mensagem, corFundo: CorFundo.Vermelha);
                 return;
             }
 

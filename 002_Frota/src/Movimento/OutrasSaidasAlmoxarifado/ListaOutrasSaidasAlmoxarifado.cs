@@ -89,25 +89,25 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
             // Titles are added as label/value pairs. Values sit at indexes 1, 3 and 5, which
             // exibeFiltrosAtivos writes to, so adding or reordering titles shifts those indexes.
             ListaBaseTela.AdicionaNovoTituloFiltro("Período:",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Gray);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Gray);
             ListaBaseTela.AdicionaNovoTituloFiltro("",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Black);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Black);
 
             ListaBaseTela.AdicionaNovoTituloFiltro("Almoxarifado:",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Gray);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Gray);
             ListaBaseTela.AdicionaNovoTituloFiltro("",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Black);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Black);
 
             ListaBaseTela.AdicionaNovoTituloFiltro("Destinação:",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Gray);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Gray);
             ListaBaseTela.AdicionaNovoTituloFiltro("",
-                corFundo: null,
-                corFonte: System.Windows.Media.Brushes.Black);
+                fundo: null,
+                frente: System.Windows.Media.Brushes.Black);
 
             // When the composite search succeeds, its filter is copied in, the list is refreshed
             // and the active filter titles are redrawn.

@@ -63,7 +63,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus
 
             if (Contexto.frota_pneu.Any(p => p.nume_pneu == codigoNumePneuAtual))
             {
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este Pneu já foi cadastrado.", alertas: CorFundo.Amarela);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este Pneu já foi cadastrado.", corFundo: CorFundo.Amarela);
                 numeroPneuTextBox.Focus();
                 // The duplicate only brings a yellow warning; returning true still lets the save
                 // go ahead.

@@ -220,7 +220,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
         {
             // 'T' selects the relationship type listed in the popup. The chosen supplier is
             // written back into fornecedorComboBox.
-            var lista = new ListaRelacionamentos(TipoRelacionamento: 'T')
+            var lista = new ListaRelacionamentos(filtroRelacionamentoTipo: 'T')
                         {
                             ListaBaseTela =
                             {
