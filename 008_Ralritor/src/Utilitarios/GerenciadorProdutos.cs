@@ -12,7 +12,7 @@ namespace Ralritor.Utilitarios
         /// Returns 0 for a null product or a missing/zero unit, and also when the unit is neither
         /// the unitary nor the package unit.
         /// </summary>
-        public static decimal PrecoOriginalDoProduto(Ralritor.ralritor_produto produto, short? codigoUnidadeMedidaVenda, Cash.cash_forma_pagamento formaPagamento)
+        public static decimal PrecoOriginalDoProduto(Ralritor.ralritor_produto produto, short? codigoUnidadeMedidaVenda, Ralritor.cash_forma_pagamento formaPagamento = null)
         {
             if (produto == null || GerenciadorObjetos.EstaNuloOuZero(codigoUnidadeMedidaVenda))
                 return 0;
