@@ -4,7 +4,7 @@ using MySql.Data.MySqlClient;
 
 namespace Titanium.Utilitarios
 {
-  public class GerenciadorData
+  public static class GerenciadorData
   {
     /// <summary>
     /// Returns the database server's clock, or null when the connection fails, the database name is
@@ -62,7 +62,7 @@ namespace Titanium.Utilitarios
     /// Steps one day at a time, forward or backward, past weekends and holidays. A working day
     /// comes back unchanged.
     /// </summary>
-    public static DateTime DiaUtilProximo(DateTime data, bool decrementaDiaUtil = false)
+    public static DateTime DiaUtilProximo(this DateTime data, bool decrementaDiaUtil = false)
     {  //Retorna o dia útil debaixo ou acima do dia pedido
       if(EhFeriado(data) != "" || EhFimDeSemana(data))
         return DiaUtilProximo(data.AddDays(decrementaDiaUtil ? -1 : 1), decrementaDiaUtil);
@@ -89,7 +89,7 @@ namespace Titanium.Utilitarios
       }
       return dia;
     }
-    public static bool EhDiaUtil(DateTime data)
+    public static bool EhDiaUtil(this DateTime data)
     {
       return (EhFeriado(data) == "" && !EhFimDeSemana(data));
     }
@@ -97,7 +97,7 @@ namespace Titanium.Utilitarios
     {
       return (data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday);
     }
-    public static bool EhDomingo(DateTime data)
+    public static bool EhDomingo(this DateTime data)
     {
       return data.DayOfWeek == DayOfWeek.Sunday;
     }
@@ -105,7 +105,7 @@ namespace Titanium.Utilitarios
     /// Returns the holiday name with the year, or an empty string for any other date. Callers test
     /// against "".
     /// </summary>
-    public static string EhFeriado(DateTime data)
+    public static string EhFeriado(this DateTime data)
     {
       // Holds the moving dates for the year: index 0 is Easter, 1 is Carnival Tuesday and 2 is
       // Corpus Christi.

@@ -1,9 +1,9 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium.Controles;
+
 namespace Cash.Cadastro.BancosCaixa
 {
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using Titanium.Controles;
-
     public class DetalheBancosCaixa : UserControl
     {
         private const string Titulo = "Bancos e Contas de Caixa";

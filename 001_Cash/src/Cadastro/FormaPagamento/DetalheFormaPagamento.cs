@@ -1,9 +1,9 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium.Controles;
+
 namespace Cash.Cadastro.FormaPagamento
 {
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using Titanium.Controles;
-
     public class DetalheFormaPagamento : UserControl
     {
         private const string Titulo = "Forma de Pagamento";

@@ -1,17 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media;
+using Titanium;
+using Titanium.Controles;
+using Titanium.Utilitarios;
+
 namespace Cash.Movimento.ContaCliente
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using System.Windows.Media;
-
-    using Titanium;
-    using Titanium.Controles;
-    using Titanium.Utilitarios;
-
     public class ListaContaCliente : UserControl, ILista
     {
         private const string Titulo = "Conta Corrente de Cliente";

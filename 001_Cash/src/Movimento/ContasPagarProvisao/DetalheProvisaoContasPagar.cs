@@ -1,9 +1,9 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium.Controles;
+
 namespace Cash.Movimento.ContasPagarProvisao
 {
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using Titanium.Controles;
-
     public class DetalheProvisaoContasPagar : UserControl
     {
         private const string Titulo = "Provisão de Contas a Pagar";

@@ -1,9 +1,9 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium.Controles;
+
 namespace Cash.Cadastro.Financeiro.EmitenteCheque
 {
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using Titanium.Controles;
-
     public class DetalheEmitenteCheque : UserControl
     {
         private const string Titulo = "Emitente de Cheque";

@@ -1,15 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium;
+using Titanium.Controles;
+using Titanium.Utilitarios;
+
 namespace Cash.Cadastro.Financeiro.EmitenteCheque
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Windows.Controls;
-    using System.Windows.Data;
-
-    using Titanium;
-    using Titanium.Controles;
-    using Titanium.Utilitarios;
-
     public class ListaEmitenteCheque : UserControl, ILista
     {
         private const string Titulo = "Emitentes de Cheque";

@@ -1,9 +1,9 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using Titanium.Controles;
+
 namespace Cash.Cadastro.Financeiro.StatusCheque
 {
-    using System.Windows.Controls;
-    using System.Windows.Data;
-    using Titanium.Controles;
-
     public class DetalheStatusCheque : UserControl
     {
         private const string Titulo = "Status de Cheque";
