@@ -73,7 +73,7 @@ namespace Titanium.Utilitarios
     /// Counts only working days, so from a Friday a diasContar of 1 gives the next Monday. Zero or
     /// a negative count returns the start date as is, even when it is not a working day.
     /// </summary>
-    public DateTime DiaUtilFuturo(DateTime diaInicial, int diasContar)
+    public static DateTime DiaUtilFuturo(DateTime diaInicial, int diasContar)
     {  //Retorna o dia útil daqui a diasContar no futuro
       if(diasContar < 0)
         return diaInicial;
