@@ -12,7 +12,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
-using FrotaTitanium.Extensoes;
 using MouseKeyboardLibrary;
 using Titanium.Ambiente.Usuarios;
 using Titanium.Cadastro.Agenda;
@@ -24,6 +23,8 @@ using Titanium;
 using Keys = System.Windows.Forms.Keys;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 using MessageBox = System.Windows.MessageBox;
+using Button = System.Windows.Controls.Button;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace FrotaTitanium
 {
@@ -108,7 +109,7 @@ namespace FrotaTitanium
 
             DateTime aniversario;
             DateTime.TryParse(
-                GerenciadorParametros.ObterParametro(Login.UsuarioRegistrado, Parametros.DataAniversarioApresentado),
+                GerenciadorParametros.ObterParametro(Login.UsuarioRegistrado, Parametros.U_DATA_NAO_EXIBIR_TELA_AVISO_AO_LOGAR),
                 out aniversario);
             // TryParse leaves MinValue when the parameter is missing or unreadable, so in that
             // case the notice also opens.
@@ -165,12 +166,12 @@ namespace FrotaTitanium
             nomeServidorLabel.Content = "Servidor_:" + Settings.Default.enderecoBanco +
                                         " (" + Settings.Default.nomeBanco.ToUpper() + ")";
             periodoAtivoLabel.Content = "Movimento a partir de " + Login.ClienteValrazo.data_periodo_ativo.Value.ToShortDateString();            
-            var logoEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Logo);
+            var logoEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_CAMINHO_IMAGEM_LOGOTIPO);
             // A configured logo path that no longer exists is cleared, so the alert appears on one
             // activation only, not on every one.
             if (!String.IsNullOrEmpty(logoEmpresa) && !File.Exists(logoEmpresa))
             {
-                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Parametros.Logo, "");
+                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Parametros.E_CAMINHO_IMAGEM_LOGOTIPO, "");
                 MensagemAlerta.Exibe("\nLogotipo da Empresa NÃO LOCALIZADO:\n" + logoEmpresa + "\n\n" + "Para corrigir, acesse Ferramentas/Ambiente/Empresas, Parâmetros.\n", CorFundo.Alerta);
             }
             else if (!String.IsNullOrEmpty(logoEmpresa))
@@ -184,7 +185,7 @@ namespace FrotaTitanium
                     // different file.
                     logomarca.CacheOption = BitmapCacheOption.OnLoad;
                     logomarca.CreateOptions = BitmapCreateOptions.IgnoreImageCache;
-                    logomarca.UriSource = new Uri(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Logo));
+                    logomarca.UriSource = new Uri(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_CAMINHO_IMAGEM_LOGOTIPO));
                     logomarca.EndInit();
                     empresaImage.Source = logomarca;
 
@@ -657,7 +658,7 @@ namespace FrotaTitanium
                 AtualizaPermissoesBotoes();
 
                 // The active company is remembered per user.
-                GerenciadorParametros.DefineParametro(Login.UsuarioRegistrado, Parametros.CodigoEmpresaAtiva, Login.EmpresaRegistrada.codi_empresa.ToString());
+                GerenciadorParametros.DefineParametro(Login.UsuarioRegistrado, Parametros.U_ULTIMA_EMPRESA_ACESSADA, Login.EmpresaRegistrada.codi_empresa.ToString());
 
                 try
                 {
@@ -668,7 +669,7 @@ namespace FrotaTitanium
                     logomarca.BeginInit();
                     logomarca.CacheOption = BitmapCacheOption.OnLoad;
                     logomarca.CreateOptions = BitmapCreateOptions.IgnoreImageCache;
-                    logomarca.UriSource = new Uri(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Logo));
+                    logomarca.UriSource = new Uri(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_CAMINHO_IMAGEM_LOGOTIPO));
                     logomarca.EndInit();
                     empresaImage.Source = logomarca;
                 }

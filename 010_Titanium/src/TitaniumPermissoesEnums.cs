@@ -29,6 +29,7 @@ namespace Titanium
         EMPRESA,
         EMPRESA_USUARIO_REGISTRADO_TEMP,
         EXIBIR_SOMENTE_FUNCIONARIOS_ATIVOS_EM_TODOS_OS_SISTEMA_SN,
+        ExibePopup,
         E_ACEITA_FORMA_PAGAMENTO_CHEQUE_SN,
         E_ACESSA_FUNCIONARIOS_DE_OUTRAS_EMPRESAS_E_FILIAIS_SN,
         E_AMBIENTE_DE_TESTE_SN,
@@ -99,6 +100,7 @@ namespace Titanium
         E_UTILIZA_TROCO_COM_VALE_HAVER_SN,
         E_UTILIZA_VISUALIZACAO_DE_DADOS_POR_USUARIOS,
         IMAGEMCUPOM,
+        IndiceAbaAtiva,
         IndPermFiltroFuncAtivos,
         NumeroLivroLmp,
         PROXIMO_AVISO_ANIVERSARIANTES_EXIBIDO_NA_DATA,
@@ -166,5 +168,6 @@ namespace Titanium
         Alterar = '3',
         Excluir = '4',
         Sim = '1',
+        LerIncluirAlterarExcluir = Excluir,
     }
 }
