@@ -264,10 +264,32 @@ namespace Cash.Utilitarios
 
     public class FuncionariosPeriodoItem
     {
-        /// <summary>
-        /// ListaItens is never set by this class and stays null until a caller assigns it.
-        /// </summary>
         public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
+
+        /// <summary>
+        /// The payroll periods (months) of an employee, or of everyone with 0: from the month of the
+        /// earliest payroll, advance or thirteenth-salary entry up to the current month, the latest
+        /// first. Each item's chaveData is the month's last day, texto the month as MMMM/yyyy.
+        /// </summary>
+        public FuncionariosPeriodoItem(short codigoFuncionario)
+        {
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+            var hoje = DateTime.Today;
+            var inicio = new DateTime(hoje.Year, hoje.Month, 1);
+            using (var contexto = new CashEntidades(Titanium.Login.ConexaoStringCash))
+            {
+                var datas = new List<DateTime?>
+                {
+                    contexto.cash_folha_pagamento.Where(p => codigoFuncionario == 0 || p.codi_funcionario == codigoFuncionario).Min(p => p.data_lancamento),
+                    contexto.cash_folha_adiantamento.Where(p => codigoFuncionario == 0 || p.codi_funcionario == codigoFuncionario).Min(p => p.data_lancamento),
+                    contexto.cash_folha_decimo_terceiro.Where(p => codigoFuncionario == 0 || p.codi_funcionario == codigoFuncionario).Min(p => p.data_lancamento)
+                };
+                foreach (var data in datas.Where(p => p.HasValue && p.Value < inicio))
+                    inicio = new DateTime(data.Value.Year, data.Value.Month, 1);
+            }
+            for (var mes = new DateTime(hoje.Year, hoje.Month, 1); mes >= inicio; mes = mes.AddMonths(-1))
+                ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao { chaveData = mes.AddMonths(1).AddDays(-1), texto = mes.ToString("MMMM/yyyy").ToUpper() });
+        }
     }
 
     public class InstituicaoFinanceiraItem
