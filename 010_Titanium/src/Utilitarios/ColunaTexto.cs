@@ -9,7 +9,11 @@ namespace Titanium.Utilitarios
     {
         Esquerda,
         Centro,
-        Direita
+        Direita,
+        // Other names under which the parts read these members.
+        ESQUERDA = Esquerda, esquerda = Esquerda, Esquerdo = Esquerda, Left = Esquerda, AlinhadoLeft = Esquerda, CentroEsquerda = Esquerda,
+        CENTRO = Centro, Central = Centro, Centralizado = Centro, AlinhamentoCentralizado = Centro, Center = Centro, Meio = Centro,
+        DIREITA = Direita, direita = Direita, Direito = Direita, Right = Direita, ALinhamentoDireita = Direita, AlinharDireita = Direita, CentroDireita = Direita
     }
 
     /// <summary>
