@@ -8,9 +8,9 @@ namespace Titanium.Utilitarios
     /// "C" client account, "P" access point. Reads use Login.ListaParametros; writes go to the
     /// database and then rebuild that list.
     /// </summary>
-    public class GerenciadorParametros
+    public static class GerenciadorParametros
     {
-        public static string ObterParametro(sistema_empresa empresa, Enum parametro)
+        public static string ObterParametro(this sistema_empresa empresa, Enum parametro)
         {
             if (Login.ListaParametros == null) return "";
 
