@@ -24,7 +24,7 @@ namespace Titanium.Utilitarios
             }
         }
 
-        public static bool CopiarArquivo(string origem, string destino, bool sobrescrever)
+        public static bool CopiarArquivo(string origem, string destino, bool sobrescrever = true)
         {
             try
             {
