@@ -15,7 +15,15 @@ namespace Titanium.Ambiente.Usuarios
     /// </summary>
     public partial class GridDetalheUsuarios : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        /// <summary>
+        /// DetalheUsuarios sets its View only after building this grid, so it is read when used.
+        /// </summary>
+        private static BindingListCollectionView View
+        {
+            get { return DetalheUsuarios.View; }
+        }
+
+        private bool permissoesCarregadas;
         private readonly TitaniumEntidades Contexto;
         private readonly List<PermissaoItem> Permissoes = new List<PermissaoItem>();
 
@@ -43,12 +51,16 @@ namespace Titanium.Ambiente.Usuarios
 
         public GridDetalheUsuarios(TitaniumEntidades contexto)
         {
-            DataContext = contexto.sistema_usuario;
             InitializeComponent();
             Contexto = contexto;
             ErrosValidacao = new List<string>();
-            View = DetalheUsuarios.View;
-            CarregaPermissoes(View.CurrentItem as sistema_usuario);
+            // The fields bind to the current user of the detail's view.
+            Loaded += (sender, args) =>
+            {
+                DataContext = View;
+                if (!permissoesCarregadas)
+                    CarregaPermissoes(View.CurrentItem as sistema_usuario);
+            };
         }
 
         /// <summary>
@@ -56,6 +68,7 @@ namespace Titanium.Ambiente.Usuarios
         /// </summary>
         private void CarregaPermissoes(sistema_usuario usuario)
         {
+            permissoesCarregadas = true;
             Permissoes.Clear();
             permissoesStackPanel.Children.Clear();
             var matrizes = new Dictionary<string, char[]>();
