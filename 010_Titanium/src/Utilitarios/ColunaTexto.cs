@@ -9,7 +9,11 @@ namespace Titanium.Utilitarios
     {
         Esquerda,
         Centro,
-        Direita
+        Direita,
+        // Other names under which the parts read these members.
+        ESQUERDA = Esquerda, esquerda = Esquerda, Esquerdo = Esquerda, Left = Esquerda, AlinhadoLeft = Esquerda, CentroEsquerda = Esquerda,
+        CENTRO = Centro, Central = Centro, Centralizado = Centro, AlinhamentoCentralizado = Centro, Center = Centro, Meio = Centro,
+        DIREITA = Direita, direita = Direita, Direito = Direita, Right = Direita, ALinhamentoDireita = Direita, AlinharDireita = Direita, CentroDireita = Direita
     }
 
     /// <summary>
@@ -46,6 +50,36 @@ namespace Titanium.Utilitarios
             : base(titulo, new Binding(caminho.Trim()), largura, alinhamento)
         {
             SortMemberPath = caminho.Trim();
+        }
+
+        private Binding _bindingTexto;
+        /// <summary>
+        /// The cell's text when it is not the property's own value (a converter over it).
+        /// </summary>
+        public Binding BindingTexto
+        {
+            get { return _bindingTexto; }
+            set
+            {
+                _bindingTexto = value;
+                Binding = value;
+            }
+        }
+
+        private Binding _bindingFundo;
+        /// <summary>
+        /// The cell's background, bound to the row (for example a colour kept in the record).
+        /// </summary>
+        public Binding BindingFundo
+        {
+            get { return _bindingFundo; }
+            set
+            {
+                _bindingFundo = value;
+                var estilo = new Style(typeof(DataGridCell));
+                estilo.Setters.Add(new Setter(Control.BackgroundProperty, value));
+                CellStyle = estilo;
+            }
         }
     }
 }
