@@ -86,7 +86,7 @@ public sealed class ListaCest: UserControl, ILista
     }
     #endregion
 
-    public ListaCest(Ralritor.RalritorEntidades contexto)
+    public ListaCest(Ralritor.RalritorEntidades contexto = null)
     {
             // A caller may pass its own context to share tracked entities; null creates a new one.
             Contexto = contexto ?? new Ralritor.RalritorEntidades(Login.ConexaoStringRalritor);

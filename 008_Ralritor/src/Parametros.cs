@@ -249,5 +249,11 @@ namespace Ralritor
         E_VALOR_PADRAO_COUVERT_ARTISTICO,
 
         E_VISUALIZAR_A_NFE_GERADA_PELA_VENDA_ANTES_DE_TRANSMITIR_SN,
+
+        // Read by the logins (Dalvatec, PDV), the property register and the NCM table update.
+        SEPARA_ESTOQUE_POR_EMPRESA,
+        SeparaProdutoPorEmpresa,
+        EmpresaMesclada,
+        VersaoTabelaNCM,
     }
 }

@@ -949,7 +949,7 @@ namespace RalritorPdvTitanium
         private void PdvVendasButton_OnClick(object sender,
                                              RoutedEventArgs e)
         {
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.EfetuarVendasPdv,
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Movimento_VendaPdvTL,
                                                           TipoPermissao.Inclusao,
                                                           Window.GetWindow(this),
                                                           false,

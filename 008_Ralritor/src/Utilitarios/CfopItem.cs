@@ -4,7 +4,6 @@ using System.Linq;
 using Titanium;
 using Titanium.Controles;
 using static Titanium.Funcoes;
-using static Cash.Funcoes;
 
 namespace Ralritor.Utilitarios
 {

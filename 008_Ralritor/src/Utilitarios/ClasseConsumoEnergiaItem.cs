@@ -1,4 +1,3 @@
-using Ralritor.Suporte;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -31,11 +31,11 @@ namespace Ralritor.Utilitarios
             return contexto.fiscal_cte.OrderBy(p => p.ide_nCT);
         }
 
-        protected override Expression<Func<fiscal_cte, Controles.ItemCaixaCombinacao>> ExpressaoProjecao()
+        protected override Expression<Func<fiscal_cte, Titanium.Controles.ItemCaixaCombinacao>> ExpressaoProjecao()
         {
             // Convert.ToInt32 must be translatable by Entity Framework into SQL, since the
             // projection is built as an expression tree; codes outside the Int32 range fail.
-            return x => new Controles.ItemCaixaCombinacao
+            return x => new Titanium.Controles.ItemCaixaCombinacao
             {
                 chaveInteira = Convert.ToInt32(x.codi_cte),
                 texto = x.ide_nCT + " " + x.ide_dest_xNome

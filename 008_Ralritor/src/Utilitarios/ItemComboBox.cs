@@ -1,5 +1,4 @@
 using Ralritor;
-using Ralritor.Auxiliares;
 using System.Collections.Generic;
 
 namespace Ralritor.Utilitarios

@@ -4,8 +4,6 @@ using Titanium.Controles;
 using Titanium;
 using Ralritor;
 using Titanium.Utilitarios;
-using Titanium.Views.Documento;
-using Titanium.Views.Utilitarios;
 using System.Windows;
 using System.Windows.Controls;
 

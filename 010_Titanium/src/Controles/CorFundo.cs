@@ -16,7 +16,12 @@ namespace Titanium.Controles
         CINZACLARO,
         LARANJA,
         VERMELHO,
-        TRANSPARENTE
+        TRANSPARENTE,
+        // The names the screens of the modules write for the same colours.
+        Amarelo = AMARELO, Amarela = AMARELO, Advertencia = AMARELO, Alerta = AMARELO,
+        Azul = AZUL, Verde = VERDE, Sucesso = VERDE, VerdeSucesso = VERDE, Confirmado = VERDE, Ok = VERDE,
+        Cinza = CINZA, Almostblack = CINZA, Branco = CINZACLARO, Laranja = LARANJA, Âmbar = LARANJA, Bronze = LARANJA,
+        Vermelho = VERMELHO, Vermelha = VERMELHO, Erro = VERMELHO, Negativo = VERMELHO, Vinho = BORDO
     }
 
     /// <summary>
@@ -40,7 +45,9 @@ namespace Titanium.Controles
         SIM_NAO,
         CONTINUAR_CANCELAR,
         VISUALIZAR_IMPRIMIR,
-        VISUALIZAR_IMPRIMIR_SAIR
+        VISUALIZAR_IMPRIMIR_SAIR,
+        // The names the screens of the modules write for the same sets of buttons.
+        SIM = OK, Sim = OK, SimNao = SIM_NAO, SimOuNao = SIM_NAO, SimeNao = SIM_NAO
     }
 
     /// <summary>
@@ -56,6 +63,9 @@ namespace Titanium.Controles
         CONTINUAR,
         CANCELAR,
         VISUALIZAR,
-        IMPRIMIR
+        IMPRIMIR,
+        // The names the screens of the modules write for the same answers.
+        Sim = SIM, Afirmacao = SIM, Botao1 = SIM, PrimeiroBotao = SIM,
+        Nao = NAO, Botao2 = NAO, Segundo = NAO
     }
 }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Cadastro.Aeronaves.Relatorios;
 using Titanium.Utilitarios;
 
 using Titanium;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Cadastro.Aeronaves.Relatorios;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Titanium;

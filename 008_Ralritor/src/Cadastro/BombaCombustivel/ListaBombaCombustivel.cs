@@ -3,7 +3,6 @@ using System.Data.Objects;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Titanium.Constantes;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

@@ -9,9 +9,6 @@ using Titanium;
 using Titanium.Cadastro.TabelasBase.Municipios;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Nfe;
-using Titanium.Cadastro.TabelasBase.Empresas;
-using geral_empresa = Titanium.geral_empresa;
 using sistema_empresa = Titanium.sistema_empresa;
 
 namespace Ralritor.Cadastro.Contabilista

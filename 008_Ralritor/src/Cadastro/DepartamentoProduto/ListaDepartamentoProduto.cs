@@ -18,7 +18,7 @@ namespace Ralritor.Cadastro.DepartamentoProduto
         private const string Titulo = "Departamentos de Produtos";
         public RalritorEntidades Contexto;
 
-        public ListaDepartamentoProduto(RalritorEntidades contexto)
+        public ListaDepartamentoProduto(RalritorEntidades contexto = null)
         {
             Contexto = contexto ?? new RalritorEntidades(Login.ConexaoStringRalritor);
             var lista = new List<DataGridColumn>

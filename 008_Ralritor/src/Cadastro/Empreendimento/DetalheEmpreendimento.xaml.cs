@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Crm.FaseProducao.FaseProjeto.InformacoesComplementares;
 using Ralritor.Cadastro.Empreendimento;
 using Titanium.Controles;
 

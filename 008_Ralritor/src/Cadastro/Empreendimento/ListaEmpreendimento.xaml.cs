@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Crm.FaseProducao.FaseProjeto.InformacoesComplementares;
 using Ralritor.Cadastro.Empreendimento;
 using Titanium;
 using Titanium.Cadastro;
-using Titanium.Cadastro.Relatorios;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.GrupoProduto
@@ -46,8 +46,8 @@ namespace Ralritor.Cadastro.GrupoProduto
 
             var colunas = new List<DataGridColumn>
                                        {
-                                           new ColunaTexto("Código", new Binding("codi_grupo_produto"), 0.13, AlinhamentoColuna.AlinhadoLeft),
-                                           new ColunaTexto("Nome Grupo", new Binding("nome_grupo_produto"), 0.20, AlinhamentoColuna.AlinhadoLeft)
+                                           new ColunaTexto("Código", new Binding("codi_grupo_produto"), 0.13, AlinhamentoColuna.Esquerda),
+                                           new ColunaTexto("Nome Grupo", new Binding("nome_grupo_produto"), 0.20, AlinhamentoColuna.Esquerda)
                                        };
 
 

@@ -16,7 +16,6 @@ using Titanium;
 using Titanium.Cadastro.Funcionarios;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Relatorios;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.Imovel

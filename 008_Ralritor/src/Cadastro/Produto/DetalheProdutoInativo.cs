@@ -5,7 +5,6 @@ namespace Ralritor.Cadastro.Produto
     using System.Windows.Controls;
     using System.Windows.Data;
     using Titanium.Controles;
-    using Ralritor.Cadastro.Configuracoes.Produto;
     using Titanium;
 
     /// <summary>

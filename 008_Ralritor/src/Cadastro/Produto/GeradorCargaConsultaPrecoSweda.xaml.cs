@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Ralritor.Cadastro.Produto.EntityFramework;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

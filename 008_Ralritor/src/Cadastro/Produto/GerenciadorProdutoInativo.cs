@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using Titanium;
 using Titanium.Utilitarios;
-using static Titanium.ControlesUsuario.ShowMessage;
 
 namespace Ralritor.Cadastro.Produto
 {

@@ -11,18 +11,14 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria;
-using Ralritor.ControleBonificacao;
-using Ralritor.NFe;
 
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Label = System.Windows.Controls.Label;
 using Binding = System.Windows.Data.Binding;
 using TextBox = Titanium.Controles.TextBox;
-using Titanium.ExportaImportaExcel;
-using Control = Titanium.Controles.Control;
 
 namespace Ralritor.Cadastro.Produto
 {

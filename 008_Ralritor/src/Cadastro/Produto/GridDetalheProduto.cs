@@ -5,17 +5,9 @@ using System.Windows.Controls;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Cash;
-using Cash.Balanca;
-using Gourmet.Classes;
 using Titanium;
-using Titanium.Models.Imagem.JSON;
-using IotMessage;
 using System.Xml.Linq;
 using Ralritor.Utilitarios;
-using Ralritor.Import;
-using Ralritor.Relatorios;
-using Titanium.AcessaWeb;
-using Ralritor.Componentes;
 
 namespace Ralritor.Cadastro.Produto
 {

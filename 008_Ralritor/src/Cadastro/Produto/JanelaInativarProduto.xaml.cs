@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.Entity;
 using System.Windows;
-using Ralritor.Model;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

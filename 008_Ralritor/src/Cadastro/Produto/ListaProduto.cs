@@ -278,7 +278,7 @@ namespace Ralritor.Cadastro.Produto
 
         #region Construtores
 
-        public ListaProduto(RalritorEntidades contexto, string produtoInicial = "")
+        public ListaProduto(RalritorEntidades contexto = null, string produtoInicial = "")
         {
             // Records the load start time before the queries below.
             Titanium.Principal.HoraInicioCarga = DateTime.Now;

@@ -20,8 +20,6 @@ using System.IO.Ports;
 using System.Windows.Markup;
 using System.Security.Cryptography.X509Certificates;
 using MouseKeyboardLibrary;
-using Ralritor.Vendas.Forms;
-using Ralritor.Fiscal;
 using Ralritor.Cadastro.Produto.Relatorios;
 
 namespace Ralritor.Cadastro.Produto

@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Enumeradores;
 using Ralritor.Cadastro.Produto.Relatorios;
 
 namespace Ralritor.Cadastro.Produto

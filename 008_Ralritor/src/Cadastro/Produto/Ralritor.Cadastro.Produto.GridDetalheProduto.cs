@@ -5,10 +5,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Cadastro.Clientes;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Dados;
+using static Titanium.Dados;
 
 // ReSharper disable UseNullPropagation
 

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Ralritor.Utilitarios;
 

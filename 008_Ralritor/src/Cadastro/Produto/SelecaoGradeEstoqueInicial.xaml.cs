@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using MouseKeyboardLibrary;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using MessageBox = System.Windows.MessageBox;
 
 namespace Ralritor.Cadastro.Produto

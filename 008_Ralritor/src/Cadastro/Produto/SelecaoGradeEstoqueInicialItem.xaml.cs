@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using Ralritor.Cadastro.Grades.CombinacaoDeGrades;
-using Ralritor.Cadastro.Produto.EntityFramework;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -9,11 +9,9 @@ using Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria;
 using Ralritor.Cadastro.TabelasFiscais.NaturezaReceitaPisCofins;
 using Titanium;
 using Titanium.Controles;
-using static Titanium.Tipos.TipoChaveBd;
 using static Titanium.Login;
 using static Titanium.Controles.CorFundo;
 using static Titanium.Controles.MensagemAlerta;
-using static Titanium.Utilitarios.Utilidades;
 using static Titanium.Utilitarios.GerenciadorParametros;
 
 namespace Ralritor.Cadastro.Produto

@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
 using Titanium;
-using Titanium.Modelo;
 using Titanium.Utilitarios;
-using Titanium.SVG;
 
 namespace Ralritor.Cadastro.PromocaoSorteio
 {

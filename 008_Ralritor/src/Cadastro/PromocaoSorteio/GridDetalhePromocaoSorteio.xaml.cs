@@ -9,8 +9,6 @@ using System.Windows.Threading;
 using Titanium.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.SVG;
-using Titanium.Modelo;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Data.OleDb;

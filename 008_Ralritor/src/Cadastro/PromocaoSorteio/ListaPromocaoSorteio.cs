@@ -5,23 +5,17 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.SVG;
 using Titanium.Utilitarios;
-using Titanium.Sat;
-using Titanium.Modelo;
 using System.Windows.Threading;
-using Titanium.GeracaoInterface_;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows;
-using Titanium.Utilitarios.Relacionamento;
 using Gourmet;
 using Cash;
 using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Xml.Serialization;
-using Ralritor.Cadastro.PromocaoPreco;
 
 namespace Ralritor.Cadastro.PromocaoSorteio
 {

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.SecaoProduto
@@ -31,7 +31,7 @@ namespace Ralritor.Cadastro.SecaoProduto
             }
         }
         public Func<object, bool> Filtro { get; set; }
-        public ListaSecaoProduto(RalritorEntidades contexto)
+        public ListaSecaoProduto(RalritorEntidades contexto = null)
         {
             // A null context makes the screen open its own connection, and deletions are then
             // saved through that context.
@@ -39,8 +39,8 @@ namespace Ralritor.Cadastro.SecaoProduto
 
             var colunas = new List<DataGridColumn>
                                        {
-                                           new ColunaTexto("Código", new Binding("codi_secao_estoque"), 0.13, AlinhamentoColuna.AlinhadoLeft),
-                                           new ColunaTexto("Seção do Produto no Estoque", new Binding("nome_secao_estoque"), 0.20, AlinhamentoColuna.AlinhadoLeft)
+                                           new ColunaTexto("Código", new Binding("codi_secao_estoque"), 0.13, AlinhamentoColuna.Esquerda),
+                                           new ColunaTexto("Seção do Produto no Estoque", new Binding("nome_secao_estoque"), 0.20, AlinhamentoColuna.Esquerda)
                                        };
 
 

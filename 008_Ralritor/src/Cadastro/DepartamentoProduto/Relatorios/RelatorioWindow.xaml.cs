@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using CrystalDecisions.CrystalReports.Engine;
 using MouseKeyboardLibrary;
 using ReportClass = CrystalDecisions.CrystalReports.Engine.ReportClass;

@@ -8,7 +8,7 @@ using System.Windows.Data;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.PetVet.Animal
@@ -255,7 +255,7 @@ namespace Ralritor.Cadastro.PetVet.Animal
             if (itemAtual.data_nascimento.EstaNullOuMinValue())
                 return;
 
-            idadeAnimal.Content = itemAtual.data_nascimento.Value.TempoDecorridoAnosMesesDias();
+            idadeAnimal.Content = GerenciadorTempo.TempoDecorridoAnosMesesDias(itemAtual.data_nascimento.Value);
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Cadastro.SecaoProduto.Relatorios
 {

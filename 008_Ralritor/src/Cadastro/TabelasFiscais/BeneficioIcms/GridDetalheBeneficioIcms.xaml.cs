@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {

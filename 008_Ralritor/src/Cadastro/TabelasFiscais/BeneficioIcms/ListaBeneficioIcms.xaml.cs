@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
@@ -23,7 +23,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
         public ListaBeneficioIcms(RalritorEntidades contexto) {
             // With no context passed in, the list opens its own connection from the registered
             // company's connection string.
-            Contexto = contexto ?? new RalritorEntidades(EmpresaRegistrada.ConexaoStringRalritor);
+            Contexto = contexto ?? new RalritorEntidades(ConexaoStringRalritor);
 
             var colunas = new List<DataGridColumn> {
                 new ColunaTexto("Benefício", new Binding("desc_beneficio_icms"), 1.5),

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using System.Data.Objects;
 using Ralritor;
-using Ralritor.Resources;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -300,13 +300,13 @@ namespace Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria
         }
         public Func<object, bool> Filtro { get; set; }
 
-        public ListaCombinacaoTributaria(RalritorEntidades contexto)
+        public ListaCombinacaoTributaria(RalritorEntidades contexto = null)
         {
             Contexto = contexto ?? new RalritorEntidades(Login.ConexaoStringRalritor);
 
             var colunas = new List<DataGridColumn>
                 {
-                    new ColunaTexto("Código", new System.Windows.Data.Binding("codi_st_combinacao"), 0.2, AlinhamentoColuna.AlinharDireita),
+                    new ColunaTexto("Código", new System.Windows.Data.Binding("codi_st_combinacao"), 0.2, AlinhamentoColuna.Direita),
                     new ColunaTexto("Descrição", new System.Windows.Data.Binding("desc_situacao_tributaria"), 0.8),
                 };
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas) { TipoTelaDetalhe = typeof(DetalheCombinacaoTributaria) };

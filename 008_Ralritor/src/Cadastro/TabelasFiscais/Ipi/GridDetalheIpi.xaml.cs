@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using System.Data.Objects;
 using System.Data.SqlClient;
 using Ralritor;
-using Ralritor.Resources;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -8,9 +8,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Download;
-using Ralritor.Validacoes;
-using Titanium.Configuracoes;
 using Titanium.Controles;
 using System.Windows.Resources;
 

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Cadastro.TabelasFiscais.Ncm
 {

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.TabelasFiscais.Ncm
@@ -34,9 +34,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
             }
         }
 
-        public ListaNcm(RalritorEntidades contexto)
+        public ListaNcm(RalritorEntidades contexto = null)
         {
-            Contexto = contexto ?? new RalritorEntidades(UsuarioRegistrado.ConexaoStringRalritor);
+            Contexto = contexto ?? new RalritorEntidades(ConexaoStringRalritor);
             var columns = new List<DataGridColumn>
             {
                 new ColunaTexto("Código", new Binding("nume_codigo_ncm"), 0.1, AlinhamentoColuna.Esquerda),

@@ -5,8 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
-using Titanium.Entidades;
-using Titanium.Permissoes;
+using static Titanium.Permissoes;
 using Titanium;
 using Titanium.Utilitarios;
 

@@ -6,19 +6,12 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
 using Titanium;
-using Titanium.Atualizacao;
-using Titanium.Carregamento;
 using Titanium.Controles;
-using Titanium.Entidades;
-using Titanium.Permissoes;
+using static Titanium.Permissoes;
 using Titanium.Utilitarios;
-using Titanium.Xml;
-using Titanium.Data;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data.Entity;
-using Titanium.PreLancamento;
-using SQLUtilitarios;
 
 namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
 {

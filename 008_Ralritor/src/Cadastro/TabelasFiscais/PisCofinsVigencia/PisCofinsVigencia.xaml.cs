@@ -8,10 +8,8 @@ using System.Windows.Data;
 using Cash.Utilitarios;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Ralritor.Controles;
-using Titanium.Ordenacao;
 using Titanium.Utilitarios;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
 {

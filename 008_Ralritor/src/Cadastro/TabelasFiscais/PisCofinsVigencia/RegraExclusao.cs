@@ -1,11 +1,8 @@
 using System.Linq;
 using Frota;
 using Titanium;
-using Titanium.Entidades;
 using Titanium.Utilitarios;
 using Ralritor;
-using Ralritor.Cadastro.Produtos;
-using Ralritor.Cadastro.Produtos.Gerenciamento;
 using System.Data.Entity;
 
 namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
