@@ -2,7 +2,7 @@ using Ralritor;
 using Ralritor.Utilitarios;
 using Xunit;
 
-namespace Titanium.Tests.Ralritor
+namespace Titanium.Tests.CadastroProduto
 {
     /// <summary>
     /// The product's sale price (GerenciadorProdutos.PrecoOriginalDoProduto): the unit sold picks
