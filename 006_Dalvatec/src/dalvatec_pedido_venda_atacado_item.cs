@@ -291,6 +291,44 @@ namespace Dalvatec
                 }
             }
         }
+    
+        /// <summary>
+        /// Nenhuma documentação de metadados disponível.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DalvatecModelo", "dalvatec_pedido_venda_atacado_itemgeral_unidade_medida", "geral_unidade_medida")]
+        public geral_unidade_medida geral_unidade_medida
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.dalvatec_pedido_venda_atacado_itemgeral_unidade_medida", "geral_unidade_medida").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.dalvatec_pedido_venda_atacado_itemgeral_unidade_medida", "geral_unidade_medida").Value = value;
+            }
+        }
+        /// <summary>
+        /// Nenhuma documentação de metadados disponível.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<geral_unidade_medida> geral_unidade_medidaReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_unidade_medida>("DalvatecModelo.dalvatec_pedido_venda_atacado_itemgeral_unidade_medida", "geral_unidade_medida");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<geral_unidade_medida>("DalvatecModelo.dalvatec_pedido_venda_atacado_itemgeral_unidade_medida", "geral_unidade_medida", value);
+                }
+            }
+        }
 
         #endregion
     }

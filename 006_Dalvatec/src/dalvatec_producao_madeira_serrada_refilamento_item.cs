@@ -291,6 +291,98 @@ namespace Dalvatec
 		private Nullable<global::System.Decimal> _metr_cubico_total_peca;
 		partial void Onmetr_cubico_total_pecaChanging(Nullable<global::System.Decimal> value);
 		partial void Onmetr_cubico_total_pecaChanged();
+		/// <summary>
+		/// Nenhuma documentação de metadados disponível.
+		/// </summary>
+		[EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[DataMemberAttribute()]
+		public global::System.Decimal comp_peca_secundaria
+		{
+			get
+			{
+				return _comp_peca_secundaria;
+			}
+			set
+			{
+				Oncomp_peca_secundariaChanging(value);
+				ReportPropertyChanging("comp_peca_secundaria");
+				_comp_peca_secundaria = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("comp_peca_secundaria");
+				Oncomp_peca_secundariaChanged();
+			}
+		}
+		private global::System.Decimal _comp_peca_secundaria;
+		partial void Oncomp_peca_secundariaChanging(global::System.Decimal value);
+		partial void Oncomp_peca_secundariaChanged();
+		/// <summary>
+		/// Nenhuma documentação de metadados disponível.
+		/// </summary>
+		[EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[DataMemberAttribute()]
+		public global::System.Decimal larg_peca_secundaria
+		{
+			get
+			{
+				return _larg_peca_secundaria;
+			}
+			set
+			{
+				Onlarg_peca_secundariaChanging(value);
+				ReportPropertyChanging("larg_peca_secundaria");
+				_larg_peca_secundaria = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("larg_peca_secundaria");
+				Onlarg_peca_secundariaChanged();
+			}
+		}
+		private global::System.Decimal _larg_peca_secundaria;
+		partial void Onlarg_peca_secundariaChanging(global::System.Decimal value);
+		partial void Onlarg_peca_secundariaChanged();
+		/// <summary>
+		/// Nenhuma documentação de metadados disponível.
+		/// </summary>
+		[EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[DataMemberAttribute()]
+		public global::System.Decimal espe_peca_secundaria
+		{
+			get
+			{
+				return _espe_peca_secundaria;
+			}
+			set
+			{
+				Onespe_peca_secundariaChanging(value);
+				ReportPropertyChanging("espe_peca_secundaria");
+				_espe_peca_secundaria = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("espe_peca_secundaria");
+				Onespe_peca_secundariaChanged();
+			}
+		}
+		private global::System.Decimal _espe_peca_secundaria;
+		partial void Onespe_peca_secundariaChanging(global::System.Decimal value);
+		partial void Onespe_peca_secundariaChanged();
+		/// <summary>
+		/// Nenhuma documentação de metadados disponível.
+		/// </summary>
+		[EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[DataMemberAttribute()]
+		public Nullable<global::System.Int32> qtde_pecas_expedida
+		{
+			get
+			{
+				return _qtde_pecas_expedida;
+			}
+			set
+			{
+				Onqtde_pecas_expedidaChanging(value);
+				ReportPropertyChanging("qtde_pecas_expedida");
+				_qtde_pecas_expedida = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("qtde_pecas_expedida");
+				Onqtde_pecas_expedidaChanged();
+			}
+		}
+		private Nullable<global::System.Int32> _qtde_pecas_expedida;
+		partial void Onqtde_pecas_expedidaChanging(Nullable<global::System.Int32> value);
+		partial void Onqtde_pecas_expedidaChanged();
 		#endregion
 		#region Navigation Properties
 	

@@ -58,7 +58,7 @@ namespace Dalvatec.Utilitarios
                 }
             }
         }
-        public LoteExtracaoItem(Func<dalvatec_lote_extracao, bool> filtro, string primeiroItem)
+        public LoteExtracaoItem(Func<dalvatec_lote_extracao, bool> filtro, string primeiroItem = null)
         {
             ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
 
@@ -125,6 +125,93 @@ namespace Dalvatec.Utilitarios
         }
     }
 
+    public class EspecieMadeiraItem
+    {
+        public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public EspecieMadeiraItem() : this(p => true, null)
+        {
+        }
+
+        /// <summary>
+        /// As in LoteExtracaoItem, the argument only picks this overload: species whose extraction
+        /// has not ended (end date NULL or DateTime.MinValue).
+        /// </summary>
+        public EspecieMadeiraItem(string somenteAtivos)
+            : this(p => p.data_final_extracao == DateTime.MinValue || p.data_final_extracao == null, null)
+        {
+        }
+
+        public EspecieMadeiraItem(Func<dalvatec_especie_madeira, bool> filtro, string primeiroItem = null)
+        {
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+
+            using (DalvatecEntidades entidade = new DalvatecEntidades(Login.ConexaoStringDalvatec))
+            {
+                foreach (dalvatec_especie_madeira especie in entidade.dalvatec_especie_madeira.Where(filtro).OrderBy(p => p.nome_especie_madeira))
+                {
+                    ListaItens.Add(
+                        new Titanium.Controles.ItemCaixaCombinacao()
+                        {
+                            chaveNumerica = especie.codi_especie_madeira,
+                            texto = especie.nome_especie_madeira
+                        });
+                }
+
+                if (!string.IsNullOrEmpty(primeiroItem) && ListaItens.Count > 1)
+                {
+                    ListaItens.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(null, 0, primeiroItem));
+                }
+            }
+        }
+    }
+
+    public class MadeiraSerradaItem
+    {
+        public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public MadeiraSerradaItem()
+        {
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+
+            using (DalvatecEntidades entidade = new DalvatecEntidades(Login.ConexaoStringDalvatec))
+            {
+                foreach (dalvatec_madeira_serrada madeira in entidade.dalvatec_madeira_serrada.OrderBy(p => p.nome_madeira_serrada))
+                {
+                    ListaItens.Add(
+                        new Titanium.Controles.ItemCaixaCombinacao()
+                        {
+                            chaveNumerica = madeira.codi_madeira_serrada,
+                            texto = madeira.nome_madeira_serrada
+                        });
+                }
+            }
+        }
+    }
+
+    public class GruposMadeiraSerradaItem
+    {
+        public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public GruposMadeiraSerradaItem()
+        {
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+
+            using (DalvatecEntidades entidade = new DalvatecEntidades(Login.ConexaoStringDalvatec))
+            {
+                foreach (dalvatec_grupo_madeira_serrada grupo in entidade.dalvatec_grupo_madeira_serrada.OrderBy(p => p.nome_grupo_madeira_serrada))
+                {
+                    ListaItens.Add(
+                        new Titanium.Controles.ItemCaixaCombinacao()
+                        {
+                            chaveNumerica = grupo.codi_grupo_madeira_serrada,
+                            texto = grupo.nome_grupo_madeira_serrada
+                        });
+                }
+            }
+        }
+    }
+
     public class CortadorExtracaoItem
     {
         public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
@@ -170,7 +257,7 @@ namespace Dalvatec.Utilitarios
                 }
             }
         }
-        public CortadorExtracaoItem(Func<dalvatec_cortador_tora, bool> filtro, string primeiroItem)
+        public CortadorExtracaoItem(Func<dalvatec_cortador_tora, bool> filtro, string primeiroItem = null)
         {
             ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
 
@@ -217,7 +304,7 @@ namespace Dalvatec.Utilitarios
                 }
             }
         }
-        public PatioEstoqueToraItem(Func<dalvatec_patio_estoque_tora, bool> filtro, string primeiroItem)
+        public PatioEstoqueToraItem(Func<dalvatec_patio_estoque_tora, bool> filtro, string primeiroItem = null)
         {
             ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
 

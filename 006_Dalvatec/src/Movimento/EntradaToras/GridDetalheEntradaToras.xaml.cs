@@ -39,7 +39,7 @@ namespace Dalvatec.Movimento.EntradaToras
         {
             get
             {
-                return Permissoes.Dalvatec_Movimento_Entradas_Toras_PatioTL;
+                return Dalvatec.Permissoes.Dalvatec_Movimento_Entradas_Toras_PatioTL;
 
             }
         }
@@ -96,10 +96,10 @@ namespace Dalvatec.Movimento.EntradaToras
 
             this.atualizaTotaisEntrada();
 
-            UtilizaNumeracaoDeToras = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_PLAQUETA_NUMERACAO_DE_TORAS_SN) == "S";
+            UtilizaNumeracaoDeToras = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Dalvatec.Parametros.E_UTILIZA_PLAQUETA_NUMERACAO_DE_TORAS_SN) == "S";
             // The flag is true when the parameter is anything other than "S", so its value is the
             // inverse of the parameter's literal meaning.
-            UtilizaControleAmbiental = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONTROLE_DE_ESTOQUE_DE_TORAS_AMBIENTAL_SN) != "S";
+            UtilizaControleAmbiental = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Dalvatec.Parametros.E_UTILIZA_CONTROLE_DE_ESTOQUE_DE_TORAS_AMBIENTAL_SN) != "S";
 
             if (!UtilizaNumeracaoDeToras)
             {
@@ -117,7 +117,7 @@ namespace Dalvatec.Movimento.EntradaToras
             // The parameter text has "." replaced by "," before parsing with the current culture,
             // so "0.7854" parses as 0.7854 only under a culture whose decimal separator is a
             // comma. If parsing fails the constant stays zero.
-            decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_CONSTANTE_PARA_CUBICAGEM_GEOMETRICA_SEM_USAR_O_PI).Replace(".",","), out ConstanteParaCubicagemGeometrica);
+            decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Dalvatec.Parametros.E_CONSTANTE_PARA_CUBICAGEM_GEOMETRICA_SEM_USAR_O_PI).Replace(".",","), out ConstanteParaCubicagemGeometrica);
 
             this.cargaToraComboBox.IsEnabled = this.origemToraComboBox.IsEnabled = false;
         }

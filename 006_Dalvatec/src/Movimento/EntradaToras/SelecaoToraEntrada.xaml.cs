@@ -15,6 +15,7 @@ using Dalvatec.Utilitarios;
 using System.Collections.Generic;
 using Titanium;
 using Titanium.Controles;
+using static Titanium.Login;
 using MouseKeyboardLibrary;
 
 #endregion
@@ -42,7 +43,7 @@ namespace Dalvatec.Movimento.EntradaToras
         public bool ItemValido = true;
         #region inicializaçao do objeto
 
-        public SelecaoToraEntrada(Window owner, List<dalvatec_entrada_tora_item> itensEntrada, dalvatec_entrada_tora entradaAtual, DalvatecEntidades contexto, object itemEntradaToraAlterada)
+        public SelecaoToraEntrada(Window owner, List<dalvatec_entrada_tora_item> itensEntrada, dalvatec_entrada_tora entradaAtual, DalvatecEntidades contexto, object itemEntradaToraAlterada = null)
         {
             Owner = owner;
 

@@ -211,7 +211,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                 // The loader reports success only through the exact string "Sucesso". Any other
                 // reply becomes the stored error, or the reply text when no error was stored.
                 if (resposta == "Sucesso") args.Result = true;
-                else args.Result = SelecaoFiltroEstoqueMadeiraSerrada.ErroOcorrido ?? resposta;
+                else args.Result = SelecaoFiltroEstoqueMadeiraSerrada.ErroOcorrido ?? (object)resposta;
             };
 
             //2º Chamado toda vez que o ReportProgress for executado

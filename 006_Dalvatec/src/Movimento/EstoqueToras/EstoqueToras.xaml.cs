@@ -10,7 +10,7 @@ namespace Dalvatec.Movimento.EstoqueToras
 
     public partial class GridDetalheEstoqueToras : System.Windows.Controls.UserControl, IDetalheGrid
     {
-        public Enum PermissaoTela { get { return Permissoes.Dalvatec_Movimento_EstoqueTorasTL; } }
+        public Enum PermissaoTela { get { return Dalvatec.Permissoes.Dalvatec_Movimento_EstoqueTorasTL; } }
         
         public List<string> ErrosValidacao { get; set; }
         private static BindingListCollectionView View;
@@ -52,7 +52,7 @@ namespace Dalvatec.Movimento.EstoqueToras
             // This static flag is shared with the list screen, so reading it here also changes it
             // for the list. "S" turns numbering on; any other value, including an empty one, turns
             // it off and hides the number and status fields.
-            ListaEstoqueToras.UtilizaNumeracaoDeToras = Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_UTILIZA_PLAQUETA_NUMERACAO_DE_TORAS_SN) == "S";
+            ListaEstoqueToras.UtilizaNumeracaoDeToras = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Dalvatec.Parametros.E_UTILIZA_PLAQUETA_NUMERACAO_DE_TORAS_SN) == "S";
 
             if (!ListaEstoqueToras.UtilizaNumeracaoDeToras)
             {
@@ -64,7 +64,7 @@ namespace Dalvatec.Movimento.EstoqueToras
             // The parameter is read with "." swapped for ",", so a value such as "0.7854" parses
             // as 0,7854 under a culture whose decimal separator is a comma. If parsing fails, the
             // value stays 0 and the label keeps its default text.
-            decimal.TryParse(Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_CONSTANTE_PARA_CUBICAGEM_GEOMETRICA_SEM_USAR_O_PI).Replace(".", ","), out constanteCubicagemGeometricaSemPi);
+            decimal.TryParse(Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Dalvatec.Parametros.E_CONSTANTE_PARA_CUBICAGEM_GEOMETRICA_SEM_USAR_O_PI).Replace(".", ","), out constanteCubicagemGeometricaSemPi);
             
             // Zero means no constant is set, so the label is only replaced when a nonzero constant
             // exists; e.g. 0.7854 shows as "0,7854" under a comma-decimal culture (format n4).

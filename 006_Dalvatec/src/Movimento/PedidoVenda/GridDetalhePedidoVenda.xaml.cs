@@ -10,6 +10,7 @@ using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Cadastro.VendedoresRepresentantes;
 using Titanium.Controles;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Dalvatec.Movimento.PedidoVenda

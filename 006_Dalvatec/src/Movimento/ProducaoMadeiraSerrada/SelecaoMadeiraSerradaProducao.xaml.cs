@@ -21,7 +21,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
         public event EventHandler SelecaoSucesso;
         public bool ItemValido = true;
 
-        public SelecaoMadeiraSerradaProducao(DalvatecEntidades contexto, dalvatec_producao_madeira_serrada producaoAtual, dalvatec_producao_madeira_serrada_item pecaAtual)
+        public SelecaoMadeiraSerradaProducao(DalvatecEntidades contexto, dalvatec_producao_madeira_serrada producaoAtual, dalvatec_producao_madeira_serrada_item pecaAtual = null)
         {
             ProducaoAtual = producaoAtual;
             PecaAtual = pecaAtual;

@@ -7,7 +7,6 @@ using System.Windows.Media;
 
 using Titanium;
 using Titanium.Controles;
-using Permissoes = Titanium.Entidades.Permissoes;
 
 using System.Data.Objects;
 using System;

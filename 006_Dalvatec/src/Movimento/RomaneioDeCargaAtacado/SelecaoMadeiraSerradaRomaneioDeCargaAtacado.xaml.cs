@@ -28,7 +28,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 
         public SelecaoMadeiraSerradaRomaneioDeCargaAtacado(Window owner, List<dalvatec_romaneio_carga_atacado_item> itensRomaneio,
                                                         dalvatec_romaneio_carga_atacado romaneioAtual, DalvatecEntidades contexto,
-                                                        dalvatec_romaneio_carga_atacado_item pecaAlterar)
+                                                        dalvatec_romaneio_carga_atacado_item pecaAlterar = null)
         {
             Owner = owner;
             // Dims the owner while this dialog is open.

@@ -24,7 +24,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
         public Enum PermissaoTela
         {
             // Colocar aqui a permissao que dá ou nega o acesso a essa tela
-            get { return Permissoes.Dalvatec_Movimento_Romaneio_Carga_VarejoTL; }
+            get { return Dalvatec.Permissoes.Dalvatec_Movimento_Romaneio_Carga_VarejoTL; }
         }
 
         public ListaBase ListaBaseTela { get; private set; }

@@ -175,6 +175,14 @@ namespace Dalvatec.Movimento.TransporteToras
             atualizaTotaisFiltro();
         }
         /// <summary>
+        /// The transport list shows no totals footer; kept, as in ListaExtracaoToras and
+        /// ListaOutrasSaidasToras, for the callers that refresh it after a change.
+        /// </summary>
+        public void atualizaTotaisFiltro()
+        {
+        }
+
+        /// <summary>
         /// Método responsável por exibir os filtros nos labels de filtros da lista
         /// </summary>
         private void exibeFiltrosAtivos()

@@ -33,19 +33,19 @@ namespace Dalvatec.Movimento.SerragemToras.Relatorios
 
             // The environmental variant is added only when that setting is on. Otherwise the list
             // has one entry and index 0 is the only choice.
-            if (Utilitarios.ListaSerragemToras.UtilizaControleAmbiental)
+            if (ListaSerragemToras.UtilizaControleAmbiental)
                 Relatorios.Add(new RelatorioBase("Serragem de Toras - Controle Ambiental", "Lista os Lançamentos de Serragem de Toras p/ Controle SEMA", new RelatorioSerragemTorasAmbiental()));
 
             // Fills the combo boxes before SelectedValue is assigned below. The reverse order
             // would find no matching items and leave nothing selected.
             limpaFiltrosButton_Click();
 
-            dataInicialTextBox.Text = Utilitarios.SelecaoFiltroSerragemToras.DataInicialAtual.ToShortDateString();
-            dataFinalTextBox.Text = Utilitarios.SelecaoFiltroSerragemToras.DataFinalAtual.ToShortDateString();
+            dataInicialTextBox.Text = SelecaoFiltroSerragemToras.DataInicialAtual.ToShortDateString();
+            dataFinalTextBox.Text = SelecaoFiltroSerragemToras.DataFinalAtual.ToShortDateString();
             // SelectedValue matches on chaveNumerica. A saved value absent from the filtered list
             // leaves the selection at -1, and generating then asks for a sawmill.
-            serrariaComboBox.SelectedValue = Utilitarios.SelecaoFiltroSerragemToras.SerrariaProducaoAtual;
-            turnoComboBox.SelectedValue = Utilitarios.SelecaoFiltroSerragemToras.TurnoProducaoAtual;
+            serrariaComboBox.SelectedValue = SelecaoFiltroSerragemToras.SerrariaProducaoAtual;
+            turnoComboBox.SelectedValue = SelecaoFiltroSerragemToras.TurnoProducaoAtual;
             
             selecaoRelatorioListBox.ItemsSource = Relatorios;
             // Setting this raises SelectionChanged, which shows the sawmill and shift filters.
@@ -273,7 +273,7 @@ namespace Dalvatec.Movimento.SerragemToras.Relatorios
             // when the data source changes.
             relatorioEscolhido.SetDataSource(listaItensGrid);
             itemListaSelecionado.DefineParametro("tituloFiltroRelatorio", tituloFiltro);
-            itemListaSelecionado.DefineParametro("utilizaNumeracao", Utilitarios.ListaSerragemToras.UtilizaNumeracaoDeToras);
+            itemListaSelecionado.DefineParametro("utilizaNumeracao", ListaSerragemToras.UtilizaNumeracaoDeToras);
             itemListaSelecionado.DefineParametro("relatorioSintetico", sinteticoRadioButton.IsChecked);
             itemListaSelecionado.FonteDeDadosLocal = true;
             // The viewer opens on the RelatorioBase that now holds the data and parameters.

@@ -3,6 +3,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
     
     using System;
     using System.Drawing;
+    using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.ReportSource;
     using CrystalDecisions.Shared;
     using System.ComponentModel;

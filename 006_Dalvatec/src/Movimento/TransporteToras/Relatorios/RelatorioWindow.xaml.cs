@@ -281,7 +281,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
                 if (os.Any(p => p.codi_veiculo_maquina == (int)item.chaveNumerica))
                     itensVeiculoMaquina.Add(item);
             }
-            itensVeiculoMaquina.Insert(0, new ItemCaixaCombinacao(null, calculoGeometrico: 0, descricao: "TODOS"));
+            itensVeiculoMaquina.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             veiculoMaquinaComboBox.ItemsSource = itensVeiculoMaquina;
 
             var matoExtitensMatoExtracaoracaoItem = new MatoExtracaoItem(p => p.codi_mato_extracao > 0);
@@ -292,7 +292,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
                 if (os.Any(p => p.codi_mato_extracao == (int)item.chaveNumerica))
                     itensMatoExtracao.Add(item);
             }
-            itensMatoExtracao.Insert(0, new ItemCaixaCombinacao(null, calculoGeometrico: 0, descricao: "TODOS"));
+            itensMatoExtracao.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             matoExtracaoComboBox.ItemsSource = itensMatoExtracao;
             matoExtracaoComboBox.SelectedIndex = 0;
 
@@ -304,14 +304,14 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
                 if (os.Any(p => p.codi_patio_estoque_tora == (int)item.chaveNumerica))
                     itensPatiosEstoque.Add(item);
             }
-            itensPatiosEstoque.Insert(0, new ItemCaixaCombinacao(null, calculoGeometrico: 0, descricao: "TODOS"));
+            itensPatiosEstoque.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             patioEstoqueComboBox.ItemsSource = itensPatiosEstoque;
             patioEstoqueComboBox.SelectedIndex = 0;
 
             var statusTransporteToraItem = new StatusTransporteToraItem();
             // Unlike the other combos, the status list gets no SelectedIndex here. The
             // constructor's saved status value decides the selection.
-            statusTransporteToraItem.ListaItens.Insert(0, new ItemCaixaCombinacao("T", calculoGeometrico: 0, descricao: "TODOS"));
+            statusTransporteToraItem.ListaItens.Insert(0, new ItemCaixaCombinacao("T", 0, "TODOS"));
 
             statusTransporteComboBox.ItemsSource = statusTransporteToraItem.ListaItens;
  
