@@ -9,14 +9,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using Cash.Entidades;
-using Cash.Exceptions;
 using Cash.FolhaPagamento.FolhaMensal.Relatorios;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Entidades;
 using Titanium.Utilitarios;
 using static Titanium.Login;
 
@@ -206,7 +203,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         codi_funcionario = itemEvento.codi_funcionario,
                         nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2,'0') }/{ ultimoDiaPeriodoAtual.Year}",
                         data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
-                        hist_lancamento = itemEvento.hist_padrao,
+                        hist_lancamento = itemEvento.hist_lancamento,
                         tipo_provento_desconto = evento.tipo_provento_desconto,
                         valo_lancamento = itemEvento.valo_lancamento
                     };

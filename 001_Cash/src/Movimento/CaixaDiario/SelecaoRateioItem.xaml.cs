@@ -2,14 +2,13 @@ using System;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 using Titanium.Controles;
-using Cash.Movimento.ContaPagarReceber;
 using Titanium;
 using Titanium.Utilitarios;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Cash.Movimento.CaixaDiario
 {

@@ -5,17 +5,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using Cash.Cadastro.CentroDeCustos;
 using Titanium;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using MessageBox = Titanium.Controles.MessageBox;
 using ListaContaOperacional = Titanium.Cadastro.ContaOperacional.ListaContaOperacional;
 using ListaCentroDeCustos = Titanium.Cadastro.CentroDeCustos.ListaCentroDeCustos;
 using ListaVeiculosMaquinasImobilizado = Titanium.Cadastro.VeiculosMaquinasImobilizado.ListaVeiculosMaquinasImobilizado;
-using Cash.Cadastro.InstituicaoFinanceira.Safra;
 
 namespace Cash.Movimento.ContasPagarProvisao
 {

@@ -54,8 +54,8 @@ namespace Titanium.Cadastro.MarcasFabricantes
             var colunas = new List<DataGridColumn>
             {
                 //Aqui preenche as colunas com os campos disponíveis.
-                new ColunaTexto("Código", new Binding("codi_marca_fabricante"), 0.13, AlinhamentoColuna.ESQUERDA),
-                new ColunaTexto("Nome da Marca ou Fabricante", new Binding("nome_marca_fabricante"), 0.3, AlinhamentoColuna.ESQUERDA)
+                new ColunaTexto("Código", new Binding("codi_marca_fabricante"), 0.13, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Nome da Marca ou Fabricante", new Binding("nome_marca_fabricante"), 0.3, AlinhamentoColuna.Esquerda)
             };
 
             //Preenche a lista com as marcas
@@ -95,10 +95,10 @@ namespace Titanium.Cadastro.MarcasFabricantes
         {
             // Accents are stripped from both sides so "Citroen" matches "Citroën". The comparison
             // stays case-sensitive. A blank search matches every row.
-            string texto = RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            string texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var item = (geral_marca_fabricante)o;
             string nome = item.nome_marca_fabricante;
-            return string.IsNullOrWhiteSpace(texto) || RemoveAcentos(nome).Contains(texto);
+            return string.IsNullOrWhiteSpace(texto) || TrataString.RemoveAcentos(nome).Contains(texto);
         }
 
         public void AbrePesquisaComposta()
