@@ -13,6 +13,7 @@ using Dalvatec.Movimento.RomaneioDeCargaVarejo.Relatorios;
 using Dalvatec.Utilitarios;
 using Titanium;
 using Titanium.Controles;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Forms = System.Windows.Forms;
 

@@ -11,6 +11,7 @@ using Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios;
 using Dalvatec.Utilitarios;
 using Titanium.Controles;
 using Crystal = CrystalDecisions.CrystalReports.Engine;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
