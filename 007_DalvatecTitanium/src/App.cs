@@ -67,6 +67,11 @@ namespace DalvatecTitanium {
             }
         }
 
+        [STAThread]
+        public static void Main() {
+            new App().Run();
+        }
+
         void login_UsuarioValidado(object sender, EventArgs e) {
             Titanium.App.TelaPrincipal = new PrincipalDalvatecTitanium();
             Titanium.App.TelaPrincipal.Show();

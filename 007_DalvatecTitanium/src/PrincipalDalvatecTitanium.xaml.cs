@@ -946,11 +946,11 @@ namespace DalvatecTitanium
         }
         private void transportadoras_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaTransportadoras(), sender);
+            mostrarTela(new ListaTransportadoras(null), sender);
         }
         private void transportadores_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaTransportadores(), sender);
+            mostrarTela(new ListaTransportadores(null), sender);
         }
         private void ContasFuncionariosButton_Click(object sender, RoutedEventArgs e)
         {
@@ -1091,7 +1091,7 @@ namespace DalvatecTitanium
         #region Cadastros
         private void DepartamentoProdutoButton_Cick(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaDepartamentoProduto(), sender);
+            mostrarTela(new ListaDepartamentoProduto(null), sender);
         }
 
         private void ProdutoButton_Cick(object sender, RoutedEventArgs e)
@@ -1110,7 +1110,7 @@ namespace DalvatecTitanium
 
         private void secaoProduto_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaSecaoProduto(), sender);
+            mostrarTela(new ListaSecaoProduto(null), sender);
         }
         #endregion
         #region Movimento        
@@ -1249,7 +1249,7 @@ namespace DalvatecTitanium
 
         private void CombinacaoTributaria_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaCombinacaoTributaria(), sender);
+            mostrarTela(new ListaCombinacaoTributaria(null), sender);
         }
 
         private void Cfop_Click(object sender, RoutedEventArgs e)
@@ -1279,7 +1279,7 @@ namespace DalvatecTitanium
 
         private void Ncm_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaNcm(), sender);
+            mostrarTela(new ListaNcm(null), sender);
         }
 
 
@@ -1740,7 +1740,7 @@ namespace DalvatecTitanium
 
         private void DepartamentoSetor_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaDepartamentoSetor(), sender);
+            mostrarTela(new ListaDepartamentoSetor(null), sender);
         }
 
         private void ZeraMovimento_OnClick(object sender, RoutedEventArgs e)
@@ -1751,7 +1751,7 @@ namespace DalvatecTitanium
         private void Cest_Click(object sender, RoutedEventArgs e)
         {
             Mouse.OverrideCursor = App.AraraCursor;
-            mostrarTela(new ListaCest(), sender);
+            mostrarTela(new ListaCest(null), sender);
         }
 
         
@@ -1789,7 +1789,7 @@ namespace DalvatecTitanium
             if (GerenciadorParametros.ObterParametro(Login.ClienteValrazo, Titanium.Parametros.EMITE_MDFE) == "S")
             {
                 Mouse.OverrideCursor = App.AraraCursor;
-                mostrarTela(new ListaMDFe(), sender);
+                mostrarTela(new ListaMDFe(null), sender);
             }
             else
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", para habilitar o MDF-e, entre em contato com a Central de Atendimento\n (00)0000-0000 ou (00) 00000-0000 (WhatsApp)", CorFundo.Vermelho);

@@ -101,7 +101,7 @@ namespace RalritorPdvTitanium {
                         return;
                     }
 
-                    Login.SeparaProdutoPorEmpresa = GerenciadorParametros.ObterParametro(Login.ClienteValrazo, Ralritor.Parametros.SeparaProdutoPorEmpresa) == "S";
+                    Login.SeparaProdutoPorEmpresa = GerenciadorParametros.ObterParametro(Login.ClienteValrazo, Ralritor.Parametros.C_SEPARA_CADASTRO_DE_PRODUTOS_POR_EMPRESA_FILIAL_SN) == "S";
 
                     String validaCommonApp = GerenciadorAtualizacao.ChecarArquivosComuns();
                     if (validaCommonApp != "Ok") {

@@ -272,10 +272,10 @@ namespace RalritorPdvTitanium
                 }
             }
             // A missing logo file resets the parameter to empty, so the alert is not repeated.
-            var endArquivoLogoEmpresa = GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.txt_path_imagem_empresa);
+            var endArquivoLogoEmpresa = GerenciadorParametros.ObterParametro(EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_IMAGEM_LOGOTIPO);
             if (!String.IsNullOrEmpty(endArquivoLogoEmpresa) && !File.Exists(endArquivoLogoEmpresa))
             {
-                GerenciadorParametros.DefineParametro(EmpresaRegistrada, Parametros.txt_path_imagem_empresa, "");
+                GerenciadorParametros.DefineParametro(EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_IMAGEM_LOGOTIPO, "");
                 MensagemAlerta.Exibe("\nLogotipo da Empresa NÃO LOCALIZADO:\n" + endArquivoLogoEmpresa +
                                      "\n\nPara corrigir, acesse Ferramentas/Ambiente/Empresas, Parâmetros.\n",
                                      CorFundo.MaterialRed);
@@ -291,7 +291,7 @@ namespace RalritorPdvTitanium
                     imagem.UriSource =
                         new Uri(
                             GerenciadorParametros.ObterParametro(EmpresaRegistrada,
-                                                                 Parametros.txt_path_imagem_empresa));
+                                                                 Titanium.Parametros.E_CAMINHO_IMAGEM_LOGOTIPO));
                     imagem.EndInit();
                     empresaImage.Source = imagem;
                 }
@@ -301,10 +301,10 @@ namespace RalritorPdvTitanium
                 }
             }
             // The sales-screen image is only checked for existence here and is never loaded.
-            var endArquivoLogoVenda = GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.arq_logomarca_venda);
+            var endArquivoLogoVenda = GerenciadorParametros.ObterParametro(EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_IMAGEM_FUNDO_TELA_DE_VENDAS);
             if (!String.IsNullOrEmpty(endArquivoLogoVenda) && !File.Exists(endArquivoLogoVenda))
             {
-                GerenciadorParametros.DefineParametro(EmpresaRegistrada, Parametros.arq_logomarca_venda, "");
+                GerenciadorParametros.DefineParametro(EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_IMAGEM_FUNDO_TELA_DE_VENDAS, "");
                 MensagemAlerta.Exibe("\nImagem Fundo da Tela de Vendas NÃO LOCALIZADA:\n" + endArquivoLogoVenda +
                                      "\n\nPara corrigir, acesse Ferramentas/Ambiente/Empresas, Parâmetros.\n",
                                      CorFundo.MaterialRed);
@@ -482,7 +482,7 @@ namespace RalritorPdvTitanium
             var popupSair = new PopupSair() { Owner = this };
             // Saved before the exit popup opens, so the last tab index is stored even if the user
             // cancels.
-            GerenciadorParametros.DefineParametro(UsuarioRegistrado, Parametros.num_indice_ultima_pagina, panoramaTabControl.SelectedIndex.ToString());
+            GerenciadorParametros.DefineParametro(UsuarioRegistrado, Titanium.Parametros.IndiceAbaAtiva, panoramaTabControl.SelectedIndex.ToString());
             popupSair.NotificaSaidaSistema += (param0,
                                                param1) =>
             {
@@ -596,7 +596,7 @@ namespace RalritorPdvTitanium
         private void MensagensButton_Click(object sender,
                                            RoutedEventArgs e)
         {
-            var tela = new AvisoAniversariantes(Window.GetWindow(this));
+            var tela = new AvisoAniversariantes(Window.GetWindow(this), false);
             tela.ShowDialog();
         }
 
@@ -663,7 +663,7 @@ namespace RalritorPdvTitanium
                 movimentoTabItem.IsSelected = true;
                 AtualizaPermissoesBotoes();
                 GerenciadorParametros.DefineParametro(UsuarioRegistrado,
-                    Parametros.txt_codi_ultima_empresa_utilizada, EmpresaRegistrada.codi_empresa.ToString());
+                    Titanium.Parametros.U_ULTIMA_EMPRESA_ACESSADA, EmpresaRegistrada.codi_empresa.ToString());
                 CarregaDadosEmpresaAtiva();
                 MensagemAlerta.Exibe("Agora você está trabalhando com a empresa " +
                                      EmpresaRegistrada.nome_fantasia + ".", delay: 5);
@@ -747,7 +747,7 @@ namespace RalritorPdvTitanium
         private void DepartamentoProdutoButton_Cick(object sender,
                                                     RoutedEventArgs e)
         {
-            mostrarTela(new ListaDepartamentoProduto(), sender);
+            mostrarTela(new ListaDepartamentoProduto(null), sender);
         }
 
         private void ProdutoButton_Cick(object sender,
@@ -755,7 +755,7 @@ namespace RalritorPdvTitanium
         {
             MensagemStatus.ExibeStatus("Carregando Produtos ativos (até 3000 itens)...", CorFundo.MaterialGreen);
             ListaProduto.TipoProdutoMercadoria = "P";
-            mostrarTela(new ListaProduto(), sender);
+            mostrarTela(new ListaProduto(null), sender);
         }
 
         private void GrupoProdutoButton_Cick(object sender,
@@ -767,7 +767,7 @@ namespace RalritorPdvTitanium
         private void secaoProduto_Click(object sender,
                                         RoutedEventArgs e)
         {
-            mostrarTela(new ListaSecaoProduto(), sender);
+            mostrarTela(new ListaSecaoProduto(null), sender);
         }
 
         private void gradeCorButton_Click(object sender,
@@ -858,7 +858,7 @@ namespace RalritorPdvTitanium
         private void CombinacaoTributaria_Click(object sender,
                                                 RoutedEventArgs e)
         {
-            mostrarTela(new ListaCombinacaoTributaria(), sender);
+            mostrarTela(new ListaCombinacaoTributaria(null), sender);
         }
 
         private void Cfop_Click(object sender,
@@ -894,7 +894,7 @@ namespace RalritorPdvTitanium
         private void Ncm_Click(object sender,
                                RoutedEventArgs e)
         {
-            mostrarTela(new ListaNcm(), sender);
+            mostrarTela(new ListaNcm(null), sender);
         }
 
         #endregion Fiscal
@@ -1070,7 +1070,7 @@ namespace RalritorPdvTitanium
                                 RoutedEventArgs e)
         {
             Mouse.OverrideCursor = App.AraraCursor;
-            mostrarTela(new ListaCest(), sender);
+            mostrarTela(new ListaCest(null), sender);
         }
 
         private void LicencaOffLine_Click(object sender,
@@ -1083,7 +1083,7 @@ namespace RalritorPdvTitanium
                                        RoutedEventArgs e)
         {
             Mouse.OverrideCursor = App.AraraCursor;
-            mostrarTela(new ListaSubstTribMT(), sender);
+            mostrarTela(new ListaSubstTribMT(null), sender);
         }
 
         private void UIElement_OnMouseEnter(object sender,
