@@ -12,6 +12,7 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
 using MessageBox = System.Windows.MessageBox;
+using sistema_permissao = Titanium.sistema_permissao;
 using Ralritor;
 using Dalvatec;
 using Frota;

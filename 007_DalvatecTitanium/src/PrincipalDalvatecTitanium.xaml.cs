@@ -74,6 +74,8 @@ using Titanium.Controles;
 using Titanium.Movimento.CartaFrete;
 using Titanium.Utilitarios;
 using Window = System.Windows.Window;
+using Button = System.Windows.Controls.Button;
+using StackPanel = System.Windows.Controls.StackPanel;
 using Cash.FolhaPagamento.DecimoTerceiro;
 using Cash.FolhaPagamento.FolhaMensal;
 using Cash.Movimento.CaixaDiario;
@@ -1523,7 +1525,7 @@ namespace DalvatecTitanium
 
         private void estoqueAlmoxarifadoGeral_Click(object sender, RoutedEventArgs e)
         {
-            
+            mostrarTela(new Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoGeral.ListaFichaEstoqueAlmoxarifadoGeral(), sender);
         }
 
         private void estoqueAlmoxarifadoIndividual_Click(object sender, RoutedEventArgs e)

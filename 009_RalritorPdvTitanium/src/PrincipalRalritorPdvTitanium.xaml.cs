@@ -49,10 +49,10 @@ using Titanium.Cadastro.TabelasBase.Municipios;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Relatorios;
-using Titanium.Utilitarios.Rotinas;
 using static Titanium.Login;
 using Forms = System.Windows.Forms;
+using Button = System.Windows.Controls.Button;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace RalritorPdvTitanium
 {
