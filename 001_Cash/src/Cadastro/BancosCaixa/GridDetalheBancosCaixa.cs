@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Cash.Cadastro.InstituicaoFinanceira;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.TabelasBase.Municipios;
@@ -12,7 +11,6 @@ using Titanium.Cadastro.ContaOperacional;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using ComboBox = Titanium.Controles.ComboBox;
-using TabControl = Titanium.Controles.TabControl;
 using TextBox = Titanium.Controles.TextBox;
 
 namespace Cash.Cadastro.BancosCaixa
