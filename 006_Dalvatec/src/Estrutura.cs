@@ -328,6 +328,10 @@ T24.Campos.Add(new Campo("espe_peca_cm", "decimal(4,2)", false));
 T24.Campos.Add(new Campo("reba_peca_cm", "decimal(4,2)", false));
 T24.Campos.Add(new Campo("cabe_peca_metro", "decimal(4,2)", false));
 T24.Campos.Add(new Campo("metr_cubico_total_peca", "decimal(6,4)", false));
+T24.Campos.Add(new Titanium.Campo("comp_peca_secundaria", "decimal(10,2) not null", false)); // coluna gerada por tools/gera-metadados.sh
+T24.Campos.Add(new Titanium.Campo("larg_peca_secundaria", "decimal(10,2) not null", false)); // coluna gerada por tools/gera-metadados.sh
+T24.Campos.Add(new Titanium.Campo("espe_peca_secundaria", "decimal(10,2) not null", false)); // coluna gerada por tools/gera-metadados.sh
+T24.Campos.Add(new Titanium.Campo("qtde_pecas_expedida", "int", false)); // coluna gerada por tools/gera-metadados.sh
 this.Tabelas.Add(T24);
 Tabela T25 = new Tabela("dalvatec_romaneio_carga_atacado", "", false);
 T25.Campos.Add(new Campo("codi_romaneio_carga_atacado", "int AUTO_INCREMENT", true));
