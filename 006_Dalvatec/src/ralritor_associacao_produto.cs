@@ -12,7 +12,7 @@ namespace Dalvatec
     /// lines can be matched to products.
     /// </summary>
     [Serializable]
-    [EdmEntityType(NamespaceName = "RalritorModelo", Name = "ralritor_associacao_produto")]
+    [EdmEntityType(NamespaceName = "DalvatecModelo", Name = "ralritor_associacao_produto")]
     [DataContract(IsReference = true)]
     public class ralritor_associacao_produto : EntityObject {
         /// <summary>

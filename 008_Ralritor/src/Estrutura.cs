@@ -1853,6 +1853,24 @@ namespace Ralritor
 
 
 
+            Titanium.Tabela ralritor_animal_raca = new Titanium.Tabela("ralritor_animal_raca", "", false);
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_raca", "smallint AUTO_INCREMENT", true));
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_especie", "smallint", false));
+            ralritor_animal_raca.Campos.Add(new Titanium.Campo("nome_raca", "varchar(100)", false));
+            this.Tabelas.Add(ralritor_animal_raca);
+
+
+
+            Titanium.Tabela ralritor_associacao_produto = new Titanium.Tabela("ralritor_associacao_produto", "", false);
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_associacao_produto", "int AUTO_INCREMENT", true));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nume_codigo_barras", "varchar(13)", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nome_produto_nf", "varchar(75)", false));
+            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("qtde_por_unidade_nf", "decimal(12,4)", false));
+            this.Tabelas.Add(ralritor_associacao_produto);
+
+
+
             Titanium.Tabela ralritor_atend_medico = new Titanium.Tabela("ralritor_atend_medico", "", false);
             ralritor_atend_medico.Campos.Add(new Titanium.Campo("codi_atend_medico", "int AUTO_INCREMENT", true));
             ralritor_atend_medico.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
@@ -3091,24 +3109,6 @@ namespace Ralritor
             fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("nume_guia", "varchar(100)", false));
             fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("seri_guia", "varchar(100)", false));
             this.Tabelas.Add(fiscal_nfe_guia_transito);
-
-
-
-            Titanium.Tabela ralritor_animal_raca = new Titanium.Tabela("ralritor_animal_raca", "", false);
-            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_raca", "smallint AUTO_INCREMENT", true));
-            ralritor_animal_raca.Campos.Add(new Titanium.Campo("codi_animal_especie", "smallint", false));
-            ralritor_animal_raca.Campos.Add(new Titanium.Campo("nome_raca", "varchar(100)", false));
-            this.Tabelas.Add(ralritor_animal_raca);
-
-
-
-            Titanium.Tabela ralritor_associacao_produto = new Titanium.Tabela("ralritor_associacao_produto", "", false);
-            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_associacao_produto", "int AUTO_INCREMENT", true));
-            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
-            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nume_codigo_barras", "varchar(13)", false));
-            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("nome_produto_nf", "varchar(75)", false));
-            ralritor_associacao_produto.Campos.Add(new Titanium.Campo("qtde_por_unidade_nf", "decimal(12,4)", false));
-            this.Tabelas.Add(ralritor_associacao_produto);
         }
 
     }

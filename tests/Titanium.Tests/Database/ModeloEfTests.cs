@@ -31,6 +31,7 @@ namespace Titanium.Tests.Database
         [InlineData("Cash", "CashModelo", "CashEntidades")]
         [InlineData("Frota", "FrotaModelo", "FrotaEntidades")]
         [InlineData("Gourmet", "GourmetModelo", "GourmetEntidades")]
+        [InlineData("Dalvatec", "DalvatecModelo", "DalvatecEntidades")]
         [InlineData("Ralritor", "RalritorModelo", "RalritorEntidades")]
         public void ConceitualCarregaComAsEntidadesDaParte(string parte, string modelo, string container)
         {
