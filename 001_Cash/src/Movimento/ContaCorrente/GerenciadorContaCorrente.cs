@@ -38,6 +38,19 @@ namespace Cash.Movimento.ContaCorrente
         }
 
         /// <summary>
+        /// The balance of a bank/cash account at the end of a day: its credits (C) less its debits
+        /// (D) up to that day; a movement and its reversal cancel each other.
+        /// </summary>
+        public decimal ObterSaldoFinal(DateTime data, short codigoBancoCaixa, CashEntidades contexto)
+        {
+            var limite = data.Date.AddDays(1);
+            var movimentos = contexto.cash_conta_corrente.Where(p => p.codi_banco_caixa == codigoBancoCaixa && p.data_movimento < limite);
+            var creditos = movimentos.Where(p => p.tipo_movimento == "C").Sum(p => p.valo_movimento) ?? 0;
+            var debitos = movimentos.Where(p => p.tipo_movimento == "D").Sum(p => p.valo_movimento) ?? 0;
+            return creditos - debitos;
+        }
+
+        /// <summary>
         /// The credit of a received instalment on the receipt's account, for the amount received,
         /// split over the receivable's allocations in proportion to them; the first share takes the
         /// rounding residue.

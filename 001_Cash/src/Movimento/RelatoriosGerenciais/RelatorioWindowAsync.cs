@@ -217,7 +217,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
             // and generation continues.
             if (RelatorioWorker != null && RelatorioWorker.IsBusy)
             {
-                if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", Deseja Cancelar a geração do Relatório", BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim)
+                if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", Deseja Cancelar a geração do Relatório", botoes: BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim)
                 {
                     // CancelAsync only sets CancellationPending, and the DoWork handler must poll
                     // it. The window then closes without waiting for the worker to finish.
