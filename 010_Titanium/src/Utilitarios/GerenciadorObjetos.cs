@@ -157,6 +157,13 @@ namespace Titanium.Utilitarios
       return (valor ?? 0) == 0;
     }
     /// <summary>
+    /// A missing amount counts as zero.
+    /// </summary>
+    public static decimal TrataNulo(this decimal? valor)
+    {
+      return valor ?? 0;
+    }
+    /// <summary>
     /// MinValue counts as empty, the same value PreencheCampoNulo writes into null dates.
     /// </summary>
     public static bool EstaPreenchido(this DateTime? data)

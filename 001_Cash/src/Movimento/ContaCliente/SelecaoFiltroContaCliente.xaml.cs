@@ -165,9 +165,9 @@ namespace Cash.Movimento.ContaCliente
                                         ///Anexa o código do cliente nas movimentações do banco que contem o código errado.
                                         var myConnection = new MySqlConnection("server=" + Settings.Default.enderecoBanco + ";database=" +
                                                                                Settings.Default.nomeBanco + "; uid=" +
-                                                                               Temporal.UserBanco + "; password=" +
-                                                                               Temporal.PasswordBanco + "; port=" +
-                                                                               Temporal.PortaMySqlServer);
+                                                                               Login.UserBanco + "; password=" +
+                                                                               Login.PasswordBanco + "; port=" +
+                                                                               Login.PortaMySqlServer);
                                         myConnection.Open();
                                         // Renumbers the placeholder just saved from its generated
                                         // key to the missing code, so the existing entries that

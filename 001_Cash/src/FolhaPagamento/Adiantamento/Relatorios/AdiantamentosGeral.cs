@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.FolhaPagamento.Adiantamento.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class AdiantamentosGeral : ReportClass
+    {
+        public AdiantamentosGeral() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "AdiantamentosGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.FolhaPagamento.Adiantamento.Relatorios.AdiantamentosGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

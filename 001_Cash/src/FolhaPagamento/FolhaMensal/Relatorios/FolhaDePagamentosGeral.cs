@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class FolhaDePagamentosGeral : ReportClass
+    {
+        public FolhaDePagamentosGeral() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "FolhaDePagamentosGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.FolhaPagamento.FolhaMensal.Relatorios.FolhaDePagamentosGeral.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.Movimento.CaixaDiario.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class CaixaDiarioOrigemLancto : ReportClass
+    {
+        public CaixaDiarioOrigemLancto() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "CaixaDiarioOrigemLancto.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.Movimento.CaixaDiario.Relatorios.CaixaDiarioOrigemLancto.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.Movimento.CaixaDiario.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class CaixaDiarioResumo : ReportClass
+    {
+        public CaixaDiarioResumo() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "CaixaDiarioResumo.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.Movimento.CaixaDiario.Relatorios.CaixaDiarioResumo.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Cash.Movimento.CaixaDiario.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class ResumoVendasPorFormaPagamento80mm : ReportClass
+    {
+        public ResumoVendasPorFormaPagamento80mm() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "ResumoVendasPorFormaPagamento80mm.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Cash.Movimento.CaixaDiario.Relatorios.ResumoVendasPorFormaPagamento80mm.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}
