@@ -75,7 +75,7 @@ namespace Titanium.Controles
         IMPRIMIR,
         // Other names under which the parts read these members.
         Sim = SIM, BotaoSim = SIM, botaoSim = SIM, BtnSim = SIM, OpcaoSim = SIM, Afirmacao = SIM, Sim_NoOk = SIM, Confirmar = SIM, Primeiro = SIM, PrimeiroBotao = SIM, Botao1 = SIM, Botao1_Selecionado = SIM, Opcao1 = SIM, Esquerda = SIM, Acima3 = SIM,
-        Nao = NAO, _Nao = NAO, N = NAO, No = NAO, BotaoNao = NAO, Nao_NoCancel = NAO, Segundo = NAO, Botao2 = NAO, Botao_2 = NAO, BotaoDois = NAO, Botao2_Selecionado = NAO, Direito = NAO, Quarto = NAO,
+        Nao = NAO, Não = NAO, _Nao = NAO, N = NAO, No = NAO, BotaoNao = NAO, Nao_NoCancel = NAO, Segundo = NAO, Botao2 = NAO, Botao_2 = NAO, BotaoDois = NAO, Botao2_Selecionado = NAO, Direito = NAO, Quarto = NAO,
         Cancelar = CANCELAR, _Cancelar = CANCELAR,
         Exibir = VISUALIZAR,
         Imprimir = IMPRIMIR,
