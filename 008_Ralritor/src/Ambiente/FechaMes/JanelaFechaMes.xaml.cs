@@ -64,7 +64,7 @@ namespace Ralritor.Ambiente.FechaMes
                 {
                     if (MensagemAlerta.Pergunta(
                             $"{UsuarioRegistrado.nome_usuario}, confirma fechamento no ANO atual ?",
-                            cor: CorFundo.Amarelo, botoesVisiveis: BotoesVisiveis.SIM_NAO, botaoPadrao: 0) ==
+                            corFundoJanela: CorFundo.Amarelo, botoes: BotoesVisiveis.SIM_NAO) ==
                         BotaoSelecao.Botao2)
                     {
                         anoComboBox.Focus();
@@ -73,8 +73,7 @@ namespace Ralritor.Ambiente.FechaMes
 
                     if (MensagemAlerta.Pergunta(
                             $"{UsuarioRegistrado.nome_usuario}, você tem mesmo certeza que quer fazer o fechamento no ANO atual ?",
-                            cor: CorFundo.Cinza, botoesVisiveis: BotoesVisiveis.SIM_NAO,
-                            botaoPadrao: 0) == BotaoSelecao.Botao2)
+                            corFundoJanela: CorFundo.Cinza, botoes: BotoesVisiveis.SIM_NAO) == BotaoSelecao.Botao2)
                     {
                         anoComboBox.Focus();
                         return;
@@ -90,8 +89,8 @@ namespace Ralritor.Ambiente.FechaMes
                 if (MensagemAlerta.Pergunta(
                         $"Confirma a Transferência da VENDAS e NFs emititidas até " +
                         $"{dataFinalMes.ToShortDateString()} para o Arquivo-Morto ?",
-                        cor: CorFundo.Cinza,
-                        botoesVisiveis: BotoesVisiveis.SIM_NAO, botaoPadrao: 0) == BotaoSelecao.Botao2)
+                        corFundoJanela: CorFundo.Cinza,
+                        botoes: BotoesVisiveis.SIM_NAO) == BotaoSelecao.Botao2)
                 {
                     anoComboBox.Focus();
                     return;
@@ -137,7 +136,7 @@ namespace Ralritor.Ambiente.FechaMes
                     {
                         // On failure the stored error is preferred over the returned text, and the
                         // in-progress flag is cleared here so another close can start.
-                        args.Result = gerenciadorFechaMes.ErroOcorrido ?? resultado;
+                        args.Result = (object)gerenciadorFechaMes.ErroOcorrido ?? resultado;
                         GerenciadorFechaMes.ProcessoEmAndamento = false;
                     }
                 };
@@ -173,7 +172,7 @@ namespace Ralritor.Ambiente.FechaMes
                         else
                         {
                             ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar o Fechamento.",
-                                excecaoInterna: (Exception) args.Result);
+                                ex: (Exception) args.Result);
                         }
 
                         GerenciadorMemoria.LimpaLixo();

@@ -59,7 +59,7 @@ namespace Ralritor.Cadastro.Aeronaves
             //Preenche somente RELACIONAMENTOS ATIVOS
             clienteComboBox.ItemsSource = new RelacionamentosItem(w =>
                 w.tipo_relacionamento.Contains("C") &&
-                w.stat_ativo).ListaItens;
+                w.stat_ativo, null).ListaItens;
         }
 
         /// <summary>
