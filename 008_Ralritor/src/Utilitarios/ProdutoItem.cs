@@ -4,6 +4,7 @@ using Titanium.Utilitarios;
 using Ralritor;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using System.Linq.Expressions;
 using System;
 using Frota;
