@@ -3,14 +3,10 @@ using System.Data.Objects;
 using System.Linq;
 using System.Windows;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Movimento.ImportarDados;
 using System.Data.SqlClient;
-using Ralritor.Repositories;
 using System.Web;
-using Ralritor.Cadastro.Servico;
 using Titanium;
 using System.Windows.Controls;
-using Ralritor.Cadastro.Pessoa;
 
 namespace Ralritor.Movimento.CTe
 {

@@ -13,7 +13,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Xml;
-using Ralritor.Cadastro.Relacionamentos;
 using Ralritor.Cadastro.TabelasFiscais.Cfop;
 using Ralritor.Movimento.CTe.Relatorios;
 using Ralritor.Utilitarios;

@@ -10,7 +10,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using MouseKeyboardLibrary;
-using Ralritor.ModelosFormulario.CTe.Nacional;
 using Ralritor.Movimento.CTe.Relatorios;
 using Titanium;
 using Titanium.Controles;

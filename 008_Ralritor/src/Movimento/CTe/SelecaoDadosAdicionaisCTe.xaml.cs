@@ -1,20 +1,15 @@
 using System;
-using Titanium.Nfes;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Titanium.Movimento;
-using Titanium.Movimento.NFe;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using Titanium.SeguroMdfe;
-using Titanium.SeguroTefRede;
-using Titanium.Paint;
 #pragma warning disable 1591
 
 namespace Ralritor.Movimento.CTe

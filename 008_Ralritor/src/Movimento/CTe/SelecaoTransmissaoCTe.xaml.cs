@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows;
 using System.Windows.Media;
 using System.Xml;
-using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

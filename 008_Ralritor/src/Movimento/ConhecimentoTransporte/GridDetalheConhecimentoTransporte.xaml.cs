@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using CrossGeral.Funcoes;
 using Ralritor.Cadastro.TabelasFiscais.Cfop;
 using Ralritor.Utilitarios;
 using Titanium;

@@ -6,10 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Datas;
-using Ralritor.Produto;
-using Ralritor.Movimento.AberturaCaixa;
-using Ralritor.Movimento.ControleCartao;
 
 namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
 {

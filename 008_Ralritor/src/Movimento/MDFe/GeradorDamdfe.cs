@@ -3,7 +3,6 @@ using Gma.QrCodeNet.Encoding.Windows.Render;
 using Gma.QrCodeNet.Encoding.Windows.Controls;
 using Ralritor.Movimento.MDFe.Relatorios;
 using Ralritor.Movimento.NotaFiscal.Transmissor.Components;
-using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;

@@ -13,10 +13,8 @@ using MouseKeyboardLibrary;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.TabelasBase.Municipios;
-using Titanium.Cadastro.TabelasGerais;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.TabelasBase;
 using Keys = System.Windows.Forms.Keys;
 
 namespace Ralritor.Movimento.MDFe

@@ -8,7 +8,6 @@ using System.Data;
 using System.IO;
 using System.Xml;
 using System.Globalization;
-using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;
 using Titanium.Utilitarios;

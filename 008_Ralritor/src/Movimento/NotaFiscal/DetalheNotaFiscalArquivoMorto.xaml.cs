@@ -7,12 +7,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Ralritor;
-using Ralritor.Cadastro.Empresa;
-using Ralritor.Cadastro.Entidade;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Movimento.Caixa;
 using Ralritor.Movimento.NotaFiscal;
-using Ralritor.Movimento.NotaFiscal.Relatorio;
 using Titanium;
 using Titanium.Controles;
 

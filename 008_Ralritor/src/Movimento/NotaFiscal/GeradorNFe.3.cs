@@ -6,14 +6,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Titanium;
-using Titanium.Cores;
 using Titanium.Utilitarios;
 using static Cash.Parametros;
 using static Titanium.Utilitarios.GerenciadorParametros;
 
 namespace Ralritor.Movimento.NotaFiscal
 {
-    public class GeradorNFe
+    public partial class GeradorNFe
     {       
         /// <summary>
         /// Verifica se tipo de pagamento é compatível com a operação. Apenas para NFce !

@@ -8,17 +8,10 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Data.Odbc;
 
-using Frota.Movimento.NotaFiscal.Guias;
 using Frota.Movimento.Almoxarifado;
 using Frota;
-using Livros.Fiscais;
-using Gourmet.Entidades;
 using Ralritor.Movimento.NotaFiscal.Relatorios;
-using Ralritor.Frota;
 using Ralritor.Movimento.NotaFiscal;
-using Ralritor.Gestao.Ocorrencias;
-using Ralritor.ContasAPagar.Sondagem;
-using Ralritor.Contabeis.Lancamentos;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

@@ -4,27 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Data;
-using SQL.Entidades;
 using System.Data.Objects.SqlClient;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Entidades;
-using Titanium.Integracao;
-using Titanium.Movimento.NotaFiscal;
 using Titanium.Utilitarios;
-using Titanium.Combustivel;
 using Ralritor;
-using Ralritor.Combustivel;
-using Ralritor.Fila;
-using Ralritor.Fiscal;
-using Ralritor.Relatorios;
 using Cash;
-using Cash.Relatorios;
 using Cash.VendaRalritor;
 using Frota;
 using Frota.Movimento.DefensivoFertilizante;
-using Ralritor.Movimento.NotaFiscal.Importa;
-using Ralritor.Servico.PDV;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

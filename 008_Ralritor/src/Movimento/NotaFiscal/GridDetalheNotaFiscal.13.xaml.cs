@@ -7,23 +7,11 @@ using System.Transactions;
 using System.Windows;
 using System.Windows.Controls;
 using MouseKeyboardLibrary;
-using Ralritor.Cadastro.Produtos;
-using Ralritor.Cadastro.RegistroEPIs;
-using Ralritor.Cadastro.Relacionamentos;
-using Ralritor.Cadastro.Veiculos;
-using Ralritor.Relatorios;
-using Ralritor.Relatorios.Relatorios;
-using Ralritor.Vinculos.Relacionamentos;
 using Titanium;
 using Titanium.Controles;
-using Titanium.PessoaJuridica;
 using Titanium.Utilitarios;
-using Ralritor.Relatorios.Relatorios.Financeiro;
-using Ralritor.Relatorios.Telas;
-using Titanium.PessoaFisica;
 using Unimake.Business.DFe.Servicos.NFe;
 using Unimake.Business.DFe.Servicos.CTe;
-using Ralritor.Financeiro.Pagar;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using BarcodeLib.Barcode.WinForms;
@@ -31,12 +19,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Frota;
 using Gourmet;
-using Ralritor.Cadastro.Formularios;
-using Ralritor.Cadastro.GradeProdutos;
-using Ralritor.Cadastro.Veiculos.Paginas;
-using Ralritor.Contabilidade;
-using Ralritor.Financeiro;
-using Titanium.Etiquetas;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

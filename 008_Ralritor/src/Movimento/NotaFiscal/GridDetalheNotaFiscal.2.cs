@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Conversores;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

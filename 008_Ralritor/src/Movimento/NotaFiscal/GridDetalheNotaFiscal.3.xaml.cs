@@ -6,7 +6,6 @@ namespace Ralritor.Movimento.NotaFiscal
     using System.Runtime.CompilerServices;
     using Titanium;
     using Titanium.Controles;
-    using Titanium.Controles.Filtros;
     using Titanium.Utilitarios;
     using Ralritor.Utilitarios;
     using MouseKeyboardLibrary;
@@ -16,7 +15,6 @@ namespace Ralritor.Movimento.NotaFiscal
     using System.Windows.Markup;
     using System.Windows.Media.Animation;
     using System.Data.SqlClient;
-    using Ralritor.Operacao.Validare;
     using System.Text;
 
     public partial class GridDetalheNotaFiscal : UserControl, IDetalheGrid

@@ -7,9 +7,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using GeradorMenu;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Ralritor.Utilitarios;
 using Titanium.Utilitarios;
 

@@ -1,9 +1,5 @@
 using Ralritor.Cadastro.TabelasFiscais.Cfop;
-using Ralritor.Consultas;
-using Ralritor.Empresa;
-using Ralritor.Movimento.NotaFiscal.Propriedades;
 using Ralritor.Movimento.NotaFiscal.Relatorios;
-using Ralritor.Series;
 using Ralritor.Utilitarios;
 using System;
 using System.Collections.Generic;
@@ -18,8 +14,6 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Impressao;
-using Titanium.Properties;
 using Titanium.Utilitarios;
 using static Titanium.Login;
 

@@ -11,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Titanium;
-using Titanium.Cadastro.Produto;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;

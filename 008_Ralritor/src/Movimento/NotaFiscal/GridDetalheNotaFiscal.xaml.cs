@@ -2,13 +2,10 @@ namespace Ralritor.Movimento.NotaFiscal
 {
     using BarcodeLib;
     using Cash;
-    using Ferramentas;
     using Frota;
     using Gma.QrCodeNet.Encoding;
     using Gma.QrCodeNet.Encoding.Windows.Render;
     using Gourmet;
-    using NFE;
-    using NFE.WS;
     using System;
     using System.Collections.Generic;
     using System.Net.Http;

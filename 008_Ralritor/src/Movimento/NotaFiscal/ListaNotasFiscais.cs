@@ -15,9 +15,7 @@ using System.Xml.Linq;
 using Titanium;
 using Titanium.Controles;
 using static Titanium.Login;
-using Titanium.Nfe;
 using Titanium.Utilitarios;
-using Titanium.SmartControl;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

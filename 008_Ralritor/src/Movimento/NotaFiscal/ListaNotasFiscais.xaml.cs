@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal

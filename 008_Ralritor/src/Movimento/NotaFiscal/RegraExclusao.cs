@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Ralritor;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Conversores;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

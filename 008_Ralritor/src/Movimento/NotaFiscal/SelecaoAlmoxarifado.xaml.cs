@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

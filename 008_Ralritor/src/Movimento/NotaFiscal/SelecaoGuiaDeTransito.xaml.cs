@@ -5,10 +5,9 @@ using System.Data.Objects;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Ralritor.Properties;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal

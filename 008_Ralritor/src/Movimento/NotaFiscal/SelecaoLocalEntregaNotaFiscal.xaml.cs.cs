@@ -7,7 +7,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Titanium.Cadastro.TabelasBase.Municipios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using MouseKeyboardLibrary;
 using Keys = System.Windows.Forms.Keys;

@@ -1,12 +1,11 @@
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Titanium.VersionamentoAtualizacao;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 

@@ -6,10 +6,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Cash.Movimento.ContasReceber;
 using Titanium.Controles;
-using Titanium.Enumeradores;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.RotinaGenerica;
 
 namespace Ralritor.Movimento.NotaFiscal
 {

@@ -7,9 +7,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Cash.Cadastro.FormaPagamento;
 using Cash.Utilitarios;
-using Titanium.ACBr;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using MouseKeyboardLibrary;
 

@@ -1,7 +1,5 @@
 using BarcodeLib;
-using Gourmet.Movimento;
 using MouseKeyboardLibrary;
-using Ralritor.Movimento.NotaFiscal.Outros;
 using Ralritor.Movimento.NotaFiscal.Relatorios;
 using System;
 using System.ComponentModel;
@@ -15,21 +13,15 @@ using System.Windows;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Elementos;
-using Titanium.Login;
-using Titanium.MovimentoFinanceiro.EntryPoint;
-using Titanium.Servicos;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using DrawingBitmap = System.Drawing.Bitmap;
 using DrawingGraphics = System.Drawing.Graphics;
 using DrawingPoint = System.Drawing.Point;
 using ImagingImage = System.Windows.Controls.Image;
 using TipoManifestacaoNFe = Ralritor.Utilitarios.TipoManifestacaoNFe;
-using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 using System.Xml;
 using System.Xml.Serialization;
-using Ralritor.NotaFiscalEletronica;
-using Ralritor.Model.NotaFiscalEletronica;
 using System.Web.Services.Description;
 
 namespace Ralritor.Movimento.NotaFiscal

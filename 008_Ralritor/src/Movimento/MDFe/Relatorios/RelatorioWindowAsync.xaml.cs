@@ -6,8 +6,6 @@ using System.Net.Sockets;
 using System.Windows;
 using CrystalDecisions.CrystalReports.Engine;
 using MouseKeyboardLibrary;
-using Ralritor.Movimento.MDFe.XmlDistribuicao;
-using Ralritor.Servico.Integracao;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

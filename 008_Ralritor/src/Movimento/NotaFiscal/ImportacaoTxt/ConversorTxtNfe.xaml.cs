@@ -6,14 +6,12 @@ using System.Globalization;
 using System.Timers;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Gourmet.Produto;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Ralritor.Movimento.NotaFiscal.Relatorios;
 using Ralritor.Movimento.NotaFiscal.ConvertTxt;
 using System.IO;
-using Ralritor.Printer;
 using Ralritor.Utilitarios;
 
 #pragma warning disable 108

@@ -9,11 +9,9 @@ using Frota.Cadastro.DefensivoFertilizante;
 using Frota.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Frota.Cadastro.ComboBoxVencimento;
 using MouseKeyboardLibrary;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
-using Titanium.Consultas;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml

@@ -10,7 +10,7 @@ using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Cadastro.TabelasBase.UnidadeMedida;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml

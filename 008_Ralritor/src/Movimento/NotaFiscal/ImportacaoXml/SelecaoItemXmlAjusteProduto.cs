@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Enumeradores;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Utilitarios;

@@ -10,11 +10,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
     using Ralritor.Cadastro.Produto;
     using Titanium.Controles;
-    using Titanium.Excecoes;
-    using Titanium.Impressao;
     using Titanium.Utilitarios;
     using Titanium;
-    using Titanium.Voz;
 
     using Frota;
 

@@ -6,12 +6,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Entidades;
 using Ralritor.Utilitarios;
 using Titanium;
-using Titanium._Outros;
 using Titanium.Controles;
-using Titanium.Entidades;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml

@@ -10,8 +10,6 @@ using Titanium;
 using Titanium.Controles;
 using Ralritor.Utilitarios;
 using Titanium.Utilitarios;
-using Titanium.TransacaoBanco;
-using Ralritor.Movimento.MovimentoMercadoria;
 using System.Collections;
 using CrystalDecisions.CrystalReports.Engine;
 using Ralritor.Cadastro.TabelasFiscais.Cfop;

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.dados;
 using Titanium.Utilitarios;
 using EstadosTabela2 = Titanium.Controles.EstadosTabela;
 

@@ -7,7 +7,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.SpedFiscal.ConsumoEnergia

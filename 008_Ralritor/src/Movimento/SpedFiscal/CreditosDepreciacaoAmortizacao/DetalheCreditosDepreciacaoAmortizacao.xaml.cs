@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium;
 using Titanium.Utilitarios;
-using Titanium.Fiscal;
 using System.Windows.Threading;
 using System.Data.Objects;
 using Cash;

@@ -6,7 +6,6 @@ using System.Windows.Data;
 using Titanium.Controles;
 using System.Windows;
 using Titanium;
-using Titanium.Financeiro;
 using Titanium.Utilitarios;
 using Ralritor;
 

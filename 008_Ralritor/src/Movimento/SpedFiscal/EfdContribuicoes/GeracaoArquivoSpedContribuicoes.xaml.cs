@@ -9,7 +9,6 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.GerenciadorLog;
 
 #endregion
 

@@ -9,7 +9,7 @@ using Titanium;
 using Ralritor.Cadastro.Produto;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal

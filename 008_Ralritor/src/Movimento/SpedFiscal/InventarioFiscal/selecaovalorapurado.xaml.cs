@@ -10,7 +10,6 @@ using Titanium.Utilitarios;
 using System.Data.Objects.DataClasses;
 using System.Windows.Ink;
 using System.Data.Common.CommandTrees.ExpressionBuilder;
-using Titanium.Relatorios;
 using System.Drawing.Printing;
 using System.Windows.Controls.Primitives;
 using MouseKeyboardLibrary;

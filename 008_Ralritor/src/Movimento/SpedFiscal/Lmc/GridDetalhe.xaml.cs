@@ -11,9 +11,8 @@ using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Produto;
 using Ralritor.Utilitarios;
 using Titanium;
-using Titanium.Combustivel;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Label = System.Windows.Controls.Label;
 

@@ -16,12 +16,10 @@ using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Produto;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Controles.ControleBarcode;
 using Titanium.Utilitarios;
 using System.Data.Entity;
 using Ralritor.Utilitarios;
 using System.Windows.Input;
-using Titanium.Relatorios;
 using System.Linq;
 using System.Collections.Generic;
 using System.Timers;
@@ -31,7 +29,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Titanium.Utilitarios;
 using Titanium.Controles;
-using Titanium.Modal;
 
 namespace Ralritor.Movimento.SpedFiscal.Lmp
 {

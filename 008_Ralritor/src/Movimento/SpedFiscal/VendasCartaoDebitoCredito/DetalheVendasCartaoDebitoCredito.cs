@@ -5,7 +5,6 @@ using Titanium.Controles;
 using Titanium;
 using System.Data.Objects;
 using Cash;
-using Transversais;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 {

@@ -11,8 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Transversais;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 {

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using System.Windows.Data;
-using Titanium.ControleSistema;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
 {

@@ -4,12 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Titanium.Controles;
 using System.Data.Entity;
-using Titanium.ControleSistema;
 using System.Windows.Input;
 using System.Windows;
-using Cash.Cadastro.InstituicaoFinanceira;
 using Cash.Utilitarios;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
 {

@@ -12,8 +12,6 @@ using Titanium.Utilitarios;
 using System.Windows.Data;
 using System.Windows.Media;
 using Cash;
-using Titanium.Movimento.CreditoRotativo;
-using Titanium.Movimento.LancamentoFrotaCombustivel.RegistroBombeio;
 using Frota;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Controles;
 using System.Windows.Input;
 
