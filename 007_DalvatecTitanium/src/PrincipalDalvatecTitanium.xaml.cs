@@ -827,7 +827,7 @@ namespace DalvatecTitanium
                 return;
             }
 
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.LISTA_EMPRESAS, TipoPermissao.Alterar,
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Titanium_Ambiente_EmpresasTL, TipoPermissao.Alterar,
                                                           Window.GetWindow(this), true, false))
                 return;
 
@@ -867,7 +867,7 @@ namespace DalvatecTitanium
                     }
                     catch (Exception p)
                     {
-                        ExcecaoValrazo.mostrarMensagem("Troca de Empresa", exception: p);
+                        ExcecaoValrazo.mostrarMensagem("Troca de Empresa", ex: p);
                     }
 
                     //aparece animacaoo de fade
@@ -1666,7 +1666,7 @@ namespace DalvatecTitanium
             catch (Exception erro)
             {
                 aguarde.Close();
-                ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao atualizar a agenda.", exception: erro);
+                ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao atualizar a agenda.", ex: erro);
             }
         }
 

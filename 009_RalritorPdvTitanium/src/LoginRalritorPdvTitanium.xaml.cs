@@ -15,6 +15,8 @@ using System.Data;
 using System.Windows.Markup;
 using System.Collections.Generic;
 using System.Linq;
+using sistema_empresa = Titanium.sistema_empresa;
+using sistema_usuario = Titanium.sistema_usuario;
 
 namespace RalritorPdvTitanium {
     public partial class LoginRalritorPdvTitanium : Login {

@@ -387,7 +387,7 @@ namespace RalritorPdvTitanium
                                                                                                  MensagemStatus.ExibeStatus("Aplicando os Filtros selecionados ...",
                                                                                                      CorFundo.MaterialBlue);
                                                                                              };
-                ((((conteudo as ILista).ListaBaseTela.JanelaPesquisaComposta) as Window).ShowDialog());
+                (((conteudo as ILista).ListaBaseTela.JanelaPesquisaComposta) as Window).ShowDialog();
                 if (!filtroSelecionadoComSucesso)
                 {
                     MensagemStatus.LimpaMensagemStatus();
@@ -666,7 +666,7 @@ namespace RalritorPdvTitanium
                     Titanium.Parametros.U_ULTIMA_EMPRESA_ACESSADA, EmpresaRegistrada.codi_empresa.ToString());
                 CarregaDadosEmpresaAtiva();
                 MensagemAlerta.Exibe("Agora você está trabalhando com a empresa " +
-                                     EmpresaRegistrada.nome_fantasia + ".", delay: 5);
+                                     EmpresaRegistrada.nome_fantasia + ".", tempoEspera: 5);
                 // This replaces the held fade-out. FillBehavior.Stop hands opacity back to its
                 // base value of 1 once the one-second fade-in ends.
                 BeginAnimation(OpacityProperty,

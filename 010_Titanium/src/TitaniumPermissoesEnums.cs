@@ -169,5 +169,7 @@ namespace Titanium
         Excluir = '4',
         Sim = '1',
         LerIncluirAlterarExcluir = Excluir,
+        // Other names under which the programs read these members.
+        Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
     }
 }
