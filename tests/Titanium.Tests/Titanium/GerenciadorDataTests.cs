@@ -45,7 +45,7 @@ namespace Titanium.Tests.Utilitarios
         public void PrazoEmDiasUteisNaoContaOFeriado()
         {
             // 15/11/2024 (Proclamação da República) is a Friday.
-            Assert.Equal(new DateTime(2024, 11, 18), new GerenciadorData().DiaUtilFuturo(new DateTime(2024, 11, 14), 1));
+            Assert.Equal(new DateTime(2024, 11, 18), GerenciadorData.DiaUtilFuturo(new DateTime(2024, 11, 14), 1));
         }
 
         [Fact]
