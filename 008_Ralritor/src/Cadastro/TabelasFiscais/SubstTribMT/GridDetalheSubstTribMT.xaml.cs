@@ -64,7 +64,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.SubstTribMT
             // excluded by its code, so saving an unchanged row passes.
             if (Contexto.fiscal_subst_trib_mt.Any(p => p.nume_ncm == itemAtual.nume_ncm && p.nume_cest == itemAtual.nume_cest && p.codi_subst_trib_mt != itemAtual.codi_subst_trib_mt))
             {
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este NCM já está cadastrado na lista de Substituição Tributária.", CorFundo.Âmbar);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este NCM já está cadastrado na lista de Substituição Tributária.", CorFundo.Ambar);
                 this.numeroNCMTextBox.Focus();
                 return false;
             }
@@ -72,7 +72,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.SubstTribMT
             // to the NCM field.
             if (!Contexto.fiscal_ncm.Any(p=>p.nume_codigo_ncm == itemAtual.nume_ncm))
             {
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este NCM NÃO está cadastrado na Tabela de NCMs.", CorFundo.Âmbar);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este NCM NÃO está cadastrado na Tabela de NCMs.", CorFundo.Ambar);
                 this.numeroNCMTextBox.Focus();
                 return false;
             }

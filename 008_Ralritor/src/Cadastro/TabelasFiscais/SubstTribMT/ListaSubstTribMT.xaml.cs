@@ -84,7 +84,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.SubstTribMT
             string mensagem = GerenciadorExclusao.SolicitarExclusao(ListaBaseTela.ItemSelecionado);
             if (mensagem != "")
             {
-                MensagemAlerta.Exibe(mensagem, CorFundo.Âmbar);
+                MensagemAlerta.Exibe(mensagem, CorFundo.Ambar);
                 return;
             }
 

@@ -59,7 +59,7 @@ namespace Ralritor.Cadastro.VeiculosClientes.FabricanteVeiculo
 
             if (existeMesmoNome)
             {
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esse Fabricante já está Cadastrado.", CorFundo.Âmbar);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esse Fabricante já está Cadastrado.", CorFundo.Ambar);
                 return false;
             }
             
