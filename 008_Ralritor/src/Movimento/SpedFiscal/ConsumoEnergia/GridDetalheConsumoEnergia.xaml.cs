@@ -7,6 +7,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
+using Titanium;
 using static Titanium.Login;
 using Titanium.Utilitarios;
 
