@@ -6,8 +6,6 @@ using NfeAcl = Unimake.Business.DFe.Servicos.NFe;
 using Unimake.Business.DFe.Servicos;
 using Unimake.Business.DFe.Utility;
 using Unimake.Business.DFe.Xml.NFe;
-using pessoa = Gourmet.pessoa;
-using fiscal_nfe_item = Gourmet.fiscal_nfe_item;
 using DataRow = System.Data.DataRow;
 
 namespace Ralritor.Movimento.NotaFiscal
