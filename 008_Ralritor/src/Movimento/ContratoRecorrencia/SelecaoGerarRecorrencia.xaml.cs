@@ -16,7 +16,6 @@ using System.Threading.Tasks;
 using Cash;
 using Cash.Movimento.ContasReceber;
 using Cash.Movimento.ContasReceberBoleto;
-using Cash.Relatorios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -11,8 +11,6 @@ using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using Titanium.Controles;
 using static Titanium.Login;
-using Ralritor.Cadastro.CentroCusto;
-using Ralritor.Cadastro.ContaEntrada;
 using Ralritor.Cadastro.PromocaoSorteio;
 using Ralritor.Movimento.CupomSorteio.Relatorios;
 using Ralritor.Utilitarios;

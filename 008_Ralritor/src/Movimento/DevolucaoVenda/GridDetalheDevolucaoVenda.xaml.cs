@@ -22,7 +22,6 @@ using Ralritor.Cadastro.PromocaoProduto;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Fiscal;
 
 namespace Ralritor.Movimento.DevolucaoVenda
 {

@@ -5,7 +5,6 @@ using static Titanium.Login;
 using Titanium.Controles;
 using System.ComponentModel;
 using System.Linq;
-using static Ralritor.TelaPrincipal;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Collections.Generic;

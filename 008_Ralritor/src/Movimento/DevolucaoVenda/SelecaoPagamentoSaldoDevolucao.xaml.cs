@@ -10,9 +10,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Relatorios.FormulariosContinuos;
-using Titanium.Relatorios.Paisage;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.DevolucaoVenda

@@ -8,9 +8,8 @@ using System.Windows.Media;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
-using Ralritor.Faturamento;
 
 namespace Ralritor.Movimento.DevolucaoVenda
 {

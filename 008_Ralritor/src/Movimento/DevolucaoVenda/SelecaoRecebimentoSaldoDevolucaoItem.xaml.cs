@@ -11,12 +11,11 @@ using System.Windows.Media;
 using Cash;
 using Cash.Movimento.CaixaDiario;
 using Cash.Movimento.CartaoPrePago;
-using Cash.Movimento.ChequeCliente;
 using Cash.Movimento.ContaCorrente;
 using MouseKeyboardLibrary;
 using Ralritor.Movimento.Venda;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Keys = System.Windows.Forms.Keys;
 

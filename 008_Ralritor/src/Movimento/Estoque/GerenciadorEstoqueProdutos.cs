@@ -1,6 +1,4 @@
 using MySql.Data.MySqlClient;
-using Ralritor.Entidades.Tipos;
-using Ralritor.Input;
 using Titanium;
 using Titanium.Controles;
 using Unimake.DFe;
@@ -11,16 +9,12 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using Unimake.Business.DFe.Servicos.NFe;
-using Titanium.Repositorios.Valrazo;
-using Titanium.Repositorios.Cashbox;
-using Titanium.Repositorios.Java;
 using Titanium.Utilitarios;
 using Unimake.Business.DFe.Servicos;
 using System.Resources;
 using Unimake.Business.DFe.Security;
 using System.Windows.Interop;
 using System.Net.Security;
-using Ralritor.Configurador;
 using MySql.Data.MySqlClient.Memcached;
 using System.Windows.Controls;
 

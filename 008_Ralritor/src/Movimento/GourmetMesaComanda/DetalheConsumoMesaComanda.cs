@@ -2,15 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 using Cash;
 using Gourmet;
-using Manager.Geral;
-using Ralritor.Cupons.TEF.Unicard;
 using Ralritor.Movimento.Venda;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Geral;
-using Titanium.Impressao;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.Globais;
 using System.Windows.Data;
 
 namespace Ralritor.Movimento.GourmetMesaComanda

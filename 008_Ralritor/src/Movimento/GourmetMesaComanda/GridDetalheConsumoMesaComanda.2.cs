@@ -7,7 +7,6 @@ using Gourmet;
 using Ralritor.Movimento.Venda;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Impressao;
 using System.ComponentModel;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;

@@ -4,17 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Servicos.Utilitarios;
 using Ralritor.Movimento.Estoque;
-using Ralritor.Movimento.GourmetMesaComanda.Movimento;
 using Ralritor.Movimento.Venda;
-using Ralritor.Movimento.Venda.Documentos;
-using Ralritor.Servicos.Movimentos.Vendas;
-using Ralritor.Utilitarios.Faturamento.Documentos.Vendas;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Unimake.Business.DFe.Servicos.NFCE;
 using TreeHelper = Titanium.Utilitarios.TreeHelper;
 
 namespace Ralritor.Movimento.GourmetMesaComanda

@@ -7,16 +7,11 @@ using Titanium;
 using Titanium.Controles;
 using MouseKeyboardLibrary;
 using System.Windows.Threading;
-using Titanium.Documentos.Customizadores;
 using System.Data.Objects;
 using Titanium.Utilitarios;
 using System.Data.Entity;
-using Titanium.Utilitarios.Temas;
 using Gourmet;
-using Ralritor.Cadastros.Pessoas;
-using Ralritor.Movimento.Frota;
 using Ralritor.Movimento.Venda;
-using Ralritor.Movimento.Venda.NovaTelaPdv;
 using System.Data.Objects.DataClasses;
 
 namespace Ralritor.Movimento.GourmetMesaComanda

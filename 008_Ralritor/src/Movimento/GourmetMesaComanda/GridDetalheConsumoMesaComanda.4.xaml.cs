@@ -14,7 +14,6 @@ using Gourmet;
 using Ralritor.Movimento.Venda.Relatorios;
 using Titanium;
 using Titanium.Cadastro.Funcionarios;
-using Titanium.Cadastro.Produtos;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;

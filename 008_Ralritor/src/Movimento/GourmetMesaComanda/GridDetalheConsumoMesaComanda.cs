@@ -17,7 +17,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Ralritor.Movimento.Venda;
-using Ralritor.Cliente.Balcao;
 using Ralritor.Utilitarios;
 
 namespace Ralritor.Movimento.GourmetMesaComanda

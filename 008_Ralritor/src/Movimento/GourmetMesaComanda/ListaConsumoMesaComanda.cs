@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using Gourmet;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Globais;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.GourmetMesaComanda

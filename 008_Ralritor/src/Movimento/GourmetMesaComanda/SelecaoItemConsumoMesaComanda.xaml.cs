@@ -13,7 +13,7 @@ using System.Windows.Input;
 using Gourmet;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using TextBox = System.Windows.Controls.TextBox;
 

@@ -5,7 +5,7 @@ using System.Windows.Input;
 using Gourmet;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.GourmetMesaComanda
 {

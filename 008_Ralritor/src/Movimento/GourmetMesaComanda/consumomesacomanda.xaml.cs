@@ -16,8 +16,6 @@ using System.Windows.Media;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Keys = System.Windows.Forms.Keys;
-using Gourmet.Utilitarios;
-using Ralritor.Banco.CentroCusto.VendaDiaria;
 using Ralritor.Movimento.GourmetMesaComanda;
 using Ralritor.Movimento.GourmetMesaComanda.Relatorios;
 

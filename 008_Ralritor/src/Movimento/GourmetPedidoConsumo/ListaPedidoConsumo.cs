@@ -8,7 +8,6 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using Titanium.Utilitarios;
 using Titanium;
-using Titanium.Relatorios;
 using Titanium.Controles;
 using Ralritor.Movimento.GourmetPedidoConsumo.Relatorios;
 using Ralritor.Movimento.GourmetPedidoConsumo;

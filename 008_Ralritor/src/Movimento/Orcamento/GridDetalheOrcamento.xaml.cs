@@ -13,25 +13,17 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Cash.Cadastro.FormaPagamento;
 using Cash.Utilitarios;
-using Ralritor.Cadastro.GradeProduto;
-using Ralritor.Cadastro.ListaProduto;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Geral;
 using Ralritor.Movimento.Orcamento.Relatorios;
 using Ralritor.Movimento.Venda;
-using Ralritor.Movimento.Venda.CupomFiscal;
 using Ralritor.Utilitarios;
 using Ralritor.Movimento.Venda.Relatorios;
 using Titanium;
 using Titanium.Cadastro.Funcionarios;
-using Titanium.Cadastro.Produto;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using MouseKeyboardLibrary;
-using Cash.Utilitarios.MapaFormaPagamento;
-using Ralritor.Cadastro.ListaProdutoServico;
-using Ralritor.Cadastro.ProdutoEstoque;
 
 namespace Ralritor.Movimento.Orcamento
 {

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Orcamento

@@ -10,17 +10,11 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Cash;
 using Gourmet;
-using Ralritor.Entidades;
-using Ralritor.Modelo;
-using Ralritor.Modelo.Cadastros;
-using Ralritor.Modelo.Cadastros.Localidades;
-using Ralritor.Modelo.Cadastros.Pessoas;
 using Ralritor.Movimento.Venda;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Modelo.Seguranca;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 #endregion

@@ -9,11 +9,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Frota;
-using Ralritor.Item.Produto;
-using Ralritor.Produto;
-using Titanium.DataEnums.Permissoes;
-using FormaPagamento = Cash.FormaPagamento;
-using Ralritor.Movimento.Agendamento;
 using Ralritor.Utilitarios;
 
 namespace Ralritor.Movimento.OrdemServicoOficina

@@ -7,7 +7,7 @@ using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.Funcionarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using System;
 using System.Collections.Generic;

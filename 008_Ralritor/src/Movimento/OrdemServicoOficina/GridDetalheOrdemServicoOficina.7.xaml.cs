@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.OrdemServicoOficina

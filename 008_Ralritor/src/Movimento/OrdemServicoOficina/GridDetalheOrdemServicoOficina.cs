@@ -1,13 +1,7 @@
 #region
 
 using MouseKeyboardLibrary;
-using Ralritor.ControleProducao.Extrusao.PedidoExtrusado;
 using Ralritor.Movimento.Estoque;
-using Ralritor.Movimento.Pedido;
-using Ralritor.Movimento.Prevenda;
-using Ralritor.Movimento.Prevenda.Relatorios;
-using Ralritor.Movimento.PrevendaDiversa;
-using Ralritor.Relacionamento;
 using Ralritor.Utilitarios;
 using Ralritor.Movimento.OrdemServicoOficina.Relatorios;
 using System;

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Ralritor.Movimento.FechamentoCaixa;
 using Titanium;
-using Titanium.Componentes.DataGrid.Controle;
 
 namespace Ralritor.Movimento.OrdemServicoOficina
 {

@@ -10,17 +10,9 @@ using System.Windows.Media.Animation;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.ControleAcesso;
-using Ralritor.Enumeradores;
-using Ralritor.DialogosAvulsos;
-using Ralritor.Integracoes.HubSoft;
-using Ralritor.Compartilhado;
-using Cash.ControleFluxoCaixa;
 using Cash.Utilitarios;
 using Frota;
-using Frota.ControleManutencao;
 using Frota.Utilitarios;
-using Gourmet.Movimentacao.ControleMesas;
 using Ralritor.Movimento.Estoque;
 
 namespace Ralritor.Movimento.OrdemServicoOficina {

@@ -6,9 +6,7 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Titanium.Documento;
 using Gourmet;
-using Ima=Ralritor.Utilitarios.Imagens;
 using mgml=MouseKeyboardLibrary;
 
 namespace Ralritor.Movimento.OrdemServicoOficina {

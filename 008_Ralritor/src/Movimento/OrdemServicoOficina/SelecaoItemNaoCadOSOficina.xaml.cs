@@ -9,7 +9,7 @@ using System.Windows.Media;
 using System.ComponentModel;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.OrdemServicoOficina

@@ -3,7 +3,7 @@ using System.Linq;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using Ralritor.Movimento;
 

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using Titanium;
 using Titanium.Controles;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Outras.Configurar;
 using Ralritor.Utilitarios;
 using Titanium.Utilitarios;
 

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.PreVenda

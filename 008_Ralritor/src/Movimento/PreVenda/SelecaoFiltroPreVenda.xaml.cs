@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Input;
 using Ralritor;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.PreVenda
 {

@@ -8,10 +8,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Cash.Utilitarios;
 using Ralritor.Utilitarios;
-using Titanium.Arquivo;
 using Titanium.Controles;
-using Titanium.Database;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 using RoutedEventArgs = System.Windows.RoutedEventArgs;
 

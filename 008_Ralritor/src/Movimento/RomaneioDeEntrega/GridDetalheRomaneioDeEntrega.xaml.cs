@@ -12,7 +12,7 @@ using System.Xml.Schema;
 using MouseKeyboardLibrary;
 using Ralritor.Movimento.RomaneioDeEntrega.Relatorios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.RomaneioDeEntrega

@@ -6,12 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
 using Titanium;
-using Titanium.Banco.Interfaces;
 using Titanium.Controles;
-using Titanium.GrupoPerfilAcesso;
 using static Titanium.Login;
-using Titanium.Report;
-using Titanium.Windows.Extensions;
 
 namespace Ralritor.Movimento.RomaneioDeEntrega
 {

@@ -8,7 +8,6 @@ using MouseKeyboardLibrary;
 using Ralritor.Movimento.Estoque;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Relatorios;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Venda

@@ -12,9 +12,7 @@ using System.Windows.Input;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using static Titanium.Utilitarios.GerenciadorErros;
 using static Titanium.Utilitarios.GerenciadorPermissoes;
-using static Ralritor.Movimento.Utilitarios.Cidades;
 
 namespace Ralritor.Movimento.Venda
 {

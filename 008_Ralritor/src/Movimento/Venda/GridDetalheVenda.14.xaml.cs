@@ -7,7 +7,6 @@ using Cash;
 using Cash.Utilitarios;
 using Cash.Movimento.ContasReceber.Relatorios;
 using CrystalDecisions.CrystalReports.Engine;
-using Gourmet.Movimento.PedidoGourmet;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

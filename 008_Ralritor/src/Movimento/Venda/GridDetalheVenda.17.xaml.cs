@@ -3,16 +3,11 @@ using System.Windows.Controls;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Ralritor.Formatacoes.Campos;
 using Ralritor.Utilitarios;
-using Ralritor.Utilitarios.Validacao;
-using Ralritor.Utilitarios.Notas_em_XML;
 using System.ServiceProcess;
 using System.Runtime.Serialization.Json;
 using System.Net.Http;
-using Ralritor.RegrasSefaz;
 using Ralritor.Movimento.VendaPdv;
-using Ralritor.NotaFiscal;
 using Ralritor.Movimento.NotaFiscal;
 
 namespace Ralritor.Movimento.Venda

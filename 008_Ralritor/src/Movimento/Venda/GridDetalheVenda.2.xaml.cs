@@ -12,25 +12,18 @@ namespace Ralritor.Movimento.Venda
     using Titanium.Controles;
     using Ralritor.Utilitarios;
     using Titanium.Utilitarios;
-    using Titanium.Relatorios;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using System.Drawing.Printing;
     using Unimake.Business.DFe.Xml.NFCe;
-    using Ralritor.Dfe;
     using System.Xml.Serialization;
     using BarcodeLib.Barcode;
-    using Ralritor.FramesDFe;
-    using Ralritor.Dfe.TelasConfiguracao;
-    using Ralritor.Fiscal;
     using Unimake.Business.DFe.Xml.NFe;
     using Unimake.Business.DFe.Servicos.Enums;
     using Unimake.Business.DFe.Driver;
     using Unimake.Business.DFe.Utility;
     using Unimake.Business.DFe.Servicos;
     using System.Web.UI;
-    using Ralritor.Utilitarios.Hardware;
-    using Ralritor.Frota;
 
     /// <summary>
     /// Interação lógica para GridDetalheVenda.xam

@@ -10,30 +10,14 @@ using System.Windows.Input;
 
 using MouseKeyboardLibrary;
 
-using Ralritor.Cadastro.CategoriaProduto;
-using Ralritor.Cadastro.ClientePacote;
-using Ralritor.Cadastro.Credenciados;
-using Ralritor.Cadastro.CreditoDebito;
-using Ralritor.Cadastro.Fornecedor;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Cadastro.Relacionamento;
-using Ralritor.Cadastro.Secao;
-using Ralritor.Cadastro.Vendedor;
-using Ralritor.Cadastro.VeiculoFrota;
-using Ralritor.Imobiliaria;
 using Ralritor.Movimento.Estoque;
 using Ralritor.Movimento.NotaFiscal;
 using Ralritor.Movimento.NotaFiscal.Relatorios;
-using Ralritor.Movimento.OrdemServico;
 using Ralritor.Movimento.OrdemServicoOficina;
 using Ralritor.Movimento.PreVenda;
-using Ralritor.Movimento.Recebimento;
-using Ralritor.Movimento.TransferenciaProduto;
 using Ralritor.Movimento.Venda.Relatorios;
-using Ralritor.SeparacaoConferencia;
-using Ralritor.WpfToDo.Packages.Gourmet;
 
-using Ralritor.Relatorios;
 
 using Titanium;
 using Titanium.Controles;

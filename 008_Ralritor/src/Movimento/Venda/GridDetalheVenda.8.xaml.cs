@@ -6,7 +6,6 @@ using MouseKeyboardLibrary;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Titanium.Controles;
-using Titanium.Controles.EditaveisGrid;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Venda

@@ -6,29 +6,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Forms;
-using Gourmet.Movimento.NFCe;
-using Ralritor.GestaoFinanceira;
-using Ralritor.ModuloIntegracao;
 using MensagemAlerta = Titanium.Controles.MensagemAlerta;
 using TextBox = Titanium.Controles.TextBox;
 using Titanium.Controles;
 using Ralritor.Movimento;
 using Titanium;
-using Titanium_WPF.Utilitarios.Impressora;
-using CaixaNfce = Gourmet.Movimento.NFCe.CaixaNfce;
 using Titanium.Utilitarios;
-using Titanium.ValidacaoDados;
-using Ralritor.Cadastro.AnimaisPet;
-using Ralritor.Cadastro.NFe;
-using Ralritor.Cadastro.PDV;
-using Ralritor.Cadastro.Produtos;
-using MenuConfiguracao = Ralritor.Cadastro.NFisObservacao.MenuConfiguracao;
-using Ralritor.Endereco;
-using Ralritor.Estoque.Inventario;
-using TipoObservacaoItem = Ralritor.TipoObservacaoItem;
-using Ralritor.SpedNFe;
-using Ralritor.Login;
-using Ralritor.Notas;
 
 // ReSharper disable RedundantExtendsListEntry
 

@@ -1,26 +1,6 @@
 using Cash;
 using Frota;
 using Gourmet;
-using Ralritor.MovimentoVenda.Relatorios;
-using Ralritor.Movimento.VendaPDV.Suspensas;
-using Ralritor.Movimento.VendaPdv.Categoria;
-using Ralritor.Movimento.VendaPdv.CupomWeb;
-using Ralritor.Movimento.VendaPdv.ECommerce;
-using Ralritor.Movimento.VendaPdv.FormaPagamento;
-using Ralritor.Movimento.VendaPdv.ItensNaoCadastrados;
-using Ralritor.Movimento.VendaPdv.Parcelas;
-using Ralritor.Movimento.VendaPdv.PesquisaDados;
-using Ralritor.Movimento.VendaPdv.Produto;
-using Ralritor.Movimento.VendaPdv.TEFVenda;
-using Ralritor.Movimento.VendaPdv.Veiculo;
-using Ralritor.Movimento.VendaPdv.Venda;
-using Ralritor.Movimento.VendaPdv.Vendedor;
-using Ralritor.Movimento.VendaPdv.Vias;
-using Ralritor.Movimento.VendaPdv.Voucher;
-using Ralritor.PosV2PDVTOUCH.Dados.DAO;
-using Ralritor.PosV2PDVTOUCH.Dados.Modelo;
-using Ralritor.PosV2PDVTOUCH.Telas;
-using Ralritor.Travas.Principal;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -29,12 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Forms;
 using Titanium;
-using Titanium.Botoes;
 using Titanium.Controles;
-using Titanium.Notas;
-using Titanium.Select;
-using Titanium.Titanium;
-using Titanium.WPF;
 
 namespace Ralritor.Movimento.Venda
 {

@@ -13,7 +13,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Movimento.RESTAURANTE;
 
 namespace Ralritor.Movimento.Venda
 {

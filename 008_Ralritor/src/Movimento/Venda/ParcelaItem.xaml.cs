@@ -9,7 +9,6 @@ using Cash;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Ralritor.Impressao;
 using System.Data.Objects;
 using Ralritor.Utilitarios;
 using Cash.Movimento.CaixaDiario;
@@ -19,7 +18,6 @@ using Cash.Movimento.ValeHaver;
 using Cash.Movimento.ContaCorrente;
 using Cash.Movimento.CartaoPrePago;
 using Ralritor.Movimento.Orcamento;
-using Titanium.Movimento.Venda;
 using Ralritor.Movimento.Venda;
 
 namespace Ralritor.Movimento.Venda

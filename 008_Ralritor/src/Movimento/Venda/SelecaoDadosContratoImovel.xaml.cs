@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Venda

@@ -1,4 +1,3 @@
-using Ralritor.Administracao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,7 +7,7 @@ using Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria;
 using Ralritor.Cadastro.TabelasFiscais.Ncm;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Venda

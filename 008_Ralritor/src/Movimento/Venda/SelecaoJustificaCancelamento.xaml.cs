@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 
 namespace Ralritor.Movimento.Venda
 {

@@ -1,7 +1,6 @@
 using Cash;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
-using Pagamento;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Venda

@@ -7,7 +7,6 @@ using System.Windows;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
-using Titanium.SQLGenerator;
 using Titanium.Utilitarios;
 using Label = System.Windows.Controls.Label;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Cash.Util;
 using MySql.Data.MySqlClient;
 using Titanium;
 using Titanium.Controles;

@@ -11,8 +11,6 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Data.SqlClient;
 using System.Data.Common.CommandTrees.ExpressionBuilder;
-using Titanium.Relatorios;
-using Titanium.NFEDelphi.Tags;
 using System.Windows.Threading;
 
 namespace Ralritor.Movimento.VendaPdv

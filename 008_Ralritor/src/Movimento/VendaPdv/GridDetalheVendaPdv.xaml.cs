@@ -1,6 +1,5 @@
 using Cash;
 using Cash.Cadastro.FormaPagamento;
-using Cash.Relatorios;
 using Cash.Utilitarios;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Ralritor.Financeiro.ContasAReceber;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -8,11 +8,9 @@ using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Grades.CombinacaoDeGrades;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Financeiro;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
-using Titanium.DominioDados;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Estoque.EntradaProduto

@@ -12,11 +12,8 @@ using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using Ralritor.Financeiro.ContaPagar.RegistroFornecedor;
-using Ralritor.Financeiro.ContaReceber.RegistroClienteExterno;
 using System.Data.Objects.SqlClient;
 using System.Data.Objects;
-using static Ralritor.Utilitarios.DAL;
 
 namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 {

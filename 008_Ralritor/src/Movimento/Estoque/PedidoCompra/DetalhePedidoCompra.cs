@@ -1,5 +1,4 @@
 using Ralritor.Cadastro.Produto;
-using Ralritor.Movimento.Estoque.PedidoCompra.Manutencao.Grid;
 using Titanium;
 using Titanium.Controles;
 using System;

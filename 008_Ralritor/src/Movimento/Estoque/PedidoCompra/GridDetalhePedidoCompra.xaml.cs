@@ -8,7 +8,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using MouseKeyboardLibrary;
-using Ralritor.Entidades;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;

@@ -18,7 +18,6 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Windows.Media;
-using Extensoes;
 using Button = Titanium.Controles.TitaniumButton;
 using ComboBox = Titanium.Controles.ComboBox;
 using TextBox = Titanium.Controles.TextBox;

@@ -8,7 +8,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Produto;
-using Ralritor.Controles;
 using Ralritor.Movimento.NotaFiscal;
 using Ralritor.Utilitarios;
 using Titanium;

@@ -11,10 +11,7 @@ using System.Data.Objects;
 using Titanium;
 using Titanium.Utilitarios;
 using Titanium.Controles;
-using Ralritor.Estoque;
 using Ralritor.Utilitarios;
-using CustomRepository.Extension;
-using CustomRepository.Extension.Enumeradores;
 
 namespace Ralritor.Movimento.Estoque.SaidaProduto
 {

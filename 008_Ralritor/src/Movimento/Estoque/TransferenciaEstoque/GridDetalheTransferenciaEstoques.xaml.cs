@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using Ralritor.Cadastros.EntradaProdutosRapida;
-using Ralritor.Movimento.Estoque.EntradaItem;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;

@@ -10,7 +10,6 @@ using Ralritor.Movimento.MapaBomba;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Titanium.Utilitarios.Impressoras;
-using Titanium.Relatorios;
 
 namespace Ralritor.Movimento.MapaBomba.Relatorios
 {

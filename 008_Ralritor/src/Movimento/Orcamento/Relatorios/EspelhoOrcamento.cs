@@ -1,4 +1,3 @@
-using Cash.Movimento.Orcamento;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Linq;
 using Cash.Utilitarios;
 using CrystalDecisions.CrystalReports.Engine;
 using Frota.Utilitarios;
-using Gourmet.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;

@@ -1,11 +1,8 @@
-using Ralritor.EntityFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using MouseKeyboardLibrary;
 using Gourmet;
-using Ralritor.Retaguarda.Cash.EstruturasObsoletas;
-using Ralritor.Retaguarda.Cash.relatorios;
 
 namespace Ralritor.Movimento.Orcamento.Relatorios
 {

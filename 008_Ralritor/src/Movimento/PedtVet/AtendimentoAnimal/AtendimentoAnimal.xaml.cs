@@ -14,7 +14,6 @@ using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using ListaProduto = Ralritor.Cadastro.Produto.ListaProduto;
 
 namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 {

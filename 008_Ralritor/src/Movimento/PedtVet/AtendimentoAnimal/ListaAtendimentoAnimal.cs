@@ -12,7 +12,6 @@ using Titanium;
 using Titanium.Utilitarios;
 using Titanium.Controles;
 using System.Data.Objects;
-using Ralritor.DataEnvironment;
 using Ralritor.Utilitarios;
 
 namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal

@@ -14,7 +14,7 @@ using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal

@@ -1,6 +1,4 @@
 using Cash.Utilitarios;
-using Gourmet.DTO;
-using Gourmet.Empresa;
 using Ralritor;
 using Ralritor.Utilitarios;
 using System;

@@ -7,7 +7,6 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using Commands;
     using Movimento.Estoque;
     using Titanium;
     using Titanium.Controles;

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using Titanium.Controles;
-using Titanium.Controles.Tabelas;
-using Titanium.Controles.Tabelas.Buscas;
 
 namespace Ralritor.Movimento.Venda.LeituraAbastecimento
 {

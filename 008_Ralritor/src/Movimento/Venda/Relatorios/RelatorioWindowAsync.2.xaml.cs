@@ -8,10 +8,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
     using System.Windows.Controls;
     using Titanium.Controles;
     using Titanium.Login;
-    using Titanium.Recursos;
     using Titanium.Utilitarios;
-    using Titanium.Utilitarios.Texto;
-    using Cmv = Titanium.Logistica.Cmv;
 
     /// <summary>
     /// Interaction logic for RelatorioWindowAsync.xaml

@@ -1,15 +1,11 @@
 using Cash;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Fiscal;
 using Frota;
 using Gourmet;
 using Titanium;
 using Titanium.Controles;
-using Ralritor.Movimento.Venda.Relatorios.VendaPorVendedor;
 using Titanium.Utilitarios;
-using Titanium.Utilitarios.SessaoModeloDoUsuario;
-using Titanium.Utilitarios.SessaoVendaDoUsuario;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -19,9 +19,7 @@ using Cash.Utilitarios;
 
 using Ralritor;
 using Ralritor.Utilitarios;
-using Cash.Relatorios;
 
-using static Titanium.Utilitarios.Enumeradores;
 
 namespace Ralritor.Movimento.Venda.Relatorios
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fiscal;
 using Titanium;
 
 namespace Ralritor.Movimento.Venda.Relatorios

@@ -9,19 +9,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Cash;
-using Cash.Entidades;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
-using Ralritor.Gourmet.Estoque.FichaMovimentoEstoqueProdutosGourmet.Relatorios;
-using Ralritor.Properties;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using _MessageBox = System.Windows.MessageBox;
 using Frota;
-using Frota.Entidades;
-using Ralritor.Movimento.Estoque.FichaProduto;
 using Timer = System.Timers.Timer;
 
 namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatorios
