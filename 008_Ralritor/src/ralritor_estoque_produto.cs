@@ -186,6 +186,27 @@ namespace Ralritor
         }
         private decimal _qtde_estoque_deposito;
 
+        #region Navigation Properties
+
+        /// <summary>
+        /// Combinação de grade do estoque (codi_combinacao_grade), nula quando o produto não tem grade
+        /// </summary>
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_combinacao_gradesupra_estoque_produto", "ralritor_combinacao_grade")]
+        public ralritor_combinacao_grade ralritor_combinacao_grade
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_combinacao_grade>("RalritorModelo.ralritor_combinacao_gradesupra_estoque_produto", "ralritor_combinacao_grade").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_combinacao_grade>("RalritorModelo.ralritor_combinacao_gradesupra_estoque_produto", "ralritor_combinacao_grade").Value = value;
+            }
+        }
+
+        #endregion
+
         /// <summary>
         /// Factory that sets only the key, average cost and warehouse quantity; all other fields
         /// start null.
