@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.Net.Mime;
 using System.Windows;
 using System.Windows.Controls;
+using StackPanel = System.Windows.Controls.StackPanel;
 using System.Windows.Input;
 using System.Windows.Media;
 using Cash;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
+using Ralritor.Movimento.Venda;
 using Titanium.Controles;
 using static Titanium.Login;
 using Titanium.Utilitarios;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using StackPanel = System.Windows.Controls.StackPanel;
 using System.Windows.Input;
 using System.Windows.Media;
 using Cash;

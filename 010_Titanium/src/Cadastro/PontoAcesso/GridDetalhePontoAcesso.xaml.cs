@@ -202,7 +202,7 @@ namespace Titanium.Cadastro.PontoAcesso
             if (itemAtual.mode_balanca_checkout == "TOLEDO 8217")
             {
                 // grava o arquivo de parâmetros da Toledo
-                string programData = Path.Combine(Environment.GetEnvironmentVariable("PROGRAMDATA"), "RalritorPdv");
+                string programData = Path.Combine(Environment.GetEnvironmentVariable("PROGRAMDATA"), "SUPRAPDV");
 
                 // A failure to create the folder is swallowed here; the write below then fails and
                 // reports the path instead.

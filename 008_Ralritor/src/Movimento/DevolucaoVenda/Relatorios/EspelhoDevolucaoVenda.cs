@@ -180,7 +180,7 @@ namespace Ralritor.Movimento.DevolucaoVenda.Relatorios {
 /// <summary>
 /// Cache wrapper for the same report, usable from the designer toolbox.
 /// </summary>
-[ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+[ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
 public class CachedEspelhoDevolucaoVenda : Component, ICachedReport
 {
 	public CachedEspelhoDevolucaoVenda()

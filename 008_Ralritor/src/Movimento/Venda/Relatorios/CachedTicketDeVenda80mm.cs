@@ -12,7 +12,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
     /// Cache wrapper that creates TicketDeVenda80mm instances. All of its settings are fixed, and
     /// its setters ignore assignments.
     /// </summary>
-    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
 	public class CachedTicketDeVenda80mm : Component, ICachedReport
 	{
 

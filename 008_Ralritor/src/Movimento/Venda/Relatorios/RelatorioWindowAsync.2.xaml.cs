@@ -7,7 +7,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
     using System.Windows;
     using System.Windows.Controls;
     using Titanium.Controles;
-    using Titanium.Login;
+    using static Titanium.Login;
     using Titanium.Utilitarios;
 
     /// <summary>

@@ -10,6 +10,7 @@ using MouseKeyboardLibrary;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
+using Cash.Movimento.CaixaDiario.Relatorios;
 using Titanium;
 using Titanium.Utilitarios;
 using Titanium.Controles;

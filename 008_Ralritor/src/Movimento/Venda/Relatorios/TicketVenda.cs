@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Cash.Movimento.CaixaDiario.Relatorios;
 using Titanium;
 
 namespace Ralritor.Movimento.Venda.Relatorios

@@ -11,6 +11,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Produto;
 using Ralritor.Movimento.PedtVet.AtendimentoAnimal;
+using Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
