@@ -1,8 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows;
+using Ralritor.Movimento.Venda;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.OrdemServicoOficina
