@@ -990,7 +990,7 @@ namespace Dalvatec
     		{
     			get
     			{
-    				// The relationship name and role here must match the names in the CashModelo model
+    				// The relationship name and role here must match the names in the DalvatecModelo model
     				// exactly. A mismatch only fails at run time, when the property is first used.
     				return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<geral_relacionamento>("DalvatecModelo.cash_boleto_cobrancageral_relacionamento", "geral_relacionamento");
     			}

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     	/// <summary>
-    	/// Entity Framework entity mapped to the CashModelo type cash_conta_corrente. Scalar setters
+    	/// Entity Framework entity mapped to the DalvatecModelo type cash_conta_corrente. Scalar setters
     	/// raise ReportPropertyChanging before and ReportPropertyChanged after storing, so the
     	/// ObjectContext records the old value and marks the property modified. Reordering or dropping
     	/// either call leaves change tracking out of step and the column may never be written on

@@ -345,7 +345,7 @@ namespace Dalvatec
 
         /// <summary>
         /// Association that links the split line to its bill. The strings passed to the
-        /// RelationshipManager must match the association and role names in the CashModelo model
+        /// RelationshipManager must match the association and role names in the DalvatecModelo model
         /// exactly, or the lookup fails at runtime.
         /// </summary>
         [XmlIgnore]

@@ -462,7 +462,7 @@ namespace Dalvatec
         {
             get
             {
-                // The relationship name and role must match the CashModelo model exactly.
+                // The relationship name and role must match the DalvatecModelo model exactly.
                 // Otherwise GetRelatedReference throws at runtime.
                 return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<cash_evento_folha_pagamento>("DalvatecModelo.cash_evento_folha_pagamentocash_folha_decimo_terceiro", "cash_evento_folha_pagamento");
             }

@@ -9,7 +9,7 @@ namespace Dalvatec
 {
     /// <summary>
     /// Entity Framework entity for a financial institution, mapped to the
-    /// cash_instituicao_financeira type of the CashModelo model. Every property setter raises
+    /// cash_instituicao_financeira type of the DalvatecModelo model. Every property setter raises
     /// change notifications so the ObjectContext can track edits and write them on SaveChanges.
     /// </summary>
     [System.Serializable()]

@@ -254,7 +254,7 @@ namespace Dalvatec
             {
                 // This returns null until the destination is loaded or attached, even when
                 // codi_destinacao_outra_saida holds a value. The association name must match the
-                // FrotaModelo model exactly, and a mismatch fails only at run time.
+                // DalvatecModelo model exactly, and a mismatch fails only at run time.
                 return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_destinacao_outra_saida>("DalvatecModelo.frota_destinacao_outra_saidafrota_outra_saida_almoxarifado", "frota_destinacao_outra_saida").Value;
             }
             set

@@ -316,7 +316,7 @@ namespace Dalvatec
             {
                 // This returns null until the pump is loaded or attached, even when
                 // codi_bomba_combustivel holds a value. The association name must match the
-                // FrotaModelo model exactly, and a mismatch fails only at run time.
+                // DalvatecModelo model exactly, and a mismatch fails only at run time.
                 return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<frota_bomba_combustivel>("DalvatecModelo.frota_bomba_combustivelfrota_outra_saida_combustivel", "frota_bomba_combustivel").Value;
             }
             set

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace Dalvatec
 {
     /// <summary>
-    /// Entity type generated from the Entity Framework model "TitaniumModelo" (EntityObject style).
+    /// Entity type generated from the Entity Framework model "DalvatecModelo" (EntityObject style).
     /// Each scalar setter wraps the assignment in ReportPropertyChanging and ReportPropertyChanged
     /// so the ObjectContext's change tracker records the original and new values. Assigning the
     /// field directly would skip tracking, and the change would not be saved. Edits made here are

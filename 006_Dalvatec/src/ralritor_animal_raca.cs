@@ -12,7 +12,7 @@ namespace Dalvatec
     /// nullable value here with no navigation property to a species entity.
     /// </summary>
     [Serializable]
-    [EdmEntityType(NamespaceName = "RalritorModelo", Name = "ralritor_animal_raca")]
+    [EdmEntityType(NamespaceName = "DalvatecModelo", Name = "ralritor_animal_raca")]
     [DataContract(IsReference = true)]
     public class ralritor_animal_raca : EntityObject {
         private short _codi_animal_raca;

@@ -12,14 +12,14 @@ namespace Dalvatec
     /// lines can be matched to products.
     /// </summary>
     [Serializable]
-    [EdmEntityType(NamespaceName = "RalritorModelo", Name = "ralritor_associacao_produto")]
+    [EdmEntityType(NamespaceName = "DalvatecModelo", Name = "ralritor_associacao_produto")]
     [DataContract(IsReference = true)]
     public class ralritor_associacao_produto : EntityObject {
         /// <summary>
-        /// Must match the relationship name declared in the RalritorModelo model; every navigation
+        /// Must match the relationship name declared in the DalvatecModelo model; every navigation
         /// call below uses it, and a mismatch fails at runtime rather than at compile time.
         /// </summary>
-        private const string ProdutoRelationship = "RalritorModelo.ralritor_produtosupra_associacao_produto";
+        private const string ProdutoRelationship = "DalvatecModelo.ralritor_produtosupra_associacao_produto";
 
         private int _codi_associacao_produto;
         private Nullable<int> _codi_produto;
