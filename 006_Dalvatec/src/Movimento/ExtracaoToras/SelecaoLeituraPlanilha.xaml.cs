@@ -70,7 +70,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
             // A single row whose observacao is not exactly "Ok" blocks saving the whole sheet.
             if (ListaPendentes.Any(p => p.observacao != "Ok"))
             {
-                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, existe linha na PLANILHA com erro, corrija e tente importar novamente.", corAviso: CorFundo.Vermelho);
+                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, existe linha na PLANILHA com erro, corrija e tente importar novamente.", corFundo: CorFundo.Vermelho);
                 return;
             }
 
@@ -81,12 +81,12 @@ namespace Dalvatec.Movimento.ExtracaoToras
             // Accepts only dates from 2020 up to today; future cut dates are refused.
             if (dataEscolhida.EstaNullOuMinValue() || dataEscolhida > DateTime.Today || dataEscolhida.Year < 2020)
             {
-                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, a Data da Extração não é válida.", corAviso: CorFundo.Laranja);
+                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, a Data da Extração não é válida.", corFundo: CorFundo.Laranja);
                 return;
             }
 
             if (MensagemAlerta.Pergunta($"{Login.UsuarioRegistrado.nome_usuario}, você confirma a gravação das TORAS listadas ?",
-                corAviso: CorFundo.Azul) == BotaoSelecao.NAO) return;
+                corFundoJanela: CorFundo.Azul) == BotaoSelecao.NAO) return;
                    
             try
             {
@@ -140,7 +140,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
             catch (Exception ex)
             {
                 MensagemAlerta.Exibe("Erro:" + ex,
-                    corAviso: CorFundo.Laranja);
+                    corFundo: CorFundo.Laranja);
             }
         }
     }

@@ -39,13 +39,13 @@ namespace Dalvatec.Movimento.SerragemToras
 
             var colunas = new List<DataGridColumn>
             {
-                new ColunaTexto("Lançto", new Binding("codi_serragem_tora"), colunaWidth: .1, alinhamento: AlinhamentoColuna.Centralizado),
-                new ColunaTexto("Data Serragem", new Binding("data_serragem_tora") { StringFormat = "{0:d}" }, colunaWidth: .1, alinhamento: AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Serraria", new Binding("dalvatec_serraria_producao.nome_serraria_producao"), colunaWidth: .2, alinhamento: AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Turno", new Binding("dalvatec_turno_producao.nome_turno_producao"), colunaWidth: .2, alinhamento: AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Qtde Toras", new Binding("qtde_tora_serragem"), colunaWidth: .12, alinhamento: AlinhamentoColuna.Centralizado),
-                new ColunaTexto("m³ Arit", new Binding("metr_cubico_aritmetico_serragem") { StringFormat = "{0:n4}" }, colunaWidth: .12, alinhamento: AlinhamentoColuna.Centralizado),
-                new ColunaTexto("m³ Geom", new Binding("metr_cubico_geometrico_serragem") , colunaWidth: .12, alinhamento: AlinhamentoColuna.Centralizado),
+                new ColunaTexto("Lançto", new Binding("codi_serragem_tora"), largura: .1, alinhamento: AlinhamentoColuna.Centralizado),
+                new ColunaTexto("Data Serragem", new Binding("data_serragem_tora") { StringFormat = "{0:d}" }, largura: .1, alinhamento: AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Serraria", new Binding("dalvatec_serraria_producao.nome_serraria_producao"), largura: .2, alinhamento: AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Turno", new Binding("dalvatec_turno_producao.nome_turno_producao"), largura: .2, alinhamento: AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Qtde Toras", new Binding("qtde_tora_serragem"), largura: .12, alinhamento: AlinhamentoColuna.Centralizado),
+                new ColunaTexto("m³ Arit", new Binding("metr_cubico_aritmetico_serragem") { StringFormat = "{0:n4}" }, largura: .12, alinhamento: AlinhamentoColuna.Centralizado),
+                new ColunaTexto("m³ Geom", new Binding("metr_cubico_geometrico_serragem") , largura: .12, alinhamento: AlinhamentoColuna.Centralizado),
             };
 
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas);
@@ -62,11 +62,11 @@ namespace Dalvatec.Movimento.SerragemToras
             ListaBaseTela.AdicionaParametroPesquisa("Turno", "dalvatec_turno_producao.nome_turno_producao");
 
             ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", cor: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
             ListaBaseTela.AdicionaNovoTituloFiltro("Serraria:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", cor: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
             ListaBaseTela.AdicionaNovoTituloFiltro("Turno:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", cor: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
             

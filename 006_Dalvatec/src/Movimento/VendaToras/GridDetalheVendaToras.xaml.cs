@@ -428,7 +428,7 @@ namespace Dalvatec.Movimento.VendaToras
 
       private void relacionamentoPesquisaButton_Click(object sender, RoutedEventArgs e)
       {
-         var tela = new ListaRelacionamentos(caracter: 'C');
+         var tela = new ListaRelacionamentos(filtroRelacionamentoTipo: 'C');
          tela.ListaBaseTela.AbertaComoPopup = true;
          tela.ListaBaseTela.ComboBoxRetornoPesquisa = clienteComboBox;
          tela.ListaBaseTela.TipoComboBoxItem = typeof(RelacionamentosItem);

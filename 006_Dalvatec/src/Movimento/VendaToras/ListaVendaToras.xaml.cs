@@ -86,13 +86,13 @@ namespace Dalvatec.Movimento.VendaToras {
 
             List<DataGridColumn> ModelColunas = new List<DataGridColumn>() {
                 new ColunaTexto("Lançto", new System.Windows.Data.Binding("codi_venda_tora"), 0.10, AlinhamentoColuna.Direita),
-                new ColunaTexto("Data Venda", new System.Windows.Data.Binding("data_venda_tora") { StringFormat = "{0:d}" }, Largura: 0.10),
-                new ColunaTexto("Mato", new System.Windows.Data.Binding("dalvatec_mato_extracao.nome_mato_extracao"), Largura: 0.20),
-                new ColunaTexto("Caminhão", new System.Windows.Data.Binding("geral_veiculo_maquina.desc_veiculo_maquina"), Largura: 0.20),
+                new ColunaTexto("Data Venda", new System.Windows.Data.Binding("data_venda_tora") { StringFormat = "{0:d}" }, largura: 0.10),
+                new ColunaTexto("Mato", new System.Windows.Data.Binding("dalvatec_mato_extracao.nome_mato_extracao"), largura: 0.20),
+                new ColunaTexto("Caminhão", new System.Windows.Data.Binding("geral_veiculo_maquina.desc_veiculo_maquina"), largura: 0.20),
                 new ColunaTexto("Qtde Toras", new System.Windows.Data.Binding("qtde_tora_carga"), 0.1, AlinhamentoColuna.Direita),
                 new ColunaTexto("m³ Arit", new System.Windows.Data.Binding("metr_cubico_aritmetico_carga") { StringFormat = "{0:n4}" }, 0.12, AlinhamentoColuna.Direita),
                 new ColunaTexto("m³ Geom", new System.Windows.Data.Binding("metr_cubico_geometrico_carga"), 0.12, AlinhamentoColuna.Direita),
-                new ColunaTexto("Pátio / Estoque", new System.Windows.Data.Binding("dalvatec_patio_estoque_tora.nome_patio_estoque_tora"), Largura: 0.20)
+                new ColunaTexto("Pátio / Estoque", new System.Windows.Data.Binding("dalvatec_patio_estoque_tora.nome_patio_estoque_tora"), largura: 0.20)
             };
 
             // Colecao is read here, so the first-fill date logic runs before the search window

@@ -239,7 +239,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras.Relatorios
             relatorioSelecionado.DefineParametro("utilizaNumeracao", ListaOutrasSaidasToras.UtilizaNumeracaoDeToras);
             relatorioSelecionado.FonteDeDadosLocal = true;
 
-            Report relatorio = new Report(relatorioSelecionado, exibirMensagemSucesso: true);
+            Report relatorio = new Report(relatorioSelecionado, exibeRelatorio: true);
             carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
         }
 

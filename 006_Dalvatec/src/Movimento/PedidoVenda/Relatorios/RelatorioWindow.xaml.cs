@@ -146,7 +146,7 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
             filtroRelatorio += codigoCliente == 0 ? "" : "  -  " + clienteComboBox.Text;
             relatorio.DefineParametro("filtroRelatorio", filtroRelatorio);
             // Opens the report with the parameters set above.
-            new Report(relatorio, exibir: true, atualizar: false);
+            new Report(relatorio, exibeRelatorio: true);
 
             carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
         }
