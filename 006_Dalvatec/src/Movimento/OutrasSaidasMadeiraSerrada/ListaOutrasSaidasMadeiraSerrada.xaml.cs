@@ -97,7 +97,7 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
             ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Romaneio", "Ctrl R",
                                                     imprimirRomaneioButton_Click,
-                                                    ListaBase.AlinhamentoBotao.AlinhamentoDireita);
+                                                    ListaBase.AlinhamentoBotao.DIREITA);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
 

@@ -209,7 +209,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
             }
             catch (Exception ex)
             {
-                ExcecaoValrazo.mostrarMensagem("Falha ao Excluir OutraSaida de Toras.", erro: ex);
+                ExcecaoValrazo.mostrarMensagem("Falha ao Excluir OutraSaida de Toras.", ex: ex);
             }
         }
 

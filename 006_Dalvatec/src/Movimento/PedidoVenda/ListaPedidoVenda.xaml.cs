@@ -112,8 +112,8 @@ namespace Dalvatec.Movimento.PedidoVenda
                 ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
             }
 
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Pedido", "Ctrl D", imprimirPedidoButton_Click, ListaBase.AlinhamentoBotao.Centro_Esquerda);
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Ordem de Embarque", "Ctrl O", ordemDeEmbarqueButton_Click, ListaBase.AlinhamentoBotao.Centro_Esquerda);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Pedido", "Ctrl D", imprimirPedidoButton_Click, ListaBase.AlinhamentoBotao.CENTRO);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Ordem de Embarque", "Ctrl O", ordemDeEmbarqueButton_Click, ListaBase.AlinhamentoBotao.CENTRO);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
 

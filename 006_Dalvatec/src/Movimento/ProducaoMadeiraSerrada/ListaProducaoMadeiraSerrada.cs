@@ -154,7 +154,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
 			o atalho de Teclas que estará responsável por chamar a função, 
 			o método desta Janela (EspelhoProducaoMadeiraSerrada_Click) que emite o espelho da produção e o alinhamento do botão*/
             ListaBaseTela.AdicionaNovoBotaoOperacao("Espelho da Produção", "Ctrl E",
-                new RoutedEventHandler(EspelhoProducaoMadeiraSerrada_Click), ListaBase.AlinhamentoBotao.ADIREITA);
+                new RoutedEventHandler(EspelhoProducaoMadeiraSerrada_Click), ListaBase.AlinhamentoBotao.DIREITA);
 
             //Evento gerado ao clicar no botão Excluir no Band Menu da janela. Solicita este método que alem da exclusão dê uma mensagem exibindo o ID do item excluído
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;

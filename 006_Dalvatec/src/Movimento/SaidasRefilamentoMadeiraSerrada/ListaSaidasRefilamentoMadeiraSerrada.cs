@@ -115,7 +115,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
             #endregion
 
             // Botoes de operacao
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Romaneio", "Ctrl R", imprimirRomaneioButton_Click, ListaBase.AlinhamentoBotao.Right);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Imprimir Romaneio", "Ctrl R", imprimirRomaneioButton_Click, ListaBase.AlinhamentoBotao.DIREITA);
 
             // Excluir            
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;

@@ -177,7 +177,7 @@ namespace Dalvatec.Movimento.SerragemToras
 			}
 			catch (Exception ex)
 			{
-				ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Serragem de Toras.", excecao: ex);
+				ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Serragem de Toras.", ex: ex);
 			}
         }
 

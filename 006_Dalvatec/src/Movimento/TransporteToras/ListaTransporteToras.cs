@@ -166,7 +166,7 @@ namespace Dalvatec.Movimento.TransporteToras
             ListaBaseTela.AdicionaNovoTituloFiltro("Status:", null, Brushes.Black);
             ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
             //Responsável por ativar os botões específicos, e linkar aos eventos correspondentes
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Espelho da Carga", "Ctrl E", EspelhoCargaToras_OnClick, ListaBase.AlinhamentoBotao.direita);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Espelho da Carga", "Ctrl E", EspelhoCargaToras_OnClick, ListaBase.AlinhamentoBotao.DIREITA);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
 
