@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using Cash.Cadastro.InstituicaoFinanceira;
 using Cash.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.TabelasBase.Municipios;

@@ -1,5 +1,6 @@
 using Cash.Cadastro.BandeiraCartao;
 using Cash.Cadastro.CarteiraCobranca;
+using Cash.Cadastro.InstituicaoFinanceira;
 using Cash.Cadastro.Financeiro.StatusCheque;
 using Cash.Utilitarios;
 using MouseKeyboardLibrary;
