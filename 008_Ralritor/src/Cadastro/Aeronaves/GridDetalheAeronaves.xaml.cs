@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ralritor.Cadastro.Aeronaves.Relatorios;
 using Titanium.Utilitarios;
 
 using Titanium;
@@ -60,7 +59,7 @@ namespace Ralritor.Cadastro.Aeronaves
             //Preenche somente RELACIONAMENTOS ATIVOS
             clienteComboBox.ItemsSource = new RelacionamentosItem(w =>
                 w.tipo_relacionamento.Contains("C") &&
-                w.stat_ativo).ListaItens;
+                w.stat_ativo, null).ListaItens;
         }
 
         /// <summary>
