@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Titanium.Controles;
+using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
 {
