@@ -2,7 +2,7 @@ namespace Titanium.Controles
 {
     public static class MensagemStatus
     {
-        public static void ExibeStatus(string mensagem, CorFundo corFundoJanela)
+        public static void ExibeStatus(string mensagem, CorFundo corFundoJanela = CorFundo.CINZA)
         {
             // Any open alert or status window is closed first, so at most one is shown; an empty
             // message only clears it.
