@@ -6,8 +6,10 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
-dotnet build Titanium.sln -nologo -clp:ErrorsOnly
+# The six parts (Ralritor and Dalvatec build the other four).
+partes() { for p in 008_Ralritor/Ralritor.csproj 006_Dalvatec/Dalvatec.csproj; do dotnet build "$p" -nologo -clp:ErrorsOnly; done; }
+partes
 dotnet build tools/GeraMetadados/GeraMetadados.csproj -nologo -clp:ErrorsOnly
 mono tools/GeraMetadados/bin/Debug/GeraMetadados.exe .
 # The new Estrutura classes and metadata go into the parts' assemblies.
-dotnet build Titanium.sln -nologo -clp:ErrorsOnly
+partes
