@@ -19,7 +19,7 @@ namespace Titanium.Cadastro.Transportadoras {
         public Func<object, bool> Filtro { get; set; }
         private const string Titulo = "Transportadoras";
 
-        public ListaTransportadoras(TitaniumEntidades contexto) {
+        public ListaTransportadoras(TitaniumEntidades contexto = null) {
             // With no context given, the list opens its own connection.
             Contexto = contexto ?? new TitaniumEntidades(Login.ConexaoStringTitanium);
             var colunas = new List<DataGridColumn> {

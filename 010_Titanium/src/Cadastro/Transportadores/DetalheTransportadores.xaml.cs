@@ -107,7 +107,7 @@ namespace Titanium.Cadastro.Transportadores
      // ================================================================================================
       // CONSTRUTORES
       // ================================================================================================
-		public ListaTransportadores(TitaniumEntidades contexto)
+		public ListaTransportadores(TitaniumEntidades contexto = null)
 		{
          //====================================================================================================
          // PARLE COM O BANCO DE DADOS
