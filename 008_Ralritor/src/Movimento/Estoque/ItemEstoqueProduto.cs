@@ -10,7 +10,7 @@ namespace Ralritor.Movimento.Estoque
     {
         public Int32 codigoLancamento { get; set; }
         public Int32 codigoProduto { get; set; }
-        public Int64 numeCodigoBarras { get; set; }
+        public String numeCodigoBarras { get; set; }
         public String nomeProduto { get; set; }
         public DateTime dataLancamento { get; set; }
         public String tipoLancamento { get; set; }
@@ -24,6 +24,8 @@ namespace Ralritor.Movimento.Estoque
         public Decimal valorTotal { get; set; }
         public Decimal valorTotalEntrada { get; set; }
         public Decimal valorTotalSaida { get; set; }
+        public Decimal estoqueAtualBalcao { get; set; }
+        public Decimal estoqueAtualDeposito { get; set; }
         public Decimal estoqueAtualTotal { get; set; }
         public Decimal custoMedio { get; set; }
         public Decimal custoEstoque { get; set; }

@@ -63,7 +63,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             decimal percentualDesconto = 0;
 
             TitaniumEntidades tn = new TitaniumEntidades(Login.ConexaoStringTitanium);
-            sistema_usuario octVendedor = tn.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
+            Titanium.sistema_usuario octVendedor = tn.sistema_usuario.First(p => p.codi_usuario == codigoUsuario);
             if (octVendedor != null)
             {
                 // A user with no configured maximum is treated as 0%, so any positive discount

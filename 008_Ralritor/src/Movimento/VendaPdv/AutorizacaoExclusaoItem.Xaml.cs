@@ -67,7 +67,7 @@ namespace Ralritor.Movimento.VendaPdv
 
                 //Consulta banco para verificar se o usuário existe e se a senha corresponde a cadastrada
                 TitaniumEntidades titanium = new TitaniumEntidades(Login.ConexaoStringTitanium);
-                sistema_usuario usuarioSelecionado = titanium.sistema_usuario.FirstOrDefault(p => p.logi_usuario == login && p.senh_usuario == senha);
+                Titanium.sistema_usuario usuarioSelecionado = titanium.sistema_usuario.FirstOrDefault(p => p.logi_usuario == login && p.senh_usuario == senha);
 
                 if (usuarioSelecionado != null)
                 {

@@ -37,7 +37,7 @@ namespace Ralritor.Movimento.DevolucaoVenda.Relatorios
             {
                 #region TICKE DE DEVOLUCAO PADRÃO
                 //Retorna ponto de acesso atualizado
-                sistema_ponto_de_acesso PontoAcessoAtual = new TitaniumEntidades(Titanium.Login.ConexaoStringTitanium).sistema_ponto_de_acesso.FirstOrDefault
+                Titanium.sistema_ponto_de_acesso PontoAcessoAtual = new TitaniumEntidades(Titanium.Login.ConexaoStringTitanium).sistema_ponto_de_acesso.FirstOrDefault
                     (p => p.codi_ponto_de_acesso == Titanium.Login.PontoDeAcesso.codi_ponto_de_acesso);
                 //Altera no login ponto acesso para que ele esteja atualizado
                 if (PontoAcessoAtual != null)

@@ -1557,7 +1557,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
         /// </summary>
         public void ImprimeNotaPromissoriaTicket(string modeloImpressora)
         {
-            sistema_empresa empresaVenda = Login.EmpresaRegistrada;
+            Titanium.sistema_empresa empresaVenda = Login.EmpresaRegistrada;
             int iRetorno = 0;
 
             #region BEMATECH 76mm
