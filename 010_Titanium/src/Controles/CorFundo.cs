@@ -21,7 +21,7 @@ namespace Titanium.Controles
         Vermelho = VERMELHO, Vermelha = VERMELHO, VERMELHA = VERMELHO, vermelho = VERMELHO, Vermelho1 = VERMELHO, Vermelho_Padrao = VERMELHO, Vermelho_Claro = VERMELHO, Vermelho_Erro = VERMELHO, Red = VERMELHO, MaterialRed = VERMELHO, Erro = VERMELHO, IndicaErro = VERMELHO, Perigo = VERMELHO, Critica = VERMELHO, Critical = VERMELHO, Stop = VERMELHO, Invalido = VERMELHO, Invalida = VERMELHO, Negativo = VERMELHO, DadosIncorretos = VERMELHO, PretoOuvermelho = VERMELHO, Rosa = VERMELHO, Magenta = VERMELHO,
         Vermelho_Escuro = BORDO, VermelhaEscura = BORDO, Vinho = BORDO,
         Amarelo = AMARELO, Amarela = AMARELO, _Amarelo = AMARELO, Amarela_Escuro = AMARELO, AmareloAlerta = AMARELO, Amarelo_Alerta = AMARELO, MaterialYellow = AMARELO, Dourado = AMARELO, Dourada = AMARELO, Gold = AMARELO, Ambar = AMARELO, Alerta = AMARELO, alerta = AMARELO, IndicaAlerta = AMARELO, Aviso = AMARELO, PadraoAviso = AMARELO, Advertencia = AMARELO, Atencao = AMARELO, Exclamacao = AMARELO, Warn = AMARELO, Warning = AMARELO,
-        Laranja = LARANJA, laranja = LARANJA, LaranjaEscuro = LARANJA, ALARAJANDO = LARANJA, AmareloAbobora = LARANJA, Bronze = LARANJA, Sepia = LARANJA,
+        Laranja = LARANJA, laranja = LARANJA, LaranjaEscuro = LARANJA, ALARAJANDO = LARANJA, AmareloAbobora = LARANJA, Bronze = LARANJA, Sepia = LARANJA, Âmbar = LARANJA,
         Azul = AZUL, _Azul = AZUL, Azul_Claro = AZUL, AzulClaro = AZUL, MaterialBlue = AZUL, Ciano = AZUL, Informacao = AZUL, Informativo = AZUL, Informa = AZUL, Inform = AZUL, Info = AZUL, Notificacao = AZUL, Mensagem = AZUL,
         Verde = VERDE, verde = VERDE, VerdeEscuro = VERDE, VerdePadrao = VERDE, VerdeSucesso = VERDE, MaterialGreen = VERDE, Sucesso = VERDE, sucesso = VERDE, Exito = VERDE, Certo = VERDE, Confirmado = VERDE, Ok = VERDE, OK = VERDE,
         Verde_Claro = VERDECLARO, VerdeClara = VERDECLARO,
@@ -75,7 +75,7 @@ namespace Titanium.Controles
         IMPRIMIR,
         // Other names under which the parts read these members.
         Sim = SIM, BotaoSim = SIM, botaoSim = SIM, BtnSim = SIM, OpcaoSim = SIM, Afirmacao = SIM, Sim_NoOk = SIM, Confirmar = SIM, Primeiro = SIM, PrimeiroBotao = SIM, Botao1 = SIM, Botao1_Selecionado = SIM, Opcao1 = SIM, Esquerda = SIM, Acima3 = SIM,
-        Nao = NAO, _Nao = NAO, N = NAO, No = NAO, BotaoNao = NAO, Nao_NoCancel = NAO, Segundo = NAO, Botao2 = NAO, Botao_2 = NAO, BotaoDois = NAO, Botao2_Selecionado = NAO, Direito = NAO, Quarto = NAO,
+        Nao = NAO, Não = NAO, _Nao = NAO, N = NAO, No = NAO, BotaoNao = NAO, Nao_NoCancel = NAO, Segundo = NAO, Botao2 = NAO, Botao_2 = NAO, BotaoDois = NAO, Botao2_Selecionado = NAO, Direito = NAO, Quarto = NAO,
         Cancelar = CANCELAR, _Cancelar = CANCELAR,
         Exibir = VISUALIZAR,
         Imprimir = IMPRIMIR,

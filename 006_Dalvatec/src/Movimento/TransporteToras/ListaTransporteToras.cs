@@ -166,7 +166,7 @@ namespace Dalvatec.Movimento.TransporteToras
             ListaBaseTela.AdicionaNovoTituloFiltro("Status:", null, Brushes.Black);
             ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
             //Responsável por ativar os botões específicos, e linkar aos eventos correspondentes
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Espelho da Carga", "Ctrl E", EspelhoCargaToras_OnClick, ListaBase.AlinhamentoBotao.direita);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Espelho da Carga", "Ctrl E", EspelhoCargaToras_OnClick, ListaBase.AlinhamentoBotao.DIREITA);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
 
@@ -174,6 +174,14 @@ namespace Dalvatec.Movimento.TransporteToras
             exibeFiltrosAtivos();
             atualizaTotaisFiltro();
         }
+        /// <summary>
+        /// The transport list shows no totals footer; kept, as in ListaExtracaoToras and
+        /// ListaOutrasSaidasToras, for the callers that refresh it after a change.
+        /// </summary>
+        public void atualizaTotaisFiltro()
+        {
+        }
+
         /// <summary>
         /// Método responsável por exibir os filtros nos labels de filtros da lista
         /// </summary>
