@@ -7,6 +7,7 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using Titanium.Utilitarios.Impressoras;
 using MySql.Data.MySqlClient;
+using Unimake.Business.DFe.Servicos.NFCe;
 using System.Windows;
 using System.Windows.Forms;
 using System.Security.Cryptography.Xml;

@@ -9,6 +9,7 @@ using Ralritor.Movimento.Venda;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using Unimake.Business.DFe.Servicos.NFCe;
 using TreeHelper = Titanium.Utilitarios.TreeHelper;
 
 namespace Ralritor.Movimento.GourmetMesaComanda
