@@ -53,7 +53,7 @@ namespace Ralritor.Movimento.Venda
 			senha = contexto.Criptografa(senha);
 			//====Fim da criptografia
 			
-	       sistema_usuario usuarioSelecionado;
+	       Titanium.sistema_usuario usuarioSelecionado;
 	       
 	       using (TitaniumEntidades banco = new TitaniumEntidades(Login.ConexaoStringTitanium))
 	       {
