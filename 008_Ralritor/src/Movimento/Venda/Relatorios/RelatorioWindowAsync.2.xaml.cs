@@ -7,11 +7,8 @@ namespace Ralritor.Movimento.Venda.Relatorios
     using System.Windows;
     using System.Windows.Controls;
     using Titanium.Controles;
-    using Titanium.Login;
-    using Titanium.Recursos;
+    using static Titanium.Login;
     using Titanium.Utilitarios;
-    using Titanium.Utilitarios.Texto;
-    using Cmv = Titanium.Logistica.Cmv;
 
     /// <summary>
     /// Interaction logic for RelatorioWindowAsync.xaml

@@ -10,6 +10,7 @@ using MouseKeyboardLibrary;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
+using Cash.Movimento.CaixaDiario.Relatorios;
 using Titanium;
 using Titanium.Utilitarios;
 using Titanium.Controles;
@@ -19,9 +20,7 @@ using Cash.Utilitarios;
 
 using Ralritor;
 using Ralritor.Utilitarios;
-using Cash.Relatorios;
 
-using static Titanium.Utilitarios.Enumeradores;
 
 namespace Ralritor.Movimento.Venda.Relatorios
 {

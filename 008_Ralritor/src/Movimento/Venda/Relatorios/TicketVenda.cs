@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Fiscal;
+using Cash.Movimento.CaixaDiario.Relatorios;
 using Titanium;
 
 namespace Ralritor.Movimento.Venda.Relatorios
