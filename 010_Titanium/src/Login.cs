@@ -63,6 +63,7 @@ namespace Titanium
         public static String UsuarioFtpValrazo = "userftp";
         public static String SenhaFtpValrazo = "pswftp";
         public static String PortaFtpValrazo = "2121";
+        public static String ParametroEmpInterna = "";
         public static String UserBanco = "user";
         public static String PasswordBanco = "password";
         public static String PortaMySqlServer = "3306";
