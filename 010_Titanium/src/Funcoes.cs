@@ -18,5 +18,14 @@ namespace Titanium
             copia.MergeOption = MergeOption.NoTracking;
             return copia;
         }
+
+        /// <summary>
+        /// Hands the value to the function and returns its result, so a value can be carried on
+        /// in one expression.
+        /// </summary>
+        public static R Let<T, R>(this T valor, System.Func<T, R> funcao)
+        {
+            return funcao(valor);
+        }
     }
 }

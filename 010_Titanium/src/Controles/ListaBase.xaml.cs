@@ -37,7 +37,7 @@ namespace Titanium.Controles
             DIREITA,
 
             // The names the screens call the same sides by
-            Left = ESQUERDA, Direita = DIREITA
+            Left = ESQUERDA, Direita = DIREITA, Right = DIREITA
         }
 
         private const double TamanhoGridImpar = 13;

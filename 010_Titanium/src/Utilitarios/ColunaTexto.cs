@@ -81,5 +81,37 @@ namespace Titanium.Utilitarios
                 CellStyle = estilo;
             }
         }
+
+        private Binding _bindingFrente;
+        /// <summary>
+        /// The cell's text colour, bound to the row (for example a converter over the entry type).
+        /// </summary>
+        public Binding BindingFrente
+        {
+            get { return _bindingFrente; }
+            set
+            {
+                _bindingFrente = value;
+                var estilo = new Style(typeof(DataGridCell), CellStyle);
+                estilo.Setters.Add(new Setter(Control.ForegroundProperty, value));
+                CellStyle = estilo;
+            }
+        }
+
+        /// <summary>
+        /// The text's alignment inside the cell.
+        /// </summary>
+        private TextAlignment _valorAlinhamentoTexto;
+        public TextAlignment ValorAlinhamentoTexto
+        {
+            get { return _valorAlinhamentoTexto; }
+            set
+            {
+                _valorAlinhamentoTexto = value;
+                var estilo = new Style(typeof(TextBlock), ElementStyle);
+                estilo.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, value));
+                ElementStyle = estilo;
+            }
+        }
     }
 }

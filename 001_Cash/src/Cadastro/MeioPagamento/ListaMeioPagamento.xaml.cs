@@ -80,7 +80,7 @@ namespace Cash.Cadastro.MeioPagamento
 
         public Enum PermissaoTela
         {
-            get { return Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL; }
+            get { return Cash.Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL; }
         }
 
         public ListaBase ListaBaseTela { get; private set; }

@@ -44,7 +44,7 @@ namespace Cash.Cadastro.MeioPagamento
 
         public Enum PermissaoTela
         {
-            get { return Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL; }
+            get { return Cash.Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL; }
         }
 
         public List<string> ErrosValidacao { get; set; }
@@ -281,7 +281,7 @@ namespace Cash.Cadastro.MeioPagamento
             /*Adiciona Novo Item*/
             bancoContaComboBox.ItemsSource =
                 new Titanium.Utilitarios.BancoCaixaItem(
-                    p => p.stat_caixa_diario != true).ListaItens;
+                    p => p.stat_caixa_diario != true, null).ListaItens;
 
             bancoContaComboBox.SelectedValue = valor;
         }

@@ -56,16 +56,16 @@ namespace Cash.FolhaPagamento.Adiantamento
             Contexto = new CashEntidades(Login.ConexaoStringCash);
             var ls = new List<DataGridColumn>
             {
-                new ColunaTexto("Código", new Binding("codi_adiantamento"), tamanho: 0, alinhamentoColuna: AlinhamentoColuna.Centralizado), 
-                new ColunaTexto("Lançamento", new Binding("data_lancamento") {StringFormat = "{0:d}"}, tamanho: 0.04), 
-                new ColunaTexto("Funcionário", new Binding("geral_funcionario.nome_funcionario"), tamanho: 0.10), 
-                new ColunaTexto("Documento", new Binding("nume_documento") {StringFormat = "{0:n}"}, tamanho: 0.08), 
-                new ColunaTexto("Data Docum.", new Binding("data_documento") {StringFormat = "{0:d}"}, tamanho: 0.04), 
-                new ColunaTexto("Histórico", new Binding("hist_lancamento"), tamanho: 0.40), 
-                new ColunaComposta("Valor", "valo_lancamento", tamanho: 0.06)
+                new ColunaTexto("Código", new Binding("codi_adiantamento"), largura: 0, alinhamento: AlinhamentoColuna.Centralizado), 
+                new ColunaTexto("Lançamento", new Binding("data_lancamento") {StringFormat = "{0:d}"}, largura: 0.04), 
+                new ColunaTexto("Funcionário", new Binding("geral_funcionario.nome_funcionario"), largura: 0.10), 
+                new ColunaTexto("Documento", new Binding("nume_documento") {StringFormat = "{0:n}"}, largura: 0.08), 
+                new ColunaTexto("Data Docum.", new Binding("data_documento") {StringFormat = "{0:d}"}, largura: 0.04), 
+                new ColunaTexto("Histórico", new Binding("hist_lancamento"), largura: 0.40), 
+                new ColunaComposta("Valor", "valo_lancamento", largura: 0.06)
                 {BindingTexto =new Binding("valo_lancamento"){StringFormat = "{0:n}"}
                 ,ValorAlinhamentoTexto = TextAlignment.Right, BindingFrente = new Binding("cash_evento_folha_pagamento.tipo_provento_desconto") { Converter = new MovimentosFuncionariosBackgroundConverter() } }, 
-                new ColunaTexto("Saldo", new Binding(".") {Converter = new ConversorSaldoAdiantamentoFuncionario(), StringFormat = "{0:c}"}, tamanho: 0.06, alinhamentoColuna: AlinhamentoColuna.Centralizado) 
+                new ColunaTexto("Saldo", new Binding(".") {Converter = new ConversorSaldoAdiantamentoFuncionario(), StringFormat = "{0:c}"}, largura: 0.06, alinhamento: AlinhamentoColuna.Centralizado) 
             };
 
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, ls)

@@ -51,7 +51,7 @@ namespace Cash.Movimento.CaixaDiario {
         public ListaCaixaDiario() {
             Contexto = new CashEntidades(Titanium.Login.ConexaoStringCash) { CommandTimeout = 480 };
 
-            bool exibirSaldo = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_Visualizar_Saldo_no_Caixa_DiarioSN, TipoPermissao.Leitura, Window.GetWindow(this));
+            bool exibirSaldo = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_Visualizar_Saldo_no_Caixa_DiarioSN, TipoPermissao.Sim, Window.GetWindow(this));
             var colunas = new System.Collections.Generic.List<DataGridColumn> {
                 new ColunaTexto("Nº Lançto", new System.Windows.Data.Binding("codi_caixa_diario"),0.40,AlinhamentoColuna.Direita),
                 new ColunaTexto("    Data", new System.Windows.Data.Binding("data_movimento") { StringFormat = "{0:d}" }, 0.6,AlinhamentoColuna.Centro),
@@ -97,7 +97,7 @@ namespace Cash.Movimento.CaixaDiario {
             ListaBaseTela.AdicionaNovoBotaoOperacao("Abertura", "Ctrl A", AbreCaixaButton_Click, ListaBase.AlinhamentoBotao.Direita);
             ListaBaseTela.AdicionaNovoBotaoOperacao("Fechamento", "Ctrl F", FechaCaixaButton_Click, ListaBase.AlinhamentoBotao.Direita);
             ListaBaseTela.AdicionaNovoBotaoOperacao("Resumo", "Ctrl R", ImprimeResumoButton_Click, ListaBase.AlinhamentoBotao.Direita);
-            if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_CaixaDiario_MarcarMovimentoComoConferidoSN, TipoPermissao.Leitura, null, false))
+            if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_CaixaDiario_MarcarMovimentoComoConferidoSN, TipoPermissao.Sim, null, false))
                 ListaBaseTela.AdicionaNovoBotaoCabecalho("Conferido", "Ctrl O", ConferidoButton_Click);
             ListaBaseTela.ExcluiSelecionado += EstornaLancamentoButton_Click;
             #endregion
@@ -446,7 +446,7 @@ namespace Cash.Movimento.CaixaDiario {
         }
 
         private void EstornaLancamentoButton_Click(object sender, System.EventArgs e) {
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_CaixaDiario_EstornarLancamentoSN, TipoPermissao.Leitura, null, false, true)) {
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_CaixaDiario_EstornarLancamentoSN, TipoPermissao.Sim, null, false, true)) {
                 MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Usuário SEM PERMISSÃO para Estornar Lançamentos.", CorFundo.Amarelo);
                 return;
             }

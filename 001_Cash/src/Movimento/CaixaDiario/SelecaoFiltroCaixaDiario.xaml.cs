@@ -316,7 +316,7 @@ namespace Cash.Movimento.CaixaDiario
                     else
                     {
                         ExcecaoValrazo.mostrarMensagem(
-                            "Ocorreu um erro ao processar os lançamentos.", exception:
+                            "Ocorreu um erro ao processar os lançamentos.", ex:
                             (Exception)args.Result);
                     }
                     GerenciadorMemoria.LimpaLixo();

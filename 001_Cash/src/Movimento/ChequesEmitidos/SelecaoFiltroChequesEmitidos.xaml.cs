@@ -132,7 +132,7 @@ namespace Cash.Movimento.ChequesEmitidos
             // default account reselected each time the window regains focus.
             Activated += (sender, args) =>
             {
-                contaBancariaComboBox.ItemsSource = new BancoCaixaItem(p => p.tipo_banco_caixa == "B").ListaItens;
+                contaBancariaComboBox.ItemsSource = new BancoCaixaItem(p => p.tipo_banco_caixa == "B", null).ListaItens;
 
                 // With a single account there is nothing to choose, so a simulated Return is sent
                 // to move on without user input.

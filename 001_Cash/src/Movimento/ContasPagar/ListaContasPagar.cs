@@ -169,9 +169,9 @@ namespace Cash.Movimento.ContasPagar
 
             // Each pair adds a fixed caption and then an empty coloured label. exibeFiltrosAtivos
             // writes into the labels at indexes 1, 3 and 5.
-            ListaBaseTela.AdicionaNovoTituloFiltro("Situação: ");          ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
-            ListaBaseTela.AdicionaNovoTituloFiltro("com Vencimento de ");  ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.DarkMagenta);
-            ListaBaseTela.AdicionaNovoTituloFiltro("Centro de Custos: ");  ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Blue);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Situação: ");          ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("com Vencimento de ");  ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Centro de Custos: ");  ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Blue);
 
             ListaBaseTela.AdicionaNovoBotaoOperacao("Imprime AP", "CTRL I", APButton_Click, ListaBase.AlinhamentoBotao.Direita);
 

@@ -51,7 +51,7 @@ namespace Cash.Movimento.ContasPagar
             else
             {
                 var safras = new SafraItem().ListaItens;
-                safras.Insert(0, new ItemCaixaCombinacao(codigo: 0, descricao: "Não informado--------"));
+                safras.Insert(0, new ItemCaixaCombinacao(chaveCaractere: null, chaveNumerica: 0, texto: "Não informado--------"));
                 safraComboBox.ItemsSource = safras;
             }
             #endregion
@@ -225,7 +225,7 @@ namespace Cash.Movimento.ContasPagar
             // After the popup the list is rebuilt with every vehicle/machine plus a code-0
             // placeholder first, and the previous selection is restored.
             var veiculosMaquinas = new VeiculoMaquinaItem().ListaItens;
-            veiculosMaquinas.Insert(0, new ItemCaixaCombinacao(codigo: 0, descricao: "Não informado--------"));
+            veiculosMaquinas.Insert(0, new ItemCaixaCombinacao(chaveCaractere: null, chaveNumerica: 0, texto: "Não informado--------"));
             veiculoMaquinaComboBox.ItemsSource = veiculosMaquinas;
             veiculoMaquinaComboBox.SelectedValue = veiculoMaquina;
         }
@@ -273,7 +273,7 @@ namespace Cash.Movimento.ContasPagar
             // Rebuilt after the popup with a code-0 placeholder at the top, keeping the previous
             // selection.
             var safras = new SafraItem().ListaItens;
-            safras.Insert(0, new ItemCaixaCombinacao(codigo: 0, descricao: "Não informado--------"));
+            safras.Insert(0, new ItemCaixaCombinacao(chaveCaractere: null, chaveNumerica: 0, texto: "Não informado--------"));
             safraComboBox.ItemsSource = safras;
             safraComboBox.SelectedValue = safra;
         }

@@ -61,11 +61,11 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
 
             var pesquisas = new List<DataGridColumn>
             {
-                new ColunaTexto("NºLançto", new Binding("codi_agrupamento_conta_receber"),0.10, StringAlignment: AlinhamentoColuna.Direita),
-                new ColunaTexto("  Emissão  ", new Binding("data_agrupamento") { StringFormat = "{0:d}" }, 0.15, StringAlignment: AlinhamentoColuna.Centro),
+                new ColunaTexto("NºLançto", new Binding("codi_agrupamento_conta_receber"),0.10, alinhamento: AlinhamentoColuna.Direita),
+                new ColunaTexto("  Emissão  ", new Binding("data_agrupamento") { StringFormat = "{0:d}" }, 0.15, alinhamento: AlinhamentoColuna.Centro),
                 new ColunaTexto("Cliente", new Binding("geral_relacionamento.nome_razao_social"),0.35),
-                new ColunaTexto("Carteira", new Binding("cash_carteira_cobranca.abre_carteira_cobranca"),0.05, StringAlignment: AlinhamentoColuna.Centro),
-                new ColunaComposta("Vencimento", "data_vencimento",0.15, StringAlignment: AlinhamentoColuna.Centro)
+                new ColunaTexto("Carteira", new Binding("cash_carteira_cobranca.abre_carteira_cobranca"),0.05, alinhamento: AlinhamentoColuna.Centro),
+                new ColunaComposta("Vencimento", "data_vencimento",0.15, alinhamento: AlinhamentoColuna.Centro)
                 {
                     BindingTexto = new Binding("data_vencimento"){ StringFormat = "{0:d}"},
                     BindingFrente = new MultiBinding()
@@ -74,11 +74,11 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                         Converter = new Cash.Utilitarios.ContasStatusForegroundConverter()
                     }
                 },
-                new ColunaTexto("Valor Líquido", new Binding("valo_liquido") { StringFormat = "{0:n}" }, 0.10, StringAlignment: AlinhamentoColuna.Direita),
-                new ColunaTexto("Valor Recebido", new Binding("valo_liquidado") { StringFormat = "{0:n}" }, 0.12, StringAlignment: AlinhamentoColuna.Direita),
-                new ColunaTexto("Vlr.A RECEBER", new Binding("valo_aberto") { StringFormat = "{0:n}" }, 0.12,StringAlignment: AlinhamentoColuna.Direita),
-                new ColunaTexto("Baixa", new Binding("data_recebimento") {Converter = new ConversorDataNulo()}, 0.15, StringAlignment: AlinhamentoColuna.Centro),
-                new ColunaTexto("Status", new Binding("situ_conta"), 0.17, StringAlignment: AlinhamentoColuna.Centro)
+                new ColunaTexto("Valor Líquido", new Binding("valo_liquido") { StringFormat = "{0:n}" }, 0.10, alinhamento: AlinhamentoColuna.Direita),
+                new ColunaTexto("Valor Recebido", new Binding("valo_liquidado") { StringFormat = "{0:n}" }, 0.12, alinhamento: AlinhamentoColuna.Direita),
+                new ColunaTexto("Vlr.A RECEBER", new Binding("valo_aberto") { StringFormat = "{0:n}" }, 0.12,alinhamento: AlinhamentoColuna.Direita),
+                new ColunaTexto("Baixa", new Binding("data_recebimento") {Converter = new ConversorDataNulo()}, 0.15, alinhamento: AlinhamentoColuna.Centro),
+                new ColunaTexto("Status", new Binding("situ_conta"), 0.17, alinhamento: AlinhamentoColuna.Centro)
             };
 
             #endregion
@@ -109,9 +109,9 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
             // The title labels are indexed in the order they are added: 0 Period caption, 1 period
             // value, 2 Client caption, 3 client value. exibeFiltrosAtivos depends on this order.
             ListaBaseTela.AdicionaNovoTituloFiltro ("Período:");
-            ListaBaseTela.AdicionaNovoTituloFiltro ("", corTexto: System.Windows.Media.Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro ("", frente: System.Windows.Media.Brushes.DarkMagenta);
             ListaBaseTela.AdicionaNovoTituloFiltro ("Cliente:");
-            ListaBaseTela.AdicionaNovoTituloFiltro ("", corTexto: System.Windows.Media.Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro ("", frente: System.Windows.Media.Brushes.Green);
             
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
             AddChild(ListaBaseTela);
@@ -139,7 +139,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
             var itemSelecionado = ListaBaseTela.ItemSelecionado as cash_agrupamento_conta_receber;
             if (itemSelecionado == null)
             {
-                Titanium.Controles.MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", selecione o Agrupamento que deseja Excluir.",fundo:Titanium.Controles.CorFundo.Laranja); ListaBaseTela.TextoPesquisaTextBox.Focus();
+                Titanium.Controles.MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", selecione o Agrupamento que deseja Excluir.",corFundo:Titanium.Controles.CorFundo.Laranja); ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
 
@@ -148,7 +148,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
             if (itemSelecionado.valo_liquidado > 0)
             {
                 Titanium.Controles.MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", esse Agrupamento já possui RECEBIMENTOS portanto, NÃO PODE SER EXCLUÍDO."
-                                                        ,fundo:Titanium.Controles.CorFundo.Laranja); ListaBaseTela.TextoPesquisaTextBox.Focus();
+                                                        ,corFundo:Titanium.Controles.CorFundo.Laranja); ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
 

@@ -121,7 +121,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios
             {
                 // Closing while the worker is busy asks for confirmation; Close is called whatever
                 // the answer.
-                if (MensagemAlerta.Pergunta(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Deseja Cancelar a geração do Relatório", corFundo: CorFundo.Vermelho, botoesVisiveis: BotoesVisiveis.Sim_Nao, numeroAutomatico: 0) == BotaoSelecao.Sim)
+                if (MensagemAlerta.Pergunta(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Deseja Cancelar a geração do Relatório", corFundoJanela: CorFundo.Vermelho, botoes: BotoesVisiveis.Sim_Nao, tempoEspera: 0) == BotaoSelecao.Sim)
                 {
                     RelatorioWorker.CancelAsync();
                     RelatorioWorker.Dispose();

@@ -171,7 +171,7 @@ namespace Cash.Movimento.CaixaDiario.Relatorios
                     {
                         Titanium.Controles.MensagemAlerta.Exibe(
                             "Opa! Falta informar a PORTA da Impressora de Caixa deste Ponto de Acesso/Pdv.",
-                            Titanium.Controles.CorFundo.Informação, 0);
+                            Titanium.Controles.CorFundo.Informacao, 0);
                         return;
                     }
                 }
@@ -202,7 +202,7 @@ namespace Cash.Movimento.CaixaDiario.Relatorios
                     {
                         Titanium.Controles.MensagemAlerta.Exibe(
                             "Opa ! A Impressora " + printerName + " não está instalada NESSE PONTO DE ACESSO",
-                            Titanium.Controles.CorFundo.Informação, 0);
+                            Titanium.Controles.CorFundo.Informacao, 0);
                         return;
                     }
                 }
