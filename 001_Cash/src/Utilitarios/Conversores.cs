@@ -4,6 +4,7 @@ using System.Windows.Data;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Windows.Media;
+using Titanium;
 using Cash.FolhaPagamento.Adiantamento;
 using Modelo = Cash;
 namespace Cash.Utilitarios
