@@ -6,13 +6,12 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using TextBox = System.Windows.Controls.TextBox;
 using System.Windows.Input;
 using System.Windows.Media;
 using Titanium;
 using Titanium.Controles;
-using Titanium.Login;
-using Titanium.Relatorios.FormulariosContinuos;
-using Titanium.Relatorios.Paisage;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.DevolucaoVenda

@@ -3,12 +3,13 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using TextBox = System.Windows.Controls.TextBox;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using Ralritor.Utilitarios;
 using Titanium.Controles;
-using Titanium.Login;
+using static Titanium.Login;
 using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.Orcamento

@@ -1,25 +1,11 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using StackPanel = System.Windows.Controls.StackPanel;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Threading;
 using MouseKeyboardLibrary;
-using Ralritor.Cadastro.Clientes;
-using Ralritor.Cadastro.Consumidor_Final;
-using Ralritor.Cadastro.Funcionário;
-using Ralritor.Cadastro.Materiais;
-using Ralritor.Cadastro.Modelo_de_Venda;
-using Ralritor.Cadastro.Vendedores_e_Comissoes;
-using Ralritor.Custom.Cash.Venda;
-using Ralritor.Custom.Gourmet.Mesa;
-using Ralritor.Custom.Gourmet.Venda;
-using Ralritor.Data;
-using Ralritor.Movimento.Movimentacao.Comanda;
-using Ralritor.Movimento.Venda.FichaImpressa;
-using Ralritor.Movimento.Venda.View_Model.ItensVenda;
-using Ralritor.Movimento.Venda.ViewModel;
-using Ralritor.Seguranca.Usuarios;
 using Titanium;
 using Titanium.Controles;
 
