@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Titanium.Controles;
 using Titanium;
+using Titanium.Cadastro.SafraEspecieSemente;
 using Titanium.Utilitarios;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;

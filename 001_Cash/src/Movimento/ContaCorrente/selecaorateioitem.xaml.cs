@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Titanium;
+using Titanium.Cadastro.SafraEspecieSemente;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
