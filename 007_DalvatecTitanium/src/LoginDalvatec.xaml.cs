@@ -132,7 +132,7 @@ namespace DalvatecTitanium
                     var validadeLicenca = new ValrazoCrypto().Descriptografa(ClienteValrazo.vali_licenca_dalvatec);
                     DateTime.TryParse(validadeLicenca, out ValidadeLicenca);
 
-                    SeparaEstoquePorEmpresa = GerenciadorParametros.ObterParametro(ClienteValrazo, Ralritor.Parametros.SEPARA_ESTOQUE_POR_EMPRESA) == "S";                    
+                    SeparaEstoquePorEmpresa = GerenciadorParametros.ObterParametro(ClienteValrazo, Ralritor.Parametros.C_SEPARA_ESTOQUE_DE_PRODUTOS_POR_EMPRESA_FILIAL_SN) == "S";                    
 
                     StatusAtual = "Removendo arquivos temporários...";
                     var retorno = GerenciadorAtualizacao.ChecarArquivosComuns();

@@ -250,9 +250,7 @@ namespace Ralritor
 
         E_VISUALIZAR_A_NFE_GERADA_PELA_VENDA_ANTES_DE_TRANSMITIR_SN,
 
-        // Read by the logins (Dalvatec, PDV), the property register and the NCM table update.
-        SEPARA_ESTOQUE_POR_EMPRESA,
-        SeparaProdutoPorEmpresa,
+        // Read by the property register and the NCM table update.
         EmpresaMesclada,
         VersaoTabelaNCM,
     }
