@@ -548,6 +548,28 @@ namespace Cash
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CashModelo", "cash_conta_corrente_transferenciacash_cheque_proprio", "cash_conta_corrente_transferencia")]
+        public global::System.Data.Objects.DataClasses.EntityCollection<global::Cash.cash_conta_corrente_transferencia> cash_conta_corrente_transferencia
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::Cash.cash_conta_corrente_transferencia>("CashModelo.cash_conta_corrente_transferenciacash_cheque_proprio", "cash_conta_corrente_transferencia");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::Cash.cash_conta_corrente_transferencia>("CashModelo.cash_conta_corrente_transferenciacash_cheque_proprio", "cash_conta_corrente_transferencia", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Não há uma descrição disponível para essa propriedade.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CashModelo", "cash_cheque_propriocash_conta_pagar_pagamento", "cash_conta_pagar_pagamento")]
         public global::System.Data.Objects.DataClasses.EntityCollection<global::Cash.cash_conta_pagar_pagamento> cash_conta_pagar_pagamento
         {

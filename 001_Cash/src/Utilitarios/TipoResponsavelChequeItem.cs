@@ -149,7 +149,7 @@ namespace Cash.Utilitarios
                     ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = statusCheque.codi_cheque_status, texto = statusCheque.abre_cheque_status + "-" + statusCheque.desc_cheque_status });
             }
         }
-        public StatusChequeItem(System.Func<cash_cheque_recebido_status, bool> filtro, string primeiroItem)
+        public StatusChequeItem(System.Func<cash_cheque_recebido_status, bool> filtro, string primeiroItem = "")
         {
             ListaItens = new List<ItemCaixaCombinacao>();
             using (var c = new CashEntidades(Login.ConexaoStringCash))
@@ -261,7 +261,7 @@ namespace Cash.Utilitarios
                 }
             }
         }
-        public ControleBalancoFinanceiroItem(System.Func<cash_balanco_financeiro_controle, bool> filtro, string primeiroItem)
+        public ControleBalancoFinanceiroItem(System.Func<cash_balanco_financeiro_controle, bool> filtro, string primeiroItem = "")
         {
             ListaItens = new List<ItemCaixaCombinacao>();
             using (var c = new CashEntidades(Login.ConexaoStringCash))

@@ -37,7 +37,10 @@ namespace Titanium.Controles
             DIREITA,
 
             // The names the screens call the same sides by
-            Left = ESQUERDA, Direita = DIREITA, Right = DIREITA
+            Left = ESQUERDA, Direita = DIREITA, Right = DIREITA,
+
+            // In the action bar above the list, leaving its alignment as it is (Contas a Receber)
+            Acima
         }
 
         private const double TamanhoGridImpar = 13;

@@ -10,6 +10,22 @@ namespace Titanium.Controles
 {
     public class PesquisaButton : TitaniumButton
     {
+        private System.Drawing.ContentAlignment alignPosition = System.Drawing.ContentAlignment.MiddleCenter;
+
+        // Where the search icon sits inside the button (XAML sets AlignPosition="BottomRight").
+        public System.Drawing.ContentAlignment AlignPosition
+        {
+            get { return alignPosition; }
+            set
+            {
+                alignPosition = value;
+                var nome = value.ToString();
+                var icone = (FrameworkElement)Content;
+                icone.VerticalAlignment = nome.StartsWith("Top") ? VerticalAlignment.Top : nome.StartsWith("Bottom") ? VerticalAlignment.Bottom : VerticalAlignment.Center;
+                icone.HorizontalAlignment = nome.EndsWith("Left") ? HorizontalAlignment.Left : nome.EndsWith("Right") ? HorizontalAlignment.Right : HorizontalAlignment.Center;
+            }
+        }
+
         public PesquisaButton() : base()
         {
             InitializeComponent();

@@ -33,6 +33,15 @@ namespace Titanium.Controles {
         public string NomeCampo { get { return nomeCampo; } set { nomeCampo = value; } }
         public string Format { get { return formatCampo; } set { formatCampo = value; } }
         public bool RejeitaNegativoOuZero { get ; set; }
+        // The number the box takes, as XAML names it: "Inteiro" (digits only) or "DecimalPositivo" (with decimals).
+        public string Mascara
+        {
+            set
+            {
+                RejeitaNaoNumeros = true;
+                Format = value == "Inteiro" ? "N0" : "N2";
+            }
+        }
         public string RejeitaMaiorQue { get; set; }
         public string RejeitaMenorQue { get; set; }
         public Brush CorDeFundo { get; set; }

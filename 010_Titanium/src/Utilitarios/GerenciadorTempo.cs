@@ -12,7 +12,7 @@ namespace Titanium.Utilitarios
         /// </summary>
         /// <data>08/04/19</data>
         /// <returns>string formatada de horas</returns>
-        public static string TempoDecorridoHhMmSs(DateTime horaInicio, DateTime horaFim)
+        public static string TempoDecorridoHhMmSs(this DateTime horaInicio, DateTime horaFim)
         {
             // Negative when horaFim precedes horaInicio; the remainders and truncations then carry
             // the sign.

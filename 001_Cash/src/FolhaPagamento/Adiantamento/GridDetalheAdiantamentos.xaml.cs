@@ -53,7 +53,7 @@ namespace Cash.FolhaPagamento.Adiantamento
             // entry, so an existing entry still shows its employee even when that status would
             // otherwise filter them out.
             funcionarioComboBox.ItemsSource =
-                    new FuncionariosItem(f => f.codi_funcionario == codigofuncionario || "AE".Contains(f.stat_funcionario),GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.FuncionarioFondoSinegro) != "S").
+                    new FuncionariosItem(f => f.codi_funcionario == codigofuncionario || "AE".Contains(f.stat_funcionario), "", GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.FuncionarioFondoSinegro) != "S").
                             ListaItens;
             // Replacing ItemsSource can clear the selection, so the previous value is restored
             // afterwards.

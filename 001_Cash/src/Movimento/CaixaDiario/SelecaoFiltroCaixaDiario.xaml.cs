@@ -12,6 +12,7 @@ using Cash.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using static Titanium.Login;
 using Mouse = System.Windows.Input.Mouse;
 
 #endregion

@@ -189,7 +189,7 @@ namespace Cash.Movimento.ChequesEmitidos
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
-            if (chequesSelecionados.Any(p => p.stat_cancelado.HasValue && (p.stat_cancelado.Value)))
+            if (chequesSelecionados.Any(p => p.stat_cancelado))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", entre os cheques selecionados existe ao menos um cheque cancelado.", CorFundo.Amarelo);
                 return;

@@ -2,6 +2,7 @@ using System;
 using Titanium;
 using Titanium.Cadastro.CentroDeCustos;
 using Titanium.Cadastro.ContaOperacional;
+using Titanium.Cadastro.SafraEspecieSemente;
 using Titanium.Cadastro.VeiculosMaquinasImobilizado;
 using Titanium.Controles;
 using Titanium.Utilitarios;

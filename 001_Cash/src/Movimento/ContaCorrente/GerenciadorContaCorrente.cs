@@ -84,6 +84,91 @@ namespace Cash.Movimento.ContaCorrente
             return movimento;
         }
 
+        /// <summary>
+        /// The debit of a bill's payment on the payment's account, for the amount paid, split over
+        /// the bill's allocations in proportion to them; the first share takes the rounding residue.
+        /// </summary>
+        public static cash_conta_corrente GeraContaCorrente(cash_conta_pagar_pagamento pagamento, CashEntidades contexto)
+        {
+            var contaPagar = pagamento.cash_conta_pagar;
+            var valor = pagamento.valo_pagamento ?? 0;
+            var movimento = new cash_conta_corrente
+            {
+                codi_empresa = contaPagar.codi_empresa,
+                data_movimento = pagamento.data_pagamento,
+                codi_banco_caixa = pagamento.codi_banco_caixa,
+                tipo_movimento = "D",
+                valo_movimento = valor,
+                nume_documento = TrataString.Trunca("CP-" + contaPagar.codi_conta_pagar, 10),
+                codi_relacionamento = contaPagar.codi_relacionamento,
+                codi_funcionario = contaPagar.codi_funcionario,
+                nome_origem_favorecido = TrataString.Trunca(contaPagar.nome_favorecido, 45),
+                tipo_origem_favorecido = contaPagar.tipo_favorecido,
+                tipo_conta_origem = "P",
+                hist_movimento = TrataString.Trunca("PAGTO. DE CONTA " + contaPagar.codi_conta_pagar + " " + contaPagar.nome_favorecido + " " + contaPagar.obse_documento, 150)
+            };
+            Rateia(movimento, contaPagar.cash_conta_pagar_rateio.Select(r => new cash_conta_corrente_rateio
+            {
+                valo_rateio = r.valo_rateio,
+                codi_centro_custo = r.codi_centro_custo,
+                codi_conta_operacional = r.codi_conta_operacional,
+                codi_conta_contabil_credito = r.codi_conta_contabil_credito,
+                codi_conta_contabil_debito = r.codi_conta_contabil_debito,
+                codi_veiculo_maquina = r.codi_veiculo_maquina,
+                codi_safra = r.codi_safra,
+                codi_conta_radar = r.codi_conta_radar
+            }).ToList(), valor);
+            return movimento;
+        }
+
+        /// <summary>
+        /// The debit of an issued cheque on its account, for the cheque's amount, split over the
+        /// cheque's allocations in proportion to them.
+        /// </summary>
+        public static cash_conta_corrente GeraContaCorrente(cash_cheque_proprio cheque, CashEntidades contexto)
+        {
+            var valor = cheque.valo_cheque_proprio ?? 0;
+            var movimento = new cash_conta_corrente
+            {
+                codi_empresa = cheque.codi_empresa,
+                data_movimento = cheque.data_emissao,
+                codi_banco_caixa = cheque.codi_banco_caixa,
+                tipo_movimento = "D",
+                valo_movimento = valor,
+                nume_documento = TrataString.Trunca("CH-" + cheque.nume_cheque_proprio, 10),
+                codi_relacionamento = cheque.codi_relacionamento,
+                codi_funcionario = cheque.codi_funcionario,
+                nome_origem_favorecido = TrataString.Trunca(cheque.nome_favorecido, 45),
+                tipo_origem_favorecido = cheque.tipo_favorecido,
+                tipo_conta_origem = "H",
+                hist_movimento = TrataString.Trunca("CHEQUE Nº " + cheque.nume_cheque_proprio + " " + cheque.nome_favorecido + " " + cheque.desc_cheque_proprio, 150)
+            };
+            Rateia(movimento, cheque.cash_cheque_proprio_rateio.Select(r => new cash_conta_corrente_rateio
+            {
+                valo_rateio = r.valo_rateio,
+                codi_centro_custo = r.codi_centro_custo,
+                codi_conta_operacional = r.codi_conta_operacional,
+                codi_conta_contabil_credito = r.codi_conta_contabil_credito,
+                codi_conta_contabil_debito = r.codi_conta_contabil_debito,
+                codi_veiculo_maquina = r.codi_veiculo_maquina,
+                codi_conta_radar = r.codi_conta_radar
+            }).ToList(), valor);
+            return movimento;
+        }
+
+        private static void Rateia(cash_conta_corrente movimento, List<cash_conta_corrente_rateio> rateios, decimal valor)
+        {
+            var total = rateios.Sum(p => p.valo_rateio ?? 0);
+            if (total <= 0)
+                return;
+            foreach (var rateio in rateios)
+            {
+                rateio.valo_rateio = Math.Round((rateio.valo_rateio ?? 0) * valor / total, 2);
+                movimento.cash_conta_corrente_rateio.Add(rateio);
+            }
+            rateios[0].valo_rateio -= rateios.Sum(p => p.valo_rateio) - valor;
+        }
+
         /// <summary>The debit-card fee (taxa % of the amount received), on the brand's debit-fee account.</summary>
         public static cash_conta_corrente GeraContaCorrenteTaxaCartaoDebito(cash_conta_receber_recebimento recebimento, CashEntidades contexto, decimal taxa)
         {

@@ -54,7 +54,10 @@ namespace Cash.Movimento.ContaCorrente
 
             this.ListaBaseTela = new ListaBase(Titulo, this.Contexto, this.Colecao, colunas)
             {
-                TipoTelaDetalhe = typeof(DetalheContaCorrente)
+                TipoTelaDetalhe = typeof(DetalheContaCorrente),
+                // The detail screen reads the filtered account and period (new entries, date check).
+                JanelaPesquisaComposta = new SelecaoFiltroContaCorrente(),
+                AbrePrimeiroJanelaPesquisaComposta = true
             };
 
             this.ListaBaseTela.AdicionaParametroPesquisa("Histórico", "hist_movimento", null);

@@ -1124,7 +1124,7 @@ namespace Cash.Movimento.ContasPagar
                 });
             }
 
-            var relatorioAp = new RelatorioBase("AP-Controle", nomeReport: new Relatorios.AP_AutorizacaoDePagamento())
+            var relatorioAp = new RelatorioBase("AP-Controle", "", new Relatorios.AP_AutorizacaoDePagamento())
             {
                 FonteDeDadosLocal = true
             };
@@ -1133,7 +1133,7 @@ namespace Cash.Movimento.ContasPagar
 
             // An empty printer name shows the report on screen; any other name prints straight to
             // that printer.
-            new Report(relatorioAp, string.IsNullOrEmpty(nomeImpressora), nomeImpressora: nomeImpressora);
+            new Report(relatorioAp, string.IsNullOrEmpty(nomeImpressora), nomeImpressoraDestino: nomeImpressora);
         }
 
         private void dataDebitoComissaoTextBox_GotFocus(object sender, RoutedEventArgs e)

@@ -292,5 +292,41 @@ namespace Cash.Movimento.ContasPagar
         }
 
         #endregion
+
+        /// <summary>
+        /// Splits the amount evenly over every vehicle/machine of the first line's list (less its
+        /// first entry, the "all" choice), keeping the first line's cost centre and operating
+        /// account; the last share takes the rounding residue. Used once, then the button hides.
+        /// </summary>
+        private void TodosVeiculoMaquinaButton_OnClick(object sender, RoutedEventArgs e)
+        {
+            if (todosVeiculoMaquinaButton.Visibility != Visibility.Visible) return;
+            if (lancamentosPanel.Children.Count == 0) return;
+            var primeiraLinha = (SelecaoRateioItem) lancamentosPanel.Children[0];
+            var listaVeiculos = ((System.Collections.Generic.IEnumerable<ItemCaixaCombinacao>) primeiraLinha.veiculoMaquinaComboBox.ItemsSource).Skip(1).ToList();
+            if (listaVeiculos.Count == 0) return;
+
+            var valorTotal = ContaPagar.valo_liquido ?? 0;
+            var codigoCentroCusto = (short?) primeiraLinha.centroCustoComboBox.SelectedValue;
+            var codigoContaOperacional = (short?) primeiraLinha.contaOperacionalComboBox.SelectedValue;
+
+            Rateios.Clear();
+            lancamentosPanel.Children.Clear();
+
+            var parcela = Math.Round(valorTotal / listaVeiculos.Count, 2, MidpointRounding.AwayFromZero);
+            foreach (var item in listaVeiculos)
+            {
+                var rateio = new cash_conta_pagar_rateio
+                {
+                    valo_rateio = item.Equals(listaVeiculos.Last()) ? valorTotal - parcela * (listaVeiculos.Count - 1) : parcela,
+                    codi_veiculo_maquina = (short?) item.chaveNumerica,
+                    codi_centro_custo = codigoCentroCusto,
+                    codi_conta_operacional = codigoContaOperacional
+                };
+                CriaNovoRateio(rateio);
+            }
+
+            todosVeiculoMaquinaButton.Visibility = Visibility.Hidden;
+        }
     }
 }

@@ -718,7 +718,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-            RelatorioBase relatorio = new RelatorioBase("Espelho de Agrupamento", "", new Relatorios.Relatorios.EspelhoAgrupamentoPagar());
+            RelatorioBase relatorio = new RelatorioBase("Espelho de Agrupamento", "", new Relatorios.EspelhoAgrupamentoPagar());
             relatorio.FonteDeDadosLocal = true;
 
             var lista = new List<AgrupamentoPagar>

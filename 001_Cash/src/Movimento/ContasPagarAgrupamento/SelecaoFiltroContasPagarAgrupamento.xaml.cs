@@ -44,7 +44,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             // focused depends on the order the two handlers run in.
             Activated += (sender, args) => situacaoComboBox.Focus();
 
-            clienteComboBox.ItemsSource = (new Utilitarios.RelacionamentosItem(p => p.tipo_relacionamento.Contains("C") && p.stat_ativo, "TODOS").ListaItens);
+            clienteComboBox.ItemsSource = (new Titanium.Utilitarios.RelacionamentosItem(p => p.tipo_relacionamento.Contains("C") && p.stat_ativo, "TODOS").ListaItens);
             clienteComboBox.SelectedIndex = 0;
         }
 
@@ -200,7 +200,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
         /// </summary>
         private void limpaFiltrosButton_Click(object sender, RoutedEventArgs e)
         {
-            var contasPagarAgrupamento = new CashEntidades(UsuarioRegistrado.ConexaoStringCash).cash_agrupamento_conta_receber.ToList();
+            var contasPagarAgrupamento = new CashEntidades(ConexaoStringCash).cash_agrupamento_conta_receber.ToList();
 
             DataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
@@ -221,7 +221,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             dataInicialTextBox.Text = DataInicial.ToShortDateString();
             dataFinalTextBox.Text = DataFinal.ToShortDateString();
 
-            var clienteHelper = new Utilitarios.RelacionamentosItem().ListaItens;
+            var clienteHelper = new Titanium.Utilitarios.RelacionamentosItem().ListaItens;
             List<ItemCaixaCombinacao> clientes = new List<ItemCaixaCombinacao>();
 
             // Only clients that have at least one grouping are offered.

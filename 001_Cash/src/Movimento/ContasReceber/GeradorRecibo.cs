@@ -54,7 +54,7 @@ namespace Cash.Movimento.ContasReceber
             {
                 // Bitmap printed at the top of the ticket, read from the registered company's
                 // parameters.
-                string bmpfilename = Titanium.Utilitarios.GerenciadorParametros.ObterParametro<string>(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.CODIGO_BITMAP_ESPECIAL_COMANDA);
+                string bmpfilename = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.CODIGO_BITMAP_ESPECIAL_COMANDA);
 
                 // Name, street and phone come from the related customer record of whichever object
                 // is set.

@@ -123,7 +123,7 @@ namespace Cash.Movimento.ContasReceberAgrupamento
                 return false;
             }
 
-            if (!Utilitarios.GerenciadorObjetos.EstaNuloOuZero(contaReceber.codi_agrupamento))
+            if (!Titanium.Utilitarios.GerenciadorObjetos.EstaNuloOuZero(contaReceber.codi_agrupamento))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", o Lançamento já está lançado no AGRUPAMENTO nº " +
                                      contaReceber.codi_agrupamento);

@@ -777,7 +777,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 
 		private void CTFButton_OnClick(object sender, RoutedEventArgs e)
 		{
-			RelatorioWindowAsync.ImprimeCTF(Contexto, View.CurrentItem as cash_conta_corrente_transferencia, "");
+			Transferencias.Relatorios.RelatorioWindowAsync.ImprimeCTF(Contexto, View.CurrentItem as cash_conta_corrente_transferencia, "");
 		}
 
 		#endregion

@@ -537,7 +537,7 @@ namespace Cash.Movimento.ValeHaver
             if (!GerenciadorObjetos.EstaNullOuMinValue(itemAtual.data_baixa)) return;
 
             // Manual redemption needs its own permission apart from the screen's.
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_BaixaManualDeValeHaverSN, TipoPermissao.Cash_Movimento_BaixaManualDeValeHaverSN, Window.GetWindow(this), false, false))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_BaixaManualDeValeHaverSN, TipoPermissao.Sim, Window.GetWindow(this), false, false))
                 return;
 
             itemAtual.tipo_baixa_vale_haver = 2; //baixa manual
