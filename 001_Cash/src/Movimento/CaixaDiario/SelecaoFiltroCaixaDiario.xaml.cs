@@ -369,7 +369,7 @@ namespace Cash.Movimento.CaixaDiario
                 return;
 
           
-            short? tipoOrigemTransferencia = (short) TiposOrigemMovimentoCaixaDiario.Transferencia;
+            short? tipoOrigemTransferencia = (short) TipoCaixaDiario.TRANSFERENCIA;
             // Transfer-origin entries of this session that are neither reversal nor reversed and
             // are not closing documents ("FECH."). Each is later kept only if a transfer links it
             // as origin or destination.
@@ -387,7 +387,7 @@ namespace Cash.Movimento.CaixaDiario
                                                           p.codi_caixa_diario_controle ==
                                                           controleCaixa.codi_caixa_diario_controle &&
                                                           (p.valo_movimento == null ||
-                                                           (p.tipo_origem_movimento == (int?)TiposOrigemMovimentoCaixaDiario.Venda &&
+                                                           (p.tipo_origem_movimento == (int?)TipoCaixaDiario.VENDA &&
                                                            !p.ralritor_venda_parcela.Any()))).FirstOrDefault();
 
 
@@ -404,7 +404,7 @@ namespace Cash.Movimento.CaixaDiario
                                                                            p.codi_caixa_diario_controle ==
                                                                            controleCaixa.codi_caixa_diario_controle &&
                                                                            (p.valo_movimento == null ||
-                                                                           (p.tipo_origem_movimento == (int?)TiposOrigemMovimentoCaixaDiario.Venda &&
+                                                                           (p.tipo_origem_movimento == (int?)TipoCaixaDiario.VENDA &&
                                                                             !p.ralritor_venda_parcela.Any()))).ToList();
 
             foreach (var itemCaixaDiario in movimentos)

@@ -156,6 +156,42 @@ namespace Cash.Movimento.ContaCorrente
             return movimento;
         }
 
+        /// <summary>
+        /// The posting of a vale haver on the company's voucher control account (the bank/cash
+        /// account whose short code the parameter E_CODIGO_REDUZIDO_DO_CAIXA_PARA_CONTROLE_DE_VALE_HAVER
+        /// names): a credit when it is issued ("emissao"), a debit when it is redeemed ("baixa").
+        /// 0 when the company keeps no control account, 1 when posted, -1 (with a message) when the
+        /// named account does not exist.
+        /// </summary>
+        public static int GeraContaCorrente(cash_vale_haver valeHaver, CashEntidades contexto, string operacao, string documento)
+        {
+            var codigoControle = Login.EmpresaRegistrada.ObterParametro(Parametros.E_CODIGO_REDUZIDO_DO_CAIXA_PARA_CONTROLE_DE_VALE_HAVER);
+            if (string.IsNullOrWhiteSpace(codigoControle))
+                return 0;
+            var codigoEmpresa = Login.EmpresaRegistrada.codi_empresa;
+            var contaControle = contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_empresa == codigoEmpresa && p.nume_codigo_reduzido == codigoControle.Trim());
+            if (contaControle == null)
+            {
+                MensagemAlerta.Exibe("A conta de controle de Vale Haver (código " + codigoControle + ") não está cadastrada.", CorFundo.Vermelho);
+                return -1;
+            }
+            var baixa = operacao == "baixa";
+            valeHaver.cash_conta_corrente.Add(new cash_conta_corrente
+            {
+                codi_empresa = codigoEmpresa,
+                codi_banco_caixa = contaControle.codi_banco_caixa,
+                data_movimento = baixa ? valeHaver.data_baixa ?? DateTime.Today : valeHaver.data_emissao,
+                tipo_movimento = baixa ? "D" : "C",
+                valo_movimento = valeHaver.valo_vale_haver,
+                nume_documento = TrataString.Trunca("VH-" + (string.IsNullOrEmpty(documento) ? valeHaver.codi_vale_haver.ToString() : documento), 10),
+                codi_relacionamento = valeHaver.codi_relacionamento,
+                tipo_origem_favorecido = "R",
+                tipo_conta_origem = "L",
+                hist_movimento = TrataString.Trunca((baixa ? "BAIXA" : "EMISSÃO") + " DO VALE HAVER Nº " + valeHaver.codi_vale_haver, 150)
+            });
+            return 1;
+        }
+
         private static void Rateia(cash_conta_corrente movimento, List<cash_conta_corrente_rateio> rateios, decimal valor)
         {
             var total = rateios.Sum(p => p.valo_rateio ?? 0);
