@@ -30,7 +30,7 @@ namespace Ralritor.Movimento.NotaFiscal
             {
                 // The value is only set through this event, so it keeps its zero default unless
                 // the dialog reports success.
-                codigoAlmoxarifado = selecao.almoxarifado;
+                codigoAlmoxarifado = selecao.CodigoAlmoxarifado;
             };
             selecao.ShowDialog();
 

@@ -102,7 +102,7 @@ namespace Ralritor.Movimento.NotaFiscal
         {
             if (e.NewFocus != null)
             {
-                var newFocus = e.NewFocus as CheckBox;
+                var newFocus = e.NewFocus as System.Windows.Controls.CheckBox;
                 if (newFocus != null)
                 {
                     if (newFocus.Name == "retiradaBalcaoCheckBox")

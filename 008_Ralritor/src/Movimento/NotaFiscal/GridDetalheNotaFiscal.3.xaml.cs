@@ -85,7 +85,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // parameter keeps freight "0".
             if (Item.ide_mod == "55" && Item.ide_tpNF == "1")
             {
-                string TipoFrete = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_TIPO_FRETE_PADRAO_NFE);
+                string TipoFrete = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_TIPO_FRETE_PADRAO_NFE);
 
                 if (!string.IsNullOrEmpty(TipoFrete))
                 {

@@ -56,7 +56,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // confirm-and-save path. With no payment entries at all, All() is true, so that case
             // is treated as "no payment" too.
             short codigoSemPagamento = 90;
-            if (itemAtual.total_ICMSTot_vNF == 0 && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.codi_modalidade == codigoSemPagamento))
+            if (itemAtual.total_ICMSTot_vNF == 0 && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.nume_modalidade == codigoSemPagamento))
             {
                 if (MensagemAlerta.Pergunta(@"Posso GRAVAR a NF com Valor TOTAL igual a R$ 0,00 ?", CorFundo.Vermelho, BotoesVisiveis.Sim_Nao) != BotaoSelecao.Sim)
                 {
@@ -65,7 +65,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     return false;
                 }
             }
-            else if ((ListaNotasFiscais.TipoNotaFiscal == "S" && (itemAtual.total_ICMSTot_vNF != itemAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.codi_modalidade == codigoSemPagamento))))
+            else if ((ListaNotasFiscais.TipoNotaFiscal == "S" && (itemAtual.total_ICMSTot_vNF != itemAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.nume_modalidade == codigoSemPagamento))))
             {
                 detalharParcelasButton.Focus();
                 DetalharParcelasButton_OnClick(null, null);

@@ -41,7 +41,7 @@ namespace Ralritor.Movimento.NotaFiscal
                         nfAtual.fiscal_nfe_modalidade_pagamento.Any() &&
                         nfAtual.total_ICMSTot_vNF != nfAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) &&
                         nfAtual.fiscal_nfe_modalidade_pagamento.All(p =>
-                            p.codi_modalidade_pagamento != codigoSemPagamento))
+                            p.nume_modalidade != codigoSemPagamento))
                     {
                         MensagemAlerta.Exibe(
                             UsuarioRegistrado.nome_usuario +

@@ -181,7 +181,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 return;
             }
             var pastaNfe = Path.Combine(PastaArquivosComunsValrazo, "Nfe");
-            var param = Path.Combine(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.PastaNfe));
+            var param = Path.Combine(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Titanium.Parametros.E_PASTA_ARQUIVOS_XML_NFE_NFCE));
             if (!string.IsNullOrEmpty(param))
                 pastaNfe = param;
             var anoMes = itemAtual.protNFe_infProt_dhRecbto.HasValue ? itemAtual.protNFe_infProt_dhRecbto.Value.ToString("yyyyMM") : "";
@@ -255,7 +255,7 @@ namespace Ralritor.Movimento.NotaFiscal
         private void mailButton_OnClick(object sender, RoutedEventArgs e)
         {
             var pastaNfe = Path.Combine(PastaArquivosComunsValrazo, "Nfe");
-            var param = Path.Combine(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.PastaNfe));
+            var param = Path.Combine(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Titanium.Parametros.E_PASTA_ARQUIVOS_XML_NFE_NFCE));
             if (!string.IsNullOrEmpty(param))
                 pastaNfe = param;
 

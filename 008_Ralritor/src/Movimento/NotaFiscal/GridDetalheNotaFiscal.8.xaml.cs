@@ -90,8 +90,8 @@ namespace Ralritor.Movimento.NotaFiscal {
 
             if (e.NewFocus == null) return;
 
-            if (e.NewFocus is TextBox) {
-                var e1 = e.NewFocus as TextBox;
+            if (e.NewFocus is System.Windows.Controls.TextBox) {
+                var e1 = e.NewFocus as System.Windows.Controls.TextBox;
                 if (e1.Name == "PART_EditableTextBox") {
                     // For model 65 with no tax-operation code yet, two simulated Tab presses move
                     // focus onward from the editable text box.
@@ -154,7 +154,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             // payments 60.00 and 30.00 gives 90.00, so the warning is shown unless one payment has
             // code 90.
             var faturasValidas = !(ListaNotasFiscais.TipoNotaFiscal == "S" && itemAtual.fiscal_nfe_modalidade_pagamento.Any() && itemAtual.total_ICMSTot_vNF != itemAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) &&
-                                   itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.codi_tipos_modalidade_nfe != codigoSemPagamento));
+                                   itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.nume_modalidade != codigoSemPagamento));
 
             if (!faturasValidas) {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Valor das Faturas/Duplicatas está diferente do Valor Total da NF-e.");

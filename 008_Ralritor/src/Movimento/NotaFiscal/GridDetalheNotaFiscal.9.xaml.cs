@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Titanium;
 using Titanium.Controles;
 using Cash;
 using Gourmet;
@@ -106,7 +107,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			// destination value, so only one branch runs per click.
 			if (itemAtual.tipo_destino_mercadoria == "X")
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_ConsultaEspelhoVeiculo_Cadastro, TipoPermissao.Exclusao, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL, TipoPermissao.Exclusao, Window.GetWindow(this)))
 					return;
 				// Storeroom and pesticide data live in a separate database. The context is opened
 				// per click and disposed here.
@@ -157,7 +158,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			}
 			if (itemAtual.tipo_destino_mercadoria == "D")
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.FrotaDefensivosFertilizantes_Movimentacao_EntradaSaidaDefensivosFertilizantes_Cadastro, TipoPermissao.Exclusao, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Defensivo_FertilizanteTL, TipoPermissao.Exclusao, Window.GetWindow(this)))
 					return;
 				using (var contextoFrota = new FrotaEntidades(Login.ConexaoStringFrota))
 				{

@@ -14,5 +14,14 @@ namespace Ralritor.Movimento.NotaFiscal
         /// Static, so one value is shared by every instance of this panel; it starts at zero.
         /// </summary>
         public static int CodigoEmbarqueGraoComercial     = 0;
+
+        /// <summary>
+        /// Recalcula os totais da nota atual a partir dos seus itens e dos valores digitados na nota.
+        /// </summary>
+        private void AtualizaTotaisNotaFiscal()
+        {
+            TotaisNotaFiscal.Atualiza((fiscal_nfe)View.CurrentItem);
+        }
+
     }
 }

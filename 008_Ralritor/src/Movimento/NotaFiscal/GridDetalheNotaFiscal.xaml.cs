@@ -20,7 +20,6 @@ namespace Ralritor.Movimento.NotaFiscal
     using Shapes = System.Windows.Shapes;
     using MySql.Data.MySqlClient;
     using System.Linq.Expressions;
-    using Business = Ralritor.Movimento.NotaFiscalEntrada.BusinessNfeEntrada;
     using Unimake.Business.DFe.Servicos;
 
 
@@ -34,7 +33,7 @@ namespace Ralritor.Movimento.NotaFiscal
         {
             get
             {
-                return Permissoes.Ralritor_Movimento_NotaFiscalTL;
+                return Ralritor.Permissoes.Ralritor_Movimento_NotaFiscalTL;
             }
         }
 

@@ -18,6 +18,31 @@ namespace Ralritor.Movimento.NotaFiscal
     {
         public static string TipoNotaFiscal = "S";
         public static string ModeloNotaFiscal = "55";
+        public static RalritorEntidades Contexto;
+        public static bool UtilizaValidadeProduto;
+        private readonly string Titulo;
+
+        public Enum PermissaoTela
+        {
+            get { return Permissoes.Ralritor_Movimento_NotaFiscalTL; }
+        }
+
+        public ListaBase ListaBaseTela { get; private set; }
+
+        public Func<object, bool> Filtro { get; set; }
+
+        /// <summary>
+        ///     Notas do tipo e modelo da lista, da empresa registrada, no período escolhido na pesquisa composta.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<object> Colecao
+        {
+            get
+            {
+                if (Filtro == null)
+                    return new System.Collections.Generic.List<fiscal_nfe>();
+                return Contexto.fiscal_nfe.Where(p => p.tipo_nfe_entrada_saida == TipoNotaFiscal && (ModeloNotaFiscal == null || p.ide_mod == ModeloNotaFiscal) && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual).OrderByDescending(p => p.ide_nNF).ToList();
+            }
+        }
 
         /// <summary>
         ///     Realiza a pesquisa específica na lista de itens.

@@ -176,11 +176,10 @@ namespace Ralritor.Movimento.NotaFiscal
         /// </summary>
         public void ImportarXmlButton_OnClick(object sender, RoutedEventArgs e)
         {
-            SelecaoDownloadNotaFiscal selecaoDownload = new SelecaoDownloadNotaFiscal();
+            SelecaoDownloadNotaFiscal selecaoDownload = new SelecaoDownloadNotaFiscal(Contexto);
 
-            ButtonOk selecaoOkButton = selecaoDownload.okButton;
+            selecaoDownload.SelecaoSucesso += delegate
 
-            selecaoOkButton.Click += delegate
                 {
                     System.Data.DataSet fileTo = new System.Data.DataSet();
                     // ReadXml throws on a missing or malformed file before any import is

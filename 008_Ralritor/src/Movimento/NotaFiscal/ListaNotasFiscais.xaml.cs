@@ -341,7 +341,7 @@ namespace Ralritor.Movimento.NotaFiscal
             {
                 // Exact decimal equality: the invoice total must match the sum of payment lines to
                 // the cent, e.g. 100.00 against 99.99 blocks transmission.
-                if (itemAtual.total_ICMSTot_vNF != itemAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.codi_modalidade != codigoSemPagamento))
+                if (itemAtual.total_ICMSTot_vNF != itemAtual.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade) && itemAtual.fiscal_nfe_modalidade_pagamento.All(p => p.nume_modalidade != codigoSemPagamento))
                 {
                     MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", o Valor das Parcelas/Faturas/Duplicatas está diferente do Valor Total da NF-e.", CorFundo.Vermelho);
                     return;
@@ -426,26 +426,6 @@ namespace Ralritor.Movimento.NotaFiscal
                     danfe.ImprimeDanfceTermica(false, "VIA DO CONSUMIDOR");
             }
         }
-
-        private void ImportarXmlButton_OnClick(object sender, RoutedEventArgs e)
-        {
-            try
-            {
-                ImportacaoXml.SelecaoDownloadNotaFiscal selecaoDownload = new ImportacaoXml.SelecaoDownloadNotaFiscal(Contexto) {Owner = System.Windows.Window.GetWindow(this)};
-                selecaoDownload.SelecaoSucesso += (sender2, e2) =>
-                                                  {
-                                                      // The list is reloaded only when the download dialog
-                                                      // actually fetched at least one invoice.
-                                                      if (selecaoDownload.JaBaixouAlgumaNota)
-                                                          AtualizaLista();
-                                                  };
-                selecaoDownload.ShowDialog();
-            }
-            catch (Exception)
-            {
-            }
-
-            ListaBaseTela.TextoPesquisaTextBox.Focus();
-        }
     }
+
 }

@@ -91,7 +91,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			}
 			string text2 = Path.Combine(new string[]
 			{
-				GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.LocalArquivosXMLNFe)
+				GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_PASTA_ARQUIVOS_XML_NFE_NFCE)
 			});
 			string text3 = text2;
 			if (string.IsNullOrEmpty(text2) || text2 == Login.PastaArquivosComunsValrazo)

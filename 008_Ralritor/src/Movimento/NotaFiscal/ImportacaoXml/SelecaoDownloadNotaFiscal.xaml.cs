@@ -29,7 +29,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             Contexto = contexto;
             InitializeComponent();
 
-            PathPastaXmlNfe = Path.Combine(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Ralritor_Nfe_Path));
+            PathPastaXmlNfe = Path.Combine(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_PASTA_ARQUIVOS_XML_NFE_NFCE));
             PathPastaNfe = !string.IsNullOrEmpty(PathPastaXmlNfe) ? PathPastaXmlNfe : Path.Combine(Login.PastaArquivosComunsValrazo, "Nfe");
 
             #region Path Pasta Nfe do Emissor (de acordo com o cnpj ou ie)

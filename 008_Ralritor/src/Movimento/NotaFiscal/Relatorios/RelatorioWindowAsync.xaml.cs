@@ -9,7 +9,6 @@ using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
-using EstadosTabela2 = Titanium.Controles.EstadosTabela;
 
 namespace Ralritor.Movimento.NotaFiscal.Relatorios
 {
