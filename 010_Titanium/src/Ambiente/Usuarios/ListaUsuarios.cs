@@ -60,21 +60,21 @@ namespace Titanium.Ambiente.Usuarios
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var cols = new List<DataGridColumn>
             {
-                new ColunaTexto("Nome", new Binding("nome_usuario"), .45, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Login", new Binding("logi_usuario"), .2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Data/Hora Cadastro", new Binding("data_cadastro"), .25, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("Nome", new Binding("nome_usuario"), .45, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Login", new Binding("logi_usuario"), .2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Data/Hora Cadastro", new Binding("data_cadastro"), .25, AlinhamentoColuna.ESQUERDA),
                 new ColunaTexto("Responsável pelo Cadastro",
-                    new Binding("sistema_usuario_responsavel.nome_usuario"), .3, AlinhamentoColuna.Esquerda),
+                    new Binding("sistema_usuario_responsavel.nome_usuario"), .3, AlinhamentoColuna.ESQUERDA),
                 new ColunaTexto("Data/Hora Login",
                     new Binding("data_hora_login") {Converter = new ConversorDataNulo()}, .25,
-                    AlinhamentoColuna.Esquerda),
+                    AlinhamentoColuna.ESQUERDA),
                 new ColunaTexto("Ponto de Acesso Login", new Binding("nome_ponto_de_acesso_login"), .3,
-                    AlinhamentoColuna.Esquerda),
+                    AlinhamentoColuna.ESQUERDA),
                 new ColunaTexto("Data/Hora Logout",
                     new Binding("data_hora_logout") {Converter = new ConversorDataNulo()}, .25,
-                    AlinhamentoColuna.Esquerda),
+                    AlinhamentoColuna.ESQUERDA),
                 new ColunaTexto("Desligamento", new Binding("data_desligamento") {Converter = new ConversorDataNulo()}, .25,
-                    AlinhamentoColuna.Esquerda)
+                    AlinhamentoColuna.ESQUERDA)
             };
             // Colecao is read here, before any filter is chosen. Only the "ADMSIS" login sees the
             // delete button.

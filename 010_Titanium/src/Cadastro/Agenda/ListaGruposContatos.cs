@@ -51,7 +51,7 @@ namespace Titanium.Cadastro.Agenda
             var colunas = new List<DataGridColumn>
             {
                 new Utilitarios.ColunaComposta("", "hexa_cor_grupo", 0.2,
-                    Titanium.Utilitarios.AlinhamentoColuna.Esquerda)
+                    Titanium.Utilitarios.AlinhamentoColuna.ESQUERDA)
                 {
                     // The background comes from the stored colour text; if that text cannot be
                     // parsed the converter falls back to white.
@@ -59,11 +59,11 @@ namespace Titanium.Cadastro.Agenda
                     { Converter = new ConversorGrupoCor() }
                 },
                 new Titanium.Utilitarios.ColunaTexto("Título do Grupo",
-                    new Binding("nome_contato_grupo"), 0.6, Titanium.Utilitarios.AlinhamentoColuna.Esquerda),
+                    new Binding("nome_contato_grupo"), 0.6, Titanium.Utilitarios.AlinhamentoColuna.ESQUERDA),
                 new Titanium.Utilitarios.ColunaTexto("Número de Contatos",
                     new Binding("codi_contato_grupo")
                     { Converter = new ConversorNumeroContatosGrupo() }, 0.2,
-                    Titanium.Utilitarios.AlinhamentoColuna.Direita)
+                    Titanium.Utilitarios.AlinhamentoColuna.DIREITA)
             };
 
             // Colecao is read here, once, so a filter assigned after construction does not affect

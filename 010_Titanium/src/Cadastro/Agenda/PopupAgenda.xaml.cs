@@ -71,12 +71,12 @@ namespace Titanium.Cadastro.Agenda
 
             List<DataGridColumn> colunas = new List<DataGridColumn>()
             {
-                new ColunaTexto("Nome", new Binding("nome_contato"), 0.4, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Telefone 1", new Binding("fone_primario"), 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Telefone 2", new Binding("fone_secundario"), 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Celular", new Binding("fone_celular"), 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("e-mail", new Binding("mail_contato"), 0.3, AlinhamentoColuna.Esquerda),
-                new ColunaComposta("Grupo", "geral_contato_grupo.nome_contato_grupo", 0.2, AlinhamentoColuna.Direita)
+                new ColunaTexto("Nome", new Binding("nome_contato"), 0.4, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Telefone 1", new Binding("fone_primario"), 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Telefone 2", new Binding("fone_secundario"), 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Celular", new Binding("fone_celular"), 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("e-mail", new Binding("mail_contato"), 0.3, AlinhamentoColuna.ESQUERDA),
+                new ColunaComposta("Grupo", "geral_contato_grupo.nome_contato_grupo", 0.2, AlinhamentoColuna.DIREITA)
                 {
                     BindingTexto = new Binding("geral_contato_grupo.nome_contato_grupo"),
                     BindingFundo = new Binding("geral_contato_grupo.hexa_cor_grupo")

@@ -66,9 +66,9 @@ namespace Titanium.Cadastro.CentroDeCustos
             List<DataGridColumn> colunas = new List<DataGridColumn>
             {
                 new Titanium.Utilitarios.ColunaTexto("Código do Centro De Custo",
-                    new Binding("nume_codigo_reduzido"), 0.4, Utilitarios.AlinhamentoColuna.Esquerda),
+                    new Binding("nume_codigo_reduzido"), 0.4, Utilitarios.AlinhamentoColuna.ESQUERDA),
                 new Titanium.Utilitarios.ColunaTexto("Título", new Binding("nome_centro_custo"),
-                    0.6, Utilitarios.AlinhamentoColuna.Esquerda),
+                    0.6, Utilitarios.AlinhamentoColuna.ESQUERDA),
 
             };
             ListaBaseTela = new Controles.ListaBase(Titulo, Contexto, Colecao, colunas)

@@ -111,9 +111,9 @@ namespace Titanium.Cadastro.ContaOperacional
             var colunas =
                 new List<DataGridColumn>() {                
                 new ColunaTexto("Classificação", new Binding(".") {Converter = new ConversorCodigoExtendidoContaOperacional()}, 0.08),                                
-                new ColunaTexto("Reduzido", new Binding("nume_codigo_reduzido"), 0.03, AlinhamentoColuna.Direita),                
+                new ColunaTexto("Reduzido", new Binding("nume_codigo_reduzido"), 0.03, AlinhamentoColuna.DIREITA),                
                 new ColunaTexto("Nome da Conta", new Binding(".") {Converter = new ConversorTabulacaoNomeContaOperacional()}, 0.6),
-                new ColunaComposta("Natureza", "tipo_natureza_conta", 0.08, AlinhamentoColuna.Centro){
+                new ColunaComposta("Natureza", "tipo_natureza_conta", 0.08, AlinhamentoColuna.CENTRO){
                     BindingTexto = new Binding("tipo_natureza_conta"){Converter = new ConversorNaturezaContaOperacionalNome()},
                     BindingFundo = new Binding("tipo_natureza_conta"){Converter = new ConversorNaturezaContaOperacionalCor()}
                 },

@@ -46,8 +46,8 @@ namespace Titanium.Cadastro.DepartamentoSetor
             Contexto = contexto ?? new TitaniumEntidades(Login.ConexaoStringTitanium);
             var columns = new List<DataGridColumn>
             {
-                new ColunaTexto("Código", new Binding("codi_departamento_setor"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Departamento/Setor", new Binding("nome_departamento_setor"), 0.8, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Código", new Binding("codi_departamento_setor"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Departamento/Setor", new Binding("nome_departamento_setor"), 0.8, AlinhamentoColuna.ESQUERDA)
                 ,
             };
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, columns)

@@ -65,16 +65,16 @@ namespace Titanium.Cadastro.Funcionarios
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             List<DataGridColumn> colunas = new List<DataGridColumn>
             {
-                new ColunaTexto("Código", new Binding("codi_funcionario"), 0.1, AlinhamentoColuna.Direita),
-                new ColunaTexto("Nome do Funcionário", new Binding("nome_funcionario"), 0.4, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("CPF", new Binding("nume_cpf"){Converter = new ConversorCpf()}, 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Cargo / Função", new Binding("geral_cargo.desc_cargo"), 0.3, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Departamento/Setor", new Binding("geral_departamento_setor.nome_departamento_setor"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Centro de Custos", new Binding("geral_departamento_setor.cash_centro_custo.nome_centro_custo"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto(" Admissão ", new Binding("data_admissao"){StringFormat="{0:d}",Converter = new ConversorDataNulo()}, 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Data Saída", new Binding("data_saida"){StringFormat="{0:d}",Converter = new ConversorDataNulo()}, 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Status", new Binding("stat_funcionario"){Converter = new ConversorStatusFuncionario()}, 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Rfid", new Binding("nume_rfid_funcionario"), 0.2, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Código", new Binding("codi_funcionario"), 0.1, AlinhamentoColuna.DIREITA),
+                new ColunaTexto("Nome do Funcionário", new Binding("nome_funcionario"), 0.4, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("CPF", new Binding("nume_cpf"){Converter = new ConversorCpf()}, 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Cargo / Função", new Binding("geral_cargo.desc_cargo"), 0.3, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Departamento/Setor", new Binding("geral_departamento_setor.nome_departamento_setor"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Centro de Custos", new Binding("geral_departamento_setor.cash_centro_custo.nome_centro_custo"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto(" Admissão ", new Binding("data_admissao"){StringFormat="{0:d}",Converter = new ConversorDataNulo()}, 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Data Saída", new Binding("data_saida"){StringFormat="{0:d}",Converter = new ConversorDataNulo()}, 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Status", new Binding("stat_funcionario"){Converter = new ConversorStatusFuncionario()}, 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Rfid", new Binding("nume_rfid_funcionario"), 0.2, AlinhamentoColuna.ESQUERDA)
             };
 
             // Index 2 is the CPF column; it is dropped when the full employee record is not in

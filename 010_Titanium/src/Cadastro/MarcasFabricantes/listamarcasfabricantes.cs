@@ -54,8 +54,8 @@ namespace Titanium.Cadastro.MarcasFabricantes
             var colunas = new List<DataGridColumn>
             {
                 //Aqui preenche as colunas com os campos disponíveis.
-                new ColunaTexto("Código", new Binding("codi_marca_fabricante"), 0.13, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Nome da Marca ou Fabricante", new Binding("nome_marca_fabricante"), 0.3, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Código", new Binding("codi_marca_fabricante"), 0.13, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Nome da Marca ou Fabricante", new Binding("nome_marca_fabricante"), 0.3, AlinhamentoColuna.ESQUERDA)
             };
 
             //Preenche a lista com as marcas

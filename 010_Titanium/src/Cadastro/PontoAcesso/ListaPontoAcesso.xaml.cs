@@ -40,14 +40,14 @@ namespace Titanium.Cadastro.PontoAcesso
 
             List<DataGridColumn> Colunas = new List<DataGridColumn>
             {
-                new ColunaTexto("Ponto de Acesso/Pdv", new Binding("nome_ponto_de_acesso"), 0.30, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Data/Hora Cadastro", new Binding("data_cadastro"), 0.25, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Pasta Backup Automatico", new Binding("path_backup_ponto_acesso"), 0.30, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Data/Hora Login", new Binding("data_hora_login"), 0.25, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Usuário Login", new Binding("nome_usuario_login"), 0.40, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Data/Hora Logout", new Binding("data_hora_logout"), 0.25, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Inativação", new Binding("data_final_atividade") { StringFormat = "{0:d}" }, 0.12, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Hora Inativ.", new Binding("hora_final_atividade"), 0.12, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Ponto de Acesso/Pdv", new Binding("nome_ponto_de_acesso"), 0.30, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Data/Hora Cadastro", new Binding("data_cadastro"), 0.25, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Pasta Backup Automatico", new Binding("path_backup_ponto_acesso"), 0.30, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Data/Hora Login", new Binding("data_hora_login"), 0.25, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Usuário Login", new Binding("nome_usuario_login"), 0.40, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Data/Hora Logout", new Binding("data_hora_logout"), 0.25, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Inativação", new Binding("data_final_atividade") { StringFormat = "{0:d}" }, 0.12, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Hora Inativ.", new Binding("hora_final_atividade"), 0.12, AlinhamentoColuna.ESQUERDA)
             };
 
             // Colecao is read once here, so a Filtro assigned later only takes effect when Colecao

@@ -58,31 +58,31 @@ namespace Titanium.Cadastro.Relacionamentos
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var colunasLista = new List<DataGridColumn>
                                    {
-                                        new ColunaTexto("Código", new Binding("nume_codigo_reduzido"), 0.05,AlinhamentoColuna.Esquerda),
-                                        new ColunaTexto("Nome/Razão Social", new Binding("nome_razao_social"), 0.28,AlinhamentoColuna.Esquerda),
-                                        new ColunaTexto(Login.NomeSistema.Replace("-","").ToUpper() == "FARMS" && Login.AtividadeSementeira && FiltroRelacionamentoTipo == 'C' ? "Fazenda" : "Nome Fantasia", new Binding("nome_fantasia"), 0.2,AlinhamentoColuna.Esquerda),
+                                        new ColunaTexto("Código", new Binding("nume_codigo_reduzido"), 0.05,AlinhamentoColuna.ESQUERDA),
+                                        new ColunaTexto("Nome/Razão Social", new Binding("nome_razao_social"), 0.28,AlinhamentoColuna.ESQUERDA),
+                                        new ColunaTexto(Login.NomeSistema.Replace("-","").ToUpper() == "FARMS" && Login.AtividadeSementeira && FiltroRelacionamentoTipo == 'C' ? "Fazenda" : "Nome Fantasia", new Binding("nome_fantasia"), 0.2,AlinhamentoColuna.ESQUERDA),
                                         new ColunaTexto("Nº Celular", new Binding("fone_celular")
                                                                           {
                                                                             Converter = new ConversorNumTelefone()
-                                                                          }, 0.13,AlinhamentoColuna.Esquerda),
+                                                                          }, 0.13,AlinhamentoColuna.ESQUERDA),
                                         new ColunaTexto("Nº Telefone", new Binding("fone_primario")
                                                                           {
                                                                               Converter = new ConversorNumTelefone()
-                                                                          }, 0.13,AlinhamentoColuna.Esquerda),
+                                                                          }, 0.13,AlinhamentoColuna.ESQUERDA),
                                         new ColunaTexto("CPF ou CNPJ",new Binding(".")
                                                                           {
                                                                               Converter = new ConversorCpfOuCnpjRelacionamento()
-                                                                          }, 0.13,AlinhamentoColuna.Centro),
-                                        new ColunaTexto("Insc.Estadual", new Binding("nume_ie"), 0.1,AlinhamentoColuna.Esquerda),
-                                        new ColunaTexto("Bairro", new Binding("ende_bairro"), 0.07,AlinhamentoColuna.Esquerda),
-                                        new ColunaTexto("Município", new Binding("sistema_municipio.nome_municipio"), 0.14,AlinhamentoColuna.Esquerda),
+                                                                          }, 0.13,AlinhamentoColuna.CENTRO),
+                                        new ColunaTexto("Insc.Estadual", new Binding("nume_ie"), 0.1,AlinhamentoColuna.ESQUERDA),
+                                        new ColunaTexto("Bairro", new Binding("ende_bairro"), 0.07,AlinhamentoColuna.ESQUERDA),
+                                        new ColunaTexto("Município", new Binding("sistema_municipio.nome_municipio"), 0.14,AlinhamentoColuna.ESQUERDA),
                                      };
             // Limit columns are added only for lists other than suppliers, and only when the
             // company parameter is "S".
             if (FiltroRelacionamentoTipo != 'F' && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_LIMITE_PARA_VENDAS_A_PRAZO_SN) == "S")
-                colunasLista.Add(new ColunaTexto("Lim.A Prazo", new Binding("limi_disponivel") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.Direita));
+                colunasLista.Add(new ColunaTexto("Lim.A Prazo", new Binding("limi_disponivel") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.DIREITA));
             if (FiltroRelacionamentoTipo != 'F' && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_LIMITE_CARTAO_PRE_PAGO_SN) == "S")
-                colunasLista.Add(new ColunaTexto("Lim.Pré-Pago", new Binding("limi_pre_pago") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.Direita));
+                colunasLista.Add(new ColunaTexto("Lim.Pré-Pago", new Binding("limi_pre_pago") { StringFormat = "{0:n2}" }, 0.1, AlinhamentoColuna.DIREITA));
             ListaBaseTela = new Controles.ListaBase(Titulo, Contexto, Colecao, colunasLista)
                                 {
                                     TipoJanelaRelatorio = typeof(RelatorioWindow),

@@ -52,8 +52,8 @@ namespace Titanium.Cadastro.SafraEspecieSemente
 
             List<System.Windows.Controls.DataGridColumn> colunas = new System.Windows.Controls.DataGridColumn[]
             {
-                new ColunaTexto("Espécie de Planta", new Binding("nome_especie"), 0.5, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Nome Científico", new Binding("nome_cientifico"), 0.5, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Espécie de Planta", new Binding("nome_especie"), 0.5, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Nome Científico", new Binding("nome_cientifico"), 0.5, AlinhamentoColuna.ESQUERDA)
             }.ToList();
 
             ListaBaseTela = new ListaBase(Titulo, Contexto, this.Colecao, colunas)

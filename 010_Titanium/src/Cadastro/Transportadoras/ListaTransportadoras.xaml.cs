@@ -23,11 +23,11 @@ namespace Titanium.Cadastro.Transportadoras {
             // With no context given, the list opens its own connection.
             Contexto = contexto ?? new TitaniumEntidades(Login.ConexaoStringTitanium);
             var colunas = new List<DataGridColumn> {
-                new ColunaTexto("Código", new Binding("codi_transportadora"), 0.13, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Nome da Transportadora", new Binding("nome_transportadora"), 0.35, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Telefone Primário", new Binding("fone_primario"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Telefone Secundario", new Binding("fone_secundario"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Telefone Celular", new Binding("fone_celular"), 0.2, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Código", new Binding("codi_transportadora"), 0.13, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Nome da Transportadora", new Binding("nome_transportadora"), 0.35, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Telefone Primário", new Binding("fone_primario"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Telefone Secundario", new Binding("fone_secundario"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Telefone Celular", new Binding("fone_celular"), 0.2, AlinhamentoColuna.ESQUERDA)
             };
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas) {
                 TipoJanelaRelatorio = typeof(Transportadoras.Relatorios.RelatorioWindow),

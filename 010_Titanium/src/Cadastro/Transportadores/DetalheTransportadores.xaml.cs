@@ -119,13 +119,13 @@ namespace Titanium.Cadastro.Transportadores
          // ====================================================================================================
          List<DataGridColumn> colunasLista = new List<DataGridColumn>
                     {
-                new Utilitarios.ColunaTexto("Nome do Transportador", new Binding("nome_transportador"), .35, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("CPF", new Binding("nume_cpf"){Converter = new Titanium.Utilitarios.ConversorCpf()}, .15, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("Placa", new Binding("plac_veiculo"), .15, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("Caminhão", new Binding("mode_veiculo") , .3, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("Telefone Primário", new Binding("fone_primario") , .2, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("Telefone Secundario", new Binding("fone_secundario"), .2, Utilitarios.AlinhamentoColuna.Esquerda) ,
-                new Utilitarios.ColunaTexto("Telefone Celular", new Binding("fone_celular") , .2, Utilitarios.AlinhamentoColuna.Esquerda)
+                new Utilitarios.ColunaTexto("Nome do Transportador", new Binding("nome_transportador"), .35, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("CPF", new Binding("nume_cpf"){Converter = new Titanium.Utilitarios.ConversorCpf()}, .15, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("Placa", new Binding("plac_veiculo"), .15, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("Caminhão", new Binding("mode_veiculo") , .3, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("Telefone Primário", new Binding("fone_primario") , .2, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("Telefone Secundario", new Binding("fone_secundario"), .2, Utilitarios.AlinhamentoColuna.ESQUERDA) ,
+                new Utilitarios.ColunaTexto("Telefone Celular", new Binding("fone_celular") , .2, Utilitarios.AlinhamentoColuna.ESQUERDA)
                     };
 
 

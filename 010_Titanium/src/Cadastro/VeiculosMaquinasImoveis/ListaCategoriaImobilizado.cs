@@ -58,7 +58,7 @@ namespace Titanium.Cadastro.VeiculosMaquinasImoveis
 
             var colunas = new List<DataGridColumn>()
                               {
-					new ColunaTexto("Nome Categoria", new Binding("nome_categoria_imobilizado"),0.4,AlinhamentoColuna.Esquerda),
+					new ColunaTexto("Nome Categoria", new Binding("nome_categoria_imobilizado"),0.4,AlinhamentoColuna.ESQUERDA),
                     };
             
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas)

@@ -63,13 +63,13 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
 
             List<DataGridColumn> colunas = new List<DataGridColumn>
             {
-                new ColunaTexto("Nome", new Binding("nome_razao_social"), 0.3, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Vendedor/Representante", new Binding("tipo_vendedor_representante") {Converter = new ConversorVendedorRepresentante()}, 0.1, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("e-mail", new Binding("mail_vendedor_representante"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Cidade", new Binding("sistema_municipio.nome_municipio"), 0.2, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Fone 1", new Binding("fone_primario"), 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Fone 2", new Binding("fone_secundario"), 0.15, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Celular", new Binding("fone_celular"), 0.15, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Nome", new Binding("nome_razao_social"), 0.3, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Vendedor/Representante", new Binding("tipo_vendedor_representante") {Converter = new ConversorVendedorRepresentante()}, 0.1, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("e-mail", new Binding("mail_vendedor_representante"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Cidade", new Binding("sistema_municipio.nome_municipio"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Fone 1", new Binding("fone_primario"), 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Fone 2", new Binding("fone_secundario"), 0.15, AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Celular", new Binding("fone_celular"), 0.15, AlinhamentoColuna.ESQUERDA)
             };
 
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunas)

@@ -113,14 +113,14 @@ namespace Titanium.Movimento.CartaFrete
 
             List<DataGridColumn> colunas = new List<DataGridColumn>
             {
-                new Utilitarios.ColunaTexto("NºCarta Frete", new Binding("codi_carta_frete"), 0.07, AlinhamentoColuna.Direita),
-                new Utilitarios.ColunaTexto("D a t a", new Binding("data_carta_frete"){ StringFormat = "{0:d}" }, 0.1, AlinhamentoColuna.Esquerda),
-                new Utilitarios.ColunaTexto("Nº NF", new Binding("nume_nota_fiscal"), 0.07, AlinhamentoColuna.Esquerda),
-                new Utilitarios.ColunaTexto("Cliente", new Binding("geral_relacionamento.nome_razao_social"), 0.2, AlinhamentoColuna.Esquerda),
-                new Utilitarios.ColunaTexto("Transportador", new Binding("geral_transportador.nome_transportador"), 0.18, AlinhamentoColuna.Esquerda),
-                new Utilitarios.ColunaTexto("Qtde ", new Binding("qtde_carga"){ StringFormat = "{0:n3}" }, 0.12, AlinhamentoColuna.Direita),
-                new Utilitarios.ColunaTexto("Un", new Binding("unid_medida"), 0.12, AlinhamentoColuna.Direita),
-                new Utilitarios.ColunaTexto("Frete TOTAL", new Binding("valo_total_frete"){ StringFormat = "{0:n3}" }, 0.12, AlinhamentoColuna.Direita),
+                new Utilitarios.ColunaTexto("NºCarta Frete", new Binding("codi_carta_frete"), 0.07, AlinhamentoColuna.DIREITA),
+                new Utilitarios.ColunaTexto("D a t a", new Binding("data_carta_frete"){ StringFormat = "{0:d}" }, 0.1, AlinhamentoColuna.ESQUERDA),
+                new Utilitarios.ColunaTexto("Nº NF", new Binding("nume_nota_fiscal"), 0.07, AlinhamentoColuna.ESQUERDA),
+                new Utilitarios.ColunaTexto("Cliente", new Binding("geral_relacionamento.nome_razao_social"), 0.2, AlinhamentoColuna.ESQUERDA),
+                new Utilitarios.ColunaTexto("Transportador", new Binding("geral_transportador.nome_transportador"), 0.18, AlinhamentoColuna.ESQUERDA),
+                new Utilitarios.ColunaTexto("Qtde ", new Binding("qtde_carga"){ StringFormat = "{0:n3}" }, 0.12, AlinhamentoColuna.DIREITA),
+                new Utilitarios.ColunaTexto("Un", new Binding("unid_medida"), 0.12, AlinhamentoColuna.DIREITA),
+                new Utilitarios.ColunaTexto("Frete TOTAL", new Binding("valo_total_frete"){ StringFormat = "{0:n3}" }, 0.12, AlinhamentoColuna.DIREITA),
             };
 
             #endregion

@@ -88,8 +88,8 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
             System.Collections.Generic.List<DataGridColumn> colunas = new System.Collections.Generic.List<DataGridColumn>( );
             // Column widths are fractions of the grid: 0.1 for the code and 0.9 for the
             // description, summing to 1.
-            colunas.Add(new ColunaTexto("Código", new Binding("nume_cnae"), 0.1, AlinhamentoColuna.Direita));
-            colunas.Add(new ColunaTexto("Descrição", new Binding("desc_cnae"), 0.9, AlinhamentoColuna.Esquerda));
+            colunas.Add(new ColunaTexto("Código", new Binding("nume_cnae"), 0.1, AlinhamentoColuna.DIREITA));
+            colunas.Add(new ColunaTexto("Descrição", new Binding("desc_cnae"), 0.9, AlinhamentoColuna.ESQUERDA));
             ListaBaseTela = new ListaBase(Titanium.Cadastro.TabelasBase.Cnae.ListaCnae.Titulo,
                                                   Contexto, 
                                                   Colecao,

@@ -89,10 +89,10 @@ namespace Titanium.Cadastro.TabelasBase.Municipios
             FiltroUF = filtroUF;
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             System.Collections.Generic.List<DataGridColumn> colunas = new System.Collections.Generic.List<DataGridColumn>();
-            colunas.Add(new ColunaTexto("Código IBGE", new Binding("codi_ibge"), 0.1, AlinhamentoColuna.Esquerda));
-            colunas.Add(new ColunaTexto("Nome", new Binding("nome_municipio"), 0.4, AlinhamentoColuna.Esquerda));
+            colunas.Add(new ColunaTexto("Código IBGE", new Binding("codi_ibge"), 0.1, AlinhamentoColuna.ESQUERDA));
+            colunas.Add(new ColunaTexto("Nome", new Binding("nome_municipio"), 0.4, AlinhamentoColuna.ESQUERDA));
             // Column widths 0.1, 0.4 and 0.2 add up to 0.7 of the grid, not the whole width.
-            colunas.Add(new ColunaTexto("UF", new Binding("esta_municipio"), 0.2, AlinhamentoColuna.Esquerda));
+            colunas.Add(new ColunaTexto("UF", new Binding("esta_municipio"), 0.2, AlinhamentoColuna.ESQUERDA));
            
             ListaBaseTela = new ListaBase(Titulo, 
                                             Contexto, 

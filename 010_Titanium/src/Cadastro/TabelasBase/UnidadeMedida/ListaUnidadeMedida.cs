@@ -38,9 +38,9 @@ namespace Titanium.Cadastro.TabelasBase.UnidadeMedida
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var listaColuna = new List<DataGridColumn>
             {
-                new ColunaTexto("Código", new Binding("codi_unidade_medida"), 0.13,AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Unidade", new Binding("unid_medida"), 0.4,AlinhamentoColuna.Esquerda),
-                new ColunaTexto("Descrição", new Binding("desc_unidade_medida"), 0.4,AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Código", new Binding("codi_unidade_medida"), 0.13,AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Unidade", new Binding("unid_medida"), 0.4,AlinhamentoColuna.ESQUERDA),
+                new ColunaTexto("Descrição", new Binding("desc_unidade_medida"), 0.4,AlinhamentoColuna.ESQUERDA)
             };
             // Colecao is read here while Filtro is still null, so the list base receives the full
             // ordered list.
