@@ -20,7 +20,9 @@ namespace Ralritor.Movimento.NotaFiscal
         /// </summary>
         private void AtualizaTotaisNotaFiscal()
         {
-            TotaisNotaFiscal.Atualiza((fiscal_nfe)View.CurrentItem);
+            var notaFiscal = (fiscal_nfe)View.CurrentItem;
+            TotaisNotaFiscal.Atualiza(notaFiscal, notaFiscal.fiscal_nfe_item);
+
         }
 
     }

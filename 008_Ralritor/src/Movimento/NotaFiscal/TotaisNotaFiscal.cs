@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Ralritor.Movimento.NotaFiscal
@@ -9,9 +10,10 @@ namespace Ralritor.Movimento.NotaFiscal
     /// </summary>
     public static class TotaisNotaFiscal
     {
-        public static void Atualiza(fiscal_nfe nfe)
+        public static void Atualiza(fiscal_nfe nfe, IEnumerable<fiscal_nfe_item> itensNota)
         {
-            var itens = nfe.fiscal_nfe_item.ToList();
+            var itens = itensNota.ToList();
+
 
             nfe.total_ICMSTot_vProd = itens.Sum(p => p.valo_total ?? 0);
             nfe.total_ICMSTot_vBC = itens.Sum(p => p.valo_bc_icms ?? 0);
