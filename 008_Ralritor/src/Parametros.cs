@@ -253,5 +253,10 @@ namespace Ralritor
         // Read by the property register and the NCM table update.
         EmpresaMesclada,
         VersaoTabelaNCM,
+
+        // Read by the NF-e XML import (SelecaoDownloadNotaFiscal): parts and pesticide invoices.
+        Pecas_Reposicao_Nf_Transferencia,
+        Usa_Importacao_Nota_Defensivos,
+
     }
 }

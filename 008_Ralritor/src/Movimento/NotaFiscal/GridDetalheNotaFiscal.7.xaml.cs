@@ -85,7 +85,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     }
                     else
                     {
-                        if (Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_CancelarNotaFiscalSemCancelarVendaSN, TipoPermissao.Editar,
+                        if (Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_CancelarNotaFiscalSemCancelarVendaSN, TipoPermissao.Sim,
                         Window.GetWindow(this), false, false))
                         {
                             if (MensagemAlerta.Pergunta(Titanium.Login.UsuarioRegistrado.nome_usuario + ", essa NF foi gerada a partir da VENDA nº " + venda.nume_venda_empresa + "\nVocê quer mesmo cancelá-la ?", CorFundo.Amarelo) == BotaoSelecao.Segundo)

@@ -35,7 +35,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			fiscal_nfe itemAtual = View.CurrentItem as fiscal_nfe;
 			if (itemAtual.tipo_destino_mercadoria == "P" || string.IsNullOrEmpty(itemAtual.tipo_destino_mercadoria))
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_NotaFiscal_GeraEntradaNoEstoqueSN, TipoPermissao.Alteracao, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_NotaFiscal_GeraEntradaNoEstoqueSN, TipoPermissao.Alterar, Window.GetWindow(this)))
 					return;
 				var entradaProduto = Contexto.ralritor_entrada_produto.FirstOrDefault(p => p.codi_nf_entrada == itemAtual.codi_nfe && p.situ_entrada_produto == "O");
 				if (entradaProduto == null)
@@ -107,7 +107,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			// destination value, so only one branch runs per click.
 			if (itemAtual.tipo_destino_mercadoria == "X")
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL, TipoPermissao.Exclusao, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL, TipoPermissao.Excluir, Window.GetWindow(this)))
 					return;
 				// Storeroom and pesticide data live in a separate database. The context is opened
 				// per click and disposed here.
@@ -158,7 +158,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			}
 			if (itemAtual.tipo_destino_mercadoria == "D")
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Defensivo_FertilizanteTL, TipoPermissao.Exclusao, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Frota.Permissoes.Frota_Movimento_Entrada_Defensivo_FertilizanteTL, TipoPermissao.Excluir, Window.GetWindow(this)))
 					return;
 				using (var contextoFrota = new FrotaEntidades(Login.ConexaoStringFrota))
 				{

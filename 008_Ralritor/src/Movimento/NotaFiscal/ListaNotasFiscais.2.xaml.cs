@@ -21,6 +21,7 @@ namespace Ralritor.Movimento.NotaFiscal
         public static RalritorEntidades Contexto;
         public static bool UtilizaValidadeProduto;
         private readonly string Titulo;
+        private decimal QtdePorUnidadeNf;
 
         public Enum PermissaoTela
         {

@@ -29,11 +29,9 @@ namespace Ralritor.Movimento.NotaFiscal
         /// </summary>
         private void InutilizarNumerosButton_OnClick(object sender, RoutedEventArgs e)
         {
-            SelecaoNotaFiscalInutilizacao selecaoInutilizacao = new SelecaoNotaFiscalInutilizacao();
+            SelecaoNotaFiscalInutilizacao selecaoInutilizacao = new SelecaoNotaFiscalInutilizacao(null, Contexto);
 
-            ButtonOk selecaoOkButton = selecaoInutilizacao.okButton;
-
-            selecaoOkButton.Click += delegate
+            selecaoInutilizacao.SelecaoSucesso += delegate
                 {
                     // int.Parse throws on empty or non-numeric text, and nothing here catches it.
                     // If the start is greater than the end, the loop never runs, yet the counter

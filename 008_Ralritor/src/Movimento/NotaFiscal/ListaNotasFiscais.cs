@@ -670,8 +670,8 @@ namespace Ralritor.Movimento.NotaFiscal
 							// similarity score is stored in the code field, so the best match can
 							// be sorted and its code read back.
 							var compareGoalStringBrand = new geral_marca_fabricante() { nome_marca_fabricante = ralritorProduto.codi_marca_fabricante.ToString().PadLeft(4, '0') + ralritorProduto.nome_marca_fabricante };
-							var compareSource = (short)ralritorProduto.nome_marca_fabricante.ComparaSemelhanca(record.ide_emit_xNome);
-							var compareProduct = (short)ralritorProduto.nome_marca_fabricante.ComparaSemelhanca(itemNf.nome_produto);
+							var compareSource = (short)TrataString.ComparaSemelhanca(ralritorProduto.nome_marca_fabricante, record.ide_emit_xNome);
+							var compareProduct = (short)TrataString.ComparaSemelhanca(ralritorProduto.nome_marca_fabricante, itemNf.nome_produto);
 							compareGoalStringBrand.codi_marca_fabricante = compareSource > compareProduct ? compareSource : compareProduct;
 							marcasComparadas.Add(compareGoalStringBrand);
 						}

@@ -59,7 +59,7 @@ namespace Ralritor.Movimento.NotaFiscal
                         if (MensagemAlerta.Pergunta(UsuarioRegistrado.nome_usuario + ", essa NF-e foi gerada a partir do Agrupamento de Contas a Receber nº " + codigoAgrupamento + "\nVocê quer mesmo cancelá-la ?", CorFundo.Amarelo, BotoesVisiveis.SimNao) == BotaoSelecao.Nao)
                             return;
                     }
-                    else if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_CancelarNotaFiscalSemCancelarVendaSN, TipoPermissao.Gerencia, Window.GetWindow(this), false, false))
+                    else if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_CancelarNotaFiscalSemCancelarVendaSN, TipoPermissao.Sim, Window.GetWindow(this), false, false))
                     {
                         if (MensagemAlerta.Pergunta(UsuarioRegistrado.nome_usuario + ", essa NF foi gerada a partir da VENDA nº " + venda.nume_venda_empresa.ToString() + "\nVocê quer mesmo cancelá-la ?", CorFundo.Amarelo, BotoesVisiveis.SimNao) == BotaoSelecao.Nao)
                             return;

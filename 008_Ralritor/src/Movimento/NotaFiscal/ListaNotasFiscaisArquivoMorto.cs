@@ -83,28 +83,28 @@ namespace Ralritor.Movimento.NotaFiscal
       bool flag = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, (Enum) Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) == "S";
       List<DataGridColumn> list = new List<DataGridColumn>()
       {
-        (DataGridColumn) new ColunaTexto("Número", (BindingBase) new Binding("ide_nNF"), 0.08, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Modelo", (BindingBase) new Binding("ide_mod")
+        (DataGridColumn) new ColunaTexto("Número", new Binding("ide_nNF"), 0.08, AlinhamentoColuna.Central),
+        (DataGridColumn) new ColunaTexto("Modelo", new Binding("ide_mod")
         {
           Converter = ((IValueConverter) new ConversorModeloNotaFiscal())
         }, 0.09, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Série", (BindingBase) new Binding("ide_serie"), 0.05, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Emissão", (BindingBase) new Binding("ide_dEmi")
+        (DataGridColumn) new ColunaTexto("Série", new Binding("ide_serie"), 0.05, AlinhamentoColuna.Central),
+        (DataGridColumn) new ColunaTexto("Emissão", new Binding("ide_dEmi")
         {
           StringFormat = "{0:d}"
         }, 0.13, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Saída/Entrada", (BindingBase) new Binding("ide_dSaiEnt")
+        (DataGridColumn) new ColunaTexto("Saída/Entrada", new Binding("ide_dSaiEnt")
         {
           StringFormat = "{0:d}"
         }, 0.13, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Hora", (BindingBase) new Binding("ide_hSaiEnt"), 0.07, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Remetente", (BindingBase) new Binding("ide_emit_xNome"), 0.5, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Destinatário", (BindingBase) new Binding("ide_dest_xNome"), 0.5, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Valor Líquido", (BindingBase) new Binding("total_ICMSTot_vNF")
+        (DataGridColumn) new ColunaTexto("Hora", new Binding("ide_hSaiEnt"), 0.07, AlinhamentoColuna.Esquerda),
+        (DataGridColumn) new ColunaTexto("Remetente", new Binding("ide_emit_xNome"), 0.5, AlinhamentoColuna.Esquerda),
+        (DataGridColumn) new ColunaTexto("Destinatário", new Binding("ide_dest_xNome"), 0.5, AlinhamentoColuna.Esquerda),
+        (DataGridColumn) new ColunaTexto("Valor Líquido", new Binding("total_ICMSTot_vNF")
         {
           StringFormat = "{0:###,###,##0.00}"
         }, 0.12, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Situação da Nota", (BindingBase) new Binding("situ_nfe"), 0.15, AlinhamentoColuna.Central)
+        (DataGridColumn) new ColunaTexto("Situação da Nota", new Binding("situ_nfe"), 0.15, AlinhamentoColuna.Central)
       };
       // Columns are removed by index, so this relies on the list order above: index 6 is
       // "Remetente" and index 7 is "Destinatário". For "S" and "E" the sender column is dropped
@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.NotaFiscal
         list.RemoveAt(6);
       else if (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "T")
       {
-        list.Add((DataGridColumn) new ColunaTexto("Manifestação", (BindingBase) new Binding("protNFe_infProt_chNFe")
+        list.Add((DataGridColumn) new ColunaTexto("Manifestação", new Binding("protNFe_infProt_chNFe")
         {
           Converter = ((IValueConverter) new ConversorManifestacaoNFeSimNao())
         }, 0.1, AlinhamentoColuna.Direita));

@@ -33,7 +33,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             // When the company has no emitter record, the include button is disabled further down.
             bool empresaNaoEmiteNotasFiscais = !Contexto.fiscal_emissor_nf.Any(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
             
-            UtilizaValidadeProduto = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONTROLE_DE_VALIDADE_DE_PRODUTOS_SN) == "S";
+            UtilizaValidadeProduto = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_UTILIZA_CONTROLE_DE_VALIDADE_DE_PRODUTOS_SN) == "S";
             var colunasGrid = new List<System.Windows.Controls.DataGridColumn> {
                 new ColunaTexto("Número", new Binding("ide_nNF"),0.08,AlinhamentoColuna.Direita),
                 new ColunaTexto("Modelo", new Binding("ide_mod") { Converter = new Ralritor.Utilitarios.ConversorModeloNotaFiscal() }, 0.09, AlinhamentoColuna.Esquerda),
@@ -169,7 +169,7 @@ namespace Ralritor.Movimento.NotaFiscal {
 
                 if (ModeloNotaFiscal == "55")
                 {
-                    var emissaoContingenciaAtiv = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S";
+                    var emissaoContingenciaAtiv = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S";
                     ListaBaseTela.AdicionaNovoBotaoCabecalho((emissaoContingenciaAtiv ? "Desativar" : "Ativar") + " Contingência", "Ctrl G", ContigenciaButton_OnClick);
                     ListaBaseTela.AdicionaNovoBotaoCabecalho("CC-e", "Ctrl R", TransmitirCCeButton_OnClick);
                 }
@@ -316,10 +316,10 @@ namespace Ralritor.Movimento.NotaFiscal {
             // The parameter is read again on each click instead of trusting the header caption,
             // which was fixed when the screen was built. The button text can therefore lag behind
             // the real state until the screen is reopened.
-            var emissaoContingenciaAtiv = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S";
+            var emissaoContingenciaAtiv = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S";
             if (emissaoContingenciaAtiv && MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você quer realmente DESATIVAR a Transmissão em Contigência ?", CorFundo.Vermelho_Claro, Titanium.Controles.BotoesVisiveis.Sim_Nao) == Titanium.Controles.BotaoSelecao.Sim_NoOk)
             {
-                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN, "N");
+                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN, "N");
                 // The parameter cache is reloaded so that later reads in this session see the
                 // value just written.
                 Login.CarregaListaParametros(new TitaniumEntidades(Login.ConexaoStringTitanium));
@@ -333,7 +333,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             }
             else if (!emissaoContingenciaAtiv && MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você quer realmente ATIVAR a Transmissão em Contigência ?", CorFundo.Vermelho_Claro, Titanium.Controles.BotoesVisiveis.Sim_Nao) == Titanium.Controles.BotaoSelecao.Sim_NoOk)
             {
-                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN, "S");
+                GerenciadorParametros.DefineParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN, "S");
                 Login.CarregaListaParametros(new TitaniumEntidades(Login.ConexaoStringTitanium));
                 MensagemAlerta.Exibe("Ok ! Emissão em Contingência ativada.", CorFundo.Verde_Claro);
                 MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Escape);

@@ -14,6 +14,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
     using Titanium;
 
     using Frota;
+    using fiscal_nfe = Ralritor.fiscal_nfe;
+    using fiscal_nfe_item = Ralritor.fiscal_nfe_item;
 
     /// <summary>
     /// Lógica interna para SelecaoXmlAjustePecaReposicao.xaml
@@ -74,7 +76,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             // Assumes the NF-e has an emission date; a null ide_dEmi throws on .Value here.
             this.dataEmissaoTextBox.Text = this.FiscalNFe.ide_dEmi.Value.ToShortDateString();
 
-            bool utilizaSpedIcmsIpi = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_SPED_ICMS_IPI_SN) == "S";
+            bool utilizaSpedIcmsIpi = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_UTILIZA_SPED_ICMS_IPI_SN) == "S";
 
             // Only with SPED in use does the emission month matter: if the NF-e was issued in the
             // current calendar month, both dates are prefilled with the NF-e entry/exit date;

@@ -112,7 +112,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 			// A null layout is treated as 0, which always sends the note to the generic Crystal
 			// report path below.
 			short _layoutDanfce = Login.PontoDeAcesso.layo_danfce ?? 0;
-			string logotipoPath = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_LOGOTIPO_IMPRESSO_NO_TICKET);
+			string logotipoPath = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_LOGOTIPO_IMPRESSORA_TERMICA);
 
 			#region === Mensagem Rodapé Cupom ===
 			msgRodape = (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_MENSAGEM_RODAPE_TICKET_VENDA) ?? "").Trim();
