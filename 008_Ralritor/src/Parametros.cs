@@ -257,6 +257,9 @@ namespace Ralritor
         // Read by the NF-e XML import (SelecaoDownloadNotaFiscal): parts and pesticide invoices.
         Pecas_Reposicao_Nf_Transferencia,
         Usa_Importacao_Nota_Defensivos,
+        // Read by the NFC-e transmitter (TransmissorNfce).
+        TRANSMITIR_NFE_NFC_SEFAZ,
+
 
     }
 }

@@ -51,7 +51,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     fiscal_emissor_nf numeradorNotaFiscal =
                         Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == codigoEmpresa);
 
-                    sistema_municipio municipio = Login.EmpresaRegistrada.sistema_municipio;
+                    var municipio = Login.EmpresaRegistrada.sistema_municipio;
                     string UFCaption = new ConversorUfCodigo().Convert(municipio.esta_municipio, null, null, null).ToString();
 
                     string serieInut = selecaoInutilizacao.serieTextBox.Text;
@@ -151,12 +151,10 @@ namespace Ralritor.Movimento.NotaFiscal
                     // saved in the same call.
                     Contexto.SaveChanges();
 
-                    DialogBox dialogBox = new DialogBox("Serie " + serieInut + ": Numeração Inutilizada do Nº " + numeroInicial +
+                    MensagemAlerta.Exibe("Serie " + serieInut + ": Numeração Inutilizada do Nº " + numeroInicial +
                                  " atÉ o Nº " + numeroFinal +
-                                 ".",
-                                 DialogIcon.Information, DialogButton.OK);
-                    dialogBox.Owner = Window.GetWindow(this);
-                    dialogBox.ShowDialog();
+                                 ".");
+
 
                 };
 

@@ -87,9 +87,9 @@ namespace Ralritor.Movimento.NotaFiscal
 
             icmsRetidoAnteriorStackPanel.Visibility = icmsUfDestinoStackPanel.Visibility = Visibility.Collapsed;
 
-            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
-            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
-            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
+            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
             PercentualMva = 0;
 
 
@@ -212,9 +212,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 if (st_icms_nf != null) defineCstEditavel(st_icms_nf.codi_situacao_tributaria);
             }
             icmsRetidoAnteriorStackPanel.Visibility = Visibility.Collapsed;
-            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
-            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
-            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (object)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
+            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
             decimal PercentualCreditoOutorgado = 0;
             decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_PERCENTUAL_DE_CREDITO_OUTORGADO_ICMS_MT), out PercentualCreditoOutorgado);
 
@@ -422,7 +422,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoNfeItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.PESQUISAR_PRODUTO,TipoPermissao.Visualizar)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             }, GetWindow(this));
             window.ShowDialog();

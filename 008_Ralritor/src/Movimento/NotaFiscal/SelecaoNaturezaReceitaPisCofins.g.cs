@@ -161,7 +161,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             tela.ListaBaseTela.AbertaComoPopup = true;
             tela.ListaBaseTela.ComboBoxRetornoPesquisa = this.produtoComboBox;
             tela.ListaBaseTela.TipoComboBoxItem = typeof(Ralritor.Utilitarios.ProdutoItem);
-            tela.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.ProdutoVisualizaCustoAntigo);
+            tela.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Cadastro_ProdutoTL, Titanium.TipoPermissao.Visualizar);
             Ralritor.Cadastro.Produto.ListaProduto.TipoProdutoMercadoria = "*";
             Titanium.Controles.Popup popup = new Titanium.Controles.Popup(tela, Window.GetWindow(this));
             popup.ShowDialog();

@@ -332,7 +332,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 }
             }
 
-            if (Parcela.nume_modalidade == (short)TipoModalidadePagamentoNotaFiscal.CartaoCredito || Parcela.nume_modalidade == (short)TipoModalidadePagamentoNotaFiscal.CartaoDebito)
+            if (Parcela.nume_modalidade == (short)Cash.Utilitarios.TipoMeioDePagamento.CARTAO_CREDITO || Parcela.nume_modalidade == (short)Cash.Utilitarios.TipoMeioDePagamento.CARTAO_DEBITO)
             {
                 // The card brand is asked for only once. Cancelling the dialog stops the save, and
                 // the chosen brand is also put in the shared

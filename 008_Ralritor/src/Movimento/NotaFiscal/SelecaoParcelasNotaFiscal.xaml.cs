@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 decimal? diferencaTotalizador = NotaFiscalAtual.total_ICMSTot_vNF - somaAtual;
                 decimal valorPrimeiraParcela = parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().Parcela.valo_modalidade;
                 decimal? novoValorPrimeiraParcela = valorPrimeiraParcela + diferencaTotalizador;
-                ((TextBox)parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().valorParcelaTextBox).Text = String.Format("{0:###,###,##0.00}", novoValorPrimeiraParcela);             
+                ((System.Windows.Controls.TextBox)parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().valorParcelaTextBox).Text = String.Format("{0:###,###,##0.00}", novoValorPrimeiraParcela);             
             }
             else //Cria Parcelas por Conta das que estão no Banco de dados
             {

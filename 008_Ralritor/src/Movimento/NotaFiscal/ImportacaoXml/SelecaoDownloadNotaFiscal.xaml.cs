@@ -236,7 +236,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                     }
                     catch (Exception ex)
                     {
-                        ExcecaoValrazo.mostrarMensagem("Erro na Manifestação de DFe", erro: ex);
+                        ExcecaoValrazo.mostrarMensagem("Erro na Manifestação de DFe", ex: ex);
                     }
 
                     #endregion Manifesta o Resumo

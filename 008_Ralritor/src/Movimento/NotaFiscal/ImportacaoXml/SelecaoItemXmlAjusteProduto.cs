@@ -452,7 +452,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             ListaProduto listaProduto = new ListaProduto(ContextoProduto, filtrar);
             listaProduto.ListaBaseTela.AbertaComoPopup = true;
             listaProduto.ListaBaseTela.TipoComboBoxItem = typeof(Ralritor.Utilitarios.ProdutoItem);
-            listaProduto.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.F_PRODUTO_1_LISTA_PRODUTO, TipoPermissao.A_Visualiza, null);
+            listaProduto.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar, null);
             Popup popup = new Popup(listaProduto, Window.GetWindow(this));
             popup.ShowDialog();
 
@@ -1108,7 +1108,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             listaProduto.ListaBaseTela.OcultaBotaoSelecionarNaPopUp = true;
             listaProduto.ListaBaseTela.AbertaComoPopup = true;
             listaProduto.ListaBaseTela.TipoComboBoxItem = typeof(Ralritor.Utilitarios.ProdutoItem);
-            listaProduto.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.F_PRODUTO_1_LISTA_PRODUTO, TipoPermissao.A_Visualiza, null);
+            listaProduto.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar, null);
             Popup popup = new Popup(listaProduto, Window.GetWindow(this));
             popup.ShowDialog();
         }

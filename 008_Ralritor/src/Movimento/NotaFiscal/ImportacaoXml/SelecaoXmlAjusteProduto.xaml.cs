@@ -375,7 +375,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                             AbertaComoPopup = true,
                             TipoComboBoxItem = typeof (ProdutoItem),
                             OcultaBotaoVisualizarNaPopUp = 
-                            !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.OUTRASPERMISSOES12, TipoPermissao.AcrescimoCusto), 
+                            !GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar), 
                         }
                     };
 

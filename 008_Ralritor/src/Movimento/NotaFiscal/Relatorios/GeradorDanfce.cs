@@ -9,6 +9,7 @@ using Ralritor.Movimento.Venda.Relatorios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using Impressoras = Titanium.Utilitarios.Impressoras;
 using Gma.QrCodeNet.Encoding.Windows.Controls;
 
 namespace Ralritor.Movimento.NotaFiscal.Relatorios {
@@ -151,7 +152,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 				string qrCode = this.NFe.protNFe_infProt_chNFe + "|2|1|" + Convert.ToInt32(_empresa.nume_id_token_nfce);
 				// The hash is SHA-1 over the payload followed directly by the token secret, with
 				// no separator. The secret itself is never put in the URL, only the hash.
-				var hashQrCode = Criptografia.GetSHA1HashData(qrCode + _empresa.text_token_nfce);
+				var hashQrCode = GeradorHash.GerarSHA1(qrCode + _empresa.text_token_nfce);
 				urlQrCode = "http://www.sefaz.mt.gov.br/nfce/consultanfce?p=" + qrCode.Trim() + "|" + hashQrCode.Trim();
 				string tmpDiretorio = Environment.GetEnvironmentVariable("TMP");
 				string imgPath = Path.Combine(tmpDiretorio, "ImagemQrCode.png");
@@ -192,7 +193,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 					// straight to path_impressora_nfce when one is set, and is shown on screen
 					// otherwise.
 					if(_layoutDanfce == 1 && (_nomeModelImpressora == "INSTALADA NO WINDOWS" || _portaImpressora == "REDE")) {
-						var relatorio = new RelatorioBase("Espelho Danfe", "", new Danfce80mm(), false) { FonteDeDadosLocal = true };
+						var relatorio = new RelatorioBase("Espelho Danfe", "", new Danfce(), false)
+ { FonteDeDadosLocal = true };
 
 						List<DanfceCabecalho> DanfceCabecalho = new List<DanfceCabecalho>() {
 								new DanfceCabecalho(NFe)
