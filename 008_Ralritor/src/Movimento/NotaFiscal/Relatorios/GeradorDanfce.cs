@@ -496,7 +496,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 							// printer is in the expected mode before the logo and header.
 							Impressoras.MP2064.ComandoTX(controlaPorta, controlaPorta.Length);
 
-							Impressoras.MP2064.ImprimeBmpEspecial(logotipoPath, -1, 100);
+							Impressoras.MP2064.ImprimeBmpEspecial(logotipoPath, -1, 100, 0);
 
 							GerenciadorImpressoras.ImprimeCabecalhoNFCe(_nomeModelImpressora, true);
 
