@@ -1,30 +1,28 @@
 using System;
-using System.Globalization;
 using System.Windows.Data;
 using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 
 namespace Ralritor.Utilitarios
 {
     /// <summary>
-    /// Sigla da UF para o seu código IBGE ("SP" dá 35), como o cUF da NF-e, CT-e e MDF-e o pede;
-    /// uma sigla desconhecida dá texto vazio. ConvertBack faz o caminho inverso.
+    /// The IBGE code of a state from its abbreviation ("MT" gives 51), as the fiscal documents write
+    /// cUF; an unknown abbreviation, or "EX", gives an empty text.
     /// </summary>
-    [ValueConversion(typeof(string), typeof(int))]
+    [ValueConversion(typeof(string), typeof(string))]
     public class ConversorUfCodigo : IValueConverter
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var sigla = value == null ? "" : value.ToString().Trim().ToUpper();
-            for (var codigo = 11; codigo <= 53; codigo++)
-                if (sigla != "" && Empresa.GetUF(codigo) == sigla)
-                    return codigo;
+            var uf = (value ?? "").ToString().Trim().ToUpper();
+            for (int codigo = 11; codigo <= 53; codigo++)
+                if (uf != "" && Empresa.GetUF(codigo) == uf) return codigo.ToString();
             return "";
         }
 
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             int codigo;
-            return value != null && int.TryParse(value.ToString(), out codigo) ? Empresa.GetUF(codigo) : "";
+            return int.TryParse((value ?? "").ToString(), out codigo) ? Empresa.GetUF(codigo) : "";
         }
     }
 }
