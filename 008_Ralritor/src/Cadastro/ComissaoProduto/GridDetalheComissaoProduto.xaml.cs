@@ -374,7 +374,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
         private void produtoButton_Click(object sender, RoutedEventArgs e)
         {
 
-            var listaProduto = new ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_Btn_Visualizar, TipoPermissao.UsarPermissao) } };
+            var listaProduto = new ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar) } };
             // A static flag, set after the list is built, so it applies to every ListaProduto and
             // not just this popup.
             ListaProduto.TipoProdutoMercadoria = "P";

@@ -290,8 +290,8 @@ namespace Ralritor.Cadastro.Produto
             contexto.ralritor_produto_inativo.DeleteObject(produtoOrigem);
             contexto.SaveChanges();
             // This must run after SaveChanges, because produtoDestino.codi_produto only holds the
-            // generated key once the insert is done. A null original code becomes 0.
-            AjustarCodigoOriginal(produtoOrigem.codi_produto ?? 0, produtoDestino.codi_produto);
+            // generated key once the insert is done.
+            AjustarCodigoOriginal(produtoOrigem.codi_produto, produtoDestino.codi_produto);
         }
 
         /// <summary>

@@ -69,10 +69,10 @@ namespace Ralritor.Cadastro.Produto
             if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_FICHA_PARA_RETIRADA_DE_PRODUTO_VENDIDOS_SN) != "S")
                 fichaRetiradaStackPanel.Visibility = Visibility.Collapsed;
 
-            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_PEDIDO_DE_BEBIDAS_BAR_SN) != "S")
+            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_UTILIZA_IMPRESSAO_DE_PRODUTO_EM_BEBIDA_BAR_SN) != "S")
                 pedidoBebidaBarStackPanel.Visibility = Visibility.Collapsed;
 
-            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_PEDIDO_DE_BEBIDAS_COZINHA_SN) != "S")
+            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_UTILIZA_IMPRESSAO_DE_PRODUTO_EM_COZINHA_SN) != "S")
                 pedidoCozinhaStackPanel.Visibility = Visibility.Collapsed;
             if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_VENDA_PRODUTO_FRACIONADO_SN) != "S")
                 aceitaUnidadeFracionadaStackPanel.Visibility = Visibility.Collapsed;
@@ -125,12 +125,12 @@ namespace Ralritor.Cadastro.Produto
                 : Visibility.Visible;
             atendimentoPetVetStackPanel.Visibility = GerenciadorParametros.ObterParametro(
                 Login.EmpresaRegistrada,
-                Parametros.E_UTILIZA_ATENDIMENTO_PET_VET_SN) != "S"
+                Titanium.Parametros.E_UTILIZA_ATENDIMENTO_PETVET_SN) != "S"
                 ? Visibility.Collapsed
                 : Visibility.Visible;
             procedimentoMedicoStackPanel.Visibility = GerenciadorParametros.ObterParametro(
                 Login.EmpresaRegistrada,
-                Parametros.E_UTILIZA_PROCEDIMENTO_MEDICO_SN) != "S"
+                Titanium.Parametros.E_UTILIZA_PROCEDIMENTOS_MEDICOS_SN) != "S"
                 ? Visibility.Collapsed
                 : Visibility.Visible;
             // The label button shows when automatic printing after registration is off, or when
@@ -143,7 +143,7 @@ namespace Ralritor.Cadastro.Produto
                 Login.PontoDeAcesso.layo_etiqueta_cod_barras <= 0
                     ? Visibility.Visible
                     : Visibility.Collapsed;
-            precoMinimoStackPanel.Visibility = Parametros.E_UTILIZA_PRECO_MINIMO_DE_VENDA_SN.ObterParametro() == "S" ? Visibility.Visible: Visibility.Collapsed;
+            precoMinimoStackPanel.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_PRECO_MINIMO_DE_VENDA_SN) == "S" ? Visibility.Visible: Visibility.Collapsed;
             
             descricaoPrecoUn1Label.Content = ListaProduto.DescricaoPreco1;
             descricaoPrecoUn2Label.Content = ListaProduto.DescricaoPreco2;

@@ -279,7 +279,7 @@ namespace Ralritor.Cadastro.Produto
             // itself can be edited.
             if (!combinacaoTributariaComboBox.IsReadOnly)
             {
-                naturezaReceitaComboBox.defineEditavel();
+                naturezaReceitaComboBox.defineEditavel(true);
                 naturezaReceitaPesquisaButton.IsEnabled = true;
             }
         }

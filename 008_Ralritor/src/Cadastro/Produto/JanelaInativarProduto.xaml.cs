@@ -60,11 +60,11 @@ namespace Ralritor.Cadastro.Produto
                                 }
                                 // A failed run yields ErroOcorrido if set, otherwise the returned
                                 // message.
-                                args.Result = gerenciadorProdutoInativo.ErroOcorrido ?? resultado;
+                                args.Result = (object)gerenciadorProdutoInativo.ErroOcorrido ?? resultado;
                                 GerenciadorProdutoInativo.ProcessoEmAndamento = false;
                               };
       // Owner must be a Principal; progress goes to its status bar.
-      geracaoWorker.ProgressChanged += (o, args) => ((Owner as Principal).StatusAtual = args.UserState.ToString());
+      geracaoWorker.ProgressChanged += (o, args) => (Owner as Principal).StatusAtual = args.UserState.ToString();
       geracaoWorker.RunWorkerCompleted += (o, args) =>
                                           {
                                             (Owner as Principal).StatusAtual = "";
@@ -82,7 +82,7 @@ namespace Ralritor.Cadastro.Produto
                                             }
                                             else
                                             {
-                                              ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar a Inativação.", null, (Exception) args.Result, NotificarSuporte:false);
+                                              ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar a Inativação.", null, (Exception) args.Result);
                                             }
                                             GerenciadorMemoria.LimpaLixo();
                                           };

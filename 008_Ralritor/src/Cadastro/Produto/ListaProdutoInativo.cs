@@ -80,7 +80,7 @@ namespace Ralritor.Cadastro.Produto
             MostraUltimaVendaNaLista = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_MOSTRA_ULTIMA_VENDA_DO_PRODUTO_NA_LISTA_DE_PRODUTOS_SN) == "S";
 
             // Liberacao do usuario para visualizar custos e preços dos itens
-            UsuarioVisualizaCusto = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, TipoPermissao.Ambos);
+            UsuarioVisualizaCusto = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, TipoPermissao.Sim);
             Usa3precos = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_TRES_PRECOS_PRODUTO_SN) == "S";
             // Three prices imply a second price column, so Usa2precos is forced on when Usa3precos
             // is set.
@@ -135,7 +135,7 @@ namespace Ralritor.Cadastro.Produto
             ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
-                ListaBaseTela.AtualizaLista(flagSaberOndeParou: false);
+                ListaBaseTela.AtualizaLista();
                 exibeFiltrosAtivos();
             };
 

@@ -4,7 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
+using Titanium;
 using Titanium.Controles;
+using StackPanel = System.Windows.Controls.StackPanel;
 using Titanium.Utilitarios;
 using Ralritor.Cadastro.Produto.Relatorios;
 
@@ -128,14 +130,12 @@ namespace Ralritor.Cadastro.Produto
 
         /// <summary>
         /// Returns false and leaves every field read-only when the user lacks Update permission on
-        /// cost and sale prices. Admins are not let through automatically (allowAdminSempre:
-        /// false).
+        /// cost and sale prices. Admins are not let through automatically.
         /// </summary>
         private bool AtivarPrecoCompraEVenda()
         {
             //Verifica se o usuário atual tem permissão para alterar o preço de compra/venda do produto
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, TipoPermissao.Update,
-                                                         allowAdminSempre: false, usuarioAtual: true))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, TipoPermissao.Sim))
                 return false;
 
             var detalheBase = TreeHelper.TryFindParent<DetalheBase>(this);
@@ -196,8 +196,7 @@ namespace Ralritor.Cadastro.Produto
         private void CombTributariaButton_Click(object sender, RoutedEventArgs e)
         {
             //Verifica se o usuário atual tem permissão para alterar a combinação tributária do produto
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Escrita,
-                                                         allowAdminSempre: false, usuarioAtual: true))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Alterar))
                 return;
 
             var detalheBase = TreeHelper.TryFindParent<DetalheBase>(this);
@@ -299,8 +298,7 @@ namespace Ralritor.Cadastro.Produto
                         {
                             Contexto.ralritor_produto_inativo.DeleteObject(novoProduto);
                             Contexto.SaveChanges();
-                            ExcecaoValrazo.mostrarMensagem("Erro ao Inativar produto", null, excecao,
-                                                         resizable: false);
+                            ExcecaoValrazo.mostrarMensagem("Erro ao Inativar produto", null, excecao);
                             ok = false;
                         }
                         myConnection.Close();
@@ -308,7 +306,7 @@ namespace Ralritor.Cadastro.Produto
                     catch (System.Exception excecao)
                     {
                         myConnection.Close();
-                        ExcecaoValrazo.mostrarMensagem("Erro ao Inativar produto", null, excecao, resizable: false);
+                        ExcecaoValrazo.mostrarMensagem("Erro ao Inativar produto", null, excecao);
                         ok = false;
                     }
 

@@ -1454,7 +1454,7 @@ namespace Ralritor.Cadastro.Produto
         private bool AtivarPrecoCompraEVenda()
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN,
-                TipoPermissao.VisualizarAlterar))
+                TipoPermissao.Sim))
                 return false;
 
             var detalheBase = TreeHelper.TryFindParent<DetalheBase>(this);
@@ -1515,7 +1515,7 @@ namespace Ralritor.Cadastro.Produto
         private void CombTributariaButton_Click(object sender, RoutedEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL,
-                TipoPermissao.IncluirRemover))
+                TipoPermissao.Alterar))
                 return;
 
             var detalheBase = TreeHelper.TryFindParent<DetalheBase>(this);

@@ -91,7 +91,7 @@ namespace Ralritor.Cadastro.Produto
             var listaProdutos = new ListaProduto(Contexto)
             {
                 ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoInsumoComboBox, TipoComboBoxItem = typeof(ProdutoItem), 
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.UsarBtnVisualizarContasAReceber) }
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL) }
             };
 
             // ShowDialog blocks, so the restore on the next line runs only after the user closes

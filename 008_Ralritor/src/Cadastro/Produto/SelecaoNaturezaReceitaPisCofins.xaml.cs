@@ -222,7 +222,7 @@ namespace Ralritor.Cadastro.Produto
       {
          // When the SPED Contribuições parameter is not "S", the nature panel is always hidden and
          // nothing else here runs.
-         if (ObterParametro(EmpresaRegistrada, Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) != "S")
+         if (EmpresaRegistrada.ObterParametro(Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) != "S")
          {
             NaturezaReceitaStackPanel.Visibility = Visibility.Collapsed;
             return;

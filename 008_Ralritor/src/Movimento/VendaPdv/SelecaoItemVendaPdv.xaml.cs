@@ -204,61 +204,6 @@ namespace Ralritor.Movimento.VendaPdv
             ItemAtual.valo_total = Math.Round(((ItemAtual.valo_unitario ?? 0) * ItemAtual.qtde_produto).Value, 2);
         }
 
-        public static List<ItemCaixaCombinacao> ListarGradesCombinacoesProduto(RalritorEntidades contexto, int codigoProduto)
-        {
-            var combinacoesGrades = new List<ItemCaixaCombinacao>();
-
-            contexto.ralritor_estoque_inicial_grade_produto.Where(p=>p.codi_produto==codigoProduto).ToList().ForEach(p =>
-                    {
-                        if (GerenciadorObjetos.EstaNuloOuZero(p.codi_combinacao_grade))
-                            return;
-                        if (!combinacoesGrades.All(q => q.chaveNumerica != p.codi_combinacao_grade.Value)) 
-                            return;
-
-                        combinacoesGrades.Add
-                        (
-                            new ItemCaixaCombinacao
-                            {
-                                chaveNumerica = p.codi_combinacao_grade.Value,
-                                texto = p.ralritor_combinacao_grade.nome_combinacao_grade.Trim()
-                            }
-                        );
-                    });
-
-            contexto.ralritor_entrada_produto_item.Where(p=>p.codi_produto==codigoProduto).ToList().ForEach(p =>
-                    {
-                        if (p.ralritor_combinacao_grade == null)
-                            return;
-
-                        if (!combinacoesGrades.All(q => q.chaveNumerica != p.codi_combinacao_grade.Value))
-                            return;
-
-                        combinacoesGrades.Add
-                        (
-                            new ItemCaixaCombinacao
-                                {
-                                    chaveNumerica = p.codi_combinacao_grade.Value,
-                                    texto = p.ralritor_combinacao_grade.nome_combinacao_grade.Trim()
-                                }
-                        );
-                    });
-
-            var items = combinacoesGrades.ToList().OrderBy(c => c.texto).ToList();
-            return items;
-        }
-
-        public static void CarregarGradesCombinacoes(List<ItemCaixaCombinacao> gradesCombinacoes, Titanium.Controles.ComboBox combinacoesGradesComboBox)
-        {
-            if (combinacoesGradesComboBox == null)
-                return;
-
-            if (gradesCombinacoes.Any())
-            {
-                combinacoesGradesComboBox.ItemsSource = gradesCombinacoes.OrderBy(p => p.texto);
-                combinacoesGradesComboBox.SelectedIndex = 0;
-            }
-        }
-
         private void UnidadeMedidaComboBox_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (Produto == null) return;
