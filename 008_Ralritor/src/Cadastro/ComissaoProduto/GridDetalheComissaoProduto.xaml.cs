@@ -90,7 +90,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
             funcionarioComboBox.ItemsSource = new FuncionariosItem(
                 p => p.stat_funcionario != "D" || p.codi_funcionario == codigoFuncSelecionado,
                 "",
-                GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.CashcomFuncAtivosSubstituiveis) != "S").ListaItens;
+                GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_ACESSA_FUNCIONARIOS_DE_OUTRAS_EMPRESAS_E_FILIAIS_SN) != "S").ListaItens;
 
             // Setting ItemsSource can reset the selection, so each combo saves its value before
             // the new list and puts it back after.

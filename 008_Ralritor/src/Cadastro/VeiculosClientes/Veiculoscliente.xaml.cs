@@ -8,6 +8,8 @@ using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using Frota.Utilitarios;
+using Ralritor.Utilitarios;
 
 namespace Ralritor.Cadastro.VeiculosClientes
 {

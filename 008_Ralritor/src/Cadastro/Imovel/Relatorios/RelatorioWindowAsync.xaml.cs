@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Data.Entity;
 using System.Windows;
 using System.Windows.Input;
 using Cash.Utilitarios;

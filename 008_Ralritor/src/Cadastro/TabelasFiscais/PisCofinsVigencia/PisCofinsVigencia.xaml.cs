@@ -27,7 +27,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
-        public Enum PermissaoTela { get { return Titanium.Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
+        public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
         
         public List<string> ErrosValidacao { get; set; }
 
@@ -393,7 +393,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
             // This is a static setting on ListaProduto, so it remains in effect for other screens
             // after this popup closes.
             Ralritor.Cadastro.Produto.ListaProduto.TipoProdutoMercadoria = "P";
-            lista.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_SPED_ProdutoCadastro);
+            lista.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL);
             Window janela = new Popup(lista, Window.GetWindow(this));
             janela.ShowDialog();
         }
