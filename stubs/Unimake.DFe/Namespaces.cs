@@ -1,5 +1,5 @@
 // Stand-in for Unimake.DFe (the tax authority's NF-e/NFC-e/CT-e/MDF-e services, which can't be had here): the
-// namespaces that the code's usings name. The fiscal classes and services are added as the fiscal screens come in.
+// namespaces that the code's usings name and that hold no class of the stand-in.
 namespace Unimake.DFe
 {
     internal static class NamespaceMarker { }
@@ -20,27 +20,7 @@ namespace Unimake.Business.DFe.Utility
     internal static class NamespaceMarker { }
 }
 
-namespace Unimake.Business.DFe.Servicos
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Unimake.Business.DFe.Servicos.Enums
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Servicos.NFe
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Servicos.CTe
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Unimake.Business.DFe.Xml.NFe
 {
     internal static class NamespaceMarker { }
 }
