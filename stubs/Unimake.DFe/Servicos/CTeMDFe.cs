@@ -25,8 +25,9 @@ namespace Unimake.Business.DFe.Servicos
             return null;
         }
 
-        /// <summary>Authorises a CT-e or MDF-e: the Id must be the prefix and the key built from the document's fields.</summary>
-        public static Resposta Autoriza(TipoDFe tipo, string prefixo, string id, XmlElement[] grupos, string campoNumero, string campoCodigo, string xml)
+        /// <summary>Authorises an NF-e, CT-e or MDF-e: the Id must be the prefix and the key built from the document's fields.</summary>
+        public static Resposta Autoriza(TipoDFe tipo, string prefixo, string id, XmlElement[] grupos, string campoNumero, string campoCodigo, string xml,
+            string destinatario = null)
         {
             id = id ?? "";
             var chave = id.StartsWith(prefixo) ? id.Substring(prefixo.Length) : id;
@@ -37,7 +38,7 @@ namespace Unimake.Business.DFe.Servicos
                     campo("ide/" + campoNumero), campo("ide/tpEmis"), campo("ide/" + campoCodigo), campo("ide/cDV"))
                 : "Rejeicao: Id do documento nao comeca com " + prefixo;
             return Sefaz.Autoriza(tipo, chave, erro, campo("ide/cUF"), cnpjCpf, campo("ide/mod"), campo("ide/serie"),
-                campo("ide/" + campoNumero), null, xml);
+                campo("ide/" + campoNumero), destinatario, xml);
         }
     }
 }

@@ -2,6 +2,7 @@
 // distribution to the recipient). Each answers from the request by the authority's rules (see Sefaz.cs);
 // nothing contacts a real authority. Written from the callers.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -10,6 +11,61 @@ using Unimake.Business.DFe.Xml.NFe;
 
 namespace Unimake.Business.DFe.Servicos.NFe
 {
+    /// <summary>Authorises the NF-e of a batch (one per batch, synchronously): the Id must be "NFe" and the
+    /// key built from the document's fields; a key already authorised is a duplicate.</summary>
+    public class Autorizacao : ServicoBase
+    {
+        public Autorizacao(EnviNFe enviNFe, Configuracao configuracao) : base(configuracao)
+        {
+            EnviNFe = enviNFe;
+        }
+
+        protected virtual TipoDFe Tipo => TipoDFe.NFe;
+        public EnviNFe EnviNFe { get; private set; }
+        public RetEnviNFe Result { get; private set; }
+        public List<RetConsSitNFe> RetConsSitNFe { get; } = new List<RetConsSitNFe>();
+
+        public override void Executar()
+        {
+            Conectar();
+            Result = new RetEnviNFe { Versao = EnviNFe.Versao, DhRecbtoField = Sefaz.FormataData(DateTimeOffset.Now) };
+            if (EnviNFe.NFe.Count != 1 || EnviNFe.NFe[0]?.InfNFe == null)
+            {
+                Result.CStat = 225;
+                Result.XMotivo = "Rejeicao: Falha no Schema XML do lote de NFe (o lote sincrono leva uma NF-e)";
+                return;
+            }
+            var documento = EnviNFe.NFe[0];
+            var grupos = documento.InfNFe.Grupos;
+            Func<string, string> campo = c => Serializacao.Campo(grupos, c);
+            var resposta = Documentos.Autoriza(Tipo, "NFe", documento.InfNFe.Id, grupos, "nNF", "cNF", Serializacao.ParaXml(documento),
+                campo("dest/CNPJ") ?? campo("dest/CPF"));
+            Result.TpAmb = campo("ide/tpAmb") == "2" ? TipoAmbiente.Homologacao : TipoAmbiente.Producao;
+            Result.CStat = 104;
+            Result.XMotivo = "Lote processado";
+            Result.ProtNFe = new ProtNFe
+            {
+                Versao = EnviNFe.Versao,
+                InfProt = new InfProt
+                {
+                    TpAmb = Result.TpAmb, ChNFe = (documento.InfNFe.Id ?? "").Replace("NFe", ""), DhRecbto = resposta.Dh,
+                    NProt = resposta.NProt, DigVal = resposta.DigVal, CStat = resposta.CStat, XMotivo = resposta.XMotivo
+                }
+            };
+        }
+
+        /// <summary>Writes the authorised NF-e with its protocol (nfeProc), taken from the reply or from a protocol query added to RetConsSitNFe.</summary>
+        public void GravarXmlDistribuicao(string pasta)
+        {
+            var protocolo = Result?.ProtNFe?.InfProt?.CStat == 100 ? Result.ProtNFe
+                : RetConsSitNFe.Select(r => r.ProtNFe).LastOrDefault(p => p != null);
+            if (protocolo == null)
+                throw new Exception("A " + Sefaz.Nome(Tipo) + " não foi autorizada: não há protocolo para gerar o XML de distribuição.");
+            Serializacao.Grava(new NfeProc { Versao = EnviNFe.Versao, NFe = EnviNFe.NFe[0], ProtNFe = protocolo },
+                Path.Combine(pasta, protocolo.InfProt.ChNFe + "-procNFe.xml"));
+        }
+    }
+
     public class StatusServico : ServicoBase
     {
         public StatusServico(ConsStatServ consStatServ, Configuracao configuracao) : base(configuracao)
@@ -85,6 +141,12 @@ namespace Unimake.Business.DFe.Servicos.NFe
         public EnvEvento EnvEvento { get; private set; }
         public RetEnvEvento Result { get; private set; }
 
+        private static UFBrasil Orgao(string chave)
+        {
+            int codigo;
+            return int.TryParse(chave.Substring(0, 2), out codigo) && Enum.IsDefined(typeof(UFBrasil), codigo) ? (UFBrasil)codigo : UFBrasil.AN;
+        }
+
         internal static RetEvento Retorno(TipoAmbiente tpAmb, string chave, TipoEventoNFe tpEvento, int nSeq, Resposta resposta)
         {
             return new RetEvento
@@ -92,7 +154,7 @@ namespace Unimake.Business.DFe.Servicos.NFe
                 Versao = "1.00",
                 InfEvento = new RetEventoInfEvento
                 {
-                    TpAmb = tpAmb, COrgao = (UFBrasil)int.Parse(chave.Substring(0, 2)), CStat = resposta.CStat, XMotivo = resposta.XMotivo,
+                    TpAmb = tpAmb, COrgao = Orgao(chave), CStat = resposta.CStat, XMotivo = resposta.XMotivo,
                     ChNFe = chave, TpEvento = tpEvento, NSeqEvento = nSeq, DhRegEvento = resposta.Dh, NProt = resposta.NProt
                 }
             };
@@ -203,11 +265,19 @@ namespace Unimake.Business.DFe.Servicos.NFe
             };
             foreach (var documento in documentos)
             {
-                var proc = "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\">" +
-                           documento.Xml.Substring(documento.Xml.IndexOf("<NFe", StringComparison.Ordinal)) +
-                           "<protNFe versao=\"4.00\"><infProt><chNFe>" + documento.Chave + "</chNFe><dhRecbto>" +
-                           Sefaz.FormataData(documento.DhRecbto) + "</dhRecbto><nProt>" + documento.NProt + "</nProt><digVal>" +
-                           documento.DigVal + "</digVal><cStat>100</cStat></infProt></protNFe></nfeProc>";
+                var proc = Serializacao.ParaXml(new NfeProc
+                {
+                    Versao = "4.00", NFe = Serializacao.DeXml<Xml.NFe.NFe>(documento.Xml),
+                    ProtNFe = new ProtNFe
+                    {
+                        Versao = "4.00",
+                        InfProt = new InfProt
+                        {
+                            TpAmb = DistDFeInt.TpAmb, ChNFe = documento.Chave, DhRecbto = documento.DhRecbto, NProt = documento.NProt,
+                            DigVal = documento.DigVal, CStat = 100, XMotivo = "Autorizado o uso da NF-e"
+                        }
+                    }
+                });
                 using (var memoria = new MemoryStream())
                 {
                     using (var gzip = new GZipStream(memoria, CompressionMode.Compress))
@@ -244,6 +314,12 @@ namespace Unimake.Business.DFe.Servicos.NFe
 
 namespace Unimake.Business.DFe.Servicos.NFCe
 {
+    public class Autorizacao : NFe.Autorizacao
+    {
+        public Autorizacao(EnviNFe enviNFe, Configuracao configuracao) : base(enviNFe, configuracao) { }
+        protected override TipoDFe Tipo => TipoDFe.NFCe;
+    }
+
     public class StatusServico : NFe.StatusServico
     {
         public StatusServico(ConsStatServ consStatServ, Configuracao configuracao) : base(consStatServ, configuracao) { }

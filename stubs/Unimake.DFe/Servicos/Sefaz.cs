@@ -290,7 +290,7 @@ namespace Unimake.Business.DFe.Servicos
                 for (int i = 0; i < documentos.Count; i++)
                 {
                     var d = documentos[i];
-                    if ((int)d.Attribute("cStat") == 0 || string.IsNullOrEmpty(destinatario) || (string)d.Attribute("destinatario") != destinatario)
+                    if ((string)d.Attribute("tipo") != "NFe" || (int)d.Attribute("cStat") == 0 || string.IsNullOrEmpty(destinatario) || (string)d.Attribute("destinatario") != destinatario)
                         continue;
                     if (chave != null ? (string)d.Attribute("chave") == chave : i + 1 > ultNSU)
                         lista.Add(new Registro(d) { NSU = i + 1 });
@@ -342,7 +342,7 @@ namespace Unimake.Business.DFe.Servicos
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
             using (var escritor = new StringWriter())
             {
-                serializer.Serialize(escritor, objeto);
+                serializer.Serialize(escritor, objeto, SemPrefixos(typeof(T)));
                 return escritor.ToString();
             }
         }
@@ -359,7 +359,16 @@ namespace Unimake.Business.DFe.Servicos
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(caminho)));
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
             using (var escritor = new StreamWriter(caminho, false, new UTF8Encoding(false)))
-                serializer.Serialize(escritor, objeto);
+                serializer.Serialize(escritor, objeto, SemPrefixos(typeof(T)));
+        }
+
+        /// <summary>No xsi/xsd declarations: the messages carry only the layout's namespace.</summary>
+        private static System.Xml.Serialization.XmlSerializerNamespaces SemPrefixos(Type tipo)
+        {
+            var raiz = (System.Xml.Serialization.XmlRootAttribute)Attribute.GetCustomAttribute(tipo, typeof(System.Xml.Serialization.XmlRootAttribute));
+            var prefixos = new System.Xml.Serialization.XmlSerializerNamespaces();
+            prefixos.Add("", raiz?.Namespace ?? "");
+            return prefixos;
         }
 
         /// <summary>The text of a child element (by local name) of a document group, as "ide/cUF".</summary>

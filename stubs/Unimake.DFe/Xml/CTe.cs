@@ -35,7 +35,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     public class ConsSitCTe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chCTe")] public string ChCTe { get; set; }
     }
@@ -44,7 +44,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     public class RetConsSitCTe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("protCTe")] public ProtCTe ProtCTe { get; set; }
@@ -55,7 +55,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     public class RetCTe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("protCTe")] public ProtCTe ProtCTe { get; set; }
@@ -71,7 +71,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     [XmlType(Namespace = Ns.CTe)]
     public class InfProt
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("chCTe")] public string ChCTe { get; set; }
         [XmlIgnore] public DateTimeOffset DhRecbto { get; set; }
         [XmlElement("dhRecbto")] public string DhRecbtoField { get => Sefaz.FormataData(DhRecbto); set => DhRecbto = Sefaz.LeData(value); }
@@ -102,7 +102,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     {
         [XmlAttribute("Id")] public string Id { get; set; }
         [XmlElement("cOrgao")] public string COrgao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chCTe")] public string ChCTe { get; set; }
@@ -130,7 +130,7 @@ namespace Unimake.Business.DFe.Xml.CTe
     [XmlType(Namespace = Ns.CTe)]
     public class RetInfEvento
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cOrgao")] public string COrgao { get; set; }
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }

@@ -35,7 +35,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     public class ConsStatServMDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("xServ")] public string XServ { get; set; } = "STATUS";
     }
 
@@ -43,7 +43,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     public class RetConsStatServMDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("cUF")] public string CUF { get; set; }
@@ -54,7 +54,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     public class ConsSitMDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chMDFe")] public string ChMDFe { get; set; }
     }
@@ -63,7 +63,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     public class RetConsSitMDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("protMDFe")] public ProtMDFe ProtMDFe { get; set; }
@@ -74,7 +74,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     public class RetMDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("protMDFe")] public ProtMDFe ProtMDFe { get; set; }
@@ -90,7 +90,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     [XmlType(Namespace = Ns.MDFe)]
     public class InfProt
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("chMDFe")] public string ChMDFe { get; set; }
         [XmlIgnore] public DateTimeOffset DhRecbto { get; set; }
         [XmlElement("dhRecbto")] public string DhRecbtoField { get => Sefaz.FormataData(DhRecbto); set => DhRecbto = Sefaz.LeData(value); }
@@ -121,7 +121,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     {
         [XmlAttribute("Id")] public string Id { get; set; }
         [XmlElement("cOrgao")] public string COrgao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chMDFe")] public string ChMDFe { get; set; }
@@ -149,7 +149,7 @@ namespace Unimake.Business.DFe.Xml.MDFe
     [XmlType(Namespace = Ns.MDFe)]
     public class RetInfEvento
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cOrgao")] public string COrgao { get; set; }
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }

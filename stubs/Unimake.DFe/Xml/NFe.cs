@@ -14,12 +14,63 @@ namespace Unimake.Business.DFe.Xml.NFe
         public const string NFe = "http://www.portalfiscal.inf.br/nfe";
     }
 
+    /// <summary>An NF-e or NFC-e as written: infNFe keeps its version, its Id and its groups in order.</summary>
+    [XmlRoot("NFe", Namespace = Ns.NFe)]
+    public class NFe
+    {
+        [XmlElement("infNFe")] public InfNFe InfNFe { get; set; }
+        /// <summary>The groups after infNFe (infNFeSupl, the signature).</summary>
+        [XmlAnyElement] public XmlElement[] Suplementos { get; set; }
+    }
+
+    [XmlType(Namespace = Ns.NFe)]
+    public class InfNFe
+    {
+        [XmlAttribute("versao")] public string Versao { get; set; }
+        [XmlAttribute("Id")] public string Id { get; set; }
+        [XmlAnyElement] public XmlElement[] Grupos { get; set; }
+    }
+
+    public enum SimNao
+    {
+        [XmlEnum("0")] Nao = 0,
+        [XmlEnum("1")] Sim = 1
+    }
+
+    [XmlRoot("enviNFe", Namespace = Ns.NFe)]
+    public class EnviNFe
+    {
+        [XmlAttribute("versao")] public string Versao { get; set; }
+        [XmlElement("idLote")] public string IdLote { get; set; }
+        [XmlElement("indSinc")] public SimNao IndSinc { get; set; }
+        [XmlElement("NFe")] public List<NFe> NFe { get; set; } = new List<NFe>();
+    }
+
+    [XmlRoot("retEnviNFe", Namespace = Ns.NFe)]
+    public class RetEnviNFe
+    {
+        [XmlAttribute("versao")] public string Versao { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
+        [XmlElement("cStat")] public int CStat { get; set; }
+        [XmlElement("xMotivo")] public string XMotivo { get; set; }
+        [XmlElement("dhRecbto")] public string DhRecbtoField { get; set; }
+        [XmlElement("protNFe")] public ProtNFe ProtNFe { get; set; }
+    }
+
+    [XmlRoot("nfeProc", Namespace = Ns.NFe)]
+    public class NfeProc
+    {
+        [XmlAttribute("versao")] public string Versao { get; set; }
+        [XmlElement("NFe")] public NFe NFe { get; set; }
+        [XmlElement("protNFe")] public ProtNFe ProtNFe { get; set; }
+    }
+
     [XmlRoot("consStatServ", Namespace = Ns.NFe)]
     public class ConsStatServ
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
-        [XmlElement("cUF")] public UFBrasil CUF { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
+        [XmlElement("cUF")] public UFBrasil CUF { get; set; } = UFBrasil.AN;
         [XmlElement("xServ")] public string XServ { get; set; } = "STATUS";
     }
 
@@ -27,10 +78,10 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class RetConsStatServ
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
-        [XmlElement("cUF")] public UFBrasil CUF { get; set; }
+        [XmlElement("cUF")] public UFBrasil CUF { get; set; } = UFBrasil.AN;
         [XmlElement("dhRecbto")] public string DhRecbtoField { get; set; }
     }
 
@@ -38,7 +89,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class ConsSitNFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chNFe")] public string ChNFe { get; set; }
     }
@@ -47,7 +98,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class RetConsSitNFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("chNFe")] public string ChNFe { get; set; }
@@ -65,7 +116,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     [XmlType(Namespace = Ns.NFe)]
     public class InfProt
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("chNFe")] public string ChNFe { get; set; }
         [XmlIgnore] public DateTimeOffset DhRecbto { get; set; }
         [XmlElement("dhRecbto")] public string DhRecbtoField { get => Sefaz.FormataData(DhRecbto); set => DhRecbto = Sefaz.LeData(value); }
@@ -89,8 +140,8 @@ namespace Unimake.Business.DFe.Xml.NFe
         private EventoDetalhe detEvento;
 
         [XmlAttribute("Id")] public string Id { get; set; }
-        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; } = UFBrasil.AN;
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chNFe")] public string ChNFe { get; set; }
@@ -153,8 +204,8 @@ namespace Unimake.Business.DFe.Xml.NFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("idLote")] public string IdLote { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
-        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
+        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; } = UFBrasil.AN;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("retEvento")] public List<RetEvento> RetEvento { get; set; } = new List<RetEvento>();
@@ -170,8 +221,8 @@ namespace Unimake.Business.DFe.Xml.NFe
     [XmlType(Namespace = Ns.NFe)]
     public class RetEventoInfEvento
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
-        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
+        [XmlElement("cOrgao")] public UFBrasil COrgao { get; set; } = UFBrasil.AN;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("chNFe")] public string ChNFe { get; set; }
@@ -201,7 +252,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class InutNFeInfInut
     {
         [XmlAttribute("Id")] public string Id { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("xServ")] public string XServ { get; set; }
         [XmlElement("cUF")] public string CUF { get; set; }
         [XmlElement("ano")] public string Ano { get; set; }
@@ -224,7 +275,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     [XmlType(Namespace = Ns.NFe)]
     public class RetInutNFeInfInut
     {
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("cUF")] public string CUF { get; set; }
@@ -250,8 +301,8 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class DistDFeInt
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
-        [XmlElement("cUFAutor")] public UFBrasil CUFAutor { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
+        [XmlElement("cUFAutor")] public UFBrasil CUFAutor { get; set; } = UFBrasil.AN;
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("distNSU")] public DistNSU DistNSU { get; set; }
@@ -274,7 +325,7 @@ namespace Unimake.Business.DFe.Xml.NFe
     public class RetDistDFeInt
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; }
+        [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("dhResp")] public string DhRespField { get; set; }
