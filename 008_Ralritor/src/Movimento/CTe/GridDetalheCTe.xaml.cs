@@ -179,7 +179,7 @@ namespace Ralritor.Movimento.CTe
             novoRegistro.ide_mod = "57"; 
             // The version text is cut at the first 'd', then "Versão " becomes "v", and the whole
             // string is truncated to 20 characters.
-            novoRegistro.ide_verProc = Trunca(Login.NomeSistema + " Tit " + Login.VersaoSistema.Split('d')[0].Replace("Versão ", "v"),20).Trim();
+            novoRegistro.ide_verProc = TrataString.Trunca(Login.NomeSistema + " Tit " + Login.VersaoSistema.Split('d')[0].Replace("Versão ", "v"),20).Trim();
             novoRegistro.ide_procEmi = "0";
             novoRegistro.ide_tpEmis = "1";
             novoRegistro.ide_tpCTe = "0";
@@ -397,13 +397,13 @@ namespace Ralritor.Movimento.CTe
             itemAtual.ide_toma_codi_municipio = relacionamento.codi_municipio;
             #endregion
             #region Atualiza campos de observacao
-            itemAtual.infAdic_xObsl = "Veículo:" + FormataPlacaVeiculo(itemAtual.veic_tracao_placa) +
+            itemAtual.infAdic_xObsl = "Veículo:" + TrataString.FormataPlacaVeiculo(itemAtual.veic_tracao_placa) +
                                       " Motorista:" + itemAtual.nome_motorista +
-                                      " CPF:" + FormataCpf(itemAtual.ncpf_motorista, false);
+                                      " CPF:" + TrataString.FormataCpf(itemAtual.ncpf_motorista, false);
             if (itemAtual.vTotTrib > 0)
                 itemAtual.infAdic_xObsl += ". Valor aproximado dos tributos incidentes conforme Lei 12.741/2012: " +
                                            string.Format("{0:n2}", itemAtual.vTotTrib) + ". Fonte IBPT.";
-            itemAtual.infAdic_xEmi = Trunca(RemoveAcentos(Login.UsuarioRegistrado.nome_usuario), 20);
+            itemAtual.infAdic_xEmi = TrataString.Trunca(TrataString.RemoveAcentos(Login.UsuarioRegistrado.nome_usuario), 20);
             #endregion
             // Substring test: NOVO or EM DIGITAÇÃO both become GRAVADO on save.
             if ("EM DIGITAÇÃO_NOVO".Contains(itemAtual.situ_cte))
@@ -490,7 +490,7 @@ namespace Ralritor.Movimento.CTe
             string cct = ((itemAtual.codi_relacionamento_destinatario + itemAtual.tot_vCarga + itemAtual.valo_frete
                                                 + short.Parse(itemAtual.ide_tpTomador)) * (itemAtual.ide_nCT ?? 0) *
                                         (itemAtual.ide_nCT ?? 0)).ToString();
-            cct = RemoveNaoNumeros(cct);
+            cct = TrataString.RemoveNaoNumeros(cct);
             cct = cct.Length > 8 ? cct.Substring(0, 8) : cct.PadLeft(8, '0');
             return cct;
         }
@@ -1075,7 +1075,7 @@ namespace Ralritor.Movimento.CTe
                 return;
             }
             var numeroNF = 0;
-            int.TryParse(RemoveNaoNumeros(numeroNfeReferenciadaTextBox.Text), out numeroNF);
+            int.TryParse(TrataString.RemoveNaoNumeros(numeroNfeReferenciadaTextBox.Text), out numeroNF);
             if (numeroNF < 1)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Nº da NF-e deve ser informado.", CorFundo.Branco);
@@ -1324,9 +1324,9 @@ namespace Ralritor.Movimento.CTe
                 "Este e-mail é o comprovante da emissão de seu Conhecimento de Transporte Eletrônico.\nFoi enviado automaticamente pelo Sistema " +
                 Login.NomeSistema + " Titanium " + Login.VersaoSistema.Split('d')[0] +
                 " - Fornecedor Exemplo - www.fornecedor-exemplo.example - (00)0000-0000\n\nDados da Connhecimento de Transporte\n\nEmitente: " +
-                cte.ide_emit_xNome + "\nCNPJ/CPF " + (String.IsNullOrEmpty(cte.ide_emit_CNPJ) ? FormataCpf(cte.ide_emit_CPF, false) : FormataCnpj(cte.ide_emit_CNPJ, false)) +
-                "\n\nDestinatário: " + cte.ide_dest_xNome + "\nCNPJ/CPF:" + FormataCnpj(
-                    String.IsNullOrEmpty(cte.ide_dest_CNPJ) ? FormataCpf(cte.ide_dest_CPF, false) : cte.ide_dest_CNPJ, false) +
+                cte.ide_emit_xNome + "\nCNPJ/CPF " + (String.IsNullOrEmpty(cte.ide_emit_CNPJ) ? TrataString.FormataCpf(cte.ide_emit_CPF, false) : TrataString.FormataCnpj(cte.ide_emit_CNPJ, false)) +
+                "\n\nDestinatário: " + cte.ide_dest_xNome + "\nCNPJ/CPF:" + TrataString.FormataCnpj(
+                    String.IsNullOrEmpty(cte.ide_dest_CNPJ) ? TrataString.FormataCpf(cte.ide_dest_CPF, false) : cte.ide_dest_CNPJ, false) +
                 "\nNúmero do Conhecimento de Transporte: " + cte.ide_nCT + "\nChave de acesso: " +
                 cte.protCTe_infProt_chCTe + "\nData de Emissão: " + cte.ide_dEmi.Value.ToShortDateString()+
                 "\n\nO que é o CT-e?\nO Conhecimento de Transporte Eletrônico é um documento digital, emitido e armazenado eletronicamente, com o intuito de documentar, para fins fiscais, uma prestação de serviço de transporte de cargas realizada por qualquer modal (Rodoviário, Aéreo, Ferroviário, Aquaviário e Dutoviário). Sua validade jurídica é garantida pela assinatura digital do remetente (garantia de autoria e de integridade) e pela recepção, pelo Fisco, do documento eletrônico, antes da ocorrência do fato gerador.\nPara mais informações acesse www.cte.fazenda.gov.br";

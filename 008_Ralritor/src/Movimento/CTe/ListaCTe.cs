@@ -186,9 +186,9 @@ namespace Ralritor.Movimento.CTe
             // the simulated keys in the click handler, which brings the new label.
             ListaBaseTela.AdicionaNovoBotaoCabecalho((parametroAtivaContingencia ? "Desativar" : "Ativar") + " Contingência", "Ctrl G", ContigenciaButton_OnClick);
 
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Transmitir", "Ctrl T", TransmitirCTeButton_OnClick, ListaBase.AlinhamentoBotao.SACA_DOCUMENTO);
-            ListaBaseTela.AdicionaNovoBotaoOperacao("DACTE", "Ctrl D", DacteButton_OnClick, ListaBase.AlinhamentoBotao.SACA_DOCUMENTO);
-            ListaBaseTela.AdicionaNovoBotaoOperacao("Cancelamento", "Ctrl K", CancelamentoCTeButton_OnClick, ListaBase.AlinhamentoBotao.SACA_DOCUMENTO);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Transmitir", "Ctrl T", TransmitirCTeButton_OnClick);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("DACTE", "Ctrl D", DacteButton_OnClick);
+            ListaBaseTela.AdicionaNovoBotaoOperacao("Cancelamento", "Ctrl K", CancelamentoCTeButton_OnClick);
 
             exibeFiltrosAtivos();
         }

@@ -64,7 +64,7 @@ namespace Ralritor.Movimento.CTe
                 pastaCnpj = emissor.sistema_empresa.nume_inscricao_estadual.RemoveNaoNumeros();
 
             var pastaFisica = Path.Combine(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
-                Parametros.PASTA_FISICA_EMISSOR_FISCAL));
+                Titanium.Parametros.Diretorio_NFe_Env_Recibo_Canc_Consulta_Inutilizacao));
 
             var pastaFisicaRaizCnpj = pastaFisica;
 

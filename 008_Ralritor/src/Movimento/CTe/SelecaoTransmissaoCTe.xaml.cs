@@ -10,6 +10,7 @@ using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using Unimake.Business.DFe.Servicos;
+using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 
 namespace Ralritor.Movimento.CTe
 {

@@ -3,6 +3,7 @@ using Gma.QrCodeNet.Encoding.Windows.Render;
 using Gma.QrCodeNet.Encoding.Windows.Controls;
 using Ralritor.Movimento.MDFe.Relatorios;
 using Ralritor.Movimento.NotaFiscal.Transmissor.Components;
+using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -13,7 +14,7 @@ using Titanium.Utilitarios;
 using System;
 using System.Windows.Forms;
 
-namespace Ralritor.Movimento.MDFe
+namespace Ralritor.Movimento.MDFe.Relatorios
 {
     /// <summary>
     /// Builds the single-row data source and the image parameters for the printed manifest

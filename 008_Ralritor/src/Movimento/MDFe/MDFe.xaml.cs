@@ -914,7 +914,7 @@ namespace Ralritor.Movimento.MDFe
 			var fileSave = Path.Combine(folderBrowserDialog.SelectedPath, itemAtual.protMDFe_infProt_chMDFe + "-procMDFe.xml");
 			if (MensagemAlerta.Pergunta("Deseja realmente salvar o arquivo " + fileSave + " ?", CorFundo.Azul) ==
 				BotaoSelecao.Segundo) return;
-			file.CopiarArquivo(fileSave, true);
+			GerenciadorArquivos.CopiarArquivo(file, fileSave, true);
 			if (!File.Exists(fileSave))
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", aconteceu algo errado ao salvar o Arquivo " + fileSave, CorFundo.Vermelha);
 			else
@@ -1267,7 +1267,7 @@ namespace Ralritor.Movimento.MDFe
 			var listaDestinatarios = emailDestinatario.Split(';');
 			foreach (var destinatario in listaDestinatarios)
 			{
-				if (!destinatario.Trim().ValidaEmail())
+				if (!Preenchimento.ValidaEmail(destinatario.Trim()))
 				{
 					MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o e-mail informado\n" + destinatario + "\nNÃO É VÁLIDO.",
 										 CorFundo.Default);

@@ -15,6 +15,7 @@ using Titanium.Controles;
 using Titanium;
 using System.Windows.Media;
 using Ralritor.Utilitarios;
+using Ralritor.Movimento.NotaFiscal.Transmissor.Settings;
 
 namespace Ralritor.Movimento.MDFe
 {

@@ -64,7 +64,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, Colunas)
             {
                 JanelaPesquisaComposta = new SelecaoFiltroManifestacaoDestinatario(),
-                TipoJanelaRelatorio = typeof(Relatorios.RelatorioWindowAsync),
+                TipoJanelaRelatorio = typeof(NotaFiscal.Relatorios.RelatorioWindowAsync),
                 AbrePrimeiroJanelaPesquisaComposta = true
             };
 
@@ -174,6 +174,32 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
         /// </summary>
         public Func<object, bool> Filtro { get; set; }
 
+        /// <summary>
+        /// The invoices addressed to the logged company whose issue date falls in the filter's period,
+        /// with the chosen manifestation: 9 is every one, 8 those with none or only the acknowledgement
+        /// (0 or 1), any other code that manifestation alone.
+        /// </summary>
+        public IEnumerable<object> Colecao
+        {
+            get
+            {
+                var codigoEmpresa = Login.EmpresaRegistrada.codi_empresa;
+                var dataInicial = SelecaoFiltroManifestacaoDestinatario.DataInicialAtual.Date;
+                var dataFinal = SelecaoFiltroManifestacaoDestinatario.DataFinalAtual.Date.AddDays(1);
+                var manifestacao = SelecaoFiltroManifestacaoDestinatario.ManifestacaoAtual;
+
+                var lista = Contexto.fiscal_manifestacao_destinatario.Where(p => p.codi_empresa == codigoEmpresa &&
+                                                                                p.data_emissao >= dataInicial && p.data_emissao < dataFinal);
+                if (manifestacao == 8)
+                    lista = lista.Where(p => p.situ_manifestacao == null || p.situ_manifestacao == 0 || p.situ_manifestacao == 1);
+                else if (manifestacao != 9)
+                    lista = lista.Where(p => p.situ_manifestacao == manifestacao);
+
+                var itens = lista.OrderByDescending(p => p.data_emissao).ToList();
+                return Filtro == null ? itens : itens.Where(Filtro);
+            }
+        }
+
         #endregion
 
         private void ExportarXmlButton_OnClick(object sender, RoutedEventArgs e)
@@ -189,7 +215,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             else
             {
                 var par = (fiscal_manifestacao_destinatario)ListaBaseTela.GridPesquisa.SelectedItem;
-                var xmlCaminhoSalvarGlobal = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.NFe_CaminhoPastaSalvarXmlSupplier);
+                var xmlCaminhoSalvarGlobal = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.Diretorio_NFe_Env_Recibo_Canc_Consulta_Inutilizacao);
                 // Path.Combine with one argument returns that argument unchanged. An empty
                 // parameter falls back to the shared "Nfe" folder.
                 var xmlCaminho = Path.Combine(xmlCaminhoSalvarGlobal);
@@ -249,7 +275,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             {
                 var par = (fiscal_manifestacao_destinatario)ListaBaseTela.GridPesquisa.SelectedItem;
 
-                var xmlCaminhoSalvarGlobal = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.NFe_CaminhoPastaSalvarXmlSupplier);
+                var xmlCaminhoSalvarGlobal = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.Diretorio_NFe_Env_Recibo_Canc_Consulta_Inutilizacao);
                 var xmlCaminho = Path.Combine(xmlCaminhoSalvarGlobal);
                 if (string.IsNullOrEmpty(xmlCaminho))
                     xmlCaminho = Path.Combine(Login.PastaArquivosComunsValrazo, "Nfe");

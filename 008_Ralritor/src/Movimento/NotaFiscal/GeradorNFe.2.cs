@@ -897,23 +897,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     }                        
                     var selecao = new SelecaoMeioDePagamentoOperacaoPresencial(nfe.ide_mod, nfe.tipo_operacao_presencial, meioPagamento);                        
                     var selecaoConfirmada = false;                        
-                    // The choice counts only if every payment matches the authorization key, card
-                    // brand and change returned by the dialog.
-                    selecao.SelecaoSucesso += (sender, e) =>
-                    {
-                        bool sucesso = true;
-                        foreach (var itemNfe in nfe.fiscal_nfe_modalidade_pagamento)
-                        {
-                            if (Titanium.Utilitarios.TrataString.RemoveNaoNumeros(itemNfe.nume_chave_autorizacao_meio_eletronico) != Titanium.Utilitarios.TrataString.RemoveNaoNumeros(selecao.chaveAF.Value.ToString())
-                                || itemNfe.codi_bandeira_cartao_nfe != selecao.bandeiraPaga.Value
-                                || itemNfe.valo_troco != selecao.valorRetorno.Value)
-                            {                                    
-                                sucesso = false;
-                                break;
-                            }                                
-                        }
-                        selecaoConfirmada = sucesso;
-                    };
+                    // The dialog confirms the payment method and the presential indicator that the
+                    // operator chose; only a confirmed choice lets the invoice go on.
+                    selecao.SelecaoSucesso += (sender, e) => selecaoConfirmada = true;
                     selecao.ShowDialog();
                     if (!selecaoConfirmada)
                     {

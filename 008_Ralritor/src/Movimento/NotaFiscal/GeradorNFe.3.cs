@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Titanium;
 using Titanium.Utilitarios;
 using static Cash.Parametros;
+using static Ralritor.Parametros;
 using static Titanium.Utilitarios.GerenciadorParametros;
 
 namespace Ralritor.Movimento.NotaFiscal
@@ -22,7 +23,7 @@ namespace Ralritor.Movimento.NotaFiscal
         public static bool OperacaoPresencialxMeioDePagamentoOk(fiscal_nfe NFe)
         {
             // Verifica se nfce é presencial e não é emissão por qrcode.
-            if (NFe.tipo_operacao_presencial != "1" || NFe.tipo_nfe_entrada_saida != "S" || ObterParametro(Login.EmpresaRegistrada, E_DESATIVAR_VALIDACAO_CARTAO_OPERACAO_PRESENCIAL_NFCE) == "S")
+            if (NFe.tipo_operacao_presencial != "1" || NFe.tipo_nfe_entrada_saida != "S" || GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, E_DESATIVAR_VALIDACAO_CARTAO_OPERACAO_PRESENCIAL_NFCE) == "S")
                 return true;            
 
             // Defaults to true when the invoice has no payments: with nothing to check, the
@@ -63,7 +64,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 // Only model 55 has its emission type reset here: "7" when the contingency
                 // parameter is on, otherwise "1". Other models keep their current tpEmis, and that
                 // value goes into the key.
-                nfe.ide_tpEmis = ObterParametro(Login.EmpresaRegistrada, E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S" ? "7" : "1"; // obs ! atualmente não tem para selecionar o tipo de emissao, portanto, pega direto da configuração que o sistema ja fez.
+                nfe.ide_tpEmis = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, E_ATIVAR_EMISSAO_DE_NFE_EM_CONTINGENCIA_NO_SVC_RS_SN) == "S" ? "7" : "1"; // obs ! atualmente não tem para selecionar o tipo de emissao, portanto, pega direto da configuração que o sistema ja fez.
             }
 
             // Key layout before cNF and DV: cUF(2) + yyMM(4) + CNPJ/CPF(14) + mod(2) + serie(3) +
@@ -220,7 +221,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // Payment code 90 means the invoice has no payment, and the tax message is skipped
             // entirely. This check comes after the credit and monophasic notes, so those are still
             // written.
-            if (ObterParametro(Login.EmpresaRegistrada, E_DESATIVAR_MENSAGEM_VALOR_APROX_TRIBUTOS_NFE_SN) == "S" || nfe.fiscal_nfe_modalidade_pagamento.Any(p => p.nume_modalidade == codigoSemPagamento)) return;
+            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, E_DESATIVAR_MENSAGEM_VALOR_APROX_TRIBUTOS_NFE_SN) == "S" || nfe.fiscal_nfe_modalidade_pagamento.Any(p => p.nume_modalidade == codigoSemPagamento)) return;
 
             var valorTributoFederal = 0m;
             var valorTributoMunicipal = 0m;

@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     textWriter.Close();
 
                 Resultado += "OCORREU UM ERRO DURANTE A GERAÇÃO DO XML.\n";
-                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ex.StackTrace.FormataPilhaChamada();
+                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 return false;
             }
             return true;
@@ -207,7 +207,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     textWriter.Close();
 
                 Resultado += "OCORREU UM ERRO DURANTE A GERAÇÃO DO XML.\n";
-                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ex.StackTrace.FormataPilhaChamada();
+                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 return false;
             }
             return true;
@@ -264,7 +264,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     textWriter.Close();
 
                 Resultado += "OCORREU UM ERRO DURANTE A GERAÇÃO DO XML.\n";
-                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ex.StackTrace.FormataPilhaChamada();
+                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 // This is the only generator that closes the window when the XML cannot be
                 // written.
                 Close();
@@ -355,7 +355,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     textWriter.Close();
 
                 Resultado += "OCORREU UM ERRO DURANTE A GERAÇÃO DO XML.\n";
-                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ex.StackTrace.FormataPilhaChamada();
+                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 return false;
             }
             return true;
@@ -426,7 +426,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     textWriter.Close();
 
                 Resultado += "OCORREU UM ERRO DURANTE A GERAÇÃO DO XML.\n";
-                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ex.StackTrace.FormataPilhaChamada();
+                Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 return false;
             }
             return true;
@@ -437,9 +437,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // Each workflow runs its work in a BackgroundWorker so the window stays responsive. UI
             // labels are touched only in ProgressChanged and RunWorkerCompleted, which run back on
             // the calling thread.
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirNFe();
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
                 progressoLabel.Content = args.ProgressPercentage + "%";
@@ -447,69 +445,6 @@ namespace Ralritor.Movimento.NotaFiscal
                 acaoAtualLabel.Content = args.UserState.ToString();
             };
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Verificando a existência da NF");
-
-                // identifica pasta de NF-e da empresa
-                PathPastaNFeEmissor = GerenciadorParametros.ObterParametro(ParametroModuloNotaFiscal.E_PASTA_XML_NFE);
-                // The folder parameter is required. When it is undefined, the worker stops with
-                // only that message in Resultado, so the completion handler reports it.
-                if (PathPastaNFeEmissor == Parametros.ValorNaoDefinido)
-                {
-                    Resultado = "Erro: a pasta dos XML para a empresa " + EmpresaEmitente.codi_empresa +
-                        " não foi definida. Utilize a área de Configurações para definir o parametro do sistema.";
-                    return;
-                }
-                else PathPastaNFeEmissor = PathPastaNFeEmissor + EmpresaEmitente.codi_empresa + "\\";
-
-                Resultado = "Gerando os dados da NF-e para a empresa " + EmpresaEmitente.nome_fantasia;
-
-                fiscal_emissor_nf_retorno carregaRetorno = null;
-
-                #region Assinando
-                // Status codes 100, 101, 150 and 110 mean the note already has a final answer, so
-                // signing is skipped. Otherwise a signed XML is expected.
-                if ((NFe.protNFe_infProt_cStat != "100" && NFe.protNFe_infProt_cStat != "101" && NFe.protNFe_infProt_cStat != "150" && NFe.protNFe_infProt_cStat != "110"))
-                {
-                    worker.ReportProgress(15, "Assinando o XML");
-                    String xmlAssinadoString = "";
-
-                    Resultado += "Assinatura com sucesso.";
-
-                    if (string.IsNullOrEmpty(xmlAssinadoString))
-                    {
-                        Resultado += "Erro: ao assinar o XML";
-                        var mensagemErroNaoVisivel = "FALHA NA ASSINATURA DIGITAL";
-                        mensagemErroNaoVisivel += ".\nChame o SUPORTE.\nFalando com o Suporte informe o ERRO e as Informações da Nota.";
-
-                        // Shows the error again for as long as the user answers yes to retrying;
-                        // the loop does not redo the signing.
-                        do
-                        {
-                            new Errors(mensagemErroNaoVisivel);
-                        }
-                        while (MensagemAlerta.Pergunta("Deseja TENTAR transmitir novamente ?", CorFundo.Vermelha) == Titanium.Controles.BotaoSelecao.Sim);
-
-                        worker.ReportProgress(100, "Assinatura Inválida. Falha!");
-                        Resultado += "\nEnvie o XML da Nota para o Suporte.";
-                        return;
-                    }
-                }
-                #endregion
-
-                #region Complementação da NFe
-
-                else if (string.IsNullOrEmpty(NFe.protNFe_infProt_nProt))
-                {
-                    worker.ReportProgress(70, "Atualizando os dados da NFe ");
-                    // carregaRetorno is still null at this point, so reading its receipt time
-                    // throws. That exception surfaces as args.Error in the completion handler.
-                    var custom_sistema_servico = GerenciadorNFe.GravarRetornoWsProcessamento(Contexto, NFe.codi_nf_fiscal, "AUTORIZAÇÃO", "NFeAutorizacao", null, Emissor.nfe_run_ambi, carregaRetorno.protNFe_infProt_dhRecbto_WS_VLDTR);
-                    worker.ReportProgress(100, "Sucesso!");
-                }
-                #endregion
-            };
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
                 if (!TransmissaoAutomatica)
@@ -598,73 +533,8 @@ namespace Ralritor.Movimento.NotaFiscal
             // whatever folder was set earlier.
             var path = Path.Combine(PathPastaNFeEmissor, "Enviado", "Autorizados", NFe.ide_dEmi.Value.ToString("yyyyMM"), NFe.protNFe_infProt_chNFe + "_110111_01-procEventoNFe.xml");
 
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirConsultarNF();
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Verificando a existência da Nota Fiscal Eletrônica");
-                // identifica pasta de NF-e da empresa
-                PathPastaNFeEmissor = GerenciadorParametros.ObterParametro(ParametroModuloNotaFiscal.E_PASTA_XML_NFE);
-                if (PathPastaNFeEmissor == Parametros.ValorNaoDefinido)
-                {
-                    Resultado = "Erro: a pasta dos XML de Notas Fiscais Eletrônicas para a empresa " + EmpresaEmitente.codi_empresa +
-                        " não foi definida. Utilize a área de Configurações > Configurações da Empresa para definir o parametro do sistema.";
-                    return;
-                }
-                else PathPastaNFeEmissor = PathPastaNFeEmissor + EmpresaEmitente.codi_empresa + "\\";
-
-                var existeErro = false;
-                var carregaRetorno = GerenciadorNFe.VerificaErroNfe(out existeErro);
-                // When the status check reports an error, the note is marked CANCELADA and saved,
-                // and the XML is not signed or sent.
-                if (existeErro)
-                {
-                    Resultado = codificaErroCancel(carregaRetorno.nfeResultMsg_retConsSitNFe_protNFe_infProt_xMotivo);
-                    NFe.situ_nfe = "CANCELADA";
-                    Contexto.SaveChanges();
-                    return;
-                }
-                else
-                {
-                    #region Assinando
-                    worker.ReportProgress(15, "Assinando o XML de Cancelamento");
-                    String xmlAssinadoString = "";
-
-                    if (string.IsNullOrEmpty(xmlAssinadoString))
-                    {
-                        Resultado = "Erro: ao assinar o XML";
-                        worker.ReportProgress(100, "Assinatura Inválida. Falha!");
-                    }
-                    #endregion
-
-                    #region Transmitindo
-                    worker.ReportProgress(30, "Transmitindo o Cancelamento");
-
-                    Resultado = "Sucesso";
-                    // The test looks for "Sucesso:" with a colon, so the plain "Sucesso" set just
-                    // above goes to the failure branch. The completion handler, however, matches
-                    // "Sucesso" without the colon.
-                    if (Resultado.Contains("Sucesso:"))
-                    {
-                        //salva caculos de Transmissão
-                        worker.ReportProgress(60, "Gravando Calculo e Assinatura do Cancelamento 3/4");
-                        var segundaTela = new LimiteGeral("Alterando registros\n" + DateTime.Now.ToString(), 2000);
-                        segundaTela.Show();
-
-                        //Gera Log para Cancelamento
-                        worker.ReportProgress(80, "Gravando Calculo e Assinatura do Cancelamento 4/4");
-                        GerenciadorLogNFe.GravarLog(UsuarioRegistrado.nome_usuario, NFe.codi_nf_fiscal, "CANCELAMENTO", "OK", ": Status de Cancelamento 100", "");
-                        worker.ReportProgress(100, "Sucesso!");
-                    }
-                    else
-                    {
-                        worker.ReportProgress(100, "Erro. Falha!");
-                    }
-                    #endregion
-                }
-            };
 
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
@@ -697,9 +567,7 @@ namespace Ralritor.Movimento.NotaFiscal
         {
             //Pre início
 
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirCartaCorrecao();
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
                 progressoLabel.Content = args.ProgressPercentage + "%";
@@ -707,55 +575,6 @@ namespace Ralritor.Movimento.NotaFiscal
                 acaoAtualLabel.Content = args.UserState.ToString();
             };
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Verificando a existência da Nota Fiscal Eletrônica");
-                // identifica pasta de NF-e da empresa
-                PathPastaNFeEmissor = GerenciadorParametros.ObterParametro(ParametroModuloNotaFiscal.E_PASTA_XML_NFE);
-                if (PathPastaNFeEmissor == Parametros.ValorNaoDefinido)
-                {
-                    Resultado = "Erro: a pasta dos XML de Notas Fiscais Eletrônicas para a empresa " + EmpresaEmitente.codi_empresa +
-                        " não foi definida. Utilize a área de Configurações > Configurações da Empresa para definir o parametro do sistema.";
-                    return;
-                }
-                else PathPastaNFeEmissor = PathPastaNFeEmissor + EmpresaEmitente.codi_empresa + "\\";
-
-                Resultado = "Gerando os dados da NF-e para a empresa " + DadosEmitente.nome_fantasia;
-
-                #region Assinando
-                worker.ReportProgress(15, "Assinando a Carta de Correção");
-                String xmlAssinadoString = "";
-
-                if (string.IsNullOrEmpty(xmlAssinadoString))
-                {
-                    Resultado = "Erro: ao assinar o XML";
-                    worker.ReportProgress(100, "Assinatura Inválida. Falha!");
-                }
-                #endregion
-
-                #region Transmitindo
-                worker.ReportProgress(30, "Transmitindo a Carta de Correção Eletrônica");
-                string transmissaoResult = "";
-
-                Resultado = "Sucesso";
-                if (Resultado.Contains("Sucesso:"))
-                {
-                    // pegar as informações do retornoNFe, retornoNFeProc e o nome do arquivo gravado para gerar dados da NFe na tabela
-                    DadosRetornoWs dadosRetornoCce = null;
-                    // dadosRetornoCce is null here, so this call throws if the branch is reached.
-                    GerenciadorNFe.GravarRetornoWsProcessamentoCce(Contexto, NFe.codi_nf_fiscal, "CARTA_CORRECAO", "NFeAutorizacao", dadosRetornoCce.lote, DadosEmitente.tpAmb,
-                        dadosRetornoCce.protNFe_infProt_dhRecbto_WS_VLDTR, NumeroInicial);
-
-                    worker.ReportProgress(90, "Gravando Retorno Carta de Correção");
-                    worker.ReportProgress(100, "Sucesso!");
-                }
-                else
-                {
-                    worker.ReportProgress(100, "Erro. Falha!");
-                    Resultado = "Erro: " + transmissaoResult;
-                }
-                #endregion
-            };
             // Executa algo quando a tarefa em background é finalizada
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
@@ -784,29 +603,8 @@ namespace Ralritor.Movimento.NotaFiscal
             //Pre início
             var nomeArquivo = System.IO.Path.GetFileName(PathXml);
 
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirDownloadNf();
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Assinando o XML da Manifestação");
-                String xmlAssinadoString = "";
-                worker.ReportProgress(50, "Transmitindo a Manifestação Sefaz");
-
-                Resultado = xmlAssinadoString;
-                if (Resultado.Contains("Sucesso"))
-                {
-                    worker.ReportProgress(100, "Sucesso!");
-                }
-                else
-                {
-                    worker.ReportProgress(100, "Erro. Falha!");
-                    // Drops the first 6 characters of the returned text, which assumes a prefix of
-                    // at least that length. A shorter string throws in Substring.
-                    Resultado = "Erro: " + Resultado.Substring(6);
-                }
-            };
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
                 progressoLabel.Content = args.ProgressPercentage + "%";
@@ -831,17 +629,8 @@ namespace Ralritor.Movimento.NotaFiscal
         {
 
             //Pre início
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirManifestacao(tipoManifestacao);
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Assinando o XML");
-                worker.ReportProgress(50, "Transmitindo a Manifestação");
-                worker.ReportProgress(100, "Assinatura Inválida. Falha!");
-                Resultado = "Erro: não foi possível acessar o certificado digital para assinar o XML";
-            };
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
                 progressoLabel.Content = args.ProgressPercentage + "%";
@@ -868,9 +657,7 @@ namespace Ralritor.Movimento.NotaFiscal
         {
             //Pre início
 
-            var worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
+            var worker = TransmitirInutilizacao();
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)
             {
                 progressoLabel.Content = args.ProgressPercentage + "%";
@@ -878,23 +665,6 @@ namespace Ralritor.Movimento.NotaFiscal
                 acaoAtualLabel.Content = args.UserState.ToString();
             };
 
-            worker.DoWork += delegate (object o, DoWorkEventArgs args)
-            {
-                worker.ReportProgress(10, "Verificando a existência da Nota Fiscal Eletrônica");
-                // identifica pasta de NF-e da empresa
-                PathPastaNFeEmissor = GerenciadorParametros.ObterParametro(ParametroModuloNotaFiscal.E_PASTA_XML_NFE);
-                if (PathPastaNFeEmissor == Parametros.ValorNaoDefinido)
-                {
-                    Resultado = "Erro: a pasta dos XML de Notas Fiscais Eletrônicas para a empresa " + EmpresaEmitente.codi_empresa +
-                        " não foi definida. Utilize a área de Configurações > Configurações da Empresa para definir o parametro do sistema.";
-                    return;
-                }
-                else PathPastaNFeEmissor = PathPastaNFeEmissor + EmpresaEmitente.codi_empresa + "\\";
-
-                // This path never sets "Sucesso", so the completion handler always shows Resultado
-                // as an error.
-                Resultado = "Gerando os dados da NF-e para a empresa " + DadosEmitente.nome_fantasia;
-            };
             // Executa algo quando a tarefa em background é finalizada
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {

@@ -23,9 +23,84 @@ namespace Ralritor.Movimento.NotaFiscal
         #region Transmissão / Manifestação
 
         /// <summary>
+        /// Transmite a NF-e / NFC-e gerada em PathXml e consulta o protocolo que a Sefaz registrou.
+        /// </summary>
+        private BackgroundWorker TransmitirNFe()
+        {
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.WorkerReportsProgress = true;
+
+            worker.DoWork += (o, args) =>
+            {
+                worker.ReportProgress(15, "Validando Arquivos.");
+
+                Unimake.Business.DFe.Xml.NFe.NFe xmlNFe;
+                using (var stream = new StreamReader(PathXml))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(Unimake.Business.DFe.Xml.NFe.NFe));
+                    xmlNFe = (Unimake.Business.DFe.Xml.NFe.NFe)serializer.Deserialize(stream);
+                }
+
+                var enviNFe = new EnviNFe
+                {
+                    Versao = "4.00",
+                    IdLote = NFe.codi_nfe.ToString().PadLeft(15, '0'),
+                    IndSinc = DadosEmitente.IndSinc ? SimNao.Sim : SimNao.Nao,
+                    NFe = new List<Unimake.Business.DFe.Xml.NFe.NFe> { xmlNFe }
+                };
+
+                worker.ReportProgress(40, "Transmitindo a " + (NFe.ide_mod == "55" ? "NF-e." : "NFC-e."));
+
+                Autorizacao autorizacao;
+
+                if (NFe.ide_mod == "55")
+                    autorizacao = new Autorizacao(enviNFe, ConfiguracaoAutSit);
+                else
+                    autorizacao = new Unimake.Business.DFe.Servicos.NFCe.Autorizacao(enviNFe, ConfiguracaoAutSit);
+
+                autorizacao.Executar();
+
+                // The key was rebuilt with the XML, so the query asks for the one just sent; its
+                // status decides the invoice's situation and brings the protocol.
+                XmlPedSit.ChNFe = NFe.protNFe_infProt_chNFe;
+                ConsultaProtocolo consultaProtocolo;
+
+                if (NFe.ide_mod == "55")
+                    consultaProtocolo = new ConsultaProtocolo(XmlPedSit, ConfiguracaoAutSit);
+                else
+                    consultaProtocolo = new Unimake.Business.DFe.Servicos.NFCe.ConsultaProtocolo(XmlPedSit, ConfiguracaoAutSit);
+
+                consultaProtocolo.Executar();
+
+                worker.ReportProgress(70, "Gravando o Protocolo de Autorização.");
+
+                var protocolo = autorizacao.Result.ProtNFe?.InfProt;
+                TratarStatusSit(consultaProtocolo.Result.CStat, protocolo == null
+                    ? autorizacao.Result.CStat + "-" + autorizacao.Result.XMotivo
+                    : protocolo.CStat + "-" + protocolo.XMotivo, NFe);
+                AplicaProtocoloTransmitida(consultaProtocolo);
+                Contexto.SaveChanges();
+
+                if (NFe.situ_nfe == "TRANSMITIDA")
+                {
+                    var caminhoXmlAutorizado = Path.Combine(PathPastaNFeEmissor, "Enviado", "Autorizados", NFe.ide_dEmi.Value.ToString("yyyyMM"));
+
+                    if (!Directory.Exists(caminhoXmlAutorizado))
+                        Directory.CreateDirectory(caminhoXmlAutorizado);
+
+                    autorizacao.RetConsSitNFe.Add(consultaProtocolo.Result);
+                    autorizacao.GravarXmlDistribuicao(caminhoXmlAutorizado);
+                }
+
+                worker.ReportProgress(100, "Transmissão concluída.");
+            };
+            return worker;
+        }
+
+        /// <summary>
         /// Consultar uma Nota Fiscal.
         /// </summary>
-        public void TransmitirConsultarNF()
+        public BackgroundWorker TransmitirConsultarNF()
         {
             // Each transmission runs on a background worker so the window stays responsive;
             // progress text goes to the screen through ReportProgress.
@@ -124,10 +199,10 @@ namespace Ralritor.Movimento.NotaFiscal
                 worker.ReportProgress(100, "Transmitido com Sucesso.");
 
             };
-            worker.RunWorkerAsync();
+            return worker;
         }
 
-        public void TransmitirCartaCorrecao()
+        public BackgroundWorker TransmitirCartaCorrecao()
         {
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerReportsProgress = true;
@@ -236,13 +311,13 @@ namespace Ralritor.Movimento.NotaFiscal
                     }
                 }
             };
-            worker.RunWorkerAsync();
+            return worker;
         }
 
         /// <summary>
         /// Transmissão de DistribuicaoDFe.
         /// </summary>
-        private void TransmitirDownloadNf()
+        private BackgroundWorker TransmitirDownloadNf()
         {
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerReportsProgress = true;
@@ -483,10 +558,10 @@ namespace Ralritor.Movimento.NotaFiscal
                 worker.ReportProgress(100, "Operação concluída.");
 
             };
-            worker.RunWorkerAsync();
+            return worker;
         }
 
-        public void TransmitirManifestacao(Ralritor.Utilitarios.TipoManifestacaoNFe tipoManifestacao)
+        public BackgroundWorker TransmitirManifestacao(Ralritor.Utilitarios.TipoManifestacaoNFe tipoManifestacao)
         {
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerReportsProgress = true;
@@ -549,14 +624,14 @@ namespace Ralritor.Movimento.NotaFiscal
                 }
                 worker.ReportProgress(100, "Operação concluída.");
             };
-            worker.RunWorkerAsync();
+            return worker;
         }
 
         #endregion
         /// <summary>
         /// Inutilizar Notas Fiscais.
         /// </summary>
-        private void TransmitirInutilizacao()
+        private BackgroundWorker TransmitirInutilizacao()
         {
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerReportsProgress = true;
@@ -611,7 +686,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 worker.ReportProgress(100, "Transmissão concluída.");
 
             };
-            worker.RunWorkerAsync();
+            return worker;
         }
 
     }

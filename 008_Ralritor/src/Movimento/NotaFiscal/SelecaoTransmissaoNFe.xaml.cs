@@ -38,6 +38,7 @@ namespace Ralritor.Movimento.NotaFiscal
         private static Transmissor.Settings.Empresa DadosEmitente;
 
         private readonly AcaoNfe AcaoNfeAtual;
+        public AcaoNfe acao => AcaoNfeAtual;
         private readonly string Justificativa;
         private readonly int NumeroInicial,
             NumeroFinal;
@@ -49,11 +50,11 @@ namespace Ralritor.Movimento.NotaFiscal
 
         private List<string> erros;
 
-        public SelecaoTransmissaoNFe(fiscal_nfe nfe, RalritorEntidades contexto, AcaoNfe acaoNfeAtual, string justificativa = "", int numeroInicial = 0, int numeroFinal = 0, string serieNf = "", bool transmissaoAutomatica = false, Utilitarios.TipoManifestacaoNFe tipoManifestacao = Utilitarios.TipoManifestacaoNFe.Ciencia, Titanium.sistema_empresa empresaEmitente = null)
+        public SelecaoTransmissaoNFe(fiscal_nfe nfe, RalritorEntidades contexto, AcaoNfe acao, string justificativa = "", int numeroInicial = 0, int numeroFinal = 0, string serieNf = "", bool transmissaoAutomatica = false, Utilitarios.TipoManifestacaoNFe tipoManifestacao = Utilitarios.TipoManifestacaoNFe.Ciencia, Titanium.sistema_empresa empresaEmitente = null)
         {
             NFe = nfe;
             EmpresaEmitente = empresaEmitente ?? Titanium.Login.EmpresaRegistrada;
-            AcaoNfeAtual = acaoNfeAtual;
+            AcaoNfeAtual = acao;
             NumeroInicial = numeroInicial;
             NumeroFinal = numeroFinal;
             TransmissaoAutomatica = transmissaoAutomatica;
@@ -102,7 +103,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     // For outgoing invoices with payment lines, the payment sum must equal the net
                     // total, unless every line uses form 90, which skips the check. Incoming
                     // invoices, or those with no payment lines, always pass.
-                    var totalPagamentos = ((NFe.tipo_nfe_entrada_saida == "S") && NFe.fiscal_nfe_modalidade_pagamento.Any()) ? (NFe.total_ICMSTot_vNF == @NFe.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade)) || (NFe.fiscal_nfe_modalidade_pagamento.All(p => p.indi_forma_pagamento == codigoSemPagamento)) : true;
+                    var totalPagamentos = ((NFe.tipo_nfe_entrada_saida == "S") && NFe.fiscal_nfe_modalidade_pagamento.Any()) ? (NFe.total_ICMSTot_vNF == @NFe.fiscal_nfe_modalidade_pagamento.Sum(p => p.valo_modalidade)) || (NFe.fiscal_nfe_modalidade_pagamento.All(p => p.nume_modalidade == codigoSemPagamento)) : true;
 
                     if (!totalPagamentos)
                     {

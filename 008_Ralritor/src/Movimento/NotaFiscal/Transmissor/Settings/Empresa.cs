@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Security.Cryptography.X509Certificates;
 
 namespace Ralritor.Movimento.NotaFiscal.Transmissor.Settings
 {
@@ -30,6 +31,7 @@ namespace Ralritor.Movimento.NotaFiscal.Transmissor.Settings
         public string PastaEnviado;
         public string PastaBackup;
         public string PastaDownloadNFeDest;
+        public X509Certificate2 X509Certificado;
 
         /// <summary>The state's abbreviation for its IBGE code (35 gives "SP"); empty for an unknown code.</summary>
         public static string GetUF(int codigoUf)
