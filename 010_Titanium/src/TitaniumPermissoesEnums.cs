@@ -153,6 +153,8 @@ namespace Titanium
         Titanium_Movimento_MarcacaoPontoTL = 25,
         Titanium_Movimento_MarcacaoPonto_Utiliza_horario2_SN = 26,
         Titanium_Ferramentas_AcessarBoletoValrazoSN = 27,
+        RalritorMovimentoVendaPdv_PermiteDigitarCodBarras = 28,
+        Gourmet_Movimento_DigitarCodigodoProdutoSN = 29,
     }
 
     /// <summary>
@@ -171,5 +173,8 @@ namespace Titanium
         LerIncluirAlterarExcluir = Excluir,
         // Other names under which the programs read these members.
         Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
+        INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
+        Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
+        TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim,
     }
 }

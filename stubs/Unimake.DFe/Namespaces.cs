@@ -54,3 +54,8 @@ namespace Unimake.Business.DFe.Xml.NFCom
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Unimake.Business.DFe.Servicos.NFCe
+{
+    internal static class NamespaceMarker { }
+}

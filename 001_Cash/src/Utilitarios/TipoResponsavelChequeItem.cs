@@ -297,7 +297,7 @@ namespace Cash.Utilitarios
                     ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = fp.codi_forma_pagamento, texto = fp.desc_forma_pagamento });
             }
         }
-        public FormasPagamentoItem(System.Func<cash_forma_pagamento, bool> filtro, string primeiroItem)
+        public FormasPagamentoItem(System.Func<cash_forma_pagamento, bool> filtro, string primeiroItem = null)
         {
             ListaItens = new List<ItemCaixaCombinacao>();
             using (var c = new CashEntidades(Login.ConexaoStringCash))

@@ -941,8 +941,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 {
                     novoItem.codigoPromocaoVigente = (short)promocaoAtual.codi_promocao;
                     novoItem.tipoPromocao = promocaoAtual.ralritor_promocao_produto.tipo_promocao;
-                    novoItem.qtdeInicial = (decimal)promocaoAtual.ralritor_promocao_produto.qtde_inicial;
-                    novoItem.qtdeFinal = (decimal)promocaoAtual.ralritor_promocao_produto.qtde_final;
+                    novoItem.qtdeInicial = (short)promocaoAtual.ralritor_promocao_produto.qtde_inicial;
+                    novoItem.qtdeFinal = (short)promocaoAtual.ralritor_promocao_produto.qtde_final;
                     novoItem.precoUnitarioPromocao = (decimal)promocaoAtual.ralritor_promocao_produto.prec_unitario_promocao;
                     itensPromocaoCalcular.Add(novoItem);
 

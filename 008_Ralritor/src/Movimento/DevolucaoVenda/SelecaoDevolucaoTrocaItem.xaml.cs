@@ -174,7 +174,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             produtoListaBase.ListaBaseTela.OcultaBotaoVisualizarNaPopUp =
                 !GerenciadorPermissoes.UsuarioAtualPossui(
                     Permissoes
-                        .Ralritor_Cadastro_Produto_Lista); //O Usuario nao tem como visualizar cadastro. Oculta o visualizar da tela de lista na popup.
+                        .Ralritor_Cadastro_ProdutoTL); //O Usuario nao tem como visualizar cadastro. Oculta o visualizar da tela de lista na popup.
             ListaProduto.TipoProdutoMercadoria = "*";
             new Popup(produtoListaBase, Window.GetWindow(this)).ShowDialog();
 

@@ -16,8 +16,6 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 {
     public partial class GridDetalheConsumoMesaComanda
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
         /// <summary>
         /// Removes the selected item from an open tab. Order of checks: tab not closed ("F"
         /// anywhere in the status), screen in edit mode, a cell selected, remaining total still

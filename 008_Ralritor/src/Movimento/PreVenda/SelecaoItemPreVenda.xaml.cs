@@ -162,14 +162,14 @@ namespace Ralritor.Movimento.PreVenda
         {
             if (Login.AtividadeImobiliariaCompraVenda)
             {
-                var lista = new Ralritor.Cadastro.Imovel.ListaImovel(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastro_Produto_VisualizarPopupSN, TipoPermissao.Empresa) } };
+                var lista = new Ralritor.Cadastro.Imovel.ListaImovel(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Empresa) } };
                 Ralritor.Cadastro.Produto.ListaProduto.TipoProdutoMercadoria = "*";
                 var popUpConsultarProdutos = new Titanium.Controles.Popup(lista, GetWindow(this));
                 popUpConsultarProdutos.ShowDialog();
             }
             else
             {
-                var lista = new Ralritor.Cadastro.Produto.ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastro_Produto_VisualizarPopupSN, TipoPermissao.Empresa) } };
+                var lista = new Ralritor.Cadastro.Produto.ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Empresa) } };
                 ListaProduto.TipoProdutoMercadoria = "*";
                 var popUpConsultarProdutos = new Titanium.Controles.Popup(lista, GetWindow(this));
                 popUpConsultarProdutos.ShowDialog();

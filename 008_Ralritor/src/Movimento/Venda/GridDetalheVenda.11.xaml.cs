@@ -74,7 +74,7 @@ namespace Ralritor.Movimento.Venda
                         listaProduto.ListaBaseTela.AbertaComoPopup = true;
                         listaProduto.ListaBaseTela.ForcaAtualizacaoLista = true;
                         listaProduto.ListaBaseTela.OcultaBotaoVisualizarNaPopUp =
-                            !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoSN, TipoPermissao._Acessar, null, false, false);
+                            !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao._Acessar, null, false, false);
                         listaProduto.Filtro = (p) => listaSemNcm.Select(q => q.codi_produto).ToList().Contains((p as ralritor_produto).codi_produto);
                         listaProduto.ListaBaseTela.AtualizaLista();
                         var popUp = new Popup(listaProduto, Window.GetWindow(this));

@@ -137,12 +137,6 @@ namespace Ralritor.Movimento.Venda
         internal Label tipoPagarTrocoLabel = new Label();
         internal Label valorPagarTrocoLabel = new Label();
 
-        /// <summary>
-        /// Explicit interface member that returns this control itself, so code holding an
-        /// IDetalheGrid can reach the concrete screen.
-        /// </summary>
-        GridDetalheVenda IDetalheGrid.GridDetalheVenda => this;
-
 
         public GridDetalheVenda()
         {

@@ -24,6 +24,9 @@ namespace Ralritor.Movimento.Venda
     using Unimake.Business.DFe.Utility;
     using Unimake.Business.DFe.Servicos;
     using System.Web.UI;
+    using Parametros = Ralritor.Parametros;
+    using Permissoes = Ralritor.Permissoes;
+    using TextBox = System.Windows.Controls.TextBox;
 
     /// <summary>
     /// Interação lógica para GridDetalheVenda.xam

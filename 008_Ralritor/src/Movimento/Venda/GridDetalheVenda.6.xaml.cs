@@ -364,7 +364,7 @@ namespace Ralritor.Movimento.Venda
                     {
                         listaProdutos.ListaBaseTela.AbertaComoPopup = true;
                         listaProdutos.ListaBaseTela.ForcaAtualizacaoLista = true;
-                        listaProdutos.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastro_Produtos_ListaProdutosSN);
+                        listaProdutos.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL);
                         // Restricts the popup list to exactly the products missing NCM, so the
                         // user can fill them in.
                         listaProdutos.Filtro = p => listaSemNcm.Select(p2 => p2.codi_produto).Contains((p as ralritor_produto).codi_produto);

@@ -153,7 +153,7 @@ namespace Ralritor.Movimento.Venda
                                         AbertaComoPopup = true,
                                         ForcaAtualizacaoLista = true,
                                         OcultaBotaoVisualizarNaPopUp =
-                                            !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.FICHA_DE_PRODUTO, TipoPermissao.Consultar)
+                                            !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Consultar)
                                     },
                                     Filtro = p => listaSemNcmNfce.Any(q => q.codi_produto == (p as ralritor_produto).codi_produto)
                                 };
@@ -337,7 +337,7 @@ namespace Ralritor.Movimento.Venda
                                     AbertaComoPopup = true,
                                     ForcaAtualizacaoLista = true,
                                     OcultaBotaoVisualizarNaPopUp =
-                                        !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.FICHA_DE_PRODUTO, TipoPermissao.Consultar)
+                                        !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Consultar)
                                 },
                                 Filtro = p => listaSemNcmNfe.Any(q => q.codi_produto == (p as ralritor_produto).codi_produto)
                             };

@@ -178,7 +178,7 @@ namespace Ralritor.Movimento.Venda
             if (Login.AtividadeImobiliariaCompraVenda)
             {
                 var listaProduto = new ListaImovel(Contexto)
-                { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !(GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_Alterar, TipoPermissao.Alteracao, null, false, false)) } };
+                { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !(GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Alteracao, null, false, false)) } };
 
                 // This static setting is shared by every product list, so it also affects lists
                 // opened elsewhere after this one.
@@ -189,7 +189,7 @@ namespace Ralritor.Movimento.Venda
             else
             { 
                 var listaProduto = new ListaProduto(Contexto,"")
-                { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !(GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_Alterar, TipoPermissao.Alteracao, null, false, false)) } };
+                { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !(GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Alteracao, null, false, false)) } };
 
                 Ralritor.Cadastro.Produto.ListaProduto.TipoProdutoMercadoria = "*";   //Todos os Itens
 

@@ -178,7 +178,7 @@ namespace Ralritor.Movimento.VendaPdv
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastro_VisualizacaoPrecosDeCustoESN, Titanium.Utilitarios.TipoPermissao.Titanium, null, false, false)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, TipoPermissao.Sim, null, false, false)
                 }
             };
             Ralritor.Cadastro.Produto.ListaProduto.TipoProdutoMercadoria = "*";
@@ -785,7 +785,7 @@ namespace Ralritor.Movimento.VendaPdv
 
                     // Without permission to sell out of stock, the sale is blocked. With
                     // permission, the user is asked to confirm.
-                    if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaDeProdutoSemEstoqueSN, Titanium.Utilitarios.TipoPermissao.Titanium, null, false, false))
+                    if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaDeProdutoSemEstoqueSN, TipoPermissao.Sim, null, false, false))
                     {
                         if (MensagemAlerta.Pergunta(msgAviso) == BotaoSelecao.Nao)
                         {
