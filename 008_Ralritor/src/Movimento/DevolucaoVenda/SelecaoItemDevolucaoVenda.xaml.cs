@@ -72,7 +72,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             //// Setar visibilidade do combobox de combinacoe e grades
             //// de acordo com ativacao/desativacao do sistema
 
-            this.painelCombinacaoGrade.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_GRADE_EM_PRODUTOS_SN)
+            this.painelCombinacaoGrade.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Ralritor.Parametros.E_UTILIZA_GRADE_EM_PRODUTOS_SN)
                                                     == "S"
                                                         ? Visibility.Visible
                                                         : Visibility.Hidden;

@@ -41,8 +41,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     p => p.ralritor_produto != null && p.ralritor_produto.ralritor_departamento_produto != null).
                     GroupBy(
                         devVendaItem =>
-                        new pk<short?, short?>(devVendaItem.ralritor_produto.ralritor_departamento_produto.codi_conta_operacional_venda_emp1, 
-                            devVendaItem.ralritor_produto.ralritor_departamento_produto.codi_centro_custo_venda_emp1)).ToList();
+                        new {devVendaItem.ralritor_produto.ralritor_departamento_produto.codi_conta_operacional_venda_emp1, 
+                            devVendaItem.ralritor_produto.ralritor_departamento_produto.codi_centro_custo_venda_emp1}).ToList();
 
             foreach (var grupo in itensComValoresRateados)
             {

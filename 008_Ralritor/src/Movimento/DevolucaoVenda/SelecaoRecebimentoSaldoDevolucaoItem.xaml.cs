@@ -181,7 +181,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     else
                     {
                         var retorno = MensagemAlerta.Pergunta($@"{UsuarioRegistrado.nome_usuario}, Cadastro com Status
-        L.U.", CorFundo.AMARELO, botoesVisiveis: BotoesVisiveis.SIM_NAO);
+        L.U.", CorFundo.AMARELO, botoes: BotoesVisiveis.SIM_NAO);
                         if (retorno == BotaoSelecao.NAO)
                             return false;
                     }
@@ -197,7 +197,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             var codigoCaixaDiarioControle = GridDetalheDevolucaoVenda.CodigoCaixaDiarioControle;
 
             int caixa = 0;
-            using (var cashCtx = new CashEntidades(UsuarioRegistrado.ConexaoStringCash))
+            using (var cashCtx = new CashEntidades(ConexaoStringCash))
             {
                 var caixaDiarioEhPreenchimento =
                     cashCtx.cash_caixa_diario_controle.FirstOrDefault(
@@ -238,7 +238,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     // below.
                     if (codigoCaixaDiarioControle == 0)
                     {
-                        if (GerenciadorParametros.ObterParametro(UsuarioRegistrado.EmpresaRegistrada, Cash.Parametros.DevolucaoRecebimentoLancaNoCaixaZerado) != "S")
+                        if (GerenciadorParametros.ObterParametro(EmpresaRegistrada, Cash.Parametros.DevolucaoRecebimentoLancaNoCaixaZerado) != "S")
                         {
                             codigoCaixaDiarioControle = GerenciadorCaixaDiario.ObterCaixaParaAbrir(cashCtx, Convert.ToInt16(caixa));
 
@@ -260,7 +260,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     {
                         // With the parameter on, the chosen session must have the same movement
                         // date as the return, so the entry lands on the right day.
-                        if (GerenciadorParametros.ObterParametro(UsuarioRegistrado.EmpresaRegistrada,
+                        if (GerenciadorParametros.ObterParametro(EmpresaRegistrada,
                                 Cash.Parametros.DevolucaoRecebimentoLancaNoCaixaZerado) == "S")
                         {
                             var getCaixaDiario = cashCtx.cash_caixa_diario_controle.FirstOrDefault(p =>
@@ -489,7 +489,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
         {
             // The permission check receives the window, which the check may use to show its own
             // prompt. A refusal aborts with nothing reversed.
-            var permissaoExcluiPagamento = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_DevolucaoVenda_ExcluiPagamentoRecebimentoSN, Window.GetWindow(this));
+            var permissaoExcluiPagamento = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_DevolucaoVenda_ExcluiPagamentoRecebimentoSN, origem: Window.GetWindow(this));
 
             if (!permissaoExcluiPagamento)
             {
@@ -501,7 +501,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 ? null
                 : Parcela.ralritor_devolucao_venda.ralritor_venda.geral_relacionamento;
 
-            using (var dbCash = new CashEntidades(UsuarioRegistrado.ConexaoStringCash))
+            using (var dbCash = new CashEntidades(ConexaoStringCash))
             {
                 if (Parcela.cash_caixa_diario != null)
                 {

@@ -12,7 +12,7 @@ namespace Ralritor.Movimento.Venda
 {
     public partial class GridDetalheVenda : UserControl, IDetalheGrid
     {
-        public static void AplicaRegraPrecoPromocao(RalritorEntidades contexto, cash_forma_pagamento formaDePagamento, int codigoCliente, DateTime dataOperacao, int codigoProduto, ralritor_venda_item ItemAtualVenda, ralritor_orcamento_item ItemAtualOrcamento, ralritor_prevenda_item ItemAtualPreVenda, ralritor_o_s_oficina_item ItemAtualOsOficina)
+        public static void AplicaRegraPrecoPromocao(RalritorEntidades contexto, cash_forma_pagamento formaDePagamento, int codigoCliente, DateTime dataOperacao, int codigoProduto, ralritor_venda_item ItemAtualVenda = null, ralritor_orcamento_item ItemAtualOrcamento = null, ralritor_prevenda_item ItemAtualPreVenda = null, ralritor_o_s_oficina_item ItemAtualOsOficina = null)
         {
             var dataHoraAtual = DateTime.Now;
 

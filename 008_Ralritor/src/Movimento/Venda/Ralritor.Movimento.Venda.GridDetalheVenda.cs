@@ -318,7 +318,7 @@ namespace Ralritor.Movimento.Venda
                     // A new sale ("N") gets the company's next number, the current maximum plus
                     // one, or 1 when the company has none, and becomes "A". Two screens doing this
                     // at once can compute the same number.
-                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == UsuarioRegistrado.EmpresaRegistrada.codi_empresa).Max(q => (int?)q.nume_venda_empresa) ?? 0) + 1;
+                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == EmpresaRegistrada.codi_empresa).Max(q => (int?)q.nume_venda_empresa) ?? 0) + 1;
                     itemAtual.situ_venda = "A";
                 }
 

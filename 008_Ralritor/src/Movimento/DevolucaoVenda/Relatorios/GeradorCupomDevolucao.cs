@@ -151,7 +151,7 @@ namespace Ralritor.Movimento.DevolucaoVenda.Relatorios
                     #endregion
                     #region CUPOM DE DEVOLUÇÂO
                     //Inicializa a impressão do ticket.
-                    string CaminhoLogo = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.NOME_ARQUIVO_CUPOM_VENDA);
+                    string CaminhoLogo = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.E_NOME_BMP_CUPOM);
                     // Both branches below print the same layout through the 64-bit or the 32-bit
                     // DLL; keep them in step when editing.
                     if (modelo.Contains("BEMATECH") && Titanium.Login.Versao64Bits)
