@@ -216,5 +216,27 @@ namespace Ralritor.Movimento.Estoque
 			//---
 			return true;
 		}
+
+		/// <summary>
+		/// Checks, before a movement, that the product's counter and depot stock agree with its latest stock
+		/// record for the grade combination and company; where they don't (or the record is missing while the
+		/// product holds stock), the product's stock is rebuilt from its movements (ReprocessaEstoqueComGrade).
+		/// Returns true when the stock was already consistent.
+		/// </summary>
+		public static Boolean ChecarIntegridadeDoEstoque(ralritor_produto produto, Int32 codigoCombinacaoGrade, Int32 codigoEmpresa)
+		{
+			if (produto == null || (produto.tipo_produto as String) == "S")
+				return true;
+			using (var contextoRalritor = new RalritorEntidades(Login.ConexaoStringRalritor))
+			{
+				var ultimoEstoque = contextoRalritor.ralritor_estoque_produto.Where(p => p.codi_produto == produto.codi_produto && p.codi_combinacao_grade == codigoCombinacaoGrade &&
+					(!Login.SeparaEstoquePorEmpresa || p.codi_empresa == codigoEmpresa) && p.data_estoque != null).OrderByDescending(p => p.data_estoque).FirstOrDefault();
+				if (ultimoEstoque == null ? produto.qtde_estoque_balcao == 0 && produto.qtde_estoque_deposito == 0
+					: codigoCombinacaoGrade != 0 || ((ultimoEstoque.qtde_estoque ?? 0) == produto.qtde_estoque_balcao && ultimoEstoque.qtde_estoque_deposito == produto.qtde_estoque_deposito))
+					return true;
+				new GerenciadorEstoqueProdutos().ReprocessaEstoqueComGrade(contextoRalritor, produto.codi_produto);
+				return false;
+			}
+		}
 	}
 }

@@ -272,13 +272,13 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     if (remanescenteDaEntrada > 0 && ItemAlterado.valo_total_produto > 0)
                             valoTotalProduto += Math.Round(((itemEntrada.valo_total / ItemAlterado.valo_total_produto) * remanescenteDaEntrada), 2);
 
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(produto: itemEntrada.ralritor_produto,
-                                                            codigoGrade: itemEntrada.codi_combinacao_grade ?? 0,
-                                                            data: ItemAlterado.data_entrada.Value,
-                                                            qtdeEntrada: -quantidadeProduto,
-                                                            subTotalEntrada: -valoTotalProduto,
-                                                            ambiente: "ENTRADA",
-                                                            empresa: Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa.Value : (short) 0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(produtoCadastrado: itemEntrada.ralritor_produto,
+                                                            codigoCombinacaoGrade: itemEntrada.codi_combinacao_grade ?? 0,
+                                                            dataMovimento: ItemAlterado.data_entrada.Value,
+                                                            quantidade: -quantidadeProduto,
+                                                            valorEntrada: -valoTotalProduto,
+                                                            entradaSaida: "ENTRADA",
+                                                            codigoEmpresa: Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                 }
                 // The surplus is computed again from the current values, because the new posting
                 // must reflect the entry as it is now being saved.
@@ -297,13 +297,13 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     if (remanescenteDaEntrada > 0)
                         valoTotalProduto += Math.Round(((itemEntrada.valo_total / itemAtual.valo_total_produto) * remanescenteDaEntrada), 2);
 
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(produto: itemEntrada.ralritor_produto,
-                                                            codigoGrade: itemEntrada.codi_combinacao_grade ?? 0,
-                                                            data: itemAtual.data_entrada.Value,
-                                                            qtdeEntrada: quantidadeProduto,
-                                                            subTotalEntrada: valoTotalProduto,
-                                                            ambiente: "ENTRADA",
-                                                            empresa: Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short)0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(produtoCadastrado: itemEntrada.ralritor_produto,
+                                                            codigoCombinacaoGrade: itemEntrada.codi_combinacao_grade ?? 0,
+                                                            dataMovimento: itemAtual.data_entrada.Value,
+                                                            quantidade: quantidadeProduto,
+                                                            valorEntrada: valoTotalProduto,
+                                                            entradaSaida: "ENTRADA",
+                                                            codigoEmpresa: Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short)0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                     if (AtualizaPrecoCustoEVenda)
                     {
                         AtualizaPrecoUltimaCompra(itemEntrada.ralritor_produto, itemEntrada, itemAtual, existemItensComCustosAdicionais);
@@ -325,13 +325,13 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     // Item stock was already posted when each item was added, edited or imported.
                     var valorAdicionalRateado = 0m;
 
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(produto: itemEntrada.ralritor_produto,
-                                                                codigoGrade: itemEntrada.codi_combinacao_grade ?? 0,
-                                                                data: itemAtual.data_entrada.Value,
-                                                                qtdeEntrada: 0,
-                                                                subTotalEntrada: valorAdicionalRateado,
-                                                                ambiente: "ENTRADA",
-                                                                empresa: Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(produtoCadastrado: itemEntrada.ralritor_produto,
+                                                                codigoCombinacaoGrade: itemEntrada.codi_combinacao_grade ?? 0,
+                                                                dataMovimento: itemAtual.data_entrada.Value,
+                                                                quantidade: 0,
+                                                                valorEntrada: valorAdicionalRateado,
+                                                                entradaSaida: "ENTRADA",
+                                                                codigoEmpresa: Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                     if (AtualizaPrecoCustoEVenda)
                     {
                         AtualizaPrecoUltimaCompra(itemEntrada.ralritor_produto, itemEntrada, itemAtual, existemItensComCustosAdicionais);
@@ -461,7 +461,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                                                             itemAtual.data_entrada.Value, -quantidadeProduto,
                                                             -itemSelecionado.valo_total,
                                                             "ENTRADA",
-                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, ehVenda : false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                 // Deleting first and then recalculating keeps the totals and cost updates from
                 // counting the removed item.
                 Contexto.ralritor_entrada_produto_item.DeleteObject(itemSelecionado);
@@ -561,7 +561,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 if (selecao.ItemAtual.codi_unidade_medida_entrada == selecao.Produto.codi_unidade_medida_embalagem)
                     quantidadeProduto = selecao.ItemAtual.qtde_produto * selecao.Produto.qtde_unidade_embalagem;
                 GerenciadorEstoqueProdutos.AtualizaEstoque(selecao.Produto, selecao.ItemAtual.codi_combinacao_grade ?? 0, itemAtual.data_entrada.Value, quantidadeProduto, selecao.ItemAtual.valo_total, "ENTRADA",
-                    Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                    Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                 AtualizaTotaisEntrada(null, null);
                 if (AtualizaPrecoCustoEVenda)
                 {
@@ -790,7 +790,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                         GerenciadorEstoqueProdutos.ChecarIntegridadeDoEstoque(ralritorProduto, entradaItem.codi_combinacao_grade ?? 0, itemAtual.codi_empresa.Value);
                     GerenciadorEstoqueProdutos.AtualizaEstoque(ralritorProduto, entradaItem.codi_combinacao_grade ?? 0, dataEntrada.Value,
                         QuantidadeConvertida - QuantidadeAlteradaConvertida, valoTotalProduto - valoTotalAnterior, "ENTRADA",
-                        Login.SeparaEstoquePorEmpresa ? codigoEmpresa.Value : (short) 0, ehVenda : false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                        Login.SeparaEstoquePorEmpresa ? codigoEmpresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                     if (AtualizaPrecoCustoEVenda)
                         AtualizaPrecoUltimaCompra(entradaItem.ralritor_produto, entradaItem, itemAtual, false);
                     AtualizaTotaisEntrada(null, null);
@@ -928,7 +928,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                                                             -QuantidadeProdutoRemover,
                                                             -valoTotalProdutoRemover,
                                                             "ENTRADA",
-                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                     itemAtual.ralritor_entrada_produto_item.Remove(itemRemover);
                 }
             }
@@ -970,7 +970,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                                                             QuantidadeAdicionar,
                                                             novoItemEntrada.valo_total,
                                                             "ENTRADA",
-                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, ehVenda: false, balcaoDeposito: itemAtual.esto_balcao_deposito);
+                                                            Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short) 0, balcaoOuDeposito: itemAtual.esto_balcao_deposito);
                 }
             }
             // The product total is recomputed from the imported items. Freight, other, insurance

@@ -158,11 +158,11 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             // The labels are in title/value pairs. The value labels are at indexes 1, 3 and 5,
             // which exibeFiltrosAtivos writes to, so the order here must not change.
             ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
             ListaBaseTela.AdicionaNovoTituloFiltro("Fornecedor:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
             ListaBaseTela.AdicionaNovoTituloFiltro("Destino:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
 
             
 
@@ -206,13 +206,13 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             var itemAtual = (ralritor_entrada_produto)ListaBaseTela.ItemSelecionado;
             if (itemAtual.situ_entrada_produto == "C")
             {
-                MensagemAlerta.Exibe(string.Format("{0}, essa Entrada já está CANCELADA.", Login.UsuarioRegistrado.nome_usuario), corAlerta: CorFundo.Erro);
+                MensagemAlerta.Exibe(string.Format("{0}, essa Entrada já está CANCELADA.", Login.UsuarioRegistrado.nome_usuario), corFundo: CorFundo.Erro);
                 return;
             }
 
             if (itemAtual.codi_nf_entrada > 0)
             {
-                MensagemAlerta.Exibe(String.Format("{0}, essa Entrada foi gerada AUTOMATICAMENTE pela NF de Entrada {1}.", Login.UsuarioRegistrado.nome_usuario, itemAtual.nume_documento_entrada), corAlerta: CorFundo.Erro);
+                MensagemAlerta.Exibe(String.Format("{0}, essa Entrada foi gerada AUTOMATICAMENTE pela NF de Entrada {1}.", Login.UsuarioRegistrado.nome_usuario, itemAtual.nume_documento_entrada), corFundo: CorFundo.Erro);
                 return;
             }
 
@@ -280,7 +280,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             // Stock changes, cancelled status and order reopening are saved in one SaveChanges on
             // the list's context. Nothing is saved if an earlier step throws.
             ListaBaseTela.Contexto.SaveChanges();
-            Titanium.Controles.MensagemAlerta.Exibe(string.Format("{0}, Lançamento de Entrada CANCELADO com sucesso", Login.UsuarioRegistrado.nome_usuario), corAlerta: CorFundo.Atencao);
+            Titanium.Controles.MensagemAlerta.Exibe(string.Format("{0}, Lançamento de Entrada CANCELADO com sucesso", Login.UsuarioRegistrado.nome_usuario), corFundo: CorFundo.Atencao);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
 
             var item = o as ralritor_entrada_produto;
-            var texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, array:null);
+            var texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, caracterExcecao: null);
             var strValores = item.codi_entrada.ToString(CultureInfo.InvariantCulture) + "_" + item.nume_documento_entrada + "_" + 
                              (item.geral_relacionamento == null ? "" : item.geral_relacionamento.nome_razao_social);
 
@@ -330,7 +330,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             // Accents are removed from both sides, but letter case is not changed, so the match is
             // case-sensitive. Index 3, supplier, falls through to the base string, which already
             // holds the supplier name.
-            return TrataString.RemoveAcentos(strValores, array: null).Contains(texto);
+            return TrataString.RemoveAcentos(strValores, caracterExcecao: null).Contains(texto);
         }
         #endregion
     }

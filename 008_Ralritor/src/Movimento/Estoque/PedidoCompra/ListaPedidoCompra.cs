@@ -67,12 +67,12 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
             ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex = 1;
             // Captions are added in pairs of label and value, so the values sit at indexes 1, 3
             // and 5, which exibeFiltrosAtivos writes to.
-            ListaBaseTela.AdicionaNovoTituloFiltro("Período:", foreground: Brushes.Black);
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.DarkMagenta);
-            ListaBaseTela.AdicionaNovoTituloFiltro("Fornecedor:", foreground: Brushes.Black);
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
-            ListaBaseTela.AdicionaNovoTituloFiltro("Status:", foreground: Brushes.Black);
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Período:", frente: Brushes.Black);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Fornecedor:", frente: Brushes.Black);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("Status:", frente: Brushes.Black);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
 
             // The delete button is reused to cancel an order: its caption changes and its event
             // sets the status instead of removing the row.

@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                     // The negated cost goes with the "SAIDA" movement, so deleting the output puts
                     // the quantity and cost back into stock. Company 0 is used when stock is not
                     // separated by company.
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(item.ralritor_produto, item.codi_combinacao_grade ?? 0, (DateTime)dataMovimento, qtdeFaturar, -valorMovimento, "SAIDA", Login.SeparaEstoquePorEmpresa ? itemSaida.codi_empresa.Value : (short)0, estoque_balcao_deposito: itemSaida.esto_balcao_deposito);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(item.ralritor_produto, item.codi_combinacao_grade ?? 0, (DateTime)dataMovimento, qtdeFaturar, -valorMovimento, "SAIDA", Login.SeparaEstoquePorEmpresa ? itemSaida.codi_empresa.Value : (short)0, balcaoOuDeposito: itemSaida.esto_balcao_deposito);
                 }
 
                 (ListaBaseTela.Contexto as RalritorEntidades).ralritor_saida_produto.DeleteObject((ralritor_saida_produto)ListaBaseTela.ItemSelecionado);

@@ -147,7 +147,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                         0,
                                         "SAIDATRANSF",
                                         Titanium.Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa ?? 0 : 0,
-                                        tipoLocalEstoque: transferenciaPrincipal.esto_origem);
+                                        balcaoOuDeposito: transferenciaPrincipal.esto_origem);
                     //Atualiza o estoque do destino da transferência
                     GerenciadorEstoqueProdutos.AtualizaEstoque(
                                         item.ralritor_produto,
@@ -157,7 +157,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                         total,
                                         "ENTRADATRANSF",
                                         Titanium.Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa ?? 0 : 0,
-                                        tipoLocalEstoque: transferenciaPrincipal.esto_destino);
+                                        balcaoOuDeposito: transferenciaPrincipal.esto_destino);
                 }
 
                 //Atualiza estoque com novo valor de data, na mesma quantidade e mantendo a empresa de origem.
@@ -181,7 +181,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                         0,
                                         "SAIDATRANSF",
                                         Titanium.Login.SeparaEstoquePorEmpresa ? transferenciaPrincipal.codi_empresa ?? 0 : 0,
-                                        tipoLocalEstoque: transferenciaPrincipal.esto_origem);
+                                        balcaoOuDeposito: transferenciaPrincipal.esto_origem);
 
                     GerenciadorEstoqueProdutos.AtualizaEstoque(
                                         item.ralritor_produto,
@@ -191,7 +191,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                         total,
                                         "ENTRADATRANSF",
                                         Titanium.Login.SeparaEstoquePorEmpresa ? transferenciaPrincipal.codi_empresa ?? 0 : 0,
-                                        tipoLocalEstoque: transferenciaPrincipal.esto_destino);
+                                        balcaoOuDeposito: transferenciaPrincipal.esto_destino);
                 }
             }
             return true;
@@ -323,7 +323,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     0,
                                     "SAIDATRANSF",
                                     Login.SeparaEstoquePorEmpresa ? transferencia.codi_empresa ?? 0 : 0, 
-                                    tipoLocalEstoque: transferencia.esto_origem);
+                                    balcaoOuDeposito: transferencia.esto_origem);
 
                 GerenciadorEstoqueProdutos.AtualizaEstoque(
                                     itemTransferenciaEstoque.ralritor_produto,
@@ -333,7 +333,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     total,
                                     "ENTRADATRANSF",
                                     Login.SeparaEstoquePorEmpresa ? transferencia.codi_empresa ?? 0 : 0, 
-                                    tipoLocalEstoque: transferencia.esto_destino);
+                                    balcaoOuDeposito: transferencia.esto_destino);
                 // The item is removed only after both stock movements are posted. The totals are
                 // then recomputed and the record is saved, in that order, so the saved header
                 // matches the remaining items.
@@ -425,7 +425,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     0,
                                     "SAIDATRANSF",
                                     Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0,
-                                    tipoLocalEstoque: itemAtual.esto_origem);
+                                    balcaoOuDeposito: itemAtual.esto_origem);
 
                 //aumenta o estoque no destino da transferência.
                 GerenciadorEstoqueProdutos.AtualizaEstoque(
@@ -436,7 +436,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     total,
                                     "ENTRADATRANSF", 
                                     Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0, 
-                                    tipoLocalEstoque: itemAtual.esto_destino);
+                                    balcaoOuDeposito: itemAtual.esto_destino);
                 AtualizaTotaisTransferenciaEstoques();
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                 // Once an item has been posted, the origin can no longer be changed. The movements
@@ -538,7 +538,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     totalOrigem - totalProduto,
                                     "SAIDATRANSF",
                                     Login.SeparaEstoquePorEmpresa ? codiEmpresa ?? 0 : 0, 
-                                    tipoLocalEstoque: transferencia.esto_origem);
+                                    balcaoOuDeposito: transferencia.esto_origem);
 
                 //Atualiza o estoque na empresa destino
                 GerenciadorEstoqueProdutos.AtualizaEstoque(
@@ -549,7 +549,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                                     totalOrigem - totalProduto,
                                     "ENTRADATRANSF",
                                     Login.SeparaEstoquePorEmpresa ? codiEmpresa ?? 0 : 0, 
-                                    tipoLocalEstoque: transferencia.esto_destino);
+                                    balcaoOuDeposito: transferencia.esto_destino);
                 
                 AtualizaTotaisTransferenciaEstoques();
             }

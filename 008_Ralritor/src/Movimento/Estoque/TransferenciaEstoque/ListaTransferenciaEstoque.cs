@@ -111,9 +111,9 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
             // The empty titles at indexes 1 and 3 hold the values written by exibeFiltrosAtivos;
             // indexes 0 and 2 are the captions.
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
             ListaBaseTela.AdicionaNovoTituloFiltro("Estoque Origem:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", foreground: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
 
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
 
@@ -153,11 +153,11 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 // undone by adding the quantity back there, and the next call subtracts it from
                 // the destination. Both use the transfer's own date so the movements line up with
                 // the day they were recorded.
-                GerenciadorEstoqueProdutos.AtualizaEstoque(STATransfItem.ralritor_produto, STATransfItem.codi_combinacao_grade.GetValueOrDefault(), data.Value, qtdeMudaUniEmbalagem, 0, "SAIDATRANSF", Login.SeparaEstoquePorEmpresa ? STATransf.codi_empresa.Value : (short)0, origem: STATransf.esto_origem);
+                GerenciadorEstoqueProdutos.AtualizaEstoque(STATransfItem.ralritor_produto, STATransfItem.codi_combinacao_grade.GetValueOrDefault(), data.Value, qtdeMudaUniEmbalagem, 0, "SAIDATRANSF", Login.SeparaEstoquePorEmpresa ? STATransf.codi_empresa.Value : (short)0, balcaoOuDeposito: STATransf.esto_origem);
 
                 // A company code of 0 is passed when stock is not kept per company, so the
                 // movement goes to the shared stock.
-                GerenciadorEstoqueProdutos.AtualizaEstoque(STATransfItem.ralritor_produto, STATransfItem.codi_combinacao_grade.GetValueOrDefault(), data.Value, -qtdeMudaUniEmbalagem, 0, "ENTRADATRANSF", Login.SeparaEstoquePorEmpresa ? STATransf.codi_empresa.Value : (short)0, origem: STATransf.esto_destino);
+                GerenciadorEstoqueProdutos.AtualizaEstoque(STATransfItem.ralritor_produto, STATransfItem.codi_combinacao_grade.GetValueOrDefault(), data.Value, -qtdeMudaUniEmbalagem, 0, "ENTRADATRANSF", Login.SeparaEstoquePorEmpresa ? STATransf.codi_empresa.Value : (short)0, balcaoOuDeposito: STATransf.esto_destino);
             }
 
             (ListaBaseTela.Contexto as RalritorEntidades).ralritor_transferencia_estoque.DeleteObject((ralritor_transferencia_estoque)ListaBaseTela.ItemSelecionado);

@@ -86,7 +86,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
 
             if (ItemAtual.qtde_produto <= 0)
             {
-                var msg = MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Quantidade deve ser MAIOR QUE ZERO.", alerta: 2);
+                var msg = new MensagemAlertaWindow(Login.UsuarioRegistrado.nome_usuario + ", Quantidade deve ser MAIOR QUE ZERO.", CorFundo.Alerta);
                 msg.Show();
                 produtoTextBox.Focus();
                 return;
@@ -94,7 +94,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
 
             if (ItemAtual.valo_total < 0 || ItemAtual.valo_unitario < 0)
             {
-                var msg = MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Valor Unitário e Valor TOTAL devem ser MAIORES ou IGUAIS a ZERO.", alerta: 2);
+                var msg = new MensagemAlertaWindow(Login.UsuarioRegistrado.nome_usuario + ", Valor Unitário e Valor TOTAL devem ser MAIORES ou IGUAIS a ZERO.", CorFundo.Alerta);
                 msg.Show();
                 produtoTextBox.Focus();
                 return;
@@ -103,7 +103,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             if (unidadeMedidaComboBox.SelectedValue != null) ItemAtual.codi_unidade_medida = (short)unidadeMedidaComboBox.SelectedValue;
             else
             {
-                var msg = MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Unidade de Medida não foi informada corretamente.", alerta: 2);
+                var msg = new MensagemAlertaWindow(Login.UsuarioRegistrado.nome_usuario + ", a Unidade de Medida não foi informada corretamente.", CorFundo.Alerta);
                 msg.Show();
                 produtoTextBox.Focus();
                 return;
@@ -300,7 +300,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             {
                 if (produto == null)
                 {
-                    var msg = MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Produto não  localizado ou Inativo.", alerta: 2);
+                    var msg = new MensagemAlertaWindow(Login.UsuarioRegistrado.nome_usuario + ", Produto não  localizado ou Inativo.", CorFundo.Alerta);
                     msg.Show();
                     produtoTextBox.Focus();
                     return;
