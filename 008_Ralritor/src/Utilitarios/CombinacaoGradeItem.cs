@@ -34,7 +34,7 @@ namespace Ralritor.Utilitarios
         /// <summary>
         /// Construtor básico que busca todas as predefinições de grade (com filtro)
         /// </summary>
-        public CombinacaoGradeItem(System.Linq.Expressions.Expression<Func<ralritor_combinacao_grade, bool>> filtro, string primeiroItem)
+        public CombinacaoGradeItem(System.Linq.Expressions.Expression<Func<ralritor_combinacao_grade, bool>> filtro, string primeiroItem = null)
         {
             ListaItens = new List<ItemCaixaCombinacao>();
 

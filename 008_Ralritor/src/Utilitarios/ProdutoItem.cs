@@ -23,7 +23,7 @@ namespace Ralritor.Utilitarios
         {
         }
 
-        public ProdutoItem(Expression<Func<ralritor_produto, bool>> filtro, string primeiroItem, bool ocultarPreco = false, bool ocultarEstoque = false)
+        public ProdutoItem(Expression<Func<ralritor_produto, bool>> filtro, string primeiroItem = null, bool ocultarPreco = false, bool ocultarEstoque = false)
         {
             // Read once before the query so the company filter below compares against a plain
             // value.

@@ -98,7 +98,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
         {
             var janela = new ListaProduto(Contexto)
             {
-                ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.CadastroProduto, TipoPermissao.Visualizar, null, false, false) }
+                ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar, null, false, false) }
             };
             // Static setting: it changes the product filter for every later ListaProduto, not only
             // this popup.

@@ -35,7 +35,7 @@ namespace Ralritor.Movimento.Estoque
 		public Exception ErroOcorrido = null;
 
 		public static Boolean AtualizaEstoque(ralritor_produto produtoCadastrado, Int16 codigoCombinacaoGrade, DateTime dataMovimento,
-		 Decimal quantidade, Decimal valorEntrada, String entradaSaida, Int16 codigoEmpresa, Boolean reprocessamento = false, String balcaoOuDeposito = "B")
+		 Decimal quantidade, Decimal valorEntrada, String entradaSaida, Int32 codigoEmpresa, Boolean reprocessamento = false, String balcaoOuDeposito = "B")
 		{
 			// A missing or minimum date is treated as success with no stock change.
 			if (Titanium.Utilitarios.GerenciadorObjetos.EstaNullOuMinValue(dataMovimento))
@@ -72,7 +72,7 @@ namespace Ralritor.Movimento.Estoque
 						data_estoque = dataEstoque,
 						codi_produto = codigoProduto,
 						codi_combinacao_grade = codigoCombinacaoGrade,
-						codi_empresa = codigoEmpresa,
+						codi_empresa = (Int16)codigoEmpresa,
 						qtde_estoque = 0,
 						valo_estoque = 0,
 						qtde_estoque_deposito = 0,

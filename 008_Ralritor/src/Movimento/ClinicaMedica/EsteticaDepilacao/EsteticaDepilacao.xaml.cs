@@ -167,7 +167,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             browse.ListaBaseTela.AbertaComoPopup = true;
             browse.ListaBaseTela.ComboBoxRetornoPesquisa = this.produtoComboBox;
             browse.ListaBaseTela.TipoComboBoxItem = typeof(ProdutoNfeItem);
-            browse.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastros_ProdutoTL, TipoPermissao.Listar_Visualizar);
+            browse.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar);
             var popup = new Popup(browse, Window.GetWindow(this));
             popup.ShowDialog();
 			

@@ -326,7 +326,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(Ralritor.Utilitarios.ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.ProdutoVisualizarEsconderCustoEPreco)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
             // "*" is assigned to a static member of ListaProduto before the popup opens, so the

@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Estoque__Ficha_de_Estoque_de_Produtos__Visualizar_Produtos)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
             ListaProduto.TipoProdutoMercadoria = "*"; //Mercadoria, MP, Xrx

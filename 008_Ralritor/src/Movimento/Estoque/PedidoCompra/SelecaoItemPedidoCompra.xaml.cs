@@ -117,7 +117,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.ListaTabelaDePrecoDeProduto, TipoPermissao.Exibicao)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
             var popup = new Popup(listaConsulta, Window.GetWindow(this));

@@ -128,7 +128,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
                     OcultaBotaoVisualizarNaPopUp =
-                        !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.MANUTENCAO_PRODUTOS,
+                        !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL,
                             TipoPermissao.Visualizar)
                 }
             };
@@ -467,7 +467,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                         args.Result = true;
                     }else
                     {
-                        args.Result = gerenciadorEstoque.ErroOcorrido ?? resp;
+                        args.Result = (object)gerenciadorEstoque.ErroOcorrido ?? resp;
                         gerenciadorEstoque.ReprocessaEmAndamento = false;
                     }
                 };

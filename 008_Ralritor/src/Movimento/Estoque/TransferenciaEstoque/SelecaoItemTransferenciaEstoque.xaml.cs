@@ -169,7 +169,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
         {
             var listabaseTela = new ListaProduto(Contexto)
             {
-                ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.C_PRODUTO, TipoPermissao.Inclusao) }
+                ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Inclusao) }
             };
 
             // Set on the static member before the popup opens, so the search list uses this

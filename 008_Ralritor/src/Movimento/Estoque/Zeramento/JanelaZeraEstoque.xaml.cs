@@ -163,7 +163,7 @@ namespace Ralritor.Movimento.Estoque.Zeramento
                     args.Result = true;
                 else
                 {
-                    args.Result = gerenciadorEstoque.ErroOcorrido ?? resultado;
+                    args.Result = (object)gerenciadorEstoque.ErroOcorrido ?? resultado;
                     // After a failed run, the manager's ReprocessaEmAndamento flag is set back to
                     // false.
                     gerenciadorEstoque.ReprocessaEmAndamento = false;
@@ -250,7 +250,7 @@ namespace Ralritor.Movimento.Estoque.Zeramento
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.CadastroConsultaProduto)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
             // Static setting on ListaProduto, so it affects every later use of that list.
