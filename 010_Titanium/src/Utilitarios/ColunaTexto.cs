@@ -66,11 +66,11 @@ namespace Titanium.Utilitarios
             }
         }
 
-        private Binding _bindingFundo;
+        private BindingBase _bindingFundo;
         /// <summary>
         /// The cell's background, bound to the row (for example a colour kept in the record).
         /// </summary>
-        public Binding BindingFundo
+        public BindingBase BindingFundo
         {
             get { return _bindingFundo; }
             set
@@ -82,11 +82,11 @@ namespace Titanium.Utilitarios
             }
         }
 
-        private Binding _bindingFrente;
+        private BindingBase _bindingFrente;
         /// <summary>
         /// The cell's text colour, bound to the row (for example a converter over the entry type).
         /// </summary>
-        public Binding BindingFrente
+        public BindingBase BindingFrente
         {
             get { return _bindingFrente; }
             set

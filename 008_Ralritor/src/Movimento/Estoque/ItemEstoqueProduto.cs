@@ -29,5 +29,6 @@ namespace Ralritor.Movimento.Estoque
         public Decimal estoqueAtualTotal { get; set; }
         public Decimal custoMedio { get; set; }
         public Decimal custoEstoque { get; set; }
+        public String balcaoOuDeposito { get; set; }
     }
 }

@@ -123,7 +123,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 new ColunaTexto("Valor Produtos", new System.Windows.Data.Binding("valo_total_produto"){StringFormat = "c2"}, 0.2, AlinhamentoColuna.Centro),
                 new ColunaTexto("Desconto", new System.Windows.Data.Binding("valo_total_desconto"){StringFormat = "c2"}, 0.15, AlinhamentoColuna.Centro),
                 new ColunaTexto("Valor Líquido", new System.Windows.Data.Binding("valo_total_liquido"){StringFormat = "c2"}, 0.15, AlinhamentoColuna.Centro),
-                new ColunaTexto("Status", new System.Windows.Data.Binding("situ_entrada_produto") {Converter = new ConversorStatusEntradaProduto()}, 0.1)
+                new ColunaTexto("Status", new System.Windows.Data.Binding("situ_entrada_produto") {Converter = new Frota.Utilitarios.ConversorStatusEntradaPeca()}, 0.1)
             };
 
             if (UtilizaEstoqueDeposito)
@@ -247,7 +247,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 // Each item gets its own seguros, outras despesas, IPI and ICMS ST, minus its
                 // discount and ICMS credit.
                 if(icmsSTouIPI)
-                    valorItem += i.valo_seguros + i.valo_outras_despesas + i.valo_ipi + i.valo_icms_substituicao - i.valo_desconto - i.valo_icms_credito;
+                    valorItem += i.valo_seguros + i.valo_outras + i.valo_ipi + i.valo_icms_substituicao - i.valo_desconto - i.valo_icms_credito;
                 else if (diferencaValorTotal > 0)
                     valorItem += Math.Round((i.valo_total / itemAtual.valo_total_produto) * diferencaValorTotal, 2);
 

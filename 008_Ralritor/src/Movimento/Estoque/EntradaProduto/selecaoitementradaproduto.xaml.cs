@@ -198,7 +198,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
 
             // A zero combination counts as missing, but only while the grade row is visible.
             // ValidarProduto collapses that row for products with no grade flags.
-            if (painelCombinacaoGrade.Visibility == Visibility.Visible && ItemAtual.codi_combinacao_grade.ToNullInt().EstaNullOuZero())
+            if (painelCombinacaoGrade.Visibility == Visibility.Visible && (ItemAtual.codi_combinacao_grade ?? 0) == 0)
             {   
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Grade NÃO foi informada corretamente.", CorFundo.Vermelho, 0);
                 combinacaoGradeComboBox.Focus();

@@ -93,7 +93,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                     // First throws if the selected product code is not in ralritor_produto.
                     var produto = Contexto.ralritor_produto.First(p => p.codi_produto == SelecaoFiltroFichaEstoqueProduto.CodigoProdutoAtual);
                     // Services carry no stock, so balances and costs are hidden.
-                    if (produto.tipo_produto == TipoProduto.Servico)
+                    if (produto.tipo_produto == "S")
                     {
                         Colunas[(int)ColunasGridFichaIndividualEstoqueProduto.EstoqueBalcao].Visibility = Visibility.Collapsed;
                         Colunas[(int)ColunasGridFichaIndividualEstoqueProduto.EstoqueDeposito].Visibility = Visibility.Collapsed;

@@ -1,0 +1,20 @@
+namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
+{
+    /// <summary>
+    /// Positions of the columns of the physical stock card (ListaFichaEstoqueProdutos), in the order the list adds them.
+    /// </summary>
+    public enum ColunasGridFichaIndividualEstoqueProduto
+    {
+        Data = 0,
+        DescricaoLancamento = 1,
+        NumeroDocumento = 2,
+        Quantidade = 3,
+        ValorUnitario = 4,
+        ValorTotal = 5,
+        CustoMedio = 6,
+        EstoqueBalcao = 7,
+        EstoqueDeposito = 8,
+        EstoqueTotal = 9,
+        CustoEstoque = 10
+    }
+}
