@@ -948,11 +948,11 @@ namespace DalvatecTitanium
         }
         private void transportadoras_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaTransportadoras(null), sender);
+            mostrarTela(new ListaTransportadoras(), sender);
         }
         private void transportadores_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaTransportadores(null), sender);
+            mostrarTela(new ListaTransportadores(), sender);
         }
         private void ContasFuncionariosButton_Click(object sender, RoutedEventArgs e)
         {
@@ -1093,7 +1093,7 @@ namespace DalvatecTitanium
         #region Cadastros
         private void DepartamentoProdutoButton_Cick(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaDepartamentoProduto(null), sender);
+            mostrarTela(new ListaDepartamentoProduto(), sender);
         }
 
         private void ProdutoButton_Cick(object sender, RoutedEventArgs e)
@@ -1112,7 +1112,7 @@ namespace DalvatecTitanium
 
         private void secaoProduto_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaSecaoProduto(null), sender);
+            mostrarTela(new ListaSecaoProduto(), sender);
         }
         #endregion
         #region Movimento        
@@ -1251,7 +1251,7 @@ namespace DalvatecTitanium
 
         private void CombinacaoTributaria_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaCombinacaoTributaria(null), sender);
+            mostrarTela(new ListaCombinacaoTributaria(), sender);
         }
 
         private void Cfop_Click(object sender, RoutedEventArgs e)
@@ -1281,7 +1281,7 @@ namespace DalvatecTitanium
 
         private void Ncm_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaNcm(null), sender);
+            mostrarTela(new ListaNcm(), sender);
         }
 
 
@@ -1753,7 +1753,7 @@ namespace DalvatecTitanium
         private void Cest_Click(object sender, RoutedEventArgs e)
         {
             Mouse.OverrideCursor = App.AraraCursor;
-            mostrarTela(new ListaCest(null), sender);
+            mostrarTela(new ListaCest(), sender);
         }
 
         

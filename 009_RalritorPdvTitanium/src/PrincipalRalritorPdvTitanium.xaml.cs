@@ -747,7 +747,7 @@ namespace RalritorPdvTitanium
         private void DepartamentoProdutoButton_Cick(object sender,
                                                     RoutedEventArgs e)
         {
-            mostrarTela(new ListaDepartamentoProduto(null), sender);
+            mostrarTela(new ListaDepartamentoProduto(), sender);
         }
 
         private void ProdutoButton_Cick(object sender,
@@ -755,7 +755,7 @@ namespace RalritorPdvTitanium
         {
             MensagemStatus.ExibeStatus("Carregando Produtos ativos (até 3000 itens)...", CorFundo.MaterialGreen);
             ListaProduto.TipoProdutoMercadoria = "P";
-            mostrarTela(new ListaProduto(null), sender);
+            mostrarTela(new ListaProduto(), sender);
         }
 
         private void GrupoProdutoButton_Cick(object sender,
@@ -767,7 +767,7 @@ namespace RalritorPdvTitanium
         private void secaoProduto_Click(object sender,
                                         RoutedEventArgs e)
         {
-            mostrarTela(new ListaSecaoProduto(null), sender);
+            mostrarTela(new ListaSecaoProduto(), sender);
         }
 
         private void gradeCorButton_Click(object sender,
@@ -858,7 +858,7 @@ namespace RalritorPdvTitanium
         private void CombinacaoTributaria_Click(object sender,
                                                 RoutedEventArgs e)
         {
-            mostrarTela(new ListaCombinacaoTributaria(null), sender);
+            mostrarTela(new ListaCombinacaoTributaria(), sender);
         }
 
         private void Cfop_Click(object sender,
@@ -894,7 +894,7 @@ namespace RalritorPdvTitanium
         private void Ncm_Click(object sender,
                                RoutedEventArgs e)
         {
-            mostrarTela(new ListaNcm(null), sender);
+            mostrarTela(new ListaNcm(), sender);
         }
 
         #endregion Fiscal
@@ -1070,7 +1070,7 @@ namespace RalritorPdvTitanium
                                 RoutedEventArgs e)
         {
             Mouse.OverrideCursor = App.AraraCursor;
-            mostrarTela(new ListaCest(null), sender);
+            mostrarTela(new ListaCest(), sender);
         }
 
         private void LicencaOffLine_Click(object sender,
