@@ -167,6 +167,14 @@ namespace Titanium.Tests.Database
             { "CSDLSchema_3", "http://schemas.microsoft.com/ado/2009/11/edm" },
             { "CodeGenerationSchema", "http://schemas.microsoft.com/ado/2006/04/codegeneration" },
             { "AnnotationSchema", "http://schemas.microsoft.com/ado/2009/02/edm/annotation" },
+            { "SSDLSchema", "http://schemas.microsoft.com/ado/2006/04/edm/ssdl" },
+            { "SSDLSchema_2", "http://schemas.microsoft.com/ado/2009/02/edm/ssdl" },
+            { "SSDLSchema_3", "http://schemas.microsoft.com/ado/2009/11/edm/ssdl" },
+            { "EntityStoreSchemaGenerator", "http://schemas.microsoft.com/ado/2007/12/edm/EntityStoreSchemaGenerator" },
+            { "CSMSL_1", "urn:schemas-microsoft-com:windows:storage:mapping:CS" },
+            { "CSMSL_2", "http://schemas.microsoft.com/ado/2008/09/mapping/cs" },
+            { "CSMSL_3", "http://schemas.microsoft.com/ado/2009/11/mapping/cs" },
+            { "ProviderServices.ProviderManifest", "http://schemas.microsoft.com/ado/2006/04/edm/providermanifest" },
         };
 
         public override Stream GetManifestResourceStream(string name)
@@ -174,8 +182,8 @@ namespace Titanium.Tests.Database
             string espaco;
             if (!espacos.TryGetValue(name.Replace("System.Data.Resources.", "").Replace(".xsd", ""), out espaco)) return null;
             string xsd = "<xs:schema targetNamespace=\"" + espaco + "\" elementFormDefault=\"qualified\" xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">" +
-                "<xs:element name=\"Schema\"><xs:complexType><xs:sequence><xs:any namespace=\"##any\" processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\" /></xs:sequence>" +
-                "<xs:anyAttribute namespace=\"##any\" processContents=\"skip\" /></xs:complexType></xs:element></xs:schema>";
+                string.Concat(new[] { "Schema", "Mapping", "ProviderManifest" }.Select(raiz => "<xs:element name=\"" + raiz + "\"><xs:complexType><xs:sequence><xs:any namespace=\"##any\" processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\" /></xs:sequence>" +
+                "<xs:anyAttribute namespace=\"##any\" processContents=\"skip\" /></xs:complexType></xs:element>")) + "</xs:schema>";
             return new MemoryStream(Encoding.UTF8.GetBytes(xsd));
         }
     }
