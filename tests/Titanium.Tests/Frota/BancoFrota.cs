@@ -204,7 +204,7 @@ namespace Titanium.Tests.Estoques
             public override bool DesignTimeVisible { get; set; }
             public override void Cancel() { interno.Cancel(); }
             protected override DbParameter CreateDbParameter() { return interno.CreateParameter(); }
-            protected override DbDataReader ExecuteDbDataReader(CommandBehavior comportamento) { try { return interno.ExecuteReader(comportamento); } catch (MySqlException e) { throw new InvalidOperationException(e.Message + "\n" + interno.CommandText, e); } }
+            protected override DbDataReader ExecuteDbDataReader(CommandBehavior comportamento) { try { return interno.ExecuteReader(comportamento); } catch (MySqlException e) { throw new DataException(e.Message + "\n" + interno.CommandText, e); } }
             public override int ExecuteNonQuery() { return interno.ExecuteNonQuery(); }
             public override object ExecuteScalar() { return interno.ExecuteScalar(); }
             public override void Prepare() { interno.Prepare(); }
