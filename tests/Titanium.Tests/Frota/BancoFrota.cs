@@ -4,9 +4,9 @@
 // registry serves: ProvedorMySql stands in for it, with the store types of the models' SSDL and a SQL
 // generator for the command trees of single-table queries, inserts, updates and deletes. It talks to the
 // server through MySqlConnector, because MySql.Data 6.9 can't open a connection to MariaDB 10.11 (it reads
-// every collation's id, and the server lists collations with none). The server is
-// started by the fixture in a folder of its own (mariadb-install-db and mariadbd from mariadb-server), on a
-// free port, and stopped with it; the tables are those that Frota.Estrutura describes.
+// every collation's id, and the server lists collations with none). The fixture starts the server in a
+// folder of its own (mariadb-install-db and mariadbd, from mariadb-server) on a free port and stops it at
+// the end; the tables are those that Frota.Estrutura describes.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -313,7 +313,7 @@ namespace Titanium.Tests.Estoques
                     string sql = "INSERT INTO " + tabela + " (" + string.Join(", ", clausulas.Select(c => Expressao(c.Property))) + ") VALUES (" +
                         string.Join(", ", clausulas.Select(c => Expressao(c.Value))) + ")";
                     if (insercao.Returning == null) return sql;
-                    var chave = ((EntitySetBase)((DbScanExpression)insercao.Target.Expression).Target).ElementType.KeyMembers.Single();
+                    var chave = ((DbScanExpression)insercao.Target.Expression).Target.ElementType.KeyMembers.Single();
                     return sql + "; SELECT " + Expressao(insercao.Returning) + " FROM " + tabela + " WHERE row_count() > 0 AND `" + chave.Name + "` = last_insert_id()";
                 }
                 var atualizacao = arvore as DbUpdateCommandTree;
