@@ -29,11 +29,9 @@ namespace Ralritor.Movimento.NotaFiscal
         /// </summary>
         private void InutilizarNumerosButton_OnClick(object sender, RoutedEventArgs e)
         {
-            SelecaoNotaFiscalInutilizacao selecaoInutilizacao = new SelecaoNotaFiscalInutilizacao();
+            SelecaoNotaFiscalInutilizacao selecaoInutilizacao = new SelecaoNotaFiscalInutilizacao(null, Contexto);
 
-            ButtonOk selecaoOkButton = selecaoInutilizacao.okButton;
-
-            selecaoOkButton.Click += delegate
+            selecaoInutilizacao.SelecaoSucesso += delegate
                 {
                     // int.Parse throws on empty or non-numeric text, and nothing here catches it.
                     // If the start is greater than the end, the loop never runs, yet the counter
@@ -53,7 +51,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     fiscal_emissor_nf numeradorNotaFiscal =
                         Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == codigoEmpresa);
 
-                    sistema_municipio municipio = Login.EmpresaRegistrada.sistema_municipio;
+                    var municipio = Login.EmpresaRegistrada.sistema_municipio;
                     string UFCaption = new ConversorUfCodigo().Convert(municipio.esta_municipio, null, null, null).ToString();
 
                     string serieInut = selecaoInutilizacao.serieTextBox.Text;
@@ -153,12 +151,10 @@ namespace Ralritor.Movimento.NotaFiscal
                     // saved in the same call.
                     Contexto.SaveChanges();
 
-                    DialogBox dialogBox = new DialogBox("Serie " + serieInut + ": Numeração Inutilizada do Nº " + numeroInicial +
+                    MensagemAlerta.Exibe("Serie " + serieInut + ": Numeração Inutilizada do Nº " + numeroInicial +
                                  " atÉ o Nº " + numeroFinal +
-                                 ".",
-                                 DialogIcon.Information, DialogButton.OK);
-                    dialogBox.Owner = Window.GetWindow(this);
-                    dialogBox.ShowDialog();
+                                 ".");
+
 
                 };
 
@@ -176,11 +172,10 @@ namespace Ralritor.Movimento.NotaFiscal
         /// </summary>
         public void ImportarXmlButton_OnClick(object sender, RoutedEventArgs e)
         {
-            SelecaoDownloadNotaFiscal selecaoDownload = new SelecaoDownloadNotaFiscal();
+            SelecaoDownloadNotaFiscal selecaoDownload = new SelecaoDownloadNotaFiscal(Contexto);
 
-            ButtonOk selecaoOkButton = selecaoDownload.okButton;
+            selecaoDownload.SelecaoSucesso += delegate
 
-            selecaoOkButton.Click += delegate
                 {
                     System.Data.DataSet fileTo = new System.Data.DataSet();
                     // ReadXml throws on a missing or malformed file before any import is

@@ -198,7 +198,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
 
             // A zero combination counts as missing, but only while the grade row is visible.
             // ValidarProduto collapses that row for products with no grade flags.
-            if (painelCombinacaoGrade.Visibility == Visibility.Visible && ItemAtual.codi_combinacao_grade.ToNullInt().EstaNullOuZero())
+            if (painelCombinacaoGrade.Visibility == Visibility.Visible && (ItemAtual.codi_combinacao_grade ?? 0) == 0)
             {   
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Grade NÃO foi informada corretamente.", CorFundo.Vermelho, 0);
                 combinacaoGradeComboBox.Focus();
@@ -326,7 +326,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(Ralritor.Utilitarios.ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.ProdutoVisualizarEsconderCustoEPreco)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
             // "*" is assigned to a static member of ListaProduto before the popup opens, so the
