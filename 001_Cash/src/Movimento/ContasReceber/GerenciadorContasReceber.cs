@@ -197,7 +197,7 @@ namespace Cash.Movimento.ContasReceber
                                 // exactly.
                                 var parcelaRateio = parcelasRateio.ElementAt(parcelasRateio.Count() - 1);
 
-                                parcelaRateio.valo_rateio += diferenca;
+                                parcelaRateio.valo_rateio -= diferenca;
                             }
                         }
 
@@ -369,7 +369,7 @@ namespace Cash.Movimento.ContasReceber
                             {
                                 var parcelaRateio = parcelasRateio.ElementAt(parcelasRateio.Count() - 1);
 
-                                parcelaRateio.valo_rateio += diferenca;
+                                parcelaRateio.valo_rateio -= diferenca;
                             }
                         }
 
