@@ -660,6 +660,7 @@ namespace Titanium
             sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("path_backup_ponto_acesso", "varchar(100)", false));
             sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_desativa_backup_auto_webpacto", "tinyint(1) not null", false));
             sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_exclusivo_pdv", "tinyint(1) not null", false));
+            sistema_ponto_de_acesso.Campos.Add(new Titanium.Campo("stat_clinica_medica", "tinyint(1) not null", false));
             this.Tabelas.Add(sistema_ponto_de_acesso);
 
 

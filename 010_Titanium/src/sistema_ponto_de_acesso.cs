@@ -1099,6 +1099,27 @@ namespace Titanium
         private global::System.Boolean _stat_exclusivo_pdv;
         partial void Onstat_exclusivo_pdvChanging(global::System.Boolean value);
         partial void Onstat_exclusivo_pdvChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean stat_clinica_medica
+        {
+            get
+            {
+                return _stat_clinica_medica;
+            }
+            set
+            {
+                Onstat_clinica_medicaChanging(value);
+                ReportPropertyChanging("stat_clinica_medica");
+                _stat_clinica_medica = StructuralObject.SetValidValue(value, "stat_clinica_medica");
+                ReportPropertyChanged("stat_clinica_medica");
+                Onstat_clinica_medicaChanged();
+            }
+        }
+        private global::System.Boolean _stat_clinica_medica;
+        partial void Onstat_clinica_medicaChanging(global::System.Boolean value);
+        partial void Onstat_clinica_medicaChanged();
 
         #endregion
     }

@@ -9,6 +9,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using EpsonStatusAPI;
 using MouseKeyboardLibrary;
+using Titanium;
 using Titanium.Controles;
 using static Titanium.Login;
 using Titanium.Utilitarios;
