@@ -60,6 +60,12 @@ namespace Cash.Movimento.ContaCorrente
                 AbrePrimeiroJanelaPesquisaComposta = true
             };
 
+            this.ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += delegate
+            {
+                this.Filtro = this.ListaBaseTela.JanelaPesquisaComposta.Filtro;
+                this.ListaBaseTela.AtualizaLista();
+            };
+
             this.ListaBaseTela.AdicionaParametroPesquisa("Histórico", "hist_movimento", null);
             this.ListaBaseTela.AdicionaParametroPesquisa("Documento", "nume_documento", null);
 
