@@ -70,7 +70,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
             var itemLista = o as fiscal_inventario;
             return string.IsNullOrWhiteSpace(textoComparar)
                 || (itemLista.nome_produto ?? "").ToUpper().Contains(textoComparar)
-                || (itemLista.codi_barras ?? "").Contains(textoComparar);
+                || itemLista.codi_barras.ToString().Contains(textoComparar);
         }
     }
 }

@@ -56,13 +56,13 @@ namespace Ralritor.Movimento.SpedFiscal.ServicoComunicacao
             var item = View.CurrentItem as fiscal_nf_comunicacao;
             if (item.data_emissao > item.data_entrada)
             {
-                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", data de Emissão não pode ser posterior a data de Entrada ", CorFundo.Vermelho, TipoAnimacao.Decrescente);
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", data de Emissão não pode ser posterior a data de Entrada ", CorFundo.Vermelho);
                 this.dataEmissaoTextBox.Focus();
                 return false;
             }
             if (item.valo_total_documento == 0)
             {
-                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", é necessário informar um VALOR para o TOTAL", CorFundo.Vermelho, TipoAnimacao.Decrescente);
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", é necessário informar um VALOR para o TOTAL", CorFundo.Vermelho);
                 this.valorServicoPrestadoTextBox.Focus();
                 return false;
             }

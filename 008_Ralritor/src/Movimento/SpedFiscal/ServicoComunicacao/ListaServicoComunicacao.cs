@@ -90,7 +90,7 @@ namespace Ralritor.Movimento.SpedFiscal.ServicoComunicacao
             var exclusao = Titanium.Utilitarios.GerenciadorExclusao.SolicitarExclusao(ListaBaseTela.ItemSelecionado);
             if (exclusao != "")
             {
-                MensagemAlerta.Exibe(exclusao, CorFundo.Vermelho, TipoAnimacao.Decrescente);
+                MensagemAlerta.Exibe(exclusao, CorFundo.Vermelho);
                 return;
             }
             if (!MensagemAlerta.ConfirmaExclusao("o Serviço selecionado ")) return;

@@ -7,6 +7,7 @@ using System.Data.Entity;
 using System.Windows.Input;
 using System.Windows;
 using Cash.Utilitarios;
+using Cash.Cadastro.InstituicaoFinanceira;
 using static Titanium.Login;
 
 namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento

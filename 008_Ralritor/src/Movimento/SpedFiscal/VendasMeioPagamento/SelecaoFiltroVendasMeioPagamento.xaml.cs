@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using static Titanium.Login;
+using Titanium;
 using Titanium.Controles;
 using System.Windows.Input;
 
