@@ -57,13 +57,21 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
         {
             if (dataInicioEfd > dataFinalEfd || dataInicioEfd.Month != dataFinalEfd.Month || dataInicioEfd.Year != dataFinalEfd.Year)
                 return "O período do Sped Contribuições deve estar dentro de um mesmo mês.";
-            var empresa = Titanium.Login.EmpresaRegistrada;
-            // tipo_tributacao_lucro: 0 Simples Nacional, 1 Lucro Presumido (cumulative), 2 Lucro Real (non-cumulative).
-            if (empresa.tipo_tributacao_lucro != "1" && empresa.tipo_tributacao_lucro != "2")
-                return "A empresa " + empresa.nome_razao_social + " não é do Lucro Presumido nem do Lucro Real: não gera o Sped Contribuições.";
             if (ProcessoEmAndamento)
                 return "Já existe uma Geração de Sped em andamento.";
             ProcessoEmAndamento = true;
+            return GeraArquivo(arquivoTxt, tipoArquivo, gerarSemMovimento, dataInicioEfd, dataFinalEfd, contexto, numeroNF, numeroReciboAnterior);
+        }
+
+        private string GeraArquivo(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto, int numeroNF, string numeroReciboAnterior)
+        {
+            var empresa = Titanium.Login.EmpresaRegistrada;
+            // tipo_tributacao_lucro: 0 Simples Nacional, 1 Lucro Presumido (cumulative), 2 Lucro Real (non-cumulative).
+            if (empresa.tipo_tributacao_lucro != "1" && empresa.tipo_tributacao_lucro != "2")
+            {
+                ProcessoEmAndamento = false;
+                return "A empresa " + empresa.nome_razao_social + " não é do Lucro Presumido nem do Lucro Real: não gera o Sped Contribuições.";
+            }
             try
             {
                 var naoCumulativo = empresa.tipo_tributacao_lucro == "2";

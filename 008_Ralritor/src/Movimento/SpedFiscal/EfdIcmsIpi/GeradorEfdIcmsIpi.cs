@@ -49,6 +49,11 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
             if (ProcessoEmAndamento)
                 return MensagemRetorno = "Já existe uma Geração de Sped em andamento.";
             ProcessoEmAndamento = true;
+            return GeraArquivo(arquivoTxt, tipoArquivo, gerarSemMovimento, dataInicioEfd, dataFinalEfd, contexto);
+        }
+
+        private string GeraArquivo(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto)
+        {
             try
             {
                 var empresa = Titanium.Login.EmpresaRegistrada;
