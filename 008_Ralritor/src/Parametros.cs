@@ -253,5 +253,7 @@ namespace Ralritor
         // Read by the property register and the NCM table update.
         EmpresaMesclada,
         VersaoTabelaNCM,
+        // Read by the LMC report (the number of the current book).
+        FiscalLmcNumeroLivroAtual,
     }
 }

@@ -103,7 +103,11 @@ namespace Ralritor
         Ralritor_Movimento_Venda_LancarComDataRetroativaSN = 88,
         Ralritor_Movimento_ExcluirLeituraDeAbastecimentoSN = 41,
         Ralritor_Movimento_VendaDeProdutoSemEstoqueSN = 26,
-        Ralritor_Movimento_ZeramentoDeEstoqueSN = 58
+        Ralritor_Movimento_ZeramentoDeEstoqueSN = 58,
+        // Other names under which the fiscal books and inventory read these members.
+        Ralritor_Cadastro_Produto = Ralritor_Cadastro_ProdutoTL, Ralritor_Cadastro_Produto_ProdutoTL = Ralritor_Cadastro_ProdutoTL,
+        ListagemProduto = Ralritor_Cadastro_ProdutoTL, CadastroProdutoAlterar = Ralritor_Cadastro_ProdutoTL,
+        Ralritor_Cadastros_Produto_VisualizarPrecoVenda = Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN
           
     }
 }

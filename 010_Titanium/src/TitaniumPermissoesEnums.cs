@@ -171,5 +171,6 @@ namespace Titanium
         LerIncluirAlterarExcluir = Excluir,
         // Other names under which the programs read these members.
         Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
+        Listar = Visualizar, ConsultaCompleta = Visualizar,
     }
 }

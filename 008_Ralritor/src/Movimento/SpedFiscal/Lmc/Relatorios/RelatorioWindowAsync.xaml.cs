@@ -381,7 +381,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
           else
           {
             progressoStackPanel.Visibility = Visibility.Collapsed;
-            ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar o Relatório.", erroOcorrido: ((Exception)args.Result));
+            ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar o Relatório.", ex: ((Exception)args.Result));
           }
            
           GerenciadorMemoria.LimpaLixo();
