@@ -263,7 +263,8 @@ namespace Ralritor
         TRANSMITIR_NFE_NFC_SEFAZ,
 
 
-        // Read by the LMC report (the number of the current book).
+        // Read by the LMC report and the fiscal inventory report (the number of the current book).
         FiscalLmcNumeroLivroAtual,
+        NumeroLivroInventario,
     }
 }

@@ -76,13 +76,13 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal.Relatorios
 
             dataInicialTextBox.Text             = SelecaoFiltroInventarioFiscal.DataFinalAtual.ToShortDateString();
             dataFinalTextBox.Text               = SelecaoFiltroInventarioFiscal.DataFinalAtual.ToShortDateString();
-            marcaFabricanteComboBox.ItemsSource = new Titanium.Utilitarios.MarcasFabricantesItem(p => p.codi_marca_fabricante > 0, TodosItem: "TODAS").ListaItens;
+            marcaFabricanteComboBox.ItemsSource = new Titanium.Utilitarios.MarcasFabricantesItem(p => p.codi_marca_fabricante > 0, primeiroItem: "TODAS").ListaItens;
             marcaFabricanteComboBox.SelectedIndex = 0;
-            departamentoComboBox.ItemsSource    = new Cash.Utilitarios.DepartamentoProdutoItem(p => p.codi_departamento_produto > 0, TodosItem: "TODOS").ListaItens;
+            departamentoComboBox.ItemsSource    = new Cash.Utilitarios.DepartamentoProdutoItem(p => p.codi_departamento_produto > 0, primeiroItem: "TODOS").ListaItens;
             departamentoComboBox.SelectedIndex = 0;
-            secaoProdutoComboBox.ItemsSource    = new SecaoProdutoItem(p => p.codi_secao_estoque > 0, TodosItem: "TODAS").ListaItens;
+            secaoProdutoComboBox.ItemsSource    = new SecaoProdutoItem(p => p.codi_secao_estoque > 0, primeiroItem: "TODAS").ListaItens;
             secaoProdutoComboBox.SelectedIndex = 0;
-            grupoProdutoComboBox.ItemsSource    = new GrupoProdutoItem(p => p.codi_grupo_produto > 0, TodosItem: "TODOS").ListaItens;
+            grupoProdutoComboBox.ItemsSource    = new GrupoProdutoItem(p => p.codi_grupo_produto > 0, primeiroItem: "TODOS").ListaItens;
             grupoProdutoComboBox.SelectedIndex  = 0;
             tipoProdutoComboBox.SelectedIndex   = 0;
             numeroLivroTextBox.Text             = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.NumeroLivroInventario);
@@ -587,7 +587,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal.Relatorios
 
                             qtdeFracionavel                 = Titanium.Utilitarios.TrataBooleano.EhVerdadeiro(produtoInativo.stat_unidade_fracionavel);
                             itemInventario.numeCodigoBarras = produtoInativo.codi_barras.ToString();
-                            itemInventario.codigoProduto    = produtoInativo.codi_produto ?? 0;
+                            itemInventario.codigoProduto    = produtoInativo.codi_produto;
                             itemInventario.dataCadastroProduto    = produtoInativo.data_cadastro.Value;
                             itemInventario.nomeProduto          = produtoInativo.nome_produto;
                         }
