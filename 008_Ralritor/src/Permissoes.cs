@@ -106,8 +106,7 @@ namespace Ralritor
         Ralritor_Movimento_ZeramentoDeEstoqueSN = 58,
         // Other names under which the fiscal books and inventory read these members.
         Ralritor_Cadastro_Produto = Ralritor_Cadastro_ProdutoTL, Ralritor_Cadastro_Produto_ProdutoTL = Ralritor_Cadastro_ProdutoTL,
-        ListagemProduto = Ralritor_Cadastro_ProdutoTL, CadastroProdutoAlterar = Ralritor_Cadastro_ProdutoTL,
-        Ralritor_Cadastros_Produto_VisualizarPrecoVenda = Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN
+        ListagemProduto = Ralritor_Cadastro_ProdutoTL, CadastroProdutoAlterar = Ralritor_Cadastro_ProdutoTL
           
     }
 }

@@ -167,7 +167,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp
 
         private void produtoButton_Click(object sender, RoutedEventArgs e)
         {
-            var consultaProduto = new ListaProduto(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastros_Produto_VisualizarPrecoVenda, owner: null) } };
+            var consultaProduto = new ListaProduto(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_VisualizarEAlterarPrecosDeCustoEVendaSN, origem: null) } };
             ListaProduto.TipoProdutoMercadoria = "P";
             var popUp = new Popup(consultaProduto, Window.GetWindow(this));
             popUp.ShowDialog();
