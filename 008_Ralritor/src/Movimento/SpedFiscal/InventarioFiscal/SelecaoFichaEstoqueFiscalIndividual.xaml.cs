@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Ralritor.Movimento.Estoque;
 using Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto;
 using Titanium;
 using Titanium.Controles;
