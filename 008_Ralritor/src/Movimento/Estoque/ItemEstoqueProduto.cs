@@ -21,6 +21,7 @@ namespace Ralritor.Movimento.Estoque
         public Decimal qtdeProdutoSaida { get; set; }
         public Decimal precoUnitario { get; set; }
         public Decimal precoUnitarioEntrada { get; set; }
+        public Decimal precoUnitarioSaida { get; set; }
         public Decimal valorTotal { get; set; }
         public Decimal valorTotalEntrada { get; set; }
         public Decimal valorTotalSaida { get; set; }
