@@ -18,7 +18,7 @@ namespace Cash.Cadastro.BandeiraCartao
 
         public Enum PermissaoTela {
             get {
-                return Permissoes.Cash_Movimento_BandeiraCartaoTL;
+                return Cash.Permissoes.Cash_Movimento_BandeiraCartaoTL;
             }
         }
 
