@@ -263,5 +263,8 @@ namespace Ralritor
         TRANSMITIR_NFE_NFC_SEFAZ,
 
 
+        // Read by the LMC report and the fiscal inventory report (the number of the current book).
+        FiscalLmcNumeroLivroAtual,
+        NumeroLivroInventario,
     }
 }

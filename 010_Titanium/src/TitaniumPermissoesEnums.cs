@@ -177,5 +177,6 @@ namespace Titanium
         INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
         Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
         TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim,
+        Listar = Visualizar, ConsultaCompleta = Visualizar,
     }
 }
