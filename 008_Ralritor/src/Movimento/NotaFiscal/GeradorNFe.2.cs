@@ -1106,9 +1106,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 {                        
                     #region Parte do SEFAZ
                     var transmitirNF = true;
-                    // The invoice is transmitted again until the dialog cancels, the operator
-                    // declines to retry a refused invoice, or the result reports a problem with
-                    // the certificate or the folder.
+                    // The invoice is transmitted again until it succeeds, the dialog cancels, the
+                    // operator declines to retry a refused invoice, or the result reports a problem
+                    // with the certificate or the folder.
                     while (transmitirNF)
                     {
                         SelecaoTransmissaoNFe selecaoGeracaoXml = new SelecaoTransmissaoNFe(nfe, Contexto, AcaoNfe.TRANSMITIR);
@@ -1145,6 +1145,10 @@ namespace Ralritor.Movimento.NotaFiscal
                         {
 
                         }
+                        // A transmitted invoice, or one left in contingency, ends the retries.
+                        transmitida = nfe.situ_nfe == "TRANSMITIDA";
+                        if (selecaoGeracaoXml.Resultado.Contains("Sucesso"))
+                            transmitirNF = false;
                         if (selecaoGeracaoXml.Resultado.Contains("Certificado Digital") ||
                             selecaoGeracaoXml.Resultado.Contains("Erro ao tentar acessar a pasta:"))
                             transmitirNF = false;
