@@ -158,6 +158,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     if (status == 135 || status == 155)//Cancelado
                     {
                         NFe.situ_nfe = "CANCELADA";
+                        // The query made before the event doesn't hold it yet; asked again, it
+                        // brings the cancellation read below.
+                        consultaProtocolo.Executar();
                         // Authorized XML is filed under a year-month folder of the emission date,
                         // so an invoice issued in March 2024 goes to Enviado\Autorizados\202403;
                         // ide_dEmi must have a value.

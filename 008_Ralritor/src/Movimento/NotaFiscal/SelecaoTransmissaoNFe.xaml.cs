@@ -50,7 +50,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
         private List<string> erros;
 
-        public SelecaoTransmissaoNFe(fiscal_nfe nfe, RalritorEntidades contexto, AcaoNfe acao, string justificativa = "", int numeroInicial = 0, int numeroFinal = 0, string serieNf = "", bool transmissaoAutomatica = false, Utilitarios.TipoManifestacaoNFe tipoManifestacao = Utilitarios.TipoManifestacaoNFe.Ciencia, Titanium.sistema_empresa empresaEmitente = null)
+        public SelecaoTransmissaoNFe(fiscal_nfe nfe, RalritorEntidades contexto, AcaoNfe acao = AcaoNfe.TRANSMITIR, string justificativa = "", int numeroInicial = 0, int numeroFinal = 0, string serieNf = "", bool transmissaoAutomatica = false, Utilitarios.TipoManifestacaoNFe tipoManifestacao = Utilitarios.TipoManifestacaoNFe.Ciencia, Titanium.sistema_empresa empresaEmitente = null)
         {
             NFe = nfe;
             EmpresaEmitente = empresaEmitente ?? Titanium.Login.EmpresaRegistrada;
