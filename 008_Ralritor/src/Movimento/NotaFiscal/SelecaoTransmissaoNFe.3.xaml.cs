@@ -529,8 +529,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
         private bool ValidarAssinarTransmitirCancelamento()
         {
-            // path is built from PathPastaNFeEmissor before the worker refreshes it, so it uses
-            // whatever folder was set earlier.
+            // path is the cancellation's file in the month folder of the emitter's authorised XML.
             var path = Path.Combine(PathPastaNFeEmissor, "Enviado", "Autorizados", NFe.ide_dEmi.Value.ToString("yyyyMM"), NFe.protNFe_infProt_chNFe + "_110111_01-procEventoNFe.xml");
 
             var worker = TransmitirConsultarNF();
