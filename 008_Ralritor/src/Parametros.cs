@@ -29,6 +29,7 @@ namespace Ralritor
         E_BLOQUEAR_TROCA_DE_VENDEDOR_NAS_VENDAS_SN,
         E_CALCULO_DE_COMISSAO_DE_VENDA_NAO_APLICA_DESCONTO_GLOBAL_A_ITEM_SERVICO_SN,
         E_CODIGO_DE_BARRAS_PRODUTO_PREFERENCIAL_NA_VENDA,
+        E_CODIGOS_EXCECOES_PARA_GERACAO_AUTO_SN,
         E_CONFIRMAR_EMISSAO_NFCE_AUTO_NAS_VENDAS_POR_CARTAO_SN,
         E_CONSOLIDAR_MOVIMENTO_DAS_FILIAIS_NO_SIMP_SN,
 
@@ -254,5 +255,13 @@ namespace Ralritor
         // Read by the property register and the NCM table update.
         EmpresaMesclada,
         VersaoTabelaNCM,
+
+        // Read by the NF-e XML import (SelecaoDownloadNotaFiscal): parts and pesticide invoices.
+        Pecas_Reposicao_Nf_Transferencia,
+        Usa_Importacao_Nota_Defensivos,
+        // Read by the NFC-e transmitter (TransmissorNfce).
+        TRANSMITIR_NFE_NFC_SEFAZ,
+
+
     }
 }
