@@ -1,3 +1,6 @@
+using System.Data;
+using System.Data.Common;
+using System.Linq;
 using Ralritor;
 using Ralritor.Movimento.NotaFiscal;
 using Xunit;
@@ -11,10 +14,12 @@ namespace Titanium.Tests.Fiscal
     /// </summary>
     public class CalculoIcmsSimplesNacionalTests
     {
-        // GeradorNFe builds its shared context (App.config's RalritorEntidades) when first used; under
-        // Mono the EDM schemas that loading the model needs come from ModeloEf's resolver.
+        // GeradorNFe builds its shared context (App.config's RalritorEntidades) when first used: it needs
+        // MySQL's provider, and under Mono the EDM schemas come from ModeloEf's resolver.
         static CalculoIcmsSimplesNacionalTests()
         {
+            if (!DbProviderFactories.GetFactoryClasses().Rows.Cast<DataRow>().Any(r => (string)r["InvariantName"] == "MySql.Data.MySqlClient"))
+                Titanium.Tests.Estoques.ProvedorMySql.Registra();
             Titanium.Tests.Database.ModeloEf.Recurso(typeof(GeradorNFe).Assembly, "RalritorModelo.csdl");
         }
 
