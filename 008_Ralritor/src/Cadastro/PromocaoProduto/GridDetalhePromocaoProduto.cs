@@ -247,7 +247,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
 	        {
 	            TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
 	            // Scrolls to the last row so the newly added product is visible.
-	            ListaEditavel.BarraRolagemItemFinal(listaProdutosDataGrid);
+	            ListaEditavel.BarraRolagemItemFinal(listaProdutosDataGrid, 1);
 	            produtoTextBox.Focus();
 	        }
 	        catch (Exception)
