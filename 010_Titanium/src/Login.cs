@@ -20,6 +20,16 @@ namespace Titanium
 {
     public class Login : Window
     {
+        /// <summary>
+        /// Códigos da impressora de ticket do ponto de acesso (mode_impressora_ticket e
+        /// port_impressora_ticket), como a tela do ponto de acesso os grava.
+        /// </summary>
+        public static class AcessoIF
+        {
+            public enum ModeloImpressoraTicketIF { NENHUMAMODELO = 0, BEMATECHMP4200 = 1, BEMATECHMP2100 = 2, SWEDASI300 = 3 }
+            public enum PortaIF { NENHUMAPORTA = 0, USB = 1, LPT = 2, REDE = 3 }
+        }
+
         public static string NomeSistema = Settings.Default.Sistema;
         public static short CodigoSoftware = 0;
         public static short DiasBloqueioAposAtraso = 6;

@@ -106,7 +106,7 @@ namespace Ralritor.Movimento.Venda
                             else
                                 Contexto.ExecuteStoreCommand(
                                     "UPDATE ralritor_venda SET nume_cpf_cnpj = null where codi_venda={0}", itemAtual.codi_venda);
-                            if (!selecao.nomeConsumidorTextBox.Text.TrimEnd().EstaNuloOuEntreEspacos())
+                            if (!string.IsNullOrWhiteSpace(selecao.nomeConsumidorTextBox.Text))
                                 Contexto.ExecuteStoreCommand("UPDATE ralritor_venda SET nome_consumidor = {0} where codi_venda={1}", selecao.nomeConsumidorTextBox.Text, itemAtual.codi_venda);
                         };
                         selecao.Owner = Window.GetWindow(this);

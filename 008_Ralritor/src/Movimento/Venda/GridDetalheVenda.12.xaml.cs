@@ -108,7 +108,7 @@ namespace Ralritor.Movimento.Venda
                 if (itemAtual.situ_venda == "N")
                 {
                     itemAtual.situ_venda = "A";
-                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).Max(q => q.nume_venda_empresa) ?? 0) + 1;
+                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).Max(q => (int?)q.nume_venda_empresa) ?? 0) + 1;
                 }
             }
             else
@@ -333,7 +333,7 @@ namespace Ralritor.Movimento.Venda
                 // rule is the same: highest number plus one, applied only while the status is "N".
                 if (itemAtual.situ_venda == "N")
                 {
-                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).Max(q => q.nume_venda_empresa) ?? 0) + 1;
+                    itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).Max(q => (int?)q.nume_venda_empresa) ?? 0) + 1;
                     itemAtual.situ_venda = "A";
                 }
                 // The sale is saved at once after any stock movement, so the recorded items match

@@ -265,7 +265,7 @@ namespace Ralritor.Movimento.Venda
             if (itemUnicoOuGrupo == "G" || GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
                     Parametros.E_DESABILITA_INCLUSAO_DE_ITENS_POR_CODIGO_DE_BARRAS_OU_F10_NA_VENDA_SN) == "S")
             {
-                var selecaoVariosItens = new Movimento.SelecaoVariosItensVenda(Contexto, dataVendaRetroativa)
+                var selecaoVariosItens = new SelecaoVariosItensVenda(Contexto, dataVendaRetroativa)
                 {
                     Owner = Window.GetWindow(this)
                 };
@@ -302,7 +302,7 @@ namespace Ralritor.Movimento.Venda
             }
             else
             {
-                var selecao = new Movimento.SelecaoItemVenda(Contexto, formaPagamento, itemAtual.codi_relacionamento_cliente ?? 0, itemAtual.data_venda.Value.Date, itemAtual)
+                var selecao = new SelecaoItemVenda(Contexto, formaPagamento, itemAtual.codi_relacionamento_cliente ?? 0, itemAtual.data_venda.Value.Date, itemAtual)
                 {
                     Owner = Window.GetWindow(this)
                 };
@@ -471,7 +471,7 @@ namespace Ralritor.Movimento.Venda
                 itemAtual.codi_caixa_diario_controle = CodigoCaixaDiarioControle;
             }
 
-            var selecao = new Movimento.SelecaoItemNaoCadVenda(itemAtual, Contexto)
+            var selecao = new SelecaoItemNaoCadVenda(itemAtual, Contexto)
             {
                 Owner = Window.GetWindow(this)
             };

@@ -540,5 +540,16 @@ namespace Ralritor.Movimento.Venda
             GerenciadorMemoria.ColetaLixo();
             return true;
         }
+
+        private bool pagamentoOk;
+        private SelecaoParcelas selecaoParcela;
+
+        /// <summary>
+        /// Ao fechar a seleção de parcelas, o pagamento vale se ela foi finalizada.
+        /// </summary>
+        private void aobNovoFormPagamento(object sender, EventArgs e)
+        {
+            pagamentoOk = selecaoParcela.PagamentoFinalizado;
+        }
     }
 }

@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.Venda
 
             ListaBaseTela.AdicionaNovoBotaoOperacao("Clonar Venda", "Ctrl L", ClonarVendaButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
             if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_ExcluirVendaCanceladaSN,
-                TipoPermissao.EXCLUIR, throwExceptionSeNaoPossuir: false)) ListaBaseTela.AdicionaNovoBotaoOperacao("Excluir Venda", "Ctrl X", ExcluirButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
+                TipoPermissao.EXCLUIR, exibeAviso: false)) ListaBaseTela.AdicionaNovoBotaoOperacao("Excluir Venda", "Ctrl X", ExcluirButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
             ListaBaseTela.AdicionaParametroPesquisa("Data e Hora", "data_venda");
             ListaBaseTela.AdicionaParametroPesquisa("Nº Venda", "nume_venda_empresa", "D");
             ListaBaseTela.AdicionaParametroPesquisa("Consumidor", "nome_consumidor");
@@ -214,7 +214,7 @@ namespace Ralritor.Movimento.Venda
                     ListaBaseTela.OcultaBotaoIncluir = true;
                 }
             }
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_EmiteRelatoriosDeVendasSN, TipoPermissao.EXCLUIR, throwExceptionSeNaoPossuir: false)) ListaBaseTela.OcultaBotaoRelatorio = true;
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_EmiteRelatoriosDeVendasSN, TipoPermissao.EXCLUIR, exibeAviso: false)) ListaBaseTela.OcultaBotaoRelatorio = true;
             ListaBaseTela.ListaAtualizada += (param0, param1) =>
             {
                 // On every list refresh, sales with data_venda equal to DateTime.MinValue are
@@ -238,7 +238,7 @@ namespace Ralritor.Movimento.Venda
         /// </summary>
         private void ClonarVendaButton_OnClick(object sender, RoutedEventArgs e)
         {              
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaTL, TipoPermissao.INCLUIR, throwExceptionSeNaoPossuir: false)) return;
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaTL, TipoPermissao.INCLUIR, exibeAviso: false)) return;
             ralritor_venda vend = (ralritor_venda)ListaBaseTela.GridPesquisa.SelectedItem;
             if (vend == null)
             {
@@ -397,7 +397,7 @@ namespace Ralritor.Movimento.Venda
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
-            else if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelaVendaSN, TipoPermissao.EXCLUIR, throwExceptionSeNaoPossuir: false))
+            else if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelaVendaSN, TipoPermissao.EXCLUIR, exibeAviso: false))
             {
                 MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, você não tem permissão para Cancelar Venda.");
                 return;
@@ -417,7 +417,7 @@ namespace Ralritor.Movimento.Venda
                 // confirmation.
                 if (caixaRef != null && !GerenciadorObjetos.EstaNullOuMinValue(caixaRef.data_hora_fechamento))
                 {
-                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelarVendaDeCaixaDiarioFechadoSN, TipoPermissao.EXCLUIR, throwExceptionSeNaoPossuir: false))
+                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelarVendaDeCaixaDiarioFechadoSN, TipoPermissao.EXCLUIR, exibeAviso: false))
                     {
                         MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, você não tem permissão para Cancelar Venda vinculada a um Caixa Diário FECHADO.");
                         return;
@@ -734,7 +734,7 @@ namespace Ralritor.Movimento.Venda
                     itemAtend = new ralritor_animal_atendimento
                     {
                         codi_venda = itemProdutoVendido.codi_venda,
-                        codi_animal = (int)itemProdutoVendido.ralritor_venda.codi_animal,
+                        codi_animal = (short)itemProdutoVendido.ralritor_venda.codi_animal,
                         codi_empresa = itemProdutoVendido.ralritor_venda.codi_empresa,
                         codi_funcionario = itemProdutoVendido.ralritor_venda.codi_funcionario_vendedor,
                         codi_produto = itemProdutoVendido.codi_produto,
@@ -764,7 +764,7 @@ namespace Ralritor.Movimento.Venda
                             itemAtend = new ralritor_animal_atendimento
                             {
                                 codi_venda = itemProdutoVendido.codi_venda,
-                                codi_animal = (int)itemProdutoVendido.ralritor_venda.codi_animal,
+                                codi_animal = (short)itemProdutoVendido.ralritor_venda.codi_animal,
                                 codi_empresa = itemProdutoVendido.ralritor_venda.codi_empresa,
                                 codi_funcionario = itemProdutoVendido.ralritor_venda.codi_funcionario_vendedor,
                                 codi_produto = itemIngrediente.codi_produto_item,
@@ -832,7 +832,7 @@ namespace Ralritor.Movimento.Venda
                     itemEstetica = new ralritor_estetica_depilacao
                     {
                         codi_venda = itemProdutoVendido.codi_venda,
-                        codi_relacionamento = (int)itemProdutoVendido.ralritor_venda.codi_relacionamento_cliente,
+                        codi_relacionamento = (short)itemProdutoVendido.ralritor_venda.codi_relacionamento_cliente,
                         codi_empresa = itemProdutoVendido.ralritor_venda.codi_empresa,
                         codi_funcionario = itemProdutoVendido.ralritor_venda.codi_funcionario_vendedor,
                         codi_produto = itemProdutoVendido.codi_produto,
@@ -872,7 +872,7 @@ namespace Ralritor.Movimento.Venda
                             itemEstetica = new ralritor_estetica_depilacao
                             {
                                 codi_venda = itemProdutoVendido.codi_venda,
-                                codi_relacionamento = (int)itemProdutoVendido.ralritor_venda.codi_relacionamento_cliente,
+                                codi_relacionamento = (short)itemProdutoVendido.ralritor_venda.codi_relacionamento_cliente,
                                 codi_empresa = itemProdutoVendido.ralritor_venda.codi_empresa,
                                 codi_funcionario = itemProdutoVendido.ralritor_venda.codi_funcionario_vendedor,
                                 codi_produto = itemComposicao.codi_produto_item,
