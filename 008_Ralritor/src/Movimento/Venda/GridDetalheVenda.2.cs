@@ -163,7 +163,7 @@ namespace Ralritor.Movimento.Venda
                             // A user identified between sales who lacks insert permission gets a
                             // simulated Escape, which leaves entry mode, and the method returns at
                             // once.
-                            if (!(Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaTL, Titanium.Utilitarios.TipoPermissao.Inclusao, Window.GetWindow(this))))
+                            if (!(Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaTL, Titanium.TipoPermissao.Inclusao, Window.GetWindow(this))))
                             {
                                 MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Escape);
                                 retorno = true;

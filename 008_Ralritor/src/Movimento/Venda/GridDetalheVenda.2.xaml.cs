@@ -84,7 +84,7 @@ namespace Ralritor.Movimento.Venda
                 aeronaStackPanel.Visibility = aeronaveButton.Visibility = Visibility.Collapsed;
                 // The automotive workshop flag is read only when the aeronautical workshop is off.
                 // When the aeronautical one is on, this static keeps whatever value it had before.
-                GridDetalheVenda.UtilizaOrdemServicoOficinaAutomotiva = (GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Ralritor.Frota.Parametros.E_UTILIZA_ORDEM_DE_SERVICO_OFICINA_AUTOMOTIVA_SN) == "S");
+                GridDetalheVenda.UtilizaOrdemServicoOficinaAutomotiva = (GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Ralritor.Parametros.E_UTILIZA_ORDEM_DE_SERVICO_OFICINA_AUTOMOTIVA_SN) == "S");
             }
 
             GridDetalheVenda.PermiteAlterarCliente = Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_AlteraClienteEmVendaFinalizadaSN, TipoPermissao.RequerPermissaoAlterarValor);

@@ -172,7 +172,7 @@ namespace Ralritor.Movimento.Venda
                     Contexto.ralritor_venda_item.DeleteObject(itemProduto);
                 }
 
-                Utilitarios.Trava.LiberaTravas(venda, Login.UsuarioRegistrado.codi_usuario);
+                Titanium.Utilitarios.Trava.LiberaTravas(venda, Login.UsuarioRegistrado.codi_usuario);
 
                 Contexto.ralritor_orcamento.AddObject(orcamento);
 
