@@ -119,7 +119,7 @@ namespace Ralritor.Movimento.Venda
             }
 
             AtualizaTotais(itemAtual);
-            if (UsuarioRegistrado.AtividadePostoCombustivel)
+            if (AtividadePostoCombustivel)
             {
                 // "O MESMO" is always the first entry and the default; up to five authorised names
                 // from the customer record follow, blank ones skipped.
