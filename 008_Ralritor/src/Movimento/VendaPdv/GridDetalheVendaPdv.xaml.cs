@@ -406,7 +406,7 @@ namespace Ralritor.Movimento.VendaPdv
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
                     GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, (DateTime)ItemAlterado.data_venda.Value.Date,
                                                                                                                      quantidadeVenda ?? 0, -valorTotalItemVenda, "VENDA",
-                                                                                                                     Login.SeparaEstoquePorEmpresa ? (short)ItemAlterado.codi_empresa : (short)0, false, "B");
+                                                                                                                     Login.SeparaEstoquePorEmpresa ? (int)ItemAlterado.codi_empresa : 0, false, "B");
                     // Adicionar nova baixa e credito de estoque
                     if (UtilizaBaixaDeInsumosIngredientes && itemPESQ1.ralritor_produto.ralritor_produto_composicao_item.Any())
                     {
@@ -416,7 +416,7 @@ namespace Ralritor.Movimento.VendaPdv
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)ItemAlterado.data_venda.Value.Date,
                                                                        ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
-                                                                       "VENDA", Login.SeparaEstoquePorEmpresa ? (short)ItemAlterado.codi_empresa : (short)0, false, "B");
+                                                                       "VENDA", Login.SeparaEstoquePorEmpresa ? (int)ItemAlterado.codi_empresa : 0, false, "B");
                         }
                     }
                     this.Contexto.SaveChanges();
@@ -433,7 +433,7 @@ namespace Ralritor.Movimento.VendaPdv
                     decimal custoUnitario = (itemPESQ1.cust_unitario ?? 0);
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
                     GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, -(quantidadeVenda ?? 0),
-                                                                                                                     -valorTotalItemVenda, "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                                                                     -valorTotalItemVenda, "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                     // Adicionar nova baixa e credito de estoque
                     if (UtilizaBaixaDeInsumosIngredientes && itemPESQ1.ralritor_produto.ralritor_produto_composicao_item.Any())
                     {
@@ -442,7 +442,7 @@ namespace Ralritor.Movimento.VendaPdv
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
                             decimal valorTotalItemIngrediente = Math.Round(itemProduto.prec_custo_atual_unitario * itemIngrediente.qtde_produto, 2);
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, itemAtual.data_venda.Value.Date,
-                                                                       -itemIngrediente.qtde_produto, -valorTotalItemIngrediente, "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                       -itemIngrediente.qtde_produto, -valorTotalItemIngrediente, "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                         }
                     }
                 }
@@ -845,7 +845,7 @@ namespace Ralritor.Movimento.VendaPdv
                 // quantity posted when it was added.
                 GerenciadorEstoqueProdutos.AtualizaEstoque(itemCorrente.ralritor_produto, itemCorrente.codi_combinacao_grade ?? 0, (DateTime) venda.data_venda.Value.Date,
                                                                                                                  quantidadeVenda ?? 0, -valorTotalItemVenda, "VENDA",
-                                                                                                                 Login.SeparaEstoquePorEmpresa ? (short)venda.codi_empresa : (short)0, false, "B");
+                                                                                                                 Login.SeparaEstoquePorEmpresa ? (int)venda.codi_empresa : 0, false, "B");
                 if (UtilizaBaixaDeInsumosIngredientes && itemCorrente.ralritor_produto.ralritor_produto_composicao_item.Any())
                 {
                     foreach (ralritor_produto_composicao_item itemIngrediente in itemCorrente.ralritor_produto.ralritor_produto_composicao_item)
@@ -854,7 +854,7 @@ namespace Ralritor.Movimento.VendaPdv
                         GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)venda.data_venda.Value.Date,
                                                                    ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                    itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
-                                                                   "VENDA", Login.SeparaEstoquePorEmpresa ? (short)venda.codi_empresa : (short)0, false, "B");
+                                                                   "VENDA", Login.SeparaEstoquePorEmpresa ? (int)venda.codi_empresa : 0, false, "B");
                     }
                 }
                 venda.ralritor_venda_base_item.Remove(itemCorrente);
@@ -1007,7 +1007,7 @@ namespace Ralritor.Movimento.VendaPdv
             
                     GerenciadorEstoqueProdutos.AtualizaEstoque(prod, selecao.ItemAtual.codi_combinacao_grade ?? 0, (DateTime) itemAtual.data_venda.Value.Date,
                                                                                                     -quantidadeVenda ?? 0, -valorTotalItemVenda,
-                                                                                                    "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                                                    "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                     // Each ingredient goes out by quantity sold × composition quantity, valued at
                     // the ingredient's current unit cost.
                     if (UtilizaBaixaDeInsumosIngredientes)
@@ -1018,7 +1018,7 @@ namespace Ralritor.Movimento.VendaPdv
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)itemAtual.data_venda.Value.Date,
                                                                        -((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
-                                                                       "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                       "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                         }
                     }
 
@@ -1437,7 +1437,7 @@ namespace Ralritor.Movimento.VendaPdv
                 }
                 GerenciadorEstoqueProdutos.AtualizaEstoque(itemEditado.ralritor_produto, itemEditado.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, quantidadeVenda - quantidadeVendaOriginal,
                                                                                                             totalItemDepoisAlt - totalItemAntesAlt,
-                                                                                                            "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                                                            "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
    
                 // Estornar e Cobrar Estoque dos Itens da Composicao
                 if (UtilizaBaixaDeInsumosIngredientes && itemEditado.ralritor_produto.ralritor_produto_composicao_item.Any())
@@ -1448,7 +1448,7 @@ namespace Ralritor.Movimento.VendaPdv
                         GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, ItemAlterado.data_venda.Value.Date,
                                                                    ((quantidadeVenda - quantidadeVendaOriginal)) * itemIngrediente.qtde_produto,
                                                                    itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((quantidadeVenda - quantidadeVendaOriginal) * itemIngrediente.qtde_produto),
-                                                                   "VENDA", Login.SeparaEstoquePorEmpresa ? (short)itemAtual.codi_empresa : (short)0, false, "B");
+                                                                   "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                     }
                 }
             }
