@@ -53,7 +53,7 @@ namespace Ralritor.Movimento.MapaBomba
                 if ((GerenciadorCaixaDiario.VerificarStatusCaixa((ItemEdicao as ralritor_mapa_bomba).codi_caixa_diario_controle ?? 0) != "A") && (ItemEdicao as ralritor_mapa_bomba).ralritor_mapa_bomba_item.Any())
                 {
                     // Without the permission the edit button is hidden; the screen stays viewable.
-                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_AlterarMapaDeBombaDeCaixaFechadoSN))
+                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Movimento_AlterarMapaDeBombaDeCaixaFechadoSN))
                         this.detalheBase.alterarButton.Visibility = Visibility.Collapsed;
                 }
             }

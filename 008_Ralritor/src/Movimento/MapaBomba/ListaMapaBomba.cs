@@ -31,7 +31,7 @@ namespace Ralritor.Movimento.MapaBomba
 
         public Enum PermissaoTela
         {
-            get { return Permissoes.Ralritor_Movimento_MapaDeBombaTL; }
+            get { return Ralritor.Permissoes.Ralritor_Movimento_MapaDeBombaTL; }
         }
 
         public ListaBase ListaBaseTela

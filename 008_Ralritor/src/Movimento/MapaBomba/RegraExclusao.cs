@@ -10,7 +10,7 @@ namespace Ralritor.Movimento.MapaBomba
         {
             RalritorEntidades contexto = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor);
 
-            RegrasExclusao.Add((itemAVerificar) =>
+            GerenciadorExclusao.RegrasExclusao.Add((itemAVerificar) =>
             {
                 // Anything other than a fuel pump gets an empty string, which means no map record
                 // blocks its deletion.

@@ -10,8 +10,6 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 {
     public partial class GridDetalheOrdemServicoOficina
     {
-        public UIElement PrimeiroCampo { get; set; }
-
         private static bool SemProduto(ralritor_o_s_oficina_item p)
         {
             return p.ralritor_produto == null;

@@ -58,11 +58,11 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
 
             var listaDeColunas = new List<DataGridColumn>
 		                             {
-                                            new ColunaTexto(  "Nº At.",  "codi_estetica_depilacao", 0.1 ,  AlinhamentoColuna.Centro),
+                                            new ColunaTexto(  "Nº At.",  new Binding("codi_estetica_depilacao"), 0.1 ,  AlinhamentoColuna.Centro),
                                             new ColunaTexto(  "  Data   ", new Binding("data_atendimento") {StringFormat = "{0:d}"}, 0.17 ,  AlinhamentoColuna.Direita),                                            
-                                            new ColunaTexto(  " Hora   ",  "hora_atendimento" , 0.17 ,  AlinhamentoColuna.Direita),
+                                            new ColunaTexto(  " Hora   ",  new Binding("hora_atendimento") , 0.17 ,  AlinhamentoColuna.Direita),
                                             new ColunaTexto(  "Procedimento/Serviço/Produto",  new Binding("codi_produto") {Converter = new ConversorNomeProduto()},0.3 ,  AlinhamentoColuna.Esquerda),
-                                            new ColunaTexto(  "Observações", "obse_atendimento", 0.4 ,  AlinhamentoColuna.Esquerda),
+                                            new ColunaTexto(  "Observações", new Binding("obse_atendimento"), 0.4 ,  AlinhamentoColuna.Esquerda),
                                             new ColunaTexto("Retorno", new Binding("data_retorno"){Converter = new ConversorDataNulo()}, 0.17, AlinhamentoColuna.Direita),	
                                             new ColunaTexto(  "Qt.Crédito", new Binding("qtde_credito_produto") {Converter = new ConversorOcultaSeZero()}, 0.1 ,  AlinhamentoColuna.Direita),
                                             new ColunaTexto(  "Qt.Usada", new Binding("qtde_produto_usado") {Converter = new ConversorOcultaSeZero()}, 0.1 ,  AlinhamentoColuna.Direita)

@@ -14,6 +14,8 @@ using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using Popup = Titanium.Controles.Popup;
+using TextBox = System.Windows.Controls.TextBox;
 
 namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 {

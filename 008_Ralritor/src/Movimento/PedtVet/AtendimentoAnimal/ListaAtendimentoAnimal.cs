@@ -65,7 +65,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 // The list must be loaded first, because the cancelled-sale check only looks at
                 // the rows now in the grid.
-                ListaBaseTela.AtualizaLista(processaErrosAtualizacao: false);
+                ListaBaseTela.AtualizaLista(false);
                 bool atualizaBanco = false;
                 // Only rows linked to a sale are checked.
                 var vendasCanceladas = ListaBaseTela.GridPesquisa.Items.Cast<ralritor_animal_atendimento>().Where(p => p.codi_venda > 0);
@@ -86,7 +86,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                 if (atualizaBanco)
                 {
                     Contexto.SaveChanges();
-                    ListaBaseTela.AtualizaLista(processaErrosAtualizacao: false);
+                    ListaBaseTela.AtualizaLista(false);
                 }
 
                 exibeFiltrosAtivos();
@@ -98,9 +98,9 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             ListaBaseTela.AdicionaParametroPesquisa("Animal", nameof(ralritor_animal_atendimento.ralritor_animal) + "." + nameof(ralritor_animal.nome_animal));
 
             ListaBaseTela.AdicionaNovoTituloFiltro("Tipo Atend.:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", corRodape: Brushes.Green);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.Green);
             ListaBaseTela.AdicionaNovoTituloFiltro("Período:");
-            ListaBaseTela.AdicionaNovoTituloFiltro("", corRodape: Brushes.DarkMagenta);
+            ListaBaseTela.AdicionaNovoTituloFiltro("", frente: Brushes.DarkMagenta);
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
             this.AddChild(ListaBaseTela);
             exibeFiltrosAtivos();

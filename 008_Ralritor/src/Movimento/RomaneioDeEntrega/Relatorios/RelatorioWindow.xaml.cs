@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
             // IsChecked is a nullable bool and is passed as it is.
             relatorioSelecionado.DefineParametro("imprimirItens", imprimiItemCheckBox.IsChecked);
             
-            new Report(relatorioSelecionado, true, false, pdfEnvioEmail: "", lerPdfEmail: false);
+            new Report(relatorioSelecionado, true, false);
 
             carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
         }

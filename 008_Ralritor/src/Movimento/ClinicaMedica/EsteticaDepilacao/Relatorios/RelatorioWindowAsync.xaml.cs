@@ -72,7 +72,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
 
             funcionarioComboBox.ItemsSource =
                 new FuncionariosItem(p => p.codi_funcionario > 0, "TODOS",
-                    GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.SomenteComoVendedorRelatoriosParterno) !=
+                    GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_ACESSA_FUNCIONARIOS_DE_OUTRAS_EMPRESAS_E_FILIAIS_SN) !=
                     "S").ListaItens;
             funcionarioComboBox.SelectedIndex = 0;
 
