@@ -90,7 +90,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
             funcionarioComboBox.ItemsSource = new FuncionariosItem(
                 p => p.stat_funcionario != "D" || p.codi_funcionario == codigoFuncSelecionado,
                 "",
-                GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.CashcomFuncAtivosSubstituiveis) != "S").ListaItens;
+                GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_ACESSA_FUNCIONARIOS_DE_OUTRAS_EMPRESAS_E_FILIAIS_SN) != "S").ListaItens;
 
             // Setting ItemsSource can reset the selection, so each combo saves its value before
             // the new list and puts it back after.
@@ -374,7 +374,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
         private void produtoButton_Click(object sender, RoutedEventArgs e)
         {
 
-            var listaProduto = new ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_Produto_Btn_Visualizar, TipoPermissao.UsarPermissao) } };
+            var listaProduto = new ListaProduto(Contexto, "") { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar) } };
             // A static flag, set after the list is built, so it applies to every ListaProduto and
             // not just this popup.
             ListaProduto.TipoProdutoMercadoria = "P";
