@@ -729,7 +729,7 @@ namespace GeraMetadados
                 contLoja.Add(new XElement(ssdl + "EntitySet", new XAttribute("Name", e.Nome), new XAttribute("EntityType", loja + "." + e.Nome), new XAttribute(store + "Type", "Tables")));
                 var et = new XElement(ssdl + "EntityType", new XAttribute("Name", e.Nome),
                     new XElement(ssdl + "Key", e.Propriedades.Where(p => p.Chave).Select(p => new XElement(ssdl + "PropertyRef", new XAttribute("Name", Coluna(t, p.Coluna))))));
-                foreach (var c in t.Colunas.Where(c => colunasUsadas[e.Nome].Contains(c.Nome)))
+                foreach (var c in t.Colunas.Where(c => colunasUsadas[e.Nome].Contains(c.Nome)).GroupBy(c => c.Nome.ToLowerInvariant()).Select(g => g.First()))
                 {
                     string tipo; int? tam, pre, esc;
                     TipoArmazenamento(c.Atributos, out tipo, out tam, out pre, out esc);

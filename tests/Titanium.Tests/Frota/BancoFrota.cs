@@ -153,8 +153,9 @@ namespace Titanium.Tests.Estoques
             lock (tabela)
             {
                 var linha = tabela.Rows.Cast<DataRow>().FirstOrDefault(r => (string)r["InvariantName"] == "MySql.Data.MySqlClient");
-                if (linha == null) tabela.Rows.Add("MySQL", "MySQL", "MySql.Data.MySqlClient", typeof(Fabrica).AssemblyQualifiedName);
-                else linha["AssemblyQualifiedName"] = typeof(Fabrica).AssemblyQualifiedName;
+                if (linha != null && (string)linha["AssemblyQualifiedName"] == typeof(Fabrica).AssemblyQualifiedName) return;
+                if (linha != null) tabela.Rows.Remove(linha);
+                tabela.Rows.Add("MySQL", "MySQL", "MySql.Data.MySqlClient", typeof(Fabrica).AssemblyQualifiedName);
             }
         }
 
