@@ -365,6 +365,18 @@ namespace Titanium.Tests.Estoques
                         }
                     case DbExpressionKind.NewInstance:
                         return string.Join(" UNION ALL ", ((DbNewInstanceExpression)e).Arguments.Select(a => "SELECT " + Expressao(a) + " AS `X`"));
+                    case DbExpressionKind.GroupBy:
+                        {
+                            // Keys first, then the aggregates (SUM, COUNT, ...), named as the result row names them.
+                            var g = (DbGroupByExpression)e;
+                            apelidos[g.Input.GroupVariableName] = g.Input.VariableName;
+                            var nomes = ((RowType)((CollectionType)g.ResultType.EdmType).TypeUsage.EdmType).Properties.Select(p => p.Name).ToList();
+                            var colunas = g.Keys.Select(Expressao).Concat(g.Aggregates.Cast<DbFunctionAggregate>()
+                                .Select(a => a.Function.Name.ToUpperInvariant() + "(" + (a.Distinct ? "DISTINCT " : "") + Expressao(a.Arguments[0]) + ")")).ToList();
+                            string de = " FROM (" + Relacao(g.Input.Expression) + ") AS `" + Apelido(g.Input.VariableName) + "`";
+                            return "SELECT " + string.Join(", ", colunas.Select((c, i) => c + " AS `" + nomes[i] + "`")) + de +
+                                (g.Keys.Count == 0 ? "" : " GROUP BY " + string.Join(", ", g.Keys.Select(Expressao)));
+                        }
                     default:
                         throw new NotSupportedException("relação " + e.ExpressionKind);
                 }
