@@ -34,17 +34,17 @@ namespace Titanium.Tests.Movimento
         public BancoCash()
         {
             Directory.CreateDirectory(pasta);
-            string dados = Path.Combine(pasta, "dados");
-            Executa("mariadb-install-db", "--no-defaults --datadir=" + dados + " --user=root --auth-root-authentication-method=normal --skip-test-db");
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            servidor = Process.Start(new ProcessStartInfo("mariadbd", "--no-defaults --datadir=" + dados + " --user=root --port=" + porta +
-                " --bind-address=127.0.0.1 --socket=" + Path.Combine(pasta, "s.sock") + " --pid-file=" + Path.Combine(pasta, "m.pid") +
-                " --skip-grant-tables --log-error=" + Path.Combine(pasta, "erro.log")) { UseShellExecute = false });
             try
             {
+                string dados = Path.Combine(pasta, "dados");
+                Executa("mariadb-install-db", "--no-defaults --datadir=" + dados + " --user=root --auth-root-authentication-method=normal --skip-test-db");
+                var l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                servidor = Process.Start(Programa("mariadbd", "--no-defaults --datadir=" + dados + " --user=root --port=" + porta +
+                    " --bind-address=127.0.0.1 --socket=" + Path.Combine(pasta, "s.sock") + " --pid-file=" + Path.Combine(pasta, "m.pid") +
+                    " --skip-grant-tables --log-error=" + Path.Combine(pasta, "erro.log")));
                 conexao = "server=127.0.0.1;port=" + porta + ";user id=root;password=;persist security info=True;database=cash";
                 for (int i = 0; ; i++)
                 {
@@ -96,9 +96,19 @@ namespace Titanium.Tests.Movimento
             }
         }
 
-        static void Executa(string programa, string argumentos)
+        /// <summary>The server's programs keep their temporary tables in this server's folder, apart from BancoFrota's server.</summary>
+        ProcessStartInfo Programa(string programa, string argumentos)
         {
-            var p = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            var inicio = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false };
+            inicio.EnvironmentVariables["TMPDIR"] = pasta;
+            return inicio;
+        }
+
+        void Executa(string programa, string argumentos)
+        {
+            var inicio = Programa(programa, argumentos);
+            inicio.RedirectStandardOutput = inicio.RedirectStandardError = true;
+            var p = Process.Start(inicio);
             string saida = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
             p.WaitForExit();
             if (p.ExitCode != 0) throw new InvalidOperationException(programa + ": " + saida);

@@ -73,10 +73,12 @@ namespace Titanium.Tests.Movimento
         public void NadaSeCobraNaCarenciaDoFimDeSemanaNemDeContaRecebida()
         {
             var sabado = new DateTime(2024, 3, 9);
-            var domingo = sabado.AddDays(1);
             var conta = Conta(200m, sabado);
-            Assert.False(GerenciadorContasReceber.AtualizaMultaIndividual(conta, 2m, domingo));
-            Assert.False(GerenciadorContasReceber.AtualizaJurosIndividual(conta, 0.033m, domingo));
+            Assert.False(GerenciadorContasReceber.AtualizaMultaIndividual(conta, 2m, sabado.AddDays(1)));
+            Assert.False(GerenciadorContasReceber.AtualizaJurosIndividual(conta, 0.033m, sabado.AddDays(1)));
+            // Monday is the due date's business day: no fine, however often the daily update runs.
+            Assert.False(GerenciadorContasReceber.AtualizaMultaIndividual(conta, 2m, sabado.AddDays(2)));
+            Assert.False(GerenciadorContasReceber.AtualizaMultaIndividual(conta, 2m, sabado.AddDays(2)));
             Assert.Empty(conta.cash_conta_receber_dedu_acres);
             Assert.Equal(200m, conta.valo_aberto);
 

@@ -144,7 +144,8 @@ namespace Titanium.Tests.Estoques
     /// <summary>The EF4 provider for MySQL that Connector/NET's MySql.Data.Entity gives, in the few parts that these tests reach.</summary>
     static class ProvedorMySql
     {
-        /// <summary>Registers the provider under the invariant name that the models' SSDL names.</summary>
+        /// <summary>Registers the provider under the invariant name that the models' SSDL names; one caller at a time, as test classes run in parallel.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static void Registra()
         {
             DbProviderFactories.GetFactoryClasses();

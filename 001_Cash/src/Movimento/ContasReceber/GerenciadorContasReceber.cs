@@ -117,8 +117,8 @@ namespace Cash.Movimento.ContasReceber
                     if (taxaMultaPorAtraso > 0 && contaReceber.data_vencimento < dataAtualizacaoMulta && !contaReceber.cash_conta_receber_dedu_acres.Any(p => p.tipo_dedu_acres == "M"))
                     {
                         // Grace for a due date on a non-business day. If due Saturday and the next
-                        // business day is Monday, no fine is posted on Sunday.
-                        if ((!contaReceber.data_vencimento.Value.EhDiaUtil() && dataAtualizacaoMulta < dataVencimento)) return false;
+                        // business day is Monday, no fine is posted up to Monday.
+                        if ((!contaReceber.data_vencimento.Value.EhDiaUtil() && dataAtualizacaoMulta <= dataVencimento)) return false;
 
                         cash_conta_receber_dedu_acres novaMulta = new cash_conta_receber_dedu_acres
                             {
