@@ -87,5 +87,22 @@ namespace Titanium.Tests.Sped
             Assert.False(GeradorEfdIcmsIpi.ProcessoEmAndamento);
             Assert.False(GeradorEfdContribuicoes.ProcessoEmAndamento);
         }
+
+        [Fact]
+        public void GeradorRecusaSegundaGeracaoEmAndamento()
+        {
+            GeradorEfdIcmsIpi.ProcessoEmAndamento = true;
+            try
+            {
+                var gerador = new GeradorEfdIcmsIpi();
+                Assert.NotEqual("Sucesso", gerador.ExecutaGeracaoEfd("x.txt", 0, true, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), null));
+                Assert.Contains("em andamento", gerador.MensagemRetorno);
+                Assert.True(GeradorEfdIcmsIpi.ProcessoEmAndamento);
+            }
+            finally
+            {
+                GeradorEfdIcmsIpi.ProcessoEmAndamento = false;
+            }
+        }
     }
 }
