@@ -38,7 +38,8 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
         /// <summary>
         /// Writes the EFD ICMS/IPI file of the logged-in company for the period (one month at
         /// most): block 0 (company, accountant, participants, units, items), C (the notes of
-        /// ProcessarBlocoC with C170 and C190), E (ICMS and ICMS-ST apuração), H (the fiscal
+        /// ProcessarBlocoC with C170 and C190), E (ICMS apuração with the adjustments of AjusteIcms,
+        /// and ICMS-ST by state), H (the fiscal
         /// inventory of 31/12 in February's file), the empty blocks B, D, G, K and 1, and block 9.
         /// Returns "Sucesso", or the reason it refused; an exception is kept in ErroOcorrido.
         /// </summary>
@@ -219,8 +220,17 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
                 arquivo.Adiciona("E100", dataInicioEfd, dataFinalEfd);
                 var debitos = listaC190Saidas.Sum(p => p.valorIcms);
                 var creditos = listaC190Entradas.Sum(p => p.valorIcms);
-                arquivo.Adiciona("E110", debitos, 0m, 0m, 0m, creditos, 0m, 0m, 0m, 0m, Math.Max(0, debitos - creditos), 0m, Math.Max(0, debitos - creditos),
-                    Math.Max(0, creditos - debitos), 0m);
+                // The adjustments of AjusteIcms used in the period (E111); the 4th character of the
+                // adjustment code says where it counts: 0 other debits, 1 credit reversals, 2 other
+                // credits, 3 debit reversals, 4 deductions, 5 special debits.
+                var ajustes = contexto.fiscal_ajuste_icms.Where(p => p.codi_empresa == empresa.codi_empresa && p.data_utilizacao >= dataInicioEfd && p.data_utilizacao <= dataFinalEfd
+                                                                     && p.valo_utilizado_periodo > 0).ToList().Where(p => p.nume_ajuste_icms != null && p.nume_ajuste_icms.Length == 8).ToList();
+                Func<char, decimal> ajuste = tipo => ajustes.Where(p => p.nume_ajuste_icms[3] == tipo).Sum(p => p.valo_utilizado_periodo);
+                var saldo = debitos + ajuste('0') + ajuste('1') - creditos - ajuste('2') - ajuste('3');
+                arquivo.Adiciona("E110", debitos, 0m, ajuste('0'), ajuste('1'), creditos, 0m, ajuste('2'), ajuste('3'), 0m, Math.Max(0, saldo), ajuste('4'),
+                    Math.Max(0, Math.Max(0, saldo) - ajuste('4')), Math.Max(0, -saldo), ajuste('5'));
+                foreach (var item in ajustes.OrderBy(p => p.nume_ajuste_icms))
+                    arquivo.Adiciona("E111", item.nume_ajuste_icms, item.hist_lancamento, item.valo_utilizado_periodo);
                 foreach (var e200 in listaE200.Values.OrderBy(p => p.ufStApurar))
                 {
                     arquivo.Adiciona("E200", e200.ufStApurar, dataInicioEfd, dataFinalEfd);
