@@ -39,8 +39,8 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
         /// Writes the EFD ICMS/IPI file of the logged-in company for the period (one month at
         /// most): block 0 (company, accountant, participants, units, items), C (the notes of
         /// ProcessarBlocoC with C170 and C190), E (ICMS apuração with the adjustments of AjusteIcms,
-        /// and ICMS-ST by state), H (the fiscal
-        /// inventory of 31/12 in February's file), the empty blocks B, D, G, K and 1, and block 9.
+        /// and ICMS-ST by state), H (the fiscal inventory of 31/12 in February's file), 1 (1010),
+        /// the empty blocks B, D, G and K, and block 9.
         /// Returns "Sucesso", or the reason it refused; an exception is kept in ErroOcorrido.
         /// </summary>
         public string ExecutaGeracaoEfd(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto)
