@@ -47,11 +47,12 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
         /// <summary>
         /// Writes the EFD Contribuições file of the logged-in company for the period (or for the
         /// note numeroNF alone): block 0 (company, accountant, regime, establishment, participants,
-        /// units, items), C (C010, the notes with C170, or C175 for NFC-e), M (credits M100/M105
-        /// and M500/M505 in the non-cumulative regime, contributions M200/M210 and M600/M610,
-        /// untaxed revenue M400/M410 and M800/M810), the empty blocks A, D, F, I, P and 1, and
-        /// block 9. Returns "Sucesso", or the reason it refused; an exception is kept in
-        /// ErroOcorrido.
+        /// units, items), C (C010, the notes with C170, or C175 for NFC-e), F (F120, the depreciation
+        /// credits of CreditosDepreciacaoAmortizacao), M (credits M100/M105 and M500/M505 in the
+        /// non-cumulative regime, contributions M200/M210 and M600/M610 less the credits and the
+        /// earlier periods' credits used now, untaxed revenue M400/M410 and M800/M810), 1 (1100/1500,
+        /// the earlier credits of CreditosPisCofins), the empty blocks A, D, I and P, and block 9.
+        /// Returns "Sucesso", or the reason it refused; an exception is kept in ErroOcorrido.
         /// </summary>
         public string ExecutaGeracaoEfd(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto, int numeroNF, string numeroReciboAnterior)
         {
@@ -207,20 +208,39 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
 
                 arquivo.AbreBloco("D", false);
                 arquivo.FechaBloco("D");
-                arquivo.AbreBloco("F", false);
+                // Credits on the depreciation of fixed assets (CreditosDepreciacaoAmortizacao), non-cumulative regime only.
+                var bens = naoCumulativo ? contexto.fiscal_cred_depreciacao_amortizacao.Where(p => p.codi_empresa == empresa.codi_empresa && p.data_operacao >= dataInicioEfd
+                                                                                                     && p.data_operacao <= dataFinalEfd).ToList() : new List<fiscal_cred_depreciacao_amortizacao>();
+                arquivo.AbreBloco("F", bens.Any());
+                if (bens.Any()) arquivo.Adiciona("F010", empresa.nume_cnpj);
+                foreach (var bem in bens)
+                    arquivo.Adiciona("F120", bem.natu_bc_credito, bem.iden_bem_imobilizado, bem.orig_credito, bem.tipo_utilizacao_bem, bem.valo_operacao, bem.parc_excluir_bc,
+                        cst(bem.codi_st_pis_cofins), bem.valo_bc_pis_cofins, Tuple.Create(bem.perc_aliq_pis, 4), bem.valo_pis, cst(bem.codi_st_pis_cofins), bem.valo_bc_pis_cofins,
+                        Tuple.Create(bem.perc_aliq_cofins, 4), bem.valo_cofins, "", "", bem.desc_bem_imobilizado);
                 arquivo.FechaBloco("F");
+                // Credits of earlier periods used in this one (CreditosPisCofins: tipo_tributo C for COFINS, else PIS).
+                var creditosAnteriores = naoCumulativo ? contexto.fiscal_credito_pis_cofins.Where(p => p.codi_empresa == empresa.codi_empresa && p.data_utilizacao_credito >= dataInicioEfd
+                                                                                                       && p.data_utilizacao_credito <= dataFinalEfd).ToList() : new List<fiscal_credito_pis_cofins>();
                 arquivo.AbreBloco("I", false);
                 arquivo.FechaBloco("I");
 
                 TarefaAtual = "Sped Contribuições: Bloco M...";
                 arquivo.AbreBloco("M", notas.Any());
-                ApuraContribuicao(arquivo, "PIS", naoCumulativo, entradas, saidas, i => cst(i.codi_cst_pis), i => i.valo_bc_pis ?? 0, i => i.perc_aliq_pis ?? 0, i => i.valo_pis ?? 0, naturezas);
-                ApuraContribuicao(arquivo, "COFINS", naoCumulativo, entradas, saidas, i => cst(i.codi_cst_cofins), i => i.valo_bc_cofins ?? 0, i => i.perc_aliq_cofins ?? 0, i => i.valo_cofins ?? 0, naturezas);
+                ApuraContribuicao(arquivo, "PIS", naoCumulativo, entradas, saidas, i => cst(i.codi_cst_pis), i => i.valo_bc_pis ?? 0, i => i.perc_aliq_pis ?? 0, i => i.valo_pis ?? 0, naturezas,
+                    bens.Select(b => Tuple.Create(b.perc_aliq_pis, new ItemM105 { tipoBCCreditoPis = b.natu_bc_credito, cstPis = cst(b.codi_st_pis_cofins), valorBCPisTotal = b.valo_bc_pis_cofins, valorCreditoPis = b.valo_pis })),
+                    creditosAnteriores.Where(p => p.tipo_tributo != "C").Sum(p => p.valo_utilizado_periodo));
+                ApuraContribuicao(arquivo, "COFINS", naoCumulativo, entradas, saidas, i => cst(i.codi_cst_cofins), i => i.valo_bc_cofins ?? 0, i => i.perc_aliq_cofins ?? 0, i => i.valo_cofins ?? 0, naturezas,
+                    bens.Select(b => Tuple.Create(b.perc_aliq_cofins, new ItemM105 { tipoBCCreditoPis = b.natu_bc_credito, cstPis = cst(b.codi_st_pis_cofins), valorBCPisTotal = b.valo_bc_pis_cofins, valorCreditoPis = b.valo_cofins })),
+                    creditosAnteriores.Where(p => p.tipo_tributo == "C").Sum(p => p.valo_utilizado_periodo));
                 arquivo.FechaBloco("M");
 
                 arquivo.AbreBloco("P", false);
                 arquivo.FechaBloco("P");
-                arquivo.AbreBloco("1", false);
+                arquivo.AbreBloco("1", creditosAnteriores.Any());
+                foreach (var credito in creditosAnteriores.OrderBy(p => p.tipo_tributo == "C").ThenBy(p => p.peri_apuracao_credito))
+                    arquivo.Adiciona(credito.tipo_tributo == "C" ? "1500" : "1100", credito.peri_apuracao_credito, "01", "", credito.tipo_credito, credito.valo_credito_total, 0m,
+                        credito.valo_credito_total, credito.valo_utilizado_antes, 0m, 0m, credito.valo_credito_total - credito.valo_utilizado_antes, credito.valo_utilizado_periodo,
+                        0m, 0m, 0m, 0m, credito.valo_saldo_disponivel);
                 arquivo.FechaBloco("1");
 
                 arquivo.Encerra();
@@ -239,38 +259,45 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
 
         /// <summary>
         /// The M block of one contribution (PIS: M100/M105, M200/M210, M400/M410; COFINS: M500/M505,
-        /// M600/M610, M800/M810). Credits (CST 50 to 56 of the entries) only in the non-cumulative
-        /// regime; the contribution is that of the exits with CST 01/02 less the credits; the exits
-        /// with CST 04 to 09 are untaxed revenue, by nature of revenue.
+        /// M600/M610, M800/M810). Credits (CST 50 to 56 of the entries, and the depreciation credits)
+        /// only in the non-cumulative regime; the contribution is that of the exits with CST 01/02
+        /// less the credits and the earlier credits; the exits with CST 04 to 09 are untaxed
+        /// revenue, by nature of revenue.
         /// </summary>
         private static void ApuraContribuicao(ArquivoEfd arquivo, string contribuicao, bool naoCumulativo, List<fiscal_nfe_item> entradas, List<fiscal_nfe_item> saidas,
             Func<fiscal_nfe_item, string> cst, Func<fiscal_nfe_item, decimal> baseCalculo, Func<fiscal_nfe_item, decimal> aliquota, Func<fiscal_nfe_item, decimal> valor,
-            Dictionary<short, string> naturezas)
+            Dictionary<short, string> naturezas, IEnumerable<Tuple<decimal, ItemM105>> creditosBens, decimal creditosAnteriores)
         {
             var ehPis = contribuicao == "PIS";
-            var totalCreditos = 0m;
+            var tributadas = saidas.Where(i => cst(i) == "01" || cst(i) == "02").ToList();
+            var contribuicaoApurada = tributadas.Sum(valor);
+            var creditoDescontado = 0m;
+            // Goods bought (nature 01) with a credit CST, and the depreciation credits of block F.
+            var creditos = entradas.Where(i => string.CompareOrdinal(cst(i), "50") >= 0 && string.CompareOrdinal(cst(i), "56") <= 0 && valor(i) > 0)
+                .Select(i => Tuple.Create(aliquota(i), new ItemM105 { tipoBCCreditoPis = "01", cstPis = cst(i), valorBCPisTotal = baseCalculo(i), valorCreditoPis = valor(i) }))
+                .Concat(creditosBens);
             if (naoCumulativo)
-                foreach (var grupoAliquota in entradas.Where(i => string.CompareOrdinal(cst(i), "50") >= 0 && string.CompareOrdinal(cst(i), "56") <= 0 && valor(i) > 0).GroupBy(aliquota))
+                foreach (var grupoAliquota in creditos.GroupBy(p => p.Item1))
                 {
-                    var listaCreditos = grupoAliquota.GroupBy(cst).Select(g => new ItemM105
+                    var listaCreditos = grupoAliquota.Select(p => p.Item2).GroupBy(p => new { p.tipoBCCreditoPis, p.cstPis }).Select(g => new ItemM105
                     {
-                        tipoBCCreditoPis = "01", cstPis = g.Key, valorBCPisTotal = g.Sum(baseCalculo), valorBCPisNCum = g.Sum(baseCalculo), valorBCPisVinculada = g.Sum(baseCalculo),
-                        valorCreditoPis = g.Sum(valor)
+                        tipoBCCreditoPis = g.Key.tipoBCCreditoPis, cstPis = g.Key.cstPis, valorBCPisTotal = g.Sum(p => p.valorBCPisTotal), valorBCPisNCum = g.Sum(p => p.valorBCPisTotal),
+                        valorBCPisVinculada = g.Sum(p => p.valorBCPisTotal), valorCreditoPis = g.Sum(p => p.valorCreditoPis)
                     }).ToList();
+                    // Each credit is taken against the contribution while it lasts; the rest stays as balance.
                     var credito = listaCreditos.Sum(p => p.valorCreditoPis);
-                    totalCreditos += credito;
+                    var descontado = Math.Min(credito, contribuicaoApurada - creditoDescontado);
+                    creditoDescontado += descontado;
                     arquivo.Adiciona(ehPis ? "M100" : "M500", "101", "0", listaCreditos.Sum(p => p.valorBCPisVinculada), Tuple.Create(grupoAliquota.Key, 4), null, null, credito,
-                        0m, 0m, 0m, credito, "0", credito, 0m);
+                        0m, 0m, 0m, credito, descontado == credito ? "0" : "1", descontado, credito - descontado);
                     foreach (var m105 in listaCreditos)
                         arquivo.Adiciona(ehPis ? "M105" : "M505", m105.tipoBCCreditoPis, m105.cstPis, m105.valorBCPisTotal, m105.valorBCPisCum, m105.valorBCPisNCum,
                             m105.valorBCPisVinculada, null, null, "");
                 }
 
-            var tributadas = saidas.Where(i => cst(i) == "01" || cst(i) == "02").ToList();
-            var contribuicaoApurada = tributadas.Sum(valor);
-            var creditoDescontado = Math.Min(totalCreditos, contribuicaoApurada);
-            var aRecolher = contribuicaoApurada - creditoDescontado;
-            arquivo.Adiciona(ehPis ? "M200" : "M600", naoCumulativo ? contribuicaoApurada : 0m, creditoDescontado, 0m, naoCumulativo ? aRecolher : 0m, 0m, 0m,
+            var creditoAnteriorDescontado = Math.Min(creditosAnteriores, contribuicaoApurada - creditoDescontado);
+            var aRecolher = contribuicaoApurada - creditoDescontado - creditoAnteriorDescontado;
+            arquivo.Adiciona(ehPis ? "M200" : "M600", naoCumulativo ? contribuicaoApurada : 0m, creditoDescontado, creditoAnteriorDescontado, naoCumulativo ? aRecolher : 0m, 0m, 0m,
                 naoCumulativo ? aRecolher : 0m, naoCumulativo ? 0m : contribuicaoApurada, 0m, 0m, naoCumulativo ? 0m : aRecolher, aRecolher);
             foreach (var grupo in tributadas.GroupBy(aliquota))
                 arquivo.Adiciona(ehPis ? "M210" : "M610", naoCumulativo ? "01" : "51", grupo.Sum(i => i.valo_total ?? 0), grupo.Sum(baseCalculo), 0m, 0m, grupo.Sum(baseCalculo),
