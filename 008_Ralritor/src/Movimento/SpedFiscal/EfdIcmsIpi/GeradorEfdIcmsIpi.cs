@@ -39,7 +39,8 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
         /// Writes the EFD ICMS/IPI file of the logged-in company for the period (one month at
         /// most): block 0 (company, accountant, participants, units, items), C (the notes of
         /// ProcessarBlocoC with C170 and C190), E (ICMS apuração with the adjustments of AjusteIcms,
-        /// and ICMS-ST by state), H (the fiscal inventory of 31/12 in February's file), 1 (1010),
+        /// and ICMS-ST by state), H (the fiscal inventory of 31/12 in February's file), 1 (1010, and
+        /// 1600 with the card sales of VendasCartaoDebitoCredito by administrator),
         /// the empty blocks B, D, G and K, and block 9.
         /// Returns "Sucesso", or the reason it refused; an exception is kept in ErroOcorrido.
         /// </summary>
@@ -123,6 +124,21 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
                         doEmitente ? nota.ide_emit_cnpj : nota.ide_dest_cnpj, doEmitente ? nota.ide_emit_cpf : nota.ide_dest_cpf, doEmitente ? nota.ide_emit_ie : nota.ide_dest_ie,
                         mun == null ? null : mun.codi_ibge, "", doEmitente ? nota.ide_emit_xLgr : nota.ide_dest_xLgr, doEmitente ? nota.ide_emit_nro : nota.ide_dest_nro,
                         doEmitente ? nota.ide_emit_xCpl : nota.ide_dest_xCpl, doEmitente ? nota.ide_emit_xBairro : nota.ide_dest_xBairro);
+                }
+                // The card sales of the period (VendasCartaoDebitoCredito) go to 1600 by card
+                // administrator, each a participant of its own.
+                var vendasCartao = contexto.fiscal_venda_cartao.Where(p => p.codi_empresa == empresa.codi_empresa && p.data_movimento >= dataInicioEfd && p.data_movimento <= dataFinalEfd)
+                    .ToList().GroupBy(p => p.codi_bandeira_cartao).ToList();
+                var codigosBandeiras = vendasCartao.Select(g => g.Key ?? 0).ToList();
+                var bandeiras = contexto.cash_bandeira_cartao.Where(p => codigosBandeiras.Contains(p.codi_bandeira_cartao)).ToList().ToDictionary(p => p.codi_bandeira_cartao);
+                var gruposCartao = vendasCartao.Where(g => g.Key.HasValue && bandeiras.ContainsKey(g.Key.Value) && !string.IsNullOrEmpty(bandeiras[g.Key.Value].nume_cnpj))
+                    .OrderBy(g => bandeiras[g.Key.Value].nume_cnpj).ToList();
+                var participantesNotas = new HashSet<string>(notas.Where(ehRegular).Select(codigoParticipante));
+                foreach (var bandeira in gruposCartao.Select(g => bandeiras[g.Key.Value]).Where(b => !participantesNotas.Contains(b.nume_cnpj)).GroupBy(b => b.nume_cnpj).Select(g => g.First()))
+                {
+                    var mun = municipio(bandeira.codi_municipio);
+                    arquivo.Adiciona("0150", bandeira.nume_cnpj, bandeira.nome_razao_social ?? bandeira.nome_bandeira_cartao, "1058", bandeira.nume_cnpj, "", bandeira.nume_ie,
+                        mun == null ? null : mun.codi_ibge, "", bandeira.ende_logradouro, bandeira.ende_numero, bandeira.ende_complemento, bandeira.ende_bairro);
                 }
                 var itensInventario = new List<fiscal_inventario>();
                 if (dataInicioEfd.Month == 2)
@@ -258,7 +274,9 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
                 arquivo.FechaBloco("K");
 
                 arquivo.AbreBloco("1", true);
-                arquivo.Adiciona("1010", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N", "N");
+                arquivo.Adiciona("1010", "N", "N", "N", "N", "N", "N", gruposCartao.Any() ? "S" : "N", "N", "N", "N", "N", "N", "N");
+                foreach (var grupo in gruposCartao.GroupBy(g => bandeiras[g.Key.Value].nume_cnpj))
+                    arquivo.Adiciona("1600", grupo.Key, grupo.SelectMany(g => g).Sum(p => p.venda_credito ?? 0), grupo.SelectMany(g => g).Sum(p => p.venda_debito ?? 0));
                 arquivo.FechaBloco("1");
 
                 arquivo.Encerra();
