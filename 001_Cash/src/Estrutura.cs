@@ -1498,6 +1498,10 @@ namespace Cash
             ralritor_venda.Campos.Add(new Titanium.Campo("nume_venda_empresa", "int not null", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_devolucao", "int", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_complementar", "int", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_complementar_devolucao", "int", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_complementar_cupom", "int", false));
             this.Tabelas.Add(ralritor_venda);
 
 

@@ -1177,6 +1177,102 @@ namespace Ralritor
         private global::System.String _tipo_atend_balcao_delivery;
         partial void tipo_atend_balcao_deliveryChanging(global::System.String value);
         partial void tipo_atend_balcao_deliveryChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> codi_venda_devolucao
+        {
+            get
+            {
+                return _codi_venda_devolucao;
+            }
+            set
+            {
+                codi_venda_devolucaoChanging(value);
+                ReportPropertyChanging("codi_venda_devolucao");
+                _codi_venda_devolucao = StructuralObject.SetValidValue(value, "codi_venda_devolucao");
+                ReportPropertyChanged("codi_venda_devolucao");
+                codi_venda_devolucaoChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _codi_venda_devolucao;
+        partial void codi_venda_devolucaoChanging(global::System.Nullable<global::System.Int32> value);
+        partial void codi_venda_devolucaoChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> codi_venda_complementar
+        {
+            get
+            {
+                return _codi_venda_complementar;
+            }
+            set
+            {
+                codi_venda_complementarChanging(value);
+                ReportPropertyChanging("codi_venda_complementar");
+                _codi_venda_complementar = StructuralObject.SetValidValue(value, "codi_venda_complementar");
+                ReportPropertyChanged("codi_venda_complementar");
+                codi_venda_complementarChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _codi_venda_complementar;
+        partial void codi_venda_complementarChanging(global::System.Nullable<global::System.Int32> value);
+        partial void codi_venda_complementarChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> codi_venda_complementar_devolucao
+        {
+            get
+            {
+                return _codi_venda_complementar_devolucao;
+            }
+            set
+            {
+                codi_venda_complementar_devolucaoChanging(value);
+                ReportPropertyChanging("codi_venda_complementar_devolucao");
+                _codi_venda_complementar_devolucao = StructuralObject.SetValidValue(value, "codi_venda_complementar_devolucao");
+                ReportPropertyChanged("codi_venda_complementar_devolucao");
+                codi_venda_complementar_devolucaoChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _codi_venda_complementar_devolucao;
+        partial void codi_venda_complementar_devolucaoChanging(global::System.Nullable<global::System.Int32> value);
+        partial void codi_venda_complementar_devolucaoChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> codi_venda_complementar_cupom
+        {
+            get
+            {
+                return _codi_venda_complementar_cupom;
+            }
+            set
+            {
+                codi_venda_complementar_cupomChanging(value);
+                ReportPropertyChanging("codi_venda_complementar_cupom");
+                _codi_venda_complementar_cupom = StructuralObject.SetValidValue(value, "codi_venda_complementar_cupom");
+                ReportPropertyChanged("codi_venda_complementar_cupom");
+                codi_venda_complementar_cupomChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _codi_venda_complementar_cupom;
+        partial void codi_venda_complementar_cupomChanging(global::System.Nullable<global::System.Int32> value);
+        partial void codi_venda_complementar_cupomChanged();
         #endregion
     
         #region Navigation Properties
@@ -1607,6 +1703,104 @@ namespace Ralritor
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ralritor_venda_item_nao_cad>("RalritorModelo.ralritor_vendasupra_venda_item_nao_cad", "ralritor_venda_item_nao_cad", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_vendasupra_venda_complementar", "ralritor_venda")]
+        public EntityCollection<ralritor_venda> ralritor_venda1
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "ralritor_venda");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "ralritor_venda", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_vendasupra_venda_complementar", "complementar")]
+        public ralritor_venda ralritor_venda11
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "complementar").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "complementar").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<ralritor_venda> ralritor_venda11Reference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "complementar");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar", "complementar", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_vendasupra_venda_complementar_cupom", "complementar_cupom")]
+        public ralritor_venda ralritor_venda2
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar_cupom", "complementar_cupom").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar_cupom", "complementar_cupom").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<ralritor_venda> ralritor_venda2Reference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar_cupom", "complementar_cupom");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_complementar_cupom", "complementar_cupom", value);
                 }
             }
         }

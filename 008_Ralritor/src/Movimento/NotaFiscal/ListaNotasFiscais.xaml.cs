@@ -102,8 +102,8 @@ namespace Ralritor.Movimento.NotaFiscal
                                                       // points to this sale, meaning this sale is the
                                                       // complement of another; if none exists, the else
                                                       // branch walks the relation the other way from
-                                                      // venda.ralritor_venda11.
-                                                      ralritor_venda vendaDestaNFC = Contexto.ralritor_venda1.FirstOrDefault(p => p.ralritor_venda11.codi_venda == venda.codi_venda);
+                                                      // venda.ralritor_venda1.
+                                                      ralritor_venda vendaDestaNFC = Contexto.ralritor_venda.FirstOrDefault(p => p.ralritor_venda11.codi_venda == venda.codi_venda);
                                                       // Every active return sale pointing to this sale
                                                       // must be confirmed and detached one by one;
                                                       // answering No on any of them stops before
@@ -150,7 +150,7 @@ namespace Ralritor.Movimento.NotaFiscal
                                                       {
                                                           // Only the first complement is taken; if the sale
                                                           // has none, nothing is cancelled or saved here.
-                                                          ralritor_venda vendaComplementar = venda.ralritor_venda11.FirstOrDefault();
+                                                          ralritor_venda vendaComplementar = venda.ralritor_venda1.FirstOrDefault();
 
                                                           if (vendaComplementar != null)
                                                           {
