@@ -79,7 +79,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                         if (nfAtual.tipo_ind_emit == "0" &&
                             System.Windows.Window.GetWindow(this)?.GetType() == typeof(ListaNotasFiscais))
-                            ((ListaNotasFiscais) System.Windows.Window.GetWindow(this))?.MoveToNextDocument(null, null);
+                            ((ListaNotasFiscais) (object) System.Windows.Window.GetWindow(this))?.MoveToNextDocument(null, null);
                     };
                     // Setting Owner keeps the modal dialog tied to the window that hosts this
                     // panel.

@@ -426,6 +426,15 @@ namespace Ralritor.Movimento.NotaFiscal
                     danfe.ImprimeDanfceTermica(false, "VIA DO CONSUMIDOR");
             }
         }
+
+        /// <summary>
+        /// Selects the next note of the list, once a note of own emission has been transmitted.
+        /// </summary>
+        public void MoveToNextDocument(object sender, RoutedEventArgs e)
+        {
+            if (ListaBaseTela.GridPesquisa.SelectedIndex < ListaBaseTela.GridPesquisa.Items.Count - 1)
+                ListaBaseTela.GridPesquisa.SelectedIndex++;
+        }
     }
 
 }

@@ -348,7 +348,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     if (!selecaoBandeira.SelecionadoComSucesso) return false;
 
-                    Parcela.codi_bandeira_cartao_nfe = (short)selecaoBandeira.bandeiraComboBox.SelectedValue;
+                    Parcela.codi_bandeira_cartao_nfe = (short)((System.Windows.Controls.Primitives.Selector)selecaoBandeira.FindName("bandeiraComboBox")).SelectedValue;
                     Movimento.Venda.SelecaoParcelas.CodigoBandeiraCartao = Parcela.codi_bandeira_cartao_nfe;
                 }
             }

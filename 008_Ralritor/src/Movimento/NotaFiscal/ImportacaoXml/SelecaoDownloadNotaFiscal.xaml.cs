@@ -391,10 +391,10 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 var dummyFiscal = new fiscal_nfe()
                 { protNFe_infProt_chNFe = "" };
 
-                var formulario = new SelecaoTransmissaoNFe(item: dummyFiscal,
+                var formulario = new SelecaoTransmissaoNFe(nfe: dummyFiscal,
                     contexto: Contexto,
-                    acaoTentada: AcaoNfe.DOWNLOAD,
-                    parametro: (zerarUltNSU_CheckBox.IsChecked ?? false) ? "NSU=0" : "")
+                    acao: AcaoNfe.DOWNLOAD,
+                    justificativa: (zerarUltNSU_CheckBox.IsChecked ?? false) ? "NSU=0" : "")
                 { Owner = GetWindow(this) };
 
                 try

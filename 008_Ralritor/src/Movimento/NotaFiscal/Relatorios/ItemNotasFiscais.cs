@@ -9,6 +9,49 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
     /// </summary>
     public class ItemNotasFiscais
     {
+        public ItemNotasFiscais()
+        {
+        }
+
+        /// <summary>
+        /// The row of a note's header, as the report window lists the notes: its number, dates,
+        /// situation, CFOP, model, recipient, sender and totals.
+        /// </summary>
+        public ItemNotasFiscais(fiscal_nfe nfe)
+        {
+            codigoLancamento = nfe.codi_nfe;
+            dataEmissao = nfe.ide_dEmi ?? DateTime.MinValue;
+            dataEntradaSaida = nfe.ide_dSaiEnt ?? dataEmissao;
+            tipoOperacaoEntradaSaida = nfe.tipo_nfe_entrada_saida;
+            numeroNf = nfe.ide_nNF ?? 0;
+            situacaoNF = nfe.situ_nfe;
+            codigoCfop = nfe.codi_cfop.ToString();
+            if (nfe.fiscal_cfop != null)
+                descricaoCfop = nfe.fiscal_cfop.natu_operacao;
+            modeloNF = nfe.ide_mod;
+            nomeDestinatario = nfe.ide_dest_xNome;
+            cpfCnpjDestinatario = !String.IsNullOrEmpty(nfe.ide_dest_cpf) ? nfe.ide_dest_cpf : nfe.ide_dest_cnpj;
+            inscricaoEstadualDestinatario = nfe.ide_dest_ie;
+            if (nfe.sistema_municipio_destinatario != null)
+                ufDestinatario = nfe.sistema_municipio_destinatario.esta_municipio;
+            nomeRemetente = nfe.ide_emit_xNome;
+            cpfCnpjRemetente = !String.IsNullOrEmpty(nfe.ide_emit_cpf) ? nfe.ide_emit_cpf : nfe.ide_emit_cnpj;
+            inscricaoEstadualRemetente = nfe.ide_emit_ie;
+            if (nfe.sistema_municipio_emitente != null)
+                ufRemetente = nfe.sistema_municipio_emitente.esta_municipio;
+            valorProduto = nfe.total_ICMSTot_vProd ?? 0;
+            valorDesconto = nfe.total_ICMSTot_vDesc ?? 0;
+            baseCalcIcms = nfe.total_ICMSTot_vBC ?? 0;
+            valorIcms = nfe.total_ICMSTot_vICMS ?? 0;
+            baseCalcIcmsSubst = nfe.total_ICMSTot_vBCST ?? 0;
+            valorIcmsSubst = nfe.total_ICMSTot_vST ?? 0;
+            valorIpi = nfe.total_ICMSTot_vIPI ?? 0;
+            valorSeguros = nfe.total_ICMSTot_vSeg ?? 0;
+            valorOutras = nfe.total_ICMSTot_vOutro ?? 0;
+            valorFrete = nfe.total_ICMSTot_vFrete ?? 0;
+            valorTotal = nfe.total_ICMSTot_vNF ?? 0;
+        }
+
         public Int32 codigoLancamento { get; set; }
         public DateTime dataEmissao { get; set; }
         public DateTime dataEntradaSaida { get; set; }

@@ -147,6 +147,46 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
             }
             return true;
         }
-        
+
+        /// <summary>
+        /// Looks for the typed text in the names of the note's items: "TodoItem" when one of them
+        /// holds it, otherwise the text itself.
+        /// </summary>
+        private string mudancas_Ralvavia_22_04_2021(string ocorrenciasItens, int codigoNfe)
+        {
+            var texto = ocorrenciasItens.ToUpper();
+            var nomesItens = ListaNotasFiscais.Contexto.fiscal_nfe_item.Where(g => g.codi_nfe == codigoNfe).Select(g => g.nome_produto).ToList();
+            return nomesItens.Any(n => n != null && TrataString.RemoveAcentos(n).ToUpper().Contains(texto)) ? "TodoItem" : ocorrenciasItens;
+        }
+
+        /// <summary>
+        /// Hands the loaded notes (and, for the inventory, the units of their items) to the chosen
+        /// report with the filters as its caption, and shows it, as the other report windows do.
+        /// </summary>
+        public void ChamarRelatorio(ReportClass classeRelatorio, string situacaoSelecionada, DateTime dataInicial, DateTime dataFinal, short cfopSelecionada, string entradaOuSaida,
+            string tipoEmissaoEntrada, string modeloNfSaida, short relacionamentoSelecionado, int produtoSelecionado)
+        {
+            if (classeRelatorio is InventarioFiscalPeriodico)
+            {
+                classeRelatorio.Database.Tables[0].SetDataSource(ListaNFiscais);
+                classeRelatorio.Database.Tables[1].SetDataSource(ListaUnidadesDeMedida);
+            }
+            else
+                classeRelatorio.SetDataSource(ListaNFiscais);
+
+            relatorio.Parametros.Clear();
+            string filtroRelatorio = "Período: " + dataInicial.ToShortDateString() + (dataInicial == dataFinal ? "" : " a " + dataFinal.ToShortDateString());
+            filtroRelatorio += "  -  Situação: " + situacaoSelecionada;
+            filtroRelatorio += "  -  Operação: " + (entradaOuSaida == "S" ? "SAÍDAS" : entradaOuSaida == "E" ? "ENTRADAS" : "TODAS");
+            filtroRelatorio += tipoEmissaoEntrada == "E" ? " (Emissão Própria)" : tipoEmissaoEntrada == "T" ? " (Emissão de Terceiros)" : "";
+            filtroRelatorio += modeloNfSaida == "55" ? "  -  NF-e" : modeloNfSaida == "65" ? "  -  NFC-e" : "";
+            filtroRelatorio += "  -  CFOP: " + (cfopSelecionada == 0 ? "TODAS" : cfopSelecionada.ToString());
+            if (relacionamentoSelecionado != 0) filtroRelatorio += "  -  Cliente/Fornecedor nº " + relacionamentoSelecionado;
+            if (produtoSelecionado != 0) filtroRelatorio += "  -  Produto nº " + produtoSelecionado;
+            relatorio.DefineParametro("filtroRelatorio", filtroRelatorio);
+
+            relatorio.FonteDeDadosLocal = true;
+            new Report(relatorio, true, false, "", false, "", 1);
+        }
     }
 }

@@ -28,6 +28,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
         public static List<ItemDaNotasFiscal> ListaUnidadesDeMedida;
         public Exception ErroOcorrido;
         public static string TipoCfopEntradaSaida;
+        public static bool DocumentosCancelados;
 
         public int PercentualProgresso;
 
@@ -250,17 +251,18 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         RelatorioWorker.ReportProgress(1, TarefaAtual + '|' + st.Elapsed);
 
                         // Consulta no Banco de Dados
-                        var salvarlist = GourmetSistema.app.ralritor.fiscal_nfe
-                            .Where(p => situacaoSelecionada == "TODAS" ? 1 == 1 : p.nfe_situacao_documento == situacaoSelecionada)
-                            .Where(p => entradaOuSaida != "*" ? p.tipo_operacao == entradaOuSaida : 1 == 1)
-                            .Where(p => tipoEmissaoEntrada != "*" ? p.tipo_emissao_entrada == tipoEmissaoEntrada : 1 == 1)
-                            .Where(p => modeloNfSaida != "*" ? p.modelo_nota_fiscal == modeloNfSaida : 1 == 1)
-                            .Where(p => cfopSelecionada != 0 ? p.cfop == cfopSelecionada : 1 == 1)
-                            .Where(p => relacionamentoSelecionado != 0 && p.tipo_operacao == "S" ? p.cliente_id == relacionamentoSelecionado : 1 == 1)
-                            .Where(p => relacionamentoSelecionado != 0 && p.tipo_operacao == "E" ? p.fornecedor_id == relacionamentoSelecionado : 1 == 1)
-                            .Where(p => p.dh_emissao >= dataInicial)
-                            .Where(p => p.dh_emissao <= dataFinal)
-                            .OrderBy(p => p.numero_nota).ToList();
+                        var salvarlist = ListaNotasFiscais.Contexto.fiscal_nfe
+                            .Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
+                            .Where(p => situacaoSelecionada == "TODAS" ? 1 == 1 : p.situ_nfe == situacaoSelecionada)
+                            .Where(p => entradaOuSaida != "*" ? (entradaOuSaida == "S" ? p.tipo_nfe_entrada_saida == "S" : p.tipo_nfe_entrada_saida != "S") : 1 == 1)
+                            .Where(p => tipoEmissaoEntrada != "*" ? p.tipo_nfe_entrada_saida == tipoEmissaoEntrada : 1 == 1)
+                            .Where(p => modeloNfSaida != "*" ? p.ide_mod == modeloNfSaida : 1 == 1)
+                            .Where(p => cfopSelecionada != 0 ? p.codi_cfop == cfopSelecionada : 1 == 1)
+                            .Where(p => relacionamentoSelecionado != 0 && p.tipo_nfe_entrada_saida != "T" ? p.codi_relacionamento_destinatario == relacionamentoSelecionado : 1 == 1)
+                            .Where(p => relacionamentoSelecionado != 0 && p.tipo_nfe_entrada_saida == "T" ? p.codi_relacionamento_emitente == relacionamentoSelecionado : 1 == 1)
+                            .Where(p => p.ide_dEmi >= dataInicial)
+                            .Where(p => p.ide_dEmi <= dataFinal)
+                            .OrderBy(p => p.ide_nNF).ToList();
 
                         // qtde is the divisor of the progress percentage. With 40 notes, the note
                         // at parcial 20 gives Math.Round(100f * 20 / 40) = 50, reported as 45.
@@ -286,8 +288,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         {
                             // A deferred query: it is not run here, but again against the database
                             // each time the inner foreach enumerates it, once for every note.
-                            var itensNfeConsulta = GourmetSistema.app.ralritor.fiscal_itensnfe
-                                .Where(g => g.cod_produto == produtoSelecionado);
+                            var itensNfeConsulta = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                                .Where(g => g.codi_produto == produtoSelecionado);
 
                             foreach (var item in salvarlist)
                             {
@@ -300,7 +302,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     // ocorrenciasItens is overwritten with the result for this
                                     // note, so the next note is checked against that result
                                     // instead of the text the user typed.
-                                    ocorrenciasItens = mudancas_Ralvavia_22_04_2021(ocorrenciasItens, nfe.id);
+                                    ocorrenciasItens = mudancas_Ralvavia_22_04_2021(ocorrenciasItens, nfe.codi_nfe);
                                 }
 
                                 if (ocorrenciasItens == "TodoItem" || temocorrencia)
@@ -311,7 +313,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                 {
                                     foreach (var itemNfe in itensNfeConsulta)
                                     {
-                                        if (itemNfe.id_nfe == nfe.id)
+                                        if (itemNfe.codi_nfe == nfe.codi_nfe)
                                             ListaNFiscais.Add(new ItemNotasFiscais(nfe));
                                     }
                                 }
@@ -331,10 +333,9 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     break;
                                 }
 
-                                // With DocumentosCancelados set, every note costs one status query
-                                // through UnimakeWrapper, so the loop time grows with the number
-                                // of notes.
-                                if (RelatorioWrapper.DocumentosCancelados)
+                                // With DocumentosCancelados set, a note whose cancellation is
+                                // registered (situ_nfe "CANCELADA", status 135) is taken out.
+                                if (DocumentosCancelados)
                                 {
                                     tarefaAtual = "Calculando total de documentos de importação .";
                                     TarefaAtual = "Calculando total de documentos de importação |Aguarde.";
@@ -342,14 +343,13 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
 
                                     #region Tirando das Listas NFs com Status do protocolo Cancelado
                                     string resultadoConsulta;
-                                    var codigoConsSitNFe = UnimakeWrapper.ConsSitNFe(nfe.chave_nfe, nfe.nfe_protocolo_autorizacao, MetodosAuxiliaresNfe.TipoAmbienteSistemaString,
-                                        Convert.ToInt32(nfe.modelo_nota_fiscal), out resultadoConsulta);
-                                    // When the status query returns "135", every entry for this
+                                    var codigoConsSitNFe = nfe.situ_nfe == "CANCELADA" ? "135" : nfe.situ_nfe;
+                                    // When the note's status is "135", every entry for this
                                     // note is removed from the list just built, including
                                     // duplicates from the product match.
                                     if (codigoConsSitNFe == "135")
                                     {
-                                        ListaNFiscais = ListaNFiscais.Where(g => g.Id != nfe.id).ToList();
+                                        ListaNFiscais = ListaNFiscais.Where(g => g.codigoLancamento != nfe.codi_nfe).ToList();
                                     }
                                     #endregion
                                 }
@@ -388,15 +388,14 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     break;
                                 }
 
-                                if (RelatorioWrapper.DocumentosCancelados)
+                                if (DocumentosCancelados)
                                 {
                                     #region Tirando das Listas NFs com Status do protocolo Cancelado
                                     string resultadoConsulta;
-                                    var codigoConsSitNFe = UnimakeWrapper.ConsSitNFe(nfe.chave_nfe, nfe.nfe_protocolo_autorizacao, MetodosAuxiliaresNfe.TipoAmbienteSistemaString,
-                                        Convert.ToInt32(nfe.modelo_nota_fiscal), out resultadoConsulta);
+                                    var codigoConsSitNFe = nfe.situ_nfe == "CANCELADA" ? "135" : nfe.situ_nfe;
                                     if (codigoConsSitNFe == "135")
                                     {
-                                        ListaNFiscais = ListaNFiscais.Where(g => g.Id != nfe.id).ToList();
+                                        ListaNFiscais = ListaNFiscais.Where(g => g.codigoLancamento != nfe.codi_nfe).ToList();
                                     }
                                     #endregion
                                 }
@@ -434,9 +433,9 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     // One query per note; the Contains on the local list becomes
                                     // an IN list in the generated SQL, growing as products are
                                     // gathered.
-                                    var itensNfeConsulta = GourmetSistema.app.ralritor.fiscal_itensnfe
-                                        .Where(g => g.id_nfe == nfe.Id && !listaIdProdOcorrencias.Contains(g.cod_produto))
-                                        .Select(g => g.cod_produto).Distinct().ToList();
+                                    var itensNfeConsulta = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                                        .Where(g => g.codi_nfe == nfe.codigoLancamento && g.codi_produto != null && !listaIdProdOcorrencias.Contains((int)g.codi_produto))
+                                        .Select(g => (int)g.codi_produto).Distinct().ToList();
 
                                     listaIdProdOcorrencias.AddRange(itensNfeConsulta);
                                 }
@@ -449,27 +448,27 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                 {
                                     var codProd = item;
 
-                                    var listaDasOcorrenciasNFe = GourmetSistema.app.ralritor.fiscal_itensnfe
-                                        .Where(g => g.cod_produto == codProd)
-                                        .Select(g => new { g.cod_und_compra, g.cod_und_venda, g.cod_und_fiscal })
+                                    var listaDasOcorrenciasNFe = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                                        .Where(g => g.codi_produto == codProd)
+                                        .Select(g => new { cod_und_compra = g.unid_medida, cod_und_venda = g.unid_medida, cod_und_fiscal = g.unid_medida })
                                         .Distinct().ToList();
 
-                                    // ItemDaNotasFiscal.Produto carries a unit code here, not a
-                                    // product; purchase, sale and fiscal units are merged into one
-                                    // unique list, skipping blank codes.
+                                    // The item's unit (unid_medida) stands for the purchase, sale and
+                                    // fiscal units; they are merged into one unique list of
+                                    // ItemDaNotasFiscal.unidadeMedida, skipping blank codes.
                                     foreach (var og in listaDasOcorrenciasNFe)
                                     {
                                         if (!string.IsNullOrWhiteSpace(og.cod_und_compra)
-                                            && !ListaUnidadesDeMedida.Exists(p => p.Produto == og.cod_und_compra))
-                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { Produto = og.cod_und_compra });
+                                            && !ListaUnidadesDeMedida.Exists(p => p.unidadeMedida == og.cod_und_compra))
+                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { unidadeMedida = og.cod_und_compra });
 
                                         if (!string.IsNullOrWhiteSpace(og.cod_und_venda)
-                                            && !ListaUnidadesDeMedida.Exists(p => p.Produto == og.cod_und_venda))
-                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { Produto = og.cod_und_venda });
+                                            && !ListaUnidadesDeMedida.Exists(p => p.unidadeMedida == og.cod_und_venda))
+                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { unidadeMedida = og.cod_und_venda });
 
                                         if (!string.IsNullOrWhiteSpace(og.cod_und_fiscal)
-                                            && !ListaUnidadesDeMedida.Exists(p => p.Produto == og.cod_und_fiscal))
-                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { Produto = og.cod_und_fiscal });
+                                            && !ListaUnidadesDeMedida.Exists(p => p.unidadeMedida == og.cod_und_fiscal))
+                                            ListaUnidadesDeMedida.Add(new ItemDaNotasFiscal { unidadeMedida = og.cod_und_fiscal });
                                     }
 
                                     if (RelatorioWorker.CancellationPending)
@@ -523,7 +522,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         RelatorioWorker.ReportProgress(99, geradorRelatorio.TarefaAtual + '|' + st.Elapsed);
                         // The status is appended to the shared static title each time, so repeated
                         // generations keep adding " - status" suffixes.
-                        relatorio.TituloRelatorio = relatorio.TituloRelatorio + " - " + situacaoSelecionada;
+                        relatorio.Titulo = relatorio.Titulo + " - " + situacaoSelecionada;
                         GeracaoRptEmAndamento = false;
                         geradorRelatorio.ChamarRelatorio(classeRelatorio, situacaoSelecionada, dataInicial, dataFinal, cfopSelecionada, entradaOuSaida, tipoEmissaoEntrada,
                             modeloNfSaida, relacionamentoSelecionado, produtoSelecionado);
