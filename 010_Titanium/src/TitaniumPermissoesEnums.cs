@@ -173,8 +173,10 @@ namespace Titanium
         LerIncluirAlterarExcluir = Excluir,
         // Other names under which the programs read these members.
         Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
+        PermiteBloqueioFuncionalidade = Sim, VisibilidadeTotal = Sim,
         INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
         Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
         TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim,
+        Listar = Visualizar, ConsultaCompleta = Visualizar,
     }
 }

@@ -84,6 +84,127 @@ namespace Cash.Movimento.ContaCorrente
             return movimento;
         }
 
+        /// <summary>
+        /// The debit of a bill's payment on the payment's account, for the amount paid, split over
+        /// the bill's allocations in proportion to them; the first share takes the rounding residue.
+        /// </summary>
+        public static cash_conta_corrente GeraContaCorrente(cash_conta_pagar_pagamento pagamento, CashEntidades contexto)
+        {
+            var contaPagar = pagamento.cash_conta_pagar;
+            var valor = pagamento.valo_pagamento ?? 0;
+            var movimento = new cash_conta_corrente
+            {
+                codi_empresa = contaPagar.codi_empresa,
+                data_movimento = pagamento.data_pagamento,
+                codi_banco_caixa = pagamento.codi_banco_caixa,
+                tipo_movimento = "D",
+                valo_movimento = valor,
+                nume_documento = TrataString.Trunca("CP-" + contaPagar.codi_conta_pagar, 10),
+                codi_relacionamento = contaPagar.codi_relacionamento,
+                codi_funcionario = contaPagar.codi_funcionario,
+                nome_origem_favorecido = TrataString.Trunca(contaPagar.nome_favorecido, 45),
+                tipo_origem_favorecido = contaPagar.tipo_favorecido,
+                tipo_conta_origem = "P",
+                hist_movimento = TrataString.Trunca("PAGTO. DE CONTA " + contaPagar.codi_conta_pagar + " " + contaPagar.nome_favorecido + " " + contaPagar.obse_documento, 150)
+            };
+            Rateia(movimento, contaPagar.cash_conta_pagar_rateio.Select(r => new cash_conta_corrente_rateio
+            {
+                valo_rateio = r.valo_rateio,
+                codi_centro_custo = r.codi_centro_custo,
+                codi_conta_operacional = r.codi_conta_operacional,
+                codi_conta_contabil_credito = r.codi_conta_contabil_credito,
+                codi_conta_contabil_debito = r.codi_conta_contabil_debito,
+                codi_veiculo_maquina = r.codi_veiculo_maquina,
+                codi_safra = r.codi_safra,
+                codi_conta_radar = r.codi_conta_radar
+            }).ToList(), valor);
+            return movimento;
+        }
+
+        /// <summary>
+        /// The debit of an issued cheque on its account, for the cheque's amount, split over the
+        /// cheque's allocations in proportion to them.
+        /// </summary>
+        public static cash_conta_corrente GeraContaCorrente(cash_cheque_proprio cheque, CashEntidades contexto)
+        {
+            var valor = cheque.valo_cheque_proprio ?? 0;
+            var movimento = new cash_conta_corrente
+            {
+                codi_empresa = cheque.codi_empresa,
+                data_movimento = cheque.data_emissao,
+                codi_banco_caixa = cheque.codi_banco_caixa,
+                tipo_movimento = "D",
+                valo_movimento = valor,
+                nume_documento = TrataString.Trunca("CH-" + cheque.nume_cheque_proprio, 10),
+                codi_relacionamento = cheque.codi_relacionamento,
+                codi_funcionario = cheque.codi_funcionario,
+                nome_origem_favorecido = TrataString.Trunca(cheque.nome_favorecido, 45),
+                tipo_origem_favorecido = cheque.tipo_favorecido,
+                tipo_conta_origem = "H",
+                hist_movimento = TrataString.Trunca("CHEQUE Nº " + cheque.nume_cheque_proprio + " " + cheque.nome_favorecido + " " + cheque.desc_cheque_proprio, 150)
+            };
+            Rateia(movimento, cheque.cash_cheque_proprio_rateio.Select(r => new cash_conta_corrente_rateio
+            {
+                valo_rateio = r.valo_rateio,
+                codi_centro_custo = r.codi_centro_custo,
+                codi_conta_operacional = r.codi_conta_operacional,
+                codi_conta_contabil_credito = r.codi_conta_contabil_credito,
+                codi_conta_contabil_debito = r.codi_conta_contabil_debito,
+                codi_veiculo_maquina = r.codi_veiculo_maquina,
+                codi_conta_radar = r.codi_conta_radar
+            }).ToList(), valor);
+            return movimento;
+        }
+
+        /// <summary>
+        /// The posting of a vale haver on the company's voucher control account (the bank/cash
+        /// account whose short code the parameter E_CODIGO_REDUZIDO_DO_CAIXA_PARA_CONTROLE_DE_VALE_HAVER
+        /// names): a credit when it is issued ("emissao"), a debit when it is redeemed ("baixa").
+        /// 0 when the company keeps no control account, 1 when posted, -1 (with a message) when the
+        /// named account does not exist.
+        /// </summary>
+        public static int GeraContaCorrente(cash_vale_haver valeHaver, CashEntidades contexto, string operacao, string documento)
+        {
+            var codigoControle = Login.EmpresaRegistrada.ObterParametro(Parametros.E_CODIGO_REDUZIDO_DO_CAIXA_PARA_CONTROLE_DE_VALE_HAVER);
+            if (string.IsNullOrWhiteSpace(codigoControle))
+                return 0;
+            var codigoEmpresa = Login.EmpresaRegistrada.codi_empresa;
+            var contaControle = contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_empresa == codigoEmpresa && p.nume_codigo_reduzido == codigoControle.Trim());
+            if (contaControle == null)
+            {
+                MensagemAlerta.Exibe("A conta de controle de Vale Haver (código " + codigoControle + ") não está cadastrada.", CorFundo.Vermelho);
+                return -1;
+            }
+            var baixa = operacao == "baixa";
+            valeHaver.cash_conta_corrente.Add(new cash_conta_corrente
+            {
+                codi_empresa = codigoEmpresa,
+                codi_banco_caixa = contaControle.codi_banco_caixa,
+                data_movimento = baixa ? valeHaver.data_baixa ?? DateTime.Today : valeHaver.data_emissao,
+                tipo_movimento = baixa ? "D" : "C",
+                valo_movimento = valeHaver.valo_vale_haver,
+                nume_documento = TrataString.Trunca("VH-" + (string.IsNullOrEmpty(documento) ? valeHaver.codi_vale_haver.ToString() : documento), 10),
+                codi_relacionamento = valeHaver.codi_relacionamento,
+                tipo_origem_favorecido = "R",
+                tipo_conta_origem = "L",
+                hist_movimento = TrataString.Trunca((baixa ? "BAIXA" : "EMISSÃO") + " DO VALE HAVER Nº " + valeHaver.codi_vale_haver, 150)
+            });
+            return 1;
+        }
+
+        private static void Rateia(cash_conta_corrente movimento, List<cash_conta_corrente_rateio> rateios, decimal valor)
+        {
+            var total = rateios.Sum(p => p.valo_rateio ?? 0);
+            if (total <= 0)
+                return;
+            foreach (var rateio in rateios)
+            {
+                rateio.valo_rateio = Math.Round((rateio.valo_rateio ?? 0) * valor / total, 2);
+                movimento.cash_conta_corrente_rateio.Add(rateio);
+            }
+            rateios[0].valo_rateio -= rateios.Sum(p => p.valo_rateio) - valor;
+        }
+
         /// <summary>The debit-card fee (taxa % of the amount received), on the brand's debit-fee account.</summary>
         public static cash_conta_corrente GeraContaCorrenteTaxaCartaoDebito(cash_conta_receber_recebimento recebimento, CashEntidades contexto, decimal taxa)
         {
