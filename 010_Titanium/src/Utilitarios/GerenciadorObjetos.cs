@@ -156,6 +156,10 @@ namespace Titanium.Utilitarios
     {
       return (valor ?? 0) == 0;
     }
+    public static bool EstaNuloOuZero(this decimal valor)
+    {
+      return valor == 0;
+    }
     /// <summary>
     /// A missing amount counts as zero.
     /// </summary>

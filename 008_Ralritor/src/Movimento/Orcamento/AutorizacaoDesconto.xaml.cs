@@ -53,7 +53,7 @@ namespace Ralritor.Movimento.Orcamento
             }
             var login = loginTextBox.Text.Trim();
             var senha = senhaTextBox.Password.Trim().ToUpper();
-            var criptografia = new Utilitarios.ValrazoCrypto(3637, 4515);
+            var criptografia = new Titanium.Utilitarios.ValrazoCrypto(3637, 4515);
             senha = criptografia.Criptografa(senha);
             var entidade = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var usuario = entidade.sistema_usuario.FirstOrDefault(p => p.logi_usuario == login && p.senh_usuario == senha);

@@ -160,7 +160,7 @@ namespace Ralritor.Movimento.Orcamento
             listaProdutoGeral.ListaBaseTela.AbertaComoPopup = true;
             listaProdutoGeral.ListaBaseTela.ComboBoxRetornoPesquisa = this.produtoComboBox;
             listaProdutoGeral.ListaBaseTela.TipoComboBoxItem = typeof(ProdutoItem);
-            listaProdutoGeral.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.EXTRATO_MOVIMENTO_DE_ESTOQUE_SN);
+            listaProdutoGeral.ListaBaseTela.OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL);
             ListaProduto.TipoProdutoMercadoria = "*";
 
             (new Popup(listaProdutoGeral, Window.GetWindow(this))).ShowDialog();

@@ -122,7 +122,7 @@ namespace Ralritor.Movimento.PreVenda
                         }
                         else
                         {
-                            ((parcelasStackPanel.Children[0] as ParcelaItem).valorParcelaTextBox as TextBox).Foreground = Brushes.Blue;
+                            ((parcelasStackPanel.Children[0] as ParcelaItem).valorParcelaTextBox as System.Windows.Controls.TextBox).Foreground = Brushes.Blue;
                             (parcelasStackPanel.Children[parcelasStackPanel.Children.IndexOf(itemParcela) + 1] as ParcelaItem).valorParcelaTextBox.Focus();
                         }
                     };

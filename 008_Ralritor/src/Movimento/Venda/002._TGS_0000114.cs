@@ -8,6 +8,7 @@ namespace Ralritor.Movimento.Venda
 
 	using Titanium;
 	using Titanium.Controles;
+	using Permissoes = Ralritor.Permissoes;
 
 	public partial class AutorizacaoExclusaoItem : Window
 	{

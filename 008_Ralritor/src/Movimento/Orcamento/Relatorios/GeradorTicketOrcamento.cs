@@ -87,7 +87,7 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
         /// Only model 1 (thermal roll) prints anything. Every other model value falls through and
         /// does nothing.
         /// </summary>
-        public void ImprimeTicket(int modeloTicket)
+        public void ImprimeTicket(int modeloTicket = 1)
         {
             switch (modeloTicket)
             {
@@ -120,7 +120,7 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                     }
 
                     //para as rotinas de impressão de ticket diretas
-                    var imgTicketTopo = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_LOGO_CABECALHO_VALRAZO);
+                    var imgTicketTopo = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_DA_IMAGEM_CABECALHO_TICKET_VENDA);
                    
 
                     // The 64-bit and 32-bit processes use different printer wrappers (MP2064 and

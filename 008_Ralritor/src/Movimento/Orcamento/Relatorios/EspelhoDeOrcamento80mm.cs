@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Ralritor.Movimento.Orcamento.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class EspelhoDeOrcamento80mm : ReportClass
+    {
+        public EspelhoDeOrcamento80mm() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "EspelhoDeOrcamento80mm.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Ralritor.Movimento.Orcamento.Relatorios.EspelhoDeOrcamento80mm.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}
