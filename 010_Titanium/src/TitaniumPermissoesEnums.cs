@@ -175,6 +175,6 @@ namespace Titanium
         Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
         INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
         Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
-        TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim, Empresa = Sim, Desenvolvedor = Sim, Liberar = Sim,
+        TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim, Empresa = Sim, Desenvolvedor = Sim, Liberar = Sim, SimNao = Sim,
     }
 }

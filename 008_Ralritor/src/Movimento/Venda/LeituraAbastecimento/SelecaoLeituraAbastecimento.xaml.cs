@@ -12,6 +12,8 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
     using Titanium.Controles;
     using Titanium.Utilitarios;
     using static Titanium.Login;
+    using Parametros = Ralritor.Parametros;
+    using Permissoes = Ralritor.Permissoes;
     
     /// <summary>
     /// Interação lógica para SelecaoLeituraAbastecimento.xam
@@ -368,7 +370,7 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                                 short.TryParse(str.Substring(34, 4), out numeroLeitura);
                                 rfidAbastecimento = str.Substring(50, 16);
                                 var funcionario = SeContexto.geral_funcionario.FirstOrDefault(p => p.nume_rfid_funcionario == rfidAbastecimento && "AEV".Contains(p.stat_funcionario));
-                                var codigoFuncionario = funcionario != null ? (short) funcionario.codi_funcionario : 0;
+                                var codigoFuncionario = funcionario != null ? (short) funcionario.codi_funcionario : (short)0;
                                 // A reading is identified by concentrator number plus date, so
                                 // re-importing the same file, or reading it from both today's and
                                 // yesterday's list, never adds a duplicate row.
