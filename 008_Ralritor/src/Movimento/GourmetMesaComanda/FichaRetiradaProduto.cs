@@ -65,7 +65,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
                 if (impressora == "")
                     {
-                        MensagemAlerta.Exibe("Opa! Falta informar o modelo da Impressora de Ticket deste Ponto de Acesso/Pdv.", Controles.CorFundo.Vermelho);
+                        MensagemAlerta.Exibe("Opa! Falta informar o modelo da Impressora de Ticket deste Ponto de Acesso/Pdv.", CorFundo.Vermelho);
                     }
                     else
                     {
@@ -79,7 +79,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
                         if (Porta == "")
                         {
-                            MensagemAlerta.Exibe("Opa! Falta informar a PORTA da Impressora de Ticket deste Ponto de Acesso/Pdv.", Controles.CorFundo.Vermelho);
+                            MensagemAlerta.Exibe("Opa! Falta informar a PORTA da Impressora de Ticket deste Ponto de Acesso/Pdv.", CorFundo.Vermelho);
                         }
                         else
                         {
@@ -110,7 +110,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                             // is printed.
                             if (retorno == 0)
                             {
-                                MensagemAlerta.Exibe("Opa ! Conexão NÃO estabelecida com a impressora " + impressora + " na " + Porta + ". Retorno:" + retorno.ToString(), Controles.CorFundo.Vermelho);
+                                MensagemAlerta.Exibe("Opa ! Conexão NÃO estabelecida com a impressora " + impressora + " na " + Porta + ". Retorno:" + retorno.ToString(), CorFundo.Vermelho);
                                 return;
                             }
                         }
@@ -134,14 +134,14 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                             // here.
                             if (retorno < 1)
                                 {
-                                    MensagemAlerta.Exibe("Opa ! Conexão NÃO estabelecida com a impressora " + impressora + " na porta " + Porta + ". Retorno:" + retorno.ToString(), Controles.CorFundo.Vermelho);
+                                    MensagemAlerta.Exibe("Opa ! Conexão NÃO estabelecida com a impressora " + impressora + " na porta " + Porta + ". Retorno:" + retorno.ToString(), CorFundo.Vermelho);
                                     return;
                                 }
                              else
                                 {
 
                                     // Image printed at the top of every voucher.
-                                    string iMGPACTO = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.CampoImagemTicketFicha);
+                                    string iMGPACTO = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_NOME_BMP_CUPOM);
 
                                     // The 64-bit and 32-bit branches print the same layout through
                                     // different libraries; keep both in step when changing the

@@ -137,7 +137,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                         stringConfirma += $"Confirma a Venda do item sem ESTOQUE DISPONÍVEL ?";
                         // Users with the sell-without-stock permission may confirm and continue.
                         // Everyone else is blocked and sent back to the quantity.
-                        if (Permissoes.Ralritor_Movimento_VendaDeProdutoSemEstoqueSN.UsuarioAtualPossui())
+                        if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaDeProdutoSemEstoqueSN))
                         {
                             if (MensagemAlerta.Pergunta(stringConfirma) == BotaoSelecao.Nao)
                             {
@@ -230,7 +230,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !Permissoes.Ralritor_Cadastro_ProdutoVisualizarBotaoSN.UsuarioAtualPossui()
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL)
                 }
             };
             new Popup(visualizarProduto, Window.GetWindow(this)).ShowDialog();

@@ -222,7 +222,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                     AbertaComoPopup            = true,
                     ComboBoxRetornoPesquisa    = produtoComboBox,
                     TipoComboBoxItem           = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Frota_OPR,TipoPermissao.Completa)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL)
                 }
             };
             var popUp = new Popup(lp, Window.GetWindow(this));

@@ -150,7 +150,7 @@ namespace Ralritor.Movimento.Orcamento
             clienteComboBox.SelectedIndex = 0;
 
             // The salesperson list is limited to employees flagged as salespeople.
-            var listaVendedores = (new FuncionariosItem(p => p.stat_vendedor == true, textoTodos: "", soComCodigo: true)).ListaItens;
+            var listaVendedores = (new FuncionariosItem(p => p.stat_vendedor == true, "")).ListaItens;
             listaVendedores.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             vendedorComboBox.ItemsSource = listaVendedores;
             vendedorComboBox.SelectedIndex = 0;
