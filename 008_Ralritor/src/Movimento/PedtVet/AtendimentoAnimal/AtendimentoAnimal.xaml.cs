@@ -10,6 +10,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using MouseKeyboardLibrary;
 using Ralritor.Utilitarios;
+using Ralritor.Cadastro.Produto;
 using Titanium;
 using Titanium.Cadastro.Relacionamentos;
 using Titanium.Controles;

@@ -13,6 +13,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
         public string nomeServico { get; set; }
         public string nomeFuncionario { get; set; }
         public string nomeCliente { get; set; }
+        public string nomeAnimal { get; set; }
         public DateTime dataAtendimento { get; set; }
         /// <summary>
         /// Time is held as text apart from dataAtendimento, so nothing here checks its format or

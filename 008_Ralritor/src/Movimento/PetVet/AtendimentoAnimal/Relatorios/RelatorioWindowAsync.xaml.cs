@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Data.Entity;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -106,7 +107,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
             funcionarioComboBox.ItemsSource =
                     new FuncionariosItem(p => p.codi_funcionario > 0, "TODOS",
                         GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
-                            Parametros.MostraApenasVendedoresAtivos) != "S").ListaItens;
+                            Titanium.Parametros.E_ACESSA_FUNCIONARIOS_DE_OUTRAS_EMPRESAS_E_FILIAIS_SN) != "S").ListaItens;
 
             funcionarioComboBox.SelectedIndex = 0;
             // Fim do Carrega Combinação Funcionarios
@@ -630,7 +631,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Produtos_Visualizar)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar)
                 }
             };
 
