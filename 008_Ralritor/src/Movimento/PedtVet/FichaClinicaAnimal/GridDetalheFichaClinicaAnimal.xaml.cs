@@ -62,7 +62,7 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
 
             // Users without manage permission only read the record: every button that changes it
             // is hidden.
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_FichaClinicaPetVetTL, TipoPermissao.PermiteGerenciar, null, withMessage: false, comMensagemDeErro: false))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_FichaClinicaPetVetTL, TipoPermissao.Alterar, null, solicitaAdministrador: false, exibeAviso: false))
             {
                 incluirNaFichaClinicaButton.Visibility = editarFichaClinicaButton.Visibility = gravarFichaClinicaButton.Visibility = gerarAtendimentoAnimalButton.Visibility = Visibility.Collapsed;
                 return;
@@ -114,7 +114,7 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
         private void clientePesquisaButton_OnClick(object sender, RoutedEventArgs e)
         {
             var pesquisaCadastro = new ListaRelacionamentos('C') { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = relacionamentoComboBox, TipoComboBoxItem = typeof(RelacionamentosItem) } };
-            new Popup(pesquisaCadastro, GetWindow(this)).ShowDialog();
+            new Popup(pesquisaCadastro, Window.GetWindow(this)).ShowDialog();
         }
 
         private void relacionamentoComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -150,7 +150,7 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
         private void animalPesquisaButton_OnClick(object sender, RoutedEventArgs e)
         {
             var pesquisaCadastro = new ListaAnimal(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = animalComboBox, TipoComboBoxItem = typeof(AnimalPetVetItem) } };
-            new Popup(pesquisaCadastro, GetWindow(this)).ShowDialog();
+            new Popup(pesquisaCadastro, Window.GetWindow(this)).ShowDialog();
 
             if (animalComboBox.SelectedValue == null) return;
 
@@ -290,8 +290,8 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
         private void produtoButton_Click(object sender, RoutedEventArgs e)
         {
             ListaProduto.TipoProdutoMercadoria = "*";
-            var pesquisaCadastro = new ListaProduto(Contexto, ""){ ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Titanium.Permissoes.Ralritor_Cadastro_Produto, TipoPermissao.PermiteVisualizar, null, false, false) } };
-            new Popup(pesquisaCadastro, GetWindow(this)).ShowDialog();
+            var pesquisaCadastro = new ListaProduto(Contexto, ""){ ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, TipoComboBoxItem = typeof(ProdutoItem), OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar, null, false, false) } };
+            new Popup(pesquisaCadastro, Window.GetWindow(this)).ShowDialog();
         }
 
         private void produtoComboBox_SourceUpdated(object sender, DataTransferEventArgs e)
