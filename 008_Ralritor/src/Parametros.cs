@@ -261,6 +261,9 @@ namespace Ralritor
         Usa_Importacao_Nota_Defensivos,
         // Read by the NFC-e transmitter (TransmissorNfce).
         TRANSMITIR_NFE_NFC_SEFAZ,
+        // Read by the pump map (GridDetalheMapaBomba, GeradorMapaDeBomba).
+        PermitirAlteracaoForaCaixa,
+        DIA_VENCIMENTO_MENSALIDADE,
 
 
     }

@@ -56,9 +56,9 @@ namespace Ralritor.Movimento.MapaBomba
             if (caixaDiarioControleComboBox == null) return;
             var itemAtual = View.CurrentItem as ralritor_mapa_bomba; if (itemAtual == null) return;
 
-            caixaDiarioComboBox.ItemsSource = new BancoCaixaItem(p => p.codi_banco_caixa == SelecaoFiltroMapaBomba.CodigoBancoCaixaDiario).ListaItens;
+            caixaDiarioComboBox.ItemsSource = new BancoCaixaItem(p => p.codi_banco_caixa == SelecaoFiltroMapaBomba.CodigoBancoCaixaDiario, null).ListaItens;
             caixaDiarioComboBox.SelectedIndex = 0;
-            caixaDiarioControleComboBox.ItemsSource = new CaixaDiarioControleItem(p => p.codi_caixa_diario_controle == itemAtual.codi_caixa_diario_controle).ListaItens;
+            caixaDiarioControleComboBox.ItemsSource = new CaixaDiarioControleItem(p => p.codi_caixa_diario_controle == itemAtual.codi_caixa_diario_controle, null).ListaItens;
             caixaDiarioControleComboBox.SelectedIndex = 0;
         }
 
@@ -271,7 +271,7 @@ namespace Ralritor.Movimento.MapaBomba
             codigoCaixaDiarioControle = (AlteracaoEmCaixaFechado ? itemAtual.codi_caixa_diario_controle : caixa.First().codi_caixa_diario_controle).Value;
             itemAtual.data_mapa_bomba = AlteracaoEmCaixaFechado ? itemAtual.data_mapa_bomba : caixa.First().data_movimento;
             caixaDiarioControleComboBox.ItemsSource = new CaixaDiarioControleItem(
-            p => p.codi_caixa_diario_controle == codigoCaixaDiarioControle).ListaItens;
+            p => p.codi_caixa_diario_controle == codigoCaixaDiarioControle, null).ListaItens;
             caixaDiarioControleComboBox.SelectedIndex = 0;
 
             // Only one map is allowed per cash day.
