@@ -184,6 +184,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
             if (relacionamentoSelecionado != 0) filtroRelatorio += "  -  Cliente/Fornecedor nº " + relacionamentoSelecionado;
             if (produtoSelecionado != 0) filtroRelatorio += "  -  Produto nº " + produtoSelecionado;
             relatorio.DefineParametro("filtroRelatorio", filtroRelatorio);
+            relatorio.DefineParametro("totalizaPorUnidadeMedida", TotalizaPorUnidadeMedida);
 
             relatorio.FonteDeDadosLocal = true;
             new Report(relatorio, true, false, "", false, "", 1);

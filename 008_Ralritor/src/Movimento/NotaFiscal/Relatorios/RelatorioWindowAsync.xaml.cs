@@ -223,7 +223,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
             ListaUnidadesDeMedida = new List<ItemDaNotasFiscal>();
 
 
-            var geradorRelatorio = new RelatorioWindowAsync();
+            var geradorRelatorio = new RelatorioWindowAsync { TotalizaPorUnidadeMedida = TotalizaPorUnidadeMedida };
             RelatorioWorker = new BackgroundWorker();
             RelatorioWorker.WorkerReportsProgress = true;
             RelatorioWorker.WorkerSupportsCancellation = true;
@@ -515,9 +515,9 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                             return;
                         }
 
-                        // The report is built and shown through geradorRelatorio, a second
-                        // instance of this window, not through this one; its TarefaAtual is what
-                        // gets reported from here on.
+                        // The report is built through geradorRelatorio, a second instance of
+                        // this window, not through this one; its TarefaAtual is what gets
+                        // reported from here on.
                         geradorRelatorio.TarefaAtual = "Criando Arquivo do Relatório .";
                         RelatorioWorker.ReportProgress(99, geradorRelatorio.TarefaAtual + '|' + st.Elapsed);
                         // The status is appended to the shared static title each time, so repeated
@@ -530,15 +530,12 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         RelatorioWorker.ReportProgress(100, geradorRelatorio.TarefaAtual + '|' + st.Elapsed);
 
                         // OperacaoAsyncCancelada is only reset by this method and is never set to
-                        // true in this file, so the dialog opens whenever the list is not null.
+                        // true in this file. The report itself is shown by ChamarRelatorio (the
+                        // Report window); geradorRelatorio is not shown.
                         if (!OperacaoAsyncCancelada)
                         {
                             geradorRelatorio.ShowInTaskbar = false;
                             geradorRelatorio.Owner = this.Owner;
-                            // ShowDialog blocks inside the Dispatcher delegate, so DoWork, and
-                            // with it RunWorkerCompleted, ends only after the report dialog
-                            // closes.
-                            geradorRelatorio.ShowDialog();
                         }
                         else
                         {
