@@ -176,7 +176,7 @@ namespace Titanium
         PermiteBloqueioFuncionalidade = Sim, VisibilidadeTotal = Sim,
         INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
         Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
-        TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim,
+        TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim, Empresa = Sim, Desenvolvedor = Sim, Liberar = Sim, SimNao = Sim,
         Listar = Visualizar, ConsultaCompleta = Visualizar,
     }
 }
