@@ -1,6 +1,3 @@
-using System.Data;
-using System.Data.Common;
-using System.Linq;
 using Ralritor;
 using Ralritor.Movimento.NotaFiscal;
 using Xunit;
@@ -18,8 +15,7 @@ namespace Titanium.Tests.Fiscal
         // MySQL's provider, and under Mono the EDM schemas come from ModeloEf's resolver.
         static CalculoIcmsSimplesNacionalTests()
         {
-            if (!DbProviderFactories.GetFactoryClasses().Rows.Cast<DataRow>().Any(r => (string)r["InvariantName"] == "MySql.Data.MySqlClient"))
-                Titanium.Tests.Estoques.ProvedorMySql.Registra();
+            Titanium.Tests.Estoques.ProvedorMySql.Registra();
             Titanium.Tests.Database.ModeloEf.Recurso(typeof(GeradorNFe).Assembly, "RalritorModelo.csdl");
         }
 
