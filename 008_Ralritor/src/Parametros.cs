@@ -273,5 +273,9 @@ namespace Ralritor
         // Read by the LMC report and the fiscal inventory report (the number of the current book).
         FiscalLmcNumeroLivroAtual,
         NumeroLivroInventario,
+        // Read by the sales report window (Venda/Relatorios/RelatorioWindowAsync): "S" adds the Portaria 205/2015 DETRAN/MT
+        // report; the path of the owner's signature image printed on the reports.
+        SistemaSefaz,
+        E_CAMINHO_DA_ASSINATURA,
     }
 }

@@ -33,6 +33,11 @@ namespace Titanium.Controles
         public bool FonteDeDadosLocal { get => fonteDeDadosLocal; set => fonteDeDadosLocal = value; }
         /// <summary>The report's formula texts by formula name; cleared before each run.</summary>
         public System.Collections.Generic.Dictionary<string, string> FormulasEmForm { get; } = new System.Collections.Generic.Dictionary<string, string>();
+        /// <summary>Where the report goes; SAIDA_CRYSTAL (the default) shows it in the Crystal viewer.</summary>
+        public const int SAIDA_CRYSTAL = 0;
+        public int Saida { get; set; } = SAIDA_CRYSTAL;
+        /// <summary>Prefix of the report's data (the sales report window hands it to the report's SQL and data).</summary>
+        public string Prefixo { get; set; }
 
         #endregion
 

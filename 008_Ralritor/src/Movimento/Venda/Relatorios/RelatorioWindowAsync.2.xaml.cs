@@ -6,6 +6,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
+    using Cash.Movimento.CaixaDiario.Relatorios;
     using Titanium.Controles;
     using static Titanium.Login;
     using Titanium.Utilitarios;
@@ -194,7 +195,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                                 meioPagamentoSelecionado,
                                 AtendenteFrentista,
                                 RankingProduto,
-                                relatorio.ClasseRelatorio.Prefixo);
+                                relatorio.Prefixo);
                             result.ReportProgress(estagioProgresso++, $"Montando SQL Inicial" + "|" + descricaoEvento.ObterTempoDecorrido().ToString("hh\\:mm\\:ss"));
 
                             // O parâmetro classeRelatorio é usado para pré-processamento da lista de vendas.
@@ -204,7 +205,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                             // Elapsed time between reading the start and end timestamps, in
                             // milliseconds; for example 1500 and 4250 give "2750 milisegundos".
                             var tempoComandoBdFormatado = $"{fimComandoBd.TotalMilliseconds - inicioComandoBd.TotalMilliseconds} milisegundos";
-                            descricaoEvento = $"Iniciando Preenchimento do Relatório: {relatorio.Nome}; ";
+                            descricaoEvento = $"Iniciando Preenchimento do Relatório: {relatorio.Titulo}; ";
                             result.ReportProgress(estagioProgresso++, $"Leitura no Banco de Dados finalizada {tempoComandoBdFormatado}." + "|" + descricaoEvento.ObterTempoDecorrido().ToString("hh\\:mm\\:ss"));
                         };
                         RelatorioWorker.ProgressChanged += (object o, ProgressChangedEventArgs args) =>
@@ -243,18 +244,18 @@ namespace Ralritor.Movimento.Venda.Relatorios
                                             // The Crystal file path is looked up by report name.
                                             // The report is shown only when the user's Crystal
                                             // table has an entry for that name.
-                                            if (UsuarioRegistrado.relatorios_crystal.ContainsKey(relatorio.Nome))
+                                            if (UsuarioRegistrado.relatorios_crystal.ContainsKey(relatorio.Titulo))
                                             {
-                                                var crystalLocal = UsuarioRegistrado.CorrigeLocalParaArquivoRpt(UsuarioRegistrado.relatorios_crystal[relatorio.Nome]);
+                                                var crystalLocal = UsuarioRegistrado.CorrigeLocalParaArquivoRpt(UsuarioRegistrado.relatorios_crystal[relatorio.Titulo]);
                                                 classeRelatorio.RedirecionaDadosDoReport(report, crystalLocal, (relatorio.Prefixo == null ? "" : relatorio.Prefixo));
-                                                var titulo = relatorio.Nome.Trim();
-                                                geradorRelatorio.VisualizarRelatorioCrystal(report, "Gerenciador: " + titulo + " - Empresa: " + UsuarioRegistrado.nome_abreviado_empresa + " - " + "Período o(a) - De: " + dataInicial.ToShortDateString() + " Até: " + dataFinal.ToShortDateString());
+                                                var titulo = relatorio.Titulo.Trim();
+                                                geradorRelatorio.VisualizarRelatorioCrystal(report, "Gerenciador: " + titulo + " - Empresa: " + EmpresaRegistrada.nome_fantasia + " - " + "Período o(a) - De: " + dataInicial.ToShortDateString() + " Até: " + dataFinal.ToShortDateString());
                                             }
                                             else
                                                 if (UsuarioRegistrado.consumirApiRepeticao == null)
-                                                    MensagemAlerta.Exibe("Não foi encontrado o arquivo: [" + UsuarioRegistrado.CorrigeLocalParaArquivoRpt(UsuarioRegistrado.relatorios_crystal[relatorio.Nome]) + "], para exibição do relatório no leitor crystal.", CorFundo.Vermelho);
+                                                    MensagemAlerta.Exibe("Não foi encontrado o arquivo: [" + UsuarioRegistrado.CorrigeLocalParaArquivoRpt(UsuarioRegistrado.relatorios_crystal[relatorio.Titulo]) + "], para exibição do relatório no leitor crystal.", CorFundo.Vermelho);
                                             else
-                                                MensagemAlerta.Exibe("Não foi possível obter a lista de relatório Crystal da repetição e do Titanium, relatório " + relatorio.Nome + "não visualizado.", CorFundo.Vermelho);
+                                                MensagemAlerta.Exibe("Não foi possível obter a lista de relatório Crystal da repetição e do Titanium, relatório " + relatorio.Titulo + "não visualizado.", CorFundo.Vermelho);
                                         }
                                         break;
                                     default:

@@ -36,7 +36,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
             if (codigoCaixaBancoSelecionado != 0)
             {
-                var listaItens = new CaixaDiarioControleItem(r => r.codi_tipo_conta == codigoCaixaBancoSelecionado).ListaItens;
+                var listaItens = new CaixaDiarioControleItem(r => r.codi_banco_caixa == codigoCaixaBancoSelecionado, null).ListaItens;
 
                 caixaDiarioControleComboBox.ItemsSource = listaItens;
                 // With a specific account chosen, the last control in the list is selected, so
@@ -101,7 +101,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof(ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.CadastroDeProduto, TipoPermissao.Inclusao)
+                    OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Inclusao)
                 }
             };
 

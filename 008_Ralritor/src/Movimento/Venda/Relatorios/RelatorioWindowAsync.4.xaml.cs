@@ -16,6 +16,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Xaml;
 using System.Windows.Threading;
+using Cash.Movimento.CaixaDiario.Relatorios;
+using TextBox = System.Windows.Controls.TextBox;
 
 namespace Ralritor.Movimento.Venda.Relatorios
 {
@@ -43,7 +45,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
             RelatorioWindowAsync.QuantidadeItenSemDevolucao = 0;
 
-            GeradorRelatorio geradorRelatorio = new GeradorRelatorio();
+            var geradorRelatorio = new RelatorioWindowAsync();
 
             // Totals are static/shared fields filled during generation and then sent as report
             // parameters, so they must be zeroed before each run.
@@ -75,7 +77,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
             bancoCaixaSelecionado = ((KeyValuePair<int, string>)this.bancoCaixaComboBox.SelectedItem).Key;
             controleCaixaSelecionado = ((KeyValuePair<int, string>)this.caixaDiarioControleComboBox.SelectedItem).Key;
             // vamos verificar os filtros de produtos
-            if (this.produtoComboBox.SelectedIndex > 0 && Utilitarios.ParseInt(((TextBox)this.produtoTextBox).Text) != 0)
+            if (this.produtoComboBox.SelectedIndex > 0 && int.TryParse(((TextBox)this.produtoTextBox).Text, out var codigoDigitado) && codigoDigitado != 0)
             {
                 // A product filter applies only when a product is chosen and its code parses to a
                 // non-zero number; the lookup result's codi_produto becomes the filter id.

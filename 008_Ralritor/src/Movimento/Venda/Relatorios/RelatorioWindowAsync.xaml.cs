@@ -120,7 +120,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
             //========
             //auxiliares para ComboBox de seleção dos registros
-            funcionarioComboBox.ItemsSource = new Titanium.Utilitarios.FuncionariosItem(p => p.stat_vendedor == true, "TODOS", GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.BloquearVendadeur) != "S").ListaItens;
+            funcionarioComboBox.ItemsSource = new Titanium.Utilitarios.FuncionariosItem(p => p.stat_vendedor == true, "TODOS", GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_BLOQUEAR_TROCA_DE_VENDEDOR_NAS_VENDAS_SN) != "S").ListaItens;
             funcionarioComboBox.SelectedIndex = 0;
 
             formaPagamentoComboBox.ItemsSource = new FormasPagamentoItem(p => p.codi_forma_pagamento > 0, "TODAS").ListaItens;
