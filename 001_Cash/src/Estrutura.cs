@@ -1360,6 +1360,7 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem2", "decimal(10,4) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_unidade_fracionavel", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_cozinha", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_bebida", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_atual_unitario", "decimal(10,4) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("tipo_produto", "varchar(2)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("nume_referencia_fabricante", "varchar(100)", false));

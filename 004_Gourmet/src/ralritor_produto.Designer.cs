@@ -354,6 +354,30 @@ namespace Gourmet
         partial void Onstat_produto_cozinhaChanging(Nullable<global::System.Boolean> value);
         partial void Onstat_produto_cozinhaChanged();
 
+        /// <summary>
+        /// Não há uma descrição disponível para essa propriedade.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public Nullable<global::System.Boolean> stat_produto_bebida
+        {
+            get
+            {
+                return _stat_produto_bebida;
+            }
+            set
+            {
+                Onstat_produto_bebidaChanging(value);
+                ReportPropertyChanging("stat_produto_bebida");
+                _stat_produto_bebida = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "stat_produto_bebida");
+                ReportPropertyChanged("stat_produto_bebida");
+                Onstat_produto_bebidaChanged();
+            }
+        }
+        private Nullable<global::System.Boolean> _stat_produto_bebida;
+        partial void Onstat_produto_bebidaChanging(Nullable<global::System.Boolean> value);
+        partial void Onstat_produto_bebidaChanged();
+
         #endregion
 
         #region Propriedades de Navegação

@@ -277,5 +277,7 @@ namespace Ralritor
         // report; the path of the owner's signature image printed on the reports.
         SistemaSefaz,
         E_CAMINHO_DA_ASSINATURA,
+        // Read by the table/tab consumption (GridDetalheConsumoMesaComanda): "S" lists only the active attendant of the tab.
+        PE_UTILIZA_VENDEDOR_ATENDENTE_GARCOM_ENTREGADOR_SEPARADOR_SN,
     }
 }

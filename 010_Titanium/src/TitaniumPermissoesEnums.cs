@@ -174,7 +174,7 @@ namespace Titanium
         // Other names under which the programs read these members.
         Consulta = Visualizar, Acessar = Visualizar, Inclusao = Incluir, Especial = Sim,
         PermiteBloqueioFuncionalidade = Sim, VisibilidadeTotal = Sim,
-        INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar,
+        INCLUIR = Incluir, EXCLUIR = Excluir, Consultar = Visualizar, Alteracao = Alterar, Liberacao = Sim, SenhaAutorizacao = Sim,
         Assistida = Sim, Permissao = Sim, Vendas = Sim, Nivel3 = Sim, _Acessar = Sim, AcessoAllUsers = Sim, ExceptionDefault = Sim,
         TipoPermissaoNaoCritico = Sim, RequerPermissaoAlterarValor = Sim, Empresa = Sim, Desenvolvedor = Sim, Liberar = Sim, SimNao = Sim,
         Listar = Visualizar, ConsultaCompleta = Visualizar,

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Gourmet;
 using Ralritor.Movimento.Venda;
+using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.ComponentModel;
@@ -21,9 +22,11 @@ namespace Ralritor.Movimento.GourmetMesaComanda
         /// Row currently selected in the consumption grid; null when nothing is selected or the
         /// selection is not a gourmet_mesa_controle_item.
         /// </summary>
+        private gourmet_mesa_controle itemAtual => View.CurrentItem as gourmet_mesa_controle;
+
         private gourmet_mesa_controle_item itemGridEditado
         {
-            get { return GridProdutosConsumoMesaComanda.SelectedItem as gourmet_mesa_controle_item; }
+            get { return itensConsumoMesaComandaDataGrid.SelectedItem as gourmet_mesa_controle_item; }
         }
 
         /// <summary>
@@ -31,7 +34,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
         /// </summary>
         private gourmet_mesa_controle_item itemGridInsercao
         {
-            get { return GridProdutosConsumoMesaComanda.InsertItem as gourmet_mesa_controle_item; }
+            get { return itensConsumoMesaComandaDataGrid.CurrentItem as gourmet_mesa_controle_item; }
         }
 
         #region Eventos
@@ -139,7 +142,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
         private void btnDevolucaoClick(object sender, RoutedEventArgs e)
         {
             // Throws if no row is selected.
-            var itemEditado = (gourmet_mesa_controle_item)GridProdutosConsumoMesaComanda.SelectedItem;
+            var itemEditado = (gourmet_mesa_controle_item)itensConsumoMesaComandaDataGrid.SelectedItem;
 
             gourmet_mesa_controle itemAtual = ((gourmet_mesa_controle)View.CurrentItem); //Como estou Usando o do conteúdo acesso direto pela View Atual
 
@@ -248,7 +251,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             ContextoRalritor.SaveChanges();
 
             // Reloads the grid so the returned row no longer appears.
-            GridProdutosConsumoMesaComanda.RefreshCollection();
+            itensConsumoMesaComandaDataGrid.Items.Refresh();
 
             //Colocar a MESA/COMANDA com status Abertura se não tiver nenhum produto na tabela
             if ((Contexto as GourmetEntidades).gourmet_mesa_controle_item.Any())

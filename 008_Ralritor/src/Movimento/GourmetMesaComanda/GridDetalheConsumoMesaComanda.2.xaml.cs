@@ -60,7 +60,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                     // Sums the paid-off amount of every installment of the linked sale. With no
                     // installments the sum stays 0 and any removal leaving a non-negative total
                     // passes.
-                    valorRecebido += p.valo_parcela_baixa;
+                    valorRecebido += p.valo_parcela ?? 0;
                 });
 
                 if (ValorBrutoVendaAtual < valorRecebido)

@@ -110,11 +110,11 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // The selected attendant is kept across the list reload. With the separate-seller
             // parameter set to "S", only the tab's own seller is listed, and only while active.
             var codAtendente = atendenteComboBox.SelectedValue;
-            atendenteComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && ((p.codi_funcionario == itemAtual.codi_funcionario_vendedor && p.stat_funcionario == "A") || GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.PE_UTILIZA_VENDEDOR_ATENDENTE_GARCOM_ENTREGADOR_SEPARADOR_SN) != "S")).ListaItens; //<< Recarrega a Lista de Atendentes
+            atendenteComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && ((p.codi_funcionario == itemAtual.codi_funcionario_vendedor && p.stat_funcionario == "A") || GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.PE_UTILIZA_VENDEDOR_ATENDENTE_GARCOM_ENTREGADOR_SEPARADOR_SN) != "S"), null).ListaItens; //<< Recarrega a Lista de Atendentes
             atendenteComboBox.SelectedValue = codAtendente;
 
-            pedidoBebidaButton.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.PE_IMPRIME_PEDIDO_BEBIDA_MESA_COMANDA_SN) == "S" ? Visibility.Visible : Visibility.Collapsed;
-            pedidoCozinhaButton.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.PE_IMPRIME_PEDIDO_COZINHA_MESA_COMANDA_SN) == "S" ? Visibility.Visible : Visibility.Collapsed;
+            pedidoBebidaButton.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_UTILIZA_PEDIDO_DE_BEBIDA_NO_BAR_DO_RESTAURANTE_SN) == "S" ? Visibility.Visible : Visibility.Collapsed;
+            pedidoCozinhaButton.Visibility = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_UTILIZA_PEDIDO_DE_PRATO_NA_COZINHA_DO_RESTAURANTE_SN) == "S" ? Visibility.Visible : Visibility.Collapsed;
         }
 
         public void InicializaNovo(object itemPrevio)

@@ -78,7 +78,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                 {
                     // The sale is saved first so its generated code exists before it is copied
                     // onto the tab and the tab's context is saved.
-                    venda = this.ConsumoParaVenda(mesaComandaAtual, false);
+                    venda = ConsumoParaVenda(mesaComandaAtual, false);
 
                     ContextoRalritor.ralritor_venda.AddObject(venda);
                     ContextoRalritor.SaveChanges();

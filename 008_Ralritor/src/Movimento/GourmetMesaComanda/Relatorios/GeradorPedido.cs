@@ -183,7 +183,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
                     return;
 
                 var caminhoLogoMarca =
-                    GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.LogoTipoImpressao);
+                    GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_LOGOTIPO_IMPRESSORA_TERMICA);
 
 
                 if (ModeloImpressora.Contains("BEMATECH") && Login.Versao64Bits)
