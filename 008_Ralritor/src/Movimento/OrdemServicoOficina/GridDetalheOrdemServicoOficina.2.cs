@@ -144,7 +144,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             var vendaRalritor = new ralritor_venda();
 
             int codigoMovimentoCaixa = 0;
-            using (var contextoCash = new CashEntidades(UsuarioRegistrado.ConexaoStringCash))
+            using (var contextoCash = new CashEntidades(Titanium.Login.ConexaoStringCash))
             {
                 codigoMovimentoCaixa = Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(contextoCash, 0, DateTime.Today);
                 // Codes below 1 mean no cash movement could be used; -3 gets its own message, any
@@ -166,7 +166,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             vendaRalritor.tipo_atend_balcao_delivery = "B";
             vendaRalritor.codi_forma_pagamento = itemAtual.codi_forma_pagamento;
             vendaRalritor.codi_funcionario_vendedor = itemAtual.codi_funcionario_vendedor;
-            vendaRalritor.codi_ponto_de_acesso = UsuarioRegistrado.PontoDeAcesso.codi_ponto_de_acesso;
+            vendaRalritor.codi_ponto_de_acesso = Titanium.Login.PontoDeAcesso.codi_ponto_de_acesso;
             vendaRalritor.codi_relacionamento_cliente = itemAtual.codi_relacionamento_cliente;
             vendaRalritor.codi_usuario_responsavel = itemAtual.codi_usuario_responsavel;
             // The sale date is the day of invoicing, not the order date.
@@ -233,16 +233,16 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 1;
             var pagamentoOk = false;
 
-            var selecaoParcela = new SelecaoParcelas(vendaRalritor, Contexto);
+            var selecaoParcela = new Venda.SelecaoParcelas(vendaRalritor, Contexto);
             selecaoParcela.Owner = Window.GetWindow(this);
             // The static card-brand code is reset before each dialog so a value from a previous
             // sale does not carry over.
-            SelecaoParcelas.CodigoBandeiraCartao = 0;
+            Venda.SelecaoParcelas.CodigoBandeiraCartao = 0;
             // PagamentoOk is read when the window closes, so any way of closing the dialog leaves
             // it as the dialog set it.
             selecaoParcela.Closed += (snd, evt) =>
                                          {
-                                             pagamentoOk = selecaoParcela.PagamentoOk;
+                                             pagamentoOk = selecaoParcela.PagamentoFinalizado;
                                          };
             selecaoParcela.ShowDialog();
 
@@ -253,7 +253,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             {
                 // tem de "devolver" o pagamento de CAIXA ou conta-corrente  se der erro na venda,
 
-                using (var contextoCash = new CashEntidades(UsuarioRegistrado.ConexaoStringCash))
+                using (var contextoCash = new CashEntidades(Titanium.Login.ConexaoStringCash))
                 {
                     // Instalments already posted to the cash or current-account side are reversed
                     // first, in a separate context, so the financial records do not keep payments

@@ -212,7 +212,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             // Mileage is copied only when a vehicle is chosen and a positive reading was entered;
             // the vehicle's stored reading is raised, never lowered.
-            if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_veiculo_cliente) && itemAtual.veic_km_atual.GetValueOrDefault() > 0)
+            if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_veiculo_cliente) && itemAtual.veic_km_atual > 0)
             {
                 ralritor_veiculo_cliente veiculo = Contexto.ralritor_veiculo_cliente.FirstOrDefault(p => p.codi_veiculo_cliente == itemAtual.codi_veiculo_cliente);
                 if (veiculo != null && veiculo.veic_km_movimento < itemAtual.veic_km_atual)
@@ -247,7 +247,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 var selecaoParcela = new SelecaoParcelas((ralritor_o_s_oficina) View.CurrentItem, Contexto);
                 // The dialog's result is read from its Closed event, because ShowDialog's own
                 // return value is not used.
-                selecaoParcela.Closed += (o, args) => { resultado = selecaoParcela.Resultado; };
+                selecaoParcela.Closed += (o, args) => { resultado = selecaoParcela.pagamentoFinalizado; };
                 selecaoParcela.Owner = Window.GetWindow(this);
                 selecaoParcela.ShowDialog();
 

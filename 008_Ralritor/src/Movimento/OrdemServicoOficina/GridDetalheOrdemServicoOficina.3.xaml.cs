@@ -3,6 +3,7 @@ using MouseKeyboardLibrary;
 using Ralritor.Cadastro.Aeronaves;
 using Ralritor.Cadastro.VeiculosClientes;
 using Ralritor.Movimento.Estoque;
+using Ralritor.Movimento.Venda;
 using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Cadastro.Funcionarios;
@@ -258,7 +259,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
         private void excluirItemButton_OnClick(object sender, RoutedEventArgs e)
         {
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoCadastradoTL, Titanium.Utilitarios.TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoCadastradoTL, TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
                 return;
 
             ralritor_o_s_oficina itemAtual = View.CurrentItem as ralritor_o_s_oficina;
@@ -343,7 +344,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
         private void excluirItemNaoCadButton_OnClick(object sender, RoutedEventArgs e)
         {
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoNaoCadastradoTL, Titanium.Utilitarios.TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoNaoCadastradoTL, TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
                 return;
 
             ralritor_o_s_oficina itemAtual = View.CurrentItem as ralritor_o_s_oficina;
@@ -362,7 +363,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             var itemProduto = (itensNaoCadVendaDataGrid.SelectedCells.First().Item as ralritor_o_s_oficina_item_nao_cad);
             // Unregistered items are tied to services only by matching description text.
-            if (itemAtual.ralritor_o_s_oficina_servico_executar.Any(p => p.descricao_item == itemProduto.desc_produto_servico))
+            if (itemAtual.ralritor_o_s_oficina_servico_executar.Any(p => p.desc_servico == itemProduto.desc_produto_servico))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", esse SERVIÇO deve ser excluído através da Grade de Serviços a Executar !", CorFundo.Amarelo);
                 return;
@@ -398,7 +399,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
         private void excluirServicoExecutarButton_OnClick(object sender, RoutedEventArgs e)
         {
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ServicoAExecutarTL, Titanium.Utilitarios.TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ServicoAExecutarTL, TipoPermissao.Inclusao, Window.GetWindow(this), false, false))
                 return;
 
             ralritor_o_s_oficina itemAtual = View.CurrentItem as ralritor_o_s_oficina;
@@ -434,7 +435,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 }
                 else
                 {
-                    ralritor_o_s_oficina_item_nao_cad octItemProduto = itemAtual.ralritor_o_s_oficina_item_nao_cad.FirstOrDefault(p => p.desc_produto_servico == itemProduto.descricao_item);
+                    ralritor_o_s_oficina_item_nao_cad octItemProduto = itemAtual.ralritor_o_s_oficina_item_nao_cad.FirstOrDefault(p => p.desc_produto_servico == itemProduto.desc_servico);
                     Contexto.ralritor_o_s_oficina_item_nao_cad.DeleteObject(octItemProduto);
                 }
 

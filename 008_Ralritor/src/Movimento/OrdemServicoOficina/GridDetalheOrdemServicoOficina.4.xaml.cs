@@ -18,6 +18,7 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using Keys = System.Windows.Forms.Keys;
 using Popup = Titanium.Controles.Popup;
+using TextBox = System.Windows.Controls.TextBox;
 
 namespace Ralritor.Movimento.OrdemServicoOficina
 {
@@ -81,7 +82,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     TipoComboBoxItem = typeof(RelacionamentosItem)
                 }
             };
-            var popup = new Popup(listaRelacionamentos, GetWindow(this));
+            var popup = new Popup(listaRelacionamentos, Window.GetWindow(this));
             popup.ShowDialog();
         }
         #endregion
@@ -298,7 +299,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void ItensNaoCadVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoNaoCadastradoTL,
-                TipoPermissao.Alterar, GetWindow(this)))
+                TipoPermissao.Alterar, Window.GetWindow(this)))
                 return;
 
             var itemEditado =
@@ -496,7 +497,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         {
 
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ServicoAExecutarTL,
-                TipoPermissao.Alterar, GetWindow(this)))
+                TipoPermissao.Alterar, Window.GetWindow(this)))
                 return;
 
             var itemEditado =
@@ -596,7 +597,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                             0, itemProduto.data_baixa_estoque.Value, (decimal) qtdeDevolverAoEstoque, 0,
                             "PREVENDA", (short) (Titanium.Login.SeparaEstoquePorEmpresa
                                     ? Titanium.Login.EmpresaRegistrada.codi_empresa
-                                    : 0),tipo_lancamento:"B");
+                                    : 0),balcaoOuDeposito:"B");
                 }
                 else // PRODUTO NÃO CADASTRADO
                 {

@@ -428,7 +428,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void excluirItemCustoOSButton_OnClick(object sender, RoutedEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Ralritor.Permissoes.Ralritor_Movimento_OrdemServicoOficina_CustoDaOSTL,
-                TipoPermissao.Deletar, Window.GetWindow(this), false, false)) return;
+                TipoPermissao.Excluir, Window.GetWindow(this), false, false)) return;
 
             var itemAtual = View.CurrentItem as ralritor_o_s_oficina;
             if (itemAtual.situ_ordem_servico_oficina != "A")

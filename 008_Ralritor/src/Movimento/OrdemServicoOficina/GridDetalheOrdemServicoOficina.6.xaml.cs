@@ -10,6 +10,7 @@ using Ralritor.Utilitarios;
 using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
+using static Titanium.Login;
 
 // ReSharper disable PossibleNullReferenceException
 // ReSharper disable RedundantAssignment
@@ -85,7 +86,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 {
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, é necessário informar o NCM dos produtos que serão mostrados a seguir...");
 
-                    var telaProduto = new ListaProduto(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ForcaAtualizacaoLista = true, OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.BOTAO_EXIBIR_DIALOGO_DADOS_DO_FISCO) }, Filtro = p => itemAtual.ralritor_o_s_oficina_item.Select(s => s.codi_produto).Contains(((ralritor_produto)p).codi_produto) };
+                    var telaProduto = new ListaProduto(Contexto) { ListaBaseTela = { AbertaComoPopup = true, ForcaAtualizacaoLista = true, OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar) }, Filtro = p => itemAtual.ralritor_o_s_oficina_item.Select(s => s.codi_produto).Contains(((ralritor_produto)p).codi_produto) };
                     telaProduto.ListaBaseTela.AtualizaLista(false);
                     var popup = new Popup(telaProduto, Window.GetWindow(this));
                     popup.ShowDialog();

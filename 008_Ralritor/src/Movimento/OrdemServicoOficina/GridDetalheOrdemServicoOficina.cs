@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void incluirItemButton_OnClick(object sender, RoutedEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoCadastradoTL,
-                TipoPermissao.Inclusão1, Window.GetWindow(this)))
+                TipoPermissao.Incluir, Window.GetWindow(this)))
                 return;
             var itemAtual = View.CurrentItem as ralritor_o_s_oficina;
 
@@ -235,7 +235,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             var selecao = new SelecaoItemOSOficina(formaPagamentoPorCodigo,
                 itemAtual.codi_relacionamento_cliente ?? 0,
-                (DateTime) itemAtual.data_ordem_servico_oficina, itemAtual)
+                (DateTime) itemAtual.data_ordem_servico_oficina, itemAtual, false)
             {Owner = Window.GetWindow(this)};
 
             selecao.SelecaoSucesso += (o, v) =>
@@ -261,7 +261,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void incluirItemNaoCadButton_OnClick(object sender, RoutedEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoNaoCadastradoTL,
-                TipoPermissao.Inclusão1, Window.GetWindow(this)))
+                TipoPermissao.Incluir, Window.GetWindow(this)))
                 return;
 
             var itemAtual = View.CurrentItem as ralritor_o_s_oficina;
@@ -394,7 +394,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 }
                 foreach (var parcela in selecaoParcela.Parcelas.ToList())
                 {
-                    ralritor_o_s_oficina_parcela parcelaRemover = ((ralritor_o_s_oficina)View.CurrentItem).ralritor_o_s_oficina_parcela.FirstOrDefault(p => p.codi_parcela == parcela.codi_parcela);
+                    ralritor_o_s_oficina_parcela parcelaRemover = ((ralritor_o_s_oficina)View.CurrentItem).ralritor_o_s_oficina_parcela.FirstOrDefault(p => p.codi_ordem_servico_oficina_parcela == parcela.codi_ordem_servico_oficina_parcela);
                     if (parcelaRemover != null)
                         ((ralritor_o_s_oficina)View.CurrentItem).ralritor_o_s_oficina_parcela.Remove(parcelaRemover);
                     ((ralritor_o_s_oficina)View.CurrentItem).ralritor_o_s_oficina_parcela.Add(parcela);
@@ -446,7 +446,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void ItensVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ProdutoServicoCadastradoTL,
-                    TipoPermissao.Alteração1, Window.GetWindow(this)))
+                    TipoPermissao.Alterar, Window.GetWindow(this)))
                 return;
 
             // The edited item is taken from the first selected cell rather than from the event

@@ -63,7 +63,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             // Price editing needs both the company setting and the user's secondary-operation
             // right; either one alone is not enough.
             PermiteAlterarPrecoUnitario = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_PERMITE_ALTERAR_PRECO_NA_HORA_DA_VENDA_SN) == "S" &&
-                                           GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_AlteraPrecoUnitarioSN, TipoPermissao.OperacaoSecundaria);
+                                           GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_AlteraPrecoUnitarioSN, TipoPermissao.Sim);
             // These flags are static, so the last constructed instance decides them for all code
             // that reads them; each setting counts as on only for exactly "S".
             UtilizaControleDeEstoque =  GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONTROLE_DE_ESTOQUE_SN) == "S";
@@ -107,7 +107,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             // constructor also changes what that screen reads afterwards.
             ListaOrdemServicoOficina.UtilizaOficinaAeronautica = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_ORDEM_DE_SERVICO_OFICINA_AERONAUTICA_SN) == "S";
 
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ServicoAExecutarTL, TipoPermissao.OperacaoPadrao))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_ServicoAExecutarTL, TipoPermissao.Visualizar))
             {
                 // Hidden rather than Collapsed keeps the button's space in the layout.
                 servicoExecutarButton.Visibility = System.Windows.Visibility.Hidden;
@@ -115,7 +115,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             if (ListaOrdemServicoOficina.UtilizaOficinaAeronautica)
             {
-                if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_CustoDaOSTL, TipoPermissao.OperacaoPadrao))
+                if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_OrdemServicoOficina_CustoDaOSTL, TipoPermissao.Visualizar))
                     custoOSButton.Visibility = System.Windows.Visibility.Hidden;
 
                 FocarAeronaveVeiculoButton.Titulo = "Aeronave";

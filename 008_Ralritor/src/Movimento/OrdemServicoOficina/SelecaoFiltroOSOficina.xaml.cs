@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data.Entity;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;

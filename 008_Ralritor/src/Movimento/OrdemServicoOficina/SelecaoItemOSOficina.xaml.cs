@@ -174,7 +174,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     {
                         ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = produtoComboBox, 
                                           TipoComboBoxItem = typeof(ProdutoItem),
-                                          OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastros_Produtos, TipoPermissao.Consulta)
+                                          OcultaBotaoVisualizarNaPopUp = !GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Consulta)
                                         }
                     };
 
@@ -822,8 +822,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 if (
                     MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario +
                                             ", você confirma o Valor TOTAL do Item = 0,00 ? ",
-                                            CorFundo.Laranja, BotoesVisiveis.Sim_Nao,
-                                            BotaoPadrao.Botao1_Invertido) == BotaoSelecao.Botao2_Selecionado)
+                                            CorFundo.Laranja, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Botao2_Selecionado)
                 {
                     if (valorUnitarioTextBox.Focusable)
                         valorUnitarioTextBox.Focus();
@@ -839,8 +838,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario +
                                         ", atenção! Você confirma o Valor Unitário de R$ " +
                                         string.Format("{0:n2}", ItemAtual.valo_unitario) + " ?", CorFundo.Laranja,
-                                        BotoesVisiveis.Sim_Nao,
-                                        BotaoPadrao.Botao1_Invertido) != BotaoSelecao.Botao1_Selecionado)
+                                        BotoesVisiveis.Sim_Nao) != BotaoSelecao.Botao1_Selecionado)
             {
                 if (valorUnitarioTextBox.Focusable)
                     valorUnitarioTextBox.Focus();
@@ -914,8 +912,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                                                                  TipoPermissao.Consulta))
                     {
                         if (
-                            MensagemAlerta.Pergunta(mensagemEstoqueInsuficiente, CorFundo.Laranja, BotoesVisiveis.Sim_Nao,
-                                                    BotaoPadrao.Botao1_Invertido) == BotaoSelecao.Botao2_Selecionado)
+                            MensagemAlerta.Pergunta(mensagemEstoqueInsuficiente, CorFundo.Laranja, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Botao2_Selecionado)
                         {
                             quantidadeTextBox.Focus();
                             return;

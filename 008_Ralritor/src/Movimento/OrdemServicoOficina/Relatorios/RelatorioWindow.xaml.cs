@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using System.Windows;
 using System.Windows.Input;
 using Cash.Utilitarios;

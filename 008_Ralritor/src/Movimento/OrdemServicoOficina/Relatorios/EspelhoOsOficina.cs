@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
+{
+    /// <summary>
+    /// Typed Crystal Reports class bound to the embedded report definition named below.
+    /// </summary>
+    public class EspelhoOsOficina : ReportClass
+    {
+        public EspelhoOsOficina() : base()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "EspelhoOsOficina.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Ralritor.Movimento.OrdemServicoOficina.Relatorios.EspelhoOsOficina.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}
