@@ -93,10 +93,15 @@ namespace Ralritor.Movimento.MapaBomba
             Hide();
         }
 
-        private void Window_Activated(object sender, EventArgs e)
+        private void Window_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (!IsVisible) return;
             caixaDiarioComboBox.SelectedValue = CodigoBancoCaixaDiario;
             statusCaixaDiarioComboBox.SelectedValue = StatusCaixaDiario;
+        }
+
+        private void Window_Activated(object sender, EventArgs e)
+        {
             caixaDiarioComboBox.Focus();
         }
     }

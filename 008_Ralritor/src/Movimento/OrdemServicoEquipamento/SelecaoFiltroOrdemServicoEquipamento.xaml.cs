@@ -96,12 +96,17 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
             Hide();
         }
 
-        private void Window_Activated(object sender, EventArgs e)
+        private void Window_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (!IsVisible) return;
             dataInicialTextBox.Text = DataInicialAtual.ToShortDateString();
             dataFinalTextBox.Text = DataFinalAtual.ToShortDateString();
             situacaoEntregaComboBox.SelectedValue = SituacaoAtual;
             clienteComboBox.SelectedValue = ClienteAtual;
+        }
+
+        private void Window_Activated(object sender, EventArgs e)
+        {
             dataInicialTextBox.Focus();
         }
     }

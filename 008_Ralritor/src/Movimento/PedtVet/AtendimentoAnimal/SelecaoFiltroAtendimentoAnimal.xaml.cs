@@ -45,6 +45,11 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             tipos.AddRange(new TipoAtendimentoPetVetItem().ListaItens);
             tipoAtendimentoComboBox.ItemsSource = tipos;
             animalComboBox.ItemsSource = new AnimalPetVetItem(p => p.codi_animal > 0, "TODOS").ListaItens;
+        }
+
+        private void Window_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if (!IsVisible) return;
             dataInicialTextBox.Text = (DataInicialAtual == DateTime.MinValue ? DateTime.Today : DataInicialAtual).ToShortDateString();
             dataFinalTextBox.Text = (DataFinalAtual == DateTime.MinValue ? DateTime.Today : DataFinalAtual).ToShortDateString();
             tipoAtendimentoComboBox.SelectedValue = TipoAtendimentoAtual;
