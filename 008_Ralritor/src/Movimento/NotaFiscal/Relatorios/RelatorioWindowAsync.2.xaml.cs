@@ -155,7 +155,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
         private string mudancas_Ralvavia_22_04_2021(string ocorrenciasItens, int codigoNfe)
         {
             var texto = ocorrenciasItens.ToUpper();
-            var nomesItens = ListaNotasFiscais.Contexto.fiscal_nfe_item.Where(g => g.codi_nfe == codigoNfe).Select(g => g.nome_produto).ToList();
+            var nomesItens = Contexto.fiscal_nfe_item.Where(g => g.codi_nfe == codigoNfe).Select(g => g.nome_produto).ToList();
             return nomesItens.Any(n => n != null && TrataString.RemoveAcentos(n).ToUpper().Contains(texto)) ? "TodoItem" : ocorrenciasItens;
         }
 

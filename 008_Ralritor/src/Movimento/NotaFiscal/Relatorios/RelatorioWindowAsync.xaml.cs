@@ -29,6 +29,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
         public Exception ErroOcorrido;
         public static string TipoCfopEntradaSaida;
         public static bool DocumentosCancelados;
+        /// <summary>The context of the list of notes that opened this window (the notes' or the archive's).</summary>
+        static RalritorEntidades Contexto => ListaNotasFiscais.Contexto ?? ListaNotasFiscaisArquivoMorto.Contexto;
 
         public int PercentualProgresso;
 
@@ -251,7 +253,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         RelatorioWorker.ReportProgress(1, TarefaAtual + '|' + st.Elapsed);
 
                         // Consulta no Banco de Dados
-                        var salvarlist = ListaNotasFiscais.Contexto.fiscal_nfe
+                        var salvarlist = Contexto.fiscal_nfe
                             .Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                             .Where(p => situacaoSelecionada == "TODAS" ? 1 == 1 : p.situ_nfe == situacaoSelecionada)
                             .Where(p => entradaOuSaida != "*" ? (entradaOuSaida == "S" ? p.tipo_nfe_entrada_saida == "S" : p.tipo_nfe_entrada_saida != "S") : 1 == 1)
@@ -288,7 +290,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                         {
                             // A deferred query: it is not run here, but again against the database
                             // each time the inner foreach enumerates it, once for every note.
-                            var itensNfeConsulta = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                            var itensNfeConsulta = Contexto.fiscal_nfe_item
                                 .Where(g => g.codi_produto == produtoSelecionado);
 
                             foreach (var item in salvarlist)
@@ -433,7 +435,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     // One query per note; the Contains on the local list becomes
                                     // an IN list in the generated SQL, growing as products are
                                     // gathered.
-                                    var itensNfeConsulta = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                                    var itensNfeConsulta = Contexto.fiscal_nfe_item
                                         .Where(g => g.codi_nfe == nfe.codigoLancamento && g.codi_produto != null && !listaIdProdOcorrencias.Contains((int)g.codi_produto))
                                         .Select(g => (int)g.codi_produto).Distinct().ToList();
 
@@ -448,7 +450,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                 {
                                     var codProd = item;
 
-                                    var listaDasOcorrenciasNFe = ListaNotasFiscais.Contexto.fiscal_nfe_item
+                                    var listaDasOcorrenciasNFe = Contexto.fiscal_nfe_item
                                         .Where(g => g.codi_produto == codProd)
                                         .Select(g => new { cod_und_compra = g.unid_medida, cod_und_venda = g.unid_medida, cod_und_fiscal = g.unid_medida })
                                         .Distinct().ToList();
