@@ -1498,6 +1498,8 @@ namespace Cash
             ralritor_venda.Campos.Add(new Titanium.Campo("nume_venda_empresa", "int not null", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_veiculo_cliente", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("tipo_atend_balcao_delivery", "char(1) not null default 'B'", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("pessSemLimiteSN", "varchar(100)", false));
+            ralritor_venda.Campos.Add(new Titanium.Campo("timestamp", "datetime", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_devolucao", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_complementar", "int", false));
             ralritor_venda.Campos.Add(new Titanium.Campo("codi_venda_complementar_devolucao", "int", false));
@@ -1528,6 +1530,7 @@ namespace Cash
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_encargos_sobre_venda", "decimal(6,2) not null", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_pedido_compra", "varchar(100)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("qtde_item_pedido_compra", "smallint", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_orcamento_item", "int", false));
             this.Tabelas.Add(ralritor_venda_item);
 
 

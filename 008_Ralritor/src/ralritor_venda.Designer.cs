@@ -1082,6 +1082,48 @@ namespace Ralritor
         partial void data_cancelamentoChanging(global::System.Nullable<global::System.DateTime> value);
         partial void data_cancelamentoChanged();
     
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String pessSemLimiteSN
+        {
+            get
+            {
+                return _pessSemLimiteSN;
+            }
+            set
+            {
+                pessSemLimiteSNChanging(value);
+                ReportPropertyChanging("pessSemLimiteSN");
+                _pessSemLimiteSN = StructuralObject.SetValidValue(value, true, "pessSemLimiteSN");
+                ReportPropertyChanged("pessSemLimiteSN");
+                pessSemLimiteSNChanged();
+            }
+        }
+        private global::System.String _pessSemLimiteSN;
+        partial void pessSemLimiteSNChanging(global::System.String value);
+        partial void pessSemLimiteSNChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> timestamp
+        {
+            get
+            {
+                return _timestamp;
+            }
+            set
+            {
+                timestampChanging(value);
+                ReportPropertyChanging("timestamp");
+                _timestamp = StructuralObject.SetValidValue(value, "timestamp");
+                ReportPropertyChanged("timestamp");
+                timestampChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _timestamp;
+        partial void timestampChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void timestampChanged();
+    
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>

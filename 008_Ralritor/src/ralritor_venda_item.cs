@@ -305,6 +305,23 @@ namespace Ralritor
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public Nullable<int> codi_orcamento_item
+        {
+            get
+            {
+                return _codi_orcamento_item;
+            }
+            set
+            {
+                this.ReportPropertyChanging("codi_orcamento_item");
+                _codi_orcamento_item = StructuralObject.SetValidValue(value, "codi_orcamento_item");
+                this.ReportPropertyChanged("codi_orcamento_item");
+            }
+        }
+        private Nullable<int> _codi_orcamento_item;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<bool> stat_preco_manual
         {
             get
@@ -543,6 +560,37 @@ namespace Ralritor
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ralritor_venda>("RalritorModelo.ralritor_vendasupra_venda_item", "ralritor_venda", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_leitura_abastecimentosupra_venda_item", "ralritor_leitura_abastecimento")]
+        public ralritor_leitura_abastecimento ralritor_leitura_abastecimento
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_leitura_abastecimento>("RalritorModelo.ralritor_leitura_abastecimentosupra_venda_item", "ralritor_leitura_abastecimento").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_leitura_abastecimento>("RalritorModelo.ralritor_leitura_abastecimentosupra_venda_item", "ralritor_leitura_abastecimento").Value = value;
+            }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<ralritor_leitura_abastecimento> ralritor_leitura_abastecimentoReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ralritor_leitura_abastecimento>("RalritorModelo.ralritor_leitura_abastecimentosupra_venda_item", "ralritor_leitura_abastecimento");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ralritor_leitura_abastecimento>("RalritorModelo.ralritor_leitura_abastecimentosupra_venda_item", "ralritor_leitura_abastecimento", value);
                 }
             }
         }

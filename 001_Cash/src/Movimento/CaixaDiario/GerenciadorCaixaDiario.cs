@@ -238,5 +238,15 @@ namespace Cash.Movimento.CaixaDiario
             }
             return estorno;
         }
+
+        /// <summary>
+        /// Keeps the daily cash session of the access point (or of the company parameter) open for
+        /// today, so the entries of the sale in progress find their session.
+        /// </summary>
+        public static void AtualizaCaixaDiario()
+        {
+            using (var contexto = new CashEntidades(Login.ConexaoStringCash))
+                ObterOuAbrirCaixaAtual(contexto, 0, DateTime.Today);
+        }
     }
 }

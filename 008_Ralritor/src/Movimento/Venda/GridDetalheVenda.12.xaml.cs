@@ -200,7 +200,7 @@ namespace Ralritor.Movimento.Venda
                     GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto, itemProduto.codi_combinacao_grade ?? 0,
                                                                 itemAtual.data_venda.Value.Date,
                                                                 qtde.Value, valorCustoTotalmenteAlocado,
-                                                                "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0 , adicao: false);
+                                                                "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0 );
 
                     //Feito estorno da composição
                     if (UtilizaBaixaDeInsumosIngredientes && itemProduto.ralritor_produto.ralritor_produto_composicao_item.Any())
@@ -217,7 +217,7 @@ namespace Ralritor.Movimento.Venda
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProdutoIngrediente, 0,
                                                                         itemAtual.data_venda.Value.Date,
                                                                         qtde.Value * itemIngrediente.qtde_produto, valoCustoIngrediente,
-                                                                        "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0, adicao: false);
+                                                                        "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
                         }
                     }
                     Contexto.ralritor_venda_item.DeleteObject(itemProduto);
@@ -244,6 +244,7 @@ namespace Ralritor.Movimento.Venda
                     var itemProduto = new ralritor_venda_item()
                     {
                         codi_combinacao_grade = itemProdutoOrcamento.codi_combinacao_grade,
+                        codi_orcamento_item = itemProdutoOrcamento.codi_orcamento_item,
                         codi_produto = itemProdutoOrcamento.codi_produto,
                         codi_unidade_medida = itemProdutoOrcamento.codi_unidade_medida,
                         geral_unidade_medida = itemProdutoOrcamento.geral_unidade_medida,
@@ -286,7 +287,7 @@ namespace Ralritor.Movimento.Venda
                     GerenciadorEstoqueProdutos.AtualizaEstoque(itemProdutoOrcamento.ralritor_produto, itemProdutoOrcamento.codi_combinacao_grade ?? 0,
                                                                 itemAtual.data_venda.Value.Date,
                                                                 -qtdeTotal.Value, -valorCustoTotalmenteAlocado,
-                                                                "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0, adicao: false);
+                                                                "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
 
                     if (UtilizaBaixaDeInsumosIngredientes && itemProdutoOrcamento.ralritor_produto.ralritor_produto_composicao_item.Any())
                     {
@@ -298,7 +299,7 @@ namespace Ralritor.Movimento.Venda
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProdutoIngrediente, 0,
                                                                         itemAtual.data_venda.Value.Date,
                                                                         -qtdeTotal.Value * itemIngrediente.qtde_produto, -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (qtdeTotal.Value * itemIngrediente.qtde_produto),
-                                                                        "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0, adicao: false);
+                                                                        "VENDA", Titanium.Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
                         }
                     }
                 }

@@ -162,7 +162,7 @@ namespace Ralritor.Movimento.Venda
         private void notaPromissoriaButton_OnClick(object sender, RoutedEventArgs e)
         {
             var venda = View.CurrentItem as ralritor_venda;
-            List<DadosDuplicataMercantil> ListaDuplicataMercantil = new List<DadosDuplicataMercantil>();
+            List<Cash.Movimento.ContasReceber.DadosDuplicataMercantil> ListaDuplicataMercantil = new List<Cash.Movimento.ContasReceber.DadosDuplicataMercantil>();
             // Only instalments linked to a receivable and with modality 6 produce a note; modality
             // 6 is what the empty-list message below calls A PRAZO/CREDIÁRIO.
             foreach (var contasReceber in venda.ralritor_venda_parcela.Where(p => p.cash_conta_receber != null).ToList())
@@ -172,7 +172,7 @@ namespace Ralritor.Movimento.Venda
                     continue;
                 }
                 cash_conta_receber receber = contasReceber.cash_conta_receber;
-                DadosDuplicataMercantil DadosDuplicata = new DadosDuplicataMercantil()
+                Cash.Movimento.ContasReceber.DadosDuplicataMercantil DadosDuplicata = new Cash.Movimento.ContasReceber.DadosDuplicataMercantil()
                 {
                     NumeroFatura = receber.nume_documento,
                     RazaoSocialEmitente = Login.EmpresaRegistrada.nome_razao_social,

@@ -117,8 +117,8 @@ namespace Ralritor.Movimento.Venda
                         p => p.stat_vendedor == true &&
                                     (p.codi_funcionario == itemAtual.codi_funcionario_vendedor ||
                                      p.stat_funcionario == "A"),
-                        _IncluiCampoZero: GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
-                            Titanium.Parametros.E_PASSA_FUNCIONARIOID_DO_CLASSE_STR_PARA_O_SISTEMA) != "S")
+                        primeiroItem: GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
+                            Titanium.Parametros.E_PASSA_FUNCIONARIOID_DO_CLASSE_STR_PARA_O_SISTEMA) != "S" ? "Nenhum" : null)
                     .ListaItens;
             vendedorComboBox.SelectedValue = vendedor;
             #endregion
@@ -133,8 +133,8 @@ namespace Ralritor.Movimento.Venda
                             p => p.stat_vendedor == true &&
                                         (p.codi_funcionario == itemAtual.codi_frentista ||
                                          p.stat_funcionario == "A"),
-                            _IncluiCampoZero: GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
-                                Titanium.Parametros.E_PASSA_FUNCIONARIOID_DO_CLASSE_STR_PARA_O_SISTEMA) != "S")
+                            primeiroItem: GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
+                                Titanium.Parametros.E_PASSA_FUNCIONARIOID_DO_CLASSE_STR_PARA_O_SISTEMA) != "S" ? "Nenhum" : null)
                         .ListaItens;
             }
             else

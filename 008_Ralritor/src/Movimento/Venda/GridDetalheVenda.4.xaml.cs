@@ -171,7 +171,7 @@ namespace Ralritor.Movimento.Venda
             {
                 itemAtual.codi_funcionario_vendedor = geralFuncionario.codi_funcionario;
             }
-            else if (Titanium.Login.UsuarioRegistrado.geral_funcionario.Any(p => p.categoria_funcionario == ConstantesRalritor.E_CATEGORIA_FUNCIONARIO.E_VENDEDOR || p.categoria_funcionario == ConstantesRalritor.E_CATEGORIA_FUNCIONARIO.E_OPERADORCAIXA))
+            else if (Titanium.Login.UsuarioRegistrado.geral_funcionario.Any(p => p.stat_vendedor == true))
             {
                 // This takes the first employee within the company filter, not necessarily the one
                 // tied to the logged user.

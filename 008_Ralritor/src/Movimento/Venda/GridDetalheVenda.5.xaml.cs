@@ -276,15 +276,15 @@ namespace Ralritor.Movimento.Venda
                     // refreshed.
                     if (itemAtual.pessSemLimiteSN == "N")
                     {
-                        itemAtual.clie_fornecedor.SomaNovaVenda(0, 0);
+                        itemAtual.geral_relacionamento.SomaNovaVenda(0, 0);
 
-                        if (itemAtual.clie_fornecedor.ValidaLimiteCreditoUltrapassado())
+                        if (itemAtual.geral_relacionamento.ValidaLimiteCreditoUltrapassado())
                         {
                             // The parameter text goes through bool.Parse, so only "True"/"False"
                             // (any case, with surrounding spaces allowed) is accepted; any other
                             // value throws while this message is being built.
                             MensagemAlerta.Exibe(
-                                $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Entidades.Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
+                                $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
                                 CorFundo.Vermelha);
                             return;
                         }
@@ -292,11 +292,11 @@ namespace Ralritor.Movimento.Venda
 
                     // In the multi-item dialog the items are added only here, after the credit
                     // check. The single-item dialog has no matching call.
-                    selecaoVariosItens.AdicionarItensSelecionados();
+                    LancaProdutosSelecionados(itemAtual, selecaoVariosItens);
 
                     GerenciadorMemoria.LimpaLixo();
 
-                    Cash.GerenciadorCaixaDiario.AtualizaCaixaDiario();
+                    Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.AtualizaCaixaDiario();
                 };
                 selecaoVariosItens.ShowDialog();
             }
@@ -310,12 +310,12 @@ namespace Ralritor.Movimento.Venda
                 {
                     if (itemAtual.pessSemLimiteSN == "N")
                     {
-                        itemAtual.clie_fornecedor.SomaNovaVenda(0, 0);
+                        itemAtual.geral_relacionamento.SomaNovaVenda(0, 0);
 
-                        if (itemAtual.clie_fornecedor.ValidaLimiteCreditoUltrapassado())
+                        if (itemAtual.geral_relacionamento.ValidaLimiteCreditoUltrapassado())
                         {
                             MensagemAlerta.Exibe(
-                                $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Entidades.Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
+                                $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
                                 CorFundo.Vermelha);
                             return;
                         }
@@ -323,7 +323,7 @@ namespace Ralritor.Movimento.Venda
 
                     GerenciadorMemoria.LimpaLixo();
 
-                    Cash.GerenciadorCaixaDiario.AtualizaCaixaDiario();
+                    Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.AtualizaCaixaDiario();
                 };
                 selecao.ShowDialog();
             }
@@ -481,18 +481,18 @@ namespace Ralritor.Movimento.Venda
             {
                 if (itemAtual.pessSemLimiteSN == "N")
                 {
-                    itemAtual.clie_fornecedor.SomaNovaVenda(0, 0);
+                    itemAtual.geral_relacionamento.SomaNovaVenda(0, 0);
 
-                    if (itemAtual.clie_fornecedor.ValidaLimiteCreditoUltrapassado())
+                    if (itemAtual.geral_relacionamento.ValidaLimiteCreditoUltrapassado())
                     {
                         MensagemAlerta.Exibe(
-                            $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Entidades.Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
+                            $"{Login.UsuarioRegistrado.nome_usuario}, limite de crédito do {(bool.Parse(Cash.CashEntidades.ObterValorPadraoParametro(Login.ConexaoStringCash, "USA-TIPO-CLIENTE-SN")) ? "cliente" : "cliente/fornecedor")} excedido.",
                             CorFundo.Vermelha);
                         return;
                     }
                 }
 
-                Cash.GerenciadorCaixaDiario.AtualizaCaixaDiario();
+                Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.AtualizaCaixaDiario();
             };
             selecao.ShowDialog();
 

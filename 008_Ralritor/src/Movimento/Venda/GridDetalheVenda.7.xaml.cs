@@ -81,13 +81,13 @@ namespace Ralritor.Movimento.Venda
                 AtualizaTotais(venda);
                 return;
             }
-            var listaItensProd = new List<ItemPromocaoProduto>();
+            var listaItensProd = new List<VendaPdv.ItemPromocaoProduto>();
             #region ApuraQuantidadesProduto
 
             foreach (var item in venda.ralritor_venda_item.GroupBy(p => p.codi_produto))
             {
                 Func<ralritor_venda_item, bool> consulta = null;
-                var novoItem = new ItemPromocaoProduto {codigoProduto = item.Key.Value};
+                var novoItem = new VendaPdv.ItemPromocaoProduto {codigoProduto = item.Key.Value};
                 // Takes the first current promotion associated with the product; products without
                 // one are left out of the list and keep their prices untouched.
                 var promoVigenteAssociadaProd = Contexto.ralritor_promocao_produto_associacao.FirstOrDefault(

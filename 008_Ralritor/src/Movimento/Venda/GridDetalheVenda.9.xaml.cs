@@ -180,6 +180,81 @@ namespace Ralritor.Movimento.Venda
             itensVendaDataGrid.UpdateLayout();
         }
 
+        /// <summary>
+        /// Validates the edited cell of a registered item and recalculates the item by column, as
+        /// the pre-sale does; a change of quantity moves the stock by the difference, then the
+        /// sale's totals are updated and the sale is written.
+        /// </summary>
+        private void ItensVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
+        {
+            var itemEditado = itensVendaDataGrid.SelectedCells.First().Item as ralritor_venda_item;
+            var itemVenda = View.CurrentItem as ralritor_venda;
+            decimal valorNovo;
+            var coluna = e.Column.Header.ToString();
+            if (itemEditado == null || itemVenda.situ_venda == "F" || !decimal.TryParse(((System.Windows.Controls.TextBox)e.EditingElement).Text, out valorNovo) ||
+                valorNovo < 0 || (coluna == "Quantidade" && valorNovo <= 0))
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            if (coluna == "Valor Unitário" && !PermiteAlterarPrecoUnitario &&
+                valorNovo < Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, itemEditado.codi_unidade_medida, itemVenda.cash_forma_pagamento))
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            decimal totalAnterior = itemEditado.valo_total ?? 0, qtdeAntiga = itemEditado.qtde_produto ?? 0;
+            decimal valorUnitario = itemEditado.valo_unitario ?? 0, qtde = qtdeAntiga, desconto = itemEditado.valo_desconto ?? 0;
+            switch (coluna)
+            {
+                case "Quantidade":
+                    if (!TrataBooleano.EhVerdadeiro(itemEditado.ralritor_produto.stat_unidade_fracionavel) && valorNovo != Math.Truncate(valorNovo))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    qtde = valorNovo;
+                    break;
+                case "Valor Unitário":
+                    if (valorNovo > 100000) { e.Cancel = true; return; }
+                    valorUnitario = valorNovo;
+                    break;
+                case "Desconto (R$)":
+                    if (valorUnitario * qtde - valorNovo < 0) { e.Cancel = true; return; }
+                    desconto = valorNovo;
+                    break;
+                case "Desconto (%)":
+                    if (valorNovo > 100) { e.Cancel = true; return; }
+                    desconto = valorUnitario * qtde * (valorNovo / 100);
+                    break;
+                case "Valor Total":
+                    if (valorNovo / qtde > 100000) { e.Cancel = true; return; }
+                    // A raised total goes into the unit price, a lowered one into the discount.
+                    if (valorNovo > totalAnterior) valorUnitario += (valorNovo - totalAnterior) / qtde;
+                    else desconto += totalAnterior - valorNovo;
+                    break;
+                default:
+                    return;
+            }
+            itemEditado.qtde_produto = qtde;
+            itemEditado.valo_unitario = valorUnitario;
+            itemEditado.valo_desconto = desconto;
+            itemEditado.perc_desconto = desconto == 0 ? 0 : desconto * 100 / (valorUnitario * qtde);
+            itemEditado.valo_total = Math.Round(valorUnitario * qtde, 2) - desconto;
+
+            if (qtde != qtdeAntiga)
+            {
+                var fator = itemEditado.codi_unidade_medida == itemEditado.ralritor_produto.codi_unidade_medida_embalagem ? itemEditado.ralritor_produto.qtde_unidade_embalagem : 1;
+                Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(itemEditado.ralritor_produto, itemEditado.codi_combinacao_grade ?? 0, itemVenda.data_venda.Value.Date,
+                    (qtdeAntiga - qtde) * fator, Math.Round((itemEditado.cust_unitario ?? 0) * (qtdeAntiga - qtde) * fator, 2), "VENDA",
+                    Titanium.Login.SeparaEstoquePorEmpresa ? itemVenda.codi_empresa ?? 0 : 0);
+            }
+            AtualizaTotais(itemVenda);
+            TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+        }
+
         private void ItensNaoCadVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
             var itemAtual = itensNaoCadVendaDataGrid.SelectedCells.First().Item as ralritor_venda_item_nao_cad;
