@@ -2524,6 +2524,7 @@ namespace Ralritor
             ralritor_prevenda.Campos.Add(new Titanium.Campo("valo_total_contrato", "decimal(10,2) not null", false));
             ralritor_prevenda.Campos.Add(new Titanium.Campo("desc_valor_total_contrato", "varchar(500)", false));
             ralritor_prevenda.Campos.Add(new Titanium.Campo("codi_comprador2_contrato", "smallint", false));
+            ralritor_prevenda.Campos.Add(new Titanium.Campo("tipo_operacao", "varchar(2)", false));
             this.Tabelas.Add(ralritor_prevenda);
 
 

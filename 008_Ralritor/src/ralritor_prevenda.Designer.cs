@@ -235,6 +235,22 @@ namespace Ralritor {
         }
         private global::System.String _obse_prevenda;
         /// <summary>
+        /// There are no comments for Property tipo_operacao in the schema.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String tipo_operacao {
+            get {
+                return _tipo_operacao;
+            }
+            set {
+                ReportPropertyChanging("tipo_operacao");
+                _tipo_operacao = StructuralObject.SetValidValue(value, true, "tipo_operacao");
+                ReportPropertyChanged("tipo_operacao");
+            }
+        }
+        private global::System.String _tipo_operacao;
+        /// <summary>
         /// There are no comments for Property dado_entrega in the schema.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]

@@ -125,7 +125,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                             else
                             {
                                 //-- Inicia impressão de Texto
-                                var localImagemCabecalho = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_LOCAL_IMAGEM_CABECALHO_TICKET);
+                                var localImagemCabecalho = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_CAMINHO_DA_IMAGEM_CABECALHO_TICKET_VENDA);
                                 // The 64-bit and 32-bit branches print the same layout through
                                 // different libraries. A layout change has to be made in both.
                                 // Only the 32-bit branch prints the received, remaining and change
@@ -185,7 +185,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                     MP2064.FormataTX("Código Descrição                   Qtde Un    Vl Unit     Vl Tot\n", 1, 0, 0, 0, 1);
                                     foreach (var prod in PreVendaAtual.ralritor_prevenda_item)
                                     {
-                                        string CodigoProduto = prod.ralritor_produto.codi_barras;
+                                        string CodigoProduto = prod.ralritor_produto.codi_barras.ToString();
                                         // Codes shorter than 6 characters are padded to 6, so
                                         // names start in the same column. The barcode must not be
                                         // null.
@@ -203,7 +203,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                         // culture using a comma as the decimal mark: "3,000"
                                         // prints as "3". Items that can be split keep the full
                                         // value.
-                                        string quantidade = prod.ralritor_produto.stat_unidade_fracionavel != "S" ? prod.qtde_produto.ToString().Split(',')[0] : prod.qtde_produto.ToString();
+                                        string quantidade = prod.ralritor_produto.stat_unidade_fracionavel != true ? prod.qtde_produto.ToString().Split(',')[0] : prod.qtde_produto.ToString();
                                         // Amounts are formatted in the current culture. Under a
                                         // comma-decimal culture, 1234.5 prints as "1.234,50",
                                         // right-aligned in 9 columns.
@@ -218,7 +218,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                             // A service item gets a couvert line in place of the
                                             // discount line when the couvert setting is on. That
                                             // line does not end with a newline.
-                                            if(prod.ralritor_produto.stat_servico == "S" && UtilizaCouvertArtistico)
+                                            if(prod.ralritor_produto.stat_servico == true && UtilizaCouvertArtistico)
                                                 MP2064.FormataTX("\n        Couvert  R$" + string.Format("{0:###,###,##0.00}", prod.valo_total).PadLeft(8, ' '), 1, 0, 0, 0, 0);
                                             else
                                                 MP2064.FormataTX("\n        (-)Desconto R$" + string.Format("{0:###,###,##0.00}", prod.valo_desconto).PadLeft(8, ' ') +
@@ -347,17 +347,17 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                     MP2032.FormataTX("Código Descrição                   Qtde Un    Vl Unit     Vl Tot\n", 1, 0, 0, 0, 1);
                                     foreach (var prod in PreVendaAtual.ralritor_prevenda_item)
                                     {
-                                        string CodigoProduto = prod.ralritor_produto.codi_barras;
+                                        string CodigoProduto = prod.ralritor_produto.codi_barras.ToString();
                                         CodigoProduto = CodigoProduto.ToString().Length < 6 ? CodigoProduto.ToString().PadRight(6, ' ') : CodigoProduto;
                                         string desProduto = prod.ralritor_produto.nome_produto + (GerenciadorObjetos.EstaNuloOuZero(prod.comp_peca_metro) ? "" : " X " + prod.comp_peca_metro + " m");
                                         CodigoProduto = CodigoProduto + " " + desProduto.PadRight(40, ' ');
-                                        string quantidade = prod.ralritor_produto.stat_unidade_fracionavel != "S" ? prod.qtde_produto.ToString().Split(',')[0] : prod.qtde_produto.ToString();
+                                        string quantidade = prod.ralritor_produto.stat_unidade_fracionavel != true ? prod.qtde_produto.ToString().Split(',')[0] : prod.qtde_produto.ToString();
                                         MP2032.FormataTX(CodigoProduto.Substring(0, 30) + " " + quantidade.PadLeft(10, ' ') + " " + prod.geral_unidade_medida.unid_medida.PadRight(3, ' ') + string.Format("{0:###,###,##0.00}", prod.valo_unitario).PadLeft(9, ' '), 1, 0, 0, 0, 0);
                                         if (prod.valo_desconto == 0)
                                             MP2032.FormataTX(" " + string.Format("{0:###,###,##0.00}", prod.valo_total).PadLeft(9, ' ') + "\n", 1, 0, 0, 0, 0);
                                         else
                                         {
-                                            if (prod.ralritor_produto.stat_servico == "S" && UtilizaCouvertArtistico)
+                                            if (prod.ralritor_produto.stat_servico == true && UtilizaCouvertArtistico)
                                                 MP2032.FormataTX("\n        Couvert  R$" + string.Format("{0:###,###,##0.00}", prod.valo_total).PadLeft(8, ' '), 1, 0, 0, 0, 0);
                                             else
                                                 MP2032.FormataTX("\n        (-)Desconto R$" + string.Format("{0:###,###,##0.00}", prod.valo_desconto).PadLeft(8, ' ') +
