@@ -1531,6 +1531,7 @@ namespace Cash
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_encargos_sobre_venda", "decimal(6,2) not null", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_pedido_compra", "varchar(100)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("qtde_item_pedido_compra", "smallint", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("valo_complementar_credito", "decimal(10,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_orcamento_item", "int", false));
             this.Tabelas.Add(ralritor_venda_item);
 

@@ -345,6 +345,7 @@ namespace Ralritor
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_encargos_sobre_venda", "decimal(6,2) not null", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_pedido_compra", "varchar(100)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("qtde_item_pedido_compra", "smallint", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("valo_complementar_credito", "decimal(10,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_orcamento_item", "int", false));
             this.Tabelas.Add(ralritor_venda_item);
 
@@ -3118,6 +3119,52 @@ namespace Ralritor
             fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("nume_guia", "varchar(100)", false));
             fiscal_nfe_guia_transito.Campos.Add(new Titanium.Campo("seri_guia", "varchar(100)", false));
             this.Tabelas.Add(fiscal_nfe_guia_transito);
+
+
+
+            Titanium.Tabela ralritor_despesa = new Titanium.Tabela("ralritor_despesa", "", false);
+            ralritor_despesa.Campos.Add(new Titanium.Campo("codi_despesa", "int AUTO_INCREMENT", true));
+            ralritor_despesa.Campos.Add(new Titanium.Campo("codi_entidade_responsavel_despesa", "int", false));
+            ralritor_despesa.Campos.Add(new Titanium.Campo("codi_despesa_composta", "int", false));
+            ralritor_despesa.Campos.Add(new Titanium.Campo("desc_despesa", "varchar(500)", false));
+            ralritor_despesa.Campos.Add(new Titanium.Campo("tipo_valor_despesa", "varchar(2)", false));
+            ralritor_despesa.Campos.Add(new Titanium.Campo("perc_despesa", "decimal(6,2)", false));
+            this.Tabelas.Add(ralritor_despesa);
+
+
+
+            Titanium.Tabela ralritor_devolucao_item = new Titanium.Tabela("ralritor_devolucao_item", "", false);
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("codi_devolucao_item", "int AUTO_INCREMENT", true));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("codi_venda_item", "int", false));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("data_devolucao", "date", false));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("qtde_devolucao_produto", "decimal(10,3) not null", false));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("valo_total", "decimal(10,2) not null", false));
+            ralritor_devolucao_item.Campos.Add(new Titanium.Campo("valo_complementar_credito", "decimal(10,2)", false));
+            this.Tabelas.Add(ralritor_devolucao_item);
+
+
+
+            Titanium.Tabela ralritor_devolucao_item_despesa = new Titanium.Tabela("ralritor_devolucao_item_despesa", "", false);
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("codi_devolucao_item_despesa", "int AUTO_INCREMENT", true));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("codi_devolucao_item", "int", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("codi_despesa", "int not null", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("codi_entidade_responsavel_despesa", "int", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("codi_despesa_composta", "int", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("desc_despesa", "varchar(500)", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("tipo_valor_despesa", "varchar(2)", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("perc_despesa", "decimal(6,2)", false));
+            ralritor_devolucao_item_despesa.Campos.Add(new Titanium.Campo("valo_despesa", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_devolucao_item_despesa);
+
+
+
+            Titanium.Tabela ralritor_venda_item_despesa = new Titanium.Tabela("ralritor_venda_item_despesa", "", false);
+            ralritor_venda_item_despesa.Campos.Add(new Titanium.Campo("codi_venda_item_despesa", "int AUTO_INCREMENT", true));
+            ralritor_venda_item_despesa.Campos.Add(new Titanium.Campo("codi_venda_item", "int", false));
+            ralritor_venda_item_despesa.Campos.Add(new Titanium.Campo("codi_despesa", "int not null", false));
+            ralritor_venda_item_despesa.Campos.Add(new Titanium.Campo("valo_despesa", "decimal(10,2) not null", false));
+            this.Tabelas.Add(ralritor_venda_item_despesa);
         }
 
     }

@@ -154,6 +154,24 @@ namespace Ralritor
             }
         }
         private Nullable<decimal> _valo_total;
+
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> valo_complementar_credito
+        {
+            get
+            {
+                return _valo_complementar_credito;
+            }
+            set
+            {
+                this.ReportPropertyChanging("valo_complementar_credito");
+                _valo_complementar_credito = StructuralObject.SetValidValue(value, "valo_complementar_credito");
+                this.ReportPropertyChanged("valo_complementar_credito");
+            }
+        }
+        private Nullable<decimal> _valo_complementar_credito;
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -653,6 +671,57 @@ namespace Ralritor
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ralritor_venda_item_placa>("RalritorModelo.ralritor_venda_itemsupra_venda_item_placa", "ralritor_venda_item_placa", value);
                 }
             }
+        }
+
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_venda_itemsupra_venda_item_despesa", "ralritor_venda_item_despesa")]
+        public EntityCollection<ralritor_venda_item_despesa> ralritor_venda_item_despesa
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ralritor_venda_item_despesa>("RalritorModelo.ralritor_venda_itemsupra_venda_item_despesa", "ralritor_venda_item_despesa");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ralritor_venda_item_despesa>("RalritorModelo.ralritor_venda_itemsupra_venda_item_despesa", "ralritor_venda_item_despesa", value);
+                }
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("RalritorModelo", "ralritor_venda_itemsupra_devolucao_item", "ralritor_devolucao_item")]
+        public EntityCollection<ralritor_devolucao_item> ralritor_devolucao_item
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ralritor_devolucao_item>("RalritorModelo.ralritor_venda_itemsupra_devolucao_item", "ralritor_devolucao_item");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ralritor_devolucao_item>("RalritorModelo.ralritor_venda_itemsupra_devolucao_item", "ralritor_devolucao_item", value);
+                }
+            }
+        }
+
+        /// <summary>A return of this whole item: its product, quantity and value, dated now (the caller adds it to ralritor_devolucao_item).</summary>
+        public ralritor_devolucao_item NovaDevolucao()
+        {
+            return new ralritor_devolucao_item
+            {
+                codi_produto = codi_produto,
+                ralritor_produto = ralritor_produto,
+                data_devolucao = DateTime.Now,
+                qtde_devolucao_produto = qtde_produto ?? 0,
+                valo_total = valo_total ?? 0
+            };
         }
 
         #endregion

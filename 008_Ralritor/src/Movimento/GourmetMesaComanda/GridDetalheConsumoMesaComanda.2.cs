@@ -195,10 +195,10 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
             //---------Obter os valores das Despesas FIM ------------------- //
 
-            if (!MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você confirma a devolução do item <" + itemDevolucao.ralritor_produto.nome_produto + "> ?\n" +
+            if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você confirma a devolução do item <" + itemDevolucao.ralritor_produto.nome_produto + "> ?\n" +
                                   "No valor total de " + valorDevolucao.ToString("c2") + "\n" +
                                   "Contendo  " + despesasDevolucao.ToString("c2") + " de Despesas agregadas.\n")
-                .Botao1Clicado)
+                 != BotaoSelecao.Primeiro)
                 return;
 
             //Atualiza o valor total da devolução com base nas despesas da venda
