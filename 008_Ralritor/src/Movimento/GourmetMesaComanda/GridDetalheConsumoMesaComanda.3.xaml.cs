@@ -373,8 +373,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // The dialog's results are read only once it closes.
             selecaoParcela.Closed += delegate
             {
-                pagamentoOk = selecaoParcela.PagamentoOk;
-                valorPago = selecaoParcela.ValorPago;
+                pagamentoOk = selecaoParcela.PagamentoFinalizado;
+                valorPago = selecaoParcela.VendaAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela ?? 0);
             };
             selecaoParcela.Owner = Window.GetWindow(this);
             if (selecaoParcela.Owner != null)
