@@ -34,6 +34,9 @@ namespace Titanium.Controles
         public bool TamanhoPersonalizado { get; set; }
         public System.Windows.Media.Brush CorDeFundo { get; set; }
         public System.Windows.Media.Brush CorDeFrente { get; set; }
+        // A text shown in a Label placed before the control in its panel (see TextBox.Label).
+        public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(string), typeof(ComboBox));
+        public string Label { get { return (string)GetValue(LabelProperty); } set { SetValue(LabelProperty, value); } }
         public ComboBox()
         {
             Loaded += OnLoaded;
@@ -90,6 +93,7 @@ namespace Titanium.Controles
         /// <param name="routedEventArgs"></param>
         private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
         {
+            TextBox.ExibeRotulo(this, Label, false);
             Foreground = CorDeFrente ?? System.Windows.Media.Brushes.Blue;
             FontWeight = FontWeights.SemiBold;
             BorderBrush = System.Windows.Media.Brushes.LightSlateGray;

@@ -42,6 +42,12 @@ namespace Titanium.Controles {
                 Format = value == "Inteiro" ? "N0" : "N2";
             }
         }
+        // A text shown in a Label placed before the box in its panel, as the screens put one beside each field.
+        public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(string), typeof(TextBox));
+        public string Label { get { return (string)GetValue(LabelProperty); } set { SetValue(LabelProperty, value); } }
+        // A text shown in a Label placed after the box, such as the unit "R$".
+        public static readonly DependencyProperty SuffixTextProperty = DependencyProperty.Register("SuffixText", typeof(string), typeof(TextBox));
+        public string SuffixText { get { return (string)GetValue(SuffixTextProperty); } set { SetValue(SuffixTextProperty, value); } }
         public string RejeitaMaiorQue { get; set; }
         public string RejeitaMenorQue { get; set; }
         public Brush CorDeFundo { get; set; }
@@ -73,6 +79,8 @@ namespace Titanium.Controles {
 
         private void TextBox_Loaded(object sender, RoutedEventArgs e)
         {                               
+            ExibeRotulo(this, Label, false);
+            ExibeRotulo(this, SuffixText, true);
             Foreground = CorDeFrente ?? Brushes.Blue;
 	        Background = CorDeFundo ?? Background;
 	        FontWeight = FontWeights.Bold;			
@@ -91,6 +99,19 @@ namespace Titanium.Controles {
 			}			
 			verificaValidade(null, null);
 			SelectAll();
+        }
+
+        /// <summary>
+        /// Puts a Label with the text before (or after) the control in its panel, once; Label and SuffixText of the
+        /// Titanium controls use it.
+        /// </summary>
+        internal static void ExibeRotulo(FrameworkElement controle, string texto, bool depois)
+        {
+            var painel = controle.Parent as Panel;
+            if (string.IsNullOrEmpty(texto) || painel == null) return;
+            if (painel.Children.OfType<System.Windows.Controls.Label>().Any(l => l.Tag == controle && Equals(l.Content, texto))) return;
+            var indice = painel.Children.IndexOf(controle);
+            painel.Children.Insert(depois ? indice + 1 : indice, new System.Windows.Controls.Label { Content = texto, Tag = controle });
         }
 
 		public void TextBox_GotFocus(object sender, RoutedEventArgs e) {

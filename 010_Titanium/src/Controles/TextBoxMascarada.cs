@@ -90,6 +90,13 @@ namespace Titanium.Controles
 
         public Brush CorDeFundo { get; set; }
 
+        // A text shown in a Label placed before the control in its panel (see TextBox.Label).
+        public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(string), typeof(TextBoxMascarada));
+        public string Label { get { return (string)GetValue(LabelProperty); } set { SetValue(LabelProperty, value); } }
+        // Whether the box is the scope of the access keys pressed in it, so a Label's access key elsewhere doesn't take the focus away.
+        public static readonly DependencyProperty IsAccessKeyScopeForLabelProperty = DependencyProperty.Register("IsAccessKeyScopeForLabel", typeof(bool), typeof(TextBoxMascarada));
+        public bool IsAccessKeyScopeForLabel { get { return (bool)GetValue(IsAccessKeyScopeForLabelProperty); } set { SetValue(IsAccessKeyScopeForLabelProperty, value); } }
+
         /// <summary>
         /// Handlers are attached here, so Loaded, GotFocus and LostFocus run for every instance
         /// whatever XAML declares.
@@ -127,6 +134,7 @@ namespace Titanium.Controles
             // Overwrite mode, together with Insert being swallowed in PreviewKeyDown and KeyDown,
             // means typing always overwrites the mask characters.
             this.InsertKeyMode = InsertKeyMode.Overwrite;
+            AccessKeyManager.AddAccessKeyPressedHandler(this, (o, e) => { if (IsAccessKeyScopeForLabel && e.Scope == null) e.Scope = this; });
 
         }
 
@@ -136,6 +144,7 @@ namespace Titanium.Controles
         /// </summary>
         private void TextBoxMascarada_Loaded(object sender, RoutedEventArgs e)
         {
+            TextBox.ExibeRotulo(this, Label, false);
             this.Foreground = this.CorDeFrente ?? Brushes.Blue;
 
             this.Background = this.CorDeFundo ?? this.Background;

@@ -100,6 +100,24 @@ namespace Titanium.Controles
         }
 
 
+        private string _imagemDoLado;
+        /// <summary>
+        /// Names the image shown before the title, Images/NAME.png of Titanium (in lower case), e.g. "Sair".
+        /// </summary>
+        public string ImagemDoLado
+        {
+            get { return _imagemDoLado; }
+            set
+            {
+                _imagemDoLado = value;
+                ImageContent = string.IsNullOrEmpty(value) ? null : new Image
+                {
+                    Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/Titanium;component/Images/" + value.ToLower() + ".png")),
+                    Height = 16, Margin = new Thickness(4, 0, 0, 0)
+                };
+            }
+        }
+
         public TitaniumCorFundo Fundo
         {
             get { return _fundo; }

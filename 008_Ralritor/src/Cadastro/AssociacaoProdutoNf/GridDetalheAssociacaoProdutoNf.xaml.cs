@@ -49,7 +49,7 @@ namespace Ralritor.Cadastro.AssociacaoProdutoNf
             var valorSelecionado = produtoComboBox.SelectedValue;
             // Only products with a positive code are offered, and the balance lookup is turned off
             // for this list.
-            produtoComboBox.ItemsSource = new ProdutoItem((p => (p.codi_produto > 0)), "", buscarBalanco: false).ListaItens;
+            produtoComboBox.ItemsSource = new ProdutoItem((p => (p.codi_produto > 0)), "", ocultarEstoque: true).ListaItens;
             produtoComboBox.SelectedValue = valorSelecionado;
         }
 
@@ -108,7 +108,7 @@ namespace Ralritor.Cadastro.AssociacaoProdutoNf
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, Titanium.Utilitarios.TipoPermissao.Visualizacao),
+                    OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar),
                 },
 
             };

@@ -51,7 +51,7 @@ namespace Ralritor.Cadastro.BombaCombustivel
             var valorSelecionado = produtoComboBox.SelectedValue;
             // Only products whose tipo_produto is a substring of "P" are listed; an empty string
             // also passes this check.
-            produtoComboBox.ItemsSource = new ProdutoItem((p => "P".Contains(p.tipo_produto)), "", buscarBalanco: false).ListaItens;
+            produtoComboBox.ItemsSource = new ProdutoItem((p => "P".Contains(p.tipo_produto)), "", ocultarEstoque: true).ListaItens;
             produtoComboBox.SelectedValue = valorSelecionado;
         }
 
@@ -111,7 +111,7 @@ namespace Ralritor.Cadastro.BombaCombustivel
                     AbertaComoPopup = true,
                     ComboBoxRetornoPesquisa = produtoComboBox,
                     TipoComboBoxItem = typeof (ProdutoItem),
-                    OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, Titanium.Utilitarios.TipoPermissao.Visualizacao),
+                    OcultaBotaoVisualizarNaPopUp = !Titanium.Utilitarios.GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Cadastro_ProdutoTL, TipoPermissao.Visualizar),
                 },
 
             };

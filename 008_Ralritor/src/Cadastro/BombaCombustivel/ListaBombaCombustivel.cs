@@ -3,6 +3,7 @@ using System.Data.Objects;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
+using Titanium;
 using Titanium.Controles;
 using Titanium.Utilitarios;
 
