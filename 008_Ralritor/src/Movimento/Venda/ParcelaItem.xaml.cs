@@ -261,6 +261,199 @@ namespace Ralritor.Movimento.Venda
         }
 
         /// <summary>
+        /// Validates the instalment and writes it on the sale with its financial entry, by payment
+        /// method as the sale's other steps read them back: cash (1) on the sale's daily cash, the
+        /// bank transfers (13, 15, 21) on the chosen account, cheques (4, 5) as received cheques,
+        /// the other instalments with a due date (cards, store credit) as receivables; credit
+        /// methods (5, 6, 16) use the customer's limit; a voucher (7) or a sales return (9) is
+        /// taken by the instalment; the change goes out of the daily cash or into a voucher.
+        /// Refused without a payment method, with an invalid value or due date.
+        /// </summary>
+        public bool GravarParcela(short codigoBandeiraCartao, short codigoInstituicaoFinanceira)
+        {
+            if (meioDePagamentoComboBox.SelectedValue == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", informe o Meio de Pagamento da parcela.", CorFundo.Vermelho);
+                meioDePagamentoComboBox.Focus();
+                return false;
+            }
+            var modalidade = Convert.ToInt16(meioDePagamentoComboBox.SelectedValue);
+
+            decimal valor;
+            decimal.TryParse(valorParcelaTextBox.Text, out valor);
+            if (modalidade == 7 && !ValidarValeHaverRecebido()) return false;
+            if (valor <= 0 && modalidade != 9)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o valor da parcela não é válido.", CorFundo.Amarelo);
+                valorParcelaTextBox.Focus();
+                return false;
+            }
+            if (modalidade == 9 && codigoDevolucao == 0)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione a Devolução.", CorFundo.Amarelo);
+                devolucaoButton.Focus();
+                return false;
+            }
+
+            DateTime? vencimento = null;
+            if (vencimentoStackPanel.Visibility == Visibility.Visible || !String.IsNullOrEmpty(vencimentoTextBox.Text) && modalidade != 1)
+            {
+                DateTime data;
+                if (!DateTime.TryParse(vencimentoTextBox.Text, out data) || data.Date < VendaAtual.data_venda.Value.Date)
+                {
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o vencimento da parcela não é válido ou é anterior à data da venda.", CorFundo.Amarelo);
+                    vencimentoTextBox.Focus();
+                    return false;
+                }
+                vencimento = data;
+            }
+
+            Parcela.nume_modalidade = modalidade;
+            Parcela.valo_parcela = valor;
+            Parcela.data_vencimento = vencimento;
+            Parcela.codi_forma_pagamento = VendaAtual.codi_forma_pagamento;
+            Parcela.codi_cliente = PermiteAlterarCliente && clienteComboBox.SelectedValue != null ? Convert.ToInt16(clienteComboBox.SelectedValue) : VendaAtual.codi_relacionamento_cliente;
+            if (codigoInstituicaoFinanceira != 0) Parcela.codi_instituicao_financeira = codigoInstituicaoFinanceira;
+            if (vendedorRepresentanteStackPanel.Visibility == Visibility.Visible && vendedorRepresentanteComboBox.SelectedValue != null)
+                Parcela.codi_vendedor_representante = Convert.ToInt16(vendedorRepresentanteComboBox.SelectedValue);
+            if (modalidade == 9) Parcela.codi_devolucao_venda = codigoDevolucao;
+
+            var historico = TrataString.Trunca("VENDA " + VendaAtual.nume_venda_empresa + " " + VendaAtual.nome_consumidor, 150);
+            var troco = Math.Max(0, ValorTrocoDinheiro);
+            var codigoCaixa = VendaAtual.codi_caixa_diario_controle ?? 0;
+            if (codigoCaixa == 0 && (modalidade == 1 || troco > 0))
+                using (var contextoCash = new CashEntidades(Login.ConexaoStringCash))
+                    codigoCaixa = GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(contextoCash, 0, VendaAtual.data_venda.Value);
+
+            switch (modalidade)
+            {
+                case 1:
+                    Parcela.cash_caixa_diario = new cash_caixa_diario
+                    {
+                        codi_caixa_diario_controle = codigoCaixa,
+                        data_movimento = VendaAtual.data_venda.Value.Date,
+                        tipo_movimento = "E",
+                        tipo_origem_movimento = 4,
+                        valo_movimento = valor,
+                        hist_movimento = historico,
+                        codi_venda = VendaAtual.codi_venda,
+                        usua_responsavel = Login.UsuarioRegistrado.nome_usuario
+                    };
+                    break;
+                case 13:
+                case 15:
+                case 21:
+                    if (bancoCaixaComboBox.SelectedValue == null)
+                    {
+                        MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", informe a Conta do crédito.", CorFundo.Amarelo);
+                        bancoCaixaComboBox.Focus();
+                        return false;
+                    }
+                    Parcela.cash_conta_corrente = new cash_conta_corrente
+                    {
+                        codi_empresa = VendaAtual.codi_empresa,
+                        codi_banco_caixa = Convert.ToInt16(bancoCaixaComboBox.SelectedValue),
+                        data_movimento = VendaAtual.data_venda.Value.Date,
+                        tipo_movimento = "C",
+                        valo_movimento = valor,
+                        hist_movimento = historico,
+                        codi_relacionamento = Parcela.codi_cliente,
+                        nome_origem_favorecido = TrataString.Trunca(VendaAtual.nome_consumidor, 45)
+                    };
+                    break;
+                case 4:
+                case 5:
+                    Parcela.cash_cheque_recebido = new cash_cheque_recebido
+                    {
+                        codi_empresa = VendaAtual.codi_empresa,
+                        valo_cheque = valor,
+                        data_emissao = VendaAtual.data_venda.Value.Date,
+                        data_vencimento = vencimento ?? VendaAtual.data_venda.Value.Date,
+                        codi_relacionamento = Parcela.codi_cliente,
+                        obse_cheque = historico,
+                        codi_venda_ralritor = VendaAtual.codi_venda
+                    };
+                    break;
+                default:
+                    if (vencimento.HasValue)
+                        Parcela.cash_conta_receber = new cash_conta_receber
+                        {
+                            codi_empresa = VendaAtual.codi_empresa,
+                            codi_relacionamento = Parcela.codi_cliente,
+                            nume_documento = VendaAtual.nume_venda_empresa.ToString(),
+                            data_emissao = VendaAtual.data_venda.Value.Date,
+                            data_vencimento = vencimento,
+                            valo_documento = valor,
+                            valo_liquido = valor,
+                            valo_aberto = valor,
+                            situ_conta = "A RECEBER",
+                            obse_documento = historico,
+                            codi_venda_ralritor = VendaAtual.codi_venda,
+                            codi_bandeira_cartao = codigoBandeiraCartao == 0 ? (short?)null : codigoBandeiraCartao
+                        };
+                    break;
+            }
+
+            if ((modalidade == 5 || modalidade == 6 || modalidade == 16) && VendaAtual.geral_relacionamento != null)
+                VendaAtual.geral_relacionamento.SomaNovaVenda(valor, 0);
+
+            if (!VendaAtual.ralritor_venda_parcela.Contains(Parcela))
+                VendaAtual.ralritor_venda_parcela.Add(Parcela);
+            try
+            {
+                Contexto.SaveChanges();
+                using (var contextoCash = new CashEntidades(Login.ConexaoStringCash))
+                {
+                    if (modalidade == 7)
+                    {
+                        var numeroValeHaver = int.Parse(numeroValeHaverRecebidoTextBox.Text);
+                        var valeHaverRecebido = contextoCash.cash_vale_haver.First(p => p.codi_vale_haver == numeroValeHaver);
+                        // Redeemed by a sale instalment: kind 1, beside the screen's manual (2) and the grouping's (3).
+                        if (!GerenciadorValeHaver.BaixaValeHaver(contextoCash, valeHaverRecebido, historico, 1, VendaAtual.data_venda, Parcela.codi_venda_parcela, 0, 0))
+                            return false;
+                    }
+                    if (modalidade == 9)
+                    {
+                        var devolucao = contextoCash.ralritor_devolucao_venda.FirstOrDefault(p => p.codi_devolucao_venda == codigoDevolucao);
+                        if (devolucao != null) devolucao.situ_devolucao = "L";
+                    }
+                    if (troco > 0)
+                        contextoCash.cash_caixa_diario.AddObject(new Cash.cash_caixa_diario
+                        {
+                            codi_caixa_diario_controle = codigoCaixa,
+                            data_movimento = VendaAtual.data_venda.Value.Date,
+                            tipo_movimento = "S",
+                            tipo_origem_movimento = 5,
+                            valo_movimento = troco,
+                            hist_movimento = TrataString.Trunca("TROCO " + historico, 150),
+                            codi_venda = VendaAtual.codi_venda
+                        });
+                    contextoCash.SaveChanges();
+                    if (ValorTrocoValeHaver > 0 &&
+                        GerenciadorValeHaver.GeraValeHaver(contextoCash, ValorTrocoValeHaver, Parcela.codi_cliente ?? 0, descEquivalenciaValeHaverTextBox.Text, (int)TipoOrigemValeHaver.TROCO_VENDA, historico, VendaAtual.codi_venda, 0, 0) == null)
+                        return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                ExcecaoValrazo.mostrarMensagem("Falha na gravação da Parcela.", null, ex);
+                gravarButton.Focus();
+                return false;
+            }
+
+            cancelarButton.Visibility = gravarButton.Visibility = Visibility.Collapsed;
+            excluirButton.Visibility = Visibility.Visible;
+            valorParcelaTextBox.defineEditavel(false);
+            meioDePagamentoComboBox.defineEditavel(false);
+            vencimentoTextBox.defineEditavel(false);
+            clienteComboBox.defineEditavel(false);
+            bancoCaixaComboBox.defineEditavel(false);
+            valeHaverButton.IsEnabled = ValorTrocoValeHaver > 0;
+            if (ParcelaGravada != null) ParcelaGravada(this, EventArgs.Empty);
+            return true;
+        }
+
+        /// <summary>
         /// Commission is the rounded percentage of the given net value. Example: 250.00 at 3% gives
         /// 7.50. It is forced to 0 while the rep panel is hidden, and stays 0 for an unknown rep.
         /// </summary>

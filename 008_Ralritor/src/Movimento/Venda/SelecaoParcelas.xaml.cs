@@ -282,7 +282,7 @@ namespace Ralritor.Movimento.Venda
             // Meio de pagamento 7 needs a voucher number first, so focus goes to that field
             // instead of the method selector.
             if (codigoMeioDePagamento == 7)
-                (((parcelasStackPanel.Children[0] as ParcelaItem)!).numeroValeHaverRecebidoTextBox.Focus());
+                ((parcelasStackPanel.Children[0] as ParcelaItem)!).numeroValeHaverRecebidoTextBox.Focus();
             else if ((parcelasStackPanel.Children[0] as ParcelaItem)!.meioDePagamentoComboBox.IsReadOnly)
                 ((parcelasStackPanel.Children[0] as ParcelaItem)!).valorParcelaTextBox.Focus();
             else

@@ -31,9 +31,9 @@ namespace Titanium.Utilitarios.Impressoras
         /// Strips accents before printing and always ends with a newline, so each call prints a
         /// separate line.
         /// </summary>
-        public static void ImpressaoSemAcentos(string dados, int posicao, int stilo, int tamanho)
+        public static int ImpressaoSemAcentos(string dados, int posicao, int stilo, int tamanho)
         {
-            ImpressaoTexto(TrataString.RemoveAcentos(dados, "\n") + "\n", posicao, stilo, tamanho);
+            return ImpressaoTexto(TrataString.RemoveAcentos(dados, "\n") + "\n", posicao, stilo, tamanho);
         }
     }
 }

@@ -312,7 +312,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
                         // The header goes after the logo is loaded, so the image lands above the
                         // company header.
-                        iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                        GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                         Elgin.ImpressaoSemAcentos(foraDoSistema + "\n",
                             1, 1, 0);
                         Elgin.ImpressaoSemAcentos("*** NÃO VALE COMO DOCUMENTO FISCAL***\n",
@@ -679,7 +679,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         // the ELGIN branch, which checks File.Exists first.
                         iRetorno = MP2064.ImprimeBmpEspecial(caminhoImagem, -1, 100, 0);
 
-                        iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                        GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                         // The header is capped at 64 chars, the paper width. It was already cut to
                         // 63 above, so the Substring rarely applies.
                         iRetorno = MP2064.FormataTX(foraDoSistema.Length < 64 ? foraDoSistema : foraDoSistema.Substring(0, 64),
@@ -1048,7 +1048,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     {
                         iRetorno = MP2032.ImprimeBmpEspecial(caminhoImagem, -1, 100, 0);
 
-                        iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                        GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
 
                         // A sale whose observation contains "Mesa/Comanda" gets a centred table
                         // header within 48 chars instead of the normal header. For example, a
@@ -1428,7 +1428,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
             if (modeloImpressora.Contains("ELGIN"))
             {
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = Elgin.ImpressaoSemAcentos("COMPROVANTE DE VENDA A PRAZO\n", 1, 8, 0);
                 iRetorno = Elgin.ImpressaoSemAcentos("================================================================\n", 1, 1, 0);
                 iRetorno = Elgin.ImpressaoSemAcentos("Referente ao Ticket de Venda nº " + VendaAtual.nume_venda_empresa.ToString() + " de " + VendaAtual.data_venda + " hrs\n", 1, 1, 0);
@@ -1462,7 +1462,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     iRetorno = Elgin.ImpressaoSemAcentos("CNPJ:" + TrataString.FormataCnpj(VendaAtual.geral_relacionamento.nume_cnpj) + "\n", 1, 1, 0);
                 else if (!string.IsNullOrEmpty(VendaAtual.geral_relacionamento.nume_cpf))
                     iRetorno = Elgin.ImpressaoSemAcentos("CPF:" + TrataString.FormataCpf(VendaAtual.geral_relacionamento.nume_cpf) + "\n", 1, 1, 0);
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
                 // ELGIN cuts at the end of the slip, while the BEMATECH versions cut at the start
                 // and leave the final cut to their caller.
                 Elgin.Corte(1);
@@ -1476,7 +1476,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 // This cut separates the slip from the ticket printed before it. The caller's
                 // guillotine then ends the slip.
                 iRetorno = MP2064.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2064.FormataTX(linha + "\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2064.FormataTX("================================================================\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2064.FormataTX("  C O M P R O V A N T E    D E    V E N D A    A    P R A Z O   \n", 1, 0, 0, 0, 0);
@@ -1509,13 +1509,13 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     iRetorno = MP2064.FormataTX("                  CNPJ:" + TrataString.FormataCnpj(VendaAtual.geral_relacionamento.nume_cnpj) + "\n", 1, 0, 0, 0, 0);
                 else if (!string.IsNullOrEmpty(VendaAtual.geral_relacionamento.nume_cpf))
                     iRetorno = MP2064.FormataTX("                  CPF:" + TrataString.FormataCpf(VendaAtual.geral_relacionamento.nume_cpf) + "\n", 1, 0, 0, 0, 0);
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
 
             else if (modeloImpressora.Contains("BEMATECH") && !Login.Versao64Bits)
             {
                 iRetorno = MP2032.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2032.FormataTX(linha + "\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2032.FormataTX("================================================================\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2032.FormataTX("  C O M P R O V A N T E    D E    V E N D A    A    P R A Z O     \n", 1, 0, 0, 0, 0);
@@ -1546,7 +1546,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     iRetorno = MP2032.FormataTX("                  CNPJ:" + TrataString.FormataCnpj(VendaAtual.geral_relacionamento.nume_cnpj) + "\n", 1, 0, 0, 0, 0);
                 else if (!string.IsNullOrEmpty(VendaAtual.geral_relacionamento.nume_cpf))
                     iRetorno = MP2032.FormataTX("                  CPF:" + TrataString.FormataCpf(VendaAtual.geral_relacionamento.nume_cpf) + "\n", 1, 0, 0, 0, 0);
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
             #endregion BEMATECH 76mm
         }
@@ -1564,17 +1564,17 @@ namespace Ralritor.Movimento.Venda.Relatorios
             if (modeloImpressora.Contains("BEMATECH") && Login.Versao64Bits)
             {
                 iRetorno = MP2064.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2064.FormataTX("NOTA PROMISSÓRIA AINDA NÃO FOI IMPLEMENTADA P/ ESTA IMPRESSORA. \n", 1, 0, 0, 0, 0);
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
 
             if (modeloImpressora.Contains("BEMATECH") && !Login.Versao64Bits)
             {
                 iRetorno = MP2032.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2032.FormataTX("NOTA PROMISSÓRIA AINDA NÃO FOI IMPLEMENTADA P/ ESTA IMPRESSORA. \n", 1, 0, 0, 0, 0);
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
 
             #endregion BEMATECH 76mm
@@ -1597,7 +1597,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 // The cut comes first, to detach whatever was printed before this slip. No cut
                 // follows the footer, so the slip stays attached until the next print.
                 int iRetorno = MP2064.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2064.FormataTX("             P E D I D O      P A R A     C O Z I N H A       \n", 1, 0, 0, 0, 0);
                 iRetorno = MP2064.FormataTX("================================================================\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2064.FormataTX("Referente ao Ticket de Venda nº " + VendaAtual.nume_venda_empresa.ToString(), 1, 0, 0, 0, 0);
@@ -1644,13 +1644,13 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     iRetorno = MP2064.FormataTX("--> S E N H A : " + VendaAtual.nume_senha_atendimento.ToString() + "  <--\n", 3, 0, 0, 1, 1);
                 }
 
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
 
             else if (modeloImpressora.Contains("BEMATECH") && !Login.Versao64Bits)
             {
                 int iRetorno = MP2032.AcionaGuilhotina(0);
-                iRetorno = GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
+                GerenciadorImpressoras.ImprimeCabecalhoTicket(modeloImpressora);
                 iRetorno = MP2032.FormataTX("             P E D I D O      P A R A     C O Z I N H A       \n", 1, 0, 0, 0, 0);
                 iRetorno = MP2032.FormataTX("================================================================\n", 1, 0, 0, 0, 0);
                 iRetorno = MP2032.FormataTX("Referente ao Ticket nº " + VendaAtual.nume_venda_empresa.ToString(), 1, 0, 0, 0, 0);
@@ -1689,7 +1689,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     iRetorno = MP2032.FormataTX("--> S E N H A : " + VendaAtual.nume_senha_atendimento.ToString() + "  <--\n", 3, 0, 0, 1, 1);
                 }
 
-                iRetorno = GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
+                GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
             }
             #endregion BEMATECH 76mm
         }
