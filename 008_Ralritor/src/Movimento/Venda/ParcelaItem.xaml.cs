@@ -295,8 +295,10 @@ namespace Ralritor.Movimento.Venda
                 return false;
             }
 
+            // Cards and store credit are received later whether or not their due date is shown.
+            var aReceber = vencimentoStackPanel.Visibility == Visibility.Visible || new short[] { 2, 3, 6, 16, 19, 20 }.Contains(modalidade);
             DateTime? vencimento = null;
-            if (vencimentoStackPanel.Visibility == Visibility.Visible || !String.IsNullOrEmpty(vencimentoTextBox.Text) && modalidade != 1)
+            if (aReceber)
             {
                 DateTime data;
                 if (!DateTime.TryParse(vencimentoTextBox.Text, out data) || data.Date < VendaAtual.data_venda.Value.Date)
@@ -375,7 +377,7 @@ namespace Ralritor.Movimento.Venda
                     };
                     break;
                 default:
-                    if (vencimento.HasValue)
+                    if (aReceber)
                         Parcela.cash_conta_receber = new cash_conta_receber
                         {
                             codi_empresa = VendaAtual.codi_empresa,
