@@ -2333,6 +2333,7 @@ namespace Ralritor
             ralritor_o_s_oficina_item.Campos.Add(new Titanium.Campo("stat_somente_custo", "tinyint(1) not null", false));
             ralritor_o_s_oficina_item.Campos.Add(new Titanium.Campo("stat_preco_manual", "tinyint(1)", false));
             ralritor_o_s_oficina_item.Campos.Add(new Titanium.Campo("info_adicionais", "varchar(500)", false));
+            ralritor_o_s_oficina_item.Campos.Add(new Titanium.Campo("veic_km_aplicacao", "int not null", false));
             this.Tabelas.Add(ralritor_o_s_oficina_item);
 
 

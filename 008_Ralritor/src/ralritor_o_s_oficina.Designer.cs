@@ -5,7 +5,7 @@ namespace Ralritor
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="RalritorModelo", Name="ralritor_o_s_oficina")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ralritor_o_s_oficina : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ralritor_o_s_oficina : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     

@@ -450,6 +450,30 @@ namespace Ralritor
         private global::System.String _info_adicionais;
         partial void Oninfo_adicionaisChanging(global::System.String value);
         partial void Oninfo_adicionaisChanged();
+    
+        /// <summary>
+        /// No Metadoc available for this property.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 veic_km_aplicacao
+        {
+            get
+            {
+                return _veic_km_aplicacao;
+            }
+            set
+            {
+                Onveic_km_aplicacaoChanging(value);
+                ReportPropertyChanging("veic_km_aplicacao");
+                _veic_km_aplicacao = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "veic_km_aplicacao");
+                ReportPropertyChanged("veic_km_aplicacao");
+                Onveic_km_aplicacaoChanged();
+            }
+        }
+        private global::System.Int32 _veic_km_aplicacao;
+        partial void Onveic_km_aplicacaoChanging(global::System.Int32 value);
+        partial void Onveic_km_aplicacaoChanged();
 
         #endregion
     

@@ -277,7 +277,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             var itemProduto = (itensVendaDataGrid.SelectedCells.First().Item as ralritor_o_s_oficina_item);
             // An item linked to a service to execute must be removed from that grid. That path
             // deletes the service and its item together.
-            if (itemAtual.ralritor_o_s_oficina_servico_executar.Any(p => p.ralritor_o_s_oficina_item == itemProduto))
+            if (itemAtual.ralritor_o_s_oficina_servico_executar.Any(p => p.codi_produto == itemProduto.codi_produto))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", esse SERVIÇO deve ser excluído através da Grade de Serviços a Executar !", CorFundo.Amarelo);
                 return;

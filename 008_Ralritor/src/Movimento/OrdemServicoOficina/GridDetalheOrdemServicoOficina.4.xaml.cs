@@ -316,7 +316,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             // Items generated from a service to execute must be edited through the service grid,
             // which keeps both copies in step.
-            if (ordemServico.ralritor_o_s_oficina_servico_executar.Any(p => p.codi_servico_executar == itemEditado.codi_servico_executar))
+            if (ordemServico.ralritor_o_s_oficina_servico_executar.Any(p => p.desc_servico == itemEditado.desc_produto_servico))
             {
                 e.Cancel = true;
                 MensagemAlerta.Exibe($"{Titanium.Login.UsuarioRegistrado.nome_usuario}, O valor e Quantidade desse serviço só pode ser alterado através da Grade de Serviços a Executar !", CorFundo.Amarelo);
@@ -571,7 +571,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             {
                 // Services tied to a registered product are mirrored onto the order item with the
                 // same product code; the others are mirrored onto the unregistered item sharing
-                // the service code. Both copies get the service's unit price, quantity and total,
+                // the service's description. Both copies get the service's unit price, quantity and total,
                 // with discounts cleared.
                 if (!itemEditado.codi_produto.EstaNuloOuZero())
                 {
@@ -603,7 +603,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 {
                     var itemProdutoNaoCad =
                         ordemServico.ralritor_o_s_oficina_item_nao_cad.FirstOrDefault(
-                            p => p.codi_servico_executar == itemEditado.codi_servico_executar);
+                            p => p.desc_produto_servico == itemEditado.desc_servico);
                     itemProdutoNaoCad.valo_total = itemEditado.valo_total;
                     itemProdutoNaoCad.valo_unitario = itemEditado.valo_unitario;
                     itemProdutoNaoCad.qtde_produto = itemEditado.qtde_produto;

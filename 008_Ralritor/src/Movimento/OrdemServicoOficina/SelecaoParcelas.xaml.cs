@@ -29,6 +29,15 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         public Dictionary<ChaveCompostaRateio, decimal> ProporcaoRateio;
 
         /// <summary>
+        /// The instalments the dialog holds, those of its rows already saved, in the order shown;
+        /// the order's detail puts them back on the order when the dialog closes.
+        /// </summary>
+        public IEnumerable<ralritor_o_s_oficina_parcela> Parcelas
+        {
+            get { return parcelasStackPanel.Children.OfType<ParcelaItem>().Where(p => p.gravarButton.Visibility != System.Windows.Visibility.Visible).Select(p => p.Parcela); }
+        }
+
+        /// <summary>
         /// Builds the instalment rows. If the order has none yet, they are generated from the
         /// payment form; otherwise the existing ones are shown, and a row is added for any amount
         /// still due.
