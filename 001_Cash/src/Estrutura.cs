@@ -1360,6 +1360,7 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("prec_embalagem2", "decimal(10,4) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_unidade_fracionavel", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_cozinha", "tinyint(1)", false));
+            ralritor_produto.Campos.Add(new Titanium.Campo("stat_produto_bebida", "tinyint(1)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("prec_custo_atual_unitario", "decimal(10,4) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("tipo_produto", "varchar(2)", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("nume_referencia_fabricante", "varchar(100)", false));
@@ -1530,6 +1531,7 @@ namespace Cash
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_encargos_sobre_venda", "decimal(6,2) not null", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_pedido_compra", "varchar(100)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("qtde_item_pedido_compra", "smallint", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("valo_complementar_credito", "decimal(10,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_orcamento_item", "int", false));
             this.Tabelas.Add(ralritor_venda_item);
 
