@@ -214,7 +214,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     GridDetalheVenda.AplicaRegraPrecoPromocao(
                         Contexto, formaPagamento, itemAtual.codi_relacionamento_cliente ?? 0,
                         itemAtual.data_ordem_servico_oficina ?? DateTime.MinValue, item.codi_produto ?? 0,
-                        null, null, null,item: item);
+                        null, null, null,ItemAtualOsOficina: item);
                     
                     movimentoGeralSoma += item.valo_total;
                 }
