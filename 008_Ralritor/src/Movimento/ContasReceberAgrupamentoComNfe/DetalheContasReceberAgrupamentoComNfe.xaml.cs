@@ -19,7 +19,7 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
         #region DetalheContaReceberAgrupamento
 
         private const string Titulo = "Agrupamento de Contas a Receber";
-        public Cash.Movimento.ContasReceberAgrupamentoSemNfe.GridDetalheContasReceberAgrupamentoSemNfe detalhe;
+        public GridDetalheContasReceberAgrupamentoComNfe detalhe;
         public static BindingListCollectionView View;
         public DetalheBase detalheBase;
 
@@ -50,7 +50,7 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
                                                                                       where p.codi_agrupamento_conta_receber == 0
                                                                                       select p);
             }
-            detalhe = new Cash.Movimento.ContasReceberAgrupamentoSemNfe.GridDetalheContasReceberAgrupamentoSemNfe(contexto);
+            detalhe = new GridDetalheContasReceberAgrupamentoComNfe(contexto);
             detalheBase = new DetalheBase();
             detalheBase.FechaAposInsercao = true;
             this.AddChild(detalheBase);

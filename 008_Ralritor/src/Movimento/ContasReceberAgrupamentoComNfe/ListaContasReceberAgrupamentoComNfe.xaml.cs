@@ -236,7 +236,7 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
         #endregion
         #region Propriedades
 
-        public Enum PermissaoTela => Cash.Permissoes.Cash_Movimento_AgrupamentoDeContasAReceberTL;
+        public Enum PermissaoTela => Permissoes.CONTAS_A_RECEBER_AGRUPAMENTO;
 
         public ListaBase ListaBaseTela
         {
