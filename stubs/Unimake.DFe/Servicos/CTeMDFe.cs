@@ -111,13 +111,6 @@ namespace Unimake.Business.DFe.Servicos.CTe
                     DigVal = registro.DigVal, CStat = 100, XMotivo = "Autorizado o uso do CT-e"
                 }
             };
-            Result.ProcEventoCTe = registro.Eventos.Select(e => new XmlCTe.ProcEventoCTe
-            {
-                Versao = ConsSitCTe.Versao,
-                EventoCTe = Serializacao.DeXml<XmlCTe.EventoCTe>(e.Xml),
-                RetEventoCTe = RecepcaoEvento.Retorno(ConsSitCTe.TpAmb, registro.Chave, e.TpEvento, e.NSeq,
-                    new Resposta { CStat = 135, XMotivo = "Evento registrado e vinculado a CT-e", NProt = e.NProt, Dh = e.DhRegEvento })
-            }).ToList();
         }
     }
 

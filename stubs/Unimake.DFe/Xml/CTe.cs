@@ -36,7 +36,6 @@ namespace Unimake.Business.DFe.Xml.CTe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chCTe")] public string ChCTe { get; set; }
     }
 
@@ -48,7 +47,6 @@ namespace Unimake.Business.DFe.Xml.CTe
         [XmlElement("cStat")] public int CStat { get; set; }
         [XmlElement("xMotivo")] public string XMotivo { get; set; }
         [XmlElement("protCTe")] public ProtCTe ProtCTe { get; set; }
-        [XmlElement("procEventoCTe")] public List<ProcEventoCTe> ProcEventoCTe { get; set; } = new List<ProcEventoCTe>();
     }
 
     [XmlRoot("retCTe", Namespace = Ns.CTe)]
@@ -106,7 +104,6 @@ namespace Unimake.Business.DFe.Xml.CTe
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chCTe")] public string ChCTe { get; set; }
-        [XmlElement("dhEvento")] public string DhEvento { get; set; }
         [XmlElement("tpEvento")] public int TpEvento { get; set; }
         [XmlElement("nSeqEvento")] public int NSeqEvento { get; set; }
         /// <summary>The event's own group (evCancCTe, evCCeCTe) as written.</summary>
@@ -116,7 +113,6 @@ namespace Unimake.Business.DFe.Xml.CTe
     [XmlType(Namespace = Ns.CTe)]
     public class DetalheEvento
     {
-        [XmlAttribute("versaoEvento")] public string VersaoEvento { get; set; }
         [XmlAnyElement] public XmlElement[] Grupos { get; set; }
     }
 
@@ -140,13 +136,5 @@ namespace Unimake.Business.DFe.Xml.CTe
         [XmlIgnore] public DateTimeOffset DhRegEvento { get; set; }
         [XmlElement("dhRegEvento")] public string DhRegEventoField { get => Sefaz.FormataData(DhRegEvento); set => DhRegEvento = Sefaz.LeData(value); }
         [XmlElement("nProt")] public string NProt { get; set; }
-    }
-
-    [XmlRoot("procEventoCTe", Namespace = Ns.CTe)]
-    public class ProcEventoCTe
-    {
-        [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("eventoCTe")] public EventoCTe EventoCTe { get; set; }
-        [XmlElement("retEventoCTe")] public RetEventoCTe RetEventoCTe { get; set; }
     }
 }

@@ -36,7 +36,6 @@ namespace Unimake.Business.DFe.Xml.MDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("xServ")] public string XServ { get; set; } = "STATUS";
     }
 
     [XmlRoot("retConsStatServMDFe", Namespace = Ns.MDFe)]
@@ -55,7 +54,6 @@ namespace Unimake.Business.DFe.Xml.MDFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chMDFe")] public string ChMDFe { get; set; }
     }
 
@@ -125,7 +123,6 @@ namespace Unimake.Business.DFe.Xml.MDFe
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chMDFe")] public string ChMDFe { get; set; }
-        [XmlElement("dhEvento")] public string DhEvento { get; set; }
         [XmlElement("tpEvento")] public int TpEvento { get; set; }
         [XmlElement("nSeqEvento")] public int NSeqEvento { get; set; }
         /// <summary>The event's own group (evCancMDFe, evEncMDFe) as written.</summary>
@@ -135,7 +132,6 @@ namespace Unimake.Business.DFe.Xml.MDFe
     [XmlType(Namespace = Ns.MDFe)]
     public class DetalheEvento
     {
-        [XmlAttribute("versaoEvento")] public string VersaoEvento { get; set; }
         [XmlAnyElement] public XmlElement[] Grupos { get; set; }
     }
 

@@ -71,7 +71,6 @@ namespace Unimake.Business.DFe.Xml.NFe
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
         [XmlElement("cUF")] public UFBrasil CUF { get; set; } = UFBrasil.AN;
-        [XmlElement("xServ")] public string XServ { get; set; } = "STATUS";
     }
 
     [XmlRoot("retConsStatServ", Namespace = Ns.NFe)]
@@ -90,7 +89,6 @@ namespace Unimake.Business.DFe.Xml.NFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("xServ")] public string XServ { get; set; } = "CONSULTAR";
         [XmlElement("chNFe")] public string ChNFe { get; set; }
     }
 
@@ -145,10 +143,8 @@ namespace Unimake.Business.DFe.Xml.NFe
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("chNFe")] public string ChNFe { get; set; }
-        [XmlElement("dhEvento")] public string DhEventoField { get; set; }
         [XmlElement("tpEvento")] public TipoEventoNFe TpEvento { get; set; }
         [XmlElement("nSeqEvento")] public int NSeqEvento { get; set; }
-        [XmlElement("verEvento")] public string VerEvento { get; set; }
 
         /// <summary>The event's details; a correction letter's are a DetEventoCCE.</summary>
         [XmlIgnore]
@@ -173,17 +169,15 @@ namespace Unimake.Business.DFe.Xml.NFe
     {
         internal T Copia<T>(T destino) where T : EventoDetalhe
         {
-            destino.Versao = Versao; destino.DescEvento = DescEvento; destino.NProt = NProt;
-            destino.XJust = XJust; destino.XCorrecao = XCorrecao; destino.XCondUso = XCondUso;
+            destino.Versao = Versao; destino.NProt = NProt;
+            destino.XJust = XJust; destino.XCorrecao = XCorrecao;
             return destino;
         }
 
         [XmlAttribute("versao")] public string Versao { get; set; }
-        [XmlElement("descEvento")] public string DescEvento { get; set; }
         [XmlElement("nProt")] public string NProt { get; set; }
         [XmlElement("xJust")] public string XJust { get; set; }
         [XmlElement("xCorrecao")] public string XCorrecao { get; set; }
-        [XmlElement("xCondUso")] public string XCondUso { get; set; }
     }
 
     [XmlType("DetEventoCCE", Namespace = Ns.NFe)]
@@ -253,7 +247,6 @@ namespace Unimake.Business.DFe.Xml.NFe
     {
         [XmlAttribute("Id")] public string Id { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("xServ")] public string XServ { get; set; }
         [XmlElement("cUF")] public string CUF { get; set; }
         [XmlElement("ano")] public string Ano { get; set; }
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
@@ -302,7 +295,6 @@ namespace Unimake.Business.DFe.Xml.NFe
     {
         [XmlAttribute("versao")] public string Versao { get; set; }
         [XmlElement("tpAmb")] public TipoAmbiente TpAmb { get; set; } = TipoAmbiente.Producao;
-        [XmlElement("cUFAutor")] public UFBrasil CUFAutor { get; set; } = UFBrasil.AN;
         [XmlElement("CNPJ")] public string CNPJ { get; set; }
         [XmlElement("CPF")] public string CPF { get; set; }
         [XmlElement("distNSU")] public DistNSU DistNSU { get; set; }
