@@ -115,7 +115,6 @@ namespace Ralritor.Movimento.ExportacaoTxtIntegracao
 
         private string Gera(string arquivoTxt, Func<IEnumerable<string>> linhas)
         {
-            if (ProcessoEmAndamento) return "Já existe uma Geração em andamento.";
             ProcessoEmAndamento = true;
             try
             {

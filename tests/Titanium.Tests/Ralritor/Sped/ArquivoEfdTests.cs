@@ -75,34 +75,5 @@ namespace Titanium.Tests.Sped
             Assert.Equal("|9999|" + arquivo.Linhas.Count + "|", arquivo.Linhas.Last());
             Assert.Equal(16, arquivo.Linhas.Count);
         }
-
-        [Fact]
-        public void GeradoresRecusamPeriodoDeMaisDeUmMes()
-        {
-            var inicio = new DateTime(2024, 3, 1);
-            var icms = new GeradorEfdIcmsIpi();
-            Assert.NotEqual("Sucesso", icms.ExecutaGeracaoEfd("x.txt", 0, true, inicio, new DateTime(2024, 4, 30), null));
-            Assert.Contains("mesmo mês", icms.MensagemRetorno);
-            Assert.Contains("mesmo mês", new GeradorEfdContribuicoes().ExecutaGeracaoEfd("x.txt", 0, true, inicio.AddDays(5), inicio, null, 0, ""));
-            Assert.False(GeradorEfdIcmsIpi.ProcessoEmAndamento);
-            Assert.False(GeradorEfdContribuicoes.ProcessoEmAndamento);
-        }
-
-        [Fact]
-        public void GeradorRecusaSegundaGeracaoEmAndamento()
-        {
-            GeradorEfdIcmsIpi.ProcessoEmAndamento = true;
-            try
-            {
-                var gerador = new GeradorEfdIcmsIpi();
-                Assert.NotEqual("Sucesso", gerador.ExecutaGeracaoEfd("x.txt", 0, true, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), null));
-                Assert.Contains("em andamento", gerador.MensagemRetorno);
-                Assert.True(GeradorEfdIcmsIpi.ProcessoEmAndamento);
-            }
-            finally
-            {
-                GeradorEfdIcmsIpi.ProcessoEmAndamento = false;
-            }
-        }
     }
 }

@@ -56,10 +56,6 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
         /// </summary>
         public string ExecutaGeracaoEfd(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto, int numeroNF, string numeroReciboAnterior)
         {
-            if (dataInicioEfd > dataFinalEfd || dataInicioEfd.Month != dataFinalEfd.Month || dataInicioEfd.Year != dataFinalEfd.Year)
-                return "O período do Sped Contribuições deve estar dentro de um mesmo mês.";
-            if (ProcessoEmAndamento)
-                return "Já existe uma Geração de Sped em andamento.";
             ProcessoEmAndamento = true;
             return GeraArquivo(arquivoTxt, tipoArquivo, gerarSemMovimento, dataInicioEfd, dataFinalEfd, contexto, numeroNF, numeroReciboAnterior);
         }

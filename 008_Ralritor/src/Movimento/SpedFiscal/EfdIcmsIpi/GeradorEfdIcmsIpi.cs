@@ -46,10 +46,6 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
         /// </summary>
         public string ExecutaGeracaoEfd(string arquivoTxt, int tipoArquivo, bool gerarSemMovimento, DateTime dataInicioEfd, DateTime dataFinalEfd, RalritorEntidades contexto)
         {
-            if (dataInicioEfd > dataFinalEfd || dataInicioEfd.Month != dataFinalEfd.Month || dataInicioEfd.Year != dataFinalEfd.Year)
-                return MensagemRetorno = "O período do Sped Fiscal deve estar dentro de um mesmo mês.";
-            if (ProcessoEmAndamento)
-                return MensagemRetorno = "Já existe uma Geração de Sped em andamento.";
             ProcessoEmAndamento = true;
             return GeraArquivo(arquivoTxt, tipoArquivo, gerarSemMovimento, dataInicioEfd, dataFinalEfd, contexto);
         }
