@@ -238,22 +238,5 @@ namespace Ralritor.Movimento.Estoque
 				return false;
 			}
 		}
-
-		/// <summary>
-		/// The product's average cost on a date (the workshop order's cost lines read it): that of its latest stock
-		/// record up to the date for the grade combination (and company, where stock is kept per company); with no
-		/// such record, the product's current average cost; an unknown product has none.
-		/// </summary>
-		public static Decimal ObterCustoMedio(RalritorEntidades contexto, Int32 codigoProduto, Int32 codigoCombinacaoGrade, DateTime dataMovimento, Int32 codigoEmpresa)
-		{
-			var data = dataMovimento.Date;
-			var estoque = contexto.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProduto && p.codi_combinacao_grade == codigoCombinacaoGrade &&
-				(!Login.SeparaEstoquePorEmpresa || p.codi_empresa == codigoEmpresa) && p.data_estoque <= data && p.valo_custo_medio > 0)
-				.OrderByDescending(p => p.data_estoque).FirstOrDefault();
-			if (estoque != null)
-				return estoque.valo_custo_medio;
-			var produto = contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == codigoProduto);
-			return produto != null ? produto.prec_custo_medio_unitario : 0;
-		}
 	}
 }
