@@ -5,12 +5,6 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
     /// </summary>
     public enum ColunasGridFichaIndividualEstoqueProduto
     {
-        Data = 0,
-        DescricaoLancamento = 1,
-        NumeroDocumento = 2,
-        Quantidade = 3,
-        ValorUnitario = 4,
-        ValorTotal = 5,
         CustoMedio = 6,
         EstoqueBalcao = 7,
         EstoqueDeposito = 8,
