@@ -125,7 +125,11 @@ namespace Ralritor.Movimento.VendaPdv
 
             if (Parcela.nume_modalidade == 1)
             {
-                // Venda em dinheiro: entrada no caixa diário aberto da venda (origem 4, venda).
+                // Venda em dinheiro: entrada no caixa diário aberto da venda (origem 4, venda); sem caixa
+                // na venda, o aberto do ponto de acesso (o pendente é aberto aqui), como na Venda.
+                if ((VendaAtual.codi_caixa_diario_controle ?? 0) == 0)
+                    using (var contextoCash = new Cash.CashEntidades(ConexaoStringCash))
+                        VendaAtual.codi_caixa_diario_controle = Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(contextoCash, 0, VendaAtual.data_venda ?? DateTime.Today);
                 Parcela.cash_caixa_diario = new cash_caixa_diario
                 {
                     codi_caixa_diario_controle = VendaAtual.codi_caixa_diario_controle,
