@@ -463,6 +463,7 @@ namespace DalvatecTitanium
             Titanium.Login.AtualizaConexao("FrotaEntidades");
             Titanium.Login.AtualizaConexao("RalritorEntidades");            
             Titanium.Login.AtualizaConexao("DalvatecEntidades");
+            Titanium.Login.AtualizaConexao("GourmetEntidades");
 
         }
     }

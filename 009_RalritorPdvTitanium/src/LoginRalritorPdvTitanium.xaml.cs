@@ -143,6 +143,8 @@ namespace RalritorPdvTitanium {
                 Login.AtualizaConexao("CashEntidades");
                 Login.AtualizaConexao("RalritorEntidades");
                 Login.AtualizaConexao("RalritorPdvEntidades");
+                Login.AtualizaConexao("FrotaEntidades");
+                Login.AtualizaConexao("GourmetEntidades");
                 base.AtualizaOdbc();
 
                 System.Windows.MessageBox.Show("Endereço de servidor alterado com sucesso:\n\nIdentificação do Servidor:" + this.enderecoServidorTextBox.Text + "\nNome do Banco de Dados   :" + this.nomeBancoDeDadosTextBox.Text + "\n\nInicie novamente o Sistema para que sejam aplicadas as alterações.");
@@ -233,6 +235,8 @@ namespace RalritorPdvTitanium {
             Login.AtualizaConexao("CashEntidades");
             Login.AtualizaConexao("RalritorEntidades");
             Login.AtualizaConexao("RalritorPdvEntidades");
+            Login.AtualizaConexao("FrotaEntidades");
+            Login.AtualizaConexao("GourmetEntidades");
             this.statusLabel.Content = "Atualizando Fonte de Dados...";
 
             this.statusLabel.Content = "Seja bem vindo! Digite o Login e a Senha...";
