@@ -198,6 +198,10 @@ namespace Ralritor.Movimento.Venda.Relatorios
                                 relatorio.Prefixo);
                             result.ReportProgress(estagioProgresso++, $"Montando SQL Inicial" + "|" + descricaoEvento.ObterTempoDecorrido().ToString("hh\\:mm\\:ss"));
 
+                            // Reads the sales items of the chosen period and filters into ListaVendasItens (RelatorioWindowAsync.Consulta.cs).
+                            geraRelatorioExecutaGeracao(new ResultadoDoComando(), classeRelatorio, dataInicial, dataFinal, produtoSelecionado, secaoSelecionada, marcaSelecionada, departamentoSelecionado,
+                                grupoSelecionado, clienteSelecionado, vendedorSelecionado, pontoAcessoSelecionado, bancoCaixaSelecionado, controleCaixaSelecionado, formaPagtoSelecionada, meioPagamentoSelecionado);
+
                             // O parâmetro classeRelatorio é usado para pré-processamento da lista de vendas.
                             RelatorioWindowAsync.ListaVendasItens = relatorio.ClasseRelatorio.PreProcessarListaVendaItem(RelatorioWindowAsync.ListaVendasItens);
 
