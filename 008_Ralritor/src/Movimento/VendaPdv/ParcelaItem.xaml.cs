@@ -127,12 +127,13 @@ namespace Ralritor.Movimento.VendaPdv
             {
                 // Venda em dinheiro: entrada no caixa diário aberto da venda (origem 4, venda); sem caixa
                 // na venda, o aberto do ponto de acesso (o pendente é aberto aqui), como na Venda.
-                if ((VendaAtual.codi_caixa_diario_controle ?? 0) == 0)
+                var codigoCaixa = VendaAtual.codi_caixa_diario_controle ?? 0;
+                if (codigoCaixa == 0)
                     using (var contextoCash = new Cash.CashEntidades(ConexaoStringCash))
-                        VendaAtual.codi_caixa_diario_controle = Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(contextoCash, 0, VendaAtual.data_venda ?? DateTime.Today);
+                        codigoCaixa = Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(contextoCash, 0, VendaAtual.data_venda ?? DateTime.Today);
                 Parcela.cash_caixa_diario = new cash_caixa_diario
                 {
-                    codi_caixa_diario_controle = VendaAtual.codi_caixa_diario_controle,
+                    codi_caixa_diario_controle = codigoCaixa,
                     data_movimento = DateTime.Today,
                     tipo_movimento = "E",
                     tipo_origem_movimento = 4,
