@@ -257,7 +257,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                                             }
                                             else
                                                 if (UsuarioRegistrado.consumirApiRepeticao == null)
-                                                    MensagemAlerta.Exibe("Não foi encontrado o arquivo: [" + UsuarioRegistrado.CorrigeLocalParaArquivoRpt(UsuarioRegistrado.relatorios_crystal[relatorio.Titulo]) + "], para exibição do relatório no leitor crystal.", CorFundo.Vermelho);
+                                                    MensagemAlerta.Exibe("Não foi encontrado o arquivo: [" + UsuarioRegistrado.CorrigeLocalParaArquivoRpt(System.IO.Path.Combine(Titanium.sistema_usuario.PASTA_RELATORIOS_CRYSTAL, relatorio.Titulo + ".rpt")) + "], para exibição do relatório no leitor crystal.", CorFundo.Vermelho);
                                             else
                                                 MensagemAlerta.Exibe("Não foi possível obter a lista de relatório Crystal da repetição e do Titanium, relatório " + relatorio.Titulo + "não visualizado.", CorFundo.Vermelho);
                                         }
