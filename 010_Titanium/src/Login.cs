@@ -185,7 +185,7 @@ namespace Titanium
             if (valores.Length == 0) return;
             Type t = Enum.GetUnderlyingType(valores.GetValue(0).GetType());
             for (int i = 0; i < p.Count(); i++)
-                NomePermissoesRegistradas.Add(p[i] + ";" + Convert.ChangeType(valores.GetValue(i),t));
+                NomePermissoesRegistradas.Add(p[i] + ";" + Convert.ChangeType(valores.GetValue(i),t) + ";" + GerenciadorPermissoes.ObterSistema((Enum)valores.GetValue(i)));
         }
 
         public static void AdicionaParametros(Type tipoParametros)

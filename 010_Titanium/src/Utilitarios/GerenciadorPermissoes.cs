@@ -12,8 +12,7 @@ namespace Titanium.Utilitarios
             // The "TPS" login bypasses every check and never reaches the database.
             if (Login.UsuarioRegistrado.logi_usuario == "TPS")
                 return true;
-            // The matrix is chosen by the text before the first '_' in the enum member name, so
-            // members of one system must share that prefix.
+            // The matrix is the one of the member's enum (ObterSistema), whatever the member's own prefix.
             var matrizPermissao = GerenciadorPermissoes.MatrizPermissoes(Login.EmpresaRegistrada.codi_empresa, Login.UsuarioRegistrado, GerenciadorPermissoes.ObterSistema(operacao));
 
             try
@@ -225,9 +224,9 @@ namespace Titanium.Utilitarios
             {
                 //agrupa as permissões fornecidas por sistemas, matriz de permissões é por sistema no banco de dados
                 var crypto = new ValrazoCrypto(usuario.codi_usuario, codigoEmpresa);
-                // Matrices are stored one per system, so items are grouped by the name prefix
-                // before '_' and each group is saved separately.
-                var sistemasPermissao = listaPermissoes.GroupBy(p => p.NomePermissao.Split('_')[0]);
+                // Matrices are stored one per system, so items are grouped by the system of their
+                // enum (ObterSistema) and each group is saved separately.
+                var sistemasPermissao = listaPermissoes.GroupBy(p => p.Sistema);
 
                 foreach (var sistema in sistemasPermissao)
                 {
@@ -242,7 +241,7 @@ namespace Titanium.Utilitarios
                     //caso já exista o registro no banco de dados o mesmo será atualizado
                     if (permissaoUsuario != null)
                     {
-                        matrizPermissao = crypto.Descriptografa(permissaoUsuario.matriz_permissoes).ToCharArray();
+                        matrizPermissao = crypto.Descriptografa(permissaoUsuario.matriz_permissoes).PadRight(sistema.Max(p => p.Posicao), '0').ToCharArray();
 
                         foreach (var permissao in sistema)
                             matrizPermissao[permissao.Posicao - 1] = permissao.Valor.ToString()[0];
@@ -257,9 +256,8 @@ namespace Titanium.Utilitarios
                             codi_usuario = usuario.codi_usuario,
                             nome_sistema = sistema.Key
                         };
-                        // A new matrix is sized by the number of items in the group, so positions
-                        // must run 1..count without gaps or the index throws.
-                        var matriz = Enumerable.Repeat('0', sistema.Count()).ToList();
+                        // A new matrix reaches the highest position of the group.
+                        var matriz = Enumerable.Repeat('0', sistema.Max(p => p.Posicao)).ToList();
 
                         foreach (var permissao in sistema)
                             matriz[permissao.Posicao - 1] = ((TipoPermissao)Enum.Parse(typeof(TipoPermissao), permissao.Valor.ToString())).ToString()[0];
@@ -459,9 +457,9 @@ namespace Titanium.Utilitarios
         /// </summary>
         public static String ObterSistema(Enum permissao)
         {
-            // Everything before the first '_' names the system, e.g. "Titanium_Ferramentas_X"
-            // gives "Titanium".
-            return permissao.ToString().Split('_')[0];
+            // The enum's first member names the system, as InicializaPermissoes names its row, so
+            // Cash.Permissoes.ADM is read from "Cash" like Cash_Cadastro_BancosEContasDeCaixaTL.
+            return Enum.GetNames(permissao.GetType())[0].Split('_')[0];
         }
 
         /// <summary>

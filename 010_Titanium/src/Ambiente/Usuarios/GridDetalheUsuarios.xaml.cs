@@ -11,7 +11,7 @@ namespace Titanium.Ambiente.Usuarios
 {
     /// <summary>
     /// Dados do usuário e suas permissões na empresa em uso: um PermissaoItem para cada permissão
-    /// registrada pelos sistemas (Login.NomePermissoesRegistradas, "Nome;posição"), gravadas depois do usuário
+    /// registrada pelos sistemas (Login.NomePermissoesRegistradas, "Nome;posição;sistema"), gravadas depois do usuário
     /// </summary>
     public partial class GridDetalheUsuarios : UserControl, IDetalheGrid
     {
@@ -76,7 +76,10 @@ namespace Titanium.Ambiente.Usuarios
             {
                 var partes = registrada.Split(';');
                 var posicao = int.Parse(partes[1]);
-                var sistema = partes[0].Split('_')[0];
+                var sistema = partes[2];
+                // Outros nomes de uma mesma permissão (mesma posição da mesma matriz) não ganham um segundo item.
+                if (Permissoes.Any(p => p.Sistema == sistema && p.Posicao == posicao))
+                    continue;
                 if (!matrizes.ContainsKey(sistema))
                     matrizes[sistema] = usuario == null || usuario.codi_usuario == 0
                         ? new char[0]
@@ -86,7 +89,7 @@ namespace Titanium.Ambiente.Usuarios
                 if (posicao <= matriz.Length && char.IsDigit(matriz[posicao - 1]))
                     valor = (short)(matriz[posicao - 1] - '0');
 
-                var item = new PermissaoItem(partes[0], posicao, valor);
+                var item = new PermissaoItem(partes[0], posicao, valor) { Sistema = sistema };
                 item.nivelPermissaoComboBox.ItemsSource = new NivelPermissaoItem().ListaItens;
                 item.nivelPermissaoComboBox.DisplayMemberPath = "texto";
                 item.nivelPermissaoComboBox.SelectedValuePath = "chaveNumerica";

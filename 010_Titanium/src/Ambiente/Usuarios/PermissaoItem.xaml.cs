@@ -21,6 +21,11 @@ namespace Titanium.Ambiente.Usuarios
             set => _nomePermissao = value;
         }
 
+        /// <summary>
+        /// Sistema da matriz em que a permissão é gravada (GerenciadorPermissoes.ObterSistema do seu enumerador).
+        /// </summary>
+        public string Sistema { get; set; }
+
         public int Posicao
         {
             get => _posicao;
