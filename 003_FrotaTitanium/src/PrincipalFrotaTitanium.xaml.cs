@@ -112,18 +112,21 @@ namespace FrotaTitanium
                 GerenciadorParametros.ObterParametro(Login.UsuarioRegistrado, Parametros.U_DATA_NAO_EXIBIR_TELA_AVISO_AO_LOGAR),
                 out aniversario);
             // TryParse leaves MinValue when the parameter is missing or unreadable, so in that
-            // case the notice also opens.
-            if (aniversario != DateTime.Today)
+            // case the notice also opens. The notice takes this window as Owner, which WPF accepts
+            // only once the window is shown, so it opens (and the keys follow it) after Show.
+            ContentRendered += (sender, args) =>
             {
-                AvisoAniversariantes tela = new AvisoAniversariantes(Window.GetWindow(this), true);
-                tela.ShowDialog();
-            }
+                if (aniversario != DateTime.Today)
+                {
+                    AvisoAniversariantes tela = new AvisoAniversariantes(Window.GetWindow(this), true);
+                    tela.ShowDialog();
+                }
 
-            // The window opens on Movimentos: F7 is processed by MetroWindow_KeyDown, which
-            // selects the tab and moves focus into it.
-            KeyboardSimulator.KeyPress(Keys.F7);
-            KeyboardSimulator.KeyPress(Keys.Tab);
-
+                // The window opens on Movimentos: F7 is processed by MetroWindow_KeyDown, which
+                // selects the tab and moves focus into it.
+                KeyboardSimulator.KeyPress(Keys.F7);
+                KeyboardSimulator.KeyPress(Keys.Tab);
+            };
         }
 
         private void Window_Activated(object sender, EventArgs e)

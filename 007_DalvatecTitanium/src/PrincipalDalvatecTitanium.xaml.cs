@@ -359,23 +359,29 @@ namespace DalvatecTitanium
 
             DateTime proximoAvisoAniversariantesExibidoEm;
             // TryParse yields DateTime.MinValue when the parameter is missing or invalid, and that
-            // never equals Today, so the birthday notice is shown.
-            DateTime.TryParse(GerenciadorParametros.ObterParametro(Login.UsuarioRegistrado, Titanium.Parametros.PROXIMO_AVISO_ANIVERSARIANTES_EXIBIDO_NA_DATA), out proximoAvisoAniversariantesExibidoEm);
+            // never equals Today, so the birthday notice is shown. The date is the one the
+            // notice's "don't show today" writes.
+            DateTime.TryParse(GerenciadorParametros.ObterParametro(Login.UsuarioRegistrado, Titanium.Parametros.U_DATA_NAO_EXIBIR_TELA_AVISO_AO_LOGAR), out proximoAvisoAniversariantesExibidoEm);
 
-            if (proximoAvisoAniversariantesExibidoEm != DateTime.Today)
+            // The notice takes this window as Owner, which WPF accepts only once the window is
+            // shown, so it opens (and what follows it) after Show.
+            ContentRendered += (sender, args) =>
             {
-                var avisoAniversariantes = new AvisoAniversariantes(Window.GetWindow(this), true);
-                avisoAniversariantes.ShowDialog();
-            }
-            // Built after the birthday dialog closes. Later tab changes rebuild it in
-            // Panorama_SelectionChanged.
-            GeraListaBotoesEAtalhos();
+                if (proximoAvisoAniversariantesExibidoEm != DateTime.Today)
+                {
+                    var avisoAniversariantes = new AvisoAniversariantes(Window.GetWindow(this), true);
+                    avisoAniversariantes.ShowDialog();
+                }
+                // Built after the birthday dialog closes. Later tab changes rebuild it in
+                // Panorama_SelectionChanged.
+                GeraListaBotoesEAtalhos();
 
-            // The simulated F7 and Tab go through system input, so MetroWindow_KeyDown handles
-            // them once they reach this window. That selects Movimento as the starting tab and
-            // moves focus into its buttons, and it uses up PrimeiroUso.
-            MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.F7);
-            MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
+                // The simulated F7 and Tab go through system input, so MetroWindow_KeyDown handles
+                // them once they reach this window. That selects Movimento as the starting tab and
+                // moves focus into its buttons, and it uses up PrimeiroUso.
+                MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.F7);
+                MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
+            };
         }
 
         private void CarregaDadosEmpresaAtiva()

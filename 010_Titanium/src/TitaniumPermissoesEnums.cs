@@ -103,7 +103,6 @@ namespace Titanium
         IndiceAbaAtiva,
         IndPermFiltroFuncAtivos,
         NumeroLivroLmp,
-        PROXIMO_AVISO_ANIVERSARIANTES_EXIBIDO_NA_DATA,
         P_QUANTIDADE_DE_LINHAS_EXIBIR_NA_TELA_DE_LANCAMENTOS,
         ST_FUNCIONARIOS_DEMITIDOS,
         TokenAccessAppMeta,
