@@ -950,7 +950,7 @@ namespace DalvatecTitanium
         }
         private void municipios_Click(object sender, RoutedEventArgs e)
         {
-            mostrarTela(new ListaMunicipios(null), sender);
+            mostrarTela(new ListaMunicipios(""), sender);
         }
         private void transportadoras_Click(object sender, RoutedEventArgs e)
         {
