@@ -32,7 +32,7 @@ namespace Titanium.Cadastro.Funcionarios.Relatorios
             statusFuncionarioComboBox.SelectedValue = SelecaoFiltroFuncionario.StatusAtual;
 
             centroDeCustosComboBox.ItemsSource = new CentroDeCustosItem(p => p.codi_centro_custo > 0, "TODOS").ListaItens; 
-            centroDeCustosComboBox.SelectedIndex = (int)SelecaoFiltroFuncionario.CentroDeCustosAtual;
+            centroDeCustosComboBox.SelectedValue = SelecaoFiltroFuncionario.CentroDeCustosAtual;
 
             // Simulates a Tab press so keyboard focus moves on from the first control when the
             // window opens.
