@@ -194,9 +194,11 @@ namespace Titanium.Controles
 
         /// <summary>
         /// Saves the record: the fields and the grid's AntesDeGravar must pass, then the context's
-        /// SaveChanges runs and the grid's DepoisDeGravar follows. With permaneceEditando the
-        /// screen stays as it is (a grid saving its items on the way); otherwise it notifies and
-        /// goes on as FechaAposInsercao and FicaAbertoAposGravacao say.
+        /// SaveChanges runs and the grid's DepoisDeGravar follows; it notifies and goes on as
+        /// FechaAposInsercao and FicaAbertoAposGravacao say, unless DepoisDeGravar started the
+        /// next record itself. With permaneceEditando (a grid saving its items on the way, often
+        /// from its own AntesDeGravar) only the fields pass and SaveChanges runs: the grid's
+        /// AntesDeGravar and DepoisDeGravar are left to the final save, and the screen stays as it is.
         /// </summary>
         public bool GravaRegistro(bool permaneceEditando = false)
         {
@@ -204,7 +206,7 @@ namespace Titanium.Controles
             if (grid == null || Contexto == null) return false;
 
             if (!VerificaValidade()) return false;
-            if (!grid.AntesDeGravar()) return false;
+            if (!permaneceEditando && !grid.AntesDeGravar()) return false;
 
             var editavel = ViewEditavel;
             var item = editavel != null && editavel.IsAddingNew ? editavel.CurrentAddItem : View != null ? View.CurrentItem : null;
@@ -231,11 +233,7 @@ namespace Titanium.Controles
                 ItemInserido = item;
             }
 
-            if (permaneceEditando)
-            {
-                grid.DepoisDeGravar(insercao, item);
-                return true;
-            }
+            if (permaneceEditando) return true;
 
             EstaInserindo = false;
             grid.DepoisDeGravar(insercao, item);
@@ -246,6 +244,8 @@ namespace Titanium.Controles
 
             grid.AlteracaoEncerrada();
 
+            // A grid whose DepoisDeGravar started the next record (the PDV's next sale) keeps it in insertion.
+            if (EstaInserindo && !FechaAposInsercao) return true;
             if (insercao && FechaAposInsercao)
                 Fecha();
             else if (FicaAbertoAposGravacao)

@@ -240,7 +240,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
             }
 
             // Links the product and saves the whole record right away through the parent.
-            // GravaRegistro runs AntesDeGravar, so a failed field check also stops the include.
+            // A save on the way: the fields are checked, AntesDeGravar waits for the final save.
             itemAtual.ralritor_promocao_produto_associacao.Add(new ralritor_promocao_produto_associacao { codi_promocao = itemAtual.codi_ralritor_promocao_produto, codi_produto = codigoProduto });
             
 	        try
