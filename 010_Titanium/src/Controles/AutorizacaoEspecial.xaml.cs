@@ -13,7 +13,7 @@ namespace Titanium.Controles
     /// <summary>
     /// Lógica interna para AutorizacaoEspecial.xaml
     /// </summary>
-    public class AutorizacaoEspecial : Window, System.Windows.Markup.IComponentConnector
+    public partial class AutorizacaoEspecial : Window, System.Windows.Markup.IComponentConnector
     {
 
         public event EventHandler SelecaoSucesso;
@@ -98,77 +98,6 @@ namespace Titanium.Controles
             {
                 e.Handled = true;
                 confirmarButton.Focus();
-            }
-        }
-        
-        internal System.Windows.Controls.Image ImagemTextBox;
-        internal System.Windows.Controls.Label mensagemLabel;
-        internal System.Windows.Controls.StackPanel painelGeral;
-        internal TextBox loginTextBox;
-        internal System.Windows.Controls.PasswordBox senhaTextBox;
-        internal TitaniumButton confirmarButton;
-        internal TitaniumButton cancelarButton;
-        private bool _contentLoaded;
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            var resourceLocater = new System.Uri("/Titanium;component/controles/autorizacaoespecial.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\Controles\AutorizacaoEspecial.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
-        {
-            return System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never), System.Diagnostics.DebuggerNonUserCode]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((AutorizacaoEspecial)(target)).PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Window_PreviewKeyDown);
-                    ((AutorizacaoEspecial)(target)).Loaded += new System.Windows.RoutedEventHandler(this.Window_Loaded);
-                    break;
-                case 2:
-                    ImagemTextBox = ((System.Windows.Controls.Image)(target));
-                    break;
-                case 3:
-                    mensagemLabel = ((System.Windows.Controls.Label)(target));
-                    break;
-                case 4:
-                    painelGeral = ((System.Windows.Controls.StackPanel)(target));
-                    break;
-                case 5:
-                    loginTextBox = ((TextBox)(target));
-                    break;
-                case 6:
-                    senhaTextBox = ((System.Windows.Controls.PasswordBox)(target));
-                    senhaTextBox.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.senhaPasswordBox_PreviewKeyDown);
-                    break;
-                case 7:
-                    confirmarButton = ((TitaniumButton)(target));
-                    return;
-                case 8:
-                    cancelarButton = ((TitaniumButton)(target));
-                    return;
-                default:
-                    _contentLoaded = true;
-                    return;
             }
         }
     }

@@ -2,7 +2,7 @@ using System.Windows.Input;
 
 namespace Titanium.Controles
 {
-    public class MensagemStatusWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
+    public partial class MensagemStatusWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
     {
 
         public MensagemStatusWindow(string textoMensagem, CorFundo corFundoJanela)
@@ -44,36 +44,6 @@ namespace Titanium.Controles
                     break;
                 case CorFundo.VERMELHO:
                     mensagemStackPanel.Background = Resources[@"FundoVermelho"] as System.Windows.Media.LinearGradientBrush;
-                    break;
-            }
-        }
-
-        internal System.Windows.Controls.StackPanel mensagemStackPanel;
-        internal System.Windows.Controls.Label MensagemLabel;
-        private bool _contentLoaded;
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0"), System.Diagnostics.DebuggerNonUserCode]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded) return;
-
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Titanium;component/controles/mensagemstatus.xaml", System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never), System.Diagnostics.DebuggerNonUserCode]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    mensagemStackPanel = (System.Windows.Controls.StackPanel)(target);
-                    break;
-                case 2:
-                    MensagemLabel = (System.Windows.Controls.Label)(target);
-                    break;
-                default:
-                    _contentLoaded = true;
                     break;
             }
         }

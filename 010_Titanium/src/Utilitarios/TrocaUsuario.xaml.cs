@@ -11,7 +11,7 @@ namespace Titanium.Utilitarios
     /// <summary>
     /// Lógica interna para TrocaUsuario.xaml
     /// </summary>
-    public class IdentificaUsuario : Window, System.Windows.Markup.IComponentConnector
+    public partial class IdentificaUsuario : Window, System.Windows.Markup.IComponentConnector
     {
         public event EventHandler SelecaoSucesso;
 
@@ -141,75 +141,6 @@ namespace Titanium.Utilitarios
         private void LoginTextBox_OnPreviewKeyDown(object sender, KeyEventArgs e)
         {
             efetuaTabulacao(sender, e);
-        }
-
-        internal System.Windows.Controls.Image ImagemTextBox;
-        internal System.Windows.Controls.StackPanel painelGeral;
-        internal Titanium.Controles.TextBox loginTextBox;
-        internal System.Windows.Controls.PasswordBox senhaTextBox;
-        internal Titanium.Controles.TitaniumButton confirmarButton;
-        internal Titanium.Controles.TitaniumButton cancelarButton;
-        private bool _contentLoaded;
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            var resourceLocater = new System.Uri(
-                "/Titanium;component/controles/trocausuario.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\Controles\TrocaUsuario.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
-        {
-            return System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((IdentificaUsuario)(target)).PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Window_PreviewKeyDown);
-                    break;
-                case 2:
-                    ImagemTextBox = ((System.Windows.Controls.Image)(target));
-                    break;
-                case 3:
-                    painelGeral = ((System.Windows.Controls.StackPanel)(target));
-                    break;
-                case 4:
-                    loginTextBox = ((Titanium.Controles.TextBox)(target));
-                    break;
-                case 5:
-                    senhaTextBox = ((System.Windows.Controls.PasswordBox)(target));
-                    senhaTextBox.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(senhaTextBox_PreviewKeyDown);
-                    break;
-                case 6:
-                    confirmarButton = ((Titanium.Controles.TitaniumButton)(target));
-                    return;
-                case 7:
-                    cancelarButton = ((Titanium.Controles.TitaniumButton)(target));
-                    return;
-                default:
-                    _contentLoaded = true;
-                    return;
-            }
         }
     }
 }

@@ -19,22 +19,12 @@ using Titanium.Utilitarios;
 
 namespace Ralritor.Movimento.NotaFiscal
 {
-	public class SelecaoCartaDeCorrecaoLista : Window, IComponentConnector
+	public partial class SelecaoCartaDeCorrecaoLista : Window, IComponentConnector
 	{
 		public RalritorEntidades Contexto;
 		private fiscal_nfe NotaFiscal;
 
 		private EventHandler selecaoSucesso;
-
-		internal DataGrid cartasCorrecaoDataGrid;
-
-		internal TitaniumButton transmitirButton;
-
-		internal TitaniumButton dacceButton;
-
-		internal TitaniumButton cancelarButton;
-
-		private bool _contentLoaded;
 
 		public event EventHandler SelecaoSucesso
 		{
@@ -256,59 +246,6 @@ namespace Ralritor.Movimento.NotaFiscal
 			this.NotaFiscal.fiscal_nfe_carta_correcao.Remove(fiscal_nfe_carta_correcao);
 			this.Contexto.fiscal_nfe_carta_correcao.DeleteObject(fiscal_nfe_carta_correcao);
 			this.Contexto.SaveChanges();
-		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
-		public void InitializeComponent()
-		{
-			if (this._contentLoaded)
-			{
-				return;
-			}
-			this._contentLoaded = true;
-			Application.LoadComponent(this, new Uri("/Ralritor;component/movimento/notafiscal/selecaocartadecorrecaolista.xaml", UriKind.Relative));
-		}
-
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		[DebuggerNonUserCode]
-		void IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				((SelecaoCartaDeCorrecaoLista)target).Loaded += new RoutedEventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnLoaded);
-				((SelecaoCartaDeCorrecaoLista)target).PreviewKeyDown += new KeyEventHandler(this.SelecaoInformacoesAdicionais_OnPreviewKeyDown);
-				((SelecaoCartaDeCorrecaoLista)target).Deactivated += new EventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnDeactivated);
-				((SelecaoCartaDeCorrecaoLista)target).Activated += new EventHandler(this.SelecaoNotaFiscalListaCartaCorrecao_OnActivated);
-				return;
-			case 2:
-				((TitaniumButton)target).Click += new RoutedEventHandler(this.ExcluiCartaCorrecaoButton_OnClick);
-				return;
-			case 3:
-				((TitaniumButton)target).Click += new RoutedEventHandler(this.NovaCartaCorrecaoButton_OnClick);
-				return;
-			case 4:
-				this.cartasCorrecaoDataGrid = (DataGrid)target;
-				this.cartasCorrecaoDataGrid.LoadingRow += new EventHandler<DataGridRowEventArgs>(this.CartasCorrecaoDataGrid_OnLoadingRow);
-				return;
-			case 5:
-				this.transmitirButton = (TitaniumButton)target;
-				this.transmitirButton.Click += new RoutedEventHandler(this.transmitirButton_OnClick);
-				return;
-			case 6:
-				this.dacceButton = (TitaniumButton)target;
-				this.dacceButton.Click += new RoutedEventHandler(this.dacceButton_OnClick);
-				return;
-			case 7:
-				this.cancelarButton = (TitaniumButton)target;
-				this.cancelarButton.Click += new RoutedEventHandler(this.cancelarButton_OnClick);
-				return;
-			default:
-				this._contentLoaded = true;
-				return;
-			}
 		}
 	}
 }

@@ -20,42 +20,11 @@ using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace Titanium.Cadastro.Transportadores
 {
-    public class GridDetalheTransportadores : UserControl, IDetalheGrid, System.Windows.Markup.IComponentConnector
+    public partial class GridDetalheTransportadores : UserControl, IDetalheGrid, System.Windows.Markup.IComponentConnector
     {
         private static BindingListCollectionView View;
         
         private readonly TitaniumEntidades Contexto;
-
-        internal System.Windows.Controls.StackPanel camposGrid;
-        internal TextBox nomeMotoristaTextBox;
-        internal ComboBox rodadoComboBox;
-        internal TextBoxMascarada numeroCpfMotoristaTextBox;
-        internal TextBox nume_rgTextBox;
-        internal TextBoxMascarada placaVeiculoTextBox;
-        internal ComboBox ufPlacaVeiculoTextBox;
-        internal ComboBox carroceriaCaminhaoComboBox;
-        internal TextBox nomeProprietarioTextBox;
-        internal TextBoxMascarada numeroCpfProprietarioTextBox;
-        internal TextBoxMascarada cepTextBox;
-        internal ComboBox ufComboBox;
-        internal Label municipioSemUfLabel;
-        internal Label municipioLabel;
-        internal ComboBox municipioComboBox;
-        internal Label exteriorLabel;
-        internal PesquisaButton municipioPesquisaButton;
-        internal TextBoxMascarada placaCarreta1TextBox;
-        internal ComboBox ufPlacaCarreta1ComboBox;
-        internal ComboBox carroceriaCarreta1ComboBox;
-        internal TextBoxMascarada placaCarreta2TextBox;
-        internal ComboBox ufPlacaCarreta2ComboBox;
-        internal ComboBox carroceriaCarreta2ComboBox;
-        internal TextBoxMascarada placaCarreta3TextBox;
-        internal ComboBox ufPlacaCarreta3ComboBox;
-        internal ComboBox carroceriaCarreta3ComboBox;
-        internal ComboBox transportadoraComboBox;
-        internal PesquisaButton transportadorasPesquisaButton;
-        internal TextBox obeservacoesTextBox;
-        private bool _contentLoaded;
 
         private List<string> _errosValidacao;
 
@@ -413,129 +382,6 @@ namespace Titanium.Cadastro.Transportadores
         private void placaVeiculoTextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
 
-        }
-        
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-            {
-                return;
-            }
-            this._contentLoaded = true;
-            Uri resourceLocater = new Uri("/Titanium;component/cadastro/transportadores/transportadores.xaml", UriKind.Relative);
-            Application.LoadComponent(this, resourceLocater);
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal Delegate _CreateDelegate(Type delegateType, string handler)
-        {
-            return Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [DebuggerNonUserCode]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((FrameworkElement) target).Loaded += new RoutedEventHandler(UserControl_Loaded);
-                    return;
-                case 2:
-                    this.camposGrid = (StackPanel) target;
-                    return;
-                case 3:
-                    this.nomeMotoristaTextBox = (TextBox) target;
-                    return;
-                case 4:
-                    this.rodadoComboBox = (ComboBox) target;
-                    return;
-                case 5:
-                    this.numeroCpfMotoristaTextBox = (TextBoxMascarada) target;
-                    return;
-                case 6:
-                    this.nume_rgTextBox = (TextBox) target;
-                    return;
-                case 7:
-                    this.placaVeiculoTextBox = (TextBoxMascarada) target;
-                    return;
-                case 8:
-                    this.ufPlacaVeiculoTextBox = (ComboBox) target;
-                    return;
-                case 9:
-                    this.carroceriaCaminhaoComboBox = (ComboBox) target;
-                    return;
-                case 10:
-                    this.nomeProprietarioTextBox = (TextBox) target;
-                    return;
-                case 11:
-                    this.numeroCpfProprietarioTextBox = (TextBoxMascarada) target;
-                    return;
-                case 12:
-                    this.cepTextBox = (TextBoxMascarada) target;
-                    return;
-                case 13:
-                    this.ufComboBox = (ComboBox) target;
-                    return;
-                case 14:
-                    this.municipioSemUfLabel = (Label) target;
-                    return;
-                case 15:
-                    this.municipioLabel = (Label) target;
-                    return;
-                case 16:
-                    this.municipioComboBox = (ComboBox) target;
-                    return;
-                case 17:
-                    this.exteriorLabel = (Label) target;
-                    return;
-                case 18:
-                    this.municipioPesquisaButton = (PesquisaButton) target;
-                    return;
-                case 19:
-                    this.placaCarreta1TextBox = (TextBoxMascarada) target;
-                    return;
-                case 20:
-                    this.ufPlacaCarreta1ComboBox = (ComboBox) target;
-                    return;
-                case 21:
-                    this.carroceriaCarreta1ComboBox = (ComboBox) target;
-                    return;
-                case 22:
-                    this.placaCarreta2TextBox = (TextBoxMascarada) target;
-                    return;
-                case 23:
-                    this.ufPlacaCarreta2ComboBox = (ComboBox) target;
-                    return;
-                case 24:
-                    this.carroceriaCarreta2ComboBox = (ComboBox) target;
-                    return;
-                case 25:
-                    this.placaCarreta3TextBox = (TextBoxMascarada) target;
-                    return;
-                case 26:
-                    this.ufPlacaCarreta3ComboBox = (ComboBox) target;
-                    return;
-                case 27:
-                    this.carroceriaCarreta3ComboBox = (ComboBox) target;
-                    return;
-                case 28:
-                    this.transportadoraComboBox = (ComboBox) target;
-                    return;
-                case 29:
-                    this.transportadorasPesquisaButton = (PesquisaButton) target;
-                    return;
-                case 30:
-                    this.obeservacoesTextBox = (TextBox) target;
-                    return;
-                default:
-                    this._contentLoaded = true;
-                    return;
-            }
         }
     }
 }
