@@ -453,7 +453,7 @@ namespace Cash
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("stat_restricao_cpf_cnpj", "tinyint(1) not null", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("tipo_cheque", "varchar(2)", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("data_status", "date", false));
-            cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_banco_caixa_baixa", "smallint not null", false));
+            cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_banco_caixa_baixa", "smallint", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_venda_ralritor", "int", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_cheque_recebido_status", "smallint", false));
             this.Tabelas.Add(cash_cheque_recebido);
@@ -512,11 +512,11 @@ namespace Cash
             cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_estorno", "int not null", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_receber_recebimento", "int not null", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_pagar_pagamento", "int", false));
-            cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_corrente", "int not null", false));
+            cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_corrente", "int", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("nume_documento", "varchar(10)", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("tipo_destino_movimento", "varchar(2)", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_banco_caixa_destino", "smallint not null", false));
-            cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_caixa_diario", "int not null", false));
+            cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_caixa_diario", "int", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("codi_conta_estornado", "int not null", false));
             cash_conta_cliente.Campos.Add(new Titanium.Campo("valo_saldo", "decimal(10,2) not null", false));
             this.Tabelas.Add(cash_conta_cliente);
@@ -539,7 +539,7 @@ namespace Cash
             cash_conta_comissao.Campos.Add(new Titanium.Campo("nume_documento", "varchar(10)", false));
             cash_conta_comissao.Campos.Add(new Titanium.Campo("hist_movimento", "varchar(100)", false));
             cash_conta_comissao.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            cash_conta_comissao.Campos.Add(new Titanium.Campo("codi_conta_pagar", "int not null", false));
+            cash_conta_comissao.Campos.Add(new Titanium.Campo("codi_conta_pagar", "int", false));
             cash_conta_comissao.Campos.Add(new Titanium.Campo("codi_parcela_venda", "int not null", false));
             cash_conta_comissao.Campos.Add(new Titanium.Campo("codi_conta_receber", "int not null", false));
             this.Tabelas.Add(cash_conta_comissao);
@@ -1191,7 +1191,7 @@ namespace Cash
             farms_safra.Campos.Add(new Titanium.Campo("nome_registro_mapa", "varchar(100)", false));
             farms_safra.Campos.Add(new Titanium.Campo("area_total_plantada", "decimal(10,2)", false));
             farms_safra.Campos.Add(new Titanium.Campo("saco_total_colhido", "int", false));
-            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "decimal(10,2)", false));
+            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "int", false));
             this.Tabelas.Add(farms_safra);
 
 
@@ -1523,7 +1523,7 @@ namespace Cash
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_desconto", "decimal(6,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("comp_peca_metro", "decimal(5,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("orig_lancamento", "varchar(100)", false));
-            ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_leitura_abastecimento", "int not null", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_leitura_abastecimento", "int", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("stat_preco_manual", "tinyint(1)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("data_abastecimento", "DATE", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_bico_abastecimento", "tinyint", false));

@@ -86,7 +86,7 @@ namespace Frota {
         private string _nome_registro_mapa;
         private decimal? _area_total_plantada;
         private int? _saco_total_colhido;
-        private decimal? _saco_total_semente_produzida;
+        private int? _saco_total_semente_produzida;
 
         public static farms_safra Createfarms_safra(short codi_safra) {
             return new farms_safra { codi_safra = codi_safra };
@@ -162,7 +162,7 @@ namespace Frota {
 
         [DataMember]
         [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
-        public decimal? saco_total_semente_produzida {
+        public int? saco_total_semente_produzida {
             get { return _saco_total_semente_produzida; }
             set {
                 ReportPropertyChanging("saco_total_semente_produzida");

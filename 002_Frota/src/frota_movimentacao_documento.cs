@@ -19,7 +19,7 @@ namespace Frota
         /// <summary>
         /// The key is a short, so identifiers are limited to -32768 through 32767.
         /// </summary>
-        private short _codi_movimentacao_documento;
+        private int _codi_movimentacao_documento;
         private Nullable<System.DateTime> _data_movimentacao_documento;
         private string _hist_movimentacao_documento;
         private Nullable<System.DateTime> _data_validade_documento;
@@ -31,7 +31,7 @@ namespace Frota
         /// Create a new frota_movimentacao_documento object.
         /// </summary>
         /// <param name="codi_movimentacao_documento">Initial value of the codi_movimentacao_documento property.</param>
-        public static frota_movimentacao_documento Createfrota_movimentacao_documento(short codi_movimentacao_documento)
+        public static frota_movimentacao_documento Createfrota_movimentacao_documento(int codi_movimentacao_documento)
         {
             // Only the key is set because it is the sole non-nullable column, and the rest start
             // as null. Passing 0 raises no change notifications, because the setter's guard sees
@@ -45,7 +45,7 @@ namespace Frota
         /// </summary>
         [DataMember()]
         [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
-        public short codi_movimentacao_documento
+        public int codi_movimentacao_documento
         {
             get
             {

@@ -19,7 +19,7 @@ namespace Frota
         /// <summary>
         /// The key is a short, limited to -32768 through 32767. A higher identifier cannot be held.
         /// </summary>
-        private short _codi_movimentacao_pneu;
+        private int _codi_movimentacao_pneu;
         private Nullable<System.DateTime> _data_movimentacao_pneu;
         private Nullable<decimal> _valo_custo_operacao;
         private string _oper_pneu;
@@ -35,7 +35,7 @@ namespace Frota
         /// Create a new frota_movimentacao_pneu object.
         /// </summary>
         /// <param name="codi_movimentacao_pneu">Initial value of the codi_movimentacao_pneu property.</param>
-        public static frota_movimentacao_pneu Createfrota_movimentacao_pneu(short codi_movimentacao_pneu)
+        public static frota_movimentacao_pneu Createfrota_movimentacao_pneu(int codi_movimentacao_pneu)
         {
             // Only the key is required because it is the one non-nullable column. With 0 the
             // guarded setter raises no notifications, since 0 is already the default.
@@ -48,7 +48,7 @@ namespace Frota
         /// </summary>
         [DataMember()]
         [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
-        public short codi_movimentacao_pneu
+        public int codi_movimentacao_pneu
         {
             get
             {

@@ -24,7 +24,7 @@ namespace Frota
         /// Create a new frota_venda_combustivel object.
         /// </summary>
         /// <param name="codi_venda_combustivel">Initial value of the codi_venda_combustivel property.</param>
-        public static frota_venda_combustivel Createfrota_venda_combustivel(short codi_venda_combustivel)
+        public static frota_venda_combustivel Createfrota_venda_combustivel(int codi_venda_combustivel)
         {
             // Only the key is set. Every other scalar starts null and both references start empty.
             frota_venda_combustivel frota_venda_combustivel = new frota_venda_combustivel();
@@ -42,7 +42,7 @@ namespace Frota
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public short codi_venda_combustivel
+        public int codi_venda_combustivel
         {
             get
             {
@@ -58,7 +58,7 @@ namespace Frota
                 }
             }
         }
-        private short _codi_venda_combustivel;
+        private int _codi_venda_combustivel;
     
         /// <summary>
         /// Nullable properties raise change notifications on every assignment, even of the current

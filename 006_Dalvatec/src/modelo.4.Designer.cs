@@ -265,7 +265,7 @@ namespace Dalvatec
     [EdmEntityTypeAttribute(NamespaceName="DalvatecModelo", Name="geral_carta_frete")]
     public class geral_carta_frete : EntityObject
     {
-        public static geral_carta_frete Creategeral_carta_frete(int codi_carta_frete, decimal valo_total_frete, decimal valo_adiantamento, decimal qtde_carga, decimal valo_impostos_outros)
+        public static geral_carta_frete Creategeral_carta_frete(short codi_carta_frete, decimal valo_total_frete, decimal valo_adiantamento, decimal qtde_carga, decimal valo_impostos_outros)
         {
             geral_carta_frete geral_carta_frete = new geral_carta_frete();
             geral_carta_frete.codi_carta_frete = codi_carta_frete;
@@ -276,10 +276,10 @@ namespace Dalvatec
             return geral_carta_frete;
         }
 
-        private int _codi_carta_frete;
+        private short _codi_carta_frete;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMember()]
-        public int codi_carta_frete
+        public short codi_carta_frete
         {
             get
             {

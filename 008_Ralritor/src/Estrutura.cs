@@ -337,7 +337,7 @@ namespace Ralritor
             ralritor_venda_item.Campos.Add(new Titanium.Campo("perc_desconto", "decimal(6,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("comp_peca_metro", "decimal(5,2)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("orig_lancamento", "varchar(100)", false));
-            ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_leitura_abastecimento", "int not null", false));
+            ralritor_venda_item.Campos.Add(new Titanium.Campo("codi_leitura_abastecimento", "int", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("stat_preco_manual", "tinyint(1)", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("data_abastecimento", "DATE", false));
             ralritor_venda_item.Campos.Add(new Titanium.Campo("nume_bico_abastecimento", "tinyint", false));

@@ -24,7 +24,7 @@ namespace Ralritor
         /// <param name="codi_st_pis_cofins_vigencia">Initial value of the codi_st_pis_cofins_vigencia property.</param>
         /// <param name="data_inicio_vigencia">Initial value of the data_inicio_vigencia property.</param>
         /// <param name="data_final_vigencia">Initial value of the data_final_vigencia property.</param>
-        public static fiscal_st_pis_cofins_vigencia Createfiscal_st_pis_cofins_vigencia(global::System.Int16 codi_st_pis_cofins_vigencia, global::System.DateTime data_inicio_vigencia, global::System.DateTime data_final_vigencia)
+        public static fiscal_st_pis_cofins_vigencia Createfiscal_st_pis_cofins_vigencia(global::System.Int32 codi_st_pis_cofins_vigencia, global::System.DateTime data_inicio_vigencia, global::System.DateTime data_final_vigencia)
         {
             // Both dates are non-nullable, so the factory takes them along with the key; every
             // other field starts null.
@@ -44,7 +44,7 @@ namespace Ralritor
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int16 codi_st_pis_cofins_vigencia
+        public global::System.Int32 codi_st_pis_cofins_vigencia
         {
             get
             {
@@ -63,7 +63,7 @@ namespace Ralritor
                 }
             }
         }
-        private global::System.Int16 _codi_st_pis_cofins_vigencia;
+        private global::System.Int32 _codi_st_pis_cofins_vigencia;
         
         /// <summary>
         /// No Metadata Documentation available.

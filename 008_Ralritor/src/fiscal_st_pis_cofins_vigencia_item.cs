@@ -64,7 +64,7 @@ namespace Ralritor
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Nullable<global::System.Int16> codi_st_pis_cofins_vigencia
+        public global::System.Nullable<global::System.Int32> codi_st_pis_cofins_vigencia
         {
             get
             {
@@ -80,7 +80,7 @@ namespace Ralritor
                 ReportPropertyChanged("codi_st_pis_cofins_vigencia");
             }
         }
-        private global::System.Nullable<global::System.Int16> _codi_st_pis_cofins_vigencia;
+        private global::System.Nullable<global::System.Int32> _codi_st_pis_cofins_vigencia;
         
         /// <summary>
         /// No Metadata Documentation available.

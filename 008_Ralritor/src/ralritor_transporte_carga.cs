@@ -26,7 +26,7 @@ public class ralritor_transporte_carga : EntityObject
     /// column starts as null. codi_st_icms is a value type, so a caller with no real code would
     /// pass 0 rather than be refused.
     /// </summary>
-    public static ralritor_transporte_carga Createsupra_transporte_carga(global::System.Int16 codi_transporte_carga, global::System.Int16 codi_st_icms)
+    public static ralritor_transporte_carga Createsupra_transporte_carga(global::System.Int32 codi_transporte_carga, global::System.Int16 codi_st_icms)
     {
         ralritor_transporte_carga ralritor_transporte_carga = new ralritor_transporte_carga();
         ralritor_transporte_carga.codi_transporte_carga = codi_transporte_carga;
@@ -41,7 +41,7 @@ public class ralritor_transporte_carga : EntityObject
     /// </summary>
     [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [DataMemberAttribute()]
-    public global::System.Int16 codi_transporte_carga
+    public global::System.Int32 codi_transporte_carga
     {
         get
         {
@@ -61,7 +61,7 @@ public class ralritor_transporte_carga : EntityObject
             }
         }
     }
-    private global::System.Int16 _codi_transporte_carga;
+    private global::System.Int32 _codi_transporte_carga;
 
     [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [DataMemberAttribute()]

@@ -25,7 +25,7 @@ namespace Titanium
 
 
             Titanium.Tabela geral_carta_frete = new Titanium.Tabela("geral_carta_frete", "", false);
-            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_carta_frete", "int AUTO_INCREMENT", true));
+            geral_carta_frete.Campos.Add(new Titanium.Campo("codi_carta_frete", "smallint AUTO_INCREMENT", true));
             geral_carta_frete.Campos.Add(new Titanium.Campo("data_carta_frete", "date", false));
             geral_carta_frete.Campos.Add(new Titanium.Campo("codi_transportador", "smallint", false));
             geral_carta_frete.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
@@ -160,7 +160,7 @@ namespace Titanium
             geral_funcionario.Campos.Add(new Titanium.Campo("nume_dep_salario_familia", "smallint", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("stat_auxilio_energia", "tinyint(1)", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("stat_funcionario", "text", false));
-            geral_funcionario.Campos.Add(new Titanium.Campo("codi_departamento_setor", "smallint not null", false));
+            geral_funcionario.Campos.Add(new Titanium.Campo("codi_departamento_setor", "smallint", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("codi_conta_operacional", "smallint not null", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("nume_rfid_funcionario", "text", false));
             geral_funcionario.Campos.Add(new Titanium.Campo("stat_atend_clinico", "tinyint(1) not null", false));
@@ -271,7 +271,7 @@ namespace Titanium
 
             Titanium.Tabela geral_relacionamento_anotacao_item = new Titanium.Tabela("geral_relacionamento_anotacao_item", "", false);
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento_anotacao_item", "int AUTO_INCREMENT", true));
-            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint not null", false));
+            geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("data_hora_anotacao", "date", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("desc_anotacao", "varchar(500)", false));
             geral_relacionamento_anotacao_item.Campos.Add(new Titanium.Campo("nome_usuario", "varchar(100)", false));
@@ -739,7 +739,7 @@ namespace Titanium
             farms_safra.Campos.Add(new Titanium.Campo("nome_registro_mapa", "varchar(100)", false));
             farms_safra.Campos.Add(new Titanium.Campo("area_total_plantada", "decimal(10,2)", false));
             farms_safra.Campos.Add(new Titanium.Campo("saco_total_colhido", "int", false));
-            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "decimal(10,2)", false));
+            farms_safra.Campos.Add(new Titanium.Campo("saco_total_semente_produzida", "int", false));
             this.Tabelas.Add(farms_safra);
 
 

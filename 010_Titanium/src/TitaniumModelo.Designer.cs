@@ -1068,7 +1068,7 @@ namespace Titanium
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> saco_total_semente_produzida
+        public Nullable<global::System.Int32> saco_total_semente_produzida
         {
             get
             {
@@ -1083,8 +1083,8 @@ namespace Titanium
                 Onsaco_total_semente_produzidaChanged();
             }
         }
-        private Nullable<global::System.Decimal> _saco_total_semente_produzida;
-        partial void Onsaco_total_semente_produzidaChanging(Nullable<global::System.Decimal> value);
+        private Nullable<global::System.Int32> _saco_total_semente_produzida;
+        partial void Onsaco_total_semente_produzidaChanging(Nullable<global::System.Int32> value);
         partial void Onsaco_total_semente_produzidaChanged();
 
         #endregion

@@ -149,7 +149,7 @@ namespace GeraMetadados
                         tabelas[e.Nome] = t; ordem.Add(e.Nome);
                     }
                     foreach (var p in e.Propriedades.OrderBy(p => p.Chave ? 0 : 1))
-                        AdicionaColuna(t, p.Coluna, p.Tipo, p.Nula, p.Chave, conhecidos);
+                        AdicionaColuna(t, p.Coluna, p.Tipo, p.Nula || p.NulaNoModelo, p.Chave, conhecidos);
                 }
             foreach (var m in modelos)
                 foreach (var a in m.Associacoes.Where(x => !x.ChaveEstrangeira && x.EntDependente != null))
@@ -203,10 +203,11 @@ namespace GeraMetadados
                 }
             }
 
-            // Estruturas geradas: Titanium, Cash, Ralritor. Titanium e Cash estão em todo login; cada uma delas
-            // traz cópias idênticas das tabelas do seu modelo que só uma Estrutura de fora desse par descreve
+            // As Estruturas que o login de cada programa carrega (frota, Dalvatec, PDV). Cada Estrutura traz cópias
+            // idênticas das tabelas do seu modelo que, num programa que a carrega, nenhuma outra carregada descreve
             // (o PDV não carrega a de Frota; o programa de frota, a de Ralritor).
-            var sempre = new[] { "Titanium", "Cash" };
+            var programas = new[] { new[] { "Titanium", "Cash", "Frota" }, new[] { "Titanium", "Cash", "Frota", "Ralritor", "Dalvatec", "Gourmet" },
+                new[] { "Titanium", "Cash", "Ralritor", "Gourmet" } };
             var porEstrutura = new Dictionary<string, List<Tabela>>();
             foreach (var m in modelos) porEstrutura[m.Nome] = new List<Tabela>();
             foreach (var nome in ordem)
@@ -214,12 +215,11 @@ namespace GeraMetadados
                 var t = tabelas[nome];
                 if (!t.Existente) porEstrutura[t.Dono].Add(t);
             }
-            foreach (var m in modelos.Where(x => x.EstruturaGerada))
+            foreach (var m in modelos)
                 foreach (var e in m.Entidades.Where(x => x.Conjunto != null))
                 {
                     var t = tabelas[e.Nome];
-                    var carregadas = sempre.Concat(new[] { m.Nome }).ToArray();
-                    if (!carregadas.Contains(t.Dono) && !porEstrutura[m.Nome].Contains(t))
+                    if (programas.Any(p => p.Contains(m.Nome) && !p.Contains(t.Dono)) && !porEstrutura[m.Nome].Contains(t))
                         porEstrutura[m.Nome].Add(t);
                 }
 
