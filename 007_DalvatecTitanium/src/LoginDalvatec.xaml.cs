@@ -320,6 +320,7 @@ namespace DalvatecTitanium
             estruturaAndamento.AddRange(estruturaFrota.Tabelas);
             estruturaAndamento.AddRange(estruturaRalritor.Tabelas);
             estruturaAndamento.AddRange(estruturaDalvatec.Tabelas);
+            estruturaAndamento.AddRange(new Gourmet.Estrutura().Tabelas);
             var estruturaAndamentoBase = new EstruturaBase(estruturaAndamento);
             estruturaAndamentoBase.VerificaEstruturaAsync(true, classesEntidades);
 

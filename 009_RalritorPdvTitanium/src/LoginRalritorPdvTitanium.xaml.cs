@@ -262,6 +262,7 @@ namespace RalritorPdvTitanium {
                 tabelas.AddRange(new Titanium.Estrutura().Tabelas);
                 tabelas.AddRange(new Cash.Estrutura().Tabelas);
                 tabelas.AddRange(new Ralritor.Estrutura().Tabelas);
+                tabelas.AddRange(new Gourmet.Estrutura().Tabelas);
 
                 new EstruturaBase(tabelas).VerificaEstruturaAsync(true, usings);
 
