@@ -108,6 +108,22 @@ namespace Titanium.Tests.Database
         static readonly string[] numericos = { "tinyint", "utinyint", "smallint", "int", "bigint", "decimal", "double", "float" };
         public static bool Numerico(string tipo) { return numericos.Contains(tipo); }
 
+        static readonly Dictionary<string, (decimal Min, decimal Max)> faixas = new Dictionary<string, (decimal, decimal)>
+        {
+            { "SByte", (sbyte.MinValue, sbyte.MaxValue) }, { "Byte", (byte.MinValue, byte.MaxValue) }, { "Int16", (short.MinValue, short.MaxValue) },
+            { "Int32", (int.MinValue, int.MaxValue) }, { "Int64", (long.MinValue, long.MaxValue) },
+        };
+
+        /// <summary>Whether the EDM type of an entity property takes every value of a numeric MySQL type.</summary>
+        public static bool Cabe(string tipoMySql, string tipoEntidade)
+        {
+            string coluna = TipoEdm(tipoMySql);
+            if (faixas.ContainsKey(coluna) && faixas.ContainsKey(tipoEntidade))
+                return faixas[tipoEntidade].Min <= faixas[coluna].Min && faixas[coluna].Max <= faixas[tipoEntidade].Max;
+            if (tipoEntidade == "Decimal") return faixas.ContainsKey(coluna) || coluna == "Decimal";
+            return (tipoEntidade == "Double" || tipoEntidade == "Single") && (faixas.ContainsKey(coluna) || coluna == "Single");
+        }
+
         /// <summary>The EDM primitive type that a MySQL store type reads into.</summary>
         public static string TipoEdm(string tipo)
         {

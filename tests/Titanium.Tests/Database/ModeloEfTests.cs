@@ -87,17 +87,21 @@ namespace Titanium.Tests.Database
                     var mysql = ModeloEf.TipoMySql(campo.Atributos);
                     string tipoSsdl = (string)propriedade.Attribute("Type");
                     string tipoEntidade = (string)entidade.Elements(C + "Property").FirstOrDefault(p => (string)p.Attribute("Name") == (string)propriedade.Attribute("Name"))?.Attribute("Type");
+                    bool chaveDoModelo = tipo.Element(S + "Key").Elements().Any(k => (string)k.Attribute("Name") == (string)propriedade.Attribute("Name"));
                     if (tipoSsdl != mysql.Tipo)
                     {
-                        // Only a number that the entity class holds in another numeric type: MySQL converts it on reading.
-                        bool entidadeExige = ModeloEf.Numerico(mysql.Tipo) && ModeloEf.Numerico(tipoSsdl)
-                            && ModeloEf.TipoEdm(tipoSsdl) == tipoEntidade && ModeloEf.TipoEdm(mysql.Tipo) != tipoEntidade;
-                        if (!entidadeExige) erros.Add(coluna + ": " + tipoSsdl + ", a Estrutura cria " + campo.Atributos);
+                        // Only a number that the entity class holds in a type that takes every value of the column: MySQL
+                        // converts it on reading. Not a key: EF takes a key's value as the reader gives it and checks its type.
+                        bool entidadeLe = !chaveDoModelo && ModeloEf.Numerico(mysql.Tipo) && ModeloEf.Numerico(tipoSsdl)
+                            && ModeloEf.TipoEdm(tipoSsdl) == tipoEntidade && ModeloEf.Cabe(mysql.Tipo, tipoEntidade);
+                        if (!entidadeLe) erros.Add(coluna + ": " + tipoSsdl + (chaveDoModelo ? " (chave)" : "") + ", a Estrutura cria " + campo.Atributos);
                     }
                     else if ((int?)propriedade.Attribute("MaxLength") != mysql.Tamanho || (int?)propriedade.Attribute("Precision") != mysql.Precisao || (int?)propriedade.Attribute("Scale") != mysql.Escala)
                         erros.Add(coluna + ": tamanho ou precisão diferentes de " + campo.Atributos);
                     if ((string)propriedade.Attribute("Nullable") == "false" && !mysql.NaoNulo && !campo.Chave)
                         erros.Add(coluna + ": não nula no modelo, nula na Estrutura");
+                    if ((string)propriedade.Attribute("Nullable") != "false" && mysql.NaoNulo && !mysql.AutoIncremento && !campo.Atributos.ToLowerInvariant().Contains("default"))
+                        erros.Add(coluna + ": nula no modelo, not null sem valor padrão na Estrutura");
                     if (((string)propriedade.Attribute("StoreGeneratedPattern") == "Identity") != mysql.AutoIncremento)
                         erros.Add(coluna + ": AUTO_INCREMENT diferente de " + campo.Atributos);
                 }
