@@ -327,10 +327,10 @@ namespace Titanium.Cadastro.PontoAcesso
                     item.path_impressora_nfce = printDialog.PrinterSettings.PrinterName;
                 else
                     if (((PesquisaButton) sender).Name.Contains("Bebida"))
-                        item.path_impressora_nfce = printDialog.PrinterSettings.PrinterName;
+                        item.path_impressora_bebida = printDialog.PrinterSettings.PrinterName;
                     else
                         if (((PesquisaButton) sender).Name.Contains("Cozinha"))
-                            item.path_impressora_nfce = printDialog.PrinterSettings.PrinterName;
+                            item.path_impressora_cozinha = printDialog.PrinterSettings.PrinterName;
                         else
                             if (((PesquisaButton) sender).Name.Contains("CaixaDiario"))
                                 item.path_impressora_caixa_diario = printDialog.PrinterSettings.PrinterName;
