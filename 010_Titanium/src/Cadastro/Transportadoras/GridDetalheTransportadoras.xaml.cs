@@ -310,16 +310,16 @@ namespace Titanium.Cadastro.Transportadoras {
 
         /// <summary>
         /// Toggling ICMS always clears the state registration so it gets typed again for the new
-        /// state.
+        /// state; the value the binding brings when a record opens is no toggle.
         /// </summary>
         private void StatIcmsComboBox_OnChecked(object sender, RoutedEventArgs e) {
-            if (inscricaoEstadualTextBox == null || View.CurrentItem==null) return;
+            if (inscricaoEstadualTextBox == null || View.CurrentItem==null || !statIcmsCheckBox.IsFocused) return;
             (View.CurrentItem as geral_transportadora).nume_inscricao_estadual = "";
             inscricaoEstadualTextBox.Focus();
         }
 
         private void StatIcmsComboBox_OnUnchecked(object sender, RoutedEventArgs e) {
-            if (inscricaoEstadualTextBox == null || View.CurrentItem == null) return;
+            if (inscricaoEstadualTextBox == null || View.CurrentItem == null || !statIcmsCheckBox.IsFocused) return;
             (View.CurrentItem as geral_transportadora).nume_inscricao_estadual = "";
         }
     }
