@@ -39,8 +39,8 @@ namespace Cash.VendaRalritor
             Contexto = contexto;
 
             // The context is shared statically with the trace and the loader, so each newly opened
-            // detail replaces it for everyone.
-            DataContext = Contexto.ralritor_venda;
+            // detail replaces it for everyone. The fields show the sale that the view holds.
+            DataContext = view;
 
             InitializeComponent();
 
