@@ -14,11 +14,8 @@ using Titanium.Utilitarios;
 
 namespace Ralritor.Cadastro.TabelasFiscais.Ipi
 {
-    public partial class GridDetalheIpi : UserControl
+    public partial class GridDetalheIpi : UserControl, IDetalheGrid
     {
-        /// <summary>
-        /// Does not declare IDetalheGrid, though it has the same members as the other detail grids.
-        /// </summary>
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
         /// Static view shared by all instances; each constructor replaces it.
@@ -46,8 +43,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ipi
 
         public GridDetalheIpi(RalritorEntidades contexto)
         {
-            // DataContext is set before InitializeComponent, although the two text boxes in the
-            // XAML have no bindings.
+            // DataContext is set before InitializeComponent, so the two text boxes' bindings
+            // resolve against the current row.
             this.DataContext = contexto.fiscal_st_ipi;
             InitializeComponent();
             ErrosValidacao = new List<string>();
