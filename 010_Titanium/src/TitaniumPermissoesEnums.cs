@@ -158,16 +158,16 @@ namespace Titanium
 
     /// <summary>
     /// Permission levels. Each value is the character code of the digit stored in the permission
-    /// matrix; a level grants every lower one (Excluir includes Alterar, Incluir and Visualizar).
-    /// SN rights use Sim.
+    /// matrix, as the users' screen stores it (NivelPermissaoItem: 2 view, 3 include, 4 include and
+    /// change, 5 all); a level grants every lower one. SN rights store 1 and use Sim.
     /// </summary>
     public enum TipoPermissao
     {
         Nenhuma = '0',
-        Visualizar = '1',
-        Incluir = '2',
-        Alterar = '3',
-        Excluir = '4',
+        Visualizar = '2',
+        Incluir = '3',
+        Alterar = '4',
+        Excluir = '5',
         Sim = '1',
         LerIncluirAlterarExcluir = Excluir,
         // Other names under which the programs read these members.

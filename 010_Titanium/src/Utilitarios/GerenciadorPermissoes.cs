@@ -17,19 +17,8 @@ namespace Titanium.Utilitarios
 
             try
             {
-                // Enum values are 1-based positions in the system's matrix string, so a value of 5
-                // reads the fifth character (index 4); a value beyond the matrix length throws and
-                // is treated as an undefined permission.
-                var indiceOperacao = (int)(object)operacao - 1;
-
-                //caso o indice de permissão seja maior ou igual ao fornecido
-                //considera-se que o usuário tem permissão
-                var permissaoUsuario = Int32.Parse(matrizPermissao.ElementAt(indiceOperacao).ToString());
-                // The enum value is cast to a char and parsed as a digit, so each TipoPermissao
-                // value must be the character code of a decimal digit, the same character stored
-                // in the matrix; a non-digit value throws and falls into the catch below.
-                var permissaoOperacao = Int32.Parse(((char)(int)permissao).ToString());
-                var resultado = (permissaoUsuario >= permissaoOperacao);
+                // A position beyond the matrix throws and is treated as an undefined permission.
+                var resultado = PossuiNivel(matrizPermissao, operacao, permissao);
 
                 if (resultado == false)
                 {
@@ -87,13 +76,7 @@ namespace Titanium.Utilitarios
 
             try
             {
-                var indiceOperacao = (int)(object)operacao - 1;
-
-                //caso o indice de permissão seja maior ou igual ao fornecido
-                //considera-se que o usuário tem permissão
-                var permissaoUsuario = Int32.Parse(matrizPermissao.ElementAt(indiceOperacao).ToString());
-                var permissaoOperacao = Int32.Parse(((char)(int)tipoPermissao).ToString());
-                var resultado = (permissaoUsuario >= permissaoOperacao);
+                var resultado = PossuiNivel(matrizPermissao, operacao, tipoPermissao);
 
                 //exibe aviso de acesso restiro se o usuário não tem privilégios
                 if (resultado == false)
@@ -114,6 +97,25 @@ namespace Titanium.Utilitarios
                 mensagem.ShowDialog();
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Whether the level that the matrix holds at the operation's position reaches the level asked.
+        /// </summary>
+        public static bool PossuiNivel(char[] matrizPermissao, Enum operacao, TipoPermissao permissao)
+        {
+            // Enum values are 1-based positions in the system's matrix string, so a value of 5
+            // reads the fifth character (index 4).
+            var indiceOperacao = (int)(object)operacao - 1;
+
+            //caso o indice de permissão seja maior ou igual ao fornecido
+            //considera-se que o usuário tem permissão
+            var permissaoUsuario = Int32.Parse(matrizPermissao.ElementAt(indiceOperacao).ToString());
+            // The enum value is cast to a char and parsed as a digit, so each TipoPermissao
+            // value must be the character code of a decimal digit, the same character stored
+            // in the matrix; a non-digit value throws.
+            var permissaoOperacao = Int32.Parse(((char)(int)permissao).ToString());
+            return (permissaoUsuario >= permissaoOperacao);
         }
 
         public static Boolean DonwloadBoletoValrazo()

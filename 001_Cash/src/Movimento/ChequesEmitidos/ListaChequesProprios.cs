@@ -295,7 +295,7 @@ namespace Cash.Movimento.ChequesEmitidos
             {
                 // A missing permission ends the delete; only a user who has it is asked to
                 // confirm.
-                if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_ExcluirChequeCanceladoSN, TipoPermissao.Visualizar | TipoPermissao.Alterar, Window.GetWindow(this), false) ||
+                if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_ExcluirChequeCanceladoSN, TipoPermissao.Sim, Window.GetWindow(this), false) ||
                     MensagemAlerta.Pergunta(UsuarioRegistrado.nome_usuario + ", esse cheque está cancelado. Deseja excluir assim mesmo ?", CorFundo.Vermelho) == BotaoSelecao.Nao)
                 {
                     return;
@@ -340,7 +340,7 @@ namespace Cash.Movimento.ChequesEmitidos
                 return;
             }
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_CancelarChequeEmitidoSN,
-                TipoPermissao.Visualizar | TipoPermissao.Alterar, Window.GetWindow(this), false))
+                TipoPermissao.Sim, Window.GetWindow(this), false))
             {
                 return;
             }

@@ -830,7 +830,7 @@ namespace Cash.Movimento.ContasReceber
         private void ExcluirButton_OnClick(object sender, RoutedEventArgs e)
         {
             // Reversing a payment requires the reversal permission.
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_EstornarBaixaDeContaAReceberSN, TipoPermissao.Alterar, Window.GetWindow(this)))
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Cash_Movimento_EstornarBaixaDeContaAReceberSN, TipoPermissao.Sim, Window.GetWindow(this)))
             {
                 excluirButton.Focus();
                 return;

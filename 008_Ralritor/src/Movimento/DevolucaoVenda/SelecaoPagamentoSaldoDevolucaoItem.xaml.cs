@@ -389,7 +389,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
         private void ExcluirButton_OnClick(object sender, RoutedEventArgs e)
         {
             var temPermissao = GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_DevolucaoVenda_ExcluiPagamentoRecebimentoSN,
-                TipoPermissao.Excluir, Window.GetWindow(this));
+                TipoPermissao.Sim, Window.GetWindow(this));
             if (!temPermissao)
             {
                 excluirButton.Focus();

@@ -35,7 +35,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			fiscal_nfe itemAtual = View.CurrentItem as fiscal_nfe;
 			if (itemAtual.tipo_destino_mercadoria == "P" || string.IsNullOrEmpty(itemAtual.tipo_destino_mercadoria))
 			{
-				if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_NotaFiscal_GeraEntradaNoEstoqueSN, TipoPermissao.Alterar, Window.GetWindow(this)))
+				if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_NotaFiscal_GeraEntradaNoEstoqueSN, TipoPermissao.Sim, Window.GetWindow(this)))
 					return;
 				var entradaProduto = Contexto.ralritor_entrada_produto.FirstOrDefault(p => p.codi_nf_entrada == itemAtual.codi_nfe && p.situ_entrada_produto == "O");
 				if (entradaProduto == null)

@@ -909,7 +909,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     mensagemEstoqueInsuficiente += "Confirma a Venda do item sem ESTOQUE DISPONÍVEL ?";
                     // Users with the no-stock permission may confirm anyway; others are blocked.
                     if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_VendaDeProdutoSemEstoqueSN,
-                                                                 TipoPermissao.Consulta))
+                                                                 TipoPermissao.Sim))
                     {
                         if (
                             MensagemAlerta.Pergunta(mensagemEstoqueInsuficiente, CorFundo.Laranja, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Botao2_Selecionado)

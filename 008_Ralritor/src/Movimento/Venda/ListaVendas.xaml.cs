@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.Venda
 
             ListaBaseTela.AdicionaNovoBotaoOperacao("Clonar Venda", "Ctrl L", ClonarVendaButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
             if (GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_ExcluirVendaCanceladaSN,
-                TipoPermissao.EXCLUIR, exibeAviso: false)) ListaBaseTela.AdicionaNovoBotaoOperacao("Excluir Venda", "Ctrl X", ExcluirButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
+                TipoPermissao.Sim, exibeAviso: false)) ListaBaseTela.AdicionaNovoBotaoOperacao("Excluir Venda", "Ctrl X", ExcluirButton_OnClick, ListaBase.AlinhamentoBotao.Direita);
             ListaBaseTela.AdicionaParametroPesquisa("Data e Hora", "data_venda");
             ListaBaseTela.AdicionaParametroPesquisa("Nº Venda", "nume_venda_empresa", "D");
             ListaBaseTela.AdicionaParametroPesquisa("Consumidor", "nome_consumidor");
@@ -214,7 +214,7 @@ namespace Ralritor.Movimento.Venda
                     ListaBaseTela.OcultaBotaoIncluir = true;
                 }
             }
-            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_EmiteRelatoriosDeVendasSN, TipoPermissao.EXCLUIR, exibeAviso: false)) ListaBaseTela.OcultaBotaoRelatorio = true;
+            if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_EmiteRelatoriosDeVendasSN, TipoPermissao.Sim, exibeAviso: false)) ListaBaseTela.OcultaBotaoRelatorio = true;
             ListaBaseTela.ListaAtualizada += (param0, param1) =>
             {
                 // On every list refresh, sales with data_venda equal to DateTime.MinValue are
@@ -397,7 +397,7 @@ namespace Ralritor.Movimento.Venda
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
-            else if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelaVendaSN, TipoPermissao.EXCLUIR, exibeAviso: false))
+            else if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelaVendaSN, TipoPermissao.Sim, exibeAviso: false))
             {
                 MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, você não tem permissão para Cancelar Venda.");
                 return;
@@ -417,7 +417,7 @@ namespace Ralritor.Movimento.Venda
                 // confirmation.
                 if (caixaRef != null && !GerenciadorObjetos.EstaNullOuMinValue(caixaRef.data_hora_fechamento))
                 {
-                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelarVendaDeCaixaDiarioFechadoSN, TipoPermissao.EXCLUIR, exibeAviso: false))
+                    if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_CancelarVendaDeCaixaDiarioFechadoSN, TipoPermissao.Sim, exibeAviso: false))
                     {
                         MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, você não tem permissão para Cancelar Venda vinculada a um Caixa Diário FECHADO.");
                         return;
