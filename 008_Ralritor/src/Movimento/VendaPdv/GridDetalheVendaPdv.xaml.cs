@@ -387,6 +387,19 @@ namespace Ralritor.Movimento.VendaPdv
             if (!GridDetalheVenda.VerificaDescontoUsuario(null, itemAtual))
                 return false;
 
+            // The sale takes the open cash session of the access point (a pending one is opened), as the sale screen
+            // does; the money entries of its payment post to it.
+            if (CodigoCaixaDiarioControle == 0)
+                using (var cashEntidade = new CashEntidades(Login.ConexaoStringCash))
+                    CodigoCaixaDiarioControle = Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(cashEntidade, 0, itemAtual.data_venda.Value.Date);
+            if (CodigoCaixaDiarioControle < 1)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não há Movimento de Caixa ABERTO para vincular a Venda.", CorFundo.Vermelho);
+                CodigoCaixaDiarioControle = 0;
+                return false;
+            }
+            itemAtual.codi_caixa_diario_controle = CodigoCaixaDiarioControle;
+
             // Se esta trocando de data e itemAlterado nao é nulo e a data original for diferente da nova
             bool adicionaSubtraiEstoque = !View.IsAddingNew && ItemAlterado != null && ItemAlterado.data_venda != null && itemAtual.data_venda.Value.Date != ItemAlterado.data_venda.Value.Date;
 

@@ -38,8 +38,9 @@ namespace Titanium.Cadastro.Relacionamentos
           public GridDetalheRelacionamentos(TitaniumEntidades contexto)
           {
                ErrosValidacao = new List<string>();
-               // The view is static, so every instance shares the list's current view.
-               View = DetalheRelacionamentos.View;
+               // The view is static, so every instance shares the list's current view; with no detail
+               // open (the agenda update), the grid builds its own over the context, as the carriers' do.
+               View = DetalheRelacionamentos.View ?? (BindingListCollectionView)CollectionViewSource.GetDefaultView(contexto.geral_relacionamento);
                Contexto = contexto;
                InitializeComponent();              
                var relacionamentoAtual = (View.CurrentItem as geral_relacionamento);

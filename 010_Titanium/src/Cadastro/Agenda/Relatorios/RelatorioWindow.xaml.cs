@@ -40,7 +40,8 @@ namespace Titanium.Cadastro.Agenda.Relatorios
         }
 
         /// <summary>
-        /// Shows a warning when nothing is selected or the selection has no report class.
+        /// Shows a warning when nothing is selected or the selection has no report class; else
+        /// hands the report on to the viewer.
         /// </summary>
         private void GerarRelatorio(object sender, RoutedEventArgs e)
         {
@@ -53,6 +54,8 @@ namespace Titanium.Cadastro.Agenda.Relatorios
                     CorFundo.CINZA, 0);
                 return;
             }
+            relatorio.Parametros.Clear();
+            new Report(relatorio, true);
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
