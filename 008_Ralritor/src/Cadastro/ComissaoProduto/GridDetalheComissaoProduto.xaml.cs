@@ -395,7 +395,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
 
         private void grupoProdutoPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            var listaGrupoProduto = new ListaGrupoProduto{ ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = grupoProdutoComboBox, TipoComboBoxItem = typeof(FormasPagamentoItem) } };
+            var listaGrupoProduto = new ListaGrupoProduto{ ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = grupoProdutoComboBox, TipoComboBoxItem = typeof(GrupoProdutoItem) } };
 
             var popUp = new Popup(listaGrupoProduto, Window.GetWindow(this));
             popUp.ShowDialog();

@@ -91,32 +91,32 @@ namespace Ralritor.Cadastro.DepartamentoProduto
             // The current selection is read before ItemsSource is replaced so an account already
             // chosen survives. Otherwise the first account whose text contains "VENDA" is chosen,
             // or null if none does.
-            var contaFiltrada0 = contaOperacionalVendaEmp1ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada0 = contaOperacionalVendaEmp1ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp1ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp1ComboBox.SelectedValue = contaFiltrada0;
 
             //  VENDA
-            var contaFiltrada1 = contaOperacionalVendaEmp2ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada1 = contaOperacionalVendaEmp2ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp2ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp2ComboBox.SelectedValue = contaFiltrada1;
 
             //  VENDA
-            var contaFiltrada2 = contaOperacionalVendaEmp3ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada2 = contaOperacionalVendaEmp3ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp3ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp3ComboBox.SelectedValue = contaFiltrada2;
 
             //  VENDA
-            var contaFiltrada3 = contaOperacionalVendaEmp4ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada3 = contaOperacionalVendaEmp4ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp4ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp4ComboBox.SelectedValue = contaFiltrada3;
 
             //  VENDA
-            var contaFiltrada4 = contaOperacionalVendaEmp5ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada4 = contaOperacionalVendaEmp5ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp5ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp5ComboBox.SelectedValue = contaFiltrada4;
 
             //  VENDA
-            var contaFiltrada5 = contaOperacionalVendaEmp6ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"));
+            var contaFiltrada5 = contaOperacionalVendaEmp6ComboBox.SelectedValue ?? noCaseContasOperacionais.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
             contaOperacionalVendaEmp6ComboBox.ItemsSource = noCaseContasOperacionais;
             contaOperacionalVendaEmp6ComboBox.SelectedValue = contaFiltrada5;
 

@@ -55,7 +55,7 @@ namespace Ralritor.Cadastro.Empreendimento
       // With no account chosen yet, the first account whose text contains "VENDA" is preselected;
       // if none matches the selection stays null.
       if (itemSelecionado == null)
-        itemSelecionado = itensRetorno.FirstOrDefault(p => p.texto.Contains("VENDA"));
+        itemSelecionado = itensRetorno.FirstOrDefault(p => p.texto.Contains("VENDA"))?.chaveNumerica;
       
       contaOperacionalComboBox.ItemsSource = itensRetorno;
       contaOperacionalComboBox.SelectedValue = itemSelecionado;
