@@ -144,7 +144,7 @@ namespace Ralritor.Cadastro.Produto
             && (CodigoSecaoProduto == 0 || (p as ralritor_produto).codi_secao_estoque == CodigoSecaoProduto)) 
             && (CodigoUnidadeMedida == 0 || (p as ralritor_produto).codi_unidade_medida_unitaria == CodigoUnidadeMedida)) 
             && (CodigoCombinacaoTributaria == 0 || (p as ralritor_produto).codi_combinacao_tributaria == CodigoCombinacaoTributaria))
-            && (CodigoNaturezaReceita == 0 || (p as ralritor_produto).codi_combinacao_tributaria == CodigoNaturezaReceita));
+            && (CodigoNaturezaReceita == 0 || (p as ralritor_produto).codi_natureza_receita_pis_cofins == CodigoNaturezaReceita));
 
 
         #endregion
