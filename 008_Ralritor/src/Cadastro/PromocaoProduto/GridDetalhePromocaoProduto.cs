@@ -297,7 +297,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
                 return false;
             }
 
-            if (ReferenceEquals(tipoPromocaoCombobox.SelectedValue, "Q"))
+            if (Equals(tipoPromocaoCombobox.SelectedValue, "Q"))
             {
                 if (!VerificaQuantidades(qtdeFinalProduto, "Final"))
                     return false;
