@@ -83,6 +83,8 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
             produtoComboBox.SelectedIndex = 0;
             produtoComboBox.SelectedValue = 0;
 
+            animalComboBox.ItemsSource = new ProdutoItem(p => p.stat_sessao_laser == true || p.stat_sessao_estetica == true, "TODOS").ListaItens;
+            animalComboBox.SelectedIndex = 0;
 
             selecaoRelatorioListBox.Focus();
         }
@@ -178,8 +180,6 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
                 return;
             }
 
-            // The service combo is never given items in the code shown, so its SelectedIndex is
-            // -1. Generation then stops at this check.
             if (animalComboBox.SelectedIndex < 0)
             {
                 MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, O Servico não foi selecionada corretamente .", CorFundo.Vermelha, 0);
