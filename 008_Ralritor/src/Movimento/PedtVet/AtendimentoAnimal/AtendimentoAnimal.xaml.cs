@@ -130,7 +130,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             // code.
             if (GerenciadorObjetos.EstaNuloOuZero(animalEncontrado.codi_relacionamento)) return;
             if (animalEncontrado != null)
-                relacionamentoComboBox.SelectedValue = (int)animalEncontrado.codi_relacionamento;
+                relacionamentoComboBox.SelectedValue = animalEncontrado.codi_relacionamento;
         }
 
         public bool AntesDeGravar()
