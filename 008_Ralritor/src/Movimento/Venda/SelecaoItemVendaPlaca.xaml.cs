@@ -16,9 +16,8 @@ namespace Ralritor.Movimento.Venda
     public partial class SelecaoItemVendaPlaca : Window
     {
         /// <summary>
-        /// Bound as DataContext; the date, time, municipality and vehicle fields are filled through
-        /// the XAML bindings, while RENAVAM, plate and owner are checked only through their
-        /// controls.
+        /// Bound as DataContext; plate, RENAVAM, owner, date, time, municipality and vehicle fields
+        /// are filled through the XAML bindings.
         /// </summary>
         public ralritor_venda_item_placa ItemPlaca { get; set; }
         public bool Cancelado = false;
