@@ -208,10 +208,10 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 
 		/// <summary>
 		/// Choosing a vehicle fills in the driver stored on its record, when one greater than zero
-		/// exists.
+		/// exists; the vehicle a record brings when it opens is no choice.
 		/// </summary>
 		private void veiculoMaquinaComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-			if (View != null && View.CurrentItem != null && veiculoMaquinaComboBox.SelectedValue != null) {
+			if (View != null && View.CurrentItem != null && veiculoMaquinaComboBox.SelectedValue != null && TreeHelper.TryFindParent<DetalheBase>(this)?.EstaEditando == true) {
 				int codigoVeiculo;
 				int.TryParse(veiculoMaquinaComboBox.SelectedValue.ToString(), out codigoVeiculo);
 				List<geral_veiculo_maquina> listaVeiculoMaquina = Contexto.geral_veiculo_maquina.Where(p => p.codi_veiculo_maquina == codigoVeiculo && p.codi_motorista_operador != null && p.codi_motorista_operador > 0).ToList();
