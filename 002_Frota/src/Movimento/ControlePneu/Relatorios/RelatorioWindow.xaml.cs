@@ -107,8 +107,8 @@ namespace Frota.Movimento.ControlePneu.Relatorios
             short veiculoMaquinaSelecionado = (short) veiculoMaquinaComboBox.SelectedValue;
             int motoristaOperadorSelecionado = int.Parse(motoristaOperadorComboBox.SelectedValue.ToString());
             short numeroPneuSelecionado = (short) numeroPneuComboBox.SelectedValue;
-            object statusPneuSelecionado = statusPneuComboBox.SelectedValue;
-            object operacaoPneuSelecionado = operacaoPneuComboBox.SelectedValue;
+            string statusPneuSelecionado = (string) statusPneuComboBox.SelectedValue;
+            string operacaoPneuSelecionado = (string) operacaoPneuComboBox.SelectedValue;
             DateTime dataInicialSelecionada, dataFinalSelecionada;
             dataInicialSelecionada = new DateTime(1901, 1, 1);
             dataFinalSelecionada = new DateTime(1901, 1, 1);

@@ -117,6 +117,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
             if (DefensivoFertilizanteAtual == null)
                 return;
 
+            defensivoFertilizanteComboBox.SelectedValue = DefensivoFertilizanteAtual.codi_defensivo_fertilizante;
             unidadeMedidaTextBox.Text = DefensivoFertilizanteAtual.geral_unidade_medida.unid_medida;
             unidadeMedidaTextBox.Text += " " + DefensivoFertilizanteAtual.geral_unidade_medida.desc_unidade_medida;
         }
