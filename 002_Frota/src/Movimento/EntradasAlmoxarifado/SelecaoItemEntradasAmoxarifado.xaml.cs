@@ -226,6 +226,7 @@ namespace Frota.Movimento.EntradasAlmoxarifado
             if (PecaReposicaoAtual == null)
                 return;
 
+            pecaReposicaoComboBox.SelectedValue = PecaReposicaoAtual.codi_peca_reposicao;
             unidadeMedidaTextBox.Text = PecaReposicaoAtual.geral_unidade_medida.unid_medida;
             unidadeMedidaTextBox.Text += " " + PecaReposicaoAtual.geral_unidade_medida.desc_unidade_medida;
         }
