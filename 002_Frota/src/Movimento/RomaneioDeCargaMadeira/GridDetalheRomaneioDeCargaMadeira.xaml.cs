@@ -346,8 +346,9 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 
 		private void transportadorComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
+			// Only a carrier picked while editing fills the plates, not the one a record opens with.
 			if ((View == null) || (transportadorComboBox == null) || (transportadorComboBox.SelectedValue == null) ||
-				(placaCaminhaoTextBox == null)) return;
+				(placaCaminhaoTextBox == null) || TreeHelper.TryFindParent<DetalheBase>(this)?.EstaEditando != true) return;
 
 			int codigoTransportador = 0;
 			// A selected value that is not an integer leaves the code at 0, and the plates are not
@@ -371,8 +372,9 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 
 		private void pedidoVendaComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			// Index 0 is treated as a no-selection entry and is ignored.
-			if (View == null || pedidoVendaComboBox == null || pedidoVendaComboBox.SelectedValue == null || pedidoVendaComboBox.SelectedIndex == 0) return;
+			// Index 0 is treated as a no-selection entry and is ignored, as is the order a record
+			// opens with.
+			if (View == null || pedidoVendaComboBox == null || pedidoVendaComboBox.SelectedValue == null || pedidoVendaComboBox.SelectedIndex == 0 || TreeHelper.TryFindParent<DetalheBase>(this)?.EstaEditando != true) return;
 
 			int codigoPedido = int.Parse(pedidoVendaComboBox.SelectedValue.ToString());
 			var pedidoVenda = Contexto.frota_pedido_venda_madeira.FirstOrDefault(p => p.codi_pedido_venda_madeira == codigoPedido);
