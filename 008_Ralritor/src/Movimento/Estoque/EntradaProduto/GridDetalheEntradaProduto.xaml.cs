@@ -996,7 +996,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
 
         private void pedidoCompraButton_Click(object sender, RoutedEventArgs e)
         {
-            var compra = new ListaPedidoCompra() { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = pedidoCompraComboBox, TipoComboBoxItem = typeof(PrevendaItem)} };
+            var compra = new ListaPedidoCompra() { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = pedidoCompraComboBox, TipoComboBoxItem = typeof(PedidoDeCompraItem)} };
             new Popup(compra, System.Windows.Window.GetWindow(this)).ShowDialog();
             KeyboardSimulator.KeyPress(Keys.F6);
         }

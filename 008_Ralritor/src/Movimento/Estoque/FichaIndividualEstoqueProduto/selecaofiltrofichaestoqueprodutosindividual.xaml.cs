@@ -250,6 +250,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Produto não localizado.", CorFundo.Vermelho, 0);
                 return;
             }
+            CodigoProduto = Produto.codi_produto;
 
             // The product's stock integrity is checked before the card is rebuilt.
             GerenciadorEstoqueProdutos.ChecarIntegridadeDoEstoque(Produto, 0, Login.EmpresaRegistrada.codi_empresa);
