@@ -19,7 +19,10 @@ namespace Ralritor.Utilitarios
     {
         public List<ItemCaixaCombinacao> ListaItens { get; set; }
 
-        public ProdutoItem()
+        /// <summary>
+        /// Every product: the list a product search hands back to its combo (ListaBase.TipoComboBoxItem).
+        /// </summary>
+        public ProdutoItem() : this(p => true, "")
         {
         }
 
