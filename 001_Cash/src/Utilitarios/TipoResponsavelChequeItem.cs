@@ -47,6 +47,24 @@ namespace Cash.Utilitarios
         }
     }
 
+    public class TipoChavePixItem
+    {
+        public List<ItemCaixaCombinacao> ListaItens { get; set; }
+        public TipoChavePixItem()
+        {
+            // Keys of tipo_chave_pix: 0 no key, 1 CPF, 2 CNPJ, 3 phone, 4 e-mail, 5 random key.
+            ListaItens = new List<ItemCaixaCombinacao>()
+            {
+                    new ItemCaixaCombinacao { chaveSbyte = 0, texto = "Nenhuma" },
+                    new ItemCaixaCombinacao { chaveSbyte = 1, texto = "CPF" },
+                    new ItemCaixaCombinacao { chaveSbyte = 2, texto = "CNPJ" },
+                    new ItemCaixaCombinacao { chaveSbyte = 3, texto = "Telefone" },
+                    new ItemCaixaCombinacao { chaveSbyte = 4, texto = "E-mail" },
+                    new ItemCaixaCombinacao { chaveSbyte = 5, texto = "Chave Aleatória" }
+            };
+        }
+    }
+
     public class TipoPessoaJuridicaItem
     {
         public List<ItemCaixaCombinacao> ListaItens { get; set; }
@@ -96,6 +114,22 @@ namespace Cash.Utilitarios
                 foreach (cash_bandeira_cartao bandeiraCartao in c.cash_bandeira_cartao.OrderByDescending(q => q.indi_prioridade).ThenBy(r => r.nome_bandeira_cartao))
                     ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = bandeiraCartao.codi_bandeira_cartao, texto = bandeiraCartao.nome_bandeira_cartao });
             }
+        }
+    }
+    public class BandeiraCartaoNFeItem
+    {
+        public List<ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public BandeiraCartaoNFeItem()
+        {
+            // The NF-e card brand codes (codi_bandeira_cartao_nfe), as Dados fills them from the names.
+            var nomes = new[] { "VISA", "MASTERCARD", "AMERICAN EXPRESS", "SOROCRED", "DINERS CLUB", "ELO", "HIPERCARD", "AURA", "CABAL", "ALELO", "BANES CARD",
+                                "CALCARD", "CREDZ", "DISCOVER", "GOODCARD", "GREENCARD", "HIPER", "JCB", "MAIS", "MAXVAN", "POLICARD", "REDECOMPRAS", "SODEXO",
+                                "VALECARD", "VEROCHEQUE", "VR", "TICKET" };
+            ListaItens = new List<ItemCaixaCombinacao>();
+            for (short i = 0; i < nomes.Length; i++)
+                ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = (short)(i + 1), texto = nomes[i] });
+            ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = 99, texto = "OUTROS" });
         }
     }
     public class CarteiraCobrancaItem

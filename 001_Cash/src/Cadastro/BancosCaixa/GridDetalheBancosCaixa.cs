@@ -90,6 +90,7 @@ namespace Cash.Cadastro.BancosCaixa
             // financial institution.
             instituicoesFinanceiras.Insert(0, new ItemCaixaCombinacao {chaveNumerica = 0, texto = "Nenhuma"});
             instituicaoFinanceiraComboBox.ItemsSource = instituicoesFinanceiras;
+            contaOperacionalDespCobrancaComboBox.ItemsSource = new ContaOperacionalItem(p => p.tipo_natureza_conta == "D" && p.nume_nivel_quarto != 0).ListaItens;
 
             // Both handlers are run once with null arguments so field visibility and PIX key
             // limits match the loaded record before the user changes anything.

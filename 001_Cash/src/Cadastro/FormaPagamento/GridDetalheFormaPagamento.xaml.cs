@@ -116,6 +116,8 @@ namespace Cash.Cadastro.FormaPagamento
             clienteComboBox.ItemsSource = new RelacionamentosItem(relacionamento => relacionamento.tipo_relacionamento.Contains("C") && relacionamento.stat_ativo, "Nenhum").ListaItens;
             clienteComboBox.SelectedValue = clienteValue;
 
+            contaOperacionalTaxaAdmComboBox.ItemsSource = new ContaOperacionalItem(p => p.tipo_natureza_conta == "D" && p.nume_nivel_quarto != 0).ListaItens;
+
             // Replays the handlers with null arguments so the visible panels match the loaded
             // record; the cheque panel follows the bound checkbox state.
             meioDePagamentoComboBox_OnSourceUpdated(null, null);

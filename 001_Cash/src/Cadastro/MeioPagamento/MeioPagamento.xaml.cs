@@ -103,6 +103,7 @@ namespace Cash.Cadastro.MeioPagamento
                 new ConversorMeioDePagamentoDescricao().Convert(meioPagamento.nume_modalidade, null, null, null).ToString();
             // The edit panel starts hidden and only appears after Incluir or Alterar.
             instituicaoFinanceiraStackPanel.Visibility = Visibility.Hidden;
+            bancoContaComboBox.ItemsSource = new Titanium.Utilitarios.BancoCaixaItem(p => p.stat_caixa_diario != true, null).ListaItens;
         }
 
         private void InstituicaoPesquisaButton_OnClick(object sender, RoutedEventArgs e)
