@@ -126,9 +126,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
             CodigoFuncionario = null;
             CodigoRelacionamento = null;
 
-            // The switch only handles "R" (relationship) and "U". Confirmation looks up an
-            // employee only when the type is "F", so the code returned by this combo box decides
-            // whether the employee lookup ever runs.
+            // The switch only handles "R" (relationship) and "U" (employee), the two types that
+            // confirmation looks up.
             switch ((selectedItem as ItemCaixaCombinacao).chaveCaractere)
             {
                 case "R":
@@ -233,7 +232,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             if (CodigoTipoFavorecido == "R" && CodigoRelacionamento != null)
                 NomeFavorecido = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == CodigoRelacionamento).nome_razao_social;
 
-            if (CodigoTipoFavorecido == "F" && CodigoFuncionario != null)
+            if (CodigoTipoFavorecido == "U" && CodigoFuncionario != null)
                 NomeFavorecido = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == CodigoFuncionario).nome_funcionario;
 
             // NomeFavorecido is also bound to the hidden text box, so a value left from an earlier

@@ -81,12 +81,13 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
             relatorioBase = new RelatorioBase(descricaoRelatorio + " por Centro de Custos", "Relatório Agrupado por Centro de Custos", new AdiantamentosCentroDeCustos());
             Relatorios.Add(relatorioBase);
 
-            funcionarioComboBox.ItemsSource = new FuncionariosItem(p => p.codi_funcionario > 0, "", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.IndPermFiltroFuncAtivos) != "S").ListaItens;
+            funcionarioComboBox.ItemsSource = new FuncionariosItem(p => p.codi_funcionario > 0, "TODOS", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.IndPermFiltroFuncAtivos) != "S").ListaItens;
             funcionarioComboBox.SelectedValue = SelecaoFiltroAdiantamentos.CodigoFuncionarioAtual;
             // Assumes CodigoFuncionarioAtual matches an item in the list; otherwise SelectedValue
             // is null and ToString throws.
             codigoNumericoFuncionario.Text = funcionarioComboBox.SelectedValue.ToString();
 
+            periodoComboBox.ItemsSource = new Cash.Utilitarios.FuncionariosPeriodoItem(0).ListaItens;
             periodoComboBox.SelectedValue = SelecaoFiltroAdiantamentos.PeriodoInicialAtual;
 
 
