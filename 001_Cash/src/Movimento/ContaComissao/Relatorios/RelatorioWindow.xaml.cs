@@ -53,6 +53,10 @@ namespace Cash.Movimento.ContaComissao.Relatorios
             ));
 
             this.selecaoRelatorioListBox.ItemsSource = this.Relatorios;
+            // Season 0 stands for every season.
+            var safras = new Titanium.Utilitarios.SafraItem().ListaItens;
+            safras.Insert(0, new ItemCaixaCombinacao(null, 0, "TODAS"));
+            safraComboBox.ItemsSource = safras;
             // Preselects the seller and season held in SelecaoFiltroContaComissao.
             vendedorRepresanteComboBox.SelectedValue = SelecaoFiltroContaComissao.CodigoVendedorRepresentanteAtual;
             safraComboBox.SelectedValue = SelecaoFiltroContaComissao.CodigoSafraAtual;
