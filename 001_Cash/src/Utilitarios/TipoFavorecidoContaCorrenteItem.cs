@@ -25,6 +25,27 @@ namespace Cash.Utilitarios
     }
 
     /// <summary>
+    /// The rural producer's cash book (LCDPR) document types (tipo_documento).
+    /// </summary>
+    public class TipoDocumentoLCDPRItem
+    {
+        public List<ItemCaixaCombinacao> ListaItens { get; set; }
+
+        public TipoDocumentoLCDPRItem()
+        {
+            ListaItens = new List<ItemCaixaCombinacao>
+            {
+                new ItemCaixaCombinacao { chaveCaractere = "1", texto = "1 - NOTA FISCAL" },
+                new ItemCaixaCombinacao { chaveCaractere = "2", texto = "2 - FATURA" },
+                new ItemCaixaCombinacao { chaveCaractere = "3", texto = "3 - RECIBO" },
+                new ItemCaixaCombinacao { chaveCaractere = "4", texto = "4 - CONTRATO" },
+                new ItemCaixaCombinacao { chaveCaractere = "5", texto = "5 - FOLHA DE PAGAMENTO" },
+                new ItemCaixaCombinacao { chaveCaractere = "6", texto = "6 - OUTROS" }
+            };
+        }
+    }
+
+    /// <summary>
     /// The rural producer's cash book (LCDPR) entry types that an operation may take: receipts
     /// for credits ("C"), expenses for debits ("D").
     /// </summary>
