@@ -174,7 +174,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
             tiposMadeirasSerradas.Insert(0, new ItemCaixaCombinacao(null, 0, "TODAS"));
             tipoMadeiraSerradaComboBox.ItemsSource = tiposMadeirasSerradas;
             // With the two-way SelectedValue bindings, setting the index puts each first entry's
-            // Codigo into the static codes. Species and type therefore reset to TODAS with every
+            // chaveNumerica into the static codes. Species and type therefore reset to TODAS with every
             // new window, while the dates persist. The yard list gets no TODAS entry, so whatever
             // it lists first is selected.
             patioEstoqueComboBox.SelectedIndex = 0;
