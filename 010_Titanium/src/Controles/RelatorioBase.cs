@@ -70,6 +70,8 @@ namespace Titanium.Controles
             Descricao = descricao;
             Parametros = new ParameterFields();
         }
+        /// <summary>The title, which the report windows' lists show where they name no DisplayMemberPath.</summary>
+        public override string ToString() => Titulo;
         public void DefineParametro(object nomeParametro, object valorParametro)
         {
             ParameterField parametro = new ParameterField();
