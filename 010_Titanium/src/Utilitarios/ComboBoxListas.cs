@@ -570,5 +570,21 @@ namespace Titanium.Utilitarios
             ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "05", texto = "Sider" });
         }
     }
+    public class SoftwareItem
+    {
+        //--------------------------------------------------------------------------- 
+        // propriedades
+        //--------------------------------------------------------------------------- 
+        private List<ItemCaixaCombinacao> _ListaItens;
+        public List<ItemCaixaCombinacao> ListaItens { get => _ListaItens; set => _ListaItens = value; }
+
+        public SoftwareItem()
+        {
+            ListaItens = new List<ItemCaixaCombinacao>();
+            // The codes of TipoSistema, each named as ConversorNomeSoftware names it.
+            foreach (short codigo in Enum.GetValues(typeof(TipoSistema)))
+                ListaItens.Add(new ItemCaixaCombinacao() { chaveNumerica = codigo, texto = new ConversorNomeSoftware().Convert(codigo, null, null, null).ToString() });
+        }
+    }
     #endregion ItemsDataEntity
 }
