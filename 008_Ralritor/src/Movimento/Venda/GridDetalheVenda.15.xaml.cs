@@ -8,6 +8,7 @@ using System.Windows.Threading;
 using MouseKeyboardLibrary;
 using Titanium;
 using Titanium.Controles;
+using TextBox = System.Windows.Controls.TextBox;
 
 namespace Ralritor.Movimento.Venda
 {
@@ -203,6 +204,88 @@ namespace Ralritor.Movimento.Venda
             layoutPrincipal.Children.Add(Preencher(new StackPanel(), ticketButton, espelhoButton, carneButton, nfceButton, nfeButton, ordemEmbarqueButton, contratoDeVendaButton, ordemProducaoButton, notaPromissoriaButton, carregandoOperacaoParalelaImage, fichaButton, gravaOrcamentoButton));
             layoutPrincipal.Children.Add(Preencher(new StackPanel(), valorRecebidoLabel, tipoPagarTrocoLabel, valorPagarTrocoLabel));
             this.Content = layoutPrincipal;
+
+            // The fields bind the sale (ralritor_venda) that the constructor sets as DataContext. The
+            // pre-sale and workshop-order combos only list: their SelectionChanged handlers store the
+            // code on the sale. The totals labels and the user and cash labels are filled by code.
+            ordemServicoOficinaComboBox.DisplayMemberPath = preVendaComboBox.DisplayMemberPath = orcamentoComboBox.DisplayMemberPath = aeronaveComboBox.DisplayMemberPath = animalPetVetComboBox.DisplayMemberPath =
+                formaPagamentoComboBox.DisplayMemberPath = clienteComboBox.DisplayMemberPath = vendedorComboBox.DisplayMemberPath = frentistaComboBox.DisplayMemberPath = autorizadoComboBox.DisplayMemberPath = "texto";
+            ordemServicoOficinaComboBox.SelectedValuePath = preVendaComboBox.SelectedValuePath = orcamentoComboBox.SelectedValuePath = "chaveInteira";
+            aeronaveComboBox.SelectedValuePath = animalPetVetComboBox.SelectedValuePath = formaPagamentoComboBox.SelectedValuePath =
+                clienteComboBox.SelectedValuePath = vendedorComboBox.SelectedValuePath = frentistaComboBox.SelectedValuePath = "chaveNumerica";
+            formaPagamentoComboBox.ItemsSource = new Cash.Utilitarios.FormasPagamentoItem().ListaItens;
+            orcamentoComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_orcamento"));
+            aeronaveComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_aeronave") { NotifyOnSourceUpdated = true });
+            animalPetVetComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_animal") { NotifyOnSourceUpdated = true });
+            ticketFrentistaTextBox.SetBinding(TextBox.TextProperty, new Binding("nume_ticket_frentista"));
+            formaPagamentoComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_forma_pagamento") { NotifyOnSourceUpdated = true });
+            clienteTextBox.SetBinding(TextBox.TextProperty, new Binding("codi_relacionamento_cliente"));
+            clienteComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_relacionamento_cliente"));
+            nomeConsumidorTextBox.SetBinding(TextBox.TextProperty, new Binding("nome_consumidor"));
+            cpfCnpjConsumidorTextBox.SetBinding(TextBox.TextProperty, new Binding("nume_cpf_cnpj"));
+            vendedorTextBox.SetBinding(TextBox.TextProperty, new Binding("codi_funcionario_vendedor"));
+            vendedorComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_funcionario_vendedor"));
+            pontoDeAcessoLabel.SetBinding(ContentProperty, new Binding("sistema_ponto_de_acesso.nome_ponto_de_acesso"));
+            dataVendaTextBox.SetBinding(TextBox.TextProperty, new Binding("data_venda") { StringFormat = "d" });
+            // The content stays the DateTime, whose text dataVendaTextBox_LostKeyboardFocus reads for "00:00:00".
+            horaVendaLabel.SetBinding(ContentProperty, new Binding("data_venda"));
+            horaVendaLabel.ContentStringFormat = "HH:mm:ss";
+            numeroVendaLabel.SetBinding(ContentProperty, new Binding("nume_venda_empresa"));
+            statusVenda.SetBinding(ContentProperty, new Binding("situ_venda"));
+            percDescontoVendaTextBox.SetBinding(TextBox.TextProperty, new Binding("perc_desconto") { StringFormat = "n2" });
+            valorDescontoVendaTextBox.SetBinding(TextBox.TextProperty, new Binding("valo_desconto") { StringFormat = "n2" });
+            qtdePessoasMesaTextBox.SetBinding(TextBox.TextProperty, new Binding("qtde_pessoas"));
+            qtdePessoasCouverTextBox.SetBinding(TextBox.TextProperty, new Binding("qtde_pessoas_couvert"));
+            valorUnitarioCouvertTextBox.SetBinding(TextBox.TextProperty, new Binding("valo_unitario_couvert_artistico") { StringFormat = "n2" });
+            percTaxaServicoTextBox.SetBinding(TextBox.TextProperty, new Binding("perc_taxa_servico") { StringFormat = "n2" });
+            valorTotalTaxaTextBox.SetBinding(TextBox.TextProperty, new Binding("valo_taxa_servico") { StringFormat = "n2" });
+            frentistaTextBox.SetBinding(TextBox.TextProperty, new Binding("codi_frentista"));
+            frentistaComboBox.SetBinding(Selector.SelectedValueProperty, new Binding("codi_frentista"));
+            autorizadoComboBox.SetBinding(System.Windows.Controls.ComboBox.TextProperty, new Binding("nome_autorizado"));
+            observacaoVendaTextBox.SetBinding(TextBox.TextProperty, new Binding("obse_venda"));
+            numeroContratoTextBox.SetBinding(TextBox.TextProperty, new Binding("nume_contrato"));
+            numeroNFeTextBox.SetBinding(TextBox.TextProperty, new Binding("nume_nfe"));
+
+            // Column order is the one the code-behind indexes: 2 grade, 4 piece length, 5 the pump
+            // nozzle (fuel stations), 7 to 10 the values a sale discount locks, 11 the Ins button
+            // the date field hands focus to, 12 the several-items button (removed with that option).
+            var incluirItemButton = new TitaniumButton("Incluir", "Ins", incluirUnicoItemButton_OnClick);
+            incluirItemButton.GotFocus += incluirItemButton_GotFocus;
+            itensVendaDataGrid.AutoGenerateColumns = itensNaoCadVendaDataGrid.AutoGenerateColumns = itensParcelasDataGrid.AutoGenerateColumns = false;
+            itensVendaDataGrid.CanUserAddRows = itensNaoCadVendaDataGrid.CanUserAddRows = false;
+            itensVendaDataGrid.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("ralritor_venda_item"));
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Código", Binding = new Binding("codi_produto"), IsReadOnly = true });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Produto", Binding = new Binding("ralritor_produto.nome_produto"), IsReadOnly = true });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Grade", Binding = new Binding("codi_combinacao_grade"), IsReadOnly = true });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Quantidade", Binding = new Binding("qtde_produto") { StringFormat = "n3" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Comprimento", Binding = new Binding("comp_peca_metro") { StringFormat = "n3" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Bico", Binding = new Binding("nume_bico_abastecimento") });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Unidade", Binding = new Binding("geral_unidade_medida.unid_medida"), IsReadOnly = true });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Valor Unitário", Binding = new Binding("valo_unitario") { StringFormat = "n2" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Desconto (R$)", Binding = new Binding("valo_desconto") { StringFormat = "n2" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Desconto (%)", Binding = new Binding("perc_desconto") { StringFormat = "n2" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Valor Total", Binding = new Binding("valo_total") { StringFormat = "n2" } });
+            itensVendaDataGrid.Columns.Add(new DataGridTemplateColumn { Header = incluirItemButton });
+            itensVendaDataGrid.Columns.Add(new DataGridTemplateColumn { Header = new TitaniumButton("Vários", "+", incluirGrupoItemButton_OnClick) });
+            itensNaoCadVendaDataGrid.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("ralritor_venda_item_nao_cad"));
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Descrição", Binding = new Binding("desc_produto_servico"), IsReadOnly = true });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Unidade", Binding = new Binding("geral_unidade_medida.unid_medida"), IsReadOnly = true });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Quantidade", Binding = new Binding("qtde_produto") { StringFormat = "n3" } });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Valor Unitário", Binding = new Binding("valo_unitario") { StringFormat = "n2" } });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Desconto (R$)", Binding = new Binding("valo_desconto") { StringFormat = "n2" } });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Desconto (%)", Binding = new Binding("perc_desconto") { StringFormat = "n2" } });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTextColumn { Header = "Valor Total", Binding = new Binding("valo_total") { StringFormat = "n2" } });
+            itensNaoCadVendaDataGrid.Columns.Add(new DataGridTemplateColumn { Header = new TitaniumButton("Incluir", "Ctrl Ins", incluirItemNaoCadButton_OnClick) });
+            // Column 5 shows the boleto and 6 the card payment's NSU, the two the code hides.
+            itensParcelasDataGrid.IsReadOnly = true;
+            itensParcelasDataGrid.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("ralritor_venda_parcela"));
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Parcela", Binding = new Binding("nume_parcela") });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Vencimento", Binding = new Binding("data_vencimento") { StringFormat = "d" } });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Modalidade", Binding = new Binding("nume_modalidade") });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Valor", Binding = new Binding("valo_parcela") { StringFormat = "n2" } });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Documento", Binding = new Binding("cash_conta_receber.nume_documento") });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "Boleto", Binding = new Binding("cash_conta_receber.nume_boleto") });
+            itensParcelasDataGrid.Columns.Add(new DataGridTextColumn { Header = "NSU", Binding = new Binding("nume_nsu_meio_eletronico") });
 
             this.Loaded += GridDetalheVenda_OnLoaded;
             this.PreviewKeyDown += GridDetalheVenda_OnPreviewKeyDown;

@@ -290,8 +290,7 @@ namespace Ralritor.Movimento.Venda
                         }
                     }
 
-                    // In the multi-item dialog the items are added only here, after the credit
-                    // check. The single-item dialog has no matching call.
+                    // The items are added only here, after the credit check.
                     LancaProdutosSelecionados(itemAtual, selecaoVariosItens);
 
                     GerenciadorMemoria.LimpaLixo();
@@ -320,6 +319,16 @@ namespace Ralritor.Movimento.Venda
                             return;
                         }
                     }
+
+                    // The confirmed item is added and its quantity leaves stock (in base units
+                    // when sold by the package), as the pre-sale adds its items.
+                    var itemProduto = selecao.ItemAtual;
+                    itemAtual.ralritor_venda_item.Add(itemProduto);
+                    var qtdeBaixa = (itemProduto.qtde_produto ?? 0) * (itemProduto.codi_unidade_medida == selecao.Produto.codi_unidade_medida_embalagem ? selecao.Produto.qtde_unidade_embalagem : 1);
+                    Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(selecao.Produto, itemProduto.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, -qtdeBaixa,
+                        -Math.Round((itemProduto.cust_unitario ?? 0) * qtdeBaixa, 2), "VENDA", Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
+                    if (GravaItemIncluido(itemAtual, itemProduto.valo_total ?? 0)) selecao.LimparTela();
+                    barraRolagemItemFinal();
 
                     GerenciadorMemoria.LimpaLixo();
 
@@ -475,8 +484,7 @@ namespace Ralritor.Movimento.Venda
             {
                 Owner = Window.GetWindow(this)
             };
-            // If the credit check fails, only the daily cash refresh is skipped. The unregistered
-            // item dialog's own handling decides whether the item was already added.
+            // If the credit check fails, the item is not added and the daily cash is not refreshed.
             selecao.SelecaoSucesso += (sender, args) =>
             {
                 if (itemAtual.pessSemLimiteSN == "N")
@@ -491,6 +499,9 @@ namespace Ralritor.Movimento.Venda
                         return;
                     }
                 }
+
+                itemAtual.ralritor_venda_item_nao_cad.Add(selecao.ItemAtualNaoCad);
+                if (GravaItemIncluido(itemAtual, selecao.ItemAtualNaoCad.valo_total)) selecao.LimparTela();
 
                 Cash.Movimento.CaixaDiario.GerenciadorCaixaDiario.AtualizaCaixaDiario();
             };
@@ -507,6 +518,27 @@ namespace Ralritor.Movimento.Venda
                 else
                     formaPagamentoComboBox.Focus();
             }
+        }
+
+        /// <summary>
+        /// Ends the adding of an item that a selection window confirmed, as the several-items
+        /// path does: a sale-level percentage discount takes the item's share, the totals are
+        /// redone, a new sale takes the company's next number, and the sale is written.
+        /// </summary>
+        private bool GravaItemIncluido(ralritor_venda itemAtual, decimal valorTotalItem)
+        {
+            if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.perc_desconto))
+                itemAtual.valo_desconto += Math.Round(valorTotalItem * (itemAtual.perc_desconto ?? 0) / 100, 2);
+
+            AtualizaTotais(itemAtual);
+
+            if (itemAtual.situ_venda == "N")
+            {
+                itemAtual.nume_venda_empresa = (Contexto.ralritor_venda.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(q => (int?)q.nume_venda_empresa) ?? 0) + 1;
+                itemAtual.situ_venda = "A";
+            }
+
+            return TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
         }
     }
 }
