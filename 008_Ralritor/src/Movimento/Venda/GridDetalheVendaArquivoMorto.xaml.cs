@@ -325,9 +325,10 @@ namespace Ralritor.Movimento.Venda
         private void GridDetalheVenda_OnLoaded(object sender, RoutedEventArgs e)
         {
             var itemAtual = View.CurrentItem as ralritor_venda_arquivo;
-            // The instalments are read without tracking because they are only summed and checked
-            // here.
+            // The instalments are read without tracking because they are only shown, summed and
+            // checked here.
             var parcelas = Contexto.ralritor_venda_parcela_arquivo.Where(p => p.codi_venda == itemAtual.codi_venda).AsNoTracking().ToList();
+            parcelasDataGrid.ItemsSource = parcelas;
             numeroVendaLabel.Content = itemAtual.nume_venda_empresa;
             valorBrutoLabel.Content = $"{itemAtual.valo_bruto:###,###,##0.00}";
             valorLiquidoLabel.Content = $"{itemAtual.valo_liquido:###,###,##0.00}";
