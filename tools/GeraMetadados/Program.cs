@@ -77,6 +77,12 @@ namespace GeraMetadados
         static string raiz;
         static readonly List<string> avisos = new List<string>();
 
+        // Associações cuja chave estrangeira o código grava numa propriedade do dependente de outro nome que o
+        // da navegação ("Modelo.associação" → propriedade): a associação fica de chave estrangeira nessa propriedade.
+        static readonly Dictionary<string, string> colunaGravada = new Dictionary<string, string>
+        {
+        };
+
         static int Main(string[] args)
         {
             raiz = Path.GetFullPath(args.Length > 0 ? args[0] : ".");
@@ -375,7 +381,10 @@ namespace GeraMetadados
                 var usadas = new HashSet<string>(m.Associacoes.TakeWhile(x => x != a).Where(x => x.EntDependente == a.EntDependente).SelectMany(x => x.Colunas));
                 var navegacao = a.EntDependente.Navegacoes.FirstOrDefault(n => n.Relacao == a.Nome && n.PapelDestino == a.Principal);
                 string pelaNavegacao = navegacao != null && navegacao.Nome.Contains("_") ? "codi" + navegacao.Nome.Substring(navegacao.Nome.IndexOf('_')) : null;
-                if (chaves.Count == 1 && a.EntPrincipal != a.EntDependente && !a.EntDependente.Propriedades.Any(p => p.Nome == a.Colunas[0]))
+                string gravada;
+                if (colunaGravada.TryGetValue(m.Edm + "." + a.Nome, out gravada))
+                    a.Colunas = new List<string> { gravada };
+                else if (chaves.Count == 1 && a.EntPrincipal != a.EntDependente && !a.EntDependente.Propriedades.Any(p => p.Nome == a.Colunas[0]))
                 {
                     Func<Propriedade, bool> serve = p => !p.Chave && p.Tipo == chaves[0].Tipo && !usadas.Contains(p.Nome);
                     var candidatas = a.EntDependente.Propriedades.Where(p => serve(p) && p.Nome == pelaNavegacao).ToList();
