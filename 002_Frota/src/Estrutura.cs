@@ -338,7 +338,6 @@ namespace Frota
             // Fuel entry document numbers allow 20 characters, more than the 10 or 15 used in most
             // other tables.
             frota_entrada_combustivel.Campos.Add(new Titanium.Campo("nume_documento", "varchar(20)", false));
-            frota_entrada_combustivel.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             this.Tabelas.Add(frota_entrada_combustivel);
 
 
@@ -533,10 +532,6 @@ namespace Frota
             // Same decimal(10,2) reading as frota_abastecimento_veiculo_maquina.hora_km_atual.
             frota_manutencao.Campos.Add(new Titanium.Campo("hora_km_atual", "decimal(10,2)", false));
             frota_manutencao.Campos.Add(new Titanium.Campo("obse_manutencao", "varchar(150)", false));
-            frota_manutencao.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
-            frota_manutencao.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
-            frota_manutencao.Campos.Add(new Titanium.Campo("codi_usuario_almoxarifado", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
-            frota_manutencao.Campos.Add(new Titanium.Campo("codi_usuario_almoxarifado_recebido", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             this.Tabelas.Add(frota_manutencao);
 
 
@@ -596,7 +591,6 @@ namespace Frota
             // smallint, matching frota_posicao_pneu.codi_posicao_pneu.
             frota_movimentacao_pneu.Campos.Add(new Titanium.Campo("codi_posicao_pneu", "smallint", false));
             frota_movimentacao_pneu.Campos.Add(new Titanium.Campo("codi_empresa", "smallint", false));
-            frota_movimentacao_pneu.Campos.Add(new Titanium.Campo("codi_motorista_operador", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             this.Tabelas.Add(frota_movimentacao_pneu);
 
 
@@ -976,7 +970,6 @@ namespace Frota
             // The stored header value is separate from its item cust_total values.
             frota_saida_defensivo_fertilizante.Campos.Add(new Titanium.Campo("valo_saida", "decimal(10,2)", false));
             frota_saida_defensivo_fertilizante.Campos.Add(new Titanium.Campo("obse_saida", "varchar(150)", false));
-            frota_saida_defensivo_fertilizante.Campos.Add(new Titanium.Campo("codi_destinacao_outra_saida", "smallint", false)); // coluna gerada por tools/gera-metadados.sh
             this.Tabelas.Add(frota_saida_defensivo_fertilizante);
 
 

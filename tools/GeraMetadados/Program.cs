@@ -81,6 +81,17 @@ namespace GeraMetadados
         // da navegação ("Modelo.associação" → propriedade): a associação fica de chave estrangeira nessa propriedade.
         static readonly Dictionary<string, string> colunaGravada = new Dictionary<string, string>
         {
+            { "TitaniumModelo.sistema_usuariosistema_usuario_responsavel", "codi_sistema_usuario_responsavel" },
+            { "CashModelo.cash_conta_corrente_transferenciacash_folha_pagamento", "codi_transferencia_origem" },
+            { "CashModelo.cash_conta_pagar_provisaocash_conta_pagar", "codi_provisao" },
+            { "CashModelo.cash_forma_pagamentogeral_relacionamento", "codi_cliente_padrao" },
+            { "FrotaModelo.frota_destinacao_outra_saidafrota_saida_defensivo_fertilizante", "codi_destinacao_saida" },
+            { "FrotaModelo.frota_entrada_combustivelgeral_relacionamento", "codi_fornecedor" },
+            { "FrotaModelo.frota_manutencaogeral_motorista_operador", "codi_motorista" },
+            { "FrotaModelo.frota_manutencaogeral_relacionamento", "codi_fornecedor" },
+            { "FrotaModelo.frota_movimentacao_pneugeral_motorista_operador", "codi_motorista" },
+            { "FrotaModelo.frota_usuario_almoxarifadofrota_manutencao", "codi_usuario_responsavel_entrega" },
+            { "FrotaModelo.frota_usuario_almoxarifadofrota_manutencao1", "codi_usuario_responsavel_recebimento" },
         };
 
         static int Main(string[] args)

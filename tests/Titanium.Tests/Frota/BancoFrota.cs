@@ -6,7 +6,7 @@
 // server through MySqlConnector, because MySql.Data 6.9 can't open a connection to MariaDB 10.11 (it reads
 // every collation's id, and the server lists collations with none). The fixture starts the server in a
 // folder of its own (mariadb-install-db and mariadbd, from mariadb-server) on a free port and stops it at
-// the end; the tables are those that Frota.Estrutura describes.
+// the end; the tables are those that Titanium.Estrutura and Frota.Estrutura describe, as the login builds them.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -70,7 +70,7 @@ namespace Titanium.Tests.Estoques
                 using (var c = new MySqlConnection(conexao))
                 {
                     c.Open();
-                    foreach (var tabela in new global::Frota.Estrutura().Tabelas.GroupBy(t => t.Nome).Select(g => g.First()))
+                    foreach (var tabela in new global::Titanium.Estrutura().Tabelas.Concat(new global::Frota.Estrutura().Tabelas).GroupBy(t => t.Nome).Select(g => g.First()))
                         new MySqlCommand("CREATE TABLE `" + tabela.Nome + "` (" + string.Join(", ", tabela.Campos.GroupBy(p => p.Nome.ToLowerInvariant()).Select(p => "`" + p.First().Nome + "` " + p.First().Atributos)) +
                             ", PRIMARY KEY (`" + tabela.Campos.First(p => p.Chave).Nome + "`))", c).ExecuteNonQuery();
                 }
