@@ -153,15 +153,8 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
         {
             // The XAML list holds four statuses. When altering or including, it is cut down to the
             // two editable ones, "D" and "A".
-            if (statusPedidoComboBox.Items.Count > 2)
-            {
-                var novoItemsSource = new List<ItemCaixaCombinacao>()
-                {
-                    new ItemCaixaCombinacao() { chaveCaractere = "D", texto = "Em DIGITAÇÃO" },
-                    new ItemCaixaCombinacao() { chaveCaractere = "A", texto = "AGUARDANDO ENTREGA" }
-                };
-                statusPedidoComboBox.ItemsSource = novoItemsSource;
-            }
+            while (statusPedidoComboBox.Items.Count > 2)
+                statusPedidoComboBox.Items.RemoveAt(2);
 
             return true;
         }
