@@ -81,6 +81,23 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             };
             selecao.SelecaoSucesso += (o, args) =>
             {
+                // The service is copied among the order's items, which the sale imports and the
+                // totals sum: a registered item when it names a product, a loose one by its
+                // description otherwise, as the service grid's edit and deletion find it.
+                var servico = selecao.ItemAtualServicoExecutar;
+                itemAtual.ralritor_o_s_oficina_servico_executar.Add(servico);
+                bool gravado;
+                if (!GerenciadorObjetos.EstaNuloOuZero(servico.codi_produto))
+                    gravado = LancaItemIncluido(itemAtual, new ralritor_o_s_oficina_item { codi_produto = servico.codi_produto, codi_unidade_medida = servico.codi_unidade_medida,
+                        qtde_produto = servico.qtde_produto, valo_unitario = servico.valo_unitario, valo_total = servico.valo_total, codi_combinacao_grade = 0, data_baixa_estoque = DateTime.Today });
+                else
+                {
+                    itemAtual.ralritor_o_s_oficina_item_nao_cad.Add(new ralritor_o_s_oficina_item_nao_cad { desc_produto_servico = servico.desc_servico, codi_unidade_medida = servico.codi_unidade_medida,
+                        qtde_produto = servico.qtde_produto, valo_unitario = servico.valo_unitario, valo_total = servico.valo_total, tipo_produto = "S" });
+                    AtualizaTotais();
+                    gravado = TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                }
+                if (gravado) selecao.LimparTela();
             };
             selecao.ShowDialog();
             dataVendaTextBox.Focus();
@@ -411,7 +428,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             {
                 Owner = Window.GetWindow(this)
             };
-            selecao.SelecaoSucesso += (o, args) => { };
+            selecao.SelecaoSucesso += (o, args) => { if (LancaItemIncluido(itemAtual, selecao.ItemAtual)) selecao.LimparTela(); };
             selecao.ShowDialog();
             dataVendaTextBox.Focus();
 

@@ -240,9 +240,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             selecao.SelecaoSucesso += (o, v) =>
             {
-                // Moving to the same current item makes the view refresh its bindings, so the grid
-                // shows the items the dialog added.
-                View.MoveCurrentTo(View.CurrentItem);
+                if (LancaItemIncluido(itemAtual, selecao.ItemAtual)) selecao.LimparTela();
+                barraRolagemItemFinal();
             };
 
             selecao.ShowDialog();
@@ -351,7 +350,9 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             selecao.SelecaoSucesso += (o, v) =>
             {
-                View.MoveCurrentTo(View.CurrentItem);
+                itemAtual.ralritor_o_s_oficina_item_nao_cad.Add(selecao.ItemAtualOSOficinaNaoCad);
+                AtualizaTotais();
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) selecao.LimparTela();
             };
 
             selecao.ShowDialog();
@@ -431,6 +432,22 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             (View.CurrentItem as ralritor_o_s_oficina).valo_desconto = 0;
 
             AtualizaTotais();
+        }
+
+        /// <summary>
+        /// Adds an item that a selection window confirmed, as the sale adds its items: the item
+        /// goes on the order, its quantity leaves stock (in base units when given in the
+        /// package) as its deletion puts it back, the totals are redone and the order is written.
+        /// </summary>
+        private bool LancaItemIncluido(ralritor_o_s_oficina itemAtual, ralritor_o_s_oficina_item itemProduto)
+        {
+            var produto = Contexto.ralritor_produto.First(p => p.codi_produto == itemProduto.codi_produto);
+            itemAtual.ralritor_o_s_oficina_item.Add(itemProduto);
+            var qtdeBaixa = itemProduto.qtde_produto * (itemProduto.codi_unidade_medida == produto.codi_unidade_medida_embalagem ? produto.qtde_unidade_embalagem : 1);
+            GerenciadorEstoqueProdutos.AtualizaEstoque(produto, itemProduto.codi_combinacao_grade ?? 0, itemProduto.data_baixa_estoque.Value,
+                -qtdeBaixa, -itemProduto.cust_total, "PREVENDA", (SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+            AtualizaTotais();
+            return TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
         }
 
         private void barraRolagemItemFinal()
