@@ -327,6 +327,11 @@ namespace Ralritor.Movimento.Venda
                     var qtdeBaixa = (itemProduto.qtde_produto ?? 0) * (itemProduto.codi_unidade_medida == selecao.Produto.codi_unidade_medida_embalagem ? selecao.Produto.qtde_unidade_embalagem : 1);
                     Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(selecao.Produto, itemProduto.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, -qtdeBaixa,
                         -Math.Round((itemProduto.cust_unitario ?? 0) * qtdeBaixa, 2), "VENDA", Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
+                    // A kit's ingredients leave stock with it, as in the several-items path.
+                    if (UtilizaBaixaDeInsumosIngredientes)
+                        foreach (var itemIngrediente in selecao.Produto.ralritor_produto_composicao_item)
+                            Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item), 0, itemAtual.data_venda.Value.Date,
+                                -qtdeBaixa * itemIngrediente.qtde_produto, -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (qtdeBaixa * itemIngrediente.qtde_produto), "VENDA", Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa ?? 0 : 0);
                     if (GravaItemIncluido(itemAtual, itemProduto.valo_total ?? 0)) selecao.LimparTela();
                     barraRolagemItemFinal();
 
