@@ -29,6 +29,7 @@ public class CfopTransporteInternacionalItem
       foreach (fiscal_cfop fiscalCfop in list)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
+          chaveNumerica = fiscalCfop.codi_cfop,
           chaveCaractere = fiscalCfop.cfop_internacional,
           texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_internacional, (object) fiscalCfop.desc_cfop)
         });
