@@ -36,6 +36,7 @@ public class CfopTransporteEstadualItem
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalCfop.codi_cfop,
+          chaveCaractere = fiscalCfop.cfop_estadual,
           texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_estadual, (object) fiscalCfop.desc_cfop)
         });
       }

@@ -35,6 +35,7 @@ public class CfopTransporteInterestadualItem
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalCfop.codi_cfop,
+          chaveCaractere = fiscalCfop.cfop_interestadual,
           texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_interestadual, (object) fiscalCfop.desc_cfop)
         });
       }

@@ -313,6 +313,10 @@ namespace Ralritor.Movimento.NotaFiscal
                                                                                          NotaFiscal.geral_relacionamento_emitente.sistema_municipio.codi_ibge;
             }
 
+            // The CFOP's four digits go to the XML's retTransp and tick the withholding on reopen.
+            // Unticking clears the combo, so an invoice without withholding keeps no CFOP.
+            NotaFiscal.transp_CFOP = (string) cfopComboBox.SelectedValue;
+
             // Listeners are notified before the window closes, while the invoice fields are
             // already filled.
             SelecaoSucesso(null, null);
