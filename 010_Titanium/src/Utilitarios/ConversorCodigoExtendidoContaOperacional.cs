@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Data;
+using Titanium.Cadastro.ContaOperacional;
 
 namespace Titanium.Utilitarios
 {
@@ -11,18 +12,7 @@ namespace Titanium.Utilitarios
             if (value == null)
                 return "";
             else
-            {
-                cash_conta_operacional conta = value as cash_conta_operacional;
-                string retorno = conta.nume_nivel_primeiro.ToString();
-                if (GerenciadorObjetos.EstaNuloOuZero(conta.nume_nivel_segundo) == false)
-                    retorno += "." + conta.nume_nivel_segundo;
-                if (GerenciadorObjetos.EstaNuloOuZero(conta.nume_nivel_terceiro) == false)
-                    retorno += "." + conta.nume_nivel_terceiro.ToString().PadLeft(2, '0');
-                if (conta.nume_nivel_quarto != 0)
-                    retorno += "." + conta.nume_nivel_quarto.ToString().PadLeft(4, '0');
-
-                return retorno;
-            }
+                return GerenciadorContaOperacional.CodigoExtendido(value as cash_conta_operacional);
 
         }
 

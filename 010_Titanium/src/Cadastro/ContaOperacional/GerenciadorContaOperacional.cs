@@ -21,6 +21,11 @@ namespace Titanium.Cadastro.ContaOperacional
                 Contas = context.cash_conta_operacional.ToList();
         }
 
+        public GerenciadorContaOperacional(List<cash_conta_operacional> contas)
+        {
+            Contas = contas;
+        }
+
         /// <summary>
         /// Obtêm o objeto pai de acordo com o nível solicitado.
         /// </summary>
@@ -66,6 +71,38 @@ namespace Titanium.Cadastro.ContaOperacional
                     }
                     break;
             }
+
+            return retorno;
+        }
+
+        /// <summary>
+        /// Completes a new account of the given level before it is saved: a second or third level takes the
+        /// number after the highest under its parent (as the fourth level's is found); every level takes its
+        /// extended code and its first level's nature.
+        /// </summary>
+        public void CompletaNovaConta(cash_conta_operacional conta, short nivel)
+        {
+            if (nivel == 2)
+                conta.nume_nivel_segundo = (short)(Contas.Where(p => p.nume_nivel_primeiro == conta.nume_nivel_primeiro).Max(p => p.nume_nivel_segundo ?? 0) + 1);
+            if (nivel == 3)
+                conta.nume_nivel_terceiro = (short)(Contas.Where(p => p.nume_nivel_primeiro == conta.nume_nivel_primeiro && p.nume_nivel_segundo == conta.nume_nivel_segundo).Max(p => p.nume_nivel_terceiro ?? 0) + 1);
+            conta.nume_codigo_extendido = CodigoExtendido(conta);
+            conta.tipo_natureza_conta = ObterPai(conta, 1).tipo_natureza_conta;
+        }
+
+        /// <summary>
+        /// The extended code, first.second.third.fourth, third padded to 2 digits and fourth to 4
+        /// (3, 1, 5, 42 gives "3.1.05.0042"); levels that are null or zero are left out.
+        /// </summary>
+        public static string CodigoExtendido(cash_conta_operacional conta)
+        {
+            string retorno = conta.nume_nivel_primeiro.ToString();
+            if (GerenciadorObjetos.EstaNuloOuZero(conta.nume_nivel_segundo) == false)
+                retorno += "." + conta.nume_nivel_segundo;
+            if (GerenciadorObjetos.EstaNuloOuZero(conta.nume_nivel_terceiro) == false)
+                retorno += "." + conta.nume_nivel_terceiro.ToString().PadLeft(2, '0');
+            if (conta.nume_nivel_quarto != 0)
+                retorno += "." + conta.nume_nivel_quarto.ToString().PadLeft(4, '0');
 
             return retorno;
         }

@@ -148,6 +148,11 @@ namespace Titanium.Cadastro.ContaOperacional
 
 		public bool AntesDeGravar()
 		{
+			// A new second or third level takes its number here (a fourth has it from the third level's
+			// combo); each new account takes its extended code and its first level's nature.
+			if (View.IsAddingNew)
+				new GerenciadorContaOperacional(Contexto.cash_conta_operacional.ToList()).CompletaNovaConta(View.CurrentItem as cash_conta_operacional,
+					(short) (novoSegundoRadioButton.IsChecked == true ? 2 : novoTerceiroRadioButton.IsChecked == true ? 3 : 4));
 			return true;
 		}
 
