@@ -76,6 +76,10 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
             // Runs once on load so the person-type panels and the name label match the stored
             // type.
             TipoFisicaJuridicaComboBoxSelectionChanged(null, null);
+
+            // The boxes show the type: "V" seller, "R" representative, "A" both.
+            VendedorCheckBox.IsChecked = vendedor.tipo_vendedor_representante != "R";
+            RepresentanteCheckBox.IsChecked = vendedor.tipo_vendedor_representante == "R" || vendedor.tipo_vendedor_representante == "A";
         }
 
         public void InicializaNovo(object itemPrevio)
@@ -84,6 +88,8 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
             vendedor.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             vendedor.tipo_fisica_juridica = "F";
             vendedor.tipo_vendedor_representante = "V";
+            VendedorCheckBox.IsChecked = true;
+            RepresentanteCheckBox.IsChecked = false;
             vendedor.perc_comissao = 0;
             vendedor.data_cadastro = DateTime.Now.Date;
             try
@@ -108,6 +114,9 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
 
         public bool AntesDeGravar()
         {
+            // The boxes give the type; with neither checked it stays a seller.
+            (View.CurrentItem as geral_vendedor_representante).tipo_vendedor_representante =
+                RepresentanteCheckBox.IsChecked == true ? (VendedorCheckBox.IsChecked == true ? "A" : "R") : "V";
             return true;
         }
 
