@@ -125,8 +125,9 @@ namespace Cash.FolhaPagamento.FolhaMensal
                 return;
             }
 
+            var codigoContaPagar = (View.CurrentItem as cash_folha_pagamento).codi_conta_pagar_destino;
             DetalheContasPagar detalheContasPagar = new DetalheContasPagar(Contexto,
-                (View.CurrentItem as cash_folha_pagamento).codi_conta_pagar_destino)
+                Contexto.cash_conta_pagar.First(p => p.codi_conta_pagar == codigoContaPagar))
             {
                 ApenasVisualizacao = true
             };
