@@ -81,6 +81,18 @@ namespace GeraMetadados
         // da navegação ("Modelo.associação" → propriedade): a associação fica de chave estrangeira nessa propriedade.
         static readonly Dictionary<string, string> colunaGravada = new Dictionary<string, string>
         {
+            { "DalvatecModelo.cash_cheque_recebidocash_cheque_recebido_rateio", "codi_cheque_recebido" },
+            { "DalvatecModelo.cash_cheque_recebidocash_cheque_recebido_status", "codi_cheque_status" },
+            { "DalvatecModelo.cash_conta_corrente_transferenciacash_conta_corrente", "codi_conta_corrente_origem" },
+            { "DalvatecModelo.cash_conta_correntecash_conta_corrente_transferencia", "codi_conta_corrente_destino" },
+            { "DalvatecModelo.cash_conta_corrente_transferenciacash_folha_pagamento", "codi_transferencia_origem" },
+            { "DalvatecModelo.cash_conta_pagar_provisaocash_conta_pagar", "codi_provisao" },
+            { "DalvatecModelo.cash_forma_pagamentogeral_relacionamento", "codi_cliente_padrao" },
+            { "DalvatecModelo.fiscal_st_combinacaosupra_produto", "codi_combinacao_tributaria" },
+            { "DalvatecModelo.sistema_usuariosistema_usuario_responsavel", "codi_sistema_usuario_responsavel" },
+            { "RalritorModelo.fiscal_st_combinacaosupra_produto", "codi_combinacao_tributaria" },
+            { "RalritorModelo.ralritor_devolucao_vendasistema_usuario", "codi_usuario_responsavel" },
+            { "RalritorModelo.ralritor_promocao_produtosupra_promocao_produto_associacao", "codi_promocao" },
         };
 
         static int Main(string[] args)
