@@ -455,7 +455,6 @@ namespace Cash
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("data_status", "date", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_banco_caixa_baixa", "smallint", false));
             cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_venda_ralritor", "int", false));
-            cash_cheque_recebido.Campos.Add(new Titanium.Campo("codi_cheque_recebido_status", "smallint", false));
             this.Tabelas.Add(cash_cheque_recebido);
 
 
@@ -471,7 +470,6 @@ namespace Cash
             cash_cheque_recebido_rateio.Campos.Add(new Titanium.Campo("codi_safra", "smallint", false));
             cash_cheque_recebido_rateio.Campos.Add(new Titanium.Campo("valo_rateio", "decimal(10,2)", false));
             cash_cheque_recebido_rateio.Campos.Add(new Titanium.Campo("codi_conta_radar", "int not null", false));
-            cash_cheque_recebido_rateio.Campos.Add(new Titanium.Campo("codi_cheque", "int", false));
             this.Tabelas.Add(cash_cheque_recebido_rateio);
 
 
@@ -619,8 +617,6 @@ namespace Cash
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("nume_conta_credito_destino", "int not null", false));
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_cheque_recebido_destino", "int", false));
             cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("usua_responsavel", "varchar(100)", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_conta_corrente", "int", false));
-            cash_conta_corrente_transferencia.Campos.Add(new Titanium.Campo("codi_conta_corrente_2", "int", false));
             this.Tabelas.Add(cash_conta_corrente_transferencia);
 
 
@@ -655,7 +651,6 @@ namespace Cash
             cash_conta_pagar.Campos.Add(new Titanium.Campo("codi_vendedor_representante", "smallint", false));
             cash_conta_pagar.Campos.Add(new Titanium.Campo("tipo_documento", "varchar(2)", false));
             cash_conta_pagar.Campos.Add(new Titanium.Campo("data_despesa_dre", "date", false));
-            cash_conta_pagar.Campos.Add(new Titanium.Campo("codi_conta_pagar_provisao", "int", false));
             this.Tabelas.Add(cash_conta_pagar);
 
 
@@ -1047,7 +1042,6 @@ namespace Cash
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_transferencia_origem", "int", false));
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("nume_conta_despesa", "int not null", false));
             cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_receber", "int not null", false));
-            cash_folha_pagamento.Campos.Add(new Titanium.Campo("codi_conta_corrente_transferencia", "int", false));
             this.Tabelas.Add(cash_folha_pagamento);
 
 
@@ -1091,7 +1085,6 @@ namespace Cash
             cash_forma_pagamento.Campos.Add(new Titanium.Campo("codi_conta_operacional_taxa_adm", "smallint", false));
             cash_forma_pagamento.Campos.Add(new Titanium.Campo("stat_atend_medico", "tinyint(1) not null", false));
             cash_forma_pagamento.Campos.Add(new Titanium.Campo("stat_modalidade_venda_fixa", "tinyint(1) not null", false));
-            cash_forma_pagamento.Campos.Add(new Titanium.Campo("codi_relacionamento", "smallint", false));
             this.Tabelas.Add(cash_forma_pagamento);
 
 
@@ -1317,7 +1310,6 @@ namespace Cash
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfce_troca", "int", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
             this.Tabelas.Add(ralritor_devolucao_venda);
 
 
@@ -1446,7 +1438,6 @@ namespace Cash
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
             this.Tabelas.Add(ralritor_produto);
 
 

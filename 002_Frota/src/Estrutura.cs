@@ -1791,9 +1791,6 @@ namespace Frota
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_ind_emit", "text not null", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_destino_mercadoria", "text", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_operacao_presencial", "text not null", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_emitente", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_destinatario", "smallint", false));
             this.Tabelas.Add(fiscal_nfe);
             Titanium.Tabela fiscal_nfe_item = new Titanium.Tabela("fiscal_nfe_item", "", false);
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_nfe_item", "int AUTO_INCREMENT", true));
@@ -1870,13 +1867,6 @@ namespace Frota
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("data_validade_item", "date", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_csosn", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_origem_mercadoria", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis", "smallint", false));
             this.Tabelas.Add(fiscal_nfe_item);
             // </gerado>
         }

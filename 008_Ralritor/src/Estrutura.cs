@@ -131,7 +131,6 @@ namespace Ralritor
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("nume_nfce_troca", "int", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_saldo_devolucao_troca", "decimal(10,2)", false));
             ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("valo_liquidado", "decimal(10,2)", false));
-            ralritor_devolucao_venda.Campos.Add(new Titanium.Campo("codi_usuario", "smallint", false));
             this.Tabelas.Add(ralritor_devolucao_venda);
 
 
@@ -260,7 +259,6 @@ namespace Ralritor
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vacina_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("stat_vermifugo_petvet", "tinyint(1) not null", false));
             ralritor_produto.Campos.Add(new Titanium.Campo("valo_icms_mono_retencao_un", "decimal(10,2) not null", false));
-            ralritor_produto.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
             this.Tabelas.Add(ralritor_produto);
 
 
@@ -506,9 +504,6 @@ namespace Ralritor
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_ind_emit", "text not null", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_destino_mercadoria", "text", false));
             fiscal_nfe.Campos.Add(new Titanium.Campo("tipo_operacao_presencial", "text not null", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_emitente", "smallint", false));
-            fiscal_nfe.Campos.Add(new Titanium.Campo("codi_municipio_destinatario", "smallint", false));
             this.Tabelas.Add(fiscal_nfe);
 
 
@@ -588,13 +583,6 @@ namespace Ralritor
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("indi_importacao_combustivel", "tinyint not null", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("abre_uf_produtor_importador", "varchar(100)", false));
             fiscal_nfe_item.Campos.Add(new Titanium.Campo("data_validade_item", "date", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_combinacao", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_csosn", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_icms_nf", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_ipi", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_origem_mercadoria", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis_cofins", "smallint", false));
-            fiscal_nfe_item.Campos.Add(new Titanium.Campo("codi_st_pis", "smallint", false));
             this.Tabelas.Add(fiscal_nfe_item);
 
 
@@ -2711,7 +2699,6 @@ namespace Ralritor
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_ralritor_promocao_produto_associacao", "int AUTO_INCREMENT", true));
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_promocao", "int", false));
             ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_produto", "int", false));
-            ralritor_promocao_produto_associacao.Campos.Add(new Titanium.Campo("codi_ralritor_promocao_produto", "int", false));
             this.Tabelas.Add(ralritor_promocao_produto_associacao);
 
 

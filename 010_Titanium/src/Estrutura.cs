@@ -694,7 +694,6 @@ namespace Titanium
             sistema_usuario.Campos.Add(new Titanium.Campo("data_desligamento", "date", false));
             sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario_desligamento", "smallint", false));
             sistema_usuario.Campos.Add(new Titanium.Campo("codi_sistema_usuario_responsavel", "smallint", false));
-            sistema_usuario.Campos.Add(new Titanium.Campo("codi_usuario_sistema_usuario_responsavel", "smallint", false));
             this.Tabelas.Add(sistema_usuario);
 
 
