@@ -418,11 +418,11 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             try
             {
                 // A service with a product code points to a registered item, matched by
-                // codi_reduzido, and its stock must be reversed. A service without one points to
+                // codi_produto, and its stock must be reversed. A service without one points to
                 // an unregistered item, matched by description.
                 if (!GerenciadorObjetos.EstaNuloOuZero(itemProduto.codi_produto))
                 {
-                    ralritor_o_s_oficina_item octItemProduto = itemAtual.ralritor_o_s_oficina_item.FirstOrDefault(p => p.ralritor_produto.codi_reduzido == itemProduto.codi_produto);
+                    ralritor_o_s_oficina_item octItemProduto = itemAtual.ralritor_o_s_oficina_item.FirstOrDefault(p => p.codi_produto == itemProduto.codi_produto);
                     short? codigoUnidadeItemLocal = octItemProduto.codi_unidade_medida;
                     decimal quantidadeBaixar = octItemProduto.qtde_produto;
                     if (codigoUnidadeItemLocal == octItemProduto.ralritor_produto.codi_unidade_medida_embalagem)
