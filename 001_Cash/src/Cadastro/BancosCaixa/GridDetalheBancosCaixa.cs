@@ -140,9 +140,8 @@ namespace Cash.Cadastro.BancosCaixa
             // UTILIZA_COBRANCA_BOLETO_BANCARIO parameter being "S".
             if (itemAtual.tipo_banco_caixa == "B" && cobrancaBoletoStackPanel.Visibility == Visibility.Visible)
             {
-                // Contains is called on the account number without a null check, so an empty
-                // account number is assumed not to reach this point as null.
-                if (!itemAtual.nume_banco_conta_corrente.Contains("-"))
+                // A null account number fails the same check as one without the hyphen.
+                if (itemAtual.nume_banco_conta_corrente == null || !itemAtual.nume_banco_conta_corrente.Contains("-"))
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
                                          ", o Nº da Conta deve conter o dígito verificador separado por hífen.");
