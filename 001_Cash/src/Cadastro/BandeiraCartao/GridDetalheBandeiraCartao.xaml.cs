@@ -15,10 +15,10 @@ namespace Cash.Cadastro.BandeiraCartao
     public partial class GridDetalheBandeiraCartao : IDetalheGrid
     {
         /// <summary>
-        /// Static, so the most recently constructed instance replaces the view used by every
-        /// instance; ViewAtual and all handlers read this field.
+        /// Per instance, so each grid keeps the view set by its own constructor; ViewAtual and all
+        /// handlers read this field.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         CashEntidades Contexto;
 
         public Enum PermissaoTela
