@@ -48,7 +48,7 @@ namespace Cash.Cadastro.FormaPagamento
         }
 
         //------------------------------------------------------------------------------------------------------------------
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public CashEntidades Contexto;
 
         public List<string> ErrosValidacao { get; set; }
@@ -92,7 +92,7 @@ namespace Cash.Cadastro.FormaPagamento
             // switch to daily cash boxes only, and the bank-based types to accounts of type "B"
             // only.
             List<ItemCaixaCombinacao> contaBanco = new BancoCaixaItem(p => p.stat_caixa_diario == false, "").ListaItens;
-            switch (itemAtual.codi_modalidade_venda)
+            switch (itemAtual == null ? (short?)null : itemAtual.codi_modalidade_venda)
             {
                 case (short)ModalidadeVenda.Dinheiro:
                     contaBanco = new BancoCaixaItem(p => p.stat_caixa_diario, "").ListaItens;
@@ -373,6 +373,8 @@ namespace Cash.Cadastro.FormaPagamento
         private void NumeroParcelasTextBox_OnSourceUpdated(object sender, DataTransferEventArgs e)
         {
             cash_forma_pagamento itemAtual = View.CurrentItem as cash_forma_pagamento;
+            if (itemAtual == null)
+                return;
             // Intervals are shown and cleared to match the count: 2 shows only first-to-second and
             // nulls second-to-third; 1 or fewer hides both and nulls first-to-second; 3 or more
             // shows both. For example, going from 3 to 2 drops the saved third interval.
@@ -440,10 +442,12 @@ namespace Cash.Cadastro.FormaPagamento
 
             cash_forma_pagamento currentItem = View.CurrentItem as cash_forma_pagamento;
 
-            // The account panel is shown when automatic settlement is on, and always for PIX and
-            // interbank transfer, whose credit account is needed regardless of the flag.
+            // The account panel is shown when automatic settlement is on, and always for PIX,
+            // interbank transfer and credit-card-to-account, whose credit account is needed
+            // regardless of the flag.
             contaBaixaAutomaticaCreditoStackPanel.Visibility = currentItem.stat_baixa_automatica || (ModalidadeVenda?) currentItem.codi_modalidade_venda == ModalidadeVenda.PIX
                                                                || (ModalidadeVenda?) currentItem.codi_modalidade_venda == ModalidadeVenda.TransferenciaInterbancaria
+                                                               || (ModalidadeVenda?) currentItem.codi_modalidade_venda == ModalidadeVenda.CartaoCreditoParaCC
                                 ? Visibility.Visible
                                 : Visibility.Collapsed;
         }
