@@ -147,8 +147,13 @@ namespace Cash.Cadastro.MeioPagamento
                 return;
             }
 
-            // This assumes a row is selected; with no selection ItemAtual is null and the next
-            // line throws.
+            // A selected row is required; without one there is nothing to alter.
+            if (!(instituicoesDataGrid.SelectedItem is cash_meio_pagamento_item))
+            {
+                MensagemAlerta.Exibe("Opa! É necessario selecionar a Instituição Financeira que deseja Alterar.");
+                return;
+            }
+
             ItemAtual = instituicoesDataGrid.SelectedItem as cash_meio_pagamento_item;
             instituicaoFinanceiraComboBox.SelectedValue = ItemAtual.codi_instituicao_financeira;
             bancoContaComboBox.SelectedValue = ItemAtual.codi_banco_caixa;
