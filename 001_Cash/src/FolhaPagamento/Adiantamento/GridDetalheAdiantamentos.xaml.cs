@@ -98,8 +98,8 @@ namespace Cash.FolhaPagamento.Adiantamento
         public bool AntesDeGravar()
         {
             var itemAtual = (View.CurrentItem as cash_folha_adiantamento);
-            // Zero and negative amounts are rejected before any database check runs.
-            if (itemAtual.valo_lancamento <= 0)
+            // Zero, negative and null amounts are rejected before any database check runs.
+            if (itemAtual.valo_lancamento == null || itemAtual.valo_lancamento <= 0)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", O valor do documento deve ser MAIOR que 0,00.", CorFundo.Vermelho);
                 valorMovimentoTextBox.Focus();
@@ -137,6 +137,12 @@ namespace Cash.FolhaPagamento.Adiantamento
             // The company is taken from the employee at save time, replacing the default set when
             // the entry was created.
             var funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == itemAtual.codi_funcionario);
+            if (funcionario == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", informe um FUNCIONÁRIO válido.", CorFundo.Vermelho);
+                codigoNumericoFuncionario.Focus();
+                return false;
+            }
             itemAtual.codi_empresa = funcionario.codi_empresa;
             return true;
         }
