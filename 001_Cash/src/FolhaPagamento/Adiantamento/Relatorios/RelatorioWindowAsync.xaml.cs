@@ -129,7 +129,7 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
             {
                 e.Handled = true;
                 // A running generation asks for confirmation before it is cancelled; the window
-                // closes whether or not the user confirms.
+                // closes only when the user confirms.
                 sairButton_Click(null, null);
             }
             if (e.Key == Key.F9)
@@ -149,6 +149,8 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
                     RelatorioWorker.CancelAsync();
                     RelatorioWorker.Dispose();
                 }
+                else
+                    return;
             }
             Close();
         }
@@ -232,6 +234,11 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
                     // the result, unless an exception was stored in ErroOcorrido, which takes
                     // precedence.
                     string resultado = CarregaDadosRelatorio(dataInicial, dataFinal, codigoFuncionarioSelecionado);
+                    if (((BackgroundWorker)o).CancellationPending)
+                    {
+                        args.Cancel = true;
+                        return;
+                    }
                     if (resultado == "Sucesso")
                         args.Result = true;
                     else
@@ -253,6 +260,8 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
                     // Cleared before any branch so that an error or an empty result still allows a
                     // new generation.
                     GeracaoRptEmAndamento = false;
+                    if (args.Cancelled)
+                        return;
                     if (args.Result is Exception)
                     {
                         progressoStackPanel.Visibility = Visibility.Hidden;
