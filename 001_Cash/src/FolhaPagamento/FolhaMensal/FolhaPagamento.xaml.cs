@@ -140,9 +140,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
         {
             var itemAtual = View.CurrentItem as cash_folha_pagamento;
 
-            // Zero and negative amounts are rejected. Because this is the first check, a null
-            // amount is not stopped here.
-            if (itemAtual.valo_lancamento <= 0)
+            // Zero, negative and null amounts are rejected.
+            if (itemAtual.valo_lancamento == null || itemAtual.valo_lancamento <= 0)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", " + "O valor do documento deve ser MAIOR que 0,00.", CorFundo.Laranja);
                 valorMovimentoTextBox.Focus();
@@ -210,10 +209,25 @@ namespace Cash.FolhaPagamento.FolhaMensal
                 }
             }
 
+            if (eventoLancado == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", " +
+                                     "selecione um EVENTO válido.", CorFundo.Laranja);
+                codigoNumericoEvento.Focus();
+                return false;
+            }
+
             var funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == itemAtual.codi_funcionario);
 
-            // funcionario is dereferenced without a null check, so the employee must exist before
-            // this runs.
+            // A missing employee stops the save before funcionario is used.
+            if (funcionario == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", " +
+                                     "selecione um FUNCIONÁRIO válido.", CorFundo.Laranja);
+                codigoNumericoFuncionario.Focus();
+                return false;
+            }
+
             var departamentoSetor = Contexto.geral_departamento_setor.FirstOrDefault(p => p.codi_departamento_setor == funcionario.codi_departamento_setor);
 
             if (departamentoSetor == null)
@@ -227,8 +241,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             var contaDespesa = 0;
 
             // Only the first matching flag picks the department account, in this order. An event
-            // with none of these flags saves account 0. eventoLancado is assumed to be non-null
-            // here, even though it was checked earlier.
+            // with none of these flags saves account 0. eventoLancado was checked for null above.
             if (eventoLancado.stat_salario_base)
                 contaDespesa = departamentoSetor.nume_conta_salario_base;
             else if (eventoLancado.stat_pro_labore)
@@ -363,10 +376,10 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     if (eventoLancado.perc_salario_base > 0 && codigoFuncionario > 0)
                     {
                         // The amount is a percentage of the fixed salary, rounded to 2 places. For
-                        // example, a salary of 2500.00 at 33.33% gives 833.25. This needs
-                        // sala_fixo to be non-null.
+                        // example, a salary of 2500.00 at 33.33% gives 833.25. A missing
+                        // sala_fixo counts as 0.
                         itemAtual.valo_lancamento = Math.Round(Contexto.geral_funcionario
-                            .First(p => p.codi_funcionario == codigoFuncionario).sala_fixo.Value *
+                            .First(p => p.codi_funcionario == codigoFuncionario).sala_fixo.GetValueOrDefault() *
                                                              (eventoLancado.perc_salario_base / 100), 2);
                     }
                     else
