@@ -80,6 +80,13 @@ namespace Cash.FolhaPagamento.FolhaMensal
                 return;
             }
 
+            if (NumeroParcelas > 31 || NumeroParcelas < 1)
+            {
+                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, O número de parcelas é inválido. Por favor, corrija.");
+                numeroParcelasTextBox.Focus();
+                return;
+            }
+
             for (int i = 1; i <= NumeroParcelas; i++)
             {
                 // Each instalment starts as a copy of the original entry. Only the date, history,
