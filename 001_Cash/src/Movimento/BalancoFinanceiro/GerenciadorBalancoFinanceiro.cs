@@ -195,14 +195,14 @@ namespace Cash.Movimento.BalancoFinanceiro
 
             // With one register, the total row is looked up by that register's own line name. With
             // more than one, the fixed total name is used instead. When the list is empty,
-            // nomeContaTotal is still "", so Contains("") matches the first line of the control.
+            // nomeContaTotal is still "", and no total row is updated.
             if (listaCaixasDiarios.Count > 1)
             {
                 nomeContaTotal = "Total dos CAIXAS DIÁRIOS ";
             }
 
             balancoFinanceiro = controleBalancoFinanceiro.cash_balanco_financeiro.FirstOrDefault(p => p.nome_conta_patrimonial.Contains(nomeContaTotal));
-            if (balancoFinanceiro != null)
+            if (balancoFinanceiro != null && nomeContaTotal != "")
             {
                 // The suffix is appended only to the local name after the lookup, so it never
                 // reaches the stored line.
@@ -214,6 +214,7 @@ namespace Cash.Movimento.BalancoFinanceiro
             lstBancos = contexto.cash_banco_caixa.Where(p => p.stat_caixa_diario == false && p.impr_apuracao_resultado == true && p.tipo_banco_caixa == "B")
                                                   .ToList();
 
+            nomeContaTotal = "";
             foreach (cash_banco_caixa itemBanco in lstBancos)
             {
                 caixa = itemBanco;
@@ -257,7 +258,7 @@ namespace Cash.Movimento.BalancoFinanceiro
             }
 
             balancoFinanceiro = controleBalancoFinanceiro.cash_balanco_financeiro.FirstOrDefault(p => p.nome_conta_patrimonial.Contains(nomeContaTotal));
-            if (balancoFinanceiro != null)
+            if (balancoFinanceiro != null && nomeContaTotal != "")
             {
                 balancoFinanceiro.sald_final_grupo = totalContasBancariasECaixas;
             }
@@ -265,6 +266,7 @@ namespace Cash.Movimento.BalancoFinanceiro
 
             lstCaixas = contexto.cash_banco_caixa.Where(p => p.stat_caixa_diario == false && p.impr_apuracao_resultado == true && p.tipo_banco_caixa == "C")
                                                   .ToList();
+            nomeContaTotal = "";
             foreach (cash_banco_caixa itemCaixaConta in lstCaixas)
             {
                 caixa = itemCaixaConta;
@@ -295,7 +297,7 @@ namespace Cash.Movimento.BalancoFinanceiro
             }
 
             balancoFinanceiro = controleBalancoFinanceiro.cash_balanco_financeiro.FirstOrDefault(p => p.nome_conta_patrimonial.Contains(nomeContaTotal));
-            if (balancoFinanceiro != null)
+            if (balancoFinanceiro != null && nomeContaTotal != "")
             {
                 balancoFinanceiro.sald_final_grupo = totalContasCaixa;
             }
