@@ -553,6 +553,7 @@ namespace Cash.Movimento.BalancoFinanceiro
 									             (new cash_balanco_financeiro
 										             {
 											             nome_conta_patrimonial = "CONTAS A RECEBER - VENCIDAS ATÉ 60 DIAS",
+											             tipo_ativo_passivo     = "A",
 											             sald_inicial_conta     = totalVencidas1aou2Meses,
 											             sald_final_conta       = totalVencidas1aou2Meses,
 											             grup_conta             = "6",
