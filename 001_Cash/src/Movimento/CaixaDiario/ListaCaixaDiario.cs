@@ -262,18 +262,19 @@ namespace Cash.Movimento.CaixaDiario {
             // For example, an opening balance of 100, sales of 300, payments of 120, other entries
             // of 20 and other exits of 50 give 100 + 300 - 120 + 20 - 50 = 250.
             decimal saldoFinal = saldoAnterior + totalEntradasVendasRecebtos - totalSaidasPagtos + outrasEntradas2 - outrasSaidas2;
-            saldoCaixaDiarioStackPanel.saldoAnteriorLabel.Foreground = itemAtualCDC.saldo_inicial == null ? System.Windows.Media.Brushes.DarkOrchid
+            saldoCaixaDiarioStackPanel.saldoAnteriorLabel.Foreground = (itemAtualCDC == null || itemAtualCDC.saldo_inicial == null) ? System.Windows.Media.Brushes.DarkOrchid
                 : saldoAnterior < 0 ? System.Windows.Media.Brushes.Red : System.Windows.Media.Brushes.ForestGreen;
-            saldoCaixaDiarioStackPanel.saldoAnteriorLabel.Content = itemAtualCDC.saldo_inicial == null ? "Movto.Aberto" : saldoAnterior.ToString("C");
+            saldoCaixaDiarioStackPanel.saldoAnteriorLabel.Content = (itemAtualCDC == null || itemAtualCDC.saldo_inicial == null) ? "Movto.Aberto" : saldoAnterior.ToString("C");
             saldoCaixaDiarioStackPanel.totalVendasRecebtosLabel.Content = totalEntradasVendasRecebtos.ToString("C");
             saldoCaixaDiarioStackPanel.totalOutrasEntradasLabel.Content = outrasEntradas2.ToString("C");
             saldoCaixaDiarioStackPanel.totalSaidasPagtosLabel.Content = totalSaidasPagtos.ToString("C");
             saldoCaixaDiarioStackPanel.totalOutrasSaidasLabel.Content = outrasSaidas2.ToString("C");
             saldoCaixaDiarioStackPanel.saldoFinalLabel.Foreground = saldoFinal < 0 ? System.Windows.Media.Brushes.Red : System.Windows.Media.Brushes.ForestGreen;
-            saldoCaixaDiarioStackPanel.saldoFinalLabel.Content = itemAtualCDC.saldo_inicial == null ? "Movto.Ant.Aberto" : saldoFinal.ToString("C");
+            saldoCaixaDiarioStackPanel.saldoFinalLabel.Content = (itemAtualCDC == null || itemAtualCDC.saldo_inicial == null) ? "Movto.Ant.Aberto" : saldoFinal.ToString("C");
             if (saldoCaixaDiarioStackPanel.Visibility == System.Windows.Visibility.Collapsed)
                 ListaBaseTela.GridPesquisa.Height -= 65;
             saldoCaixaDiarioStackPanel.Visibility = System.Windows.Visibility.Visible;
+            if (itemAtualCDC == null) return;
             var saveit = false;
             // Writes back only when the value changed, so refreshing the list does not save on
             // every update.
@@ -382,7 +383,12 @@ namespace Cash.Movimento.CaixaDiario {
             string statuCaixaDiario = statusCaixaDiario;
             // A register without an opening balance can only be closed when its code is 1, because
             // the previous one must be closed first.
-            var saldoAnt = Contexto.cash_caixa_diario_controle.FirstOrDefault(p => p.codi_caixa_diario_controle == codigoCaixaDiarioControleAtual).saldo_inicial;
+            var caixaDiarioAtual = Contexto.cash_caixa_diario_controle.FirstOrDefault(p => p.codi_caixa_diario_controle == codigoCaixaDiarioControleAtual);
+            if (caixaDiarioAtual == null) {
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", selecione o Movimento de Caixa.", CorFundo.Amarelo);
+                return;
+            }
+            var saldoAnt = caixaDiarioAtual.saldo_inicial;
             if (saldoAnt == null) {
                 if (codigoCaixaDiarioControleAtual > 1) {
                     MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", O Movimento do Caixa ANTERIOR ainda está ABERTO.\nNão posso fechar esse Movimento antes de fechar o Movimento Anterior.", CorFundo.Amarelo);
@@ -468,6 +474,11 @@ namespace Cash.Movimento.CaixaDiario {
                 MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario +
                                      ", somente Troco Abertura,Suprimento de Caixa, Outras Entradas, Sangria e Pagamento de Conta Não Provisionada " +
                                      "podem ser estornados.", CorFundo.Amarelo);
+                ListaBaseTela.TextoPesquisaTextBox.Focus();
+                return;
+            }
+            if (itemAtual.codi_caixa_diario_estorno != 0) {
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", esse lançamento já foi estornado.", CorFundo.Amarelo);
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
                 return;
             }
