@@ -44,7 +44,7 @@ namespace Cash.Movimento.CaixaDiario.Relatorios
 
                 // The summary is loaded on a worker thread so the status message stays visible
                 // while it loads. The report is built in RunWorkerCompleted, which runs after
-                // DoWork has finished and set resumoCaixaDiario.
+                // DoWork has finished and, unless it failed, set resumoCaixaDiario.
                 BackgroundWorker windowsWorker = new BackgroundWorker();
                 windowsWorker.DoWork += (sender, args) =>
                 {
@@ -55,6 +55,15 @@ namespace Cash.Movimento.CaixaDiario.Relatorios
                 };
                 windowsWorker.RunWorkerCompleted += (sender, args) =>
                 {
+                    if (args.Error != null)
+                    {
+                        Titanium.Controles.MensagemStatus.LimpaMensagemStatus();
+                        Titanium.Controles.MensagemAlerta.Exibe(
+                            "Opa! Não foi possível carregar o Resumo de Caixa: " + args.Error.Message,
+                            Titanium.Controles.CorFundo.Informacao, 0);
+                        return;
+                    }
+
                     // Set again here so the flag is in place right before the data sources are
                     // bound.
                     relatorio.FonteDeDadosLocal = true;
