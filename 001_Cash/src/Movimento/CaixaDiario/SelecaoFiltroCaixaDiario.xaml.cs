@@ -52,10 +52,17 @@ namespace Cash.Movimento.CaixaDiario
             StatusCaixaDiario = statusCaixaDiario;
             progressoStackPanel.Visibility = Visibility.Hidden;
 
-            // Runs on every activation, not just the first, so the box selection and focus are
-            // reapplied each time the window regains focus.
+            // Runs on the first activation of each showing only, so the box selection, session
+            // list and focus are applied once per showing and later activations keep the user's
+            // choice.
+            var selecaoInicialAplicada = false;
+            IsVisibleChanged += (sender, args) => { if (!IsVisible) selecaoInicialAplicada = false; };
             Activated += (sender, args) =>
                              {
+                                 if (selecaoInicialAplicada)
+                                     return;
+                                 selecaoInicialAplicada = true;
+
                                  // A zero argument means the caller chose no box. The access
                                  // point's box is used first, then the box whose reduced code is
                                  // given in the company parameter.
@@ -292,9 +299,21 @@ namespace Cash.Movimento.CaixaDiario
                 };
                 CarregaListaWorker.RunWorkerCompleted += (o, args) =>
                 {
-                    // A cancelled run leaves the window open and the confirm button disabled, and
-                    // raises no SelecaoSucesso.
-                    if (args.Cancelled) return;
+                    // A cancelled run re-enables the confirm button and raises no SelecaoSucesso.
+                    if (args.Cancelled)
+                    {
+                        confirmarButton.IsEnabled = true;
+                        return;
+                    }
+
+                    if (args.Error != null)
+                    {
+                        ExcecaoValrazo.mostrarMensagem(
+                            "Ocorreu um erro ao processar os lançamentos.", ex:
+                            args.Error);
+                        confirmarButton.IsEnabled = true;
+                        return;
+                    }
 
                     SelecionadoComSucesso = true;
                     SelecaoSucesso(null, null);
@@ -309,12 +328,12 @@ namespace Cash.Movimento.CaixaDiario
                     Hide();
 
                     // Result is a string only when the work returns a message for the user.
-                    // Anything else goes to the error dialog as an Exception.
+                    // An Exception goes to the error dialog, and no result shows nothing.
                     if (args.Result is string)
                     {
                         MensagemAlerta.Exibe(args.Result.ToString(), CorFundo.Azul, 0);
                     }
-                    else
+                    else if (args.Result is Exception)
                     {
                         ExcecaoValrazo.mostrarMensagem(
                             "Ocorreu um erro ao processar os lançamentos.", ex:
@@ -332,9 +351,12 @@ namespace Cash.Movimento.CaixaDiario
         {
            
             var now = DateTime.Now;
+            // Runs on the worker thread, so it uses a context of its own: the shared Contexto is
+            // not thread-safe and the UI thread keeps using it.
+            var contexto = new CashEntidades(Login.ConexaoStringCash) { CommandTimeout = 780 };
             TarefaAtual = "Verificando lançamentos do Caixa Diário. Aguarde... |";
 
-            var controleCaixa = Contexto.cash_caixa_diario_controle.FirstOrDefault(p => p.codi_caixa_diario_controle == CodigoCaixaDiarioControleAtual);
+            var controleCaixa = contexto.cash_caixa_diario_controle.FirstOrDefault(p => p.codi_caixa_diario_controle == CodigoCaixaDiarioControleAtual);
                 
             if (controleCaixa != null)
             {
@@ -347,7 +369,7 @@ namespace Cash.Movimento.CaixaDiario
                     // When no account transfer is dated on or after this session's opening, there
                     // is nothing to check. The method returns before any deletion, with only
                     // StatusCaixaDiarioAtual updated.
-                    if (!Contexto.cash_conta_corrente_transferencia.Any(p => p.data_movimento >= controleCaixa.data_hora_abertura))
+                    if (!contexto.cash_conta_corrente_transferencia.Any(p => p.data_movimento >= controleCaixa.data_hora_abertura))
                         return;
                 }
                 else
@@ -360,7 +382,7 @@ namespace Cash.Movimento.CaixaDiario
             // Only a session that has opened, has not closed and has transfers since opening goes
             // on to cleanup. Closed and pending sessions are never changed here.
             if (controleCaixa == null || controleCaixa.data_hora_abertura == null || controleCaixa.data_hora_fechamento != null ||
-                !Contexto.cash_conta_corrente_transferencia.Any(p => p.data_movimento >= controleCaixa.data_hora_abertura))
+                !contexto.cash_conta_corrente_transferencia.Any(p => p.data_movimento >= controleCaixa.data_hora_abertura))
                 return;
 
             var itensExclusao = new List<cash_caixa_diario>();
@@ -373,7 +395,7 @@ namespace Cash.Movimento.CaixaDiario
             // Transfer-origin entries of this session that are neither reversal nor reversed and
             // are not closing documents ("FECH."). Each is later kept only if a transfer links it
             // as origin or destination.
-            var movimentos = Contexto.cash_caixa_diario.Where(p => p.tipo_origem_movimento == (int?) tipoOrigemTransferencia &&
+            var movimentos = contexto.cash_caixa_diario.Where(p => p.tipo_origem_movimento == (int?) tipoOrigemTransferencia &&
                                                                           p.codi_caixa_diario_estornado == 0 &&
                                                                           p.codi_caixa_diario_estorno == 0 &&
                                                                           p.codi_caixa_diario_controle ==
@@ -382,7 +404,7 @@ namespace Cash.Movimento.CaixaDiario
             // A single row is enough to tell whether any entry has a null value or is a sale with
             // no installments. The full list is loaded only after this check passes.
             var itensComValorNulo =
-                Contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 &&
+                contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 &&
                                                           p.codi_caixa_diario_estorno == 0 &&
                                                           p.codi_caixa_diario_controle ==
                                                           controleCaixa.codi_caixa_diario_controle &&
@@ -399,7 +421,7 @@ namespace Cash.Movimento.CaixaDiario
             if (OperacaoAsyncCancelada || (itensComValorNulo == null && !movimentos.Any()))
                 return;
         
-            var itensComValorNulo1 = Contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 &&
+            var itensComValorNulo1 = contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 &&
                                                                            p.codi_caixa_diario_estorno == 0 &&
                                                                            p.codi_caixa_diario_controle ==
                                                                            controleCaixa.codi_caixa_diario_controle &&
@@ -412,8 +434,8 @@ namespace Cash.Movimento.CaixaDiario
                 if (OperacaoAsyncCancelada)
                     return;
 
-                var possuiTransferencia = Contexto.cash_conta_corrente_transferencia.Any(p => p.codi_caixa_diario_origem == itemCaixaDiario.codi_caixa_diario) ||
-                                          Contexto.cash_conta_corrente_transferencia.Any(p => p.codi_caixa_diario_destino == itemCaixaDiario.codi_caixa_diario);
+                var possuiTransferencia = contexto.cash_conta_corrente_transferencia.Any(p => p.codi_caixa_diario_origem == itemCaixaDiario.codi_caixa_diario) ||
+                                          contexto.cash_conta_corrente_transferencia.Any(p => p.codi_caixa_diario_destino == itemCaixaDiario.codi_caixa_diario);
 
                 // Movimentos de transferência sem transferência associada são excluídos.
                 if (possuiTransferencia)
@@ -453,14 +475,14 @@ namespace Cash.Movimento.CaixaDiario
                 indice++;
             }
         
-            // Deletions are saved in a single SaveChanges on the shared Contexto, only after the
+            // Deletions are saved in a single SaveChanges on the worker's context, only after the
             // loops finish. A cancel partway through deletes nothing.
             if (itensExclusao.Any())
             {
                 foreach (var item in itensExclusao)
-                    Contexto.cash_caixa_diario.DeleteObject(item);
+                    contexto.cash_caixa_diario.DeleteObject(item);
         
-                Contexto.SaveChanges();
+                contexto.SaveChanges();
             }
         }
 
