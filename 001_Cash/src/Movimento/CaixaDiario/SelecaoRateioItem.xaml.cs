@@ -84,8 +84,8 @@ namespace Cash.Movimento.CaixaDiario
             // row. That row must also be new, have a cost centre and an account chosen, and have
             // vehicle "-1" selected. In every other case the button is hidden.
             if (janelaRateio.lancamentosPanel.Children.Count == 1 && 
-                !((janelaRateio.lancamentosPanel.Children[0] as SelecaoRateioItem).centroCustoComboBox.IsReadOnly))
-                if (Rateio.codi_caixa_diario_rateio == 0 && 
+                !((janelaRateio.lancamentosPanel.Children[0] as SelecaoRateioItem).centroCustoComboBox.IsReadOnly) &&
+                    Rateio.codi_caixa_diario_rateio == 0 && 
                     centroCustoComboBox.SelectedIndex >= 0 && 
                     contaOperacionalComboBox.SelectedIndex >= 0 && 
                     veiculoMaquinaComboBox.SelectedValue != null && 
@@ -192,10 +192,11 @@ namespace Cash.Movimento.CaixaDiario
             // values are written back afterwards.
             var codigoCentroDeCustos = Rateio.codi_centro_custo;
             var codigoContaOperacional = Rateio.codi_conta_operacional;
-            // This filter is fixed to "D" whatever the movement type. It keeps only postable
+            // This filter follows the movement type, "E" to "R" and anything else to "D". It keeps only postable
             // level-four accounts whose default cost centre is the chosen one or 0, meaning none.
+            var tipoReceitaDespesa = this.CaixaDiario.tipo_movimento == "E" ? "R" : "D";
             contaOperacionalComboBox.ItemsSource = new ContaOperacionalItem(p => (p.nume_nivel_quarto != 0 &&
-                                                                                     p.tipo_natureza_conta == "D" &&
+                                                                                     p.tipo_natureza_conta == tipoReceitaDespesa &&
                                                                                      ((p.codi_centro_custo_padrao == codigoCentroDeCustos) ||
                                                                                       (p.codi_centro_custo_padrao == 0))),
                                                                             "").ListaItens;
