@@ -100,7 +100,14 @@ namespace Cash.Movimento.CartaoPrePago
                 return false;
             }
 
-            // Calling Value throws if data_movimento is null, so a date must be set before saving.
+            // A null data_movimento is rejected before Value is read.
+            if(item.data_movimento == null)
+            {
+                MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, informe a data do movimento.", CorFundo.Laranja);
+                data_emissaoTextBox.Focus();
+                return false;
+            }
+
             if(item.data_movimento.Value.Date != DateTime.Today)
             {
                 if (MensagemAlerta.Pergunta("ATENÇÃO: A data do movimento é diferente da data atual. Confirma esse lançamento?", CorFundo.Amarelo, BotoesVisiveis.SimNao) == BotaoSelecao.Nao)
