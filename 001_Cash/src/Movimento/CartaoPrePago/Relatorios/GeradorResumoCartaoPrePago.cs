@@ -511,7 +511,7 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
                     // are still reached through the open context.
                     List<cash_caixa_diario> movimentosCaixa = contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario_controle == codigoControleSelecionado).AsNoTracking().ToList();
                     // First() throws when the control code has no cash movements; the catch below
-                    // shows the error and the stale static value is returned.
+                    // reports the error and rethrows it to the caller.
                     cash_caixa_diario_controle controleDiario = movimentosCaixa.First().cash_caixa_diario_controle;
 
                     // Only sales with situation "F" in this control are summed.
@@ -624,11 +624,11 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
                 catch (Exception ex)
                 {
                     ExcecaoValrazo.mostrarMensagem(null, null, ex, false);
+                    throw;
                 }
 
-                // Returns the static field, not a local. If the query throws before the field is
-                // reassigned, this returns whatever a previous call left there, or null on the
-                // first call.
+                // Returns the static field, not a local. It is reached only when the summary was
+                // built without an error.
                 return resumoCartaoPrePago;
             }
         }
