@@ -410,18 +410,22 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
             {
                 using (var consulta = new CashEntidades(Titanium.Login.ConexaoStringCash))
                 {
-                    // No ordering is requested, so the running balance follows the row order the
-                    // database returns. A row with a null data_movimento fails the range test and
-                    // is not returned.
+                    // Rows are ordered by date and entry code, so the running balance follows
+                    // that order. A row with a null data_movimento fails the range test and
+                    // is not returned. The end date covers the whole of its day.
+                    dataFinal = dataFinal.Date.AddDays(1).AddTicks(-1);
                     var pvendasDinheiroSessaoList = (from v in consulta.cash_cartao_prepago.AsNoTracking()
                                                     where v.codi_relacionamento == relacionamentoSelecionado
                                                     && v.data_movimento >= dataInicial
                                                     && v.data_movimento <= dataFinal
+                                                    orderby v.data_movimento, v.codi_cartao_prepago
                                                     select v).ToList();
 
-                    // The balance starts at zero, so entries before the start date do not count
-                    // toward it.
-                    var saldoInicial = 0;
+                    // The balance starts from the net of the entries before the start date.
+                    var saldoInicial = (from v in consulta.cash_cartao_prepago.AsNoTracking()
+                                        where v.codi_relacionamento == relacionamentoSelecionado
+                                        && v.data_movimento < dataInicial
+                                        select v.tipo_movimento == "C" ? v.valo_movimento : -v.valo_movimento).Sum() ?? 0m;
 
                     var mov = new List<CartaoPrePago>();
 
@@ -471,7 +475,7 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
                     relatorioSelecionado.SetDataSource(mov);
                     selecao.DefineParametro("filtroRelatorio", filtroRelatorio);
 
-                    // saldoInicial is passed as an int, and saldoFinal as the last running
+                    // saldoInicial is passed as a decimal, and saldoFinal as the last running
                     // balance.
                     selecao.DefineParametro("saldoInicial", saldoInicial);
                     selecao.DefineParametro("saldoFinal", saldoFinal);
