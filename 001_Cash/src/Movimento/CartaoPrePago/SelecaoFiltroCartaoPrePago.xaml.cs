@@ -78,7 +78,7 @@ namespace Cash.Movimento.CartaoPrePago
             DateTime dataFinal;
             // The end date is always parsed, whether or not its box is visible.
             if (DateTime.TryParse(dataFinalTextBox.Text, out dataFinal))
-                DataFinal = dataFinal;
+                DataFinal = dataFinal.TimeOfDay == TimeSpan.Zero ? dataFinal.AddDays(1).AddTicks(-1) : dataFinal;
             else
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Data Inválida:" + dataFinalTextBox.Text + ".",
