@@ -154,15 +154,29 @@ namespace Cash.Movimento.ChequesEmitidos
             }
 
             // For employee and partner payees, the stored name is refreshed from the chosen record
-            // at save time. For "N" the typed name is kept. First throws if the selected code no
-            // longer exists.
+            // at save time. For "N" the typed name is kept. When no matching record is found, the
+            // save is refused with a message.
             switch (chequeAtual.tipo_favorecido)
             {
                 case "U":
-                    chequeAtual.nome_favorecido = Contexto.geral_funcionario.First(p => p.codi_funcionario == chequeAtual.codi_funcionario).nome_funcionario;
+                    var funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == chequeAtual.codi_funcionario);
+                    if (funcionario == null)
+                    {
+                        MensagemAlerta.Exibe(string.Concat(Login.UsuarioRegistrado.nome_usuario, ", É necessário selecionar o funcionário favorecido. Por favor, verifique."), CorFundo.Erro);
+                        funcionarioComboBox.Focus();
+                        return false;
+                    }
+                    chequeAtual.nome_favorecido = funcionario.nome_funcionario;
                     break;
                 case "R":
-                    chequeAtual.nome_favorecido = Contexto.geral_relacionamento.First(p => p.codi_relacionamento == chequeAtual.codi_relacionamento).nome_razao_social;
+                    var relacionamento = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == chequeAtual.codi_relacionamento);
+                    if (relacionamento == null)
+                    {
+                        MensagemAlerta.Exibe(string.Concat(Login.UsuarioRegistrado.nome_usuario, ", É necessário selecionar o relacionamento favorecido. Por favor, verifique."), CorFundo.Erro);
+                        relacionamentoComboBox.Focus();
+                        return false;
+                    }
+                    chequeAtual.nome_favorecido = relacionamento.nome_razao_social;
                     break;
             }
             var cashBancoCaixa = Contexto.cash_banco_caixa.First(p => p.codi_banco_caixa == chequeAtual.codi_banco_caixa);
