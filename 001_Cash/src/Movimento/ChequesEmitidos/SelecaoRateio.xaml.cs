@@ -42,10 +42,10 @@ namespace Cash.Movimento.ChequesEmitidos
             InitializeComponent();
             AtualizaTotais();
 
-            // Read-only when the cheque has no clearing date, has payments, is cancelled or is
+            // Read-only when the cheque has a clearing date, has payments, is cancelled or is
             // printed; only the split-all button is hidden here, and rows get the flag through
             // their constructor.
-            SomenteLeitura = GerenciadorObjetos.EstaNullOuMinValue(ChequeProprio.data_compensacao) || ChequeProprio.cash_conta_pagar_pagamento.Any() ||
+            SomenteLeitura = !GerenciadorObjetos.EstaNullOuMinValue(ChequeProprio.data_compensacao) || ChequeProprio.cash_conta_pagar_pagamento.Any() ||
                              TrataBooleano.EhVerdadeiro(ChequeProprio.stat_cancelado) || TrataBooleano.EhVerdadeiro(ChequeProprio.stat_impresso);
 
             if (SomenteLeitura)
@@ -193,6 +193,8 @@ namespace Cash.Movimento.ChequesEmitidos
 
             if (itemRemover != null)
                 lancamentosPanel.Children.Remove(itemRemover);
+
+            AtualizaTotais();
         }
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
