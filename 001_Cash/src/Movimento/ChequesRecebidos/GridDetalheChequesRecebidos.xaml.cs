@@ -162,11 +162,10 @@ namespace Cash.Movimento.ChequesRecebidos
                 return false;
             }
 
-            // Opens the allocation dialog only while allocations do not exceed the cheque amount.
-            // With an amount of 500.00 and allocations of 300.00 the dialog opens. With
-            // allocations of 600.00 it is skipped, and the save goes ahead without a check on the
-            // total.
-            if (itemAtual.valo_cheque >= itemAtual.cash_cheque_recebido_rateio.Sum(p => p.valo_rateio))
+            // Opens the allocation dialog whenever the allocations do not add up to the cheque
+            // amount. With an amount of 500.00 the dialog opens for allocations of 300.00 or
+            // 600.00, and is skipped when they total exactly 500.00.
+            if (itemAtual.valo_cheque != null && itemAtual.valo_cheque != itemAtual.cash_cheque_recebido_rateio.Sum(p => p.valo_rateio))
             {
                 var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
 
