@@ -118,7 +118,9 @@ namespace Cash.Movimento.ChequesRecebidos.Relatorios
             var bancos = new BancoCaixaItem().ListaItens;
             bancos.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             destinoBaixaComboBox.ItemsSource = bancos;
-            destinoBaixaComboBox.SelectedIndex = SelecaoFiltroChequesRecebidos.CodigoDestinoBaixaAtual;
+            destinoBaixaComboBox.SelectedValue = SelecaoFiltroChequesRecebidos.CodigoDestinoBaixaAtual;
+            if (destinoBaixaComboBox.SelectedIndex < 0)
+                destinoBaixaComboBox.SelectedIndex = 0;
             relacionamentoComboBox.SelectedValue = SelecaoFiltroChequesRecebidos.CodigoRelacionamentoAtual;
         }
 
@@ -301,6 +303,11 @@ namespace Cash.Movimento.ChequesRecebidos.Relatorios
                             };
                             var resultado = geradorRelatorio.CarregaDadosRelatorio(emissaoInicial, emissaoFinal, vencimentoInicial, vencimentoFinal,
                                 baixaInicial, baixaFinal, clienteSelecionado, situacaoSelecionada, statusSelecionado, destinoSelecionado);
+                            if (((BackgroundWorker) o).CancellationPending)
+                            {
+                                args.Cancel = true;
+                                return;
+                            }
                             // The result carries the outcome: true on success, the caught
                             // Exception when one was stored, and otherwise the returned text. The
                             // completion handler dispatches on these three types.
@@ -323,6 +330,8 @@ namespace Cash.Movimento.ChequesRecebidos.Relatorios
                         RelatorioWorker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
                         {
                             GeracaoRptEmAndamento = false;
+                            if (args.Cancelled)
+                                return;
                             // A bool result means the load succeeded. An empty list is reported to
                             // the user and leaves the report untouched.
                             if (args.Result is bool)
