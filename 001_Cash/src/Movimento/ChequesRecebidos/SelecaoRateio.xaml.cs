@@ -177,6 +177,8 @@ namespace Cash.Movimento.ChequesRecebidos
 
             if (rateioItem != null) 
                 lancamentosPanel.Children.Remove(rateioItem);
+
+            AtualizaTotais();
         }
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
