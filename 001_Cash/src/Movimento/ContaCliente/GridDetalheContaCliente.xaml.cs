@@ -30,10 +30,9 @@ namespace Cash.Movimento.ContaCliente
         public UIElement PrimeiroCampo => clienteComboBox;
 
         /// <summary>
-        /// The view is static, so every instance of this control shares the view last passed to a
-        /// constructor.
+        /// The view passed to this instance's constructor.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public System.Windows.Data.BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;
 
