@@ -55,7 +55,7 @@ namespace Cash.Movimento.ContaCliente.Relatorios
                             lista.Add(new Titanium.Controles.ItemCaixaCombinacao
                             {
                                 chaveNumerica = item.Value,
-                                texto = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == item.Value).nome_razao_social ??
+                                texto = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == item.Value)?.nome_razao_social ??
                                         "NÃO CADASTRADO"
                             });
                     }
@@ -141,7 +141,7 @@ namespace Cash.Movimento.ContaCliente.Relatorios
                     // earlier entries are needed to compute each customer's opening balance.
                     listaLancamentos = Contexto.cash_conta_cliente.Where(p => p.data_movimento <= periodoFinal && 
                                                                               (clienteSelecionado == 0 || p.codi_relacionamento == clienteSelecionado))
-                        .OrderBy(p => p.geral_relacionamento.nome_razao_social).ThenBy(p => p.data_movimento).ThenBy(q => q.codi_conta_cliente).AsNoTracking().ToList();
+                        .OrderBy(p => p.geral_relacionamento.nome_razao_social).ThenBy(p => p.codi_relacionamento).ThenBy(p => p.data_movimento).ThenBy(q => q.codi_conta_cliente).AsNoTracking().ToList();
                 }
 
                 carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
@@ -156,10 +156,10 @@ namespace Cash.Movimento.ContaCliente.Relatorios
                     if (clienteSelecionado == 0 && listaLancamentos.Any())
                         clienteAtual = listaLancamentos.First().codi_relacionamento ?? 0;
 
-                    // Entries arrive ordered by customer name, then date, then entry code, so each
-                    // customer's entries are contiguous and a change of customer code closes that
-                    // customer's running balance. Two customers sharing a name but with different
-                    // codes could interleave and be totalled more than once.
+                    // Entries arrive ordered by customer name, then customer code, then date, then
+                    // entry code, so each customer's entries are contiguous and a change of customer
+                    // code closes that customer's running balance, even when two customers share a
+                    // name.
                     foreach (var item in listaLancamentos)
                     {
                         if (clienteAtual != item.codi_relacionamento)
