@@ -66,9 +66,9 @@ namespace Cash.Movimento.ContaCliente
         public event PropertyChangedEventHandler PropertyChanged = (sender, args) => { };
 
         ///Filtro
-        public Func<object, bool> Filtro => p => (CodigoRelacionamento == 0 || (CodigoRelacionamento != 0 && (p as cash_conta_cliente).data_movimento >= DataInicial
+        public Func<object, bool> Filtro => p => ((p as cash_conta_cliente).data_movimento >= DataInicial
                                                     && (p as cash_conta_cliente).data_movimento <= DataFinal &&
-                                                                           ((CodigoRelacionamento == 0 || (p as cash_conta_cliente).codi_relacionamento == CodigoRelacionamento))));
+                                                                           ((CodigoRelacionamento == 0 || (p as cash_conta_cliente).codi_relacionamento == CodigoRelacionamento)));
 
         private bool selecionadoComSucesso;
         public bool SelecionadoComSucesso { get => selecionadoComSucesso; private set => selecionadoComSucesso = value; }
@@ -202,7 +202,7 @@ namespace Cash.Movimento.ContaCliente
                         }
                     }
                     // The first item, key 0, means every customer. Selecting it makes Filtro let
-                    // every entry through.
+                    // every customer's entries in the period through.
                     itens.Insert(0, new ItemCaixaCombinacao(null,0,"TODOS"));
                     relacionamentoComboBox.ItemsSource = itens;
                     relacionamentoComboBox.SelectedIndex = 0;
@@ -210,7 +210,7 @@ namespace Cash.Movimento.ContaCliente
                 }
 
                 relacionamentoComboBox.SelectedIndex = 0;
-                CodigoRelacionamento = (short)relacionamentoComboBox.SelectedValue;
+                CodigoRelacionamento = (relacionamentoComboBox.SelectedValue as short?) ?? 0;
                 dataInicialTextBox.Text = DataInicial.ToShortDateString();
                 dataFinalTextBox.Text = DataFinal.ToShortDateString();
                 relacionamentoComboBox.Focus();
