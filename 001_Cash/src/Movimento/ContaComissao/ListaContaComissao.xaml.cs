@@ -252,6 +252,11 @@ namespace Cash.Movimento.ContaComissao
 			if (MessageBox.Show("Confirma o ESTORNO do lançamento " + lanctoSelecionado.codi_conta_comissao + " ?",
 								"Confirmação", MessageBoxButton.YesNo) != MessageBoxResult.Yes) return;
 			var lanctoEstorno = GerenciadorContaComissao.GeraEstorno(lanctoSelecionado);
+			if (lanctoEstorno == null)
+			{
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível estornar o lançamento " + lanctoSelecionado.codi_conta_comissao + ".", CorFundo.Vermelho);
+				return;
+			}
 			// GeraEstorno saves the new entry in its own context. This save stores the reversal
 			// code it wrote back on the selected entry, which is tracked by this screen's context.
 			Contexto.SaveChanges();
