@@ -501,14 +501,14 @@ namespace Cash.Movimento.ContaCorrente
 
                     break;
                 case "T":
-                    relacionamentoComboBox.SelectedIndex = -1;
-                    relacionamentoComboBox.Visibility = relacionamentoPesquisaButton.Visibility = Visibility.Collapsed;
-                    funcionarioComboBox.Visibility = funcionariosPesquisaButton.Visibility = Visibility.Collapsed;
+                    relacionamentoComboBox.SelectedIndex = funcionarioComboBox.SelectedIndex = -1;
+                    relacionamentoStackPanel.Visibility = funcionarioStackPanel.Visibility =
+                        naoCadastradoStackPanel.Visibility = Visibility.Collapsed;
                     // The transfer list is built from the current bank or cash box and is only
                     // loaded once one is set.
                     if (itemAtual.codi_banco_caixa != null)
                         transferenciaComboBox.ItemsSource = new BancoCaixaItem(itemAtual.codi_banco_caixa).ListaItens;
-                    transferenciaComboBox.Visibility = Visibility.Visible;
+                    transferenciaStackPanel.Visibility = Visibility.Visible;
                     break;
             }
         }
