@@ -151,9 +151,12 @@ namespace Cash.Movimento.ContaCorrente
             // Replacing ItemsSource can clear the selection and push that into the bound field, so
             // the value is saved first and put back afterwards.
             var temp = Rateio.codi_conta_operacional;
+            short? codigoCentroDeCustos = Rateio.codi_centro_custo;
             contaOperacionalComboBox.ItemsSource =
                 new ContaOperacionalItem(
-                    p => p.nume_nivel_quarto != 0 && p.tipo_natureza_conta == tipoReceitaDespesa, "")
+                    p => p.nume_nivel_quarto != 0 && p.tipo_natureza_conta == tipoReceitaDespesa &&
+                         (p.codi_centro_custo_padrao == 0 ||
+                          p.codi_centro_custo_padrao == codigoCentroDeCustos), "")
                     .ListaItens;
             contaOperacionalComboBox.SelectedValue = temp;
 
