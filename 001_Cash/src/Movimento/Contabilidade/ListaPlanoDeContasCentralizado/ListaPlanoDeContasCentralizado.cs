@@ -143,13 +143,13 @@ namespace Cash.Movimento.Contabilidade.ListaPlanoDeContasCentralizado
         public bool AplicaPesquisa(dynamic o)
         {
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
-            var value = ListaBaseTela.TextoPesquisa.RemoveAcentos();
+            var value = ListaBaseTela.TextoPesquisa.RemoveAcentos().ToUpper();
 
             string curr = o as string;
 
-            // The match is case-sensitive, and stored rows are uppercase, so lowercase search text
-            // will not match them.
-            return (curr as string).RemoveAcentos().Contains(value);
+            // Both sides are compared uppercase, so the match ignores the case of the search
+            // text.
+            return (curr as string).RemoveAcentos().ToUpper().Contains(value);
         }
 
         #endregion
