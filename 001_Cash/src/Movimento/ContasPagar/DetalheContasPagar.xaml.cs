@@ -53,6 +53,16 @@ namespace Cash.Movimento.ContasPagar
                     // The focus goes to cancel because the edit button is collapsed.
                     detalheBase.cancelarButton.Focus();
                 }
+
+                // The read-only flag may be set after construction, so it is checked again on load.
+                Loaded += (sender, e) =>
+                {
+                    if (ApenasVisualizacao)
+                    {
+                        detalheBase.alterarButton.Visibility = Visibility.Collapsed;
+                        detalheBase.cancelarButton.Focus();
+                    }
+                };
             }
         }
     }
