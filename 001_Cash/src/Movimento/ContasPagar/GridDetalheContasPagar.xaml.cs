@@ -796,7 +796,7 @@ namespace Cash.Movimento.ContasPagar
 
                             // Any rounding remainder is put on the last line, so the lines add up
                             // to a single adjusted total.
-                            decimal diferencaTotal = rateios.Sum(p => p.valo_rateio) - caContaPagar.valo_liquido ?? 0;
+                            decimal diferencaTotal = caContaPagar.valo_liquido - rateios.Sum(p => p.valo_rateio) ?? 0;
 
                             if (diferencaTotal != 0)
                             {
@@ -864,7 +864,7 @@ namespace Cash.Movimento.ContasPagar
                                 rateio.valo_rateio += diferenca * (rateio.valo_rateio ?? 0) / valorRateios ?? 0;
                             }
 
-                            decimal diferencaTotal = rateios.Sum(p => p.valo_rateio) - caContaPagar.valo_liquido ?? 0;
+                            decimal diferencaTotal = caContaPagar.valo_liquido - rateios.Sum(p => p.valo_rateio) ?? 0;
 
                             if (diferencaTotal != 0)
                             {
