@@ -49,8 +49,9 @@ namespace Cash.Movimento.ContasPagar
                 }
                 
                 // Bills with no due date never pass the range test, because comparisons against a
-                // null date are false. "VENCIDAS" is matched exactly like "A PAGAR" here: any bill
-                // with an open balance.
+                // null date are false. "VENCIDAS" keeps bills with an open balance that were due
+                // before today.
+                var hoje = DateTime.Today;
                 resultado = resultado.Where(p =>
                     p.data_vencimento >= SelecaoFiltroContasPagar.DataInicialAtual && p.data_vencimento <= SelecaoFiltroContasPagar.DataFinalAtual
                     && 
@@ -65,7 +66,7 @@ namespace Cash.Movimento.ContasPagar
                         SelecaoFiltroContasPagar.SituacaoAtual == "TODAS"                        
                         ||
                         (
-                          (SelecaoFiltroContasPagar.SituacaoAtual == "A PAGAR" || SelecaoFiltroContasPagar.SituacaoAtual == "VENCIDAS")
+                          (SelecaoFiltroContasPagar.SituacaoAtual == "A PAGAR" || (SelecaoFiltroContasPagar.SituacaoAtual == "VENCIDAS" && p.data_vencimento < hoje))
                           &&
                           p.valo_aberto > 0
                         )
@@ -107,9 +108,9 @@ namespace Cash.Movimento.ContasPagar
         public ListaContasPagar()
         {
             Contexto = new CashEntidades(Login.ConexaoStringCash);
-            // SeparaEmpresa is true whenever the parameter is anything other than "S". When it is
-            // true, the query keeps only bills of CodigoEmpresa.
-            SeparaEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.ContasReceberSepararPorEmpresa) != "S";
+            // SeparaEmpresa is false only when the parameter is "N"; unset, it stays true. When it
+            // is true, the query keeps only bills of CodigoEmpresa.
+            SeparaEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.ContasReceberSepararPorEmpresa) != "N";
 
             var colunas = new List<DataGridColumn> {
                                                        new ColunaTexto("NºLançto", new Binding("codi_conta_pagar"), 0.07, AlinhamentoColuna.CentroDireita),
@@ -361,7 +362,8 @@ namespace Cash.Movimento.ContasPagar
                 case 1:
                     break;
                 case 2:
-                    DadosPesquisa += "_" + r.data_emissao.Value.ToShortDateString();
+                    if (r.data_emissao.HasValue)
+                        DadosPesquisa += "_" + r.data_emissao.Value.ToShortDateString();
                     break;
                 case 3:
                 case 4:
