@@ -67,7 +67,7 @@ namespace Cash.Movimento.ContasPagar
                 {
                     cash_centro_custo cadastroVerificar = itemAVerificar as cash_centro_custo;
 
-                    var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_conta_operacional == cadastroVerificar.codi_centro_custo);
+                    var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_centro_custo == cadastroVerificar.codi_centro_custo);
 
                     return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
                 }
