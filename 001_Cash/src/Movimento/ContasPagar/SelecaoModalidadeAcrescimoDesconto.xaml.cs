@@ -40,7 +40,7 @@ namespace Cash.Movimento.ContasPagar
                 };
             // On closing, focus goes back to Owner, which was set only when the owner window was
             // visible.
-            Closing += (param0, param1) => Owner.Focus();
+            Closing += (param0, param1) => { if (Owner != null) Owner.Focus(); };
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
