@@ -69,7 +69,7 @@ namespace Cash.Movimento.ContasPagar
             var formaPagtoPadrao = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_FORMA_PAGAMENTO_PADRAO_CONTAS_PAGAR);
 
             if (!string.IsNullOrEmpty(formaPagtoPadrao))
-                totalizadorListBox.SelectedIndex = int.Parse(formaPagtoPadrao);
+                totalizadorListBox.SelectedIndex = Math.Max(0, Tipos.IndexOf(new[] { "D", "C", "H" }.ElementAtOrDefault(int.Parse(formaPagtoPadrao))));
             else
                 totalizadorListBox.SelectedIndex = 0;
         }
@@ -121,8 +121,9 @@ namespace Cash.Movimento.ContasPagar
         private void TotalizadorListBox_OnMouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             e.Handled = true;
-            // Unlike Return, a double click does not set SelecionadoComSucesso.
+            // As with Return, a double click sets SelecionadoComSucesso.
             TipoSelecionado = totalizadorListBox.SelectedItem.ToString();
+            SelecionadoComSucesso = true;
 
 
             try
