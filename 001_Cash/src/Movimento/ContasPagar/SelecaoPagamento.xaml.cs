@@ -146,7 +146,6 @@ namespace Cash.Movimento.ContasPagar
                 // whose delete button is visible, can be deleted.
                 if (itemPagamento.Background == Brushes.GreenYellow && itemPagamento.excluirButton.Visibility == Visibility.Visible)
                 {
-                    Pagamentos.Remove(itemPagamento.Pagamento);
                     itemSelecionado = itemPagamento;
                 }
             }
@@ -157,31 +156,31 @@ namespace Cash.Movimento.ContasPagar
                     return;
 
                 PagamentosARemover.Add(itemSelecionado.Pagamento);
+                var removidos = new List<cash_conta_pagar_pagamento> { itemSelecionado.Pagamento };
 
                 try
                 {
                     // Each reversal matches the way the payment was posted. "C" reverses the
                     // bank-account entry, "D" reverses the cash-book entry, and "H" cancels the
-                    // own cheque. Every entry in the removal list is reversed again on each
-                    // deletion.
-                    foreach (var pagamento in PagamentosARemover.Where(p => p.tipo_pagamento == "C"))
+                    // own cheque. Only the payment being deleted now is reversed.
+                    foreach (var pagamento in removidos.Where(p => p.tipo_pagamento == "C"))
                         if (pagamento.cash_conta_corrente.Any())
                             GerenciadorContaCorrente.GeraEstorno(pagamento.cash_conta_corrente.First());
 
-                    if (PagamentosARemover.Any(p => p.tipo_pagamento == "D"))
-                        foreach (var pagamento in PagamentosARemover.Where(p => p.tipo_pagamento == "D"))
+                    if (removidos.Any(p => p.tipo_pagamento == "D"))
+                        foreach (var pagamento in removidos.Where(p => p.tipo_pagamento == "D"))
                             if (pagamento.cash_caixa_diario.Any())
                                 GerenciadorCaixaDiario.GeraEstorno(Contexto, pagamento.cash_caixa_diario.First());
 
-                    foreach (var pagamento in PagamentosARemover.Where(p => p.tipo_pagamento == "H" && p.cash_cheque_proprio != null))
+                    foreach (var pagamento in removidos.Where(p => p.tipo_pagamento == "H" && p.cash_cheque_proprio != null))
                         pagamento.cash_cheque_proprio.stat_cancelado = true;
 
                     // A supplier-account debit is undone by adding a cloned credit entry, type "C"
                     // with origin "E", that points back to the original. The link codes are reset
                     // to zero so the clone does not reattach to the removed payment.
-                    if (PagamentosARemover.Any(p => p.cash_conta_cliente.Any()))
+                    if (removidos.Any(p => p.cash_conta_cliente.Any()))
                     {
-                        foreach (var pgto in PagamentosARemover.Where(p => p.cash_conta_cliente.Any()))
+                        foreach (var pgto in removidos.Where(p => p.cash_conta_cliente.Any()))
                         {
                             var contaCliente = pgto.cash_conta_cliente.FirstOrDefault();
                             // The text is cut to 150 characters, which matches the cut-off used
@@ -207,6 +206,7 @@ namespace Cash.Movimento.ContasPagar
 
                     // The panel row is removed only after all reversals succeed. On an exception
                     // the row stays and nothing is removed from the bill.
+                    Pagamentos.Remove(itemSelecionado.Pagamento);
                     AtualizaTotais();
                     lancamentosPanel.Children.Remove(itemSelecionado);
                 }
