@@ -38,7 +38,7 @@ namespace Cash.Movimento.ContasPagar
             // it has none.
             DataPrimeira = ContaPagar.data_vencimento ?? DateTime.Today;
             valorOriginalLabel.Content = string.Format("{0:c}", contaPagar.valo_aberto);
-            ValorParcela = contaPagar.valo_aberto ?? 0;
+            ValorParcela = Math.Round(((contaPagar.valo_aberto ?? 0) / NumeroParcelas), 2);
         }
 
         private void confirmarButton_OnClick(object sender, RoutedEventArgs e)
