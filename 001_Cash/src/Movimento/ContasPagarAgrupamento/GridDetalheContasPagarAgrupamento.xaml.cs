@@ -254,7 +254,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
                                 // open value without that line, so the old share is not counted
                                 // twice. The division by valo_documento fails if the grouping's
                                 // gross value is zero.
-                                valorDedAcres = Math.Round(((contaPagar.valo_aberto - _contaPagarDeduAcres.valo_dedu_acres) / atual.valo_documento * valorDeducAcresc).Value, 2);
+                                valorDedAcres = Math.Round(((contaPagar.valo_aberto + (tipoDedAcres == 1 ? -_contaPagarDeduAcres.valo_dedu_acres : _contaPagarDeduAcres.valo_dedu_acres)) / atual.valo_documento * valorDeducAcresc).Value, 2);
                             }
                             _contaPagarDeduAcres.valo_dedu_acres = valorDedAcres;
                         }
@@ -414,6 +414,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
 
                 if (contaPagar != null)
                 {
+                    contaPagar.codi_agrupamento = 0;
                     var acrescimo = contaPagar.cash_conta_pagar_dedu_acres.FirstOrDefault(p => p.tipo_dedu_acres == "S");
 
                     if (acrescimo != null)
@@ -530,8 +531,8 @@ namespace Cash.Movimento.ContasPagarAgrupamento
                             // The gross value is updated right away from the open values, before
                             // the save.
                             itemAtual.valo_documento = itemAtual.cash_conta_pagar_agrupamento_item.Sum(q => q.valo_aberto);
-                            TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                             AtualizaTotaisAgrupamento();
+                            TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                         };
 
             listaConta.ShowDialog();
