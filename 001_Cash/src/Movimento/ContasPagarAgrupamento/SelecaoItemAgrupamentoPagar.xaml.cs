@@ -187,9 +187,10 @@ namespace Cash.Movimento.ContasPagarAgrupamento
         /// </summary>
         private void confirmarButton_OnClick(object sender, RoutedEventArgs e)
         {
-            // Validation runs again on confirm and the window closes whether or not it passed;
+            // Validation runs again on confirm and the window closes only if it passed;
             // SelecaoSucesso fires only on success, with null sender and arguments.
-            if (ValidarContaAPagar()) SelecaoSucesso?.Invoke(null, null);
+            if (!ValidarContaAPagar()) return;
+            SelecaoSucesso?.Invoke(null, null);
             Close();
         }
     }
