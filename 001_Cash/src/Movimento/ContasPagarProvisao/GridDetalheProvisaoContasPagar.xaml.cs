@@ -655,6 +655,8 @@ namespace Cash.Movimento.ContasPagarProvisao
             foreach (var cash_conta_pagar in remover)
             {
                 itemAtual.cash_conta_pagar.Remove(cash_conta_pagar);
+                if (cash_conta_pagar.EntityState != EntityState.Detached)
+                    Contexto.cash_conta_pagar.DeleteObject(cash_conta_pagar);
             }
 
             foreach (var parcelaAntiga in itemAtual.cash_conta_pagar.ToList())
@@ -812,9 +814,9 @@ namespace Cash.Movimento.ContasPagarProvisao
 
             itemAtual.cash_conta_pagar.Remove(parcela);
 
-            // Unsaved instalments only need removing from the collection. Saved ones must also be
-            // deleted from the context.
-            if (parcela.codi_conta_pagar != 0)
+            // Every instalment the context tracks is deleted from it too, so an unsaved one does
+            // not stay Added and get inserted on the next save.
+            if (parcela.EntityState != EntityState.Detached)
                 Contexto.cash_conta_pagar.DeleteObject(parcela);
 
             if (gridListaParcelaProvisao.Items.Count == 0)
