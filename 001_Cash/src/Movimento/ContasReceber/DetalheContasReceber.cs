@@ -15,7 +15,18 @@ namespace Cash.Movimento.ContasReceber
         public static System.Windows.Data.BindingListCollectionView View;
         public Titanium.Controles.DetalheBase detalheBase;
 
-        public bool ApenasVisualizacao = false;
+        private bool apenasVisualizacao = false;
+
+        public bool ApenasVisualizacao
+        {
+            get { return apenasVisualizacao; }
+            set
+            {
+                apenasVisualizacao = value;
+                if (value && detalheBase != null && detalheBase.alterarButton != null)
+                    detalheBase.alterarButton.Visibility = Visibility.Hidden;
+            }
+        }
 
         public DetalheContasReceber(CashEntidades contexto, object itemEdicao)
         {
