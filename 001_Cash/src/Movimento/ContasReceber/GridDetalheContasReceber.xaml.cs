@@ -524,7 +524,8 @@ namespace Cash.Movimento.ContasReceber
                                         var nomeCliente = itemAtual.geral_relacionamento.nome_razao_social;
                                         // The trade name is appended only when it is not already
                                         // part of the corporate name.
-                                        if (!nomeCliente.Contains(itemAtual.geral_relacionamento.nome_fantasia))
+                                        if (!string.IsNullOrEmpty(itemAtual.geral_relacionamento.nome_fantasia) &&
+                                            !nomeCliente.Contains(itemAtual.geral_relacionamento.nome_fantasia))
                                             nomeCliente += "/" + itemAtual.geral_relacionamento.nome_fantasia;
                                         var folhaPagamento = new cash_folha_pagamento
                                         {
@@ -610,12 +611,13 @@ namespace Cash.Movimento.ContasReceber
                     }
                     else
                     {
-                        // When the entry is not settled after the receipt, the first commission
-                        // record linked to it is deleted. Any further linked records remain.
-                        var folhaPagamento = Contexto.cash_folha_pagamento.FirstOrDefault(p => p.codi_conta_receber == itemAtual.codi_conta_receber);
-                        if (folhaPagamento != null)
+                        // When the entry is not settled after the receipt, every commission
+                        // record linked to it is deleted.
+                        var folhasPagamento = Contexto.cash_folha_pagamento.Where(p => p.codi_conta_receber == itemAtual.codi_conta_receber).ToList();
+                        if (folhasPagamento.Any())
                         {
-                            Contexto.cash_folha_pagamento.DeleteObject(folhaPagamento);
+                            foreach (var folhaPagamento in folhasPagamento)
+                                Contexto.cash_folha_pagamento.DeleteObject(folhaPagamento);
                             Contexto.SaveChanges();
                         }
                     }
