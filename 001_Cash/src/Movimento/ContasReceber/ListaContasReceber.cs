@@ -253,7 +253,7 @@ namespace Cash.Movimento.ContasReceber
             else
             {
                 cash_conta_receber conta = (ListaBaseTela.GridPesquisa.SelectedItem as cash_conta_receber);
-                if (conta == null)
+                if (conta == null || ListaBaseTela.TextoPesquisaTextBox.IsKeyboardFocusWithin)
                     return;
                 // The toggle is saved right away, so the mark is stored in the database and
                 // survives a reload.
