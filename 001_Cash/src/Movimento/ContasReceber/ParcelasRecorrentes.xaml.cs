@@ -51,10 +51,9 @@ namespace Cash.Movimento.ContasReceber
             
             var totalParcelasGeradas = parcelasStackPanel.FindChildren<ParcelaRecorrenteItem>()
                 .Sum(p => p.Parcela.valo_documento ?? 0);
-            // The remaining amount is the total minus what earlier batches already hold; the
-            // ternary keeps it from exceeding the total when existing installments sum to a
-            // negative value.
-            var valorParcelasACriar = (ValorTotal - totalParcelasGeradas) > ValorTotal ? ValorTotal : (ValorTotal - totalParcelasGeradas);
+            // The total field already holds only the amount not covered by earlier batches, so it
+            // is the amount still to be created.
+            var valorParcelasACriar = ValorTotal;
 
             var indiceDaUltimaParcela = parcelasStackPanel.Children.Count;
 
