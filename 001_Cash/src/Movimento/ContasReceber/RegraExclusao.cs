@@ -68,7 +68,7 @@ namespace Cash.Movimento.ContasReceber
             return Titanium.Login
                 .ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber_rateio
-                    .Where(p => p.codi_conta_operacional == cadastroVerificar.codi_centro_custo)
+                    .Where(p => p.codi_centro_custo == cadastroVerificar.codi_centro_custo)
                     .Aggregate("",
                         (current, lancamentoVinculado) =>
                             current + "Este Centro de Custos está no Rateio do Contas a Receber nº " +
