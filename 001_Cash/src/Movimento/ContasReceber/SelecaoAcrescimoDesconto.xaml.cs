@@ -178,7 +178,7 @@ namespace Cash.Movimento.ContasReceber
                 if (c.valo_dedu_acres == 0)
                     continue;
 
-                if (String.IsNullOrEmpty(c.desc_dedu_acres.Trim()))
+                if (String.IsNullOrEmpty((c.desc_dedu_acres ?? "").Trim()))
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", existem lançamentos sem descrição. Por favor, verifique.", CorFundo.Laranja, 0); return;
                 }
@@ -218,6 +218,7 @@ namespace Cash.Movimento.ContasReceber
             }
             catch
             {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível gravar os lançamentos. Por favor, verifique.", CorFundo.Vermelha, 0);
             }
         }
 
@@ -342,6 +343,7 @@ namespace Cash.Movimento.ContasReceber
 
             SelecaoAcrescimoDescontoItem t = new SelecaoAcrescimoDescontoItem(c, ContaReceber);
             t.excluirButton.Click += (param0, param1) => ExcluirItem();
+            t.LostFocus += (sender1, e1) => AtualizaTotais();
             lancamentosPanel.Children.Add(t);
             confirmarButton.Focus();
 
