@@ -72,8 +72,8 @@ namespace Cash.Movimento.ContasReceber
                 {
                     string nome = r.nome_razao_social ?? "NÃO CADASTRADO";
                     // The fantasy name is appended only when it is not already part of the company
-                    // name. This throws if nome_razao_social is null while nome_fantasia is set.
-                    if (!String.IsNullOrEmpty(r.nome_fantasia) && !r.nome_razao_social.Contains(r.nome_fantasia)) nome += " / " + r.nome_fantasia;
+                    // name. A missing company name is shown as "NÃO CADASTRADO".
+                    if (!String.IsNullOrEmpty(r.nome_fantasia) && !nome.Contains(r.nome_fantasia)) nome += " / " + r.nome_fantasia;
                     listaRelacionamentoFiltrada.Add(new ItemCaixaCombinacao() { chaveNumerica = r.codi_relacionamento, texto = nome });
                 });
 
@@ -278,9 +278,10 @@ namespace Cash.Movimento.ContasReceber
 
         private void excluirItemButton_OnClick(object sender, RoutedEventArgs e)
         {
-            // This acts on the row of the first selected cell, not necessarily the row whose "-"
-            // button was clicked.
-            if (!(ItensAgrupamentoDataGrid.SelectedCells.First().Item is cash_agrupamento_conta_receber_item itemAgrupado)) return;
+            // A click acts on the row whose "-" button was clicked; otherwise the row of the first
+            // selected cell is used.
+            var linha = (sender as FrameworkElement)?.DataContext as cash_agrupamento_conta_receber_item ?? (ItensAgrupamentoDataGrid.SelectedCells.Count > 0 ? ItensAgrupamentoDataGrid.SelectedCells.First().Item : null);
+            if (!(linha is cash_agrupamento_conta_receber_item itemAgrupado)) return;
             ListaItensAgrupados.Remove(itemAgrupado);
             AtualizaTotais();
         }
@@ -313,14 +314,15 @@ namespace Cash.Movimento.ContasReceber
 
             // **APURA O CODIGO DA PRIMEIRA CONTA RECEBER NA LISTA**
             var primCodiContaReceber = ListaItensAgrupados.First().codi_conta_receber;
-            // The first and last items give the group's emission and due-date ranges and its
-            // carteira. These are only correct if the list order matches date order. The casts
-            // throw if either date is null.
+            // The first item gives the group's carteira. The emission and due-date ranges are the
+            // minimum and maximum dates over all items. The casts throw if no item has the date.
             cash_conta_receber primParcela = Contexto.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == primCodiContaReceber);
 
             // **APURA O CODIGO DA ULTIMA CONTA RECEBER NA LISTA**
             var ultimoCodiContaReceber = ListaItensAgrupados.Last().codi_conta_receber;
             cash_conta_receber ultimoParcela = Contexto.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == ultimoCodiContaReceber);
+            var codigosAgrupados = ListaItensAgrupados.Select(i => i.codi_conta_receber).ToList();
+            var parcelasAgrupadas = Contexto.cash_conta_receber.Where(p => codigosAgrupados.Contains(p.codi_conta_receber)).ToList();
 
             // **INICIALIZA A ENTIDADE DE AGRUPAMENTO DE CONTA RECEBER**
             var agrupamentoContaReceber = new cash_agrupamento_conta_receber
@@ -330,10 +332,10 @@ namespace Cash.Movimento.ContasReceber
                 codi_empresa = Login.EmpresaRegistrada.codi_empresa,
                 codi_relacionamento = CodigoRelacionamento,
                 data_agrupamento = DateTime.Today,
-                data_emissao_inicial = (DateTime)primParcela.data_emissao,
-                data_emissao_final = (DateTime)ultimoParcela.data_emissao,
-                data_vencimento_inicial = (DateTime)primParcela.data_vencimento,
-                data_vencimento_final = (DateTime)ultimoParcela.data_vencimento,
+                data_emissao_inicial = (DateTime)parcelasAgrupadas.Min(p => p.data_emissao),
+                data_emissao_final = (DateTime)parcelasAgrupadas.Max(p => p.data_emissao),
+                data_vencimento_inicial = (DateTime)parcelasAgrupadas.Min(p => p.data_vencimento),
+                data_vencimento_final = (DateTime)parcelasAgrupadas.Max(p => p.data_vencimento),
                 data_vencimento = DateTime.Today,
                 situ_conta = "A RECEBER",
                 obse_documento = "Agrupamento gerado pela operação 'AGRUPA E BAIXA'",
