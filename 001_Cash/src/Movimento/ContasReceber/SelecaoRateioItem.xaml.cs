@@ -87,16 +87,15 @@ namespace Cash.Movimento.ContasReceber
       {
         if (contaReceber.geral_relacionamento != null)
         {
-          // Customer values are copied first. The centre is then replaced by the first list item
-          // whenever the list is not empty, so only the account and vehicle/machine defaults from
-          // the customer remain.
+          // Customer values are copied first. The centre is replaced by the first list item only
+          // when the customer has no centre and the list is not empty.
           Rateio.codi_centro_custo = contaReceber.geral_relacionamento.codi_centro_custo;
           Rateio.codi_conta_operacional = contaReceber.geral_relacionamento.codi_conta_operacional;
           Rateio.codi_veiculo_maquina = contaReceber.geral_relacionamento.codi_veiculo_maquina;
         }
 
         // Seta o primeiro centro de custos
-        if (centroCustoComboBox.Items.Count > 0)
+        if (GerenciadorObjetos.EstaNuloOuZero(Rateio.codi_centro_custo) && centroCustoComboBox.Items.Count > 0)
           Rateio.codi_centro_custo = ((ItemCaixaCombinacao)centroCustoComboBox.Items[0]).chaveNumerica;
 
         // The handler reads neither argument, so it can be called with nulls. This rebuilds the
@@ -109,9 +108,9 @@ namespace Cash.Movimento.ContasReceber
           Rateio.codi_veiculo_maquina = ((ItemCaixaCombinacao)veiculoMaquinaComboBox.Items[0]).chaveNumerica;
       }
 
-      // Delete is shown only for saved rows. This runs after the read-only blocks, so it decides
-      // the final visibility of the button.
-      excluirButton.Visibility = Rateio.codi_conta_receber_rateio > 0 ? Visibility.Visible : Visibility.Collapsed;
+      // Delete is shown only for saved rows. In read-only mode the button stays hidden.
+      if (!somenteLeitura)
+        excluirButton.Visibility = Rateio.codi_conta_receber_rateio > 0 ? Visibility.Visible : Visibility.Collapsed;
     }
 
     private void SelecaoRateioItem_OnLoaded(object sender, RoutedEventArgs e)
