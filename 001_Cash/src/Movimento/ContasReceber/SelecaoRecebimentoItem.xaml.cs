@@ -361,9 +361,9 @@ namespace Cash.Movimento.ContasReceber
                         nume_documento = "CR-" + ContaReceberAtual.codi_conta_receber,
                         hist_movimento = TrataString.Trunca(historico, 150)
                     };
-                    // Cost splits and the register entry are attached only for cash. For a credit
-                    // reduction the register entry is linked through the client-account row
-                    // instead.
+                    // Cost splits are attached only for cash. For a credit reduction the register
+                    // entry is attached to the payment and also linked through the client-account
+                    // row.
                     if (Recebimento.nume_modalidade == 1)
                     {
                         if (valorLiquidoRateio > 0)
@@ -427,6 +427,7 @@ namespace Cash.Movimento.ContasReceber
                             codi_conta_receber_recebimento = Recebimento.codi_conta_receber_recebimento
                         };
                         Contexto.cash_conta_cliente.AddObject(cashContaCliente);
+                        Recebimento.cash_caixa_diario.Add(caixaDiario);
                     }
                     break;
                 case 4: // Cheque Recebido
@@ -596,13 +597,12 @@ namespace Cash.Movimento.ContasReceber
                     var tipoOperacaoCartao = Recebimento.nume_modalidade == 2 || Recebimento.nume_modalidade == 19 ? "D" : "C";
                     var carteiraCobrancaNova = ContaReceberAtual.codi_carteira_cobranca;
                     var codigoBandeiraCartao = 0;
-                    // The private card methods 19 and 20 never go through the terminal. Because of
-                    // that, the ternary's method-20 (debit) case cannot occur inside this block,
-                    // and the terminal always receives Credito.
+                    // The private card methods 19 and 20 never go through the terminal. Debit card
+                    // (method 2) is sent as Debito and credit card as Credito.
                     if (PontoDeAcesso.prov_tef == 1 && Recebimento.nume_modalidade != 19 && Recebimento.nume_modalidade != 20)
                     {
                         var celBarra = ContaReceberAtual.nume_documento + "-" + ContaReceberAtual.nume_parcela_atual;
-                        var transacaoValida = GerenciadorTef.GravaReqVendaElgin(celBarra, Recebimento.valo_recebimento ?? 0, Recebimento.nume_modalidade == 20 ? TipoVendaTef.Debito : TipoVendaTef.Credito);
+                        var transacaoValida = GerenciadorTef.GravaReqVendaElgin(celBarra, Recebimento.valo_recebimento ?? 0, Recebimento.nume_modalidade == 2 ? TipoVendaTef.Debito : TipoVendaTef.Credito);
                         if (transacaoValida)
                         {
                             GerenciadorTef.ConfirmaTransacaoTefElgin();
@@ -722,13 +722,15 @@ namespace Cash.Movimento.ContasReceber
                 // The grain record is saved after the payment so that
                 // codi_conta_receber_recebimento already holds its generated key. The sacks are
                 // the kg divided by the sack weight of the sale.
+                decimal pesoKgRecebidoAtual;
+                decimal.TryParse(pesoKgRecebidoTextBox.Text, out pesoKgRecebidoAtual);
                 Contexto.farms_venda_grao_comercial_recebimento.AddObject(new farms_venda_grao_comercial_recebimento
                 {
                     codi_conta_receber_recebimento = Recebimento.codi_conta_receber_recebimento,
                     codi_venda_grao_comercial = ContaReceberAtual.codi_venda_grao_comercial,
                     data_recebimento = Recebimento.data_recebimento,
-                    peso_kg_recebido = PesoKgRecebido,
-                    qtde_sc_recebido = (PesoKgRecebido / vendaGraoComercialAtual.peso_sc_venda).Value,
+                    peso_kg_recebido = pesoKgRecebidoAtual,
+                    qtde_sc_recebido = (pesoKgRecebidoAtual / vendaGraoComercialAtual.peso_sc_venda).Value,
                     valo_ptax_dolar = ValorPtaxDolar,
                     valo_recebido_real = Recebimento.valo_recebimento ?? 0,
                     valo_recebido_dolar = ValorPtaxDolar > 0 ? Recebimento.valo_recebimento / ValorPtaxDolar ?? 0 : 0
@@ -736,9 +738,9 @@ namespace Cash.Movimento.ContasReceber
                 var vendaGraoComercial = Contexto.farms_venda_grao_comercial.FirstOrDefault(p => p.codi_venda_grao_comercial == ContaReceberAtual.codi_venda_grao_comercial);
                 if (vendaGraoComercial != null)
                 {
-                    var pesoGraoRecebido = PesoKgRecebido;
+                    var pesoGraoRecebido = pesoKgRecebidoAtual;
                     // This query reads the database and so does not include the record just added,
-                    // which is why PesoKgRecebido is added on top of it. The status is L when the
+                    // which is why this payment's weight is added on top of it. The status is L when the
                     // total reaches the contract weight, P when some has been received, and A when
                     // none has.
                     var graoRecebidoPrevio = Contexto.farms_venda_grao_comercial_recebimento.Where(p => p.codi_venda_grao_comercial == vendaGraoComercial.codi_venda_grao_comercial).ToList();
@@ -861,8 +863,9 @@ namespace Cash.Movimento.ContasReceber
                     }
                 }
                 // For a credit reduction, the credit is given back with a mirror C entry that is
-                // linked to the reversed register entry and dated on the reversal's date.
-                if (Recebimento.nume_modalidade == 14)
+                // linked to the reversed register entry and dated on the reversal's date, when a
+                // register entry was found.
+                if (Recebimento.nume_modalidade == 14 && caixaDiarioEstornar != null)
                 {
                     var novoCaixaDiario = Contexto.cash_caixa_diario.FirstOrDefault(p => p.codi_caixa_diario_estornado == caixaDiarioEstornar.codi_caixa_diario);
                     var contaClienteAEstornar = Contexto.cash_conta_cliente.FirstOrDefault(p => p.codi_caixa_diario == caixaDiarioEstornar.codi_caixa_diario);
@@ -954,7 +957,7 @@ namespace Cash.Movimento.ContasReceber
                 // The deleted grain rows are still returned by this database query, so this
                 // payment's weight is subtracted to recompute the status as if it had been
                 // removed.
-                pesoGraoRecebido = pesoGraoRecebido - PesoKgRecebido;
+                pesoGraoRecebido = pesoGraoRecebido - graoRecebido.Where(p => p.codi_conta_receber_recebimento == Recebimento.codi_conta_receber_recebimento).Sum(p => p.peso_kg_recebido);
                 vendaGraoComercial.situ_recebimento = pesoGraoRecebido >= vendaGraoComercial.peso_kg_venda ? "L" : pesoGraoRecebido > 0 ? "P" : "A";
             }
             // Everything is removed in one SaveChanges. The row is taken off the parent panel only
