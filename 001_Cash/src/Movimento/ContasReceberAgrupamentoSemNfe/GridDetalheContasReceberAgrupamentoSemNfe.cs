@@ -269,7 +269,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                                     p => p.tipo_dedu_acres == tipoDeducaoAcrescimo);
                             if (j != totalParcelas)
                                 valor =
-                                    decimal.Round((((contaReceber.valo_aberto - lancamentoAcreDuc.valo_dedu_acres)/itemAtual.valo_documento)*valorAplicado).Value,2);
+                                    decimal.Round((((i == 1 ? contaReceber.valo_aberto - lancamentoAcreDuc.valo_dedu_acres : contaReceber.valo_aberto + lancamentoAcreDuc.valo_dedu_acres)/itemAtual.valo_documento)*valorAplicado).Value,2);
 
                             lancamentoAcreDuc.valo_dedu_acres = valor;
                         }
@@ -418,6 +418,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 return;
             }
 
+            if (!itensVendaDataGrid.SelectedCells.Any()) return;
             var contaReceber = itensVendaDataGrid.SelectedCells.First().Item as cash_agrupamento_conta_receber_item;
             // An entry whose open value is equal to or greater than the grouping's open value
             // cannot be removed, since taking it out would leave the grouping at zero or below.
@@ -541,8 +542,8 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 {
                     itemAtual.cash_agrupamento_conta_receber_item.Add(selecaoLancamento.ItemAtual);
                     itemAtual.valo_documento = itemAtual.cash_agrupamento_conta_receber_item.Sum(q => q.valo_aberto);
-                    TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                     AtualizaTotaisAgrupamento();
+                    TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                 };
             selecaoLancamento.ShowDialog();
         }
@@ -648,9 +649,10 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 p.situ_conta != "LIQUIDADA" && p.data_emissao >= emissaoInicial && p.data_emissao <= emissaoFinal &&
                 p.data_vencimento >= vctoInicial && p.data_vencimento <= vctoFinal &&
                 (p.codi_agrupamento == null || p.codi_agrupamento == 0) && (codigoCarteiraCob == 0 || p.codi_carteira_cobranca == codigoCarteiraCob)).ToList();
-            // Stops only when nothing matches the filter and there are no grouping items at all in
-            // the context.
-            if (!aReceberFiltrado.Any() && !Contexto.cash_agrupamento_conta_receber_item.Any())
+            // Stops only when nothing matches the filter and this grouping has no items in the
+            // context.
+            if (!aReceberFiltrado.Any() && !Contexto.cash_agrupamento_conta_receber_item.Any(
+                    p => p.codi_agrupamento_conta_receber == itemAtual.codi_agrupamento_conta_receber))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", sem lançamentos para agrupar.");
                 clienteComboBox.Focus();
