@@ -491,7 +491,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                         Contexto.cash_conta_cliente.AddObject(custo);
 
                         caixaDiario.codi_caixa_diario_controle = codigoCaixaDiarioControle;
-                        caixaDiario.codi_agrupamento_conta_receber_recebimento = AgrupamentoAtual.codi_agrupamento_conta_receber;
+                        Recebimento.cash_caixa_diario.Add(caixaDiario);
                         caixaDiario.data_movimento = custo.data_movimento;
                         caixaDiario.tipo_movimento = "E";
                         caixaDiario.stat_nao_altera_saldo = true;
@@ -933,6 +933,33 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                                            AgrupamentoAtual.codi_agrupamento_conta_receber + " " + AgrupamentoAtual.geral_relacionamento.nome_razao_social +
                                            " " + AgrupamentoAtual.obse_documento;
 
+                    // PIX TEF charges through the terminal before the bank entry is built. If
+                    // it fails, nothing has been changed yet and the method returns false.
+                    if(Recebimento.nume_modalidade == 21 && PontoDeAcesso.prov_tef == 1)
+                    {
+                        var numeroVenda = AgrupamentoAtual.codi_agrupamento_conta_receber.ToString();
+
+                        bool retornoMeioEletronico = GerenciadorTef.GravaReqVendaElgin(numeroVenda, Recebimento.valo_recebimento,
+                            TipoVendaTef.Pix, tentariQRCode:1);
+                        if (retornoMeioEletronico)
+                        {
+                            GerenciadorTef.ConfirmaTransacaoTefElgin();
+
+                            Recebimento.nume_nsu_meio_eletronico = GerenciadorTef.NsuRetorno;
+                            retornoMeioEletronico = !string.IsNullOrEmpty(GerenciadorTef.NsuRetorno);
+                        }
+                        if (!retornoMeioEletronico)
+                        {
+                            MensagemAlerta.Exibe("Operação Cancelada !", CorFundo.Laranja);
+                            valorRecebimentoTextBox.Focus();
+                            return false;
+                        }
+                        else
+                        {
+                            ComprovanteTefButtonOnClick(null, null);
+                        }
+                    }
+
                     var contaCorrente = new cash_conta_corrente
                     {
                         codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
@@ -1045,41 +1072,11 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                     }
 
                     Recebimento.codi_banco_caixa = codigoBancoCaixa;
-                    // The financial institution is taken from the selected bank account. This
-                    // lookup expects the account to exist.
+                    // The financial institution is taken from the selected bank account, when
+                    // that account is found.
                     var bancoCaixaEmitente = Contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoBancoCaixa);
-                    Recebimento.codi_instituicao_financeira = bancoCaixaEmitente.codi_instituicao_financeira;
+                    if (bancoCaixaEmitente != null) Recebimento.codi_instituicao_financeira = bancoCaixaEmitente.codi_instituicao_financeira;
                     Recebimento.cash_conta_corrente.Add(contaCorrente);
-                    
-                    // PIX TEF charges through the terminal after the bank entry has been built. If
-                    // it fails, nothing has been saved yet and the method returns false.
-                    if(Recebimento.nume_modalidade == 21 && PontoDeAcesso.prov_tef == 1)
-                    {
-                        var numeroVenda = AgrupamentoAtual.codi_agrupamento_conta_receber.ToString();
-
-                        bool retornoMeioEletronico = GerenciadorTef.GravaReqVendaElgin(numeroVenda, Recebimento.valo_recebimento,
-                            TipoVendaTef.Pix, tentariQRCode:1);
-                        if (retornoMeioEletronico)
-                        {
-                            GerenciadorTef.ConfirmaTransacaoTefElgin();
-                           
-                            Recebimento.nume_nsu_meio_eletronico = GerenciadorTef.NsuRetorno;
-                            retornoMeioEletronico = !string.IsNullOrEmpty(GerenciadorTef.NsuRetorno);
-                        }
-                        if (!retornoMeioEletronico)
-                        {
-                            MensagemAlerta.Exibe("Operação Cancelada !", CorFundo.Laranja);
-                            valorRecebimentoTextBox.Focus();
-                            return false;
-                        }
-                        else
-                        {
-                            ComprovanteTefButtonOnClick(null, null);
-                        }
-                    }
-
-                    // The bank account's institution is assigned again after the TEF step.
-                    Recebimento.codi_instituicao_financeira = bancoCaixaEmitente.codi_instituicao_financeira;
                     break;
 
                     #endregion
