@@ -17,12 +17,11 @@ namespace Cash.Movimento.ContasReceberBoleto
     public class GerenciadorBoletos
     {
         /// <summary>
-        /// These fields are static, so every instance and every call shares the last account and
-        /// bank code set. The constructor and GerarBoleto both overwrite them, and ProcessaBoleto
+        /// These fields belong to each instance. The constructor sets them, and ProcessaBoleto
         /// reads them.
         /// </summary>
-        private static cash_banco_caixa ContaBanco;
-        private static Int16 CodigoBancoCompe;
+        private cash_banco_caixa ContaBanco;
+        private Int16 CodigoBancoCompe;
 
         public Boleto BoletoGerado;
         public Exception ErroOcorrido;
@@ -39,7 +38,7 @@ namespace Cash.Movimento.ContasReceberBoleto
         /// </summary>
         public static bool GerarBoleto(CashEntidades contexto, cash_conta_receber itemAtual, cash_banco_caixa contaBanco, List<cash_conta_receber> listaBoletosGerar = null)
         {
-            ContaBanco = contaBanco;
+            var ContaBanco = contaBanco;
             var sistemaBanco = contexto.sistema_banco.FirstOrDefault(p => p.codi_banco == contaBanco.nume_banco);
             if ((sistemaBanco == null) || (contaBanco == null) || string.IsNullOrEmpty(contaBanco.nume_carteira))
             {
@@ -47,6 +46,7 @@ namespace Cash.Movimento.ContasReceberBoleto
                 return false;
             }
             // If the compensation code does not parse, the bank code is left at 0.
+            Int16 CodigoBancoCompe;
             Int16.TryParse(sistemaBanco.nume_codigo_compensacao, out CodigoBancoCompe);
             string cnpjCedente = ContaBanco.nume_cnpj_cedente;
             if (string.IsNullOrEmpty(cnpjCedente))
