@@ -18,6 +18,7 @@ namespace Cash.Movimento.ContasReceberBoleto
     public partial class SelecaoFiltroContasReceberBoletos : Window, INotifyPropertyChanged, IPesquisaComposta
     {
         private readonly CashEntidades Contexto;
+        private bool filtroCarregado;
 
         /// <summary>
         /// Static, so the period and account stay the same across every instance of this filter for
@@ -97,10 +98,19 @@ namespace Cash.Movimento.ContasReceberBoleto
             InitializeComponent();
 
             DataContext = this;
-            // Runs on every activation, not once, so the list, the preferred account and the start
-            // date are refreshed each time the window comes back.
+            IsVisibleChanged += delegate
+                {
+                    if (!IsVisible)
+                        filtroCarregado = false;
+                };
+            // Runs on the first activation after each showing, so the list, the preferred account and
+            // the start date are refreshed each time the window is shown again.
             Activated += delegate (object sender, EventArgs args)
                 {
+                    if (filtroCarregado)
+                        return;
+                    filtroCarregado = true;
+
                     contaBancariaComboBox.ItemsSource = new BancoCaixaItem(p => !string.IsNullOrEmpty(p.nume_proximo_boleto),null).ListaItens;
 
                     // With a single account, a simulated Return key takes the place of a manual
