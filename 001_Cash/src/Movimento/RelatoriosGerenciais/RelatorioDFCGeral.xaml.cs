@@ -54,13 +54,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					var rateio = new cash_conta_corrente_rateio();
 					rateio.cash_conta_operacional = rateioMovimento.cash_conta_operacional;
 
-					// A rateio larger than its movement is capped at the movement value and saved
-					// to the database right away. Running this report can therefore change stored
-					// data.
+					// A rateio larger than its movement is capped at the movement value in memory
+					// only; the report saves nothing.
 					if (rateioMovimento.valo_rateio > rateioMovimento.cash_conta_corrente.valo_movimento)
 					{
 						rateioMovimento.valo_rateio = rateioMovimento.cash_conta_corrente.valo_movimento;
-						contexto.SaveChanges();
 					}
 
 					rateio.valo_rateio = rateioMovimento.valo_rateio;
@@ -78,7 +76,6 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					if (rateioMovimento.valo_rateio > rateioMovimento.cash_caixa_diario.valo_movimento)
 					{
 						rateioMovimento.valo_rateio = rateioMovimento.cash_caixa_diario.valo_movimento;
-						contexto.SaveChanges();
 					}
 
 					rateio.valo_rateio = rateioMovimento.valo_rateio;
@@ -235,7 +232,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 											select p).First();
 #pragma warning restore 472
 					// Each missing divisor defaults to 1, so the per-unit value is then just the
-					// total. A stored zero still divides by zero.
+					// total. A stored zero gives a per-unit value of 0.
 					var areaPlantada = safraSelecionada.area_total_plantada.HasValue
 						? safraSelecionada.area_total_plantada.Value
 						: 1;
@@ -247,14 +244,14 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						: 1;
 					// For example, payments of 50,000 over 100 ha give a cost of 500 per ha. With
 					// receipts of 80,000, the profit is 300 per ha.
-					var custoPorArea = valorSaidas / areaPlantada;
-					var lucroPorArea = (valorEntradas - valorSaidas) / areaPlantada;
+					var custoPorArea = areaPlantada != 0 ? valorSaidas / areaPlantada : 0;
+					var lucroPorArea = areaPlantada != 0 ? (valorEntradas - valorSaidas) / areaPlantada : 0;
 
-					var custoPorScColhido = valorSaidas / scColhidos;
-					var lucroPorScColhido = (valorEntradas - valorSaidas) / scColhidos;
+					var custoPorScColhido = scColhidos != 0 ? valorSaidas / scColhidos : 0;
+					var lucroPorScColhido = scColhidos != 0 ? (valorEntradas - valorSaidas) / scColhidos : 0;
 
-					var custoPorScSemente = valorSaidas / scSemente;
-					var lucroPorScSemente = (valorEntradas - valorSaidas) / scSemente;
+					var custoPorScSemente = scSemente != 0 ? valorSaidas / scSemente : 0;
+					var lucroPorScSemente = scSemente != 0 ? (valorEntradas - valorSaidas) / scSemente : 0;
 
 
 					linhasRelatorio.Add(new LinhaRelatorio(" |Area Plantada: " + string.Format("{0:n0}", areaPlantada) + " Ha.   Custo por Ha: " + string.Format("{0:n2}", custoPorArea) + " Lucro por Ha." + string.Format("{0:n2}", lucroPorArea) + "| |@negrito@12", ""));
