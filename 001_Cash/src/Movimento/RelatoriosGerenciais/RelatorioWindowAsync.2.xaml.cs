@@ -67,10 +67,10 @@ namespace Cash.Movimento.RelatoriosGerenciais
 																														.ToList();
 
 
-				// Clamps each allocation to its parent entry's amount and saves that straight to
-				// the database, so running this report can change stored data. The copy added to
+				// Clamps each allocation to its parent entry's amount in memory only, so the
+				// detail lines below show the same value; nothing is saved. The copy added to
 				// ListaConsolidada takes the clamped value. Example: an allocation of 1,200.00 on
-				// an entry of 1,000.00 is stored and reported as 1,000.00.
+				// an entry of 1,000.00 is reported as 1,000.00.
 				foreach (var conta in colecaoRateio)
 				{
 					cash_conta_corrente_rateio novo = new cash_conta_corrente_rateio();
@@ -78,7 +78,6 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					if (conta.valo_rateio > conta.cash_conta_corrente.valo_movimento)
 					{
 						conta.valo_rateio = conta.cash_conta_corrente.valo_movimento;
-						ContextoCash.SaveChanges();
 					}
 					novo.valo_rateio = conta.valo_rateio;
 					ListaConsolidada.Add(novo);
@@ -94,7 +93,6 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					if (conta.valo_rateio > conta.cash_caixa_diario.valo_movimento)
 					{
 						conta.valo_rateio = conta.cash_caixa_diario.valo_movimento;
-						ContextoCash.SaveChanges();
 					}
 					novo.valo_rateio = conta.valo_rateio;
 					ListaConsolidada.Add(novo);
@@ -139,7 +137,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						var pai = ContextoCash.cash_conta_operacional.First(p => p.codi_conta_operacional == contaPai.codi_conta_operacional);
 						// Copies the name and fourth-level number from the parent onto the tracked
 						// entity. Indentation and bold below depend on nume_nivel_quarto, and the
-						// SaveChanges calls in the loops above already ran before these changes.
+						// changes are not saved to the database.
 						pai.nome_conta_operacional = contaPai.nome_conta_operacional;
 						pai.nume_nivel_quarto = contaPai.nume_nivel_quarto;
 
@@ -192,13 +190,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						foreach (var registro in colecaoRateio2.Where(p => p.cash_caixa_diario_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
-(q.codi_safra == 0 || q.codi_safra == codigoSafra)))
+(codigoSafra == 0 || q.codi_safra == codigoSafra)))
 															 .Sum(q => q.valo_rateio) > 0))
 						{
 							decimal? valor = registro.cash_caixa_diario_rateio
 												 .Where(p => p.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 												 && ((p.codi_veiculo_maquina == codigoMaquina) &&
-(p.codi_safra == 0 || p.codi_safra == codigoSafra)))
+(codigoSafra == 0 || p.codi_safra == codigoSafra)))
 												 .Sum(p => p.valo_rateio);
 
 							LanctosRateio novoLancto = new LanctosRateio
@@ -215,13 +213,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						foreach (var registro in colecaoContaCorrente.Where(p => p.cash_conta_corrente_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
-(q.codi_safra == 0 || q.codi_safra == codigoSafra)))
+(codigoSafra == 0 || q.codi_safra == codigoSafra)))
 															 .Sum(q => q.valo_rateio) > 0))
 						{
 							decimal? valor = registro.cash_conta_corrente_rateio
 												 .Where(p => p.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 												 && ((p.codi_veiculo_maquina == codigoMaquina) &&
-(p.codi_safra == 0 || p.codi_safra == codigoSafra)))
+(codigoSafra == 0 || p.codi_safra == codigoSafra)))
 												 .Sum(p => p.valo_rateio);
 							var codigoBanco = registro.codi_banco_caixa ?? 0;
 
@@ -280,13 +278,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						foreach (var registro in colecaoRateio2.Where(p => p.cash_caixa_diario_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
-(q.codi_safra == 0 || q.codi_safra == codigoSafra)))
+(codigoSafra == 0 || q.codi_safra == codigoSafra)))
 															 .Sum(q => q.valo_rateio) > 0))
 						{
 							decimal? valor = registro.cash_caixa_diario_rateio
 												 .Where(p => p.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 												 && ((p.codi_veiculo_maquina == codigoMaquina) &&
-(p.codi_safra == 0 || p.codi_safra == codigoSafra)))
+(codigoSafra == 0 || p.codi_safra == codigoSafra)))
 												 .Sum(p => p.valo_rateio);
 
 							// The daily cash line is built step by step so that a missing control
@@ -315,13 +313,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
 						foreach (var registro in colecaoContaCorrente.Where(p => p.cash_conta_corrente_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
-(q.codi_safra == 0 || q.codi_safra == codigoSafra)))
+(codigoSafra == 0 || q.codi_safra == codigoSafra)))
 															 .Sum(q => q.valo_rateio) > 0))
 						{
 							decimal? valor = registro.cash_conta_corrente_rateio
 												 .Where(p => p.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 												 && ((p.codi_veiculo_maquina == codigoMaquina) &&
-(p.codi_safra == 0 || p.codi_safra == codigoSafra)))
+(codigoSafra == 0 || p.codi_safra == codigoSafra)))
 												 .Sum(p => p.valo_rateio);
 							var codigoBanco = registro.codi_banco_caixa ?? 0;
 
@@ -368,13 +366,12 @@ namespace Cash.Movimento.RelatoriosGerenciais
 				{
 					var colecaoSafra = ContextoCash.farms_safra;
 					var safra = colecaoSafra.First(p => p.codi_safra == (int)codigoSafra);
-					// A null area or sack count is treated as 1, so the division cannot fail and
-					// the per-unit figure equals the total. A stored zero is not replaced and
-					// would throw DivideByZeroException. Example: expenses of 10,000.00 over 50 ha
-					// give a cost of 200.00 per ha.
-					var AreaPlantada = safra.area_total_plantada ?? 1;
-					var SacoColhidoEstado = safra.saco_total_colhido ?? 1;
-					var SacoSemente = safra.saco_total_semente_produzida ?? 1;
+					// A null or zero area or sack count is treated as 1, so the division cannot
+					// fail and the per-unit figure equals the total. Example: expenses of
+					// 10,000.00 over 50 ha give a cost of 200.00 per ha.
+					var AreaPlantada = (safra.area_total_plantada ?? 0) == 0 ? 1 : safra.area_total_plantada.Value;
+					var SacoColhidoEstado = (safra.saco_total_colhido ?? 0) == 0 ? 1 : safra.saco_total_colhido.Value;
+					var SacoSemente = (safra.saco_total_semente_produzida ?? 0) == 0 ? 1 : safra.saco_total_semente_produzida.Value;
 					var CustoHa = somaSaidas / AreaPlantada;
 					var LucroHa = (somaEntradas - somaSaidas) / AreaPlantada;
 					var CustoSCEstado = somaSaidas / SacoColhidoEstado;
