@@ -18,7 +18,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
         /// Builds the cash-flow report lines for one cost center between diaInicial and diaFinal,
         /// both inclusive. A zero codigoSafra or codigoContaOperacional means no filter on that
         /// field. Besides building the lines, it sets TextoFiltro, TarefaAtual, PercentualProgresso
-        /// and TextoInconsistencia, and it can write capped allocation values back to the database.
+        /// and TextoInconsistencia. Allocation values are capped in memory only and never saved.
         /// </summary>
         private IEnumerable<Titanium.Utilitarios.LinhaRelatorio> ColecaoDFCPorCentroDeCustoss(short codigoSafra, short codigoCentroDeCustos, short codigoContaOperacional, DateTime diaInicial, DateTime diaFinal, bool receitasDetalhadas, bool despesasDetalhadas)
         {
@@ -128,13 +128,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     rateio2.cash_conta_operacional = rateio.cash_conta_operacional;
 
                     // An allocation larger than its entry's movement value is cut down to that
-                    // value and saved right away, so running the report changes stored data. The
-                    // copy added to the totals keeps the value already assigned on line 122, which
-                    // is read after the cap.
+                    // value in memory only, so the detail lines show it too; nothing is saved. The
+                    // copy added to the totals takes the value after the cap.
                     if (rateio.valo_rateio > rateio.cash_conta_corrente.valo_movimento)
                     {
                         rateio.valo_rateio = rateio.cash_conta_corrente.valo_movimento;
-                        entidade.SaveChanges();
                     }
 
                     rateio2.valo_rateio = rateio.valo_rateio;
@@ -164,17 +162,16 @@ namespace Cash.Movimento.RelatoriosGerenciais
 
                     var rateio2 = new cash_conta_corrente_rateio();
                     rateio2.cash_conta_operacional = rateio.cash_conta_operacional;
-                    // Here the copy takes the value before the cap on line 147, so the petty-cash
-                    // totals use the uncapped amount while the database gets the capped one. This
-                    // is the reverse of the bank loop, so keep the order in mind if these steps
-                    // are moved.
+                    // Here the copy first takes the value before the cap on line 147 and is set
+                    // again after it, so the petty-cash totals use the capped amount, as in the
+                    // bank loop. Keep the order in mind if these steps are moved.
                     rateio2.valo_rateio = rateio.valo_rateio;
 
                     if (rateio.valo_rateio > rateio.cash_caixa_diario.valo_movimento)
                     {
                         rateio.valo_rateio = rateio.cash_caixa_diario.valo_movimento;
-                        entidade.SaveChanges();
                     }
+                    rateio2.valo_rateio = rateio.valo_rateio;
                     
                     cash_conta_corrente_rateios.Add(rateio2);
                     if (rateio.cash_conta_operacional == null)
@@ -225,9 +222,9 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         if (itemRateio.valo_rateio > caixaDiario.valo_movimento)
                             {
                                 itemRateio.valo_rateio = caixaDiario.valo_movimento ?? 0;
-                                entidade.SaveChanges();
                             }
 
+                        itemRateioNovo.valo_rateio = itemRateio.valo_rateio;
                         cash_conta_corrente_rateios.Add(itemRateioNovo);
 
                     }
@@ -320,21 +317,21 @@ namespace Cash.Movimento.RelatoriosGerenciais
                             var lancamentosX = new List<LanctosRateio>();
                             // Uses the preloaded entry lists, so detail lines come only from
                             // entries already restricted to this cost center and crop. The
-                            // account's sum is taken over all of the entry's allocations to that
-                            // account.
-                            foreach (var pDiario in cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 && p.cash_caixa_diario_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.valo_rateio != 0)))
+                            // account's sum is taken over the entry's allocations to that account
+                            // in this cost center.
+                            foreach (var pDiario in cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 && p.cash_caixa_diario_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos && q.valo_rateio != 0)))
                             {
-                                var somaLAnctos = pDiario.cash_caixa_diario_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional).Sum(q => q.valo_rateio);
+                                var somaLAnctos = pDiario.cash_caixa_diario_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos).Sum(q => q.valo_rateio);
                                 if (somaLAnctos == 0)
                                     continue;
-                                var lcto = new LanctosRateio { dataMovimento = pDiario.data_movimento.Value, historicoLancamento = pDiario.data_movimento.Value.ToShortDateString() + "|" + pDiario.hist_movimento + " " + pDiario.cash_caixa_diario_controle.cash_banco_caixa.nume_codigo_reduzido +  pDiario.cash_caixa_diario_controle.codi_caixa_diario_controle + " Lançto " + pDiario.codi_caixa_diario + " Doc. " + pDiario.nume_documento + " |" + string.Format("{0:###,###,##0.00}", somaLAnctos) + "|@8" };
+                                var lcto = new LanctosRateio { dataMovimento = pDiario.data_movimento.Value, historicoLancamento = pDiario.data_movimento.Value.ToShortDateString() + "|" + pDiario.hist_movimento + " " + (pDiario.cash_caixa_diario_controle != null ? "" + pDiario.cash_caixa_diario_controle.cash_banco_caixa.nume_codigo_reduzido + pDiario.cash_caixa_diario_controle.codi_caixa_diario_controle : "") + " Lançto " + pDiario.codi_caixa_diario + " Doc. " + pDiario.nume_documento + " |" + string.Format("{0:###,###,##0.00}", somaLAnctos) + "|@8" };
                                 
                                 lancamentosX.Add(lcto);
                             }
 
-                            foreach (var pBanco in cash_conta_corrente.Where(p => p.cash_conta_corrente_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.valo_rateio != 0)))
+                            foreach (var pBanco in cash_conta_corrente.Where(p => p.cash_conta_corrente_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos && q.valo_rateio != 0)))
                             {
-                                var somaLAnctos = pBanco.cash_conta_corrente_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional).Sum(q => q.valo_rateio);
+                                var somaLAnctos = pBanco.cash_conta_corrente_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos).Sum(q => q.valo_rateio);
                                 if (somaLAnctos == 0)
                                     continue;
                                 // Bank entries with no codi_banco_caixa are left out of the
@@ -392,15 +389,15 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         if (despesasDetalhadas && conta.nume_nivel_quarto != 0)
                         {
                             var lancamentosX = new List<LanctosRateio>();
-                            foreach (var pDiario in cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 && p.cash_caixa_diario_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.valo_rateio != 0)))
+                            foreach (var pDiario in cash_caixa_diario.Where(p => p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 && p.cash_caixa_diario_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos && q.valo_rateio != 0)))
                             {
-                                var somaLAnctos = pDiario.cash_caixa_diario_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional).Sum(q => q.valo_rateio);
+                                var somaLAnctos = pDiario.cash_caixa_diario_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos).Sum(q => q.valo_rateio);
                                 if (somaLAnctos == 0)
                                     continue;
                                 var informacao = pDiario.data_movimento.Value.ToShortDateString() + "|";
                                 informacao = informacao + pDiario.hist_movimento + " ";
-                                // This branch checks cash_caixa_diario_controle for null, but the
-                                // income branch on line 270 does not.
+                                // This branch checks cash_caixa_diario_controle for null, as the
+                                // income branch does.
                                 if (pDiario.cash_caixa_diario_controle != null)
                                 {
                                     informacao = informacao +  pDiario.cash_caixa_diario_controle.cash_banco_caixa.nume_codigo_reduzido + pDiario.cash_caixa_diario_controle.codi_caixa_diario_controle;
@@ -412,9 +409,9 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 lancamentosX.Add(lcto);
                             }
 
-                            foreach (var pBanco in cash_conta_corrente.Where(p => p.cash_conta_corrente_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.valo_rateio != 0)))
+                            foreach (var pBanco in cash_conta_corrente.Where(p => p.cash_conta_corrente_rateio.Any(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos && q.valo_rateio != 0)))
                             {
-                                var somaLAnctos = pBanco.cash_conta_corrente_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional).Sum(q => q.valo_rateio);
+                                var somaLAnctos = pBanco.cash_conta_corrente_rateio.Where(q => q.codi_conta_operacional == registro.codi_conta_operacional && q.codi_centro_custo == codigoCentroDeCustos).Sum(q => q.valo_rateio);
                                 if (somaLAnctos == 0)
                                     continue;
                                 var banco = pBanco.codi_banco_caixa ?? 0;
@@ -454,12 +451,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 if (codigoSafra > 0)
                 {
                     var safra = (from p in entidade.farms_safra where p.codi_safra == codigoSafra select p).First();
-                    // Each missing divisor defaults to 1, so the division cannot fail on null. A
-                    // stored zero would still throw DivideByZeroException. Example: expenses 7,500
-                    // over 150 ha give 50.00 per hectare.
-                    var areaSafra = safra.area_total_plantada ?? 1;
-                    var sacosTotais = safra.saco_total_colhido ?? 1;
-                    var sacosSementeTotais = safra.saco_total_semente_produzida ?? 1;
+                    // Each missing or zero divisor defaults to 1, so the division cannot fail.
+                    // Example: expenses 7,500 over 150 ha give 50.00 per hectare.
+                    var areaSafra = (safra.area_total_plantada ?? 0) != 0 ? safra.area_total_plantada.Value : 1;
+                    var sacosTotais = (safra.saco_total_colhido ?? 0) != 0 ? safra.saco_total_colhido.Value : 1;
+                    var sacosSementeTotais = (safra.saco_total_semente_produzida ?? 0) != 0 ? safra.saco_total_semente_produzida.Value : 1;
                     // These values are based on the cost-center totals, which are already filtered
                     // by crop, so cost and profit apply to that crop's area and sacks.
                     var CustoPorHa = valoGrupo2 / areaSafra;
