@@ -225,15 +225,14 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         var lista = contextoCash.cash_conta_receber.Where(p => p.data_emissao <= dataFinal).AsNoTracking().ToList();
 
                         i = new BDRItem { balancoDre = "B", ativoPassivo = "A", grupo = 5, subGrupo = 0, titulo = "CONTAS A RECEBER", valor = 0 };
-                        // This total takes every valo_aberto issued up to dataFinal, with no due
-                        // or receipt filter. The two overdue buckets below are added to the same
-                        // group total on top of it.
-                        var valor = lista.Where(q => q.valo_aberto != null).Sum(q => (decimal)q.valo_aberto);
+                        // This line takes the open valo_aberto due after dataFinal. The two overdue
+                        // buckets below are added to the same group total on top of it.
+                        var valor = lista.Where(q => q.data_vencimento > dataFinal && (q.data_recebimento == null || q.data_recebimento == new DateTime() || q.data_recebimento > dataFinal) && q.valo_aberto != null).Sum(q => (decimal)q.valo_aberto);
                         i.valor = valor;
                         item = new BDRItem { balancoDre = "B", ativoPassivo = "A", grupo = 5, subGrupo = 1, titulo = "  ---> A VENCER a partir de " + dataFinal.ToShortDateString(), valor = valor };
                         Colecao.Add(item);
 
-                        saldo60Dias = lista.Where(q => q.data_vencimento > data60Dias && (q.data_recebimento == null || q.data_recebimento == new DateTime() || q.data_recebimento > dataFinal) && q.valo_aberto != null).Sum(q => (decimal)q.valo_aberto);
+                        saldo60Dias = lista.Where(q => q.data_vencimento > data60Dias && q.data_vencimento <= dataFinal && (q.data_recebimento == null || q.data_recebimento == new DateTime() || q.data_recebimento > dataFinal) && q.valo_aberto != null).Sum(q => (decimal)q.valo_aberto);
                         i.valor += saldo60Dias;
                         item = new BDRItem { balancoDre = "B", ativoPassivo = "A", grupo = 5, subGrupo = 3, titulo = "  ---> VENCIDAS ATÉ 60 DIAS", valor = saldo60Dias };
                         Colecao.Add(item);
@@ -271,16 +270,15 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 var codigoContaSelecionada = registro.cash_caixa_diario_controle.codi_banco_caixa != null ? (short)registro.cash_caixa_diario_controle.codi_banco_caixa : (short)0;
                                 var valor = registro.valo_movimento != null ? (decimal)registro.valo_movimento : (decimal)0;
 
-                                if (listaCaixa.Count > 1)
+                                if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                                 {
                                     var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
 
-                                    // Rows are found again by their exact title text, so every
-                                    // label built with "  ---> " must match character for
-                                    // character. Accounts that share a short code and name share
-                                    // one row, even across the cash-flow groups, because the
-                                    // search covers the whole collection and not only this group.
-                                    var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
+                                    // Rows are found again by their exact title text within this
+                                    // cash-flow group, so every label built with "  ---> " must
+                                    // match character for character. Accounts that share a short
+                                    // code and name share one row of the group.
+                                    var pos = Colecao.FirstOrDefault(p => p.balancoDre == "F" && p.grupo == 2 && p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
                                     if (pos == null)
                                     {
                                         var posicao = new BDRItem { balancoDre = "F", grupo = 2, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
@@ -317,14 +315,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         var codigoContaSelecionada = registro.codi_banco_caixa != null ? (short)registro.codi_banco_caixa : (short)0;
                         var valor = registro.valo_recebimento != null ? (decimal)registro.valo_recebimento : (decimal)0;
 
-                        if (listaCaixa.Count > 1)
+                        if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                         {
                             var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
 
-                            // Same title-matching rule as in the sales receipts. A row made here
-                            // for an account that already has a balance line from the first
-                            // section is found and added to, instead of making a new F row.
-                            var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
+                            // Same title-matching rule as in the sales receipts, within this
+                            // group, so a row of another section is never added to.
+                            var pos = Colecao.FirstOrDefault(p => p.balancoDre == "F" && p.grupo == 5 && p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
                             if (pos == null)
                             {
                                 var posicao = new BDRItem { balancoDre = "F", grupo = 5, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
@@ -360,7 +357,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 
                             var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
 
-                            var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
+                            var pos = Colecao.FirstOrDefault(p => p.balancoDre == "F" && p.grupo == 6 && p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
                             if (pos == null)
                             {
                                 var posicao = new BDRItem { balancoDre = "F", grupo = 6, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
@@ -403,11 +400,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         var codigoContaSelecionada = registro.codi_banco_caixa != null ? (short)registro.codi_banco_caixa : (short)0;
                         var valor = registro.valo_pagamento != null ? (decimal)registro.valo_pagamento : (decimal)0;
 
-                        if (listaCaixa.Count > 1)
+                        if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                         {
                             var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
 
-                            var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
+                            var pos = Colecao.FirstOrDefault(p => p.balancoDre == "F" && p.grupo == 10 && p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
                             if (pos == null)
                             {
                                 var posicao = new BDRItem { balancoDre = "F", grupo = 10, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
@@ -439,15 +436,18 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         if (contaSelecionada == null && registro.tipo_pagamento == "H" && registro.cash_cheque_proprio != null)
                             contaSelecionada = registro.cash_cheque_proprio.cash_banco_caixa;
 
-                        var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
-                        if (pos == null)
+                        if (contaSelecionada != null)
                         {
-                            var posicao = new BDRItem { balancoDre = "F", grupo = 11, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
-                            Colecao.Add(posicao);
-                        }
-                        else
-                        {
-                            pos.valor += valor;
+                            var pos = Colecao.FirstOrDefault(p => p.balancoDre == "F" && p.grupo == 11 && p.titulo == "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa);
+                            if (pos == null)
+                            {
+                                var posicao = new BDRItem { balancoDre = "F", grupo = 11, subGrupo = 2, titulo = "  ---> " + contaSelecionada.nume_codigo_reduzido + " " + contaSelecionada.nome_banco_caixa, valor = valor };
+                                Colecao.Add(posicao);
+                            }
+                            else
+                            {
+                                pos.valor += valor;
+                            }
                         }
 
                         i.valor += valor;
@@ -577,11 +577,10 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                     // printed layout.
                                     if (produtosDetalhadosPorDepartamento)
                                     {
-                                        // Detail rows are looked up by department title only. So
-                                        // every product in a department adds its quantity to the
-                                        // first row found, whether that is the first product's row
-                                        // or the department total.
-                                        var itemProd = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + nomeDepartamento);
+                                        // Detail rows are looked up by department title and
+                                        // product, so each product keeps its own row apart from
+                                        // the department total.
+                                        var itemProd = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + nomeDepartamento && p.descricaoItem != null && p.codigoProduto == produto.codi_produto);
                                         if (itemProd == null)
                                         {
                                             var posicao = new BDRItem
@@ -631,7 +630,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 }
 
                                 valoTotal = valoTotal - valorDescontoRateado;
-                                var vendaDep = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + nomeDepartamento);
+                                var vendaDep = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + nomeDepartamento && p.descricaoItem == null);
                                 if (vendaDep == null)
                                 {
                                     var posicao = new BDRItem { balancoDre = "V", grupo = 13, subGrupo = 1, titulo = "  ---> " + nomeDepartamento, valor = valoTotal, quantidade = itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : (decimal)0 };
