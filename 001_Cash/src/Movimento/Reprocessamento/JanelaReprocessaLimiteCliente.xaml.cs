@@ -72,11 +72,11 @@ namespace Cash.Movimento.Reprocessamento
 
         private void cancelarButton_Click(object sender, RoutedEventArgs e)
         {
-            // The user is only asked for confirmation while the worker is busy. The window closes
-            // whatever the answer is.
+            // The user is only asked for confirmation while the worker is busy; Sim stops the run
+            // before the next client. The window closes whatever the answer is.
             if (ReprocessaEstoqueWorker != null && ReprocessaEstoqueWorker.IsBusy)
             {
-                if( MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", Deseja CANCELAR o Reprocessamento") == BotaoSelecao.Direito)
+                if( MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", Deseja CANCELAR o Reprocessamento") == BotaoSelecao.Sim)
                 {
                     ReprocessaEstoqueWorker.CancelAsync();
                 }
@@ -102,6 +102,8 @@ namespace Cash.Movimento.Reprocessamento
 
             BackgroundWorker EstoqueWorker = new BackgroundWorker();
             EstoqueWorker.WorkerReportsProgress = true;
+            EstoqueWorker.WorkerSupportsCancellation = true;
+            ReprocessaEstoqueWorker = EstoqueWorker;
             EstoqueWorker.DoWork += (o, args) =>
             {
                 // This handler runs on the worker thread. ReportProgress hands the text to
@@ -109,11 +111,14 @@ namespace Cash.Movimento.Reprocessamento
                 // touched.
                 gerenciadorLimite.TarefaAtualModificada += (param0, param1) =>
                 {
+                    if (EstoqueWorker.CancellationPending) throw new OperationCanceledException();
                     EstoqueWorker.ReportProgress(gerenciadorLimite.PercentualProgresso, gerenciadorLimite.TarefaAtual);
                 };
                 string status = gerenciadorLimite.ReprocessaLimiteClientes(codigoCliente, true);
                 if(status == "Sucesso")
                     args.Result = true;
+                else if (EstoqueWorker.CancellationPending)
+                    args.Cancel = true;
                 else
                 {
                     // The result is true on success, or an Exception or error text on failure.
@@ -132,6 +137,7 @@ namespace Cash.Movimento.Reprocessamento
             };
             EstoqueWorker.RunWorkerCompleted += (o, args) =>
             {
+                if (args.Cancelled) return;
                 if (args.Result is Exception)
                     ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Reprocessar os Limite de Clientes.", null, (Exception) args.Result, false);
                 else if (args.Result is bool)
