@@ -220,6 +220,17 @@ namespace Cash.Movimento.TransferenciaFinanceira
 
 			descricaoTransferencia = descricaoTransferencia + " " + itemAtual.hist_movimento;
 
+			// Entries built by an earlier attempt that was not saved are discarded before
+			// building them again.
+			if (itemAtual.cash_cheque_proprio_origem != null)
+				foreach (var lancamento in itemAtual.cash_cheque_proprio_origem.cash_conta_corrente.ToList())
+					DescartarLancamentoNaoGravado(lancamento);
+			DescartarLancamentoNaoGravado(itemAtual.cash_cheque_proprio_origem);
+			DescartarLancamentoNaoGravado(itemAtual.cash_conta_corrente_origem);
+			DescartarLancamentoNaoGravado(itemAtual.cash_caixa_diario_origem);
+			DescartarLancamentoNaoGravado(itemAtual.cash_conta_corrente_destino);
+			DescartarLancamentoNaoGravado(itemAtual.cash_caixa_diario_destino);
+
 			// Origin "C" is a bank account, debited either through an issued cheque or through a
 			// plain debit entry. "D" is a cash register, debited through a daily-cash exit.
 			if (itemAtual.tipo_origem == "C")
@@ -709,6 +720,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 					bancosCaixasPermitidos = GerenciadorContaCorrente.BancosCaixasPermitidos("BC");
 
 					tipoDestinoComboBox.IsEnabled = true;
+					chequeStackPanel.Visibility = Visibility.Visible;
 					chequeEmitidoCheckBox.Visibility = Visibility.Visible;
 					break;
 				case "D":
@@ -900,6 +912,13 @@ namespace Cash.Movimento.TransferenciaFinanceira
 			}
 
 			return true;
+		}
+
+		private void DescartarLancamentoNaoGravado(object lancamento)
+		{
+			if (lancamento != null && Contexto.ObjectStateManager.TryGetObjectStateEntry(lancamento, out var entrada) &&
+			    entrada.State == System.Data.EntityState.Added)
+				Contexto.DeleteObject(lancamento);
 		}
 
 		private void contabilidadeButton_Click(object sender, RoutedEventArgs e)
