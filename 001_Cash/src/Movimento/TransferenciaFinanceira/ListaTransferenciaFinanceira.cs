@@ -61,13 +61,14 @@ namespace Cash.Movimento.TransferenciaFinanceira
                 // Responsible-user values begin with the user code padded to three digits, e.g.
                 // user 7 matches "007...".
                 string codigoUsuarioStr = Login.UsuarioRegistrado.codi_usuario.ToString().PadLeft(3, '0');
+                var diaAposFinal = SelecaoFiltroTransferencia.DataFinalAtual.Date.AddDays(1);
 
 
                 var dados = Contexto.cash_conta_corrente_transferencia.
                     Where(p => (visualizaTodosLancamentos || p.usua_responsavel.StartsWith(codigoUsuarioStr))
                     && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                     && p.data_movimento >= SelecaoFiltroTransferencia.DataInicialAtual
-                    && p.data_movimento <= SelecaoFiltroTransferencia.DataFinalAtual).
+                    && p.data_movimento < diaAposFinal).
                     OrderByDescending(p => p.data_movimento).
                     ThenByDescending(p => p.codi_conta_corrente_transferencia);
 
@@ -152,6 +153,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 
         private void ListaBaseEstornaSelecionado(object sender, EventArgs e)
         {
+            System.Data.Common.DbTransaction transacao = null;
             try
             {
                 var itemAtual = (cash_conta_corrente_transferencia)ListaBaseTela.GridPesquisa.SelectedItem;
@@ -212,6 +214,11 @@ namespace Cash.Movimento.TransferenciaFinanceira
                 // rewritten with the real key after the first save.
                 var transferenciaMax = Contexto.cash_conta_corrente_transferencia.ToList().LastOrDefault();
                 var codigo = transferenciaMax != null ? transferenciaMax.codi_conta_corrente_transferencia + 1 : 1;
+
+                // The daily-cash reversals below are saved at once, so the transaction starts
+                // here to take them in as well.
+                Contexto.Connection.Open();
+                transacao = Contexto.Connection.BeginTransaction();
 
                 //gero lançamentos se origem e destino forem C
                 //CC
@@ -349,12 +356,20 @@ namespace Cash.Movimento.TransferenciaFinanceira
                 }
 
                 // The second save stores the final document numbers, the links and the
-                // cancellations; if it fails, the reversal from the first save remains.
+                // cancellations; if it fails, the earlier saves are rolled back as well.
                 Contexto.SaveChanges();
+                transacao.Commit();
+                transacao = null;
+                Contexto.Connection.Close();
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Transferência ESTORNADA com sucesso.", CorFundo.Verde);
             }
             catch (Exception ex)
             {
+                if (transacao != null)
+                {
+                    transacao.Rollback();
+                    Contexto.Connection.Close();
+                }
                 ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar o estorno.", null, ex, false);
                 return;
             }
@@ -378,7 +393,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
             // An empty search text matches every row.
             if (string.IsNullOrEmpty(ListaBaseTela.TextoPesquisa)) return true;
 
-            var textoFormatado = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            var textoFormatado = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa.ToUpper());
             var dado = o as cash_conta_corrente_transferencia;
 
             // The date takes the default culture's text form, so typing a date as shown in the
