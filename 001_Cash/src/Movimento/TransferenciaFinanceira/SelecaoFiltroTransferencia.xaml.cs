@@ -60,10 +60,9 @@ namespace Cash.Movimento.TransferenciaFinanceira
             {
                 return delegate (object p)
                 {
-                    // The comparison includes the time of day: dates typed without a time parse to
-                    // midnight, so a movement on the end date at any later hour falls outside the
-                    // filter.
-                    return (p as cash_conta_corrente_transferencia).data_movimento >= DataInicial && (p as cash_conta_corrente_transferencia).data_movimento <= DataFinal;
+                    // The end date covers its whole day: a movement on the end date at any hour
+                    // falls inside the filter.
+                    return (p as cash_conta_corrente_transferencia).data_movimento >= DataInicial && (p as cash_conta_corrente_transferencia).data_movimento < DataFinal.Date.AddDays(1);
                 };
             }
         }
