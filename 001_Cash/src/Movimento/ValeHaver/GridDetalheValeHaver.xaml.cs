@@ -30,10 +30,10 @@ namespace Cash.Movimento.ValeHaver
         public List<string> ErrosValidacao { get; set; }
 
         /// <summary>
-        /// This view is static, so every open instance of this screen shares the view of the most
-        /// recent one built; CurrentItem reads anywhere in this class go through it.
+        /// Each instance keeps the view it was built with; CurrentItem reads anywhere in this
+        /// class go through it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         private readonly CashEntidades Contexto;
 
@@ -379,7 +379,14 @@ namespace Cash.Movimento.ValeHaver
             }
 
             // This step always runs whatever the origin. A result of -1 cancels the save.
-            if (GerenciadorContaCorrente.GeraContaCorrente(itemAtual, Contexto, "emissao", "") == -1) return false;
+            if (GerenciadorContaCorrente.GeraContaCorrente(itemAtual, Contexto, "emissao", "") == -1)
+            {
+                if (itemAtual.tipo_origem_vale_haver == 5) Contexto.cash_caixa_diario.Detach(DinheiroRecebido);
+                else if (itemAtual.tipo_origem_vale_haver == 2) Contexto.cash_conta_corrente.Detach(ContaCorrenteRecebido);
+                else if (itemAtual.tipo_origem_vale_haver == 4) Contexto.cash_cheque_recebido.Detach(ChequeRecebido);
+                else if (itemAtual.tipo_origem_vale_haver == 6 || itemAtual.tipo_origem_vale_haver == 7 || itemAtual.tipo_origem_vale_haver == 8) Contexto.cash_conta_receber.Detach(ContaReceber);
+                return false;
+            }
 
             return true;
         }
@@ -593,10 +600,15 @@ namespace Cash.Movimento.ValeHaver
                 };
                 Contexto.cash_caixa_diario.AddObject(caixaDiario);
                 itemAtual.hist_baixa = "BAIXA COM SAÍDA DO CAIXA DIÁRIO Nº " + codiCaixaDiarioControle;
-                itemAtual.codi_caixa_diario_baixa = caixaDiario.codi_caixa_diario;
 
                 // A result of -1 ends the redemption before anything is saved.
-                if (GerenciadorContaCorrente.GeraContaCorrente(itemAtual, Contexto, "baixa", itemAtual.codi_vale_haver.ToString()) == -1) return;
+                if (GerenciadorContaCorrente.GeraContaCorrente(itemAtual, Contexto, "baixa", itemAtual.codi_vale_haver.ToString()) == -1)
+                {
+                    Contexto.cash_caixa_diario.Detach(caixaDiario);
+                    return;
+                }
+                Contexto.SaveChanges();
+                itemAtual.codi_caixa_diario_baixa = caixaDiario.codi_caixa_diario;
                 Contexto.SaveChanges();
                 // The button is hidden and the width restored only on success, so a failed attempt
                 // can be retried.
