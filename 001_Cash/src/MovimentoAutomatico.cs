@@ -61,16 +61,15 @@ namespace Cash
                 #region Transformação de bandeiras de cartao
 
                 List<cash_bandeira_cartao> listaBandeiraCerta = new List<cash_bandeira_cartao>();
-                // Ordering by name decides which duplicate survives: the first brand whose
-                // accent-stripped name is seen is kept, later ones with the same name are merged
-                // into it. The accent removal is also written back to the kept rows on the next
-                // SaveChanges.
+                // Ordering by name decides which duplicate survives: the first brand of each
+                // company whose accent-stripped name is seen is kept, later ones of that company
+                // with the same name are merged into it. The accent removal is also written back
+                // to the kept rows on the next SaveChanges.
                 foreach (var itemBandeira in db.cash_bandeira_cartao.OrderBy(p => p.nome_bandeira_cartao).ToList())
                 {
                     itemBandeira.nome_bandeira_cartao = TrataString.RemoveAcentos(itemBandeira.nome_bandeira_cartao);
-                    // The match is on name only, not company, so a name kept for one company hides
-                    // the same name in another company.
-                    if (listaBandeiraCerta.Exists(p => p.nome_bandeira_cartao == itemBandeira.nome_bandeira_cartao))
+                    // The match is on name within the same company.
+                    if (listaBandeiraCerta.Exists(p => p.codi_empresa == itemBandeira.codi_empresa && p.nome_bandeira_cartao == itemBandeira.nome_bandeira_cartao))
                         continue;
 
                     listaBandeiraCerta.Add(itemBandeira);
@@ -127,8 +126,9 @@ namespace Cash
                     if (bandeiraErrada == null)
                         continue;
 
+                    var codigoEmpresaBandeira = bandeiraErrada.codi_empresa;
                     var bandeiraCerta = db.cash_bandeira_cartao
-                        .FirstOrDefault(p => p.nome_bandeira_cartao == nomeBandeiraCerta);
+                        .FirstOrDefault(p => p.codi_empresa == codigoEmpresaBandeira && p.nome_bandeira_cartao == nomeBandeiraCerta);
                     // With no target brand yet, the wrong brand is renamed in place and saved at
                     // once, so passes 2 and 3 both map to the same ELO row when both exist.
                     if (bandeiraCerta == null)
