@@ -80,9 +80,8 @@ namespace Cash.ScoreFinanceiroCliente
             this.progressoStackPanel.Visibility = Visibility.Visible;
 
             DateTime horaInicio = DateTime.Now;
-            // A new generator and worker are made on every click; the shared Contexto is handed
-            // over and disposed by the first run, so a second confirm in the same window uses a
-            // disposed context.
+            // A new generator, worker and context are made on every click, so each run owns the
+            // context it hands over and disposes.
             GeradorScoreFinanceiroCliente geradorScore = new GeradorScoreFinanceiroCliente();
             this.ScoreWorker = new BackgroundWorker();
             this.ScoreWorker.WorkerReportsProgress = true;
@@ -96,7 +95,7 @@ namespace Cash.ScoreFinanceiroCliente
                 };
                 // DateTime.MinValue to today means every finished sale of the customer is
                 // considered.
-                string resultado = geradorScore.ExecutaGeracaoScore(DateTime.MinValue, DateTime.Today, this.Contexto, codigoCliente);
+                string resultado = geradorScore.ExecutaGeracaoScore(DateTime.MinValue, DateTime.Today, new CashEntidades(Titanium.Login.ConexaoStringCash), codigoCliente);
                 if (resultado == "Sucesso")
                 {
                     args.Result = true;
@@ -127,9 +126,13 @@ namespace Cash.ScoreFinanceiroCliente
             };
             this.ScoreWorker.RunWorkerCompleted += delegate(object o, RunWorkerCompletedEventArgs args)
             {
-                // Result is an Exception, true, or a string; the final else covers a null result,
-                // for example when DoWork itself threw.
-                if (args.Result is Exception)
+                // Result is an Exception, true, or a string; an exception thrown by DoWork itself
+                // arrives in Error, and the final else covers a null result.
+                if (args.Error != null)
+                {
+                    ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao calcular Score do Cliente.", null, args.Error, false);
+                }
+                else if (args.Result is Exception)
                 {
                     ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao calcular Score do Cliente.", null, args.Result as Exception, false);
                 }
