@@ -17,7 +17,7 @@ namespace Cash.Utilitarios
             int codigo = 0;
             // Text that does not parse leaves the code at 0, so no lookup runs and the label is
             // empty.
-            int.TryParse(value.ToString(), out codigo);
+            int.TryParse(value != null ? value.ToString() : null, out codigo);
 
             string nomeDoCliente = "";
 
