@@ -45,9 +45,9 @@ namespace Cash.Utilitarios
                 cash_conta_receber contaReceber = contexto.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == codigoContaReceber);
 
                 // A missing receivable returns an empty string.
-                if (contaReceber != null)
+                if (contaReceber != null && contaReceber.data_emissao.HasValue)
                 {
-                    // A receivable that is found but has a null issue date makes Value throw.
+                    // A receivable that is found but has a null issue date returns an empty string.
                     data = contaReceber.data_emissao.Value.ToShortDateString();
                 }
             }
