@@ -41,7 +41,7 @@ namespace Cash.Utilitarios
 
                         // When several rows share the code, only the first one returned is used.
                         cash_conta_receber contaReceber = (from p in ctx.cash_conta_receber where p.codi_conta_receber == codigoContaReceber select p).FirstOrDefault();
-                        if(contaReceber != null)
+                        if(contaReceber != null && contaReceber.data_vencimento.HasValue)
                         {
                             // The date is formatted with the current thread culture, not the
                             // binding culture argument.
