@@ -31,6 +31,8 @@ namespace Cash.Utilitarios
             // Balance after this card movement: all earlier movements of the same relationship in
             // list order, plus this one. Credits ("C") add and debits subtract.
             cash_cartao_prepago movimentoAtual = value as cash_cartao_prepago;
+            if (movimentoAtual == null)
+                return Binding.DoNothing;
 
             // The list carries no explicit order, so "earlier" means the order in which the
             // database returns the rows.
