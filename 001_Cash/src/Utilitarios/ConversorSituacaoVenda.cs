@@ -47,8 +47,8 @@ namespace Cash.Utilitarios
         public object ConvertBack(object value, Type targetType,
             object parameter, System.Globalization.CultureInfo culture)
         {
-            // ConvertBack covers only real states: "TODAS", "ANDAMENTO ou FINALIZADA" and
-            // "LIQUIDADA" all map back to an empty string.
+            // ConvertBack covers only real states: "TODAS" and "ANDAMENTO ou FINALIZADA"
+            // both map back to an empty string.
             if (value == null)
                 return "";
 
@@ -70,6 +70,8 @@ namespace Cash.Utilitarios
                     return "O";
                 case "FATURADA":
                     return "U";
+                case "LIQUIDADA":
+                    return "L";
                 default:
                     return "";
             }
