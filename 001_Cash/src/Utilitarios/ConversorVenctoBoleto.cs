@@ -50,8 +50,8 @@ namespace Cash.Utilitarios
                     {
                         var contaReceber = contexto.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == boleto.codi_conta_receber);
 
-                        // A receivable that is found but has a null due date makes Value throw.
-                        if (contaReceber != null)
+                        // A receivable that is found but has a null due date yields an empty string.
+                        if (contaReceber != null && contaReceber.data_vencimento.HasValue)
                             data = contaReceber.data_vencimento.Value.ToShortDateString();     
                     }
                     else if(boleto.codi_agrupamento_conta_receber > 0)
