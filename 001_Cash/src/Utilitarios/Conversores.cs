@@ -330,7 +330,7 @@ namespace Cash.Utilitarios
                 // access.
                 var listaPropria = entidades.cash_folha_decimo_terceiro.AsNoTracking()
                                     .ToList()
-                                    .Where<Modelo.cash_folha_decimo_terceiro>(p => p.data_lancamento.Value.Month == movimentoAtual.data_lancamento.Value.Month
+                                    .Where<Modelo.cash_folha_decimo_terceiro>(p => p.data_lancamento.HasValue && p.data_lancamento.Value.Month == movimentoAtual.data_lancamento.Value.Month
                                    && p.data_lancamento.Value.Year == movimentoAtual.data_lancamento.Value.Year
                                    && p.codi_funcionario == movimentoAtual.codi_funcionario)
                                     .OrderBy(p => p.data_lancamento)
@@ -386,7 +386,7 @@ namespace Cash.Utilitarios
             var listaPropria = entidades.cash_folha_adiantamento.AsNoTracking()
                                 .ToList()
                                 .Where<Modelo.cash_folha_adiantamento>(p => p.tipo_adiantamento == ListaAdiantamentos.TipoAdiantamento 
-                               && p.data_lancamento.Value.Month == movimentoAtual.data_lancamento.Value.Month
+                               && p.data_lancamento.HasValue && p.data_lancamento.Value.Month == movimentoAtual.data_lancamento.Value.Month
                                && p.data_lancamento.Value.Year == movimentoAtual.data_lancamento.Value.Year
                                && p.codi_funcionario == movimentoAtual.codi_funcionario)
                                 .OrderBy(p => p.data_lancamento);
