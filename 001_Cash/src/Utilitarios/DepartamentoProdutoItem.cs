@@ -202,9 +202,10 @@ namespace Cash.Utilitarios
 
     public class ListaLayoutChequeDigitosAno
     {
+        public List<Titanium.Controles.ItemCaixaCombinacao> ListaItens { get; set; }
         public ListaLayoutChequeDigitosAno()
         {
-            List<Titanium.Controles.ItemCaixaCombinacao> ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
+            ListaItens = new List<Titanium.Controles.ItemCaixaCombinacao>();
             ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao { chaveNumerica = 2, texto = "2" });
             ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao { chaveNumerica = 3, texto = "3" });
             ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao { chaveNumerica = 4, texto = "4" });
