@@ -282,10 +282,9 @@ namespace Cash.VendaRalritor
                             // throws when valo_movimento is null.
                             saldoTotal = saldoTotal + (caixaDiario.tipo_movimento == "E" ? - caixaDiario.valo_movimento : caixaDiario.valo_movimento).Value;
 
-                            // Both entries and exits go into ValorTotalRecebido without a sign, so
-                            // a "SAÍDA" movement still counts as received here, even though the
-                            // running balance moves the other way.
-                            ValorTotalRecebido += caixaDiario.valo_movimento ?? 0;
+                            // Entries add to ValorTotalRecebido and exits subtract from it, in
+                            // step with the running balance.
+                            ValorTotalRecebido += (caixaDiario.tipo_movimento == "E" ? caixaDiario.valo_movimento : - caixaDiario.valo_movimento) ?? 0;
 
                             listaRastreamento.Add(new DetalheVendaRalritor.ItemRastroParcela() { dataMovimento = caixaDiario.data_movimento.Value, historico = historicoFinal , valorMovimento = (Decimal)caixaDiario.valo_movimento, saldoAReceber = saldoTotal });
                         }
