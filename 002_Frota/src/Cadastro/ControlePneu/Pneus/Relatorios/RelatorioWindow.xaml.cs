@@ -65,7 +65,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus.Relatorios
 
             relatorio.Parametros.Clear();
 
-            object statusPneusSelecionado = statusPneuComboBox.SelectedValue;
+            string statusPneusSelecionado = statusPneuComboBox.SelectedValue as string;
             int marcaFabricanteSelecionada = marcaFabricanteComboBox.SelectedIndex < 0 ? 0 : int.Parse(marcaFabricanteComboBox.SelectedValue.ToString());
             int tipoPneuSelecionado = tipoPneuComboBox.SelectedIndex < 0 ? 0 : int.Parse(tipoPneuComboBox.SelectedValue.ToString());
             relatorio.Parametros.Clear();
