@@ -116,10 +116,10 @@ namespace Frota.Cadastro.ControlePneu.PosicaoPneu
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased and the description is not, so the match only hits
-            // descriptions stored in upper case. Accents are not removed.
+            // The search text and the description are both upper-cased before matching.
+            // Accents are not removed.
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            string codigoPesquisado = ((frota_posicao_pneu)o).desc_posicao_pneu;
+            string codigoPesquisado = (((frota_posicao_pneu)o).desc_posicao_pneu ?? "").ToUpper();
             // Blank search text matches every row.
             return string.IsNullOrWhiteSpace(textoPesquisa) ||
                 codigoPesquisado.Contains(textoPesquisa);
