@@ -106,11 +106,11 @@ namespace Frota.Cadastro.DefensivoFertilizante
             {
                 GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
                 {
-                    if (!(itemAVerificar is frota_secao_peca)) return "";
+                    if (!(itemAVerificar is frota_secao_defensivo_fertilizante)) return "";
 
-                    frota_defensivo_fertilizante itemDoCadastro = itemAVerificar as frota_defensivo_fertilizante;
+                    frota_secao_defensivo_fertilizante itemDoCadastro = itemAVerificar as frota_secao_defensivo_fertilizante;
                     string retorno = "";
-                    foreach (var p in new FrotaEntidades(Login.ConexaoStringFrota).frota_defensivo_fertilizante.Where(p => p.codi_defensivo_fertilizante == itemDoCadastro.codi_defensivo_fertilizante))
+                    foreach (var p in new FrotaEntidades(Login.ConexaoStringFrota).frota_defensivo_fertilizante.Where(p => p.codi_secao_estoque == itemDoCadastro.codi_secao_defensivo_fertilizante))
                         retorno += "Seção do Produto está sendo usada no cadastro de Defensivo/Fertilizante nº " + p.codi_defensivo_fertilizante + ".\n";
 
                     return retorno;
