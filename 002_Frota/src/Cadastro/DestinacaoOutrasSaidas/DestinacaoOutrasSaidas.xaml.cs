@@ -22,9 +22,9 @@ namespace Frota.Cadastro.DestinacaoOutrasSaidas
 
         private FrotaEntidades Contexto;
         /// <summary>
-        /// Static, so every instance shares one view and the last one built replaces it.
+        /// Each instance keeps its own view over its own context.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return nomeDestinacaoTextBox; } }
