@@ -70,8 +70,8 @@ namespace Frota.Cadastro.GrupoPecasServicos
             var novo = View.AddNew() as frota_grupo_peca_servico;
             // Only the label shows this value; the new entity's own code is not set here.
             this.codigoFuncionarioLabel.Content =
-                Contexto.frota_grupo_peca_servico.Select(p => p.codi_grupo_peca_servico).DefaultIfEmpty(
-                    (short)0).Max() + 1;
+                (Contexto.frota_grupo_peca_servico.Select(p => (int?)p.codi_grupo_peca_servico)
+                    .Max() ?? 0) + 1;
         }
 
         public bool AntesDeGravar()
