@@ -113,15 +113,14 @@ namespace Frota.Cadastro.GrupoPecasServicos
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, and Contains is case-sensitive,
-            // so names with lowercase letters never match a non-empty search.
+            // The search text and the name are both upper-cased, so the match ignores case.
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             string nome = ((frota_grupo_peca_servico)o).nome_grupo_peca_servico;
 
 
 
             // A blank search matches every row.
-            return string.IsNullOrWhiteSpace(textoPesquisa) || nome.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || nome.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
