@@ -75,7 +75,7 @@ namespace Frota.Cadastro.GruposMadeiraSerrada
             // The next code is the largest stored code plus one, or 1 when the table is empty. For
             // example, codes 1, 2 and 5 give 6. Only the label shows it, and it reads committed
             // rows only.
-            this.codigoGrupoMadeiraLabel.Content = Contexto.frota_grupo_madeira_serrada.Select(p => p.codi_grupo_madeira_serrada).DefaultIfEmpty((short)0).Max() + 1;
+            this.codigoGrupoMadeiraLabel.Content = (Contexto.frota_grupo_madeira_serrada.Select(p => (int?)p.codi_grupo_madeira_serrada).Max() ?? 0) + 1;
          
         }
 
