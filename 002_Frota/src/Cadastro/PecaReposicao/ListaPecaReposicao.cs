@@ -101,11 +101,11 @@ namespace Frota.Cadastro.PecaReposicao
                 ListaBaseTela.ObterTituloRodape(0).Content = "";
 
                 frota_peca_reposicao pecaAtual = args.AddedItems[0] as frota_peca_reposicao;
-                // Rows come newest first, then by warehouse code descending. The loop relies on
+                // Rows come by warehouse code descending, then newest first. The loop relies on
                 // this order when it compares each row with the one before.
                 List<frota_estoque_peca_reposicao> listaEstoque = Contexto.frota_estoque_peca_reposicao
                     .Where(p => p.codi_peca_reposicao == pecaAtual.codi_peca_reposicao)
-                    .OrderByDescending(q => q.data_estoque).ThenByDescending(r=> r.codi_almoxarifado)
+                    .OrderByDescending(r => r.codi_almoxarifado).ThenByDescending(q => q.data_estoque)
                     .AsNoTracking().ToList();
                 if (!listaEstoque.Any()) return;
                 var titulo = "Estoque -> ";
