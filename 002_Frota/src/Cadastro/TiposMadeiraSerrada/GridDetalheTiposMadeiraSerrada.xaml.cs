@@ -132,13 +132,13 @@ namespace Frota.Cadastro.TiposMadeiraSerrada
             decimal.TryParse(comprimentoPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out comprimentoPeca);
             decimal.TryParse(rebaixoPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out rebaixoPeca);
             decimal.TryParse(cabeceiraPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out cabeceiraPeca);
-            espessuraPecaTextBox.Text = string.Format("{0:n2}", espessuraPeca);
-            larguraPecaTextBox.Text = string.Format("{0:n2}", larguraPeca);
-            comprimentoPecaTextBox.Text = string.Format("{0:n2}", comprimentoPeca);
-            rebaixoPecaTextBox.Text = string.Format("{0:n2}", rebaixoPeca);
+            espessuraPecaTextBox.Text = string.Format("{0:f2}", espessuraPeca);
+            larguraPecaTextBox.Text = string.Format("{0:f2}", larguraPeca);
+            comprimentoPecaTextBox.Text = string.Format("{0:f2}", comprimentoPeca);
+            rebaixoPecaTextBox.Text = string.Format("{0:f2}", rebaixoPeca);
             // Cabeceira is kept to four decimals while the others use two; for example 0,12345
             // shows as 0,1235 but 1,234 in Largura shows as 1,23.
-            cabeceiraPecaTextBox.Text = string.Format("{0:n4}", cabeceiraPeca);
+            cabeceiraPecaTextBox.Text = string.Format("{0:f4}", cabeceiraPeca);
         }
     }
 }
