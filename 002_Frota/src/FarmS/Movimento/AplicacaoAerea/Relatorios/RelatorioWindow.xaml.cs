@@ -145,6 +145,7 @@ namespace FarmS.Movimento.AplicacaoAerea.Relatorios
                         totalhoraInteira = int.Parse(aplicacaoTalhao.horaFinalMes.Substring(0, 4)) - int.Parse(aplicacaoTalhao.horaInicialMes.Substring(0, 4));
                         var inicial = int.Parse(aplicacaoTalhao.horaInicialMes.Substring(5, 2));
                         var final = int.Parse(aplicacaoTalhao.horaFinalMes.Substring(5, 2));
+                        totalminutos = 0;
                         if (inicial != final)
                         {
                             totalminutos = inicial > 0 ? 60 - inicial : 0;
@@ -209,8 +210,7 @@ namespace FarmS.Movimento.AplicacaoAerea.Relatorios
                 var final = int.Parse(horaFinalFinal.Substring(5, 2));
                 if (inicial != final)
                 {
-                    // When the first minutes are 0, the extra 60 is always carried back into the
-                    // hours, so no correction is needed.
+                    // The 60 minutes borrowed here are always matched by the hour removed below.
                     totalminutos = 60 - inicial + final;
                     if (totalminutos >= 60)
                     {
@@ -218,7 +218,7 @@ namespace FarmS.Movimento.AplicacaoAerea.Relatorios
                         totalminutos = totalminutos - 60;
                     }
 
-                    if (inicial > 0) totalhoraInteira--;
+                    totalhoraInteira--;
                 }
             }
             else
