@@ -86,7 +86,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
             // This is only the number shown to the user: the highest existing code plus one, or 1
             // when the table is empty. The entity itself keeps 0 until it is saved.
             numeroLancamentoLabel.Content =
-                (Contexto.frota_ajuste_estoque_peca.Select(p => p.codi_ajuste_estoque_peca).DefaultIfEmpty(0).Max() + 1);
+                ((Contexto.frota_ajuste_estoque_peca.Select(p => (int?)p.codi_ajuste_estoque_peca).Max() ?? 0) + 1);
         }
 
         public bool AntesDeGravar()
@@ -147,6 +147,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
                 var codigoItemAtual = (View.CurrentItem as frota_ajuste_estoque_peca).codi_ajuste_estoque_peca;
                 var itemAtual = Contexto.frota_ajuste_estoque_peca.First(p => p.codi_ajuste_estoque_peca == codigoItemAtual);
                 ItemAlterado.data_ajuste = itemAtual.data_ajuste;
+                ItemAlterado.codi_almoxarifado = itemAtual.codi_almoxarifado;
             }
 
             return true;
@@ -178,6 +179,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
                 var codigoItemAtual = (View.CurrentItem as frota_ajuste_estoque_peca).codi_ajuste_estoque_peca;
                 var itemAtual = Contexto.frota_ajuste_estoque_peca.First(p => p.codi_ajuste_estoque_peca == codigoItemAtual);
                 ItemAlterado.data_ajuste = itemAtual.data_ajuste;
+                ItemAlterado.codi_almoxarifado = itemAtual.codi_almoxarifado;
             }
 
             return true;
