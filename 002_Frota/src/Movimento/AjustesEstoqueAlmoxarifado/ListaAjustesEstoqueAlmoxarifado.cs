@@ -25,10 +25,11 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
     {
         private const string Titulo = "Ajustes de Estoque do Almoxarifado";
         /// <summary>
-        /// Static and replaced by every new instance, so all open screens and the delete handler
-        /// share the context created last.
+        /// Static and replaced by every new instance, so it holds the context created last; each
+        /// screen lists and deletes through its own contextoTela.
         /// </summary>
         public static FrotaEntidades Contexto;
+        private FrotaEntidades contextoTela;
         public Enum PermissaoTela
         {
             get { return Permissoes.Frota_Movimento_Ajuste_Estoque_AlmoxarifadoTL; }
@@ -45,7 +46,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
                     return new List<frota_ajuste_estoque_peca>();
                 // AsEnumerable pulls every adjustment into memory before Filtro runs, because a
                 // Func delegate cannot be translated to SQL.
-                var lista = from p in Contexto.frota_ajuste_estoque_peca.AsEnumerable()
+                var lista = from p in contextoTela.frota_ajuste_estoque_peca.AsEnumerable()
                             where Filtro(p)
                             orderby p.codi_ajuste_estoque_peca descending
                             select p;
@@ -56,7 +57,8 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
         public Func<Object, Boolean> Filtro { get => filtro; set => filtro = value; }
         public ListaAjustesEstoqueAlmoxarifado()
         {
-            Contexto = new FrotaEntidades(Login.ConexaoStringFrota);
+            contextoTela = new FrotaEntidades(Login.ConexaoStringFrota);
+            Contexto = contextoTela;
             List<DataGridColumn> colunasDataGrid = new List<DataGridColumn>()
             {
                 new ColunaTexto("Lançto Nº", new Binding() {Path = new PropertyPath("codi_ajuste_estoque_peca"), },   0.1, AlinhamentoColuna.Direita),
@@ -66,7 +68,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
                 new ColunaTexto("valor total",   new Binding() { Path = new PropertyPath("valo_ajuste"),StringFormat = "c2" },  0.1, AlinhamentoColuna.Centro),
                 new ColunaTexto("observação",   new Binding() { Path = new PropertyPath("obse_ajuste_estoque_peca") }, 0.2, AlinhamentoColuna.Esquerda),
             };
-            ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, colunasDataGrid)
+            ListaBaseTela = new ListaBase(Titulo, contextoTela, Colecao, colunasDataGrid)
             {
                 TipoTelaDetalhe = typeof(DetalheAjustesEstoqueAlmoxarifado),
                 JanelaPesquisaComposta = new SelecaoFiltroAjustesEstoqueAlmoxarifado(),
@@ -100,7 +102,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
             // "01/03/2024 a 31/03/2024".
             this.ListaBaseTela.ObterTituloFiltro(1).Content = SelecaoFiltroAjustesEstoqueAlmoxarifado.DataInicialAtual.ToShortDateString() + (SelecaoFiltroAjustesEstoqueAlmoxarifado.DataInicialAtual == SelecaoFiltroAjustesEstoqueAlmoxarifado.DataFinalAtual ? "" : " a " + SelecaoFiltroAjustesEstoqueAlmoxarifado.DataFinalAtual.ToShortDateString());
             // No matching warehouse leaves the label empty instead of failing.
-            var tratarAlmox = Contexto.frota_almoxarifado.FirstOrDefault(p => p.codi_almoxarifado == SelecaoFiltroAjustesEstoqueAlmoxarifado.AlmoxarifadoAtual);
+            var tratarAlmox = contextoTela.frota_almoxarifado.FirstOrDefault(p => p.codi_almoxarifado == SelecaoFiltroAjustesEstoqueAlmoxarifado.AlmoxarifadoAtual);
             this.ListaBaseTela.ObterTituloFiltro(3).Content = tratarAlmox == null ? "" : tratarAlmox.nome_almoxarifado;
         }
         private void ListaBaseExcluiSelecionado(object sender, EventArgs e)
@@ -120,12 +122,12 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
             {
                 // The sign undoes the original movement: an "S" entry puts its quantity back (+1),
                 // any other type takes it out (-1); for example 5 units from an "S" entry add 5.
-                GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, (Int16)itemAtual.codi_almoxarifado, (Int16)item.codi_peca_reposicao, dataAjuste.Value, item.qtde_peca.Value * (itemAtual.tipo_ajuste == "S" ? 1 : -1), item.cust_total.Value, "AJUSTE");
+                GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(contextoTela, (Int16)itemAtual.codi_almoxarifado, (Int16)item.codi_peca_reposicao, dataAjuste.Value, item.qtde_peca.Value * (itemAtual.tipo_ajuste == "S" ? 1 : -1), item.cust_total.Value, "AJUSTE");
             }
-            Contexto.frota_ajuste_estoque_peca.DeleteObject((frota_ajuste_estoque_peca)this.ListaBaseTela.ItemSelecionado);
+            contextoTela.frota_ajuste_estoque_peca.DeleteObject((frota_ajuste_estoque_peca)this.ListaBaseTela.ItemSelecionado);
             // Stock updates and the delete are written in this one SaveChanges call, so they
             // persist together.
-            Contexto.SaveChanges();
+            contextoTela.SaveChanges();
             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
             ", Lançamento de Ajuste de Estoque do Almoxarifado nº " + itemAtual.codi_ajuste_estoque_peca + " excluído com sucesso", CorFundo.Mensagem);
         }
