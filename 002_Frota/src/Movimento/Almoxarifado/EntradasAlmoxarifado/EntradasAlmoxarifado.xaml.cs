@@ -86,7 +86,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
             nova.codi_entrada_peca_reposicao = 0;
             // The label shows the next code as the highest existing code plus one. The entity
             // itself keeps 0 here.
-            codigoEntradaEstoquelLabel.Content = Contexto.frota_entrada_peca_reposicao.Select(p => p.codi_entrada_peca_reposicao).DefaultIfEmpty(0).Max() + 1;
+            codigoEntradaEstoquelLabel.Content = (Contexto.frota_entrada_peca_reposicao.Select(p => (int?)p.codi_entrada_peca_reposicao).Max() ?? 0) + 1;
 
             // The history records a manual entry with the date, time and user who started it.
             nova.hist_lancamento = "Lançto MANUAL " + DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + " por " + UsuarioRegistrado.nome_usuario;
@@ -250,7 +250,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                         itemNotaEntrada.valo_total = valorAtualizarTotal;
                         // The value difference is posted so the stored average cost follows the
                         // item's new total with freight, tax and discount included.
-                        GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, (short) itemAtual.codi_almoxarifado, (short) itemNotaEntrada.codi_peca_reposicao, (DateTime) itemAtual.data_entrada, (decimal) itemNotaEntrada.qtde_entrada, valorAtualizarTotal - valoTotalAtualizado, "ENTRADA");
+                        GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, (short) itemAtual.codi_almoxarifado, (short) itemNotaEntrada.codi_peca_reposicao, (DateTime) itemAtual.data_entrada, 0m, valorAtualizarTotal - valoTotalAtualizado, "ENTRADA");
                     } 
                     
 
@@ -444,7 +444,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                     registroManutencao.nume_documento = itemAtual.nume_documento;
 
                     // When no line was merged, the item just selected is the one issued.
-                    if (itemLocalizado == null) itemLocalizado = selecao.ItemAtual;
+                    itemLocalizado = selecao.ItemAtual;
 
                     // "I" marks the maintenance as internal.
                     registroManutencao.tipo_interno_externo = "I";
