@@ -113,7 +113,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado
 					// Cancelling reverses the receipt by sending the negated quantity and total
 					// for each item, dated at the original entry date. For example, 5 units worth
 					// 100.00 become -5 and -100.00 on that same date.
-					GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, TemEntrada.codi_almoxarifado.Value, (short)Item.codi_peca_reposicao, TemDataEntrada.Value, -Item.qtde_entrada.Value, -Item.valo_total.Value, "ENTRADA");
+					GerenciadorEstoqueAlmoxarifado.AtualizaEstoque((FrotaEntidades)ListaBaseTela.Contexto, TemEntrada.codi_almoxarifado.Value, (short)Item.codi_peca_reposicao, TemDataEntrada.Value, -Item.qtde_entrada.Value, -Item.valo_total.Value, "ENTRADA");
 				}
 				// The status and note change only after every item's stock has been reversed. A
 				// single SaveChanges then persists the stock updates and the cancellation
@@ -134,7 +134,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado
 				// While no filter has been chosen, the list stays empty. The composite filter
 				// window opens first and sets Filtro on success.
 				if (this.Filtro == null) return new List<frota_entrada_peca_reposicao>();
-				var TemCollecao = Contexto.frota_entrada_peca_reposicao.Where(Filtro).OrderByDescending(p => ((frota_entrada_peca_reposicao)p).codi_entrada_peca_reposicao);
+				var TemCollecao = ((FrotaEntidades)ListaBaseTela.Contexto).frota_entrada_peca_reposicao.Where(Filtro).OrderByDescending(p => ((frota_entrada_peca_reposicao)p).codi_entrada_peca_reposicao);
 				return TemCollecao;
 			}
 		}
