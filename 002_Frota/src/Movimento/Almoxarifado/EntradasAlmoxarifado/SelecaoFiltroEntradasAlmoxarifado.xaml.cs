@@ -76,7 +76,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
         }
 
         private void Window_Activated(object sender, EventArgs e) {
-            if (fornecedorComboBox.Items.Count > 0 && fornecedorComboBox.Items.Count != ListaEntradasAlmoxarifado.Contexto.frota_entrada_peca_reposicao.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count()) AlmoxarifadoComboBox_OnSelectionChanged(null, null);
+            if (fornecedorComboBox.Items.Count > 0 && fornecedorComboBox.Items.Count - 1 != ListaEntradasAlmoxarifado.Contexto.frota_entrada_peca_reposicao.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count()) AlmoxarifadoComboBox_OnSelectionChanged(null, null);
             almoxarifadoComboBox.Focus();
         }
 
