@@ -172,7 +172,9 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
                     // rather than the error text.
                     var resultadoChamChamada = CarregaDadosRelatorio(dataInicial, dataFinal, codigoPecaSelecionada);
 
-                    if (resultadoChamChamada == "Sucesso")
+                    if (((BackgroundWorker)o).CancellationPending)
+                        args.Cancel = true;
+                    else if (resultadoChamChamada == "Sucesso")
                         args.Result = true;
                     else
                         args.Result = ErroOcorrido ?? (object)resultadoChamChamada;
@@ -191,6 +193,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
                 RelatorioWorker.RunWorkerCompleted += (o, args) =>
                 {
                     GeracaoRptEmAndamento = false;
+                    if (args.Cancelled) return;
                     // A bool result means success, a string means a message with no exception, and
                     // anything else is treated as an Exception.
                     if (args.Result is bool)
