@@ -213,9 +213,9 @@ namespace Frota.Movimento.Almoxarifado
                 try
                 {
                     TarefaAtual = "Removendo informações de estoques para iniciar reprocessamento...";
-                    // The balance table is emptied and saved before the rebuild, so the rows
-                    // written below are the only ones present.
-                    Contexto.frota_estoque_peca_reposicao.ToList().ForEach(
+                    // The balance rows of the parts being rebuilt are removed and saved before the
+                    // rebuild, so the rows written below are the only ones present for them.
+                    Contexto.frota_estoque_peca_reposicao.Where(p => p.codi_peca_reposicao == codigoPecaReposicao || codigoPecaReposicao == 0).ToList().ForEach(
                       Contexto.frota_estoque_peca_reposicao.DeleteObject);
                     Contexto.SaveChanges();
                     // The identity counter is reset only when the table is really empty. A failed
