@@ -20,6 +20,8 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
         /// </summary>
         public static FrotaEntidades Contexto;
 
+        private FrotaEntidades contextoLista;
+
         public Enum PermissaoTela
         {
             get
@@ -41,7 +43,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
                 if (Filtro == null) return new List<frota_pedido_compra_almoxarifado>();
                 // Where with a Func<object, bool> runs in memory after the table loads, not in
                 // SQL; newest orders come first.
-                var ColecaoFinal = Contexto.frota_pedido_compra_almoxarifado.Where(Filtro).OrderByDescending(p => (p as frota_pedido_compra_almoxarifado).codi_pedido_compra_almoxarifado);
+                var ColecaoFinal = contextoLista.frota_pedido_compra_almoxarifado.Where(Filtro).OrderByDescending(p => (p as frota_pedido_compra_almoxarifado).codi_pedido_compra_almoxarifado);
                 return ColecaoFinal;
             }
         }
@@ -52,6 +54,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
         public ListaPedidoCompraAlmoxarifado()
         {
             Contexto = new FrotaEntidades(Login.ConexaoStringFrota);
+            contextoLista = Contexto;
             var ColunasGrid = new List<DataGridColumn>
                                   {
                                       new ColunaTexto("Lançto Nº", new Binding("codi_pedido_compra_almoxarifado"), 0.1, AlinhamentoColuna.Direita),
