@@ -391,12 +391,13 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
                     break;
                 // When the total is edited, the implied unit price is capped the same way. For
                 // example, 250000 over quantity 2 gives 125000, which is refused.
-                case "Valor Total" when palavra / item.qtde_peca > 100000:
+                case "Valor Total" when item.qtde_peca == 0 || palavra / item.qtde_peca > 100000:
                     e.Cancel = true;
                     return;
                 case "Valor Total":
-                    // Only the unit price is derived here. The total itself comes from the cell
-                    // binding: for example, total 90 with quantity 3 gives a unit price of 30.
+                    // The total is set here and the unit price is derived from it: for example,
+                    // total 90 with quantity 3 gives a unit price of 30.
+                    item.valo_total = palavra;
                     item.valo_unitario = palavra / item.qtde_peca;
                     break;
             }
@@ -667,7 +668,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
             // Items are filled from an invoice only when the order has no items yet.
             if (itemAtual == null || itemAtual.frota_pedido_compra_almoxarifado_item.Any()) return;
 
-            var nfExistente = Contexto.fiscal_nfe.FirstOrDefault(p => p.ide_nNF == itemAtual.nota_fiscal);
+            var nfExistente = Contexto.fiscal_nfe.FirstOrDefault(p => p.ide_nNF == itemAtual.nota_fiscal && p.codi_relacionamento_emitente == itemAtual.codi_relacionamento);
             // The invoice must match the number and must have been issued by the supplier on this
             // order.
             if (nfExistente == null || nfExistente.codi_relacionamento_emitente != itemAtual.codi_relacionamento) return;
