@@ -185,7 +185,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                             (decimal) (item.qtde_peca_servico == null ? null : -item.qtde_peca_servico),
                             (decimal) (item.valo_total_manutencao_item == null
                                 ? null
-                                : -item.valo_total_manutencao_item), "SAIDAMANUNTENCAO");
+                                : -item.valo_total_manutencao_item), "SAIDAMANUTENCAO");
                     }
                 }
             }
@@ -229,6 +229,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 ItemAlterado.data_manutencao = selecionado.data_manutencao;
                 ItemAlterado.tipo_interno_externo = selecionado.tipo_interno_externo;
                 ItemAlterado.codi_entrada_peca_reposicao = selecionado.codi_entrada_peca_reposicao;
+                ItemAlterado.codi_almoxarifado = selecionado.codi_almoxarifado;
             }
 
             return true;
@@ -449,6 +450,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                                     // Stock is reduced by the amount just selected, not by the
                                     // merged line total, so merging does not count earlier
                                     // quantities twice.
+                                    if (itemAtual.tipo_interno_externo == "I")
                                     GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto,
                                         (short) itemAtual.codi_almoxarifado,
                                         (short) selecao.ItemAtual.codi_peca_reposicao,
@@ -544,13 +546,13 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                                 break;
                             case "Custo Total":
                                 valorUnitario = resultado;
-                                // Dividing by a zero quantity gives null, which skips the limit
-                                // check. For example, a total of 300 over quantity 2 gives a unit
-                                // cost of 150.
+                                // Dividing by a zero quantity gives null, which cancels the edit
+                                // as the limit does. For example, a total of 300 over quantity 2
+                                // gives a unit cost of 150.
                                 var resultado1 = valorUnitario / (item.qtde_peca_servico == 0
                                                      ? null
                                                      : item.qtde_peca_servico);
-                                if (resultado1 > 100000 && resultado1 != null)
+                                if (resultado1 == null || resultado1 > 100000)
                                 {
                                     e.Cancel = true;
                                     return;
@@ -562,7 +564,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                                 break;
                         }
 
-                        if (qtdeServicoAtualAnterior != qtdeServicoAtual || valorServicoAtualAnterior != valorServicoAtual)
+                        if (itemAtual.tipo_interno_externo == "I" && (qtdeServicoAtualAnterior != qtdeServicoAtual || valorServicoAtualAnterior != valorServicoAtual))
                         {
                             // A positive difference means less was issued, so stock goes back up.
                             // For example, a quantity going from 5 to 3 sends +2.
@@ -817,6 +819,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                     item1.valo_unitario = item.valo_unitario;
                     item1.valo_total_manutencao_item = item.valo_total;
                     itemAtual.frota_manutencao_item.Add(item1);
+                    if (itemAtual.tipo_interno_externo == "I")
                     GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto,
                         (short) itemAtual.codi_almoxarifado,
                         (short) item1.codi_peca_reposicao,
