@@ -46,7 +46,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                 if (Filtro == null) return new List<frota_venda_almoxarifado>();
                 // AsEnumerable loads the whole table and filters in memory, because Filtro is an
                 // opaque delegate that cannot be translated to SQL.
-                var q = from p in Contexto.frota_venda_almoxarifado.AsEnumerable()
+                var q = from p in (ListaBaseTela.Contexto as FrotaEntidades).frota_venda_almoxarifado.AsEnumerable()
                     where Filtro(p)
                     orderby p.codi_venda_almoxarifado descending
                     select p;
@@ -140,7 +140,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
             // Every item needs codi_peca_reposicao, qtde_peca and cust_total set, and the sale
             // needs a date and warehouse; .Value throws on null.
             foreach (var item in itensVndAlmox)
-            { GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, vndAlmoxarifado.codi_almoxarifado.Value, (short)item.codi_peca_reposicao.Value, dtEstoq.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA"); }
+            { GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(ListaBaseTela.Contexto as FrotaEntidades, vndAlmoxarifado.codi_almoxarifado.Value, (short)item.codi_peca_reposicao.Value, dtEstoq.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA"); }
 
             (ListaBaseTela.Contexto as FrotaEntidades).frota_venda_almoxarifado.DeleteObject(ListaBaseTela.ItemSelecionado as frota_venda_almoxarifado);
             ListaBaseTela.Contexto.SaveChanges();
