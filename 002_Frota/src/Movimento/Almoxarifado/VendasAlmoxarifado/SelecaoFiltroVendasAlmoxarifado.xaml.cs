@@ -94,9 +94,9 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
 
         private void Window_Activated(object sender, EventArgs e)
         {
-            // The buyer list is rebuilt when the dialog is reactivated and its item count differs
-            // from the distinct buyer count returned by this query.
-            if (compradorComboBox.Items.Count > 0 && compradorComboBox.Items.Count != ListaVendasAlmoxarifado.Contexto.frota_entrada_peca_reposicao.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count())
+            // The buyer list is rebuilt when the dialog is reactivated and its item count, less the
+            // all-buyers row, differs from the distinct buyer count returned by this query.
+            if (compradorComboBox.Items.Count > 0 && compradorComboBox.Items.Count - 1 != ListaVendasAlmoxarifado.Contexto.frota_venda_almoxarifado.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count())
                 AlmoxarifadoComboBox_OnSelectionChanged(null, null);
 
             almoxarifadoComboBox.Focus();
