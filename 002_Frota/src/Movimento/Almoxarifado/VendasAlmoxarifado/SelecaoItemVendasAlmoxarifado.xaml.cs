@@ -35,7 +35,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
             Contexto = new FrotaEntidades(Login.ConexaoStringFrota);
             VendasAlmoxarifadoAtual = vendaAtual;
             // Starts at quantity 1 with zero cost so the bound fields never show empty values.
-            ItemAtual = new frota_venda_almoxarifado_item() {qtde_peca = 1,cust_unitario = 0,cust_total = 0 };
+            ItemAtual = new frota_venda_almoxarifado_item() {qtde_peca = 1,cust_unitario = 0,cust_total = 0,valo_unitario = 0,valo_total = 0 };
             InitializeComponent();
             pecaReposicaoComboBox.ItemsSource = new PecaReposicaoItem(p => p.codi_peca_reposicao>0,"").ListaItens;
             DataContext = ItemAtual;
