@@ -63,7 +63,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
             {
                 foreach (frota_venda_almoxarifado_item item in auxItem.frota_venda_almoxarifado_item.ToList())
                 {
-                    GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, ItemAlterado.codi_almoxarifado.Value, (Int16)item.codi_peca_reposicao.Value, ItemAlterado.data_venda_almoxarifado.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA");
+                    GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, auxItem.codi_almoxarifado.Value, (Int16)item.codi_peca_reposicao.Value, ItemAlterado.data_venda_almoxarifado.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA");
                     Contexto.SaveChanges();
                 }
                 // The new-date outflows are not saved here. They are saved with the record save
@@ -206,6 +206,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                 {
                     itemExistente.qtde_peca     = itemExistente.qtde_peca + selecao.ItemAtual.qtde_peca;
                     itemExistente.cust_total    = itemExistente.cust_total + selecao.ItemAtual.cust_total;                   
+                    itemExistente.valo_total    = itemExistente.valo_total + selecao.ItemAtual.valo_total;
                 }
                 else
                 {
@@ -251,6 +252,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                 var qtdeNova     = itemAtual.qtde_peca.Value;
                 var valTotalAtual= itemAtual.valo_total.Value;
                 var valTotalNovo = itemAtual.valo_total.Value;
+                var custTotalAtual = itemAtual.cust_total ?? 0;
 
                 switch (campo)
                 {
@@ -289,7 +291,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                 { 
                     // Stock receives the change, not the new value. For example, raising the
                     // quantity from 5 to 8 passes 5 - 8 = -3, so 3 more units leave stock.
-                    GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, registroCorrente.codi_almoxarifado.Value, (Int16)codiPecaReposicao.Value, registroCorrente.data_venda_almoxarifado.Value, (qtdeAtual - qtdeNova), (valTotalAtual - valTotalNovo), "OUTRASAIDA"); 
+                    GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, registroCorrente.codi_almoxarifado.Value, (Int16)codiPecaReposicao.Value, registroCorrente.data_venda_almoxarifado.Value, (qtdeAtual - qtdeNova), (custTotalAtual - (itemAtual.cust_total ?? 0)), "OUTRASAIDA"); 
                 }
                 AtualizaTotaisVendasAlmoxarifado();                
                 // The edited line, its stock move and the new totals are saved at once.
