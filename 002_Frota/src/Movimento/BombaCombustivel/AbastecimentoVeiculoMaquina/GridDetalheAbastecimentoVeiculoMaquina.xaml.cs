@@ -72,7 +72,13 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 				var codigoItemAtual = (View.CurrentItem as frota_abastecimento_veiculo_maquina).codi_abastecimento_veiculo_maquina;
 				// Snapshot of the stored row, read before edits are saved, so AntesDeGravar can
 				// compare old and new values and reverse the earlier stock movement.
-				ItemAlterado = Contexto.frota_abastecimento_veiculo_maquina.First(p => p.codi_abastecimento_veiculo_maquina == codigoItemAtual);
+				var itemGravado = Contexto.frota_abastecimento_veiculo_maquina.First(p => p.codi_abastecimento_veiculo_maquina == codigoItemAtual);
+				ItemAlterado = new frota_abastecimento_veiculo_maquina {
+					codi_abastecimento_veiculo_maquina = itemGravado.codi_abastecimento_veiculo_maquina,
+					data_abastecimento = itemGravado.data_abastecimento,
+					qtde_litros = itemGravado.qtde_litros,
+					codi_bomba_combustivel = itemGravado.codi_bomba_combustivel
+				};
 			}
 
 			return true;
@@ -116,14 +122,14 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 			// reversed with positive litres, then the new one is applied below.
 			if (!View.IsAddingNew) {
 				if (item.data_abastecimento != ItemAlterado.data_abastecimento || item.qtde_litros != ItemAlterado.qtde_litros || item.codi_bomba_combustivel != ItemAlterado.codi_bomba_combustivel) {
-					// A saved fill with no pump never took stock, so there is nothing to reverse.
-					if (ItemAlterado.codi_bomba_combustivel != null)
+					// A saved fill with no pump or no litres never took stock, so there is nothing to reverse.
+					if (ItemAlterado.codi_bomba_combustivel != null && ItemAlterado.qtde_litros != null)
 						GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto, ItemAlterado.codi_bomba_combustivel.Value, ItemAlterado.data_abastecimento.Value, ItemAlterado.qtde_litros.Value, 0, "SAIDA");
 
 					atualizaEstoqueAnterior = true;
 				}
 			}
-			if (atualizaEstoqueAnterior) {
+			if (atualizaEstoqueAnterior && item.codi_bomba_combustivel != null && item.qtde_litros != null) {
 				// Litres are passed negated to record an outflow, e.g. 40 L goes in as -40.
 				GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto, item.codi_bomba_combustivel.Value, item.data_abastecimento.Value, -item.qtde_litros.Value, 0, "SAIDA");
 			}
