@@ -152,6 +152,8 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
 
             InitializeComponent();
 
+            IsVisibleChanged += (s, e) => { if (!IsVisible) filtrosAtualizados = false; };
+
             // This runs after InitializeComponent because it fills the named controls. Since
             // DataContext is set first, the ComboBox bindings are active when the refresh selects
             // index 0.
@@ -305,13 +307,20 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
         }
 
         /// <summary>
+        /// Indica se os filtros já foram recarregados desde que a janela foi exibida.
+        /// </summary>
+        private bool filtrosAtualizados;
+
+        /// <summary>
         /// O código a seguir foi adicionado para aparecer corretamente os valores quando uma janela anterior da Frota for exibida.
         /// </summary>
         private void Window_Activated(object sender, EventArgs e)
         {
-            // Every activation, including returning from another window, rebuilds both lists and
-            // resets the supplier and pump choices to all. The dates in the text boxes are
-            // reloaded from the static fields.
+            // The first activation after the window is shown rebuilds both lists and resets the
+            // supplier and pump choices to all. The dates in the text boxes are reloaded from the
+            // static fields.
+            if (filtrosAtualizados) return;
+            filtrosAtualizados = true;
             limpaFiltrosButton_Click(null, null);
         }
     }
