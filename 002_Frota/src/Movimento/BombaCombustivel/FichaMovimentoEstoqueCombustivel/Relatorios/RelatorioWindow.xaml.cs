@@ -171,8 +171,8 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel.Rela
                             descricaoLancamento = "OUTRAS SAÍDAS nº " + outraSaida.codi_outra_saida_combustivel + " - " + outraSaida.frota_destinacao_outra_saida.nome_destinacao_outra_saida + " " + outraSaida.obse_outra_saida_combustivel,
                             numeroDocumento = outraSaida.nume_documento,
                             qtdeLitrosSaida = outraSaida.qtde_litros.Value,
-                            precoUnitarioSaida = outraSaida.cust_unitario.Value,
-                            valorTotalSaida = outraSaida.cust_total.Value
+                            precoUnitarioSaida = outraSaida.cust_unitario ?? 0,
+                            valorTotalSaida = outraSaida.cust_total ?? 0
                         };
                         listaMovimento.Add(item);
                     }
