@@ -149,11 +149,14 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 
         public event EventHandler SelecaoSucesso = delegate { };
 
+        private bool reiniciarFiltrosAoAtivar = true;
+
         private void cancelarButton_Click(object sender, RoutedEventArgs e)
         {
             SelecionadoComSucesso = false;
             
             // The window is hidden, not closed, so the same instance can be shown again later.
+            reiniciarFiltrosAoAtivar = true;
             Hide();
         }
 
@@ -191,6 +194,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
                 // The event is raised with a null sender and null args, so handlers should read
                 // the window's own properties instead.
                 SelecaoSucesso(null, null);                
+                reiniciarFiltrosAoAtivar = true;
                 Hide();
             }
         }
@@ -219,8 +223,10 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 
         private void Window_Activated(object sender, EventArgs e)
         {
-            // Activation refills the text boxes and resets both combo boxes to index 0 on every
-            // activation, so any text typed but not confirmed is replaced by the stored dates.
+            // Only the first activation after the window is shown refills the text boxes and
+            // resets both combo boxes to index 0; later activations keep what the user entered.
+            if (!reiniciarFiltrosAoAtivar) return;
+            reiniciarFiltrosAoAtivar = false;
             limpaFiltrosButton_Click(null, null);
         }
     }
