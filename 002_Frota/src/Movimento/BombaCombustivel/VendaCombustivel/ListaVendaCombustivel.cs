@@ -179,7 +179,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
 
             // Stock is adjusted before the delete so the removed quantity goes back to the pump.
             // The Value reads throw if pump, date or quantity is null.
-            GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto, itemRemovido.codi_bomba_combustivel.Value, itemRemovido.data_venda_combustivel.Value, itemRemovido.qtde_venda_combustivel.Value, 0, "VENDA");
+            GerenciadorEstoqueCombustivel.AtualizaEstoque(ListaBaseTela.Contexto as FrotaEntidades, itemRemovido.codi_bomba_combustivel.Value, itemRemovido.data_venda_combustivel.Value, itemRemovido.qtde_venda_combustivel.Value, 0, "VENDA");
             
             (ListaBaseTela.Contexto as  FrotaEntidades).frota_venda_combustivel.DeleteObject(ListaBaseTela.ItemSelecionado as frota_venda_combustivel);
             // The stock change and the delete are saved together in one SaveChanges call.
