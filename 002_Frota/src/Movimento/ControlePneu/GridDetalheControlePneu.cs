@@ -25,10 +25,11 @@ namespace Frota.Movimento.ControlePneu
     public partial class GridDetalheControlePneu : IDetalheGrid
     {
         /// <summary>
-        /// These fields are static, so the last control built sets the context and view for every
-        /// instance.
+        /// The public fields are static, so the last control built sets them for every
+        /// instance. Each control keeps its own view and context below.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
+        readonly FrotaEntidades contextoAtual;
         public static FrotaEntidades Contexto;
         public static frota_movimentacao_pneu ItemAlterado;
         public Enum PermissaoTela => Permissoes.Frota_Movimento_ControlePneuTL;
@@ -44,6 +45,7 @@ namespace Frota.Movimento.ControlePneu
         public GridDetalheControlePneu(FrotaEntidades contexto)
         {
             Contexto = contexto;
+            contextoAtual = contexto;
             DataContext = contexto.frota_movimentacao_pneu;
             InitializeComponent();
             ErrosValidacao = new List<string>();
@@ -61,7 +63,7 @@ namespace Frota.Movimento.ControlePneu
             // The label shows the next code as the highest stored code plus one; with no rows,
             // DefaultIfEmpty gives 0, so it shows 1. The value is only displayed and is never
             // assigned to the model.
-            codigoControleLabel.Content = Contexto.frota_movimentacao_pneu.Select(p => p.codi_movimentacao_pneu).DefaultIfEmpty((short)0).Max() + 1;
+            codigoControleLabel.Content = contextoAtual.frota_movimentacao_pneu.Select(p => p.codi_movimentacao_pneu).DefaultIfEmpty((short)0).Max() + 1;
             model.codi_veiculo_maquina = 0;
             veiculoMaquinaComboBox.SelectedIndex = 0;
             motoristaComboBox.SelectedIndex = 0;
@@ -82,7 +84,7 @@ namespace Frota.Movimento.ControlePneu
             var numeroPneu = item.codi_pneu;
             // The tires are loaded into memory before filtering. The status updates in each branch
             // below change these tracked entities, so they are saved along with the movement.
-            var ocorrenciasPneu = from r in Contexto.frota_pneu.AsEnumerable()
+            var ocorrenciasPneu = from r in contextoAtual.frota_pneu.AsEnumerable()
                                   where r.codi_pneu == numeroPneu
                                   select r;
 
@@ -94,7 +96,8 @@ namespace Frota.Movimento.ControlePneu
             {
                 // This checks saved movements only. A tire may have a single "C" entry, so a
                 // second purchase of the same tire is refused.
-                if (Contexto.frota_movimentacao_pneu.Any(p => p.codi_pneu == numeroPneu && p.oper_pneu == "C"))
+                var codigoMovimentacao = item.codi_movimentacao_pneu;
+                if (contextoAtual.frota_movimentacao_pneu.Any(p => p.codi_pneu == numeroPneu && p.oper_pneu == "C" && p.codi_movimentacao_pneu != codigoMovimentacao))
                 {
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, O Pneu Selecionado já foi Comprado. Selecione outro tipo de Operação ou Pneu.");
                     operacaoPneuComboBox.Focus();
@@ -310,11 +313,12 @@ namespace Frota.Movimento.ControlePneu
 
             // This stays an IQueryable, so each Any below sends its own query, using the tire
             // selected at that moment.
-            IQueryable<frota_pneu> ultimaOcorrenciaPneu = Contexto.frota_pneu.Where(r => r.codi_pneu == itemAtual.codi_pneu);
+            IQueryable<frota_pneu> ultimaOcorrenciaPneu = contextoAtual.frota_pneu.Where(r => r.codi_pneu == itemAtual.codi_pneu);
             // A tire already written off blocks every operation, so this check runs before the
             // operation is looked at.
             if (ultimaOcorrenciaPneu.Any(p => p.stat_pneu == "B"))
             {
+                operacaoPneuComboBox.SelectedIndex = 0;
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, Já foi lançada a Baixa no Pneu Selecioanado. Selecione outro tipo de Pneu.");
                 pneuComboBox.Focus();
             }
@@ -352,6 +356,7 @@ namespace Frota.Movimento.ControlePneu
                 else
                 {
                     liberaCampos(false);
+                    operacaoPneuComboBox.SelectedIndex = 0;
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, O status deve estar Rodando.");
                     pneuComboBox.Focus();
                 }
@@ -364,7 +369,7 @@ namespace Frota.Movimento.ControlePneu
                     // this tire, taken by highest movement code, not by date. If there is none,
                     // the fields stay as they were.
                     var movimentacaoPneu =
-                        Contexto.frota_movimentacao_pneu.Where(p => p.codi_pneu == itemAtual.codi_pneu && p.oper_pneu == "M")
+                        contextoAtual.frota_movimentacao_pneu.Where(p => p.codi_pneu == itemAtual.codi_pneu && p.oper_pneu == "M")
                             .OrderByDescending(p => p.codi_movimentacao_pneu)
                             .Select(p => p)
                             .FirstOrDefault();
@@ -382,6 +387,7 @@ namespace Frota.Movimento.ControlePneu
                 else
                 {
                     liberaCampos(false);
+                    operacaoPneuComboBox.SelectedIndex = 0;
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, O status deve estar Rodando.");
                 }
             }
@@ -392,6 +398,7 @@ namespace Frota.Movimento.ControlePneu
                 // check fails.
                 if (!ultimaOcorrenciaPneu.Any(p => p.stat_pneu == "D"))
                 {
+                    operacaoPneuComboBox.SelectedIndex = 0;
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, O Pneu deve estar Disponível.");
                     pneuComboBox.Focus();
                     return;
@@ -403,14 +410,15 @@ namespace Frota.Movimento.ControlePneu
                 // Write-off is allowed from "R", "S" or "D".
                 if (!ultimaOcorrenciaPneu.Any(p => p.stat_pneu == "R" || p.stat_pneu == "S" || p.stat_pneu == "D"))
                 {
+                    operacaoPneuComboBox.SelectedIndex = 0;
                     MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, só é permitido se o STATUS do PNEU estiver DISPONIVEL/RODANDO/RESSOLAGEM.");
                     pneuComboBox.Focus();
                     return;
                 }
-                // The latest "R" or "S" movement supplies the vehicle and position. With none
+                // The latest "M" or "S" movement supplies the vehicle and position. With none
                 // found, both are cleared, so a write-off can be saved with no vehicle.
                 var movimentacaoPneu =
-                    Contexto.frota_movimentacao_pneu.Where(p => p.codi_pneu == itemAtual.codi_pneu && (p.oper_pneu == "R" || p.oper_pneu == "S"))
+                    contextoAtual.frota_movimentacao_pneu.Where(p => p.codi_pneu == itemAtual.codi_pneu && (p.oper_pneu == "M" || p.oper_pneu == "S"))
                         .OrderByDescending(p => p.codi_movimentacao_pneu)
                         .Select(p => p)
                         .FirstOrDefault();
