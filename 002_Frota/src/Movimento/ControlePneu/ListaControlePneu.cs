@@ -23,10 +23,10 @@ namespace Frota.Movimento.ControlePneu
         private const string Titulo = "Movimentação de Pneus";
 
         /// <summary>
-        /// Static, so every instance shares one context. Each constructor replaces it, and all
-        /// instances then query through the most recently created context.
+        /// Each instance owns its context, created in the constructor and also handed to its
+        /// ListaBase, so queries and deletions go through the same context.
         /// </summary>
-        private static FrotaEntidades Contexto;
+        private FrotaEntidades Contexto;
 
         private ListaBase listaBaseTela = default(ListaBase);
 
@@ -119,7 +119,7 @@ namespace Frota.Movimento.ControlePneu
             };
 
             // The order of these calls fixes the combo box indexes that AplicaPesquisa switches on
-            // (0 = number, 1 = date, 2 = vehicle, 3 = driver, 4 = tyre, 5 = operation). Reordering
+            // (0 = number, 1 = date, 2 = vehicle, 3 = driver, 4 = tyre, 5 = operation, 6 = status). Reordering
             // them breaks the search.
             ListaBaseTela.AdicionaParametroPesquisa("nº Lançto"    , "codi_movimentacao_pneu");
             ListaBaseTela.AdicionaParametroPesquisa("Data"          , "data_movimentacao_pneu");
@@ -280,7 +280,7 @@ namespace Frota.Movimento.ControlePneu
             if (! MensagemAlerta.ConfirmaExclusao("o Lançamento nº " + movimento.codi_movimentacao_pneu)) return;
 
             (ListaBaseTela.Contexto as FrotaEntidades).frota_movimentacao_pneu.DeleteObject(ListaBaseTela.ItemSelecionado as frota_movimentacao_pneu);
-            // Deletes through the ListaBase context, which is the shared static context passed in
+            // Deletes through the ListaBase context, which is this instance's context passed in
             // the constructor.
             ListaBaseTela.Contexto.SaveChanges();
 
@@ -341,9 +341,13 @@ namespace Frota.Movimento.ControlePneu
 
                 case 5:
                     // Matches on the movement number plus the upper-cased text that
-                    // ConversorStatusPneus gives for oper_pneu, so typed text must be upper case
+                    // ConversorMovimentacaoPneu gives for oper_pneu, so typed text must be upper case
                     // to match that part.
-                    parametroPesquisa = parametroPesquisa + "_" + (new ConversorStatusPneus().Convert((o as frota_movimentacao_pneu).oper_pneu, null, null, null)).ToString().ToUpper();
+                    parametroPesquisa = parametroPesquisa + "_" + (new ConversorMovimentacaoPneu().Convert((o as frota_movimentacao_pneu).oper_pneu, null, null, null)).ToString().ToUpper();
+                    break;
+
+                case 6:
+                    parametroPesquisa = "_" + (new ConversorStatusPneus().Convert((o as frota_movimentacao_pneu).frota_pneu.stat_pneu, null, null, null)).ToString().ToUpper();
                     break;
             }
             return TrataString.RemoveAcentos(parametroPesquisa).Contains(textoPesquisa);
