@@ -88,6 +88,11 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 		{
 			// A product registered after the entry date cannot be moved on that date. The check
 			// reads DefensivoFertilizanteAtual, which is set only after a barcode lookup succeeds.
+			if (DefensivoFertilizanteAtual == null)
+			{
+				defensivoFertilizanteTextBox.Focus();
+				return;
+			}
 			if (DefensivoFertilizanteAtual.data_cadastro > DataEntrada)
 			{
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este Defensivo/Fertilizante foi Cadastrado em " + 
@@ -101,8 +106,8 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 				// not yet pushed to the binding are still counted.
 				calculaValorTotal_OnSourceUpdated(null, null);
 
-				// A total left over from an earlier valid entry stays in place when the new
-				// product exceeds the limit, because the limit branch does not reset it.
+				// A total that exceeds the limit is reset to zero by the limit branch, so it is
+				// refused here as well.
 				if (ItemAtual.valo_total == 0)
 				{
 					MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
@@ -196,14 +201,14 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 			ItemAtual.qtde_entrada = qtde;
 
 			// The limit is 99,999,999 and the message shows it with cents. For example, 1,000 ×
-			// 100,000.01 = 100,000,010 is refused and valo_total is left unchanged.
+			// 100,000.01 = 100,000,010 is refused and valo_total is set to zero.
 			if (ItemAtual.valo_unitario*ItemAtual.qtde_entrada > 99999999)
 			{
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
 									 ", o Valor Total de R$ " +
 									 $"{(ItemAtual.valo_unitario*ItemAtual.qtde_entrada):n2}" + 
 									 " ultrapassa o máximo permitido, que é R$ 99.999.999,99", CorFundo.Vermelho);
-				
+				ItemAtual.valo_total = 0;
 			}
 			else
 			{
