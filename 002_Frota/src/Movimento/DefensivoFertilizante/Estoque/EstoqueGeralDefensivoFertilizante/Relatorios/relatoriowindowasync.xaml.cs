@@ -260,6 +260,7 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.EstoqueGeralDefensivoFer
                 delegate(object o, RunWorkerCompletedEventArgs args)
                 {
                     GeracaoRptEmAndamento = false;
+                    geradorRelatorio.Close();
                     if (args.Result is bool)
                     {
                         // An empty load shows a message and stops before the report is bound or
