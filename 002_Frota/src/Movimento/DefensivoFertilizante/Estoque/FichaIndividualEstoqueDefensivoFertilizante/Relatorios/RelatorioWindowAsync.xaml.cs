@@ -235,6 +235,15 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.FichaIndividualEstoqueDe
                 if (args.Cancelled)
                     return;
 
+                if (args.Error != null)
+                {
+                    ErroOcorrido = args.Error;
+                    carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+                    MensagemAlerta.Exibe(
+                        $"{UsuarioRegistrado.nome_usuario}, {args.Error.Message}", CorFundo.PadraoAviso);
+                    return;
+                }
+
                 // With no entries, only a message is shown and no report is opened.
                 if (!ListaEstoque.Any())
                 {
