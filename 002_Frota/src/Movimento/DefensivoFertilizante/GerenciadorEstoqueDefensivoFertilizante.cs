@@ -88,6 +88,8 @@ namespace Frota.Movimento.DefensivoFertilizante
 
                         if (estoqueEntrada.qtde_estoque > 0)
                             estoqueEntrada.valo_estoque = estoqueEntrada.valo_estoque + Math.Round(quantidade * custoMedioAtual, 2);
+                        else if (estoqueEntrada.qtde_estoque == 0)
+                            estoqueEntrada.valo_estoque = 0;
                     }
 
                     estoqueAtual = estoqueEntrada.qtde_estoque ?? 0;
