@@ -25,7 +25,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
     /// </summary>
     public partial class GridDetalhePedidoCompraDefensivoFertilizante : UserControl, IDetalheGrid, INotifyPropertyChanged
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public FrotaEntidades Contexto;
 
         public Enum PermissaoTela
@@ -55,8 +55,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
             this.DataContext = contexto.frota_pedido_compra_defensivo_fertilizante;
             InitializeComponent();
             ErrosValidacao = new List<string>();
-            // The view is held in a static field, so every instance of this control shares the
-            // most recently built view.
+            // The view is held per instance, so each control works on its own view.
             View = (BindingListCollectionView) CollectionViewSource.GetDefaultView(this.DataContext);
             PrimeiroCampo = dataPedidoCompraTextBox;
         }
