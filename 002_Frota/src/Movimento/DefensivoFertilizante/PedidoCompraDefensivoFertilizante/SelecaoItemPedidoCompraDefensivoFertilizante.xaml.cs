@@ -17,7 +17,14 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
         public frota_defensivo_fertilizante DefensivoFertilizanteAtual { get; set; }
 
         private void confirmarButton_OnClick(object sender, System.Windows.RoutedEventArgs e)
-        { if (DefensivoFertilizanteAtual.data_cadastro > DataEntrada)
+        {
+            if (DefensivoFertilizanteAtual == null)
+            {
+                defensivoFertilizanteTextBox.Focus();
+                return;
+            }
+
+            if (DefensivoFertilizanteAtual.data_cadastro > DataEntrada)
             {
                 // Only a product registered after the entry date asks for confirmation; Cancel
                 // returns focus to the barcode box and nothing is added.
