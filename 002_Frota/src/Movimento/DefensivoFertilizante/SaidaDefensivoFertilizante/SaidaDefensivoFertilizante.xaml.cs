@@ -180,6 +180,11 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
                 if (!MensagemAlerta.ConfirmaExclusao("a Saída selecionada "))
                     return;
 
+                var estoqueAtualizado = false;
+                var itemExcluido = false;
+                var gravado = false;
+                // DeleteObject clears the item's foreign keys, so the product is kept for the undo.
+                var codigoDefensivoFertilizante = item.codi_defensivo_fertilizante;
                 try
                 {
                     // Returns the deleted line's quantity and cost to stock (positive values) at
@@ -187,18 +192,38 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
                     // reads the item's values.
                     GerenciadorEstoqueDefensivoFertilizante.AtualizaEstoque(Contexto, (short) item.codi_defensivo_fertilizante, argumentoQuery.data_saida.Value, item.qtde_saida.Value, item.cust_total.Value,
                         "OUTRASAIDA");
+                    estoqueAtualizado = true;
                     Contexto.frota_saida_defensivo_fertilizante_item.DeleteObject(item);
+                    itemExcluido = true;
                     AtualizaTotaisSaidaDefensivoFertilizante();
                     // Saves at once, so the stock movement and the item change are committed
                     // together with the header total.
-                    this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                    gravado = this.TryFindParent<DetalheBase>().GravaRegistro(true);
                 }
                 catch (Exception erro)
                 {
                     MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + erro.Message);
                 }
 
-                // Shown even when the catch above ran.
+                // A failed save (GravaRegistro shows its own message) or an error puts the item
+                // and its stock back, so nothing of the deletion stays pending in the context.
+                if (!gravado)
+                {
+                    if (itemExcluido)
+                    {
+                        Contexto.Detach(item);
+                        item.codi_defensivo_fertilizante = codigoDefensivoFertilizante;
+                        argumentoQuery.frota_saida_defensivo_fertilizante_item.Add(item);
+                        Contexto.ObjectStateManager.GetObjectStateEntry(item).AcceptChanges();
+                    }
+                    if (estoqueAtualizado)
+                        GerenciadorEstoqueDefensivoFertilizante.AtualizaEstoque(Contexto, (short) codigoDefensivoFertilizante, argumentoQuery.data_saida.Value, -item.qtde_saida.Value, -item.cust_total.Value,
+                            "OUTRASAIDA");
+                    AtualizaTotaisSaidaDefensivoFertilizante();
+                    return;
+                }
+
+                // Shown only when the deletion was saved.
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.");
             }
         }
