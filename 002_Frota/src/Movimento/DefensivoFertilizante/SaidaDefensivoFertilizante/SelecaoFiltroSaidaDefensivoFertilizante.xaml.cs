@@ -96,10 +96,10 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
             get
             {
                 // A row passes when its destination matches, or the destination is 0, and its date
-                // lies in the closed range DataInicial..DataFinal. Both ends count, so with times
-                // set to midnight a row saved later on the final day is left out.
+                // lies from DataInicial through the whole of DataFinal's day. Both ends count, so a
+                // row saved at any time on the final day is included.
                 return p => (((frota_saida_defensivo_fertilizante)p).codi_destinacao_saida == CodigoDestinacao || CodigoDestinacao == 0) &&
-                            (((frota_saida_defensivo_fertilizante)p).data_saida >= DataInicial && ((frota_saida_defensivo_fertilizante)p).data_saida <= DataFinal);
+                            (((frota_saida_defensivo_fertilizante)p).data_saida >= DataInicial && ((frota_saida_defensivo_fertilizante)p).data_saida < DataFinal.Date.AddDays(1));
             }
         }
 
