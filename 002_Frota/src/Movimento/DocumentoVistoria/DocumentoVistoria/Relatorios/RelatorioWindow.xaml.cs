@@ -134,10 +134,10 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
                     
                     ItemDocumentoVistoria item2 = new ItemDocumentoVistoria();
                     item2.codigoLancamento = item.codi_movimentacao_documento;
-                    // Value is read without a check, so every matched row must carry both an
-                    // occurrence date and a due date, or this throws.
+                    // The period filter only matches rows with an occurrence date; a row with no
+                    // due date recorded gets the default date instead.
                     item2.dataLancamento = item.data_movimentacao_documento.Value;
-                    item2.dataProximoVencimento = item.data_validade_documento.Value;
+                    item2.dataProximoVencimento = item.data_validade_documento.GetValueOrDefault();
                     // The navigation properties are loaded lazily per row from the same context,
                     // so each matched row may cost extra queries for its vehicle and document
                     // type.
@@ -186,7 +186,9 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
                     
                     ItemDocumentoVistoria item2 = new ItemDocumentoVistoria();
                     item2.codigoLancamento = item.codi_movimentacao_documento;
-                    item2.dataLancamento = item.data_movimentacao_documento.Value;
+                    // The due-date filter only matches rows with a due date; a row with no
+                    // occurrence date recorded gets the default date instead.
+                    item2.dataLancamento = item.data_movimentacao_documento.GetValueOrDefault();
                     item2.dataProximoVencimento = item.data_validade_documento.Value;
                     item2.codigoVeiculoMaquina = item.geral_veiculo_maquina.codi_veiculo_maquina;
                     item2.nomeVeiculoMaquina = item.geral_veiculo_maquina.desc_veiculo_maquina;
