@@ -237,15 +237,15 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria
             FrotaEntidades entidades = new FrotaEntidades(Login.ConexaoStringFrota);
             DateTime dataVencimentoInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             // With no records the expiry range falls back to the first of this month through
-            // today. .Value throws if every data_validade_documento is null.
+            // today, as it also does when every data_validade_documento is null.
             if (entidades.frota_movimentacao_documento.Any())
             {
-                dataVencimentoInicial = entidades.frota_movimentacao_documento.Min(p => p.data_validade_documento).Value;
+                dataVencimentoInicial = entidades.frota_movimentacao_documento.Min(p => p.data_validade_documento) ?? dataVencimentoInicial;
             }
             DateTime dataVencimentoFinal = DateTime.Today;
             if (entidades.frota_movimentacao_documento.Any())
             {
-                dataVencimentoFinal = entidades.frota_movimentacao_documento.Max(p => p.data_validade_documento).Value;
+                dataVencimentoFinal = entidades.frota_movimentacao_documento.Max(p => p.data_validade_documento) ?? dataVencimentoFinal;
             }
             dataVencimentoInicialTextBox.Text = dataVencimentoInicial.ToShortDateString();
             dataVencimentoFinalTextBox.Text = dataVencimentoFinal.ToShortDateString();
