@@ -20,7 +20,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
 {
     public partial class GridDetalheManutencaoVeiculoMaquina : IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public FrotaEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Frota_Movimento_Manutencao_VeiculoMaquinaTL; } }
