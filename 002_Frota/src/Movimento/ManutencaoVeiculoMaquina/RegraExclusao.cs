@@ -35,9 +35,9 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
                     // records still returns "".
                     if (resultado == "") resultado = "Relacionamento usado na Manutenção Veículo/Máquinário:\n";
 
-                    // data_manutencao is nullable and .Value is read directly, so a record with no
-                    // date throws here.
-                    resultado += "Lçto." + item.codi_manutencao + " de " + item.data_manutencao.Value.ToShortDateString() + ", ";
+                    // data_manutencao is nullable, so the date is shown only when the record has
+                    // one.
+                    resultado += "Lçto." + item.codi_manutencao + (item.data_manutencao.HasValue ? " de " + item.data_manutencao.Value.ToShortDateString() : "") + ", ";
 
                     // The list stops once the text passes 400 characters. Each entry adds roughly
                     // 25 to 30, so about 13 to 15 entries are shown, with a trailing ", ".
@@ -65,7 +65,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
                 {
                     if (resultado == "") resultado = "Motorista/Operador usado na Manutenção Veículo/Máquinário:\n";
 
-                    resultado += "Lçto." + item.codi_manutencao + " de " + item.data_manutencao.Value.ToShortDateString() + ", ";
+                    resultado += "Lçto." + item.codi_manutencao + (item.data_manutencao.HasValue ? " de " + item.data_manutencao.Value.ToShortDateString() : "") + ", ";
 
                     if (resultado.Length > 400)
                     {
@@ -91,7 +91,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
                 {
                     if (resultado == "") resultado = "Veículo/máquina usado na Manutenção Veículo/Máquinário:\n";
 
-                    resultado += "Lçto." + item.codi_manutencao + " de " + item.data_manutencao.Value.ToShortDateString() + ", ";
+                    resultado += "Lçto." + item.codi_manutencao + (item.data_manutencao.HasValue ? " de " + item.data_manutencao.Value.ToShortDateString() : "") + ", ";
 
                     if (resultado.Length > 400)
                     {
