@@ -158,11 +158,10 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
                 foreach (var itemManutencaoVeiculo in itemManutencao.frota_manutencao_item.Where(p => p.codi_servico_manutencao != null && p.codi_servico_manutencao != 0).ToList())
                 {
                     // The note filter is applied per item after the query, so an entry with a null
-                    // note is dropped whenever note text is given. The search text has its accents
-                    // removed, but the stored note is only normalized, so the match is case
-                    // sensitive and depends on how the note's accents are stored.
+                    // note is dropped whenever note text is given. Both the search text and the
+                    // stored note have their accents removed, and the match ignores letter case.
                     if (!string.IsNullOrEmpty(observacao) &&
-                        (itemManutencao.obse_manutencao == null || !itemManutencao.obse_manutencao.Normalize().Contains(observacao)))
+                        (itemManutencao.obse_manutencao == null || TrataString.RemoveAcentos(itemManutencao.obse_manutencao.Normalize()).IndexOf(observacao, StringComparison.OrdinalIgnoreCase) < 0))
                         continue;
 
                     var item = new ItemManutencaoVeiculoMaquina();
