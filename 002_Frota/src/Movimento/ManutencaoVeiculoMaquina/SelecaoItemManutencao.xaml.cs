@@ -59,7 +59,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
                 return;
             }
 
-            if (GerenciadorObjetos.EstaNuloOuZero(ItemAtual.codi_servico_manutencao))
+            if (GerenciadorObjetos.EstaNuloOuZero(ItemAtual.codi_servico_manutencao) && string.IsNullOrEmpty(descricaoTextBox.Text))
             {
                 MensagemAlerta.Exibe(
                     $"{Login.UsuarioRegistrado.nome_usuario}, é necessário informar o Serviço executado.");
@@ -81,6 +81,9 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
             };
             // Rebinding makes the controls show the new line's defaults: quantity 1, price 0.
             DataContext = ItemAtual;
+            servicoManutencaoTextBox.IsEnabled = true;
+            servicoManutencaoComboBox.IsEnabled = true;
+            servicoManutencaoPesquisaButton.IsEnabled = true;
             servicoManutencaoTextBox.Focus();
         }
 
