@@ -148,6 +148,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
                     Contexto.frota_outra_saida_almoxarifado.First(
                         p => p.codi_outra_saida_almoxarifado == codigoItemAtual);
                 ItemAlterado.data_outra_saida_almoxarifado = itemGravado.data_outra_saida_almoxarifado;
+                ItemAlterado.codi_almoxarifado = itemGravado.codi_almoxarifado;
             }
             return true;
         }
@@ -175,6 +176,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
                     Contexto.frota_outra_saida_almoxarifado.First(
                         p => p.codi_outra_saida_almoxarifado == codigoItemAtual);
                 ItemAlterado.data_outra_saida_almoxarifado = item.data_outra_saida_almoxarifado;
+                ItemAlterado.codi_almoxarifado = item.codi_almoxarifado;
             }
             return true;
         }
