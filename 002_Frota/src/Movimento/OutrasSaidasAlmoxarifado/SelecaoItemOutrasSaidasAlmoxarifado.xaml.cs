@@ -78,7 +78,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
 
             // A part registered after the exit date cannot move on that date; a null date on
             // either side makes the comparison false, so the check passes.
-            if (peca.data_cadastro > OutrasSaidasAlmoxarifadoAtual.data_outra_saida_almoxarifado)
+            if (peca != null && peca.data_cadastro > OutrasSaidasAlmoxarifadoAtual.data_outra_saida_almoxarifado)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esta Peça foi Cadastrada em " +
                                      peca.data_cadastro.Value.ToShortDateString() +
@@ -111,9 +111,8 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
             }
             else
             {
-                // Checked only after stock passes; a null total is not equal to 0, so it does not
-                // stop the line here.
-                if (ItemAtual.cust_total == 0)
+                // Checked only after stock passes; a null total or quantity also stops the line here.
+                if (ItemAtual.cust_total == null || ItemAtual.cust_total == 0 || ItemAtual.qtde_peca == null)
                 {
                     MensagemAlerta.Exibe("" + Login.UsuarioRegistrado.nome_usuario + ", O item não pode ter valor total igual a zero.", CorFundo.Vermelho);
                     pecaReposicaoTextBox.Focus();
@@ -174,10 +173,9 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
         {
             if (!ItemAtual.codi_peca_reposicao.EstaNuloOuZero())
             {
-                // The warehouse comes from the static filter selection, not from the exit's own
-                // codi_almoxarifado used by the stock check.
+                // The warehouse comes from the exit's own codi_almoxarifado, as in the stock check.
                 ItemAtual.cust_unitario = GerenciadorEstoqueAlmoxarifado.ObterCustoMedio(Contexto,
-                    SelecaoFiltroOutrasSaidasAlmoxarifado.AlmoxarifadoAtual,
+                    OutrasSaidasAlmoxarifadoAtual.codi_almoxarifado ?? 0,
                     ItemAtual.codi_peca_reposicao ?? 0,
                     OutrasSaidasAlmoxarifadoAtual.data_outra_saida_almoxarifado ?? DateTime.MinValue);
                 ItemAtual.cust_total = ItemAtual.cust_unitario * ItemAtual.qtde_peca;
