@@ -67,10 +67,9 @@ namespace Cash.FolhaPagamento.FolhaMensal
             set
             {
                 PeriodoInicialAtual = value;
-                // The event is raised with the name of the static property rather than
-                // "PeriodoInicial", so a binding to PeriodoInicial is not refreshed by this
-                // notification.
-                PropertyChanged(this, new PropertyChangedEventArgs("PeriodoInicialAtual"));
+                // The event is raised with the name of the instance property, so a binding to
+                // PeriodoInicial is refreshed by this notification.
+                PropertyChanged(this, new PropertyChangedEventArgs("PeriodoInicial"));
             }
         }
 
@@ -83,7 +82,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             set
             {
                 PeriodoFinalAtual = value;
-                PropertyChanged(this, new PropertyChangedEventArgs("PeriodoFinalAtual"));
+                PropertyChanged(this, new PropertyChangedEventArgs("PeriodoFinal"));
             }
         }
 
@@ -152,12 +151,16 @@ namespace Cash.FolhaPagamento.FolhaMensal
             funcionarioComboBox.ItemsSource = new FuncionariosItem(funcionario => funcionario.codi_funcionario > 0, "TODOS", GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.PERMITE_VISUALIZAR_DADOS_OUTROS_USUARIOS) != "S").ListaItens;
             funcionarioComboBox.SelectedIndex = 0;
 
-            // The period lists are reloaded every time the window is activated, because the window
+            // The period lists are reloaded every time the window is shown, because the window
             // is hidden and reused rather than closed.
             Activated += (sender, args) =>
             {
                 codigoNumericoFuncionario.Focus();
-                FuncionarioComboBox_OnSourceUpdated(null, null);
+            };
+            IsVisibleChanged += (sender, args) =>
+            {
+                if (IsVisible)
+                    FuncionarioComboBox_OnSourceUpdated(null, null);
             };
         }
 
