@@ -86,9 +86,9 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
         public bool AntesDeGravar()
         {
             var itemAtual = View.CurrentItem as cash_folha_decimo_terceiro;
-            // Zero and negative amounts are both rejected, so an event that derives no value (for
+            // Zero, negative and null amounts are rejected, so an event that derives no value (for
             // example a deduction with no first instalment found) cannot be saved.
-            if (itemAtual.valo_lancamento <= 0)
+            if (itemAtual.valo_lancamento == null || itemAtual.valo_lancamento <= 0)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", O valor do documento deve ser MAIOR que 0,00.");
                 valorMovimentoTextBox.Focus();
@@ -134,6 +134,11 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             // Company code is taken from the employee, replacing the logged-in company set in
             // InicializaNovo.
             geral_funcionario funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == itemAtual.codi_funcionario);
+            if (funcionario == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", informe um FUNCIONÁRIO válido.");
+                return false;
+            }
             itemAtual.codi_empresa = funcionario.codi_empresa;
 
             return true;
