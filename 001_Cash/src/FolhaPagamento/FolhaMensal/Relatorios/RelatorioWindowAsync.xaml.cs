@@ -144,6 +144,8 @@ namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
 						RelatorioWorker.CancelAsync();
 						RelatorioWorker.Dispose();
 					}
+					else
+						return;
 				}
 			}
 			this.Close();
@@ -220,6 +222,10 @@ namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
 				TarefaAtualModificada += (param0, param1) => RelatorioWorker.ReportProgress(this.PercentualProgresso, this.TarefaAtual);
 				
 				string retorno = CarregaDadosRelatorio(dataInicial, dataFinal, codigoFuncionarioSelecionado, centroDeCustoSelecionado);
+				if (((BackgroundWorker)o).CancellationPending) {
+					args.Cancel = true;
+					return;
+				}
 				if (retorno == "Sucesso")
 					args.Result = true;
 				else
@@ -239,6 +245,8 @@ namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
 				// Cleared before any branch runs, so a failed or empty generation does not leave
 				// the window blocked.
 				GeracaoRptEmAndamento = false;
+				if (args.Cancelled)
+					return;
 				if (args.Result is bool) {
 					// Conclui a criação dos parametros
 					if (!ListaFolhaPagamento.Any()) {
