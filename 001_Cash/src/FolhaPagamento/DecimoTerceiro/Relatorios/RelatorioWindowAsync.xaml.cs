@@ -119,13 +119,15 @@ namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios
         {
             if (RelatorioWorker != null && RelatorioWorker.IsBusy)
             {
-                // Closing while the worker is busy asks for confirmation; Close is called whatever
-                // the answer.
+                // Closing while the worker is busy asks for confirmation; the window closes only
+                // when the user confirms.
                 if (MensagemAlerta.Pergunta(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Deseja Cancelar a geração do Relatório", corFundoJanela: CorFundo.Vermelho, botoes: BotoesVisiveis.Sim_Nao, tempoEspera: 0) == BotaoSelecao.Sim)
                 {
                     RelatorioWorker.CancelAsync();
                     RelatorioWorker.Dispose();
                 }
+                else
+                    return;
             }
             Close();
         }
@@ -203,6 +205,11 @@ namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios
                 // ReportProgress on this run's worker from whatever thread sets TarefaAtual.
                 TarefaAtualModificada += (param0, param1) => RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                 string resposta = CarregaDadosRelatorio(dataInicial, dataFinal, codigoFuncionarioSelecionado, parcelaSelecionada);
+                if (((BackgroundWorker)o).CancellationPending)
+                {
+                    args.Cancel = true;
+                    return;
+                }
                 // Only the exact string "Sucesso" counts as success; any other reply becomes the
                 // result, with a stored exception taking precedence over the text.
                 if (resposta == "Sucesso")
@@ -224,6 +231,8 @@ namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios
             RelatorioWorker.RunWorkerCompleted += (o, args) =>
             {
                 GeracaoRptEmAndamento = false;
+                if (args.Cancelled)
+                    return;
                 // The result type selects the branch: bool for success, string for a message from
                 // the loader, anything else is treated as an Exception.
                 if (args.Result is bool)
