@@ -164,6 +164,7 @@ namespace Cash.Movimento.ContasPagarProvisao
             }
             if (selecao != null)
                 lancamentosPanel.Children.Remove(selecao);
+            AtualizaTotais();
 
         }
 
