@@ -191,6 +191,7 @@ namespace Cash.Movimento.ContasPagar
             }
 
             if (itemParaExcluir != null) lancamentosPanel.Children.Remove(itemParaExcluir);
+            AtualizaTotais();
         }
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
