@@ -223,6 +223,7 @@ namespace Cash.Movimento.ContaCorrente
             }
 
             if (itemSelecionado != null) lancamentosPanel.Children.Remove(itemSelecionado);
+            AtualizaTotais();
         }
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
