@@ -173,6 +173,7 @@ namespace Cash.Movimento.ContasReceber
             }
             if (rateioToRemove != null) 
                 lancamentosPanel.Children.Remove(rateioToRemove);
+            AtualizaTotais();
         }
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
