@@ -214,6 +214,7 @@ namespace Cash.Movimento.CaixaDiario
             // Only the last marked line leaves the panel, while every marked line leaves Rateios,
             // so the two can differ if more than one is marked.
             if (item != null) lancamentosPanel.Children.Remove(item);
+            AtualizaTotais();
         }
 
         //------------------------------------------------------------------------------------------------------------
