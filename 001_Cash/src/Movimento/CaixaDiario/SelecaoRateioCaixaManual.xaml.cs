@@ -174,6 +174,7 @@ namespace Cash.Movimento.CaixaDiario
                 }
             }
             if (rateioASerRemovido != null) lancamentosPanel.Children.Remove(rateioASerRemovido);
+            AtualizaTotais();
         }// ExcluirButton_Click
 
         private void novoRateioButton_Click(object sender, RoutedEventArgs e)
