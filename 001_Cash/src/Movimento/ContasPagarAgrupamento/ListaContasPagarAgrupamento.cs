@@ -245,7 +245,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
                         }
 
                         //ACERTA DIFERENCAS CASO EXISTIR
-                        var VlrDif = contaRateio.Sum(p => p.valo_rateio) - contaPagarExistente.valo_liquido;
+                        var VlrDif = contaPagarExistente.valo_liquido - contaRateio.Sum(p => p.valo_rateio);
                         if (VlrDif != 0 || VlrDif == null)
                         {
                             // Rounding can leave the total a few cents off the net value, so the
