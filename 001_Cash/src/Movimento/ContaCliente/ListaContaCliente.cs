@@ -72,7 +72,7 @@ namespace Cash.Movimento.ContaCliente
                 var codigo = SelecaoFiltroContaCliente.CodigoRelacionamentoAtual;
                 var cliente = codigo == 0 ? null : this.Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == codigo);
                 ((Label)this.ListaBaseTela.NomeFiltrosGrid.Children[0]).Content = "CLIENTE: " + (codigo == 0 ? "TODOS" : cliente == null ? "NÃO CADASTRADO" : cliente.nome_razao_social);
-                ((Label)this.ListaBaseTela.NomeFiltrosGrid.Children[1]).Content = codigo == 0 ? "PERÍODO: TODOS" :
+                ((Label)this.ListaBaseTela.NomeFiltrosGrid.Children[1]).Content =
                     "DE " + SelecaoFiltroContaCliente.DataInicialAtual.ToShortDateString() + " A " + SelecaoFiltroContaCliente.DataFinalAtual.ToShortDateString();
                 this.ListaBaseTela.AtualizaLista(false);
             };
