@@ -206,7 +206,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
                     if (totalItemAntes == totalItem) continue;
                     item.valo_total = totalItem;
                     GerenciadorEstoqueDefensivoFertilizante.AtualizaEstoque(Contexto, (short)item.codi_defensivo_fertilizante.Value,
-                        itemAlterado.data_entrada.Value, item.qtde_entrada.Value, totalItem - totalItemAntes, "ENTRADA");
+                        itemAlterado.data_entrada.Value, 0m, totalItem - totalItemAntes, "ENTRADA");
                 }
 
                 
