@@ -48,7 +48,7 @@ namespace Frota.Cadastro.LocalizacaoPeca
             var novoItem = (frota_secao_peca)View.AddNew();
             // Shown only on the label, not assigned to the new item. Example: existing codes 2 and
             // 5 give 6; an empty table gives 1.
-            codigoLocalizacaoPecaLabel.Content = Contexto.frota_secao_peca.Select(p => p.codi_secao_peca).DefaultIfEmpty((short)0).Max() + 1;
+            codigoLocalizacaoPecaLabel.Content = (Contexto.frota_secao_peca.Select(p => (int?)p.codi_secao_peca).Max() ?? 0) + 1;
         }
 
 
