@@ -72,7 +72,7 @@ namespace Frota.Cadastro.SecaoEstoqueDefensivoFertilizante
             // The next code is the largest stored code plus one, or 1 when the table is empty. For
             // example, codes 3 and 7 give 8. Only the label shows it, and it reads committed rows
             // only.
-            this.codigoSecaoEstoqueDefensivoFertilizanteLabel.Content = Contexto.frota_secao_defensivo_fertilizante.Select(p => p.codi_secao_defensivo_fertilizante).DefaultIfEmpty((short)0).Max() + 1;
+            this.codigoSecaoEstoqueDefensivoFertilizanteLabel.Content = (Contexto.frota_secao_defensivo_fertilizante.Select(p => (int?)p.codi_secao_defensivo_fertilizante).Max() ?? 0) + 1;
         }
 
         /// <summary>
