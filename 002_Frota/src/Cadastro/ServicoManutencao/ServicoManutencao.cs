@@ -43,7 +43,7 @@ namespace Frota.Cadastro.ServicoManutencao
             // The label only shows the next code, it is not written to the new item. Example: with
             // codes 1, 4 and 7 the label shows 8; with no rows DefaultIfEmpty gives 0 and it shows
             // 1. Two screens open at once can show the same number.
-            codigoServicoManutencaoLabel.Content = Contexto.frota_servico_manutencao.Select(p => p.codi_servico_manutencao).DefaultIfEmpty((short)0).Max() + 1;
+            codigoServicoManutencaoLabel.Content = (Contexto.frota_servico_manutencao.Select(p => (int?)p.codi_servico_manutencao).Max() ?? 0) + 1;
         }
 
         public bool AntesDeGravar()
