@@ -56,7 +56,7 @@ namespace Frota.Cadastro.UsuarioAlmoxarifado
             novoRegistro.stat_inativo = false;
             // The code shown for a new user is the highest existing code plus one, or 1 on an
             // empty table. The label only displays it and does not write it to the record.
-            this.codigoUsuarioAlmoxarifadoLabel.Content = Contexto.frota_usuario_almoxarifado.Select(p => p.codi_usuario_almoxarifado).DefaultIfEmpty((short)0).Max() + 1;
+            this.codigoUsuarioAlmoxarifadoLabel.Content = (Contexto.frota_usuario_almoxarifado.Select(p => (int?)p.codi_usuario_almoxarifado).Max() ?? 0) + 1;
             // The handler is added on every new record and never removed, so focus is requested
             // once for each insert made in this instance.
             this.PrimeiroCampo.IsVisibleChanged += (sender, args) => this.PrimeiroCampo.Focus();
