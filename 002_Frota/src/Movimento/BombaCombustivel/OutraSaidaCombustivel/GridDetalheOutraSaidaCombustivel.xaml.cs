@@ -64,12 +64,12 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
             // with no previous entry it falls back to today.
             novoItem.data_outra_saida_combustivel = itemPrevio == null ? DateTime.Today : (itemPrevio as frota_outra_saida_combustivel).data_outra_saida_combustivel;
 
-            // Shows the next code as the largest existing code plus one; DefaultIfEmpty(0) makes
-            // the first code 1 on an empty table.
+            // Shows the next code as the largest existing code plus one; an empty table gives no
+            // maximum, so the first code is 1.
             codigoOutraSaidaCombustivelLabel.Content = 
-                Contexto.frota_outra_saida_combustivel
-                    .Select(p => p.codi_outra_saida_combustivel)
-                    .DefaultIfEmpty(0).Max() + 1;
+                (Contexto.frota_outra_saida_combustivel
+                    .Select(p => (int?)p.codi_outra_saida_combustivel)
+                    .Max() ?? 0) + 1;
 
             if (itemPrevio != null)
                 novoItem.cust_unitario = (itemPrevio as frota_outra_saida_combustivel).cust_unitario;
