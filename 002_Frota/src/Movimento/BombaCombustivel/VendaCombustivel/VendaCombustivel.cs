@@ -85,7 +85,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
             itemAtual.data_venda_combustivel = DateTime.Today;
 
             // Preenchemos o Código
-            codigoVendaLabel.Content = (Contexto.frota_venda_combustivel.Select(p => p.codi_venda_combustivel).DefaultIfEmpty((short)0).Max() + 1).ToString();
+            codigoVendaLabel.Content = ((Contexto.frota_venda_combustivel.Select(p => (int?)p.codi_venda_combustivel).Max() ?? 0) + 1).ToString();
 
             //se ja existe registro, trazemos o preço do ultimo item
             if (Contexto.frota_venda_combustivel.Any())
