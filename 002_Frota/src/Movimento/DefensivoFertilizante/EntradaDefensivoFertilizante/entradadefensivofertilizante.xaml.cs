@@ -56,7 +56,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
             novoItem.codi_entrada_defensivo_fertilizante = 0;
             // The label previews the next code as the highest existing code plus one, or 1 when
             // there are none. The entity key itself stays 0 until it is saved.
-            codigoEntradaEstoquelLabel.Content = Contexto.frota_entrada_defensivo_fertilizante.Select(p => p.codi_entrada_defensivo_fertilizante).DefaultIfEmpty(0).Max() + 1;
+            codigoEntradaEstoquelLabel.Content = (Contexto.frota_entrada_defensivo_fertilizante.Select(p => (int?)p.codi_entrada_defensivo_fertilizante).Max() ?? 0) + 1;
             // The history records a manual entry along with the date, time and user.
             novoItem.hist_lancamento = "Lançto MANUAL " + DateTime.Today.ToShortDateString() + " "
                 + DateTime.Now.ToShortTimeString() + " por " + Login.UsuarioRegistrado.nome_usuario;
