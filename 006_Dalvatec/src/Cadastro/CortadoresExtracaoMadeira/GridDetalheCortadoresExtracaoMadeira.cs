@@ -62,7 +62,7 @@ namespace Dalvatec.Cadastro.CortadoresExtracaoMadeira
         public void InicializaNovo(object itemPrevio)
         {
             var novo = (dalvatec_cortador_tora)View.AddNew();
-            codigoCortadoresExtacaoLabel.Content = Contexto.dalvatec_cortador_tora.Select(p => p.codi_cortador_tora).DefaultIfEmpty((short)0).Max() + 1;
+            codigoCortadoresExtacaoLabel.Content = (Contexto.dalvatec_cortador_tora.Select(p => (int?)p.codi_cortador_tora).Max() ?? 0) + 1;
         }
 
         /// <summary>
