@@ -64,7 +64,7 @@ namespace Dalvatec.Cadastro.EspeciesMadeira
         {
             var novo = (dalvatec_especie_madeira)View.AddNew();
             // The result is only written to the label, not to the new entity.
-            codigoEspeciesMadeiraLabel.Content = Contexto.dalvatec_especie_madeira.Select(p => p.codi_especie_madeira).DefaultIfEmpty((short)0).Max() + 1;
+            codigoEspeciesMadeiraLabel.Content = (Contexto.dalvatec_especie_madeira.Select(p => (int?)p.codi_especie_madeira).Max() ?? 0) + 1;
         }
 
         /// <summary>
