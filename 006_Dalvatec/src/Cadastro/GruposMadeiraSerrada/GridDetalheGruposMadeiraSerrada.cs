@@ -61,7 +61,7 @@ namespace Dalvatec.Cadastro.GruposMadeiraSerrada
         public void InicializaNovo(object itemPrevio)
         {
             var novo = (dalvatec_grupo_madeira_serrada)View.AddNew();
-            codigoGrupoMadeiraLabel.Content = Contexto.dalvatec_grupo_madeira_serrada.Select(p => p.codi_grupo_madeira_serrada).DefaultIfEmpty((short)0).Max() + 1;
+            codigoGrupoMadeiraLabel.Content = (Contexto.dalvatec_grupo_madeira_serrada.Select(p => (int?)p.codi_grupo_madeira_serrada).Max() ?? 0) + 1;
         }
 
         /// <summary>
