@@ -63,9 +63,9 @@ namespace Dalvatec.Cadastro.LotesExtracao
             //define o proximo codigo
             var Item = (dalvatec_lote_extracao)View.AddNew();
 
-            // DefaultIfEmpty(0) keeps Max from failing on an empty table, so the first lot shows
+            // An empty table gives no maximum, taken as 0, so the first lot shows
             // code 1; with codes 3 and 7 saved it shows 8.
-            var query = Contexto.dalvatec_lote_extracao.Select(p => p.codi_lote_extracao).DefaultIfEmpty((short)0).Max();
+            var query = Contexto.dalvatec_lote_extracao.Select(p => (int?)p.codi_lote_extracao).Max() ?? 0;
 
             // Only the label shows the next code; the new item's own code is not set here.
             codigoLoteExtracaoLabel.Content = query + 1;
