@@ -42,7 +42,7 @@ namespace Dalvatec.Cadastro.PatiosEstoques
             // Next code is the largest code plus one, or 1 when there are no yards. Example: codes
             // 1, 2 and 5 give 6. Only the label is set, and users inserting at the same time can
             // see the same number.
-            codigoPatioMadeiraSerradaLabel.Content = Contexto.dalvatec_patio_estoque_madeira_serrada.Select(p => p.codi_patio_estoque_madeira_serrada).DefaultIfEmpty((short)0).Max() + 1;
+            codigoPatioMadeiraSerradaLabel.Content = (Contexto.dalvatec_patio_estoque_madeira_serrada.Select(p => (int?)p.codi_patio_estoque_madeira_serrada).Max() ?? 0) + 1;
         }
 
         /// <summary>
