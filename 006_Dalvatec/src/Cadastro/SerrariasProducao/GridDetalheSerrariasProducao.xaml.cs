@@ -42,7 +42,7 @@ namespace Dalvatec.Cadastro.SerrariasProducao
             // Next code is the highest stored code plus one, or 1 when the table is empty.
             // Example: codes 3, 7 and 12 give 13. It is only shown in the label, and two users
             // adding at once can get the same number.
-            codigoSerrariasProducaoLabel.Content = Contexto.dalvatec_serraria_producao.Select(p => p.codi_serraria_producao).DefaultIfEmpty((short)0).Max() + 1;
+            codigoSerrariasProducaoLabel.Content = (Contexto.dalvatec_serraria_producao.Select(p => (int?)p.codi_serraria_producao).Max() ?? 0) + 1;
         }
 
         /// <summary>
