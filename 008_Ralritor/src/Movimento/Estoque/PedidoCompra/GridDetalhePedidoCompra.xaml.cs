@@ -101,7 +101,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
             // The code shown for a new order is the highest existing code for this company plus
             // one, or 1 when there are none. Only the label shows it; it is never assigned to the
             // entity here.
-            codigoPedidoCompraEstoquelLabel.Content = Contexto.ralritor_pedido_compra.Where(p => p.codi_empresa == itemAtual.codi_empresa).Select(p => p.codi_pedido_compra).DefaultIfEmpty(0).Max() + 1;
+            codigoPedidoCompraEstoquelLabel.Content = (Contexto.ralritor_pedido_compra.Where(p => p.codi_empresa == itemAtual.codi_empresa).Select(p => (int?)p.codi_pedido_compra).Max() ?? 0) + 1;
 
             // The status is locked while a new order is entered; it starts as "D".
             statusPedidoComboBox.IsEnabled = false;
