@@ -101,7 +101,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             // The number shown is a preview only: the highest existing code plus one, or 1 when
             // there are no transfers yet. The entity itself keeps codi_transferencia at 0 until it
             // is saved.
-            numeroLancamentoLabel.Content = Contexto.ralritor_transferencia_estoque.Select(p => p.codi_transferencia).DefaultIfEmpty(0).Max() + 1;
+            numeroLancamentoLabel.Content = (Contexto.ralritor_transferencia_estoque.Select(p => (int?)p.codi_transferencia).Max() ?? 0) + 1;
             PrimeiroCampo.IsVisibleChanged += delegate { PrimeiroCampo.Focus(); };
         }
 
