@@ -138,7 +138,7 @@ namespace Titanium.Cadastro.Funcionarios
             // Shows the next code as the highest existing one plus one, with zero when the table
             // is empty. It is only a display; two users opening new records at once can see the
             // same number.
-            codigoFuncionarioLabel.Content = (Contexto.geral_funcionario.Select(p => p.codi_funcionario).DefaultIfEmpty((short)0).Max() + 1);
+            codigoFuncionarioLabel.Content = ((Contexto.geral_funcionario.Select(p => (int?)p.codi_funcionario).Max() ?? 0) + 1);
         }
 
         public bool AntesDeGravar()
