@@ -123,7 +123,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
             if (
                 !
                  MensagemAlerta.ConfirmaExclusao("oa Entrada nº " + item.codi_entrada_combustivel)) return;
-            GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto,
+            GerenciadorEstoqueCombustivel.AtualizaEstoque(ListaBaseTela.Contexto as FrotaEntidades,
                             item.codi_bomba_combustivel.Value,
                             item.data_entrada_combustivel.Value,
                             -item.qtde_entrada_combustivel.Value,
