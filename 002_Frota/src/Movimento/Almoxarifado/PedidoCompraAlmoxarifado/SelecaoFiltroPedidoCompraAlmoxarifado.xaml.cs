@@ -70,7 +70,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado {
         }
 
         private void Window_Activated(object sender, EventArgs e) {
-            if (fornecedorComboBox.Items.Count > 0 && fornecedorComboBox.Items.Count != ListaPedidoCompraAlmoxarifado.Contexto.frota_pedido_compra_almoxarifado.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count()) AlmoxarifadoComboBox_OnSelectionChanged(null, null);
+            if (fornecedorComboBox.Items.Count > 0 && fornecedorComboBox.Items.Count - 1 != ListaPedidoCompraAlmoxarifado.Contexto.frota_pedido_compra_almoxarifado.Where(p => p.codi_almoxarifado == CodigoAlmoxarifado).Select(q => q.codi_relacionamento).Distinct().Count()) AlmoxarifadoComboBox_OnSelectionChanged(null, null);
             almoxarifadoComboBox.Focus();
         }
 
