@@ -109,6 +109,7 @@ namespace Frota.Movimento.BombaCombustivel.
             Mouse.OverrideCursor = null;
             DataContext = this;
             InitializeComponent();
+            IsVisibleChanged += (s, e) => { if (!IsVisible) filtrosAtualizados = false; };
             
             // Fills in the default dates and the pump before the text boxes are read back into the
             // properties.
@@ -235,7 +236,7 @@ namespace Frota.Movimento.BombaCombustivel.
             FrotaEntidades contexto = new FrotaEntidades(ConexaoStringFrota);
 
             // Loads every row of all three movement tables each time this runs, which includes
-            // every activation of the window.
+            // the first activation each time the window is shown.
             List<frota_entrada_combustivel> ln = contexto.frota_entrada_combustivel.ToList();
             List<frota_abastecimento_veiculo_maquina> la = contexto.frota_abastecimento_veiculo_maquina.ToList();
             List<frota_outra_saida_combustivel> lo = contexto.frota_outra_saida_combustivel.ToList();
@@ -258,10 +259,14 @@ namespace Frota.Movimento.BombaCombustivel.
                 }
         }
 
+        private bool filtrosAtualizados;
+
         private void Window_Activated(object sender, EventArgs e)
         {
-            // Runs each time the window gains focus, so the pump suggestion is reapplied and
-            // replaces a pump picked earlier.
+            // Runs on the first activation after the window is shown, so the pump suggestion is
+            // reapplied then; later activations keep what the user entered.
+            if (filtrosAtualizados) return;
+            filtrosAtualizados = true;
             limpaFiltrosButton_Click(null, null);
         }
     }
