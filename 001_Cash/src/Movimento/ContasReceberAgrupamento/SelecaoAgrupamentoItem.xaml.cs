@@ -158,10 +158,11 @@ namespace Cash.Movimento.ContasReceberAgrupamento
 
         private void confirmarButton_OnClick(object sender, RoutedEventArgs e)
         {
-            // The window closes whether or not validation succeeds; success is only reported
-            // through the event.
-            if (ValidarContaAReceber())
-                SelecaoSucesso(null,null);
+            // The window closes only when validation succeeds; success is reported through the
+            // event.
+            if (!ValidarContaAReceber())
+                return;
+            SelecaoSucesso(null,null);
 
             this.Close();
         }
