@@ -109,7 +109,7 @@ namespace Titanium.Utilitarios
                     // The trade name is appended only when the legal name does not already contain
                     // it, so "Acme Ltda" with trade name "Acme" stays "Acme Ltda", while trade
                     // name "Beta" gives "Acme Ltda / Beta".
-                    if (!nomeSaida.Contains(pessoa.nome_fantasia)) nomeSaida += " / " + pessoa.nome_fantasia;
+                    if (!string.IsNullOrEmpty(pessoa.nome_fantasia) && !nomeSaida.Contains(pessoa.nome_fantasia)) nomeSaida += " / " + pessoa.nome_fantasia;
                 }
                 return nomeSaida;
             }
