@@ -37,7 +37,7 @@ namespace Cash.Cadastro.CarteiraCobranca
             get { return this.abreviacaoTextBox; }
         }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public GridDetalheCarteiraCobranca(CashEntidades contexto)
         {
@@ -48,8 +48,8 @@ namespace Cash.Cadastro.CarteiraCobranca
             this.InitializeComponent();
 
             this.ErrosValidacao = new List<string>();
-            // View is static and shared across instances; the last constructed grid's view is what
-            // ViewAtual and InicializaNovo use.
+            // Per instance, so each grid keeps the view set by its own constructor; ViewAtual and
+            // InicializaNovo use it.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 

@@ -13,11 +13,11 @@ namespace Cash.Cadastro.EventosFolhaPagamento
     public partial class GridDetalheEventosFolhaPagamento : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static field shared by every instance; it is copied from
-        /// DetalheEventosFolhaPagamento.View in the constructor, so it holds whatever view the most
-        /// recent detail screen created.
+        /// Per instance, so each grid keeps the view set by its own constructor; it is copied there
+        /// from DetalheEventosFolhaPagamento.View, which holds the view of the most recent detail
+        /// screen.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.ADM;

@@ -11,7 +11,7 @@ namespace Cash.Cadastro.InstituicaoFinanceira
 {
     public partial class GridDetalheInstituicaoFinanceira : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL;

@@ -27,11 +27,10 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
         public Panel ContainerCampos => camposGrid;
 
         /// <summary>
-        /// Static fields: the view and context are shared by every instance, and the last
-        /// constructed panel sets them.
+        /// Per instance, so each panel keeps the view and context set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
-        private static CashEntidades Contexto;
+        private BindingListCollectionView View;
+        private CashEntidades Contexto;
 
         public GridDetalheDecimoTerceiro(CashEntidades contexto)
         {
@@ -183,7 +182,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             // After a search pick, an amount already above 0 is replaced by the event's fixed
             // value only if the user confirms; otherwise the fixed value is copied directly.
             lista.ListaBaseTela.ItemPesquisaSelecaoSucesso += (param0, param1) => {
-                if ((GridDetalheDecimoTerceiro.View.CurrentItem as cash_folha_decimo_terceiro)?.valo_lancamento > 0)
+                if ((View.CurrentItem as cash_folha_decimo_terceiro)?.valo_lancamento > 0)
                 {
                     var texto = "O evento selecionado possui um valor fixo de " + string.Format("{0:c}", (lista.ListaBaseTela.ItemSelecionado as cash_evento_folha_pagamento).valo_fixo) +
                                 ". Deseja atualizar o valor do lançamento atual para esse valor fixo?";
@@ -191,12 +190,12 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
                     {
                         var valorfixo = (lista.ListaBaseTela.ItemSelecionado as cash_evento_folha_pagamento).valo_fixo;
                         if (valorfixo != null)
-                            (GridDetalheDecimoTerceiro.View.CurrentItem as cash_folha_decimo_terceiro).valo_lancamento = valorfixo;
+                            (View.CurrentItem as cash_folha_decimo_terceiro).valo_lancamento = valorfixo;
                     }
                     
                 }
                 else
-                    (GridDetalheDecimoTerceiro.View.CurrentItem as cash_folha_decimo_terceiro).valo_lancamento =
+                    (View.CurrentItem as cash_folha_decimo_terceiro).valo_lancamento =
                         (lista.ListaBaseTela.ItemSelecionado as cash_evento_folha_pagamento).valo_fixo;
 
             };

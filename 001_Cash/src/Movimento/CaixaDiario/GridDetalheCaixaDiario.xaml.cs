@@ -19,7 +19,7 @@ namespace Cash.Movimento.CaixaDiario
     public partial class GridDetalheCaixaDiario : UserControl, IDetalheGrid
     {
         public Enum PermissaoTela => Permissoes.Cash_Movimento_CaixaDiarioTL;
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         private readonly CashEntidades Contexto;
         private List<string> _erroscadastroRegistro;
         public List<string> ErrosValidacao { get => _erroscadastroRegistro; set => _erroscadastroRegistro = value; }

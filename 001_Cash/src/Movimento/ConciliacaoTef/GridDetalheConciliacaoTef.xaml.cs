@@ -12,11 +12,10 @@ namespace Cash.Movimento.ConciliacaoTef
     public partial class GridDetalheConciliacaoTef : IDetalheGrid
     {
         /// <summary>
-        /// Static fields: every instance shares the last view and context handed in, so creating a
-        /// new grid replaces them for all grids.
+        /// Per instance, so each grid keeps the view and context set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
-        private static CashEntidades Contexto;
+        private BindingListCollectionView View;
+        private CashEntidades Contexto;
         public Enum PermissaoTela => Permissoes.Cash_Movimento_ContasAReceberTL;
         public List<string> ErrosValidacao { get; set; }
         public System.Windows.UIElement PrimeiroCampo { get; set; }

@@ -24,7 +24,7 @@ namespace Cash.Movimento.ContaComissao
 
         public List<string> ErrosValidacao { get; set; }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         #endregion ILista
 

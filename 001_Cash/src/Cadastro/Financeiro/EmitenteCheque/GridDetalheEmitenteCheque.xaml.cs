@@ -10,7 +10,7 @@ namespace Cash.Cadastro.Financeiro.EmitenteCheque
 {
     public partial class GridDetalheEmitenteCheque : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Cash_Movimento_ChequesPropriosTL;

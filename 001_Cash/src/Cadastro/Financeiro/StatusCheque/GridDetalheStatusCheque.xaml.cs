@@ -11,7 +11,7 @@ namespace Cash.Cadastro.Financeiro.StatusCheque
 {
     public partial class GridDetalheStatusCheque : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Cash_Movimento_ChequesTL;
