@@ -19,7 +19,7 @@ namespace Frota.Cadastro.BombasCombustivel
         public List<string> ErrosValidacao { get; set; }
 
         private FrotaEntidades Contexto;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return nomeBombaCombustivelTextBox; } }

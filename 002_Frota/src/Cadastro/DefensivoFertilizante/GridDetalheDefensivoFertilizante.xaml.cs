@@ -21,10 +21,10 @@ namespace Frota.Cadastro.DefensivoFertilizante
         public Enum PermissaoTela => Permissoes.Frota_Cadastro_Defensivo_FertilizanteTL;
 
         /// <summary>
-        /// The view is static, so every instance of this control shares the one most recently
-        /// built; ViewAtual and the handlers act on that shared view.
+        /// Per instance, so each control keeps the view set by its own constructor; ViewAtual and
+        /// the handlers act on that view.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; }
         public BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;

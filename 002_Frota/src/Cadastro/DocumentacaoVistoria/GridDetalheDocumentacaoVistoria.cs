@@ -16,7 +16,7 @@ namespace Frota.Cadastro.DocumentacaoVistoria
         List<string> errosValidacao;
         public List<String> ErrosValidacao { get { return errosValidacao; } set { errosValidacao = value; } }
 
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return descricaoDocumentoVistoriaTextBox; } }
@@ -34,7 +34,7 @@ namespace Frota.Cadastro.DocumentacaoVistoria
             InitializeComponent();
 
             ErrosValidacao = new List<string>();
-            // View is static, so the last grid created replaces the view used by every instance.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(DataContext);
         }
 

@@ -15,7 +15,7 @@ namespace Frota.Cadastro.LocalizacaoPeca
     /// </summary>
     public partial class GridDetalheLocalizacaoPeca : UserControl, IDetalheGrid
     {
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         FrotaEntidades Contexto;
 
         public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_LocalizacaoPecaTL; } }
@@ -37,7 +37,7 @@ namespace Frota.Cadastro.LocalizacaoPeca
             Contexto = contexto;
             InitializeComponent();
             ErrosValidacao = new List<string>();
-            // View is static and is replaced by each new instance of this grid.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (System.Windows.Data.BindingListCollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(DataContext);
 
         }

@@ -13,7 +13,7 @@ namespace Frota.Cadastro.ServicoManutencao
 {
     public partial class GridDetalheServicoManutencao : UserControl, IDetalheGrid
     {
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         FrotaEntidades Contexto;
 
         public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_Servico_ManutencaoTL; } }
@@ -30,8 +30,7 @@ namespace Frota.Cadastro.ServicoManutencao
             Contexto = contexto;
             InitializeComponent();
             ErrosValidacao = new List<string>();
-            // View is static, so the most recently built grid replaces the view for every instance
-            // of this class.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (System.Windows.Data.BindingListCollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(DataContext);
 
         }

@@ -16,10 +16,9 @@ namespace Frota.Movimento.AplicacaoAerea
     public partial class GridDetalheAplicacaoAerea : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so the view is shared by every instance of this control, and each constructor
-        /// call replaces it.
+        /// Per instance, so each control keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private FrotaEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Frota_Movimento_Estoque_CombustivelTL;

@@ -29,10 +29,10 @@ namespace Frota.Movimento.PedidoVendaMadeira
         public UIElement PrimeiroCampo => dataPrevisaoCarregamentoTextBox;
 
         /// <summary>
-        /// This is static, so every open tab shares it. Each constructor call repoints it to
+        /// Per instance, so each open tab keeps the view that its own constructor took from
         /// DetalhePedidoVendaMadeira.View.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public FrotaEntidades Contexto;
 
         public GridDetalhePedidoVendaMadeira(FrotaEntidades contexto)

@@ -19,7 +19,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 
 		public Enum PermissaoTela { get { return Permissoes.Frota_Movimento_Romaneio_Carga_MadeiraTL; } }
 		public List<string> ErrosValidacao { get; set; }
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 		public BindingListCollectionView ViewAtual { get { return View; } }
 		public Panel ContainerCampos { get { return camposGrid; } }
 		public UIElement PrimeiroCampo { get { return dataRomaneioDeCargaMadeiraTextBox; } }

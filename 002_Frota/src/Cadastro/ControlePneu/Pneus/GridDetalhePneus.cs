@@ -18,7 +18,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus
         List<string> errosValidacao;
         public List<String> ErrosValidacao { get { return errosValidacao; } set { errosValidacao = value; } }
 
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return numeroPneuTextBox; } }
@@ -34,7 +34,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus
             InitializeComponent();
 
             ErrosValidacao = new List<string>();
-            // Static view: a newer grid replaces it for all instances.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(DataContext);
         }
 

@@ -13,9 +13,9 @@ namespace Frota.Cadastro.ControlePneu.TipoPneu
     public partial class GridDetalheTipoPneu : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// This is static, so every instance shares the view created last.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         FrotaEntidades Contexto;
 
         public Enum PermissaoTela

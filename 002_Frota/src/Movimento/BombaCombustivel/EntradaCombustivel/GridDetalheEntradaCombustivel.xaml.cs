@@ -16,10 +16,11 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
     public partial class GridDetalheEntradaCombustivel : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// View, Contexto and ItemAlterado are static, so every open instance of this control
-        /// shares them and the last one constructed wins.
+        /// View is per instance, so each control keeps the view set by its own constructor;
+        /// Contexto and ItemAlterado are static, so every open instance shares them and the last
+        /// one constructed wins.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static FrotaEntidades Contexto;
         public static frota_entrada_combustivel ItemAlterado;
         /// <summary>

@@ -20,10 +20,10 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
     public partial class GridDetalheOutraSaidaCombustivel : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Shared with DetalheOutraSaidaCombustivel.View and replaced each time a grid is
-        /// constructed, so every open grid works on the most recently created view.
+        /// Copied from DetalheOutraSaidaCombustivel.View; per instance, so each grid keeps the view
+        /// set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         FrotaEntidades Contexto;
         /// <summary>
         /// Snapshot of the stored pump, date and litres taken when an edit starts; AntesDeGravar

@@ -48,10 +48,10 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
         }
 
         /// <summary>
-        /// View and Contexto are static, so every instance of this control shares the last context
-        /// passed to a constructor.
+        /// View is per instance, so each control keeps the view set by its own constructor;
+        /// Contexto is static, so every instance shares the last context passed to a constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static FrotaEntidades Contexto;
         
         //trazido para ca pois precisa ter variavel "global" pra fazer essa verificacao

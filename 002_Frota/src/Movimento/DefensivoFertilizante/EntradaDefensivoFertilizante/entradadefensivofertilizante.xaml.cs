@@ -23,9 +23,9 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
         public Enum PermissaoTela => Permissoes.Frota_Movimento_Entrada_Defensivo_FertilizanteTL;
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// View is static, so all instances of this control share the last view created.
+        /// Per instance, so each control keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public FrotaEntidades Contexto;
         public BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;

@@ -17,9 +17,10 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria
     public partial class GridDetalheDocumentoVistoria : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so the last created grid's view and context are shared by every instance.
+        /// The view is per instance, so each grid keeps the view set by its own constructor;
+        /// Contexto is static, so the last created grid's context is shared by every instance.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public static FrotaEntidades Contexto;
         public static frota_movimentacao_documento ItemAlterado;
 
