@@ -16,10 +16,10 @@ namespace Dalvatec.Cadastro.CortadoresExtracaoMadeira
     public partial class GridDetalheCortadoresExtracaoMadeira : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Shared by every instance. The constructor fills it from
-        /// DetalheCortadorExtracaoMadeira.View.
+        /// Per instance, so each grid keeps the view set by its own constructor, which fills it
+        /// from DetalheCortadorExtracaoMadeira.View.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
 
         #region ..:: IDetalheGrid ::..
 

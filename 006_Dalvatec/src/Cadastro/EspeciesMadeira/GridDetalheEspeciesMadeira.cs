@@ -16,10 +16,10 @@ namespace Dalvatec.Cadastro.EspeciesMadeira
     public partial class GridDetalheEspeciesMadeira : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Shared by every instance and filled from DetalheEspeciesMadeira.View when the
-        /// constructor runs, so it points at the view of the detail screen built most recently.
+        /// Per instance, so each grid keeps the view set by its own constructor, which fills it
+        /// from DetalheEspeciesMadeira.View.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         #region ..:: IDetalheGrid ::..
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_EspeciesMadeiraTL; } }

@@ -16,10 +16,11 @@ namespace Dalvatec.Cadastro.GruposMadeiraSerrada
     public partial class GridDetalheGruposMadeiraSerrada : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Shared by all instances. Here the grid gets the default view of the entity set on its
-        /// own, which is the same view the detail screen asks for.
+        /// Per instance, so each grid keeps the view set by its own constructor. Here the grid gets
+        /// the default view of the entity set on its own, which is the same view the detail screen
+        /// asks for.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         #region ..:: IDetalheGrid ::..
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_GruposMadeiraSerradaTL; } }

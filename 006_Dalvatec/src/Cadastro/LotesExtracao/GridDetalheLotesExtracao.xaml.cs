@@ -22,10 +22,10 @@ namespace Dalvatec.Cadastro.LotesExtracao
         }
 
         /// <summary>
-        /// Static and taken from DetalheLoteExtracao.View, so DetalheLoteExtracao must set its View
-        /// before this control is built.
+        /// Per instance and taken from DetalheLoteExtracao.View by the constructor, so
+        /// DetalheLoteExtracao must set its View before this control is built.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
 
         public List<string> ErrosValidacao { get; set; }

@@ -22,10 +22,10 @@ namespace Dalvatec.Cadastro.MatosExtracao
         }
 
         /// <summary>
-        /// Static and copied from DetalheMatoExtracao.View, which must be set before this
+        /// Per instance and copied from DetalheMatoExtracao.View, which must be set before this
         /// constructor runs.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
         
         public List<string> ErrosValidacao { get; set; }

@@ -12,9 +12,9 @@ namespace Dalvatec.Cadastro.PatiosEstoques
     public partial class GridDetalhePatioEstoqueMadeiraSerrada : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so one view is shared by every instance of this grid class.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_PatioEstoqueTL; } }

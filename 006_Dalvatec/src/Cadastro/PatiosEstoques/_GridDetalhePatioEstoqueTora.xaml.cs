@@ -20,10 +20,10 @@ namespace Dalvatec.Cadastro.PatiosEstoques
     public partial class GridDetalhePatioEstoqueTora : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance shares the last view created; ViewAtual and AntesDeGravar
-        /// always act on that one.
+        /// Per instance, so each grid keeps the view set by its own constructor; ViewAtual and
+        /// AntesDeGravar act on that one.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_PatioEstoqueTL; } }

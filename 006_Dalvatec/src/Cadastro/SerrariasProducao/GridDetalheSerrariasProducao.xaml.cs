@@ -12,10 +12,9 @@ namespace Dalvatec.Cadastro.SerrariasProducao
     public partial class GridDetalheSerrariasProducao : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance shares one view; a second grid for this entity repoints it for
-        /// all of them.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_SerrariasProducaoTL; } }

@@ -18,10 +18,10 @@ namespace Dalvatec.Cadastro.TiposMadeiraSerrada
             get { return Permissoes.Dalvatec_Cadastro_TiposMadeiraSerradaTL; }
         }
         /// <summary>
-        /// Static, so it is shared by every instance; the latest constructor wins, and
+        /// Per instance, so each grid keeps the view set by its own constructor;
         /// DetalheTiposMadeiraSerrada keeps its own static copy of the same default view.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
         public List<string> ErrosValidacao { get; set; }
         public BindingListCollectionView ViewAtual

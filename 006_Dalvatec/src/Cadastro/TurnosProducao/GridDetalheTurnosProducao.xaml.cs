@@ -12,10 +12,9 @@ namespace Dalvatec.Cadastro.TurnosProducao
     public partial class GridDetalheTurnosProducao : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static and shared by every instance of this grid, so the latest one built sets the view
-        /// for all.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Dalvatec_Cadastro_TurnosProducaoTL; } }

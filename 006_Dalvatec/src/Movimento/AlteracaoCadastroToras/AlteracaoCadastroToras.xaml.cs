@@ -15,7 +15,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
 {
     public partial class GridDetalheAlteracaoCadastroToras : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private DalvatecEntidades Contexto;
         public static decimal ConstanteParaCubicagemGeometrica;
 

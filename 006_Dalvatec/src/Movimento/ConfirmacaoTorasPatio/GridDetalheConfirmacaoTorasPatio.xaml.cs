@@ -22,11 +22,12 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio {
     public partial class GridDetalheConfirmacaoTorasPatio : IDetalheGrid {
 
         /// <summary>
-        /// Static state is shared by every instance of this screen; opening a second detail
-        /// replaces the context and view used by the first.
+        /// OrdemCor and Contexto are static and shared by every instance of this screen; opening a
+        /// second detail replaces the context used by the first. The view is per instance, so each
+        /// grid keeps the view set by its own constructor.
         /// </summary>
         public static int OrdemCor;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Dalvatec_Movimento_ConfirmacaoTorasPatioTL;

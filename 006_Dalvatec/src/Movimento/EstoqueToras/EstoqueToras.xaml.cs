@@ -13,7 +13,7 @@ namespace Dalvatec.Movimento.EstoqueToras
         public Enum PermissaoTela { get { return Dalvatec.Permissoes.Dalvatec_Movimento_EstoqueTorasTL; } }
         
         public List<string> ErrosValidacao { get; set; }
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
 
         public System.Windows.Controls.Panel ContainerCampos
@@ -39,11 +39,11 @@ namespace Dalvatec.Movimento.EstoqueToras
             this.DataContext = this.Contexto.dalvatec_cadastro_tora;
             this.ErrosValidacao = new List<string>();
             this.InitializeComponent();
-            // The shared static View is copied from DetalheEstoqueToras, whose constructor sets it
+            // View is copied from the static DetalheEstoqueToras.View, whose constructor sets it
             // before creating this control; building this control any other way leaves View null
             // or pointing at an older screen's view, and the field refresh below then does
             // nothing.
-            GridDetalheEstoqueToras.View = DetalheEstoqueToras.View;
+            View = DetalheEstoqueToras.View;
 
             // Fills the lookup fields once for the item already made current; with View or its
             // current item null, nothing is filled.

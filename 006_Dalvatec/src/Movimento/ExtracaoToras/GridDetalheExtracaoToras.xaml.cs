@@ -37,7 +37,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
         /// <summary>
         /// Objeto que mantem os dados atuais do grid da tela de Lista, usado no detalhe.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual => View;
 

@@ -36,11 +36,11 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
         public static int OrdemCor;
 
         /// <summary>
-        /// Static copy of the owner's static view; it is only valid after
+        /// Per-instance copy of the owner's static view; it is only valid after
         /// DetalheOutrasSaidasMadeiraSerrada has set its View, which happens before this
         /// constructor runs.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
 
         public BindingListCollectionView ViewAtual

@@ -20,11 +20,12 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
     public partial class GridDetalheOutrasSaidasToras : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static fields are shared by every instance of this control, so opening a second detail
-        /// screen replaces the context and view used by the first.
+        /// The static fields are shared by every instance of this control, so opening a second
+        /// detail screen replaces the context used by the first. The view is per instance, so each
+        /// control keeps the view set by its own constructor.
         /// </summary>
         public static int                      OrdemCor;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades           Contexto;
         public static decimal                  ConstanteParaCubicagemGeometrica;
 

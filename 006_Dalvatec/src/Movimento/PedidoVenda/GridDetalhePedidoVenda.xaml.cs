@@ -19,7 +19,7 @@ namespace Dalvatec.Movimento.PedidoVenda
     {
         public Enum PermissaoTela => Permissoes.Dalvatec_Movimento_Pedido_VendaTL;
 
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
 
         public List<string> ErrosValidacao { get; set; }
 
@@ -41,7 +41,7 @@ namespace Dalvatec.Movimento.PedidoVenda
 
             ErrosValidacao = new List<string>();
 
-            // View is static, so every instance of this screen shares the last assigned view.
+            // Per instance, so each screen keeps the view set by its own constructor.
             View = DetalhePedidoVenda.View;
 
             // Only relationships whose type contains "C" are offered as customers.

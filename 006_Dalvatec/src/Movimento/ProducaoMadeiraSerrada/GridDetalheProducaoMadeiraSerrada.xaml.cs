@@ -25,10 +25,9 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
         public static int              OrdemCor;
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// Static, so every instance of this screen shares one view, and the most recently
-        /// constructed instance sets it.
+        /// Per instance, so each screen keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         /// <summary>
         /// Static and overwritten by each constructor, so all instances work against the context
         /// passed in last.

@@ -30,10 +30,10 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
         public List<string> ErrosValidacao { get; set; }
 
         /// <summary>
-        /// Static, so every instance of this control shares one view; it is copied from
-        /// DetalheProducaoRefilamentoMadeiraSerrada.View in the constructor.
+        /// Per instance, so each control keeps the view set by its own constructor, which copies it
+        /// from DetalheProducaoRefilamentoMadeiraSerrada.View.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual
         {

@@ -31,10 +31,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
         public static int OrdemCor;
         public UIElement PrimeiroCampo { get { return dataRomaneioDeCargaAtacadoTextBox; } }
         /// <summary>
-        /// The view and context are static, so every instance of this control uses the most
-        /// recently created context and view.
+        /// The view is per instance, so each control keeps the view set by its own constructor; the
+        /// context is static, so every instance uses the most recently created context.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
 
         public GridDetalheRomaneioDeCargaAtacado(DalvatecEntidades contexto)

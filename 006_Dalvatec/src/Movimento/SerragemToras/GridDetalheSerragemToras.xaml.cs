@@ -19,11 +19,12 @@ namespace Dalvatec.Movimento.SerragemToras
     public partial class GridDetalheSerragemToras : IDetalheGrid
     {
         /// <summary>
-        /// Static fields are shared by every open instance of this screen, so opening a second
-        /// detail overwrites the view, context and constant used by the first.
+        /// The static fields are shared by every open instance of this screen, so opening a second
+        /// detail overwrites the context and constant used by the first. The view is per instance,
+        /// so each grid keeps the view set by its own constructor.
         /// </summary>
         public static int OrdemCor;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
         public static decimal ConstanteParaCubicagemGeometrica;
 

@@ -28,10 +28,10 @@ namespace Dalvatec.Movimento.TransporteToras
         }
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// View and Contexto are static, so every instance of this control shares the last one
-        /// constructed.
+        /// View is per instance, so each control keeps the view set by its own constructor;
+        /// Contexto is static, so every instance shares the last one constructed.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
 
         public BindingListCollectionView ViewAtual

@@ -25,7 +25,7 @@ namespace Dalvatec.Movimento.VendaToras
    public partial class GridDetalheVendaToras : IDetalheGrid
    {
       public static int OrdemCor;
-      private static BindingListCollectionView View;
+      private BindingListCollectionView View;
       public static DalvatecEntidades Contexto;
 
       public Enum PermissaoTela => Permissoes.Dalvatec_Movimento_Venda_TorasTL;
@@ -47,8 +47,8 @@ namespace Dalvatec.Movimento.VendaToras
          OrdemCor = new Random().Next(0, 3);
          ErrosValidacao = new List<string>();
          InitializeComponent();
-         // View is static and taken from DetalheVendaToras, so every instance of this control
-         // shares the same current sale.
+         // View is per instance and taken from DetalheVendaToras, so each control keeps the view
+         // set by its own constructor.
          View = DetalheVendaToras.View;
 
          if (View.CurrentItem != null)
