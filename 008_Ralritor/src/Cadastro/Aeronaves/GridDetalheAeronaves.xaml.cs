@@ -17,7 +17,7 @@ namespace Ralritor.Cadastro.Aeronaves
 {
     public partial class GridDetalheAeronaves : IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Ralritor_Cadastro_VeiculosClientesTL;

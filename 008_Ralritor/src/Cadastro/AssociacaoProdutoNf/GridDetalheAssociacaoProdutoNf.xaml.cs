@@ -13,10 +13,9 @@ namespace Ralritor.Cadastro.AssociacaoProdutoNf
     public partial class GridDetalheAssociacaoProdutoNf : IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so every instance shares the last one assigned; the constructor
-        /// reassigns it each time a detail screen opens.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public System.Windows.UIElement PrimeiroCampo => produtoTextBox;

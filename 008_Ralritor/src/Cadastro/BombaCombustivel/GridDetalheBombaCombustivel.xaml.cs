@@ -18,9 +18,9 @@ namespace Ralritor.Cadastro.BombaCombustivel
     public partial class GridDetalheBombaCombustivel : IDetalheGrid
     {
         /// <summary>
-        /// The view is static and shared, and each new instance replaces it.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public System.Windows.UIElement PrimeiroCampo => numeroBombaTextBox;

@@ -22,11 +22,10 @@ namespace Ralritor.Cadastro.ComissaoProduto
     public partial class GridDetalheComissaoProduto : INotifyPropertyChanged, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance of this control shares the last view taken from
-        /// DetalheComissaoProduto.View. CurrentItem always means the current rule of whichever
-        /// instance was built last.
+        /// Per instance, so each control keeps the view that its own constructor took from
+        /// DetalheComissaoProduto.View. CurrentItem means the current rule of that view.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public RalritorEntidades Contexto;
         public UIElement PrimeiroCampo { get { return funcionarioComboBox; } }

@@ -17,9 +17,9 @@ namespace Ralritor.Cadastro.Contabilista
     {
         #region Fields and Properties
         /// <summary>
-        /// Static and shared by all instances. Each new grid replaces it in its constructor.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public RalritorEntidades Contexto;
         public System.Enum PermissaoTela

@@ -22,10 +22,10 @@ namespace Ralritor.Cadastro.DepartamentoProduto
     public partial class GridDetalheDepartamentoProduto : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance shares it. Each constructor replaces it with its own entity
-        /// set's view, and ViewAtual and all handlers read whichever instance was built last.
+        /// Per instance, so each grid keeps the view of its own entity set, set by its own
+        /// constructor; ViewAtual and all handlers read that view.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly RalritorEntidades Contexto;
         public bool UtilizaSpedContribuicoes = false;
         

@@ -18,7 +18,7 @@ namespace Ralritor.Cadastro.EmissorNf
     /// </summary>
     public partial class GridDetalheEmissorNf : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_EmissorNfTL; } }
         public List<string> ErrosValidacao { get; set; }

@@ -18,10 +18,10 @@ namespace Ralritor.Cadastro.Empreendimento
   public partial class GridDetalheEmpreendimento : IDetalheGrid
   {
     /// <summary>
-    /// The view is static, so every instance shares the view of the most recently constructed form;
-    /// AntesDeGravar and the lookups read its current item.
+    /// Per instance, so each form keeps the view set by its own constructor; AntesDeGravar and the
+    /// lookups read its current item.
     /// </summary>
-    private static BindingListCollectionView View;
+    private BindingListCollectionView View;
     private readonly RalritorEntidades Contexto;
 
     public Enum PermissaoTela => Permissoes.Ralritor_Cadastro_EmpreendimentoTL;

@@ -17,10 +17,10 @@ namespace Ralritor.Cadastro.GrupoProduto
     public partial class GridDetalheGrupoProduto : IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so every instance of this grid shares it; a newer grid replaces the
-        /// view returned by ViewAtual.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
         public Enum PermissaoTela
         {

@@ -37,10 +37,10 @@ namespace Ralritor.Cadastro.PromocaoProduto
 	    public List<string> ErrosValidacao { get; set; }
 
 	    /// <summary>
-	    /// Static, so every instance of this screen shares one view. ViewAtual returns whichever
-	    /// view the most recently built instance assigned.
+	    /// Per instance, so each screen keeps the view set by its own constructor, and ViewAtual
+	    /// returns it.
 	    /// </summary>
-	    private static BindingListCollectionView View;
+	    private BindingListCollectionView View;
 	    public BindingListCollectionView ViewAtual { get { return View; } }
 
 	    public RalritorEntidades Contexto;

@@ -17,10 +17,10 @@ namespace Ralritor.Cadastro.SecaoProduto
     public partial class GridDetalheSecaoProduto : IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so every instance of this grid shares it; building a second grid
-        /// replaces the view the first one reads through ViewAtual.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public Enum PermissaoTela
         {

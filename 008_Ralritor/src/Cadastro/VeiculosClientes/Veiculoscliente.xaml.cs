@@ -19,10 +19,10 @@ namespace Ralritor.Cadastro.VeiculosClientes
     public partial class GridDetalheVeiculosClientes : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static and shared by every instance: it is assigned the view most recently built by
-        /// DetalheVeiculosClientes, so a second detail form overwrites the first one's reference.
+        /// Per instance, so each grid keeps the view that its own constructor took from
+        /// DetalheVeiculosClientes.View.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto = null;
 
         /// <remarks>

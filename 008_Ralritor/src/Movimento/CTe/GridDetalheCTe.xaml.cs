@@ -32,7 +32,7 @@ namespace Ralritor.Movimento.CTe
         public RalritorEntidades Contexto;
         public Enum PermissaoTela => Permissoes.Ralritor_Movimento_CTeTL;
         public List<string> ErrosValidacao { set; get; }
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;
 

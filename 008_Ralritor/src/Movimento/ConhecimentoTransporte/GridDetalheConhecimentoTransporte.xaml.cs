@@ -23,10 +23,9 @@ namespace Ralritor.Movimento.ConhecimentoTransporte
     public partial class GridDetalheConhecimentoTransporte : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so every instance of this control shares the last view assigned in
-        /// the constructor.
+        /// Per instance, so each control keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public System.Enum PermissaoTela
         {

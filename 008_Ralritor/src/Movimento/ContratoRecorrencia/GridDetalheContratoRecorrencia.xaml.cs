@@ -33,7 +33,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
 
         public UIElement PrimeiroCampo => clienteComboBox;
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public RalritorEntidades Contexto;
 

@@ -56,7 +56,7 @@ namespace Ralritor.Movimento.CupomSorteio
             get { return promocaoSorteioComboBox; }
         }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public void InicializaNovo(object itemPrevio)

@@ -41,10 +41,10 @@ namespace Ralritor.Movimento.DevolucaoVenda
         }
         
         /// <summary>
-        /// Static, so every instance shares the view last taken from DetalheDevolucaoVenda in the
-        /// constructor.
+        /// Per instance, so each grid keeps the view that its own constructor took from
+        /// DetalheDevolucaoVenda.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         
         public Enum PermissaoTela

@@ -25,7 +25,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
     {
         #region Variáveis
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public Gourmet.GourmetEntidades Contexto;
         public static RalritorEntidades ContextoRalritor;
         public static bool MostraEstoqueDeItemAoIncluir;
@@ -53,7 +53,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
             ErrosValidacao = new List<string>();
 
-            // View is static, so all instances share the view taken from
+            // View is per instance, so each grid keeps the view that its own constructor took from
             // DetalheConsumoMesaComanda.
             View = DetalheConsumoMesaComanda.View;
         }

@@ -17,7 +17,7 @@ namespace Ralritor.Movimento.GourmetPedidoConsumo
     /// </summary>
     public partial class GridDetalhePedidoConsumo : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public Enum PermissaoTela
         {
             get { return Permissoes.Ralritor_Movimento_Pedido_ConsumoTL; }

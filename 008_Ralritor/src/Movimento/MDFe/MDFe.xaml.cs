@@ -22,7 +22,7 @@ namespace Ralritor.Movimento.MDFe
 	public partial class GridDetalheMDFe : UserControl, IDetalheGrid, INotifyPropertyChanged
 	{
 		public RalritorEntidades Contexto;
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 		public Enum PermissaoTela
 		{
 			get { return Permissoes.Ralritor_Movimento_MDFeTL; }

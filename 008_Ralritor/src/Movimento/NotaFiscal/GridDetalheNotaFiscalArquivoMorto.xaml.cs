@@ -12,7 +12,7 @@ namespace Ralritor.Movimento.NotaFiscal
     /// </summary>
     public partial class GridDetalheNotaFiscalArquivoMorto : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static RalritorEntidades Contexto;
 
         public GridDetalheNotaFiscalArquivoMorto(RalritorEntidades contexto)

@@ -37,7 +37,7 @@ namespace Ralritor.Movimento.Orcamento
 		#region Enums e Private Members
 
 		// Faz a view atual o objeto que representa os itens do grid.
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 
 		public Enum PermissaoTela
 		{

@@ -19,10 +19,10 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
     {
         public Enum PermissaoTela => Permissoes.Ralritor_Movimento_OrdemServicoEquipamentoTL;
         /// <summary>
-        /// Static and shared with DetalheOrdemServicoEquipamento.View; it is copied in the
-        /// constructor, so the outer detail must set its View before creating this grid.
+        /// Per instance and copied from DetalheOrdemServicoEquipamento.View in the constructor, so
+        /// the outer detail must set its View before creating this grid.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public List<string> ErrosValidacao { get; set; }

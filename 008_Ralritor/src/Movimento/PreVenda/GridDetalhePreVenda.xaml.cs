@@ -41,10 +41,10 @@ namespace Ralritor.Movimento.PreVenda
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Movimento_PreVendaTL; } }
         
         /// <summary>
-        /// The view is static, so every instance of this control shares the one from
+        /// Per instance, so each control keeps the view that its own constructor took from
         /// DetalhePreVenda.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         
         public BindingListCollectionView ViewAtual { get { return View; } }
                  

@@ -23,10 +23,10 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
     public partial class GridDetalheRomaneioDeEntrega : UserControl, IDetalheGrid, INotifyPropertyChanged
     {
         /// <summary>
-        /// Shared with every instance: it is copied from DetalheRomaneioDeEntrega.View when this
-        /// control is built, so the newest screen's view is the one all instances use.
+        /// Per instance: it is copied from DetalheRomaneioDeEntrega.View when this control is
+        /// built, so each control keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Ralritor_Movimento_RomaneioDeEntregaTL;

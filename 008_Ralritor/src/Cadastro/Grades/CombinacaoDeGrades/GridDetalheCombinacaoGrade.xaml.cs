@@ -23,7 +23,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
     public partial class GridDetalheCombinacaoDeGrades : UserControl, IDetalheGrid
     {
         private RalritorEntidades Contexto;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private List<string> _ErrosValidacao;
 
         public Enum PermissaoTela
@@ -61,8 +61,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
             InitializeComponent();
 
             ErrosValidacao = new List<string>();
-            // The view is static and is replaced by each new grid, so every instance reads
-            // whichever grid was built last.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(DataContext);
 
             // Each field row is shown only when its company parameter is exactly "S"; any other

@@ -13,9 +13,9 @@ namespace Ralritor.Cadastro.Grades.GradeCor
     public partial class GridDetalheGradeCor : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so the last constructed instance replaces it for every instance.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
 		public Enum PermissaoTela => Permissoes.Ralritor_Cadastro_Grades_GradeCorTL;

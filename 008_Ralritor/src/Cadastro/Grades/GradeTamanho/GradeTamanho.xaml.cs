@@ -19,10 +19,10 @@ namespace Ralritor.Cadastro.Grades.GradeTamanho
         #region PROPRIEDADES DA CLASSE
 
         /// <summary>
-        /// The view is static, so it is shared by every open instance of this screen; each new
-        /// instance replaces it with the default view of its own context.
+        /// Per instance, so each screen keeps the default view of its own context, set by its own
+        /// constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
         public Enum PermissaoTela { get { return (Enum)Permissoes.Ralritor_Cadastro_Grades_GradeTamanhoTL; } }
         public List<string> ErrosValidacao { get; set; }

@@ -16,9 +16,10 @@ namespace Ralritor.Cadastro.PetVet.Animal
     public partial class GridDetalheAnimal : IDetalheGrid
     {
         /// <summary>
-        /// Static copy of DetalheAnimal.View, shared by every instance of this grid.
+        /// Per-instance copy of DetalheAnimal.View, so each grid keeps the view set by its own
+        /// constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly RalritorEntidades Contexto;
 
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_PetEVetTL; } }

@@ -22,16 +22,15 @@ namespace Ralritor.Cadastro.PetVet.CorPelagem
 
         public System.Collections.Generic.List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// The view is static, so every instance of this grid shares the last view assigned in any
-        /// constructor.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual
         {
             get
             {
-                return GridDetalheCorPelagem.View;
+                return View;
             }
         }
 
@@ -61,7 +60,7 @@ namespace Ralritor.Cadastro.PetVet.CorPelagem
             this.ErrosValidacao = new List<string>();
             // The default view of the entity set is the same view the detail screen builds, so
             // both work on the same current item.
-            GridDetalheCorPelagem.View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
+            View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 
         public void InicializaNovo(object itemPrevio)

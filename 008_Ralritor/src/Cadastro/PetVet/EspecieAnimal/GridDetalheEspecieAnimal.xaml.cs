@@ -22,16 +22,15 @@ namespace Ralritor.Cadastro.PetVet.EspecieAnimal
 
         public System.Collections.Generic.List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// The view is static, so all instances of this grid share whichever view was assigned
-        /// last.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual
         {
             get
             {
-                return GridDetalheEspecieAnimal.View;
+                return View;
             }
         }
 
@@ -61,7 +60,7 @@ namespace Ralritor.Cadastro.PetVet.EspecieAnimal
             this.ErrosValidacao = new List<string>();
             // This is the same default view the detail screen positions, so both share the current
             // item.
-            GridDetalheEspecieAnimal.View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
+            View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 
         public void InicializaNovo(object itemPrevio)

@@ -16,10 +16,10 @@ namespace Ralritor.Cadastro.PetVet.RacaAnimal
     public partial class GridDetalheRacaAnimal : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every open instance of this grid shares the last view created; the most
-        /// recently constructed grid decides which view ViewAtual returns.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         private List<string> _erroValidacao;
 

@@ -22,7 +22,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cest
         /// </summary>
         public RalritorEntidades Contexto;
         public List<string> ErrosValidacao { get; set; }
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public Enum PermissaoTela
         {
             get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; }
@@ -30,7 +30,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cest
 
         public BindingListCollectionView ViewAtual
         {
-            get { return GridDetalheCest.View; }
+            get { return View; }
         }
 
         public Panel ContainerCampos

@@ -9,7 +9,7 @@ using Titanium.Controles;
 
 namespace Ralritor.Cadastro.TabelasFiscais.Cfop {
     public partial class GridDetalheCfop : IDetalheGrid {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public Enum PermissaoTela => Permissoes.Ralritor_Cadastro_SituacoesTributariasTL;
 

@@ -17,10 +17,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cnae
     {
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// Static, so every instance shares one view; the last constructed grid wins, and ViewAtual
-        /// returns that view.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public Enum PermissaoTela
         {
             get { return Permissoes.Ralritor_Cadastro_CnaeTL; }
@@ -28,7 +28,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cnae
 
         public BindingListCollectionView ViewAtual
         {
-            get { return GridDetalheCnae.View; }
+            get { return View; }
         }
 
         public Panel ContainerCampos

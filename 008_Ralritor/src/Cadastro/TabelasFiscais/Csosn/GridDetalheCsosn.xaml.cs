@@ -14,7 +14,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Csosn
     {
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; }
 
 
@@ -37,8 +37,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.Csosn
             this.ErrosValidacao = new List<string>();
 
             // This gets the default view of the same entity set DetalheCsosn already positioned,
-            // so both share one current item. The static field keeps the view from the most
-            // recently built grid.
+            // so both share one current item. The field is per instance, so each grid keeps its
+            // own.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 

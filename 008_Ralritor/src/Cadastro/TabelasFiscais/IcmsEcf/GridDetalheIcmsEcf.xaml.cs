@@ -14,7 +14,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsEcf
     {
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; }
 
 
@@ -35,7 +35,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsEcf
             this.ErrosValidacao = new List<string>();
 
             // This is the same default view that DetalheIcmsEcf positioned, so the two share the
-            // current item. The static field holds the view of the most recently built grid.
+            // current item. The field is per instance, so each grid keeps its own.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 

@@ -14,7 +14,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsNf
     {
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; }
 
 
@@ -35,7 +35,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsNf
             this.ErrosValidacao = new List<string>();
 
             // Shares the default view that DetalheIcmsNf positioned, so the current item is common
-            // to both. The static field keeps only the latest view.
+            // to both. The field is per instance, so each grid keeps its own.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 

@@ -18,9 +18,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ipi
     {
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// Static view shared by all instances; each constructor replaces it.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public Enum PermissaoTela
         {
             get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; }
@@ -28,7 +28,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ipi
  
         public BindingListCollectionView ViewAtual
         {
-            get { return GridDetalheIpi.View; }
+            get { return View; }
         }
 
         public Panel ContainerCampos

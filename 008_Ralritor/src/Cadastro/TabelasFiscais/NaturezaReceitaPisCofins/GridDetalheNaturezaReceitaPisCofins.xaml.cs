@@ -12,11 +12,11 @@ namespace Ralritor.Cadastro.TabelasFiscais.NaturezaReceitaPisCofins
     public partial class GridDetalheNaturezaReceitaPisCofins : UserControl, IDetalheGrid
 	{
         /// <summary>
-        /// Static, so every instance shares one view. The constructor copies it from
-        /// DetalheNaturezaReceitaPisCofins.View, so that field must be assigned before this grid is
-        /// built.
+        /// Per instance, so each grid keeps the view set by its own constructor. The constructor
+        /// copies it from DetalheNaturezaReceitaPisCofins.View, so that field must be assigned
+        /// before this grid is built.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public Enum PermissaoTela

@@ -19,10 +19,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofins
         }
 
         /// <summary>
-        /// Static, so every instance overwrites it, and ViewAtual reports the view of the most
-        /// recently constructed grid.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public List<string> ErrosValidacao { get; set; }
 

@@ -17,10 +17,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
     public partial class GridDetalhePisCofinsVigencia : IDetalheGrid, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
-        /// Static, so every instance of this grid shares one view; the constructor overwrites it
-        /// each time a new instance is built.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public UIElement PrimeiroCampo { get { return tituloPromocao; } }

@@ -11,7 +11,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.SubstTribMT
 {
     public partial class GridDetalheSubstTribMT : IDetalheGrid, IComponentConnector
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public new Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
 

@@ -27,7 +27,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             }
         }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
         public List<string> ErrosValidacao { get; set; }
 

@@ -42,7 +42,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
         public static bool UtilizaValidadeProduto { get; set; }
         public static bool EstaIncluindo;
         public static bool AtualizaPrecoCustoEVenda, Utiliza2Precos, Utiliza3Precos;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public BindingListCollectionView ViewAtual {
             get { return View; }

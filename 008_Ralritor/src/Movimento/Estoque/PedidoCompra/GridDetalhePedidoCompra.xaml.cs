@@ -19,10 +19,10 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
     public partial class GridDetalhePedidoCompra : UserControl, IDetalheGrid, INotifyPropertyChanged
     {
         /// <summary>
-        /// This is static, so the view is shared by every instance of this screen; each constructor
-        /// call replaces it with the view of the newest context.
+        /// Per instance, so each screen keeps the view of its own context, set by its own
+        /// constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Ralritor_Movimento_PedidoDeCompraTL;

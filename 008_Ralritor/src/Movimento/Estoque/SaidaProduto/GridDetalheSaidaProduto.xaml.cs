@@ -20,10 +20,10 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
     public partial class GridDetalheSaidaProduto : IDetalheGrid, INotifyPropertyChanged
     {
         /// <summary>
-        /// Held in a static field, so every instance of this screen shares the view taken from
+        /// Per instance, so each screen keeps the view that its own constructor took from
         /// DetalheSaidaProduto.View.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         /// <summary>
         /// Snapshot of the outflow as last read from the database, so far holding only its date.

@@ -18,10 +18,10 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
     public partial class GridDetalheTransferenciaEstoque : UserControl, IDetalheGrid, INotifyPropertyChanged
     {
         /// <summary>
-        /// This view is static, so every instance of this grid shares the same view of
-        /// DetalheTransferenciaEstoque.
+        /// Per instance, so each grid keeps the view of DetalheTransferenciaEstoque set by its own
+        /// constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public static ralritor_transferencia_estoque ItemAlterado;
 

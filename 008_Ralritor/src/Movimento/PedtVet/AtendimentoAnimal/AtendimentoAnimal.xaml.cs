@@ -26,7 +26,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 
     public partial class GridDetalheAtendimentoAnimal : IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public Enum PermissaoTela

@@ -24,7 +24,7 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Movimento_FichaClinicaPetVetTL; } }
         public List<string> ErrosValidacao { get; set; }
         private readonly RalritorEntidades Contexto;
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public ralritor_animal AnimalAtual;
 
         public UIElement PrimeiroCampo

@@ -28,7 +28,7 @@ namespace Ralritor.Movimento.SpedFiscal.ConsumoEnergia
             get { return _ErrosValidacao; }
 			set { this._ErrosValidacao = value; }
 		}
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public GridDetalheConsumoEnergia(RalritorEntidades contexto)
         {

@@ -21,8 +21,8 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
       public Enum PermissaoTela { get => Permissoes.Ralritor_Movimento_SpedContribuicoes_CreditosPisCofinsTL; }
       private List<string> _erros;
       public List<String> ErrosValidacao { get => _erros; set => _erros = value; }
-		private static BindingListCollectionView View;
-		public BindingListCollectionView ViewAtual { get { return GridDetalheCreditosDepreciacaoAmortizacao.View; } }
+		private BindingListCollectionView View;
+		public BindingListCollectionView ViewAtual { get { return View; } }
       public Panel ContainerCampos { get { return this.camposGrid; } }
       public UIElement PrimeiroCampo { get { return this.tipoBemAtivoImobilizadoComboBox; } }
 
@@ -31,16 +31,15 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
          this.Contexto = contexto;
          this.DataContext = contexto.fiscal_cred_depreciacao_amortizacao;
          this.ErrosValidacao=new List<string>();
-         // The view is static and shared, so the most recently constructed grid decides which
-         // collection every instance edits.
-         GridDetalheCreditosDepreciacaoAmortizacao.View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);              
+         // Per instance, so each grid keeps the view set by its own constructor.
+         View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);              
 			this.InitializeComponent();
 		}
 
     public void InicializaNovo(object itemPrevio)
        {
          // Cria novo Registro
-         fiscal_cred_depreciacao_amortizacao item = (fiscal_cred_depreciacao_amortizacao)GridDetalheCreditosDepreciacaoAmortizacao.View.AddNew();
+         fiscal_cred_depreciacao_amortizacao item = (fiscal_cred_depreciacao_amortizacao)View.AddNew();
          item.codi_empresa = (Int16) Login.EmpresaRegistrada.codi_empresa; 
          item.orig_credito="0";
          // Rates are percentages divided by 100 in the recalculation. When the profit regime code
@@ -50,7 +49,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
       }
     public Boolean AntesDeGravar() 
       {
-         fiscal_cred_depreciacao_amortizacao item = GridDetalheCreditosDepreciacaoAmortizacao.View.CurrentItem as fiscal_cred_depreciacao_amortizacao;
+         fiscal_cred_depreciacao_amortizacao item = View.CurrentItem as fiscal_cred_depreciacao_amortizacao;
          // Blocks saving when the base is zero or negative and sends focus back to the operation
          // value, since the base comes from that value.
          if (item.valo_bc_pis_cofins <= 0) 

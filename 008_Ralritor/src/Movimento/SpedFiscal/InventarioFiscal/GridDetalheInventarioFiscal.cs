@@ -21,7 +21,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
     {
         public ralritor_produto Produto { get; set; }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public Enum PermissaoTela

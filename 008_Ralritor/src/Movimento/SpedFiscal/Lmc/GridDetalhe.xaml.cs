@@ -24,10 +24,9 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
     public partial class GridDetalheLmc : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance of this control shares the view of the most recently built
-        /// one.
+        /// Per instance, so each control keeps the view set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         RalritorEntidades Contexto;
 
         public GridDetalheLmc(RalritorEntidades contexto)

@@ -37,7 +37,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp
     /// </summary>
     public partial class GridDetalheLmp : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         public System.Enum PermissaoTela => Permissoes.Ralritor_Movimento_SpedFiscal_LivroDeMovimentacaoDeProduto_LMPTL;

@@ -15,7 +15,7 @@ namespace Ralritor.Movimento.SpedFiscal.ServicoComunicacao
     {
         public System.Enum PermissaoTela { get { return Permissoes.Ralritor_Movimento_SpedFiscal_ServicoComunicacaoTL; } }
         public RalritorEntidades Contexto;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; } = new List<string>();
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return this.camposGrid; } }
@@ -24,8 +24,7 @@ namespace Ralritor.Movimento.SpedFiscal.ServicoComunicacao
         {
             Contexto = contexto;
             DataContext = contexto.fiscal_nf_comunicacao;
-            // The view is static, so every instance of this grid shares the view of the most
-            // recently constructed context.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = CollectionViewSource.GetDefaultView(DataContext) as BindingListCollectionView;
             InitializeComponent();
             // The supplier list only offers active relationships whose type contains "F".

@@ -38,7 +38,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
         public bool AntesDeGravar()
         {
            
-            // Reads the item through the static view, which is the same default view the outer
+            // Reads the item through this grid's view, which is the same default view the outer
             // detail control positions on the edited row.
             var d = View.CurrentItem as fiscal_venda_cartao;
 
@@ -96,10 +96,10 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
         //-------------------------------------
         private RalritorEntidades Contexto;
         /// <summary>
-        /// Static, so every instance shares the last view assigned; the default view for the same
-        /// collection is the same object.
+        /// Per instance, so each grid keeps the view set by its own constructor; the default view
+        /// for the same collection is the same object.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private List<string> hmc;
         //------------------------------------
         public GridDetalheVendasCartaoDebitoCredito(RalritorEntidades contexto)

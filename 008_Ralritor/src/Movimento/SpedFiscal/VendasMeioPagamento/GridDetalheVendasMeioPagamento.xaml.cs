@@ -25,10 +25,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
         #region Variáveis Globais
 
         /// <summary>
-        /// Static and reassigned by each new instance, so every instance shares the view of the
-        /// last context passed in.
+        /// Per instance, so each grid keeps the view of the context passed to its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private RalritorEntidades Contexto;
 
         #endregion
