@@ -17,7 +17,7 @@ namespace Titanium.Ambiente.Empresa
         public Enum PermissaoTela => Permissoes.Titanium_Ambiente_EmpresasTL;
         public List<string> ErrosValidacao { get; set; }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public UIElement PrimeiroCampo => cnpjTextBox;
         public BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;

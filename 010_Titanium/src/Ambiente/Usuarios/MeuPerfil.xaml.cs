@@ -17,7 +17,7 @@ namespace Titanium.Ambiente.Usuarios
 {
     public partial class MeuPerfil : Window
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly TitaniumEntidades Contexto;
 
         public List<string> ErrosValidacao { get; set; }

@@ -14,10 +14,10 @@ namespace Titanium.Cadastro.Agenda
     public partial class GridDetalheAgenda : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// This field is static, so it is shared by every instance. The most recently built grid
-        /// sets the view that ViewAtual returns to all of them.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private TitaniumEntidades Contexto;
 
         #region Propriedades IDetalheGrid

@@ -61,10 +61,10 @@ namespace Titanium.Cadastro.Agenda
         }
 
         /// <summary>
-        /// Static, so all instances share it. Each constructor overwrites it, and ViewAtual returns
-        /// the view set last.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual { get { return View; } }
 
         public Panel ContainerCampos { get { return camposGrid; } }

@@ -12,10 +12,10 @@ namespace Titanium.Cadastro.CentroDeCustos
     public partial class GridDetalheCentroDeCustos : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Shared through a static field with DetalheCentroDeCustos.View, so it points at the view
-        /// of the most recently opened detail screen.
+        /// Per instance and copied from the static DetalheCentroDeCustos.View, so each grid keeps
+        /// the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public GridDetalheCentroDeCustos(TitaniumEntidades contexto)
         {

@@ -15,10 +15,10 @@ namespace Titanium.Cadastro.ContaOperacional
 	public partial class GridDetalheContaOperacional : UserControl, IDetalheGrid
 	{
 		/// <summary>
-		/// Static, so the view is shared by every instance of this control; the last one
-		/// constructed decides what ViewAtual and the handlers see.
+		/// Per instance, so each control keeps the view set by its own constructor; ViewAtual and
+		/// the handlers see that view.
 		/// </summary>
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 		private readonly TitaniumEntidades Contexto;
 		public UIElement PrimeiroCampo
 		{

@@ -32,10 +32,9 @@ namespace Titanium.Cadastro.DepartamentoSetor
         public bool UtilizaSpedContribuicoes;
 
         /// <summary>
-        /// The view is static, so every instance shares it; the one created last replaces it for
-        /// all.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual
         {
             get { return View; }

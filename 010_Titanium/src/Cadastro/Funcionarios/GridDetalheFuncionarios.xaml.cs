@@ -32,10 +32,10 @@ namespace Titanium.Cadastro.Funcionarios
         public Panel ContainerCampos { get { return camposGrid; } }
 
         /// <summary>
-        /// Static view shared by every instance. Creating a new form repoints it, and all handlers
-        /// read the current item through it.
+        /// Per instance, so each form keeps the view set by its own constructor; all handlers read
+        /// the current item through it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         TitaniumEntidades Contexto;
         public GridDetalheFuncionarios(TitaniumEntidades contexto)
         {

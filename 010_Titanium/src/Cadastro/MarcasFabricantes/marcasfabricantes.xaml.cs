@@ -15,7 +15,7 @@ namespace Titanium.Cadastro.MarcasFabricantes
     {
         //Lugar onde conversar com o banco de dados.
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         /// <summary>
         /// Colocar o nome para colocar dentro das permissões lá do sistema.
         /// </summary>
@@ -56,7 +56,7 @@ namespace Titanium.Cadastro.MarcasFabricantes
             this.DataContext = contexto.geral_marca_fabricante;
             InitializeComponent();
             ErrosValidacao = new List<string>();
-            // Static field: the most recently built grid replaces the view for every instance.
+            // Per instance, so each grid keeps the view set by its own constructor.
             View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(this.DataContext);
         }
 

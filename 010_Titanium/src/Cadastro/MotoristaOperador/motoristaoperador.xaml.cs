@@ -14,7 +14,7 @@ namespace Titanium.Cadastro.MotoristaOperador
     {
         //Lugar onde conversar com o banco de dados.
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private TitaniumEntidades Contexto;
 
         /// <summary>

@@ -19,10 +19,9 @@ namespace Titanium.Cadastro.PontoAcesso
     public partial class GridDetalhePontoAcesso : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// The view is static, so every instance of this form shares the view of the last one
-        /// constructed.
+        /// Per instance, so each form keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private TitaniumEntidades Contexto;
         private bool VariavelDeAmbienteAlterada;
         private List<string> le;

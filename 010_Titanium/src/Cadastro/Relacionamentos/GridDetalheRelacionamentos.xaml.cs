@@ -30,7 +30,7 @@ namespace Titanium.Cadastro.Relacionamentos
           public BindingListCollectionView ViewAtual { get { return View; } }
           public Panel ContainerCampos { get { return camposGrid; } }
 
-          private static BindingListCollectionView View;
+          private BindingListCollectionView View;
           private TitaniumEntidades Contexto;
 
           #endregion
@@ -38,8 +38,9 @@ namespace Titanium.Cadastro.Relacionamentos
           public GridDetalheRelacionamentos(TitaniumEntidades contexto)
           {
                ErrosValidacao = new List<string>();
-               // The view is static, so every instance shares the list's current view; with no detail
-               // open (the agenda update), the grid builds its own over the context, as the carriers' do.
+               // Per instance, so each grid keeps the list's current view taken here; with no
+               // detail open (the agenda update), the grid builds its own over the context, as the
+               // carriers' do.
                View = DetalheRelacionamentos.View ?? (BindingListCollectionView)CollectionViewSource.GetDefaultView(contexto.geral_relacionamento);
                Contexto = contexto;
                InitializeComponent();              

@@ -33,7 +33,7 @@ namespace Titanium.Cadastro.SafraEspecieSemente
             get { return Permissoes.Titanium_Cadastro_Safras_Especies_SementesTL; }
         }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
 
         public System.Collections.Generic.List<string> ErrosValidacao

@@ -13,10 +13,9 @@ namespace Titanium.Cadastro.SafraEspecieSemente
     public partial class GridDetalheSafra : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance shares one view; the last constructed grid overwrites it for
-        /// all of them.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public System.Enum PermissaoTela
         {

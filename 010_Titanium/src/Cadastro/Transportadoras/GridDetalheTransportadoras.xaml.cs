@@ -22,10 +22,10 @@ namespace Titanium.Cadastro.Transportadoras {
         public Panel ContainerCampos => camposGrid;
 
         /// <summary>
-        /// Static field: every instance shares one view, and each new instance overwrites it with
-        /// the default view of its own context's set.
+        /// Per instance, so each grid keeps the default view of its own context's set, set by its
+        /// own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly TitaniumEntidades Contexto;
 
         /// <summary>

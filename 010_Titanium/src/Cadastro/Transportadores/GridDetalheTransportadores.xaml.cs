@@ -22,7 +22,7 @@ namespace Titanium.Cadastro.Transportadores
 {
     public partial class GridDetalheTransportadores : UserControl, IDetalheGrid, System.Windows.Markup.IComponentConnector
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         
         private readonly TitaniumEntidades Contexto;
 

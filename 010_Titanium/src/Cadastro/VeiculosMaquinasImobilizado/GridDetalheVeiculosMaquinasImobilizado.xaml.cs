@@ -13,10 +13,10 @@ namespace Titanium.Cadastro.VeiculosMaquinasImobilizado
 	{
 		private TitaniumEntidades Contexto;
 		/// <summary>
-		/// Static and copied from the outer detail screen, so every instance shares whichever view
-		/// was opened last.
+		/// Per instance and copied from the outer detail screen, so each grid keeps the view set by
+		/// its own constructor.
 		/// </summary>
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 		public Enum PermissaoTela => Permissoes.Titanium_Cadastro_VeiculosMaquinasTL;
 		public List<string> ErrosValidacao { get; set; }
 		public UIElement PrimeiroCampo => nomeTextBox;

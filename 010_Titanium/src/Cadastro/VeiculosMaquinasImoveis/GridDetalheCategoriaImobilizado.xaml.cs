@@ -15,10 +15,10 @@ namespace Titanium.Cadastro.VeiculosMaquinasImoveis
     public partial class GridDetalheCategoriaImobilizado : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Static and copied from DetalheCategoriaImobilizado.View, so that view must be set before
-        /// this grid is constructed.
+        /// Per instance and copied from DetalheCategoriaImobilizado.View, so that view must be set
+        /// before this grid is constructed.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public TitaniumEntidades Contexto;
 
         public System.Enum PermissaoTela

@@ -14,10 +14,10 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
     public partial class GridDetalheVendedoresRepresentantes : IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance shares the last view assigned; the detail grid and the detail
-        /// window both point it at the same default view of the entity set.
+        /// Per instance, so each grid keeps the view set by its own constructor; the detail grid
+        /// and the detail window both point at the same default view of the entity set.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private TitaniumEntidades Contexto;
 
         public Enum PermissaoTela

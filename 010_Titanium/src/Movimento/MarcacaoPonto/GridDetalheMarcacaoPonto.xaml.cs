@@ -13,7 +13,7 @@ namespace Titanium.Movimento.MarcacaoPonto
     public partial class GridDetalheMarcacaoPonto : UserControl, IDetalheGrid
     {
         
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public GridDetalheMarcacaoPonto(TitaniumEntidades contexto)
 

@@ -9,7 +9,7 @@ namespace Titanium.Cadastro.TabelasBase.Cargos
 {
     public partial class GridDetalheCargos : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public TitaniumEntidades Contexto;
 
         public System.Enum PermissaoTela

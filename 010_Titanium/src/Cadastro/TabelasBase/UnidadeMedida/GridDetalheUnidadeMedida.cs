@@ -16,10 +16,10 @@ namespace Titanium.Cadastro.TabelasBase.UnidadeMedida
         public List<string> ErrosValidacao { get; set; }
 
         /// <summary>
-        /// Static, so every instance shares one view and each new grid replaces it; ViewAtual
-        /// returns the view of the most recently built grid.
+        /// Per instance, so each grid keeps the view set by its own constructor, and ViewAtual
+        /// returns it.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual
         {
             get { return View; }
