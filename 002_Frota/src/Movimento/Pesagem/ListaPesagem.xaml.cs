@@ -25,10 +25,10 @@ namespace Frota.Movimento.Pesagem
 
         private const string Titulo = "Tickets de Pesagem";
         /// <summary>
-        /// The context is static, so each new instance replaces the one shared by every open list.
-        /// SaveChanges in the cancel handler commits through whichever context was created last.
+        /// Each instance owns its context, also handed to its ListaBase, so SaveChanges in the
+        /// cancel handler commits through the context that holds the selected ticket.
         /// </summary>
-        private static FrotaEntidades Contexto;
+        private FrotaEntidades Contexto;
         private Func<object, Boolean> _filtro;
 
         #endregion
