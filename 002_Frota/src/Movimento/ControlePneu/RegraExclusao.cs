@@ -32,8 +32,8 @@ namespace Frota.Movimento.ControlePneu
             // warning each, ending in a blank line.
             foreach (frota_movimentacao_pneu item in new FrotaEntidades(Login.ConexaoStringFrota).frota_movimentacao_pneu.Where(p => p.codi_motorista == itemDoCadastro.codi_motorista_operador))
             {
-                // .Value throws if a matching movement has no date.
-                Mensagens += "Motorista esta sendo usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + " de " + item.data_movimentacao_pneu.Value.ToShortDateString() + ".\n\n";
+                // A matching movement with no date is listed without it.
+                Mensagens += "Motorista esta sendo usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + (item.data_movimentacao_pneu.HasValue ? " de " + item.data_movimentacao_pneu.Value.ToShortDateString() : "") + ".\n\n";
             }
             return Mensagens;
         }
@@ -47,7 +47,7 @@ namespace Frota.Movimento.ControlePneu
             var Mensagens = "";
             foreach (frota_movimentacao_pneu item in new FrotaEntidades(Login.ConexaoStringFrota).frota_movimentacao_pneu.Where(p => p.codi_veiculo_maquina == itemDoCadastro.codi_veiculo_maquina))
             {
-                Mensagens += "VEÍCULO/MÁQUINA usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + " de " + item.data_movimentacao_pneu.Value.ToShortDateString() + ".\n\n";
+                Mensagens += "VEÍCULO/MÁQUINA usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + (item.data_movimentacao_pneu.HasValue ? " de " + item.data_movimentacao_pneu.Value.ToShortDateString() : "") + ".\n\n";
             }
             return Mensagens;
         }
@@ -64,7 +64,7 @@ namespace Frota.Movimento.ControlePneu
             var Mensagens = "";
             foreach (frota_movimentacao_pneu item in new FrotaEntidades(Login.ConexaoStringFrota).frota_movimentacao_pneu.Where(p => p.codi_pneu == itemDoCadastro.codi_pneu))
             {
-                Mensagens += "PNEU usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + " de " + item.data_movimentacao_pneu.Value.ToShortDateString() + ".\n\n";
+                Mensagens += "PNEU usado na Movimentação de Pneu nº  " + item.codi_movimentacao_pneu + (item.data_movimentacao_pneu.HasValue ? " de " + item.data_movimentacao_pneu.Value.ToShortDateString() : "") + ".\n\n";
             }
             return Mensagens;
         }

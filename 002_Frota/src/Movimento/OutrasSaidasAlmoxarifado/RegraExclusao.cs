@@ -30,7 +30,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
                 // and deletion is allowed.
                 foreach (var i in x)
                     mensagemErros += "DESTINAÇÃO usada em Outra Saída do Almoxarifado nº " + i.codi_outra_saida_almoxarifado
-                                                                            + " de " + i.data_outra_saida_almoxarifado.Value.ToShortDateString() + ".\n";
+                                                                            + (i.data_outra_saida_almoxarifado.HasValue ? " de " + i.data_outra_saida_almoxarifado.Value.ToShortDateString() : "") + ".\n";
 
                 return mensagemErros;
 

@@ -34,8 +34,8 @@ namespace Frota.Movimento.PedidoVendaMadeira
             var buscaFrota_pedido_venda_madeira = new Frota.FrotaEntidades(Login.ConexaoStringFrota).frota_pedido_venda_madeira.Where(p => p.codi_relacionamento == relacionamento.codi_relacionamento);
             foreach (frota_pedido_venda_madeira f in buscaFrota_pedido_venda_madeira)
             {
-                // One line per referencing order. Value throws if an order has no date.
-                erro += "Relacionamento usado no Pedido de Venda nº " + f.nume_pedido_venda + " de " + f.data_pedido_venda.Value.ToShortDateString() + ".\n";
+                // One line per referencing order; an order with no date is listed without it.
+                erro += "Relacionamento usado no Pedido de Venda nº " + f.nume_pedido_venda + (f.data_pedido_venda.HasValue ? " de " + f.data_pedido_venda.Value.ToShortDateString() : "") + ".\n";
             }
 
             return erro;
@@ -53,7 +53,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             var buscaFrota_pedido_venda_madeira = new Frota.FrotaEntidades(Login.ConexaoStringFrota).frota_pedido_venda_madeira.Where(p => p.codi_vendedor_representante == vendedorRepresentante.codi_vendedor_representante);
             foreach (frota_pedido_venda_madeira f in buscaFrota_pedido_venda_madeira)
             {
-                erro += "Vendedor/Representante usado no Pedido de Venda nº " + f.nume_pedido_venda + " de " + f.data_pedido_venda.Value.ToShortDateString() + ".\n";
+                erro += "Vendedor/Representante usado no Pedido de Venda nº " + f.nume_pedido_venda + (f.data_pedido_venda.HasValue ? " de " + f.data_pedido_venda.Value.ToShortDateString() : "") + ".\n";
             }
 
             return erro;

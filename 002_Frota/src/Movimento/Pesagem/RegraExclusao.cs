@@ -31,9 +31,9 @@ namespace Frota.Movimento.Pesagem
 				    where p.codi_especie == itemDoCadastro.codi_especie
 				    select p)
 					{
-						// data_hora_entrada is read with .Value, so a ticket with no entry time
-						// throws while the message is built.
-						resultado = resultado + "Espécie usada no Ticket de Pesagem nº  " + p.codi_pesagem + " de " + p.data_hora_entrada.Value.ToShortDateString() + ".\n\n";
+						// data_hora_entrada is nullable, so a ticket with no entry time is listed
+						// without its date.
+						resultado = resultado + "Espécie usada no Ticket de Pesagem nº  " + p.codi_pesagem + (p.data_hora_entrada.HasValue ? " de " + p.data_hora_entrada.Value.ToShortDateString() : "") + ".\n\n";
 					}
 					return resultado;
 				}
@@ -53,7 +53,7 @@ namespace Frota.Movimento.Pesagem
 					where p.codi_transportador == itemDoCadastro.codi_transportador
 					select p)
 					{
-						resultado = resultado + "Motorista usado no Ticket de Pesagem nº  " + p.codi_pesagem + " de " + p.data_hora_entrada.Value.ToShortDateString() + ".\n\n";
+						resultado = resultado + "Motorista usado no Ticket de Pesagem nº  " + p.codi_pesagem + (p.data_hora_entrada.HasValue ? " de " + p.data_hora_entrada.Value.ToShortDateString() : "") + ".\n\n";
 					}
 					return resultado;
 				}

@@ -45,9 +45,8 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
             // manifest produces its own line.
             foreach (var itemPesquisado in lstRomaneioCargaMadeira)
             {
-                // Assumes every manifest linked to the carrier has a date; a null date throws at
-                // .Value instead of producing a line.
-                mensagemRetorno += "Transportador usado no Romaneio de Carga p/ Atacado nº " + itemPesquisado.nume_romaneio_carga_madeira + " de " + itemPesquisado.data_romaneio_carga_madeira.Value.ToShortDateString() + ".\n";
+                // A manifest linked to the carrier with no date is listed without it.
+                mensagemRetorno += "Transportador usado no Romaneio de Carga p/ Atacado nº " + itemPesquisado.nume_romaneio_carga_madeira + (itemPesquisado.data_romaneio_carga_madeira.HasValue ? " de " + itemPesquisado.data_romaneio_carga_madeira.Value.ToShortDateString() : "") + ".\n";
             }
 
             return mensagemRetorno;

@@ -21,8 +21,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
 
                 var itemDoCadastro = itemAVerificar as Titanium.geral_motorista_operador;
 
-                // Every match must have data_manutencao set, since Value on a null date throws and
-                // aborts the whole check.
+                // A match with no data_manutencao is listed without its date.
                 string menssagem = "";
                 // A fresh context per check; the query reaches the database only when the foreach
                 // enumerates it.
@@ -37,7 +36,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                     "Motorista usado na Saída do Almoxarifado p/ Veículos/Máquinário nº "
 
                         //Pega as informações no item que estamos usando como referência
-                        + item.codi_manutencao + " de " + item.data_manutencao.Value.ToShortDateString() + ".\n";
+                        + item.codi_manutencao + (item.data_manutencao.HasValue ? " de " + item.data_manutencao.Value.ToShortDateString() : "") + ".\n";
 
                 //Chegando aqui o método retornara as mensagens criadas
                 return menssagem;
@@ -67,7 +66,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                     "Veículo/máquina usado na Saída Almoxarifado p/ Veículo/Maquinário nº " +
 
                         //Pega as informações no item que estamos usando como referência
-                        item.codi_manutencao + " de " + item.data_manutencao.Value.ToShortDateString() + ".\n";
+                        item.codi_manutencao + (item.data_manutencao.HasValue ? " de " + item.data_manutencao.Value.ToShortDateString() : "") + ".\n";
 
                 //Chegando aqui o método retornara as mensagens criadas
                 return menssagem;

@@ -33,7 +33,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
             // Each matching sale adds one line ending in a newline, so two sales give a two-line
             // message.
             foreach (var itemDeEstoque in contexto.frota_venda_almoxarifado.Where(p => p.codi_relacionamento == itemDoCadastro.codi_relacionamento).ToList())
-                erroDeExclusao += "Relacionamento usado na Venda do Almoxarifado nº " + itemDeEstoque.codi_venda_almoxarifado + " de " + itemDeEstoque.data_venda_almoxarifado.Value.ToShortDateString() + ".\n";
+                erroDeExclusao += "Relacionamento usado na Venda do Almoxarifado nº " + itemDeEstoque.codi_venda_almoxarifado + (itemDeEstoque.data_venda_almoxarifado.HasValue ? " de " + itemDeEstoque.data_venda_almoxarifado.Value.ToShortDateString() : "") + ".\n";
 
             return erroDeExclusao;
         }

@@ -27,9 +27,9 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
 
                 foreach (var item in entradaCombustivel)
                 {
-                    // data_entrada_combustivel is nullable and .Value throws for an entry saved
-                    // without a date.
-                    erro = erro + "Bomba de Combustível usada no lançto de Entrada de Combustível nº " + item.codi_entrada_combustivel + " de " + item.data_entrada_combustivel.Value.ToShortDateString() +".\n";
+                    // data_entrada_combustivel is nullable, so an entry saved without a date is
+                    // listed without it.
+                    erro = erro + "Bomba de Combustível usada no lançto de Entrada de Combustível nº " + item.codi_entrada_combustivel + (item.data_entrada_combustivel.HasValue ? " de " + item.data_entrada_combustivel.Value.ToShortDateString() : "") +".\n";
                 }
                 return erro;
 
@@ -52,7 +52,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
 
                 foreach (var item in entradaCombustivel)
                 {
-                    erro = erro + "Fornecedor em uso no lançto de Entrada nº " + item.codi_entrada_combustivel + " de " + item.data_entrada_combustivel.Value.ToShortDateString()+ ".\n";
+                    erro = erro + "Fornecedor em uso no lançto de Entrada nº " + item.codi_entrada_combustivel + (item.data_entrada_combustivel.HasValue ? " de " + item.data_entrada_combustivel.Value.ToShortDateString() : "")+ ".\n";
                 }
                 return erro;
 

@@ -28,7 +28,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 											.Aggregate(
 													retorno, (current, registroEncontrado) => current +
 																					 ("Bomba de Combustível usada no lançto de Outras Saídas de Combustíveis nº " +
-																					 registroEncontrado.codi_outra_saida_combustivel + " de " + registroEncontrado.data_outra_saida_combustivel.Value.ToShortDateString() + ".\n"));
+																					 registroEncontrado.codi_outra_saida_combustivel + (registroEncontrado.data_outra_saida_combustivel.HasValue ? " de " + registroEncontrado.data_outra_saida_combustivel.Value.ToShortDateString() : "") + ".\n"));
 
 				return retorno;
 			}
@@ -53,7 +53,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
                                             .Aggregate(
                                                     retorno, (current, registroEncontrado) => current +
                                                                                      ("Destinação de Combustível usada no lançto de Outras Saídas de Combustíveis nº " +
-                                                                                     registroEncontrado.codi_outra_saida_combustivel + " de " + registroEncontrado.data_outra_saida_combustivel.Value.ToShortDateString() + ".\n"));
+                                                                                     registroEncontrado.codi_outra_saida_combustivel + (registroEncontrado.data_outra_saida_combustivel.HasValue ? " de " + registroEncontrado.data_outra_saida_combustivel.Value.ToShortDateString() : "") + ".\n"));
 
                 return retorno;
             }

@@ -37,8 +37,8 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
             FrotaEntidades Contexto = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
             foreach (var item in Contexto.frota_venda_combustivel.Where(p => p.codi_bomba_combustivel == itemDoCadastro.codi_bomba_combustivel))
             {
-                // Value throws if a matching sale has no date.
-                r += "Bomba de Combustível usada no lançto de Venda de Combustível nº " + item.codi_venda_combustivel + " de " + item.data_venda_combustivel.Value.ToShortDateString() + ".\n";
+                // A matching sale with no date is listed without it.
+                r += "Bomba de Combustível usada no lançto de Venda de Combustível nº " + item.codi_venda_combustivel + (item.data_venda_combustivel.HasValue ? " de " + item.data_venda_combustivel.Value.ToShortDateString() : "") + ".\n";
             }
 
             return r;
@@ -59,7 +59,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
             FrotaEntidades Contexto = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
             foreach (var item in Contexto.frota_venda_combustivel.Where(p => p.codi_relacionamento == itemDoCadastro.codi_relacionamento))
             {
-                r += "Relacionamento em uso no lançto de Venda nº " + item.codi_venda_combustivel + " de " + item.data_venda_combustivel.Value.ToShortDateString() + ".\n";
+                r += "Relacionamento em uso no lançto de Venda nº " + item.codi_venda_combustivel + (item.data_venda_combustivel.HasValue ? " de " + item.data_venda_combustivel.Value.ToShortDateString() : "") + ".\n";
             }
 
             return r;
