@@ -153,7 +153,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
             // writes the stock changes and the deletion together.
             foreach (var item in itens)
             {                                                                                         
-                Almoxarifado.GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, objetoRetorno.codi_almoxarifado.Value, (short)item.codi_peca_reposicao.Value, data.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA");
+                Almoxarifado.GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(ListaBaseTela.Contexto as FrotaEntidades, objetoRetorno.codi_almoxarifado.Value, (short)item.codi_peca_reposicao.Value, data.Value, item.qtde_peca.Value, item.cust_total.Value, "OUTRASAIDA");
             }
 
             (ListaBaseTela.Contexto as FrotaEntidades).frota_outra_saida_almoxarifado.DeleteObject((frota_outra_saida_almoxarifado)ListaBaseTela.ItemSelecionado);
