@@ -139,7 +139,7 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
 			foreach (var subItem in listaItens)
 			{
 				//Volta a quantidade utilizada ao estoque
-				GerenciadorEstoqueDefensivoFertilizante.AtualizaEstoque(Contexto, (short)subItem.codi_defensivo_fertilizante.Value, dataSaida.Value, subItem.qtde_saida.Value, subItem.cust_total.Value, "SAIDA");
+				GerenciadorEstoqueDefensivoFertilizante.AtualizaEstoque((FrotaEntidades)ListaBaseTela.Contexto, (short)subItem.codi_defensivo_fertilizante.Value, dataSaida.Value, subItem.qtde_saida.Value, subItem.cust_total.Value, "SAIDA");
 			}
             ((FrotaEntidades)ListaBaseTela.Contexto).frota_saida_defensivo_fertilizante.DeleteObject(ListaBaseTela.ItemSelecionado as frota_saida_defensivo_fertilizante);
             ListaBaseTela.Contexto.SaveChanges();
