@@ -17,9 +17,9 @@ namespace Cash.Movimento.ContaComissao
 			                                       		var contexto = new CashEntidades(Login.ConexaoStringCash);
 			                                       		var listaLanctoComissao = contexto.cash_conta_comissao.Where(
 			                                       				p => p.codi_vendedor_representante == cadastroVerificar.codi_vendedor_representante);
-			                                       		// data_movimento.Value is read for every linked
-			                                       		// entry, so a linked entry must have a date.
-			                                       		return listaLanctoComissao.Aggregate("", (current, lanctoVinculado) => current + ("Este Vendedor/Representante está vinculado ao lançamento de Comissão de Vendedores nº " + lanctoVinculado.codi_conta_comissao + " de " + lanctoVinculado.data_movimento.Value.ToShortDateString() + ".\n"));
+			                                       		// A linked entry with no data_movimento is listed
+			                                       		// without its date.
+			                                       		return listaLanctoComissao.Aggregate("", (current, lanctoVinculado) => current + ("Este Vendedor/Representante está vinculado ao lançamento de Comissão de Vendedores nº " + lanctoVinculado.codi_conta_comissao + (lanctoVinculado.data_movimento.HasValue ? " de " + lanctoVinculado.data_movimento.Value.ToShortDateString() : "") + ".\n"));
 			                                       	});
 		}
 	}

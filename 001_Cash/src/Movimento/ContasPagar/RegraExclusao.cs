@@ -33,11 +33,10 @@ namespace Cash.Movimento.ContasPagar
                     // Aggregate.
                     var contasReceberdoRelacionamento = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar.Where(p => p.codi_relacionamento == relacionamento.codi_relacionamento);
 
-                    // data_emissao must have a value for every linked bill; a null date makes
-                    // .Value throw instead of producing a message. For bill 15 issued 3/2 the line
-                    // reads "... nº 15 de 03/02/...", with the date in the current culture's short
-                    // format.
-                    return contasReceberdoRelacionamento.Aggregate("", (current, contaReceberdoRelacionamento) => current + ("Este relacionamento é Cliente do Contas a Pagar nº " + contaReceberdoRelacionamento.codi_conta_pagar + " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() + "." + '\n'));
+                    // A linked bill with no data_emissao is listed without its date. For bill 15
+                    // issued 3/2 the line reads "... nº 15 de 03/02/...", with the date in the
+                    // current culture's short format.
+                    return contasReceberdoRelacionamento.Aggregate("", (current, contaReceberdoRelacionamento) => current + ("Este relacionamento é Cliente do Contas a Pagar nº " + contaReceberdoRelacionamento.codi_conta_pagar + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + "." + '\n'));
                 }
 
                 return "";
@@ -54,7 +53,7 @@ namespace Cash.Movimento.ContasPagar
 
                     // Reading cash_conta_pagar goes through the navigation property of each
                     // apportionment row.
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Esta Conta está  no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Esta Conta está  no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";
@@ -69,7 +68,7 @@ namespace Cash.Movimento.ContasPagar
 
                     var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_centro_custo == cadastroVerificar.codi_centro_custo);
 
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";
@@ -85,7 +84,7 @@ namespace Cash.Movimento.ContasPagar
                     // An empty result gives "", which lets the deletion go on.
                     var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar.Where(p => p.codi_carteira_cobranca == cadastroVerificar.codi_carteira_cobranca);
 
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Carteira de Cobrança usada no  Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() + "." + '\n')); ;
+                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Carteira de Cobrança usada no  Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";

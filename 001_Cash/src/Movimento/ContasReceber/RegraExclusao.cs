@@ -36,7 +36,7 @@ namespace Cash.Movimento.ContasReceber
             return Titanium.Login.ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber
                     .Where(p => p.codi_relacionamento == codigoCadastroExcluir)
-                    .Aggregate("", (current, contaReceberdoRelacionamento) => current + "Este relacionamento é Cliente do Contas a Receber nº " + contaReceberdoRelacionamento.codi_conta_receber + " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() + ".\n"));
+                    .Aggregate("", (current, contaReceberdoRelacionamento) => current + "Este relacionamento é Cliente do Contas a Receber nº " + contaReceberdoRelacionamento.codi_conta_receber + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + ".\n"));
         }
         /// <summary>
         /// Looks at the allocation lines of receivables, so one receivable with two lines for the
@@ -47,8 +47,8 @@ namespace Cash.Movimento.ContasReceber
             if(!(itemAVerificar is cash_conta_operacional)) return "";
 
             var cadastroVerificar = itemAVerificar as cash_conta_operacional;
-            // The issue date comes through the allocation's parent receivable, and a null date
-            // throws instead of producing text.
+            // The issue date comes through the allocation's parent receivable; a null date is
+            // left out of the text.
             return Titanium.Login
                 .ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber_rateio
@@ -56,8 +56,8 @@ namespace Cash.Movimento.ContasReceber
                     .Aggregate("",
                         (current, lancamentoVinculado) =>
                             current + "Esta Conta está  no Rateio do Contas a Receber nº " +
-                            lancamentoVinculado.codi_conta_receber + " de " +
-                            lancamentoVinculado.cash_conta_receber.data_emissao.Value.ToShortDateString() +
+                            lancamentoVinculado.codi_conta_receber +
+                            (lancamentoVinculado.cash_conta_receber.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_receber.data_emissao.Value.ToShortDateString() : "") +
                             ".\n"));
         }
         private static string CentroCustoEstaNoRateio(object itemAVerificar)
@@ -72,8 +72,8 @@ namespace Cash.Movimento.ContasReceber
                     .Aggregate("",
                         (current, lancamentoVinculado) =>
                             current + "Este Centro de Custos está no Rateio do Contas a Receber nº " +
-                            lancamentoVinculado.codi_conta_receber + " de " +
-                            lancamentoVinculado.cash_conta_receber.data_emissao.Value.ToShortDateString() +
+                            lancamentoVinculado.codi_conta_receber +
+                            (lancamentoVinculado.cash_conta_receber.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_receber.data_emissao.Value.ToShortDateString() : "") +
                             ".\n"));
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace Cash.Movimento.ContasReceber
             return Titanium.Login.ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber
                     .Where(p => p.codi_carteira_cobranca == cadastroVerificar.codi_carteira_cobranca)
-                    .Aggregate("", (current, lancamentoVinculado) => current + "Carteira de Cobrança usada no  Contas a Receber nº " + lancamentoVinculado.codi_conta_receber + " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() + ".\n"));
+                    .Aggregate("", (current, lancamentoVinculado) => current + "Carteira de Cobrança usada no  Contas a Receber nº " + lancamentoVinculado.codi_conta_receber + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + ".\n"));
         }
     }
 }
