@@ -31,8 +31,8 @@ namespace Dalvatec.Movimento.EntradaToras
                     .Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Relacionamento é FORNECEDOR na Entrada de Toras nº " +
-                            movimentoAoCadastro.codi_entrada_tora + " de " +
-                            movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() + ".\n");
+                            movimentoAoCadastro.codi_entrada_tora +
+                            (movimentoAoCadastro.data_entrada_tora.HasValue ? " de " + movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() : "") + ".\n");
                 return sAggregate;
             });
             #endregion
@@ -49,8 +49,8 @@ namespace Dalvatec.Movimento.EntradaToras
                     .Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Veículo/máquina usado na Entrada de Toras nº " +
-                            movimentoAoCadastro.codi_entrada_tora + " de " +
-                            movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() + ".\n");
+                            movimentoAoCadastro.codi_entrada_tora +
+                            (movimentoAoCadastro.data_entrada_tora.HasValue ? " de " + movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() : "") + ".\n");
                 return sAggregate;
             });
             #endregion
@@ -67,8 +67,8 @@ namespace Dalvatec.Movimento.EntradaToras
                     .Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Pátio/Estoque usado na Entrada de Toras n.º " +
-                            movimentoAoCadastro.codi_entrada_tora + " de " +
-                            movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() + ".\n");
+                            movimentoAoCadastro.codi_entrada_tora +
+                            (movimentoAoCadastro.data_entrada_tora.HasValue ? " de " + movimentoAoCadastro.data_entrada_tora.Value.ToShortDateString() : "") + ".\n");
                 return sAggregate;
             });
             #endregion

@@ -24,9 +24,9 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
                     mensagemValida = "";
                     foreach (var item in contexto.dalvatec_outra_entrada_madeira_serrada.Where(p => p.codi_patio_estoque_madeira_serrada == itemDoCadastro.codi_patio_estoque_madeira_serrada))
                     {
-                        // Value assumes every receipt has a date. A null date would throw.
+                        // A receipt with no date is listed without it.
                         mensagemValida += "Pátio/Estoque usado em Outras Entradas de Madeira Serrada nº " + item.codi_outra_entrada_madeira_serrada +
-                                          " de " + item.data_outra_entrada.Value.ToShortDateString() + ".\n";
+                                          (item.data_outra_entrada.HasValue ? " de " + item.data_outra_entrada.Value.ToShortDateString() : "") + ".\n";
                     }
                 }
                 return mensagemValida;

@@ -36,9 +36,9 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
 
                 foreach (var item in outrasSaidasMadeiraSerrada)
                 {
-                    // Value throws if a shipment of this yard has no date.
+                    // A shipment of this yard with no date is listed without it.
                     mensagem += "Pátio/Estoque usado em Outras Saídas de Madeira Serrada nº " + item.codi_outra_saida_madeira_serrada +
-                               " de " + item.data_outra_saida.Value.ToShortDateString() + ".\n";
+                               (item.data_outra_saida.HasValue ? " de " + item.data_outra_saida.Value.ToShortDateString() : "") + ".\n";
                 }
                 return mensagem;
             });

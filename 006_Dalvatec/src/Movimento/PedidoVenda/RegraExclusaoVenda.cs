@@ -26,9 +26,9 @@ namespace Dalvatec.Movimento.PedidoVenda
 
                 foreach (dalvatec_pedido_venda_atacado pedidoVenda in contexto.dalvatec_pedido_venda_atacado.Where(p => p.codi_relacionamento == relacionamento.codi_relacionamento))
                 {
-                    // Adds one line per referencing order; .Value assumes every matching order has
-                    // a date, otherwise it throws.
-                    mensagemRetorno += "Relacionamento usado no Pedido de Venda n.º " + pedidoVenda.nume_pedido_venda + " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() + ".\n";
+                    // Adds one line per referencing order; an order with no date is listed without
+                    // it.
+                    mensagemRetorno += "Relacionamento usado no Pedido de Venda n.º " + pedidoVenda.nume_pedido_venda + (pedidoVenda.data_pedido_venda.HasValue ? " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() : "") + ".\n";
                 }
 
                 return mensagemRetorno;
@@ -47,7 +47,7 @@ namespace Dalvatec.Movimento.PedidoVenda
                 // Matched by payment method key; one message line per order that uses it.
                 foreach (dalvatec_pedido_venda_atacado pedidoVenda in contexto.dalvatec_pedido_venda_atacado.Where(p => p.codi_forma_pagamento == formaPagamento.codi_forma_pagamento))
                 {
-                    mensagemRetorno += "Forma de pagamento usada no Pedido de Venda nº " + pedidoVenda.nume_pedido_venda + " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() + ".\n";
+                    mensagemRetorno += "Forma de pagamento usada no Pedido de Venda nº " + pedidoVenda.nume_pedido_venda + (pedidoVenda.data_pedido_venda.HasValue ? " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() : "") + ".\n";
                 }
 
                 return mensagemRetorno;
@@ -67,7 +67,7 @@ namespace Dalvatec.Movimento.PedidoVenda
                 // the rep.
                 foreach (dalvatec_pedido_venda_atacado pedidoVenda in contexto.dalvatec_pedido_venda_atacado.Where(p => p.codi_vendedor_representante == vendedorRepresentante.codi_vendedor_representante))
                 {
-                    mensagemRetorno += "Vendedor/Representante usado no Pedido de Venda nº " + pedidoVenda.nume_pedido_venda + " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() + ".\n";
+                    mensagemRetorno += "Vendedor/Representante usado no Pedido de Venda nº " + pedidoVenda.nume_pedido_venda + (pedidoVenda.data_pedido_venda.HasValue ? " de " + pedidoVenda.data_pedido_venda.Value.ToShortDateString() : "") + ".\n";
                 }
 
                 return mensagemRetorno;

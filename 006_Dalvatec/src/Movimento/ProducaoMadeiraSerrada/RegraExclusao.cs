@@ -31,8 +31,8 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                     foreach (var itemFilho in (new DalvatecEntidades(Titanium.Login.ConexaoStringDalvatec))
                         .dalvatec_producao_madeira_serrada.Where(p => p.codi_serraria_producao == itemDoCadastro.codi_serraria_producao))
                     {
-                        // Value throws if an entry using this sawmill has no production date.
-                        mensagemRetorno += "Serraria usada na Produção de Madeira Serrada nº " + itemFilho.codi_producao_madeira_serrada.ToString() + " de " + itemFilho.data_producao_madeira_serrada.Value.ToShortDateString() + ".\n";
+                        // An entry using this sawmill with no production date is listed without it.
+                        mensagemRetorno += "Serraria usada na Produção de Madeira Serrada nº " + itemFilho.codi_producao_madeira_serrada.ToString() + (itemFilho.data_producao_madeira_serrada.HasValue ? " de " + itemFilho.data_producao_madeira_serrada.Value.ToShortDateString() : "") + ".\n";
                     }
 
                     return mensagemRetorno;
@@ -52,8 +52,8 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                     foreach (var itemFilho in (new DalvatecEntidades(Titanium.Login.ConexaoStringDalvatec))
                         .dalvatec_producao_madeira_serrada.Where(p => p.codi_turno_producao == itemDoCadastro.codi_turno_producao))
                     {
-                        // As with the sawmill, a null production date throws here.
-                        mensagemRetorno += "Turno usado na Produção de Madeira Serrada nº " + itemFilho.codi_producao_madeira_serrada.ToString() + " de " + itemFilho.data_producao_madeira_serrada.Value.ToShortDateString() + ".\n";
+                        // As with the sawmill, a null production date is left out.
+                        mensagemRetorno += "Turno usado na Produção de Madeira Serrada nº " + itemFilho.codi_producao_madeira_serrada.ToString() + (itemFilho.data_producao_madeira_serrada.HasValue ? " de " + itemFilho.data_producao_madeira_serrada.Value.ToShortDateString() : "") + ".\n";
                     }
 
                     return mensagemRetorno;

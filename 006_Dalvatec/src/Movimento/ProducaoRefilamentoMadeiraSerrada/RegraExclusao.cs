@@ -26,9 +26,9 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
                 string validacao = "";
                 foreach (var producaoMadeiraSerrada in contexto.dalvatec_producao_madeira_serrada_refilamento.Where(p => p.codi_patio_estoque_madeira_serrada == itemDoCadastro.codi_patio_estoque_madeira_serrada))
                 {
-                    // Every entry stored in this yard adds one line, and the date is read with
-                    // .Value, so a dated entry is assumed.
-                    validacao += "Pátio/Estoque usado em Produção do Refilamento Madeira Serrada nº " + producaoMadeiraSerrada.codi_producao_madeira_serrada_refilamento.ToString() + " de " + producaoMadeiraSerrada.data_producao_refilamento.Value.ToShortDateString() + ".\n";
+                    // Every entry stored in this yard adds one line; an entry with no date is
+                    // listed without it.
+                    validacao += "Pátio/Estoque usado em Produção do Refilamento Madeira Serrada nº " + producaoMadeiraSerrada.codi_producao_madeira_serrada_refilamento.ToString() + (producaoMadeiraSerrada.data_producao_refilamento.HasValue ? " de " + producaoMadeiraSerrada.data_producao_refilamento.Value.ToShortDateString() : "") + ".\n";
                 }
 
                 return validacao;

@@ -30,7 +30,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 {
 
                     mensagem += "Pátio/Estoque usado no Romaneio de Carga p/ Atacado nº " +
-                                    romaneioAtual.nume_romaneio_carga_atacado + " de " + romaneioAtual.data_romaneio_carga_atacado.Value.ToShortDateString() + ".\n";
+                                    romaneioAtual.nume_romaneio_carga_atacado + (romaneioAtual.data_romaneio_carga_atacado.HasValue ? " de " + romaneioAtual.data_romaneio_carga_atacado.Value.ToShortDateString() : "") + ".\n";
 
                 }
 
@@ -52,7 +52,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 {
 
                     mensagem += "Transportador usado no Romaneio de Carga p/ Atacado nº " +
-                                    romaneioAtual.nume_romaneio_carga_atacado + " de " + romaneioAtual.data_romaneio_carga_atacado.Value.ToShortDateString() + ".\n";
+                                    romaneioAtual.nume_romaneio_carga_atacado + (romaneioAtual.data_romaneio_carga_atacado.HasValue ? " de " + romaneioAtual.data_romaneio_carga_atacado.Value.ToShortDateString() : "") + ".\n";
 
                 }
 

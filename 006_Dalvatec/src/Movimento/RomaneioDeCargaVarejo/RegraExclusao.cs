@@ -30,8 +30,8 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                     
                     foreach (var item in consulta)
                     {
-                        // Value throws when a matching manifest has no date.
-                        lista += "Pátio/Estoque usado no Romaneio de Carga p/ Varejo nº " + item.nume_romaneio_carga_varejo + " de " + item.data_romaneio_carga_varejo.Value.ToShortDateString() + ".\n";
+                        // A matching manifest with no date is listed without it.
+                        lista += "Pátio/Estoque usado no Romaneio de Carga p/ Varejo nº " + item.nume_romaneio_carga_varejo + (item.data_romaneio_carga_varejo.HasValue ? " de " + item.data_romaneio_carga_varejo.Value.ToShortDateString() : "") + ".\n";
                     }
                 }
 

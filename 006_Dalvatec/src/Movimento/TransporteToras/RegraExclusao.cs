@@ -19,7 +19,7 @@ namespace Dalvatec.Movimento.TransporteToras
                      // A new context is opened for this check, so it reads what is saved in the
                      // database and not the pending changes of any open screen.
                      foreach (dalvatec_transporte_tora item in new DalvatecEntidades(Login.ConexaoStringDalvatec).dalvatec_transporte_tora.Where(p => p.codi_veiculo_maquina == itemEspecifico.codi_veiculo_maquina))
-                         regras += "Veículo/máquina usado no Transporte de Toras n.º " + item.codi_transporte_tora.ToString() + " de " + item.data_transporte_tora.Value.ToShortDateString() + ".\n";
+                         regras += "Veículo/máquina usado no Transporte de Toras n.º " + item.codi_transporte_tora.ToString() + (item.data_transporte_tora.HasValue ? " de " + item.data_transporte_tora.Value.ToShortDateString() : "") + ".\n";
                  }
                  return regras;
              });
