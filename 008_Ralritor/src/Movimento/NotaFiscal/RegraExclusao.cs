@@ -27,7 +27,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     // Two matching invoices yield two lines, each ending in "\n", so messages from
                     // several rules can be joined directly.
                     string mensagem = listaNotas.Aggregate("",
-                        (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Destinatário da Nota Fiscal nº " + NotaFiscalAoRelacionamento.ide_nNF + " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() + ".\n"));
+                        (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Destinatário da Nota Fiscal nº " + NotaFiscalAoRelacionamento.ide_nNF + (NotaFiscalAoRelacionamento.ide_dEmi.HasValue ? " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() : "") + ".\n"));
                     return mensagem;
                 }
                 return "";
@@ -41,7 +41,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     IQueryable<fiscal_nfe> listaNotas = contexto.fiscal_nfe.Where(p => p.codi_relacionamento_emitente == relacionamento.codi_relacionamento);
                     // An invoice without a number is listed as nº 0 rather than dropping the line.
                     string mensagem = listaNotas.Aggregate("",
-                        (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Emitente da Nota Fiscal nº " + (NotaFiscalAoRelacionamento.ide_nNF ?? 0) + " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() + ".\n"));
+                        (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Emitente da Nota Fiscal nº " + (NotaFiscalAoRelacionamento.ide_nNF ?? 0) + (NotaFiscalAoRelacionamento.ide_dEmi.HasValue ? " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() : "") + ".\n"));
                     return mensagem;
                 }
                 return "";

@@ -53,9 +53,9 @@ namespace Ralritor.Movimento.PreVenda
             // Each match adds one line ending in "\n", e.g. two pre-sales give a two-line message.
             foreach (var venda in vendas.Where(p => p.codi_relacionamento_cliente == relacionamento.codi_relacionamento))
             {
-                // data_prevenda is nullable; .Value throws when a matching pre-sale has no date.
+                // data_prevenda is nullable; a matching pre-sale with no date is listed without it.
                 result += "Este relacionamento é cliente da Pré-venda nº " + venda.codi_prevenda
-                    + " de " + venda.data_prevenda.Value.ToShortDateString() + ".\n";
+                    + (venda.data_prevenda.HasValue ? " de " + venda.data_prevenda.Value.ToShortDateString() : "") + ".\n";
             }
 
             return result;
@@ -75,7 +75,7 @@ namespace Ralritor.Movimento.PreVenda
             System.Data.Objects.ObjectSet<ralritor_prevenda>  vendas = contexto.ralritor_prevenda;
 
             foreach (var venda in vendas.Where(p => p.codi_forma_pagamento == formaPagamento.codi_forma_pagamento))
-                result += "Forma de pagamento usada na Pré-venda nº " + venda.codi_prevenda + " de " + venda.data_prevenda.Value.ToShortDateString() + ".\n";
+                result += "Forma de pagamento usada na Pré-venda nº " + venda.codi_prevenda + (venda.data_prevenda.HasValue ? " de " + venda.data_prevenda.Value.ToShortDateString() : "") + ".\n";
 
 
             return result;
@@ -95,7 +95,7 @@ namespace Ralritor.Movimento.PreVenda
             System.Data.Objects.ObjectSet<ralritor_prevenda>  vendas = contexto.ralritor_prevenda;
 
             foreach (var venda in vendas.Where(p => p.codi_funcionario_vendedor == funcionario.codi_funcionario))
-                result += "Funcionário usado na Pré-venda nº " + venda.codi_prevenda + " de " + venda.data_prevenda.Value.ToShortDateString() + ".\n";
+                result += "Funcionário usado na Pré-venda nº " + venda.codi_prevenda + (venda.data_prevenda.HasValue ? " de " + venda.data_prevenda.Value.ToShortDateString() : "") + ".\n";
 
 
             return result;

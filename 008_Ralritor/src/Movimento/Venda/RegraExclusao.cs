@@ -31,9 +31,8 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 // Aggregate over at most one row yields either "" (not used) or one message line.
-                // data_venda.Value throws if the sale has no date.
                 return vendasAoRelacionamento.Aggregate("", (current, vendaAoRelacionamento) => current + "Este relacionamento é Cliente da venda nº " + vendaAoRelacionamento.nume_venda_empresa +
-                    " de " + vendaAoRelacionamento.data_venda.Value.ToShortDateString() + ".\n");
+                    (vendaAoRelacionamento.data_venda.HasValue ? " de " + vendaAoRelacionamento.data_venda.Value.ToShortDateString() : "") + ".\n");
             }); 
 
             // The lambda parameter name is only a label; the type test on the next line decides
@@ -49,7 +48,7 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 return vendasAFormaPagamento.Aggregate("", (current, vendaAFormaPagamento) => current + "Forma de pagamento usada na venda nº " + vendaAFormaPagamento.nume_venda_empresa +
-                    " de " + vendaAFormaPagamento.data_venda.Value.ToShortDateString() + ".\n");
+                    (vendaAFormaPagamento.data_venda.HasValue ? " de " + vendaAFormaPagamento.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
             GerenciadorExclusao.RegrasExclusao.Add(geral_funcionario => {
@@ -63,7 +62,7 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 return vendasAoFuncionario.Aggregate("", (current, vendaAoFuncionario) => current + "Funcionário usado na venda nº " + vendaAoFuncionario.nume_venda_empresa +
-                    " de " + vendaAoFuncionario.data_venda.Value.ToShortDateString() + ".\n");
+                    (vendaAoFuncionario.data_venda.HasValue ? " de " + vendaAoFuncionario.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
             GerenciadorExclusao.RegrasExclusao.Add(ralritor_produto => {
@@ -97,7 +96,7 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 return vendaBloqueio.Aggregate("", (current, parcela) => current + "Movimento usado na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
-                    " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() + ".\n");
+                    (parcela.ralritor_venda.data_venda.HasValue ? " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
             GerenciadorExclusao.RegrasExclusao.Add(cash_cheque => {
@@ -114,7 +113,7 @@ namespace Ralritor.Movimento.Venda
                     .ToList();
 
                 return vendaBloqueio.Aggregate("", (current, parcela) => current + "Cheque usado na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
-                    " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() + ".\n");
+                    (parcela.ralritor_venda.data_venda.HasValue ? " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
             GerenciadorExclusao.RegrasExclusao.Add(cash_conta_receber => {
@@ -128,7 +127,7 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 return vendaBloqueio.Aggregate("", (current, parcela) => current + "Conta a receber usada na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
-                    " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() + ".\n");
+                    (parcela.ralritor_venda.data_venda.HasValue ? " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
         }
     }

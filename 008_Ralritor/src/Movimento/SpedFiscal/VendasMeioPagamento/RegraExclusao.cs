@@ -26,7 +26,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                   // Adds one line per payment-method sale that uses this institution, so a
                   // non-empty result blocks deletion and lists every sale date.
                   retorno+="Essa Instituição faz parte da Venda por Meio de Pagamento "
-                          +" do dia "+card.data_movimento.Value.ToShortDateString()+".\n";
+                          +(card.data_movimento.HasValue ? " do dia "+card.data_movimento.Value.ToShortDateString() : "")+".\n";
                }
 
                return retorno;  
