@@ -24,10 +24,10 @@ namespace Cash.FolhaPagamento.FolhaMensal
     public class ListaFolhaPagamento : UserControl, ILista
     {
         /// <summary>
-        /// The flag is true for any parameter value other than "S". While it is true, Colecao shows
-        /// entries from every company; only an "S" limits the list to the registered company.
+        /// The flag is false only when the parameter is "N"; unset, it stays true. While it is true,
+        /// Colecao shows only the registered company's entries.
         /// </summary>
-        private readonly bool separaPorEmpresa = GerenciadorParametros.ObterParametro(EmpresaRegistrada,Parametros.Separa_Movimentacoes_Por_Empresa) != "S";
+        private readonly bool separaPorEmpresa = GerenciadorParametros.ObterParametro(EmpresaRegistrada,Parametros.Separa_Movimentacoes_Por_Empresa) != "N";
         private const string Titulo = "Folha de Pagamentos";
         public System.Enum PermissaoTela { get => Permissoes.Cash_Movimento_FolhaTL; }
         public CashEntidades Contexto;
