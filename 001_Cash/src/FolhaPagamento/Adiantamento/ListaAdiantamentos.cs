@@ -46,10 +46,10 @@ namespace Cash.FolhaPagamento.Adiantamento
         public Func<object, bool> Filtro { get => filtro; set => filtro = value; }
 
         /// <summary>
-        /// Entries are restricted to the logged-in company unless this parameter is "S", in which
-        /// case entries from every company are listed.
+        /// Entries are restricted to the logged-in company unless the company-separation parameter
+        /// is "N", in which case entries from every company are listed.
         /// </summary>
-        private readonly bool separaPorEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Cash_CodigoTipoVendaVca) != "S";
+        private readonly bool separaPorEmpresa = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.Separa_Movimentacoes_Por_Empresa) != "N";
 
         public ListaAdiantamentos()
         {
