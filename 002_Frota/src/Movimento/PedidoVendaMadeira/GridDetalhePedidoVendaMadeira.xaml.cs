@@ -64,17 +64,20 @@ namespace Frota.Movimento.PedidoVendaMadeira
             NovoRegistro.hora_pedido_venda = GerenciadorData.ObterDataHoraServidor().Value.TimeOfDay;
             NovoRegistro.stat_pedido_venda = "P";
             NovoRegistro.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
-            // The next number is the last row this query returns for the logged company, plus one.
-            // A non-numeric last number parses as 0, so the new order gets "1". The short cast
+            // The next number is the highest numeric order number of the logged company, plus one.
+            // Non-numeric numbers count as 0, so with none the new order gets "1". The short cast
             // means a result above 32767 wraps.
             var numerosPedidosExistentes = Contexto.frota_pedido_venda_madeira.Where(p => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa).ToList();
             NovoRegistro.valo_desconto = NovoRegistro.perc_desconto = NovoRegistro.valo_liquido = 0;
             int maiorNumPedido = 0;
             if (numerosPedidosExistentes.Any()) {
-                var maxNum = numerosPedidosExistentes.Last();
-                int.TryParse(maxNum.nume_pedido_venda, out maiorNumPedido);
+                foreach (var pedidoExistente in numerosPedidosExistentes) {
+                    int numPedido;
+                    if (int.TryParse(pedidoExistente.nume_pedido_venda, out numPedido) && numPedido > maiorNumPedido)
+                        maiorNumPedido = numPedido;
+                }
             }
-            // Example: a last order "41" gives "42".
+            // Example: a highest order "41" gives "42".
             NovoRegistro.nume_pedido_venda = ((short)(maiorNumPedido + 1)).ToString();
 
             // Each time the first field becomes visible, it takes focus.
@@ -123,8 +126,12 @@ namespace Frota.Movimento.PedidoVendaMadeira
         public void AtualizaTotaisPedidoVendaMadeira()
         {
             var espelho = View.CurrentItem as frota_pedido_venda_madeira;
-            // With no item discounts, only the value field is re-enabled. The percent field stays
-            // as the value-discount handler left it.
+            // Bruto adds each line's discount back onto its net, so it is the pre-discount sum.
+            // Example: lines of 90+10 and 45+5 give 150.
+            espelho.valo_bruto = espelho.frota_pedido_venda_madeira_item.Sum(p => p.valo_total_liquido + p.valo_desconto);
+            // With no item discounts, the value field is re-enabled. A discount that was derived
+            // from items is cleared and the percent field re-enabled; otherwise the percent field
+            // stays as the value-discount handler left it.
             if (espelho.frota_pedido_venda_madeira_item.Sum(p => p.valo_desconto) > 0)
             {
                 espelho.valo_desconto = espelho.frota_pedido_venda_madeira_item.Sum(p => p.valo_desconto);
@@ -135,11 +142,15 @@ namespace Frota.Movimento.PedidoVendaMadeira
                 percDescontoVendaTextBox.IsEnabled = valorDescontoVendaTextBox.IsEnabled = false;
             }
             else
+            {
+                if (!valorDescontoVendaTextBox.IsEnabled)
+                {
+                    espelho.valo_desconto = espelho.perc_desconto = 0;
+                    percDescontoVendaTextBox.IsEnabled = true;
+                }
                 valorDescontoVendaTextBox.IsEnabled = true;
+            }
 
-            // Bruto adds each line's discount back onto its net, so it is the pre-discount sum.
-            // Example: lines of 90+10 and 45+5 give 150.
-            espelho.valo_bruto = espelho.frota_pedido_venda_madeira_item.Sum(p => p.valo_total_liquido + p.valo_desconto);
             espelho.valo_liquido = espelho.valo_bruto - espelho.valo_desconto;
             valorBrutoLabel.Content = $"{espelho.valo_bruto:n2}";
             valorLiquidoLabel.Content = $"{espelho.valo_liquido:n2}";
@@ -178,7 +189,10 @@ namespace Frota.Movimento.PedidoVendaMadeira
             }
             var item = itensPedidoVendaMadeiraDataGrid.SelectedCells.First().Item as frota_pedido_venda_madeira_item;
             // This marks the item for deletion in the context. Totals are recalculated before
-            // saving so the order's values match the remaining items.
+            // saving so the order's values match the remaining items. A discounted item takes the
+            // order discount derived from it along, as the discount edits do.
+            if (item.valo_desconto > 0)
+                (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = (View.CurrentItem as frota_pedido_venda_madeira).perc_desconto = 0;
             Contexto.frota_pedido_venda_madeira_item.DeleteObject(item);
             AtualizaTotaisPedidoVendaMadeira();
             try
@@ -308,10 +322,9 @@ namespace Frota.Movimento.PedidoVendaMadeira
                     else if (diferencaValores < 0) itemAtual.valo_desconto = itemAtual.valo_desconto + (-diferencaValores);
                     break;
             }
-            // The record is written before the totals are recalculated, so the totals run on the
-            // already updated item.
-            this.TryFindParent<DetalheBase>().GravaRegistro(true);
+            // The totals are recalculated from the updated item before the record is written.
             AtualizaTotaisPedidoVendaMadeira();
+            this.TryFindParent<DetalheBase>().GravaRegistro(true);
         }
         //METODOS DE EVENTO
 
@@ -322,7 +335,8 @@ namespace Frota.Movimento.PedidoVendaMadeira
             // Text that fails to parse counts as a zero discount.
             decimal.TryParse(valorDescontoVendaTextBox.Text, out valorDescontoOrdemServico);
             (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = valorDescontoOrdemServico;
-            (View.CurrentItem as frota_pedido_venda_madeira).perc_desconto = Math.Round((decimal)((valorDescontoOrdemServico / (View.CurrentItem as frota_pedido_venda_madeira).valo_bruto) * 100), 2);
+            var brutoAtual = (View.CurrentItem as frota_pedido_venda_madeira).valo_bruto;
+            (View.CurrentItem as frota_pedido_venda_madeira).perc_desconto = brutoAtual > 0 ? Math.Round((decimal)((valorDescontoOrdemServico / brutoAtual) * 100), 2) : 0;
             // Once a value discount is set, the percent field locks and focus moves on to the
             // observation field.
             percDescontoVendaTextBox.IsEnabled = (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto <= 0;
@@ -335,7 +349,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
         {
             var percDesconto = 0.0M;
             decimal.TryParse(percDescontoVendaTextBox.Text, out percDesconto);
-            (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = Math.Round((decimal)((percDesconto * (View.CurrentItem as frota_pedido_venda_madeira).valo_bruto) / 100), 2);
+            (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = Math.Round((decimal)((percDesconto * ((View.CurrentItem as frota_pedido_venda_madeira).valo_bruto ?? 0)) / 100), 2);
             (View.CurrentItem as frota_pedido_venda_madeira).perc_desconto = percDesconto;
             AtualizaTotaisPedidoVendaMadeira();
         }
@@ -362,11 +376,11 @@ namespace Frota.Movimento.PedidoVendaMadeira
                 var itemMesmoProduto = (View.CurrentItem as frota_pedido_venda_madeira).frota_pedido_venda_madeira_item.FirstOrDefault(
                     p => p.desc_produto == selecao.ItemAtual.desc_produto && p.codi_unidade_medida == selecao.ItemAtual.codi_unidade_medida && p.valo_unitario == selecao.ItemAtual.valo_unitario);
                 if (itemMesmoProduto != null) {
-                    // Quantity and net total add up. The discount amount stays, so its ratio is
+                    // Quantity and net total add up. The discount amount stays, so its percent is
                     // recomputed for the larger quantity.
                     itemMesmoProduto.qtde_produto += selecao.ItemAtual.qtde_produto;
                     itemMesmoProduto.valo_total_liquido += selecao.ItemAtual.valo_total_liquido;
-                    itemMesmoProduto.perc_desconto = itemMesmoProduto.valo_desconto / (itemMesmoProduto.valo_unitario * itemMesmoProduto.qtde_produto);
+                    itemMesmoProduto.perc_desconto = itemMesmoProduto.valo_desconto * 100 / (itemMesmoProduto.valo_unitario * itemMesmoProduto.qtde_produto);
                 }
                 else (View.CurrentItem as frota_pedido_venda_madeira).frota_pedido_venda_madeira_item.Add(selecao.ItemAtual);
                 // The totals are recalculated before the record is written.
