@@ -91,7 +91,7 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
 
             var relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            var classeRelatorio = relatorioSelecionado.ClasseRelatorio;
+            var classeRelatorio = relatorioSelecionado == null ? null : relatorioSelecionado.ClasseRelatorio;
 
             if (classeRelatorio == null)
             {
@@ -142,9 +142,6 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
             {
                 relatorioSelecionado.DefineParametro("CodiVenda", vendasTextBox.Text);
             }
-            // This clear runs after the branch above, so only filtroRelatorio reaches the report;
-            // the per-report values set earlier are discarded.
-            relatorioSelecionado.Parametros.Clear();
             // Example: 01/05 to 17/05 with a client gives "Periodo: 01/05/… a 17/05/…  -  CLIENT";
             // equal dates omit the " a " part.
             var filtroRelatorio = "Periodo: " + dataInicial.ToShortDateString();
