@@ -129,9 +129,9 @@ namespace Frota.Movimento.PedidoVendaMadeira
                 if (modelo.geral_unidade_medida != null)
                     ticketPedidoVendaMadeiraItem.UnidadeMedidaCampo = modelo.geral_unidade_medida.unid_medida;
                 ticketPedidoVendaMadeiraItem.QuantidadeCampo = string.Format("{0:n4}", modelo.qtde_produto);
-                // The % format multiplies by 100, unlike the order-level discount which is divided
-                // first, so both scales must be kept in step with what is stored.
-                ticketPedidoVendaMadeiraItem.PercDescontoCampo = string.Format("{0:###,###,##0.00%}", modelo.perc_desconto);
+                // The % format multiplies by 100, so, like the order-level discount, the value is
+                // divided first; both scales must be kept in step with what is stored.
+                ticketPedidoVendaMadeiraItem.PercDescontoCampo = string.Format("{0:###,###,##0.00%}", modelo.perc_desconto / 100);
                 ticketPedidoVendaMadeiraItem.ValorUnitarioCampo = string.Format("{0:n2}", modelo.valo_unitario);
                 ticketPedidoVendaMadeiraItem.ValorDescontoCampo = string.Format("{0:###,###,##0.00}", modelo.valo_desconto);
                 ticketPedidoVendaMadeiraItem.ValorTotalCampo = string.Format("{0:###,###,##0.00}", modelo.valo_total_liquido);
