@@ -115,7 +115,7 @@ namespace Frota.Movimento.Pesagem
             if (Contexto.frota_pesagem.Any(q => q.codi_empresa == EmpresaRegistrada.codi_empresa))
             {
                 frota_pesagem pesagemAnterior = Contexto.frota_pesagem.Where(q => q.codi_empresa == EmpresaRegistrada.codi_empresa).OrderByDescending(p => p.codi_pesagem).FirstOrDefault();
-                ultimoCodigoPesagem = pesagemAnterior.codi_pesagem + 1;
+                ultimoCodigoPesagem = pesagemAnterior.codi_pesagem;
                 itemAtual.desc_operacao = pesagemAnterior.desc_operacao;
                 itemAtual.desc_produto = pesagemAnterior.desc_produto;
                 itemAtual.orig_carga = pesagemAnterior.orig_carga;
