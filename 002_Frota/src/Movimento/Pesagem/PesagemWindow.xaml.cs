@@ -292,7 +292,7 @@ namespace Frota.Movimento.Pesagem
             Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, Contexto.frota_pesagem);
             // After a delete the list comes from a query limited to the logged-in company and
             // ordered newest ticket first, unlike the unfiltered list loaded in the constructor.
-            View = CollectionViewSource.GetDefaultView(Contexto.frota_pesagem.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).OrderByDescending(p => p.codi_pesagem));
+            View = CollectionViewSource.GetDefaultView(Contexto.frota_pesagem.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).OrderByDescending(p => p.codi_pesagem).ToList());
 
             DatagridPesquisa.ItemsSource = View;
             DatagridPesquisa.UpdateLayout();
