@@ -41,11 +41,11 @@ namespace Frota.Movimento.Pesagem.Relatorios
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-            // With nothing selected this is null and the next line throws, since only
-            // ClasseRelatorio is checked.
+            // With nothing selected this is null and is treated like a missing
+            // ClasseRelatorio.
             var relatorio = (selecaoRelatorioListBox.SelectedItem as RelatorioBase);
 
-            object o = relatorio.ClasseRelatorio;
+            object o = relatorio == null ? null : relatorio.ClasseRelatorio;
 
             //Respondendo a verificação do ponteiro para Relatorio
 
