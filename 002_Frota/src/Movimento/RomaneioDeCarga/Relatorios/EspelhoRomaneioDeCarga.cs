@@ -164,7 +164,7 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
             {
                 // This builds the shared length header once, in column order. For example, lengths
                 // 2.5 and 3 give " 2.5m   3m   ". Every row carries this same header.
-                if (!linhaComprimento.Contains(item.comprimentoPeca.ToString())) linhaComprimento += item.comprimentoPeca.ToString() + "m   ";
+                if (!linhaComprimento.Contains(" " + item.comprimentoPeca.ToString() + "m ")) linhaComprimento += item.comprimentoPeca.ToString() + "m   ";
             }
             if (ListaTemporaria.Any())
             {
