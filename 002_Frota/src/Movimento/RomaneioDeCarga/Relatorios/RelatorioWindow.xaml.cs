@@ -138,7 +138,8 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
 
 
             // [DEFINIÇÕES COMUNS A TODOS]
-            relat.Parametros.Clear();
+            if (selecaoRelatorioListBox.SelectedIndex != 0)
+                relat.Parametros.Clear();
 
             // Builds the period text, for example "Periodo: <start> a <end>". When both dates are
             // equal, only the start date appears.
