@@ -114,7 +114,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 				e.Handled = true;
 				DataGridCell celulaSelecionada = ListaEditavel.CelulaSelecionada(gridListaItensRomaneioDeCargaMadeira);
 
-				if (celulaSelecionada.IsEditing) gridListaItensRomaneioDeCargaMadeira.CancelEdit();
+				if (celulaSelecionada != null && celulaSelecionada.IsEditing) gridListaItensRomaneioDeCargaMadeira.CancelEdit();
 				else dataRomaneioDeCargaMadeiraTextBox.Focus();
 
 				gridListaItensRomaneioDeCargaMadeira.SelectedCells.Clear();
