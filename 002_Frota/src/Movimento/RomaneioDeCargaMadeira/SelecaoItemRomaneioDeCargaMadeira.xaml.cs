@@ -282,24 +282,32 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", espessura da Peça fora do Padrão (0.01 até 40 cm).", Titanium.Controles.CorFundo.Erro);
                 espessuraPecaTextBox.Text = "0";
+                ItemRomaneioDeCargaMadeira.metr_cubico_total_peca = 0;
+                mCubTotalPecaTextBox.Text = $"{0M:n4}";
                 espessuraPecaTextBox.Focus();
             }
             else if (campoAtual == "Largura" && (larguraAux > 120 || larguraAux <= 0))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Largura da Peça fora do padrão (0.01 até 120 cm).", Titanium.Controles.CorFundo.Erro);
                 larguraPecaTextBox.Text = "0";
+                ItemRomaneioDeCargaMadeira.metr_cubico_total_peca = 0;
+                mCubTotalPecaTextBox.Text = $"{0M:n4}";
                 larguraPecaTextBox.Focus();
             }
             else if (campoAtual == "Comprimento" && (comprimentoAux > 18 || comprimentoAux < 0.15M))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Comprimento da Peça fora do padrão (15 cm até 18 m).", Titanium.Controles.CorFundo.Erro);
                 comprimentoPecaTextBox.Text = "0";
+                ItemRomaneioDeCargaMadeira.metr_cubico_total_peca = 0;
+                mCubTotalPecaTextBox.Text = $"{0M:n4}";
                 comprimentoPecaTextBox.Focus();
             }
             else if (campoAtual == "Quantidade" && !quantidadeEstaOk)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Quantidade de Peças fora do padrão (1 a 20.000 unidades).", Titanium.Controles.CorFundo.Erro);
                 qtdePecasTextBox.Text = "0";
+                ItemRomaneioDeCargaMadeira.metr_cubico_total_peca = 0;
+                mCubTotalPecaTextBox.Text = $"{0M:n4}";
                 qtdePecasTextBox.Focus();
             }
 
