@@ -27,9 +27,9 @@ namespace LeitorBalancaX86
                 StreamReader dadosArqC = new StreamReader(pathIni);
                 string linhaArq = dadosArqC.ReadLine();
                 // Only the single character at index 9 of the first line is read, so the port must
-                // be one digit (1-9). A first line shorter than 10 characters makes Substring
-                // throw, and an empty file gives a null line.
-                string l = linhaArq.Substring(9, 1);
+                // be one digit (1-9). A first line shorter than 10 characters, or an empty file,
+                // leaves the default port.
+                string l = (linhaArq != null && linhaArq.Length >= 10) ? linhaArq.Substring(9, 1) : "";
                 int retorno;
                 // If the character is not a digit, or the settings file is missing, the default
                 // port 1 is kept.

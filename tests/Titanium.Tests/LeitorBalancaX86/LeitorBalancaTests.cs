@@ -123,19 +123,17 @@ namespace Titanium.Tests.LeitorBalanca
             }
         }
 
-        // A first line shorter than ten characters has no port character: Substring throws.
+        // A first line shorter than ten characters has no port character: the default COM1 stays.
         [Fact]
-        public void IniComLinhaCurtaParaSemLerABalanca()
+        public void IniComLinhaCurtaMantemACom1()
         {
             GravaIni("COM3");
             using (var balanca = new BalancaSimulada("01250"))
             {
-                var (codigo, erros) = Executa(new Dictionary<string, string> { ["P05_COM1"] = balanca.CaminhoPorta, ["P05_COM3"] = balanca.CaminhoPorta });
+                var (codigo, erros) = Executa(new Dictionary<string, string> { ["P05_COM1"] = balanca.CaminhoPorta });
 
-                Assert.NotEqual(0, codigo);
-                Assert.Contains("ArgumentOutOfRangeException", erros);
-                Assert.False(File.Exists(ArquivoPeso));
-                Assert.Equal(0, balanca.Pedidos);
+                Assert.True(codigo == 0, erros);
+                Assert.Equal("01250", File.ReadAllText(ArquivoPeso));
             }
         }
     }
