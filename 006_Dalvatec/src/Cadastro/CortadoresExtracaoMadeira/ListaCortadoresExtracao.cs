@@ -99,12 +99,12 @@ namespace Dalvatec.Cadastro.CortadoresExtracaoMadeira
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, so Contains is case-sensitive
-            // and only upper-case names match mixed-case input. An empty or blank search matches
+            // The search text and the name are both upper-cased, so Contains ignores case.
+            // An empty or blank search matches
             // every row.
             var Pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            // A row whose name is null throws on Contains once the search is not blank.
-            var campoNome = (o as dalvatec_cortador_tora).nome_cortador_tora;
+            // A row whose name is null is compared as an empty name.
+            var campoNome = ((o as dalvatec_cortador_tora).nome_cortador_tora ?? "").ToUpper();
 
             return string.IsNullOrWhiteSpace(Pesquisa) || campoNome.Contains(Pesquisa);
         }
