@@ -93,7 +93,7 @@ namespace Dalvatec.Cadastro.EspeciesMadeira
         {
             var termoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var item = (dalvatec_especie_madeira)o;
-            var nome = item.nome_especie_madeira;
+            var nome = (item.nome_especie_madeira ?? "").ToUpper();
 
             return string.IsNullOrWhiteSpace(termoPesquisa) || nome.Contains(termoPesquisa);
         }
