@@ -71,13 +71,13 @@ namespace Dalvatec.Cadastro.PatiosEstoques
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is uppercased but the stored name is not, so only upper-case names
-            // can match.
+            // The search text and the stored name are both uppercased, so case does not affect
+            // matching.
             var textoBusca = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var nomePatioEstoqueMadeiraSerrada = ((dalvatec_patio_estoque_madeira_serrada)o).nome_patio_estoque_madeira_serrada;
 
             // An empty search returns every yard.
-            return string.IsNullOrWhiteSpace(textoBusca) || nomePatioEstoqueMadeiraSerrada.Contains(textoBusca);
+            return string.IsNullOrWhiteSpace(textoBusca) || nomePatioEstoqueMadeiraSerrada.ToUpper().Contains(textoBusca);
         }
 
         public void AbrePesquisaComposta() { }
