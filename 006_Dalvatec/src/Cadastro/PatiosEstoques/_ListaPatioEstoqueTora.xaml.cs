@@ -91,10 +91,10 @@ namespace Dalvatec.Cadastro.PatiosEstoques
 
         public Boolean AplicaPesquisa(Object o)
         {
-            // The search text is upper-cased and trimmed, but the name is not, so matching is
-            // case-sensitive against names as stored.
+            // The search text is upper-cased and trimmed, and the name is upper-cased too, so
+            // matching ignores case.
             string filtro = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            string nome = ((dalvatec_patio_estoque_tora)o).nome_patio_estoque_tora;
+            string nome = (((dalvatec_patio_estoque_tora)o).nome_patio_estoque_tora ?? "").ToUpper();
             
             // Blank search text matches every row.
             return (String.IsNullOrWhiteSpace(filtro)
