@@ -138,12 +138,12 @@ namespace Dalvatec.Cadastro.TiposMadeiraSerrada
             decimal.TryParse(rebaixoPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out rebaixoPeca);
             decimal.TryParse(cabeceiraPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out cabeceiraPeca);
 
-            espessuraPecaTextBox.Text = string.Format("{0:n2}", espessuraPeca);
-            larguraPecaTextBox.Text = string.Format("{0:n2}", larguraPeca);
-            comprimentoPecaTextBox.Text = string.Format("{0:n2}", comprimentoPeca);
-            rebaixoPecaTextBox.Text = string.Format("{0:n2}", rebaixoPeca);
+            espessuraPecaTextBox.Text = string.Format("{0:f2}", espessuraPeca);
+            larguraPecaTextBox.Text = string.Format("{0:f2}", larguraPeca);
+            comprimentoPecaTextBox.Text = string.Format("{0:f2}", comprimentoPeca);
+            rebaixoPecaTextBox.Text = string.Format("{0:f2}", rebaixoPeca);
             // Cabeceira keeps four decimals; the others keep two.
-            cabeceiraPecaTextBox.Text = string.Format("{0:n4}", cabeceiraPeca);
+            cabeceiraPecaTextBox.Text = string.Format("{0:f4}", cabeceiraPeca);
         }
     }
 }
