@@ -73,6 +73,13 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
                 return false;
             }
 
+            if (itemAtual.dalvatec_cadastro_tora == null)
+            {
+                MensagemAlerta.Exibe("Opa ! Essa Tora ainda não foi Cadastrada !", CorFundo.Vermelho, 0);
+                numeroToraTextBox.Focus();
+                return false;
+            }
+
             itemAtual.dalvatec_cadastro_tora.nume_tora = itemAtual.nume_tora_novo;
             itemAtual.dalvatec_cadastro_tora.codi_especie_madeira = itemAtual.codi_especie_madeira_novo;
             itemAtual.dalvatec_cadastro_tora.altu_tora_metro = itemAtual.altu_tora_metro_novo;
@@ -154,7 +161,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
             if (numeroTora == 0)
                 return;
 
-            dalvatec_cadastro_tora tora = Contexto.dalvatec_cadastro_tora.FirstOrDefault(p => p.nume_tora == numeroTora);
+            dalvatec_cadastro_tora tora = Contexto.dalvatec_cadastro_tora.FirstOrDefault(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
             if (tora == null)
             {
                 MensagemAlerta.Exibe("Opa ! Essa Tora ainda não foi Cadastrada !", CorFundo.Vermelho, 0);
