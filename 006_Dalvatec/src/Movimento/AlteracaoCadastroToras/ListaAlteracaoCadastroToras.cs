@@ -75,7 +75,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
                 new ColunaTexto("Comprimento(m)" , new Binding("comp_tora_metro_novo") { StringFormat = "{0:n}" } , 0.10 , AlinhamentoColuna.Centro),
                 new ColunaTexto("m³ Arit(-10)" , new Binding("metr_cubico_aritmetico_novo") {StringFormat = "{0:n4}" }, 0.15 , AlinhamentoColuna.Centro),
                 new ColunaTexto("m³ Geom" , new Binding("metr_cubico_geometrico_novo") { StringFormat = "{0:n4}" }, 0.15 , AlinhamentoColuna.Centro),
-                new ColunaTexto("Alterado por" , new Binding("sistema_usuario.nome_usuario") { Converter = new ConversorStatusTora() }, 0.20, AlinhamentoColuna.Esquerda)
+                new ColunaTexto("Alterado por" , new Binding("sistema_usuario.nome_usuario"), 0.20, AlinhamentoColuna.Esquerda)
             };
 
             ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, columns)
@@ -171,7 +171,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
             if((o as dalvatec_alteracao_tora).dalvatec_cadastro_tora.dalvatec_mato_extracao != null)
                 dados += "_" + (o as dalvatec_alteracao_tora).dalvatec_cadastro_tora.dalvatec_mato_extracao.nome_mato_extracao;
 
-            // Only index 1 adds data, appending codi_tora with no separator; the other indexes
+            // Only index 1 adds data, appending nume_tora_novo after an underscore; the other indexes
             // search the same combined text.
             switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
             {
@@ -179,7 +179,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
                     break;
 
                 case 1:
-                    dados += (o as dalvatec_alteracao_tora).dalvatec_cadastro_tora.codi_tora.ToString();
+                    dados += "_" + (o as dalvatec_alteracao_tora).nume_tora_novo.ToString();
                     break;
 
                 case 2:
