@@ -74,9 +74,9 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio {
         }
 
         public bool AntesDeGravar() {
-            // Rejects future dates and any year before 2014; an unparsable text makes
-            // Convert.ToDateTime throw instead of returning false.
-            if (((Convert.ToDateTime(dataConfirmacaoToraTextBox.Text) > DateTime.Today)) || (Convert.ToDateTime(dataConfirmacaoToraTextBox.Text).Year < 2014)) {
+            // Rejects future dates, any year before 2014 and a text that is not a valid date.
+            DateTime dataConfirmacao;
+            if (!DateTime.TryParse(dataConfirmacaoToraTextBox.Text, out dataConfirmacao) || (dataConfirmacao > DateTime.Today) || (dataConfirmacao.Year < 2014)) {
                 MensagemAlerta.Exibe("Data da Confirmação RECUSADA !", CorFundo.Vermelho);
                 dataConfirmacaoToraTextBox.Focus(); 
                 return false;
@@ -284,11 +284,12 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio {
                 
                 if (MessageBox.Show("Confirma a exclusão da Tora Nº " + toraAtualizar.nume_tora + " ?", "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.Yes) {
                     
-                    (View.CurrentItem as dalvatec_confirmacao_tora_patio).dalvatec_confirmacao_tora_patio_item.Remove(gridListaItensConfirmacaoTora.CurrentCell.Item as dalvatec_confirmacao_tora_patio_item);
+                    // The selected item and its key are read before removal, since CurrentCell
+                    // moves once the item leaves the collection.
+                    var itemSelecionado = gridListaItensConfirmacaoTora.CurrentCell.Item as dalvatec_confirmacao_tora_patio_item;
+                    var codigoConfirmacaoItem = itemSelecionado.codi_confirmacao_tora_patio_item;
 
-                    // CurrentCell still points at the removed item here, so its key is read after
-                    // removal from the collection.
-                    var codigoConfirmacaoItem = (gridListaItensConfirmacaoTora.CurrentCell.Item as dalvatec_confirmacao_tora_patio_item).codi_confirmacao_tora_patio_item;
+                    (View.CurrentItem as dalvatec_confirmacao_tora_patio).dalvatec_confirmacao_tora_patio_item.Remove(itemSelecionado);
                     var itemConfirmacaoToraPatio = Contexto.dalvatec_confirmacao_tora_patio_item.First(p => p.codi_confirmacao_tora_patio_item == codigoConfirmacaoItem);
 
                     // Removing from the navigation collection alone does not delete the row;
