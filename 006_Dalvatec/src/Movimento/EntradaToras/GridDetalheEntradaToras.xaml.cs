@@ -394,12 +394,11 @@ namespace Dalvatec.Movimento.EntradaToras
                             selecaoTora.ItemEntradaTora.dalvatec_cadastro_tora.codi_mato_extracao = (short)this.matoExtracaoComboBox.SelectedValue;
                             selecaoTora.ItemEntradaTora.dalvatec_cadastro_tora.tipo_origem_tora = this.origemToraComboBox.SelectedValue.ToString();
                             itemAtual.dalvatec_entrada_tora_item.Add(selecaoTora.ItemEntradaTora);
-                            // Count and arithmetic volume are added to, but geometric volume is
-                            // replaced by the last log's value; atualizaTotaisEntrada recomputes
-                            // all three from the items.
+                            // Count, arithmetic and geometric volume are added to; atualizaTotaisEntrada
+                            // recomputes all three from the items.
                             itemAtual.qtde_tora_carga = itemAtual.qtde_tora_carga + 1;
                             itemAtual.metr_cubico_aritmetico_carga = itemAtual.metr_cubico_aritmetico_carga + selecaoTora.ItemEntradaTora.dalvatec_cadastro_tora.metr_cubico_aritmetico;
-                            itemAtual.metr_cubico_geometrico_carga = selecaoTora.ItemEntradaTora.dalvatec_cadastro_tora.metr_cubico_geometrico;                            
+                            itemAtual.metr_cubico_geometrico_carga = itemAtual.metr_cubico_geometrico_carga + selecaoTora.ItemEntradaTora.dalvatec_cadastro_tora.metr_cubico_geometrico;                            
                             this.TryFindParent<DetalheBase>().GravaRegistro(true);
                         
                             if (itemAtual.dalvatec_entrada_tora_item.Count() == 1)
@@ -505,10 +504,10 @@ namespace Dalvatec.Movimento.EntradaToras
 
             if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão da Tora Nº " + toraAtual.nume_tora + " ?", "Confirmação", MessageBoxButton.YesNo))
             {
-                (View.CurrentItem as dalvatec_entrada_tora).dalvatec_entrada_tora_item.Remove(this.gridListaItensEntradaTora.CurrentCell.Item as dalvatec_entrada_tora_item);
-                // The item is removed from the collection first and then read again from
-                // CurrentCell; the code depends on CurrentCell still pointing at it.
-                int codigoEntradaItem = (this.gridListaItensEntradaTora.CurrentCell.Item as dalvatec_entrada_tora_item).codi_entrada_tora_item;
+                var itemExcluido = this.gridListaItensEntradaTora.CurrentCell.Item as dalvatec_entrada_tora_item;
+                (View.CurrentItem as dalvatec_entrada_tora).dalvatec_entrada_tora_item.Remove(itemExcluido);
+                // The item is taken from CurrentCell before it is removed from the collection.
+                int codigoEntradaItem = itemExcluido.codi_entrada_tora_item;
                 Contexto.dalvatec_entrada_tora_item.DeleteObject(Contexto.dalvatec_entrada_tora_item.First(p => p.codi_entrada_tora_item == codigoEntradaItem));
 
                 // A log created only for this receipt (no extraction record) is deleted with it.
