@@ -194,7 +194,7 @@ namespace Dalvatec.Movimento.EntradaToras
             EntityCollection<dalvatec_entrada_tora_item> toras = entradaAtual.dalvatec_entrada_tora_item;
             // Refused if any log of the entry has status "B". The message asks that every log
             // still be in the yard.
-            if (toras.Any(p => p.dalvatec_cadastro_tora.stat_tora == "B"))
+            if (toras.Any(p => p.dalvatec_cadastro_tora != null && p.dalvatec_cadastro_tora.stat_tora == "B"))
             {
                 MensagemAlerta.Exibe("A Entrada só pode ser excluída " +
                                      "se TODAS as TORAS estiverem 'no Pátio'.");
