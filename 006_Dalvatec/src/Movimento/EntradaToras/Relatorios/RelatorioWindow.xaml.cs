@@ -90,7 +90,7 @@ namespace Dalvatec.Movimento.EntradaToras.Relatorios
 
       // This is null when the selected entry is not a Crystal ReportClass, or when nothing is
       // selected.
-      var classeRelatorio = itemRelatorio.ClasseRelatorio as CrystalDecisions.CrystalReports.Engine.ReportClass;
+      var classeRelatorio = itemRelatorio == null ? null : itemRelatorio.ClasseRelatorio as CrystalDecisions.CrystalReports.Engine.ReportClass;
 
       if (classeRelatorio == null)
       {
