@@ -274,6 +274,9 @@ namespace Dalvatec.Movimento.EntradaToras
             // Otherwise, when tora numbering is on and the number is already in the database, that
             // record is reused, so one physical log keeps a single record; in every other case a
             // new record is created.
+            var toraRecusada = !AlterarTora && toraJaExiste(numeroTora);
+            if (toraRecusada) return;
+
             var toraCadastrada = AlterarTora
                                      ? ItemEntradaTora.dalvatec_cadastro_tora
                                      : (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && GridDetalheEntradaToras.UtilizaNumeracaoDeToras)
@@ -309,10 +312,9 @@ namespace Dalvatec.Movimento.EntradaToras
             toraCadastrada.nume_arvore = numeroArvoreTextBox.Text;
             toraCadastrada.stat_tora = "P";
 
-            // Closing happens only after toraJaExiste passes, but the record fields above are
-            // already assigned by then. A refused confirm therefore leaves those values on the
-            // entity while the window stays open.
-            if (AlterarTora || !toraJaExiste(numeroTora))
+            // Closing happens only after toraJaExiste passes. It is checked before the record
+            // fields above are assigned, so a refused confirm leaves the entity untouched.
+            if (!toraRecusada)
             {
                 // SelecaoSucesso is likewise invoked without a null check. The owner reads
                 // ItemEntradaTora from this window to pick up the result.
