@@ -264,7 +264,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                             dalvatec_outra_saida_madeira_serrada operacao = new()
                             {
                                 codi_empresa = Login.EmpresaRegistrada.codi_empresa,
-                                codi_patio_estoque_madeira_serrada = SelecaoFiltroEstoqueMadeiraSerrada.PatioAtual,
+                                codi_patio_estoque_madeira_serrada = patioEstoqueSelecionado,
                                 data_outra_saida = dataFinal,
                                 obse_outra_saida = "SAÍDA P/ ZERAMENTO AUTOMÁTICO DE ESTOQUE COM SALDO > 0. Executado por " + Login.UsuarioRegistrado.nome_usuario + " EM " + DateTime.Now.ToShortDateString(),
                             };
@@ -306,7 +306,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                             dalvatec_outra_entrada_madeira_serrada operacao = new()
                             {
                                 codi_empresa = Login.EmpresaRegistrada.codi_empresa,
-                                codi_patio_estoque_madeira_serrada = SelecaoFiltroEstoqueMadeiraSerrada.PatioAtual,
+                                codi_patio_estoque_madeira_serrada = patioEstoqueSelecionado,
                                 data_outra_entrada = dataFinal,
                                 obse_outra_entrada = "ENTRADA P/ ZERAMENTO AUTOMÁTICO DE ESTOQUE com SALDO < 0. Executado por " + Login.UsuarioRegistrado.nome_usuario + " EM " + DateTime.Now.ToShortDateString(),
                             };
