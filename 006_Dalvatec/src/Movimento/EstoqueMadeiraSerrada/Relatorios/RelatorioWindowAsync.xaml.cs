@@ -131,6 +131,8 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada.Relatorios
 
         private void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
+            if (SelecaoFiltroEstoqueMadeiraSerrada.CarregaListaWorker != null && SelecaoFiltroEstoqueMadeiraSerrada.CarregaListaWorker.IsBusy) return;
+
             Relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
             if (Relatorio !=null)
