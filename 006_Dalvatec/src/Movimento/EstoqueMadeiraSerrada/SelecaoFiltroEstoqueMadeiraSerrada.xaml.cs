@@ -361,6 +361,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
             // a reference held from an earlier run keeps its old rows.
             ListaEstoqueMadeiraSerrada.ListaLancamentos = new List<ItemEstoqueMadeiraSerrada>();
             ListaTemporaria = new List<ItemEstoqueMadeiraSerrada>();
+            ErroOcorrido = null;
             // The trailing pipe keeps the text splittable in ProgressChanged.
             TarefaAtual = "Minerando lançamentos de Produção do Período... |";
 
