@@ -105,8 +105,8 @@ namespace Dalvatec.Movimento.EstoqueToras
         #region EventosForm
         /// <summary>
         /// Each stage is looked up by the foreign key on the current log. A stage with no matching
-        /// row leaves its fields untouched, so they can still show values from a log viewed
-        /// earlier. A found stage row is expected to have its date set, since .Value throws on a
+        /// row has its fields cleared, so no values from a log viewed earlier remain.
+        /// A found stage row is expected to have its date set, since .Value throws on a
         /// null date.
         /// </summary>
         private void atualizaCampos_SelectionChanged(object sender, System.Windows.RoutedEventArgs e)
@@ -123,6 +123,11 @@ namespace Dalvatec.Movimento.EstoqueToras
                     this.dataTransporteToraTextBox.Text = transporte.data_transporte_tora.Value.ToShortDateString();
                     this.caminhaoComboBox.SelectedValue = transporte.codi_veiculo_maquina;
                 }
+                else
+                {
+                    this.dataTransporteToraTextBox.Text = string.Empty;
+                    this.caminhaoComboBox.SelectedValue = null;
+                }
 
                 var codigoEntradaAtual = estoqueToraAtual.codi_entrada_tora;
                 dalvatec_entrada_tora entrada = Contexto.dalvatec_entrada_tora.FirstOrDefault(p => p.codi_entrada_tora == codigoEntradaAtual);
@@ -131,6 +136,10 @@ namespace Dalvatec.Movimento.EstoqueToras
                 {
                     this.dataEntradaToraTextBox.Text = entrada.data_entrada_tora.Value.ToShortDateString();
                 }
+                else
+                {
+                    this.dataEntradaToraTextBox.Text = string.Empty;
+                }
 
                 var codigoConfirmacaoAtual = estoqueToraAtual.codi_confirmacao_tora_patio;
                 dalvatec_confirmacao_tora_patio confirmacao = Contexto.dalvatec_confirmacao_tora_patio.FirstOrDefault(p => p.codi_confirmacao_tora_patio == codigoConfirmacaoAtual);
@@ -138,6 +147,10 @@ namespace Dalvatec.Movimento.EstoqueToras
                 if (confirmacao != null)
                 {
                     this.dataConfirmacaoToraTextBox.Text = confirmacao.data_confirmacao_tora_patio.Value.ToShortDateString();
+                }
+                else
+                {
+                    this.dataConfirmacaoToraTextBox.Text = string.Empty;
                 }
 
                 var codigoSerragemAtual = estoqueToraAtual.codi_serragem_tora;
@@ -148,6 +161,11 @@ namespace Dalvatec.Movimento.EstoqueToras
                 {
                     this.dataSerragemToraTextBox.Text = serragem.data_serragem_tora.Value.ToShortDateString();
                     this.serrariaComboBox.SelectedValue = serragem.codi_serraria_producao;
+                }
+                else
+                {
+                    this.dataSerragemToraTextBox.Text = string.Empty;
+                    this.serrariaComboBox.SelectedValue = null;
                 }
 
                 var codigoOutraSaidaAtual = estoqueToraAtual.codi_outra_saida_tora;
@@ -161,6 +179,12 @@ namespace Dalvatec.Movimento.EstoqueToras
                     // The code is only shown when the other-exit row exists, so an unlinked code
                     // never appears.
                     this.codigoOutraSaidaToraTextBox.Text = estoqueToraAtual.codi_outra_saida_tora.ToString();
+                }
+                else
+                {
+                    this.dataSaidaToraTextBox.Text = string.Empty;
+                    this.motivoOutraSaidaTextBox.Text = string.Empty;
+                    this.codigoOutraSaidaToraTextBox.Text = string.Empty;
                 }
             }
         }
