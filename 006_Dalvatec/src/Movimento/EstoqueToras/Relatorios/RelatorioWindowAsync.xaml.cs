@@ -680,7 +680,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
                     }
                     else if (relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatio || relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatioAmbiental || relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatioAmbiental3Col)
                     {
-                        var usaAmbiental = relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatioAmbiental;
+                        var usaAmbiental = relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatioAmbiental || relatorio.ClasseRelatorio is RelatorioEstoqueTorasPatioAmbiental3Col;
                         TarefaAtual = $"Minerando Entradas ...  |";
                         PercentualProgresso = 0;
                         var tempoDecorrido = GerenciadorTempo.TempoDecorridoHhMmSs(horaInicio, DateTime.Now);
@@ -830,6 +830,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
                         catch (Exception err)
                         {
                             MessageBox.Show($"{err.Message}\nEntrada da Tora nº{item.numeroTora}");
+                            throw;
                         }
                         try
                         {
@@ -913,6 +914,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
                         catch (Exception err)
                         {
                             MessageBox.Show($"{err.Message}\nSerragem da Tora nº{item.numeroTora}");
+                            throw;
                         }
                         try
                         {
@@ -1006,6 +1008,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
                         catch (Exception err)
                         {
                             MessageBox.Show($"{err.Message}\nOutras Saídas da Tora nº{item.numeroTora}");
+                            throw;
                         }
                     }
                     else if (relatorio.ClasseRelatorio is RelatorioEstoqueTorasMato)
@@ -1107,7 +1110,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
                                 continue;
                             }
                             var itensOperacaoTora = transporteOperacaoTora.dalvatec_transporte_tora_item
-                                .Where(p => (especieSelecionada == 0 || p.dalvatec_cadastro_tora.codi_especie_madeira == especieSelecionada)).ToList();
+                                .Where(p => (especieSelecionada == 0 || p.dalvatec_cadastro_tora != null && p.dalvatec_cadastro_tora.codi_especie_madeira == especieSelecionada)).ToList();
                             var dataOperacao = transporteOperacaoTora.data_transporte_tora;
                             foreach (var itemOperacaoTora in itensOperacaoTora)
                             {
