@@ -197,28 +197,31 @@ namespace Dalvatec.Movimento.EstoqueToras
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // On a failed parse TryParse sets the static field to DateTime.MinValue before
-            // returning. Writing straight into the fields skips the setters, so no PropertyChanged
+            // The dates are parsed into locals and copied to the static fields only once both are
+            // valid. Writing straight into the fields skips the setters, so no PropertyChanged
             // is raised.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.");
                 dataInicialTextBox.Focus();
                 return;
             }
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.");
                 dataFinalTextBox.Focus();
                 return;
             }
             // Equal dates are accepted. Only an initial date after the final date is rejected.
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.");
                 dataFinalTextBox.Focus();
                 return;
             }
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
 
             MensagemStatus.ExibeStatus("Selecionando Toras de acordo com os Filtros...");
 
@@ -235,10 +238,10 @@ namespace Dalvatec.Movimento.EstoqueToras
             {
                 // Define a data inicial como o primeiro dia do mês do registro mais antigo
                 DataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-                // Min would have no value on an empty table, so the first day of the current month
+                // Min would have no value when no log has a date, so the first day of the current month
                 // stays as the default. Otherwise an oldest log dated on the 17th gives the 1st of
                 // that month.
-                if (db.dalvatec_cadastro_tora.Any())
+                if (db.dalvatec_cadastro_tora.Any(p => p.data_cadastro_tora != null))
                 {
                     DateTime dataMinimaRegistro = db.dalvatec_cadastro_tora.Min(p => p.data_cadastro_tora).Value;
                     DataInicial = new DateTime(dataMinimaRegistro.Year, dataMinimaRegistro.Month, 1);
