@@ -143,10 +143,11 @@ namespace Dalvatec.Movimento.ExtracaoToras
 
         public bool AntesDeGravar()
         {
-            // ToDateTime throws on text that is not a date. Dates after today or before 2014 are
-            // refused.
-            if (ToDateTime(dataCorteToraTextBox.Text) > DateTime.Today
-                || ToDateTime(dataCorteToraTextBox.Text).Year < 2014)
+            // Text that is not a date, dates after today or dates before 2014 are refused.
+            DateTime dataCorte;
+            if (!DateTime.TryParse(dataCorteToraTextBox.Text, out dataCorte)
+                || dataCorte > DateTime.Today
+                || dataCorte.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data do Corte/Extração RECUSADA !", CorFundo.Vermelha);
                 dataCorteToraTextBox.Focus();
@@ -244,6 +245,14 @@ namespace Dalvatec.Movimento.ExtracaoToras
             // values come from the bindings alone.
             if (View.IsAddingNew)
             {
+                if (especieMadeiraBrutaComboBox.SelectedValue == null || matoExtracaoComboBox.SelectedValue == null
+                    || loteExtracaoComboBox.SelectedValue == null || cortadorExtracaoComboBox.SelectedValue == null)
+                {
+                    MensagemAlerta.Exibe("Selecione Espécie, Mato, Lote e Cortador !", CorFundo.Vermelha);
+                    especieMadeiraBrutaComboBox.Focus();
+                    return false;
+                }
+
                 novaTora.data_cadastro_tora = DateTime.Today;
                 novaTora.nume_tora = int.Parse(numeroToraTextBox.Text);
 
@@ -265,8 +274,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
 
                 novaTora.metr_cubico_geometrico_amb = metroCubicoGeometricoAmbiental;
 
-                // These casts need every combo to have a selection. A null SelectedValue throws
-                // here instead of returning false.
+                // These casts need every combo to have a selection, which is checked above.
                 novaTora.codi_especie_madeira = (short)especieMadeiraBrutaComboBox.SelectedValue;
                 novaTora.codi_mato_extracao = (short)matoExtracaoComboBox.SelectedValue;
                 novaTora.codi_lote_extracao = (short)loteExtracaoComboBox.SelectedValue;
@@ -546,7 +554,8 @@ namespace Dalvatec.Movimento.ExtracaoToras
             // A record not yet saved has no codi_tora. Using 0 lets the duplicate query compare
             // against every existing log.
             var codigoTora = tora.codi_tora ?? 0;
-            var numeroTora = int.Parse(numeroToraTextBox.Text);
+            int numeroTora;
+            int.TryParse(numeroToraTextBox.Text, out numeroTora);
 
             // On entering the height field these checks only warn and refocus. Saving is blocked
             // only by AntesDeGravar.
