@@ -228,7 +228,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
                 Contexto.dalvatec_extracao_tora.DeleteObject(extracao);
                 // The cadastro is deleted in the same save as its extraction, so both are
                 // committed together or not at all.
-                Contexto.dalvatec_cadastro_tora.DeleteObject(cadastroToras);
+                if (cadastroToras != null) Contexto.dalvatec_cadastro_tora.DeleteObject(cadastroToras);
             }
 
             try
@@ -340,8 +340,8 @@ namespace Dalvatec.Movimento.ExtracaoToras
         /// </summary>
         private void ListaBaseExcluiSelecionado(object sender, EventArgs e)
         {
-            // A log whose cadastro is null can still be deleted here. In that case null is passed
-            // to DeleteObject for the cadastro.
+            // A log whose cadastro is null can still be deleted here. In that case only the
+            // extraction is deleted.
             var toraSelecionada = (dalvatec_extracao_tora)ListaBaseTela.ItemSelecionado;
             var cadastroToras = toraSelecionada.dalvatec_cadastro_tora;
 
@@ -360,7 +360,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
             ((DalvatecEntidades) ListaBaseTela.Contexto).dalvatec_extracao_tora.DeleteObject(
                 (dalvatec_extracao_tora) ListaBaseTela.ItemSelecionado);
 
-            Contexto.dalvatec_cadastro_tora.DeleteObject(cadastroToras);
+            if (cadastroToras != null) Contexto.dalvatec_cadastro_tora.DeleteObject(cadastroToras);
             try
             {
                 ListaBaseTela.Contexto.SaveChanges();
@@ -525,15 +525,15 @@ namespace Dalvatec.Movimento.ExtracaoToras
                 {
                     contador ++;
 
-                    this.TryFindParent<Principal>().StatusAtual = "Aguarde... processando a planilha. Linha " +
-                                                                  contador + "...";
+                    Dispatcher.Invoke(new Action(() => this.TryFindParent<Principal>().StatusAtual = "Aguarde... processando a planilha. Linha " +
+                                                                  contador + "..."));
 
                     // A line with no semicolon cannot be split into fields, so it is reported with
                     // its first 10 characters and skipped without asking the user.
                     if (!linha.Contains(";"))
                     {
-                        MensagemAlerta.Exibe("Linha nº " + contador + ": " + TrataString.Trunca(linha, 10) +
-                                             "... ignorada.");
+                        Dispatcher.Invoke(new Action(() => MensagemAlerta.Exibe("Linha nº " + contador + ": " + TrataString.Trunca(linha, 10) +
+                                             "... ignorada.")));
                         continue;;
                     }
 
@@ -544,7 +544,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
                     // estruturaOk, and any other answer only skips this line.
                     if (campo.Count() < 11)
                     {
-                        if (MensagemAlerta.Pergunta("Erro na estrutura da linha nº " + contador + "\n" + TrataString.Trunca(linha, 40) + ".\nDeseja continuar ?") ==
+                        if ((BotaoSelecao)Dispatcher.Invoke(new Func<BotaoSelecao>(() => MensagemAlerta.Pergunta("Erro na estrutura da linha nº " + contador + "\n" + TrataString.Trunca(linha, 40) + ".\nDeseja continuar ?"))) ==
                             BotaoSelecao.Nao)
                         {
                             estruturaOk = false;
