@@ -108,10 +108,11 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 		public bool AntesDeGravar()
 		{
 
-			// Accepts dates from the start of 2014 up to today; Convert.ToDateTime throws if the
-			// masked text cannot be parsed.
-			if (Convert.ToDateTime(dataOutrasEntradasMadeiraSerradaTextBox.Text) > DateTime.Today ||
-				Convert.ToDateTime(dataOutrasEntradasMadeiraSerradaTextBox.Text).Year < 2014)
+			// Accepts dates from the start of 2014 up to today; text that cannot be parsed as a
+			// date is refused.
+			DateTime dataInformada;
+			if (!DateTime.TryParse(dataOutrasEntradasMadeiraSerradaTextBox.Text, out dataInformada) ||
+				dataInformada > DateTime.Today || dataInformada.Year < 2014)
 			{
 				MensagemAlerta.Exibe("Data da Produção RECUSADA !", CorFundo.Vermelha);
 				dataOutrasEntradasMadeiraSerradaTextBox.Focus();
@@ -166,7 +167,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 			{
 				e.Handled = true;
 				var celulaSelecionada = ListaEditavel.CelulaSelecionada(gridListaItensOutrasEntradasMadeiraSerrada);
-				if (celulaSelecionada.IsEditing) gridListaItensOutrasEntradasMadeiraSerrada.CancelEdit();
+				if (celulaSelecionada != null && celulaSelecionada.IsEditing) gridListaItensOutrasEntradasMadeiraSerrada.CancelEdit();
 				else dataOutrasEntradasMadeiraSerradaTextBox.Focus();
 				gridListaItensOutrasEntradasMadeiraSerrada.SelectedCells.Clear();
 			}
@@ -199,6 +200,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 			var itensMs = (View.CurrentItem as dalvatec_outra_entrada_madeira_serrada).dalvatec_outra_entrada_madeira_serrada_item.ToList();
 
 			var selecaoMadeiraSerrada = new SelecaoMadeiraSerradaOutrasEntradasMadeiraSerrada(Window.GetWindow(this), itensMs, itemOE, Contexto);
+			var itensGravados = false;
 			selecaoMadeiraSerrada.SelecaoSucesso += (p, o) =>
 			{
 				if (selecaoMadeiraSerrada.ItemOutrasEntradasMadeiraSerrada != null)
@@ -209,6 +211,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 					// reopens through the recursive call, so items can be entered one after
 					// another until the dialog is closed without a selection.
 					this.TryFindParent<DetalheBase>().GravaRegistro(true);
+					itensGravados = true;
 				}
 				
 				
@@ -226,8 +229,11 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 
 			// After saving items the form goes back to view mode, showing Alterar in place of
 			// Gravar.
-			this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
-			this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+			if (itensGravados)
+			{
+				this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
+				this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+			}
 
 			gridListaItensOutrasEntradasMadeiraSerrada.Focus();
 			KeyboardSimulator.KeyPress(Forms.Keys.Tab);
