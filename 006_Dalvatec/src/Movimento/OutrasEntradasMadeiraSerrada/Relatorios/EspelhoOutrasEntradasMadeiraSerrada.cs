@@ -74,13 +74,15 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada.Relatorios
                 chaveMedidas += estoque.espe_peca_cm.ToString().PadLeft(5, ' ');
                 novoItem.chaveMedidas = chaveMedidas;
 
-                // Duplicate sizes only add their piece count; the linear and cubic totals of later
-                // duplicates are not added in.
+                // Duplicate sizes add their piece count and their linear and cubic totals to the
+                // first item of that size.
                 var itemsIguais = EspelhoOutrasEntradasMadeiraSerradaItemLista.Any(p => p.chaveMedidas == chaveMedidas);
                 if (itemsIguais)
                 {
                     var itemEspelho = EspelhoOutrasEntradasMadeiraSerradaItemLista.First(p => p.chaveMedidas == chaveMedidas);
                     itemEspelho.quantidadePeca += novoItem.quantidadePeca;
+                    itemEspelho.totalLinearPeca += novoItem.totalLinearPeca;
+                    itemEspelho.totalCubicoPeca += novoItem.totalCubicoPeca;
                     continue;
                 }
 
