@@ -111,9 +111,6 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada.Relatorios
             }
 
 
-            // Clears every parameter set above, so only the filter text below reaches the report.
-            relatorioEscolhido.Parametros.Clear();
-
             var filtroRelatorio = "Periodo: " + dataInicial.ToShortDateString();
             // A single-day period prints one date, e.g. "Periodo: 01/03/2024" instead of
             // "01/03/2024 a 01/03/2024".
