@@ -117,6 +117,37 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
                 madeiraSerradaComboBox.Focus();
                 return;
             }
+            int.TryParse(qtdePecasTextBox.Text.Replace('.', ',').Replace('-', ' '), out int quantidadeConfirmada);
+            decimal.TryParse(comprimentoPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out decimal comprimentoConfirmado);
+            decimal.TryParse(larguraPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out decimal larguraConfirmada);
+            decimal.TryParse(espessuraPecaTextBox.Text.Replace('.', ',').Replace('-', ' '), out decimal espessuraConfirmada);
+            // Recalculates the volume from the current fields; this name runs no range check.
+            // Dimensions fixed by the lumber type (fields disabled) are not range-checked.
+            cubicarPeca("Confirmar");
+            if (quantidadeConfirmada <= 0 || quantidadeConfirmada > 20000)
+            {
+                MensagemAlerta.Exibe("Quantidade de Peças fora do padrão (1 a 20.000 unidades).", CorFundo.Vermelho);
+                qtdePecasTextBox.Focus();
+                return;
+            }
+            if (comprimentoPecaTextBox.IsEnabled && (comprimentoConfirmado > (decimal)18 || comprimentoConfirmado < (decimal)0.15))
+            {
+                MensagemAlerta.Exibe("Comprimento da Peça fora do padrão (15 cm até 18 m).", CorFundo.Vermelho);
+                comprimentoPecaTextBox.Focus();
+                return;
+            }
+            if (larguraPecaTextBox.IsEnabled && (larguraConfirmada > 120 || larguraConfirmada <= 0))
+            {
+                MensagemAlerta.Exibe("Largura da Peça fora do padrão (0.01 até 120 cm).", CorFundo.Vermelho);
+                larguraPecaTextBox.Focus();
+                return;
+            }
+            if (espessuraPecaTextBox.IsEnabled && (espessuraConfirmada > 40 || espessuraConfirmada <= 0))
+            {
+                MensagemAlerta.Exibe("Espessura da Peça fora do Padrão (0.01 até 40 cm).", CorFundo.Vermelho);
+                espessuraPecaTextBox.Focus();
+                return;
+            }
             // A piece counts as a duplicate when type, species, comprimento, espessura and largura
             // all match, whatever the quantity. The user may still add it after confirming.
             if (ItensOutraSaida.Any(p => p.codi_madeira_serrada == ItemOutrasEntradasMadeiraSerrada.codi_madeira_serrada
