@@ -308,10 +308,10 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
 
                 if (MessageBox.Show("Confirma a exclusão de " + outrasSaidasItem.qtde_pecas.ToString() + " de " + outrasSaidasItem.dalvatec_madeira_serrada.nome_madeira_serrada + " ?", "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
-                    (View.CurrentItem as dalvatec_outra_saida_madeira_serrada).dalvatec_outra_saida_madeira_serrada_item.Remove(gridListaItensOutrasSaidasMadeiraSerrada.CurrentCell.Item as dalvatec_outra_saida_madeira_serrada_item);
+                    (View.CurrentItem as dalvatec_outra_saida_madeira_serrada).dalvatec_outra_saida_madeira_serrada_item.Remove(outrasSaidasItem);
 
-                    // Read after Remove, from the same row object still held by CurrentCell.
-                    var codigoOutraSaidaItem = (gridListaItensOutrasSaidasMadeiraSerrada.CurrentCell.Item as dalvatec_outra_saida_madeira_serrada_item).codi_outra_saida_madeira_serrada_item;
+                    // Read after Remove, from the row object taken before the confirmation.
+                    var codigoOutraSaidaItem = outrasSaidasItem.codi_outra_saida_madeira_serrada_item;
                     // Also deleted from the context so the row is removed from the store, not just
                     // detached from the record.
                     Contexto.dalvatec_outra_saida_madeira_serrada_item.DeleteObject(Contexto.dalvatec_outra_saida_madeira_serrada_item.First(p => p.codi_outra_saida_madeira_serrada_item == codigoOutraSaidaItem));
