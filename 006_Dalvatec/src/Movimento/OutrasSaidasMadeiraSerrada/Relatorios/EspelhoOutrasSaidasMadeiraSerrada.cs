@@ -73,9 +73,11 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada.Relatorios
                 if (EspelhoOutrasSaidasMadeiraSerradaItemLista.Any(p => p.chaveMedidas == chaveMedidas))
                 {
                     var itemLista = EspelhoOutrasSaidasMadeiraSerradaItemLista.First(p => p.chaveMedidas == chaveMedidas);
-                    // Only quantity is merged; totalLinearPeca and totalCubicoPeca stay those of
-                    // the first item with that key.
+                    // Quantity, totalLinearPeca and totalCubicoPeca are merged into the first
+                    // item with that key.
                     itemLista.quantidadePeca += novoItem.quantidadePeca;
+                    itemLista.totalLinearPeca += novoItem.totalLinearPeca;
+                    itemLista.totalCubicoPeca += novoItem.totalCubicoPeca;
                 }
                 else
                 {
