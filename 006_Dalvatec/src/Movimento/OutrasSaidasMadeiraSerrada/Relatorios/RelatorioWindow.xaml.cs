@@ -70,8 +70,8 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada.Relatorios
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            // Throws if no item is selected, since relatorio is then null.
-            var localRelatorio = relatorio.ClasseRelatorio;
+            // With no item selected, relatorio is null and the report class is taken as null.
+            var localRelatorio = relatorio == null ? null : relatorio.ClasseRelatorio;
 
             // Returning here leaves the loading image visible.
             if (localRelatorio == null)
@@ -108,10 +108,6 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada.Relatorios
                     relatorio.DefineParametro("dataInicial", dataInicialTextBox.Text);
                     relatorio.DefineParametro("dataFinal", dataFinalTextBox.Text);
                 }
-
-                // This clear discards the three parameters set just above, so only filtroRelatorio
-                // reaches the report.
-                relatorio.Parametros.Clear();
 
                 // Example: 01/05 to 31/05 with a client gives "Periodo: 01/05 a 31/05  -
                 // <client>"; equal dates drop the " a ..." part.
