@@ -113,6 +113,7 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
+            cubicarPeca(string.Empty);
             // SelectedIndex below 0 means nothing is selected in that combo box.
             if (especieMadeiraComboBox.SelectedIndex < 0)
             {
@@ -123,6 +124,11 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             {
                 MensagemAlerta.Exibe("Opa ! Tipo de Madeira Serrada recusado.", CorFundo.Vermelho);
                 madeiraSerradaComboBox.Focus();
+            }
+            else if (ItemOutrasSaidasMadeiraSerrada.metr_cubico_total_peca.GetValueOrDefault() <= 0)
+            {
+                MensagemAlerta.Exibe("Opa ! Quantidade ou medidas da peça recusadas.", CorFundo.Vermelho);
+                qtdePecasTextBox.Focus();
             }
             else if (ItensOutraSaida.Any(p => p.codi_madeira_serrada == ItemOutrasSaidasMadeiraSerrada.codi_madeira_serrada &&
                                               p.codi_especie_madeira == ItemOutrasSaidasMadeiraSerrada.codi_especie_madeira &&
