@@ -119,9 +119,10 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
 
         public bool AntesDeGravar()
         {
-            // Dates later than today or before 2014 are rejected. Convert.ToDateTime throws if the
-            // text is not a valid date.
-            if (Convert.ToDateTime(dataOutraSaidaToraTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataOutraSaidaToraTextBox.Text).Year < 2014)
+            // Dates later than today or before 2014 are rejected, as is text that is not a valid
+            // date.
+            DateTime dataSaida;
+            if (!DateTime.TryParse(dataOutraSaidaToraTextBox.Text, out dataSaida) || dataSaida > DateTime.Today || dataSaida.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data da Saída RECUSADA !", CorFundo.Vermelho);
                 dataOutraSaidaToraTextBox.Focus();
@@ -368,11 +369,12 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
             if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão da Tora Selecionada ?", "Saída", MessageBoxButton.YesNo))
             {
                 var listaOutrasSaidasToras = (View.CurrentItem as dalvatec_outra_saida_tora);
-                listaOutrasSaidasToras.dalvatec_outra_saida_tora_item.Remove(gridListaItensOutraSaidaTora.CurrentCell.Item as dalvatec_outra_saida_tora_item);
+                var itemSelecionado = gridListaItensOutraSaidaTora.CurrentCell.Item as dalvatec_outra_saida_tora_item;
+                listaOutrasSaidasToras.dalvatec_outra_saida_tora_item.Remove(itemSelecionado);
 
                 // The item is removed from the collection first, and its key is then used to
                 // delete the stored row by that key.
-                var codigoOutraSaidaItem = (gridListaItensOutraSaidaTora.CurrentCell.Item as dalvatec_outra_saida_tora_item).codi_outra_saida_tora_item;
+                var codigoOutraSaidaItem = itemSelecionado.codi_outra_saida_tora_item;
                 Contexto.dalvatec_outra_saida_tora_item.DeleteObject(Contexto.dalvatec_outra_saida_tora_item.First(p => p.codi_outra_saida_tora_item == codigoOutraSaidaItem));
 
                 if (toraEncontradaNoCadastroDeToras != null)
