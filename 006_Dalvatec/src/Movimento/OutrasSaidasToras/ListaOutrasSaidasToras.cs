@@ -237,7 +237,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
                     {
                         // Only log numbers that contain the typed text are appended, each prefixed
                         // with "_".
-                        if (numerotora.dalvatec_cadastro_tora.nume_tora.ToString().Contains(textoRemovidoAcentos))
+                        if (numerotora.dalvatec_cadastro_tora != null && numerotora.dalvatec_cadastro_tora.nume_tora.ToString().Contains(textoRemovidoAcentos))
                             local += "_" + numerotora.dalvatec_cadastro_tora.nume_tora.ToString();
                     }
                     break;
