@@ -65,16 +65,19 @@ namespace Dalvatec.Movimento.PedidoVenda
 
             if (pedidosVendas.Any())
             {
-                // Pega o numero do ultimo pedido salvo
-                string currentNumeroPedido = pedidosVendas.Last().nume_pedido_venda;
-                // If the stored number does not parse, numero stays 0 and the new order gets
-                // number "1".
-                int.TryParse(currentNumeroPedido, out numero);
+                // Pega o maior numero de pedido salvo
+                foreach (var pedidoSalvo in pedidosVendas)
+                {
+                    int numeroSalvo;
+                    // Stored numbers that do not parse are skipped. If none parses, numero stays 0
+                    // and the new order gets number "1".
+                    if (int.TryParse(pedidoSalvo.nume_pedido_venda, out numeroSalvo) && numeroSalvo > numero)
+                        numero = numeroSalvo;
+                }
             }
 
-            // The number is cast to short before formatting, so a previous number of 32767 turns
-            // into "-32768" instead of "32768".
-            novo.nume_pedido_venda = ((short)(numero+1)).ToString();
+            // The new number is one above the highest saved number.
+            novo.nume_pedido_venda = (numero+1).ToString();
 
             // A focus handler is added every time a new order starts. None is ever removed.
             PrimeiroCampo.IsVisibleChanged += (sender, args) => PrimeiroCampo.Focus();
@@ -117,24 +120,33 @@ namespace Dalvatec.Movimento.PedidoVenda
         {
             var pedidoVenda = View.CurrentItem as dalvatec_pedido_venda_atacado;
             
+            // Gross is rebuilt from each item's net plus its discount, so it always equals the
+            // undiscounted line value.
+            pedidoVenda.valo_bruto = pedidoVenda.dalvatec_pedido_venda_atacado_item.Sum(p => (p.valo_total_liquido + p.valo_desconto));
+
             // Traz ou o desconto manual ou o desconto calculado pelo perc.
             if (pedidoVenda.dalvatec_pedido_venda_atacado_item.Sum(p => p.valo_desconto) > 0)
             {
                 pedidoVenda.valo_desconto = pedidoVenda.dalvatec_pedido_venda_atacado_item.Sum(p => p.valo_desconto);
-                // This uses valo_bruto as it was before the recalculation below. For example, item
+                // This uses the recalculated valo_bruto above. For example, item
                 // discounts of 10 on a gross of 200 give 0.05, which becomes 5 (%). Rounding to 4
                 // places before multiplying by 100 keeps two decimals in the percentage.
-                pedidoVenda.perc_desconto = Math.Round((pedidoVenda.valo_desconto/pedidoVenda.valo_bruto).Value, 4)*100;
+                pedidoVenda.perc_desconto = pedidoVenda.valo_bruto > 0 ? Math.Round((pedidoVenda.valo_desconto/pedidoVenda.valo_bruto).Value, 4)*100 : 0;
                 // While item discounts exist, the order-level discount fields stay locked so they
                 // cannot override the item sum.
                 percDescontoVendaTextBox.IsEnabled = valorDescontoVendaTextBox.IsEnabled = false;
             }
             else
+            {
+                if (!valorDescontoVendaTextBox.IsEnabled)
+                {
+                    // The order discount came from item discounts that no longer exist.
+                    pedidoVenda.valo_desconto = pedidoVenda.perc_desconto = 0;
+                    percDescontoVendaTextBox.IsEnabled = true;
+                }
                 valorDescontoVendaTextBox.IsEnabled = true;
+            }
 
-            // Gross is rebuilt from each item's net plus its discount, so it always equals the
-            // undiscounted line value.
-            pedidoVenda.valo_bruto = pedidoVenda.dalvatec_pedido_venda_atacado_item.Sum(p => (p.valo_total_liquido + p.valo_desconto));
             pedidoVenda.valo_liquido = pedidoVenda.valo_bruto - pedidoVenda.valo_desconto;
 
             valorBrutoLabel.Content = $"{pedidoVenda.valo_bruto:n2}";
@@ -180,6 +192,8 @@ namespace Dalvatec.Movimento.PedidoVenda
             var item = (itensPedidoVendaDataGrid.SelectedCells.First().Item as dalvatec_pedido_venda_atacado_item);
 
             (View.CurrentItem as dalvatec_pedido_venda_atacado).dalvatec_pedido_venda_atacado_item.Remove(item);
+            // As when an item discount is edited, the order discount is rebuilt from the items left.
+            if (item.valo_desconto > 0) pedido.valo_desconto = pedido.perc_desconto = 0;
             AtualizaTotaisPedidoVenda();
 
             try
@@ -336,7 +350,7 @@ namespace Dalvatec.Movimento.PedidoVenda
 
             (View.CurrentItem as dalvatec_pedido_venda_atacado).valo_desconto = campoNovoValor;
 
-            (View.CurrentItem as dalvatec_pedido_venda_atacado).perc_desconto = Math.Round((((campoNovoValor / (View.CurrentItem as dalvatec_pedido_venda_atacado).valo_bruto) * base100)).Value, 2);
+            (View.CurrentItem as dalvatec_pedido_venda_atacado).perc_desconto = (View.CurrentItem as dalvatec_pedido_venda_atacado).valo_bruto > 0 ? Math.Round((((campoNovoValor / (View.CurrentItem as dalvatec_pedido_venda_atacado).valo_bruto) * base100)).Value, 2) : 0;
             
             // Caso a edição focar na células de Valor Desconto, desabilita o campo de percDesconto.
             percDescontoVendaTextBox.IsEnabled = (View.CurrentItem as dalvatec_pedido_venda_atacado).valo_desconto <= 0;
@@ -392,7 +406,7 @@ namespace Dalvatec.Movimento.PedidoVenda
                     itemRepetido.valo_total_liquido = itemRepetido.valo_total_liquido + selecao.ItemAtual.valo_total_liquido;
                     // The percentage is recalculated from the existing discount over the new,
                     // larger quantity.
-                    itemRepetido.perc_desconto = itemRepetido.valo_desconto/(itemRepetido.valo_unitario*itemRepetido.qtde_produto);
+                    itemRepetido.perc_desconto = (itemRepetido.valo_desconto*100)/(itemRepetido.valo_unitario*itemRepetido.qtde_produto);
                 }
                 else (View.CurrentItem as dalvatec_pedido_venda_atacado).dalvatec_pedido_venda_atacado_item.Add(selecao.ItemAtual);
 
