@@ -62,18 +62,18 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
                     periodoStackPanel.Visibility = Visibility.Visible;
                     break;
                 case 1:
-                    FuncionarioStackPanel.Visibility = Visibility.Collapsed;
-                    ClienteStackPanel.Visibility = Visibility.Collapsed;
-                    naoFiltrosLabel.Visibility = Visibility.Collapsed;
-                    VendasStackPanel.Visibility = Visibility.Collapsed;
-                    periodoStackPanel.Visibility = Visibility.Collapsed;
-                    break;
-                case 2:
                     FuncionarioStackPanel.Visibility = Visibility.Visible;
                     ClienteStackPanel.Visibility = Visibility.Collapsed;
                     naoFiltrosLabel.Visibility = Visibility.Collapsed;
                     VendasStackPanel.Visibility = Visibility.Collapsed;
                     periodoStackPanel.Visibility = Visibility.Visible;
+                    break;
+                case 2:
+                    FuncionarioStackPanel.Visibility = Visibility.Collapsed;
+                    ClienteStackPanel.Visibility = Visibility.Collapsed;
+                    naoFiltrosLabel.Visibility = Visibility.Collapsed;
+                    VendasStackPanel.Visibility = Visibility.Visible;
+                    periodoStackPanel.Visibility = Visibility.Collapsed;
                     break;
                 default:
                     break;
@@ -85,7 +85,7 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var report = relatorio.ClasseRelatorio;
+            var report = relatorio == null ? null : relatorio.ClasseRelatorio;
 
             if (report == null)
             {
@@ -138,7 +138,6 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
                 relatorio.DefineParametro("CodiVenda", vendasTextBox.Text);
             }
 
-            relatorio.Parametros.Clear();
             // Caption example: dates D1 and D2 give "Periodo: D1 a D2". Equal dates show only D1.
             // A nonzero customer adds "  -  " and the customer name.
             string filtroRelatorio = "Periodo: " + dataInicial.ToShortDateString();
