@@ -175,7 +175,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                 e.Handled = true;
                 var celulaSelecionada = ListaEditavel.CelulaSelecionada(itensProducaoMadeiraSerradaDataGrid);
 
-                if (celulaSelecionada.IsEditing)
+                if (celulaSelecionada != null && celulaSelecionada.IsEditing)
                     itensProducaoMadeiraSerradaDataGrid.CancelEdit();
                 else dataProducaoMadeiraSerradaTextBox.Focus();
 
@@ -226,6 +226,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
 
             var producaoAtual = View.CurrentItem as dalvatec_producao_madeira_serrada;
             var SelecaoMadeiraSerrada = new SelecaoMadeiraSerradaProducao(Contexto, producaoAtual);
+            var pecaIncluida = false;
 
             SelecaoMadeiraSerrada.SelecaoSucesso += (p, o) =>
             {
@@ -239,6 +240,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                 // The record is saved after every added piece, while the dialog is still open for
                 // the next one.
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                pecaIncluida = true;
 
                 if (itensProducaoMadeiraSerradaDataGrid.Items.Count > 17)
                 {
@@ -252,10 +254,13 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
 
             SelecaoMadeiraSerrada.ShowDialog();
 
-            // After the dialog closes, the record counts as saved, so the parent shows Alterar
-            // instead of Gravar.
-            TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
-            TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            // After the dialog closes with at least one piece added, the record counts as saved,
+            // so the parent shows Alterar instead of Gravar.
+            if (pecaIncluida)
+            {
+                TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
+                TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            }
 
             itensProducaoMadeiraSerradaDataGrid.Focus();
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
@@ -424,8 +429,8 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
             selecaoMadeiraSerrada.ShowDialog();
 
             // Restores the selection and focus that were held before the dialog opened.
-            itensProducaoMadeiraSerradaDataGrid.SelectedItem = celulaSelecionada;
-            ListaEditavel.CelulaSelecionada(itensProducaoMadeiraSerradaDataGrid).Focus();
+            itensProducaoMadeiraSerradaDataGrid.SelectedItem = itemProducaoMadeiraSerrada;
+            ListaEditavel.CelulaSelecionada(itensProducaoMadeiraSerradaDataGrid)?.Focus();
         }
 
         private void itensProducaoMadeiraSerradaDataGrid_MouseDoubleClick(object sender, MouseButtonEventArgs e)
