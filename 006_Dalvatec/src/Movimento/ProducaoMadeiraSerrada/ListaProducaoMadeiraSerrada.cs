@@ -240,21 +240,25 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
             if (MessageBox.Show("Confirma a exclusão da Producao de Madeira Serrada Nº " + itemRemover.codi_producao_madeira_serrada.ToString() + " ?", "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 // The items are copied into a list before the entry is marked deleted. The list is
-                // not used afterwards.
+                // used to restore them if saving fails.
                 List<dalvatec_producao_madeira_serrada_item> itemsFoDeletedV = itemRemover.dalvatec_producao_madeira_serrada_item.ToList();
                 //Localiza na Entidade Dalvatec a respectiva tabela, deleta o objeto e salva.
                 (ListaBaseTela.Contexto as DalvatecEntidades).dalvatec_producao_madeira_serrada.DeleteObject((dalvatec_producao_madeira_serrada)ListaBaseTela.ItemSelecionado);
                 // DeleteObject only marks the entry; the database is changed only by SaveChanges.
                 try // Caso de algum erro possivelmente a exclusão não será efetuada.
                 {
-                    // If saving fails, the error is shown, but the entry stays marked as deleted
-                    // in this context.
+                    // If saving fails, the error is shown and the entry is restored in this
+                    // context.
                     ListaBaseTela.Contexto.SaveChanges();
                     MensagemAlerta.Exibe("Ok. Producao de Madeira Serrada excluída com sucesso", CorFundo.Verde);
                 }
                 catch (Exception ex) // Método para tratar o Erro, nesta linha de código habilita  mensagem justificando a falta da exclusão.
                 {
-                    // The exception is handed on so the message can include its details.
+                    // The entry, then its items (whose link the deletion cleared), are read back
+                    // from the database. The exception is handed on so the message can include its
+                    // details.
+                    ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, itemRemover);
+                    ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, itemsFoDeletedV);
                     ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Producao de Madeira Serrada.", null, ex);
                 }
             }
