@@ -175,6 +175,9 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                     // over in this window.
                     rebaixoPecaTextBox.IsEnabled = false;
                     cabeceiraPecaTextBox.IsEnabled = false;
+
+                    if (!GerenciadorObjetos.EstaNuloOuZero(ItemProducaoMadeiraSerrada.metr_cubico_total_peca))
+                        cubicarPeca("");
                 }
             }
         }
