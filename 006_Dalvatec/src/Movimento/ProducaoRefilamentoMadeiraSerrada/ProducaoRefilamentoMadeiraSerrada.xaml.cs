@@ -102,9 +102,9 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
         public bool AntesDeGravar()
         {
 
-            // The date must fall between 2014 and today. Text that is not a date makes
-            // Convert.ToDateTime throw, not return false.
-            if(Convert.ToDateTime(dataProducaoRefilamentoMadeiraSerradaTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataProducaoRefilamentoMadeiraSerradaTextBox.Text).Year < 2014)
+            // The date must fall between 2014 and today. Text that is not a date is rejected.
+            DateTime dataProducao;
+            if(!DateTime.TryParse(dataProducaoRefilamentoMadeiraSerradaTextBox.Text, out dataProducao) || dataProducao > DateTime.Today || dataProducao.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data da Produção RECUSADA !", CorFundo.Vermelha);
                 dataProducaoRefilamentoMadeiraSerradaTextBox.Focus();
@@ -165,8 +165,8 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
                 e.Handled = true;
                 // ReSharper disable once PossibleNullReferenceException
                 DataGridCell cell = gridListaItensProducaoRefilamentoMadeiraSerrada.CelulaSelecionada();                
-                // CelulaSelecionada may return null, and then this dereference throws.
-                if (cell.IsEditing)
+                // CelulaSelecionada may return null, and then focus returns to the date field.
+                if (cell != null && cell.IsEditing)
                     gridListaItensProducaoRefilamentoMadeiraSerrada.CancelEdit();
                 else
                     dataProducaoRefilamentoMadeiraSerradaTextBox.Focus();
@@ -297,10 +297,10 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
 
                 if (MessageBox.Show("Confirma a exclusão de " + itemExcluido.qtde_pecas + " de " + itemExcluido.dalvatec_madeira_serrada.nome_madeira_serrada + " ?", "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
-                    (View.CurrentItem as dalvatec_producao_madeira_serrada_refilamento).dalvatec_producao_madeira_serrada_refilamento_item.Remove(gridListaItensProducaoRefilamentoMadeiraSerrada.CurrentCell.Item as dalvatec_producao_madeira_serrada_refilamento_item);
-                    // Reads CurrentCell.Item after the Remove above. If the removal moved the
-                    // current cell, this can refer to a different or null item.
-                    var codigoProducaoRefilamentoItem = (gridListaItensProducaoRefilamentoMadeiraSerrada.CurrentCell.Item as dalvatec_producao_madeira_serrada_refilamento_item).codi_producao_madeira_serrada_refilamento_item;
+                    (View.CurrentItem as dalvatec_producao_madeira_serrada_refilamento).dalvatec_producao_madeira_serrada_refilamento_item.Remove(itemExcluido);
+                    // Uses the item captured before the Remove above, so a moved current cell
+                    // does not change which item is deleted.
+                    var codigoProducaoRefilamentoItem = itemExcluido.codi_producao_madeira_serrada_refilamento_item;
                     // DeleteObject is needed as well as removing it from the collection: Remove
                     // only breaks the relation and does not mark the row for deletion.
                     Contexto.dalvatec_producao_madeira_serrada_refilamento_item.DeleteObject(Contexto.dalvatec_producao_madeira_serrada_refilamento_item.First(p => p.codi_producao_madeira_serrada_refilamento_item == codigoProducaoRefilamentoItem));
