@@ -86,9 +86,11 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios
             {
                var add = EspelhoProducaoRefilamentoMadeiraSerradaItemLista.First(p => p.chaveMedidas == chaveMedidas);
 
-               // A merge adds only the piece count, so the linear and cubic totals of the first
-               // item with that key are the ones kept.
+               // A merge adds the piece count and the linear and cubic totals of each item with
+               // that key.
                add.quantidadePeca += novoItem.quantidadePeca;
+               add.totalLinearPeca += novoItem.totalLinearPeca;
+               add.totalCubicoPeca += novoItem.totalCubicoPeca;
             }
             else
             {
