@@ -167,7 +167,7 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
 
             // Both combo boxes share this handler, but only the timber-type selection drives the
             // dimension defaults.
-            if (madeiraSerradaComboBox.SelectedValue != null) 
+            if (sender == madeiraSerradaComboBox && madeiraSerradaComboBox.SelectedValue != null) 
                 short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
             
             if (codigoMadeira > 0)
