@@ -98,12 +98,12 @@ namespace Dalvatec.Movimento.RomaneioDeCarga.Relatorios
                  if (!string.IsNullOrEmpty(romaneioDeCarga.geral_transportador.nume_cnpj_proprietario))
                      ProprietarioCaminhaoCpf = TrataString.FormataCnpj(romaneioDeCarga.geral_transportador.nume_cnpj_proprietario, false);
                  else ProprietarioCaminhaoCpf = TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf_proprietario, false);
-                // First throws when the carrier's municipality code has no matching row.
-                sistema_municipio municipioProprietario = contexto.sistema_municipio.First(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
+                // When the carrier's municipality code has no matching row, the city and state are left out.
+                sistema_municipio municipioProprietario = contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
 
                 ProprietarioCaminhaoEndereco = (romaneioDeCarga.geral_transportador.ende_transportador + " " + romaneioDeCarga.geral_transportador.ende_nume + romaneioDeCarga.geral_transportador.ende_bairro);
-                ProprietarioCaminhaoEndereco += municipioProprietario.nome_municipio;
-                ProprietarioCaminhaoEndereco += "/" + municipioProprietario.esta_municipio;
+                ProprietarioCaminhaoEndereco += municipioProprietario != null ? municipioProprietario.nome_municipio : "";
+                ProprietarioCaminhaoEndereco += municipioProprietario != null ? "/" + municipioProprietario.esta_municipio : "";
                     
                  MotoristaNome = romaneioDeCarga.geral_transportador.nome_transportador;
                  MotoristaCpf = TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf, false);
