@@ -106,10 +106,6 @@ namespace Dalvatec.Movimento.RomaneioDeCarga.Relatorios
                     relatorio.DefineParametro("dataFinal", dataFinalTextBox.Text);
                 }
             
-            // This clears everything set just above, so the only parameter that reaches the report
-            // is filtroRelatorio.
-            relatorio.Parametros.Clear();
-
             // For example, 01/03 to 31/03 with a customer chosen gives "Periodo: 01/03 a 31/03  -
             // <customer text>"; when the two dates are equal, only one date is shown.
             var filtroRelatorio = "Periodo: " + dataInicial.ToShortDateString();
