@@ -136,7 +136,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
             {
                 e.Handled = true;
                 var celulaCorrente = ListaEditavel.CelulaSelecionada(gridListaItensRomaneioDeCargaAtacado);
-                if (celulaCorrente.IsEditing)
+                if (celulaCorrente != null && celulaCorrente.IsEditing)
                     gridListaItensRomaneioDeCargaAtacado.CancelEdit();
                 else
                     dataRomaneioDeCargaAtacadoTextBox.Focus();
@@ -252,10 +252,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 
             if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão de " + itemAtual.qtde_pecas_carga.ToString() + " de " + itemAtual.dalvatec_madeira_serrada.nome_madeira_serrada + " ?", "Confirmação", MessageBoxButton.YesNo))
             {
-                (View.CurrentItem as dalvatec_romaneio_carga_atacado).dalvatec_romaneio_carga_atacado_item.Remove(gridListaItensRomaneioDeCargaAtacado.CurrentCell.Item as dalvatec_romaneio_carga_atacado_item);
-                // The item's key is read again from the grid's current cell and used to delete the
+                var codigoRomaneioItem = itemAtual.codi_romaneio_carga_atacado_item;
+                (View.CurrentItem as dalvatec_romaneio_carga_atacado).dalvatec_romaneio_carga_atacado_item.Remove(itemAtual);
+                // The item's key, read from the piece the user confirmed, is used to delete the
                 // tracked entity from the context, not just from the list's collection.
-                var codigoRomaneioItem = (gridListaItensRomaneioDeCargaAtacado.CurrentCell.Item as dalvatec_romaneio_carga_atacado_item).codi_romaneio_carga_atacado_item;
                 Contexto.dalvatec_romaneio_carga_atacado_item.DeleteObject(Contexto.dalvatec_romaneio_carga_atacado_item.First(p => p.codi_romaneio_carga_atacado_item == codigoRomaneioItem));
                 atualizaTotaisRomaneio();
                 try
