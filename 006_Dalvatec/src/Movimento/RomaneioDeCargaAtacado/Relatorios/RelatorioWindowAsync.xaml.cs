@@ -161,9 +161,9 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado.Relatorios
             // Verifica se foi selecionado algum relatório, se sim exibe
             relatorio = this.selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            // A null SelectedItem is not handled here. The check covers only a selected entry that
+            // The check covers a missing selection and a selected entry that
             // has no report class.
-            if (relatorio.ClasseRelatorio == null)
+            if (relatorio == null || relatorio.ClasseRelatorio == null)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Vermelho, 0);
                 return;
