@@ -218,11 +218,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 ItemRomaneioDeCargaAtacado.cabe_peca_metro = madeira.cabe_peca_metro.GetValueOrDefault();
 
                 // A field stays editable only when the timber type leaves that dimension at 0.
-                // Reading .Value throws if the stored dimension is null, even though the lines
-                // above tolerated null.
-                comprimentoPecaTextBox.IsEnabled = madeira.comp_peca_metro.Value == 0;
-                larguraPecaTextBox.IsEnabled = madeira.larg_peca_cm.Value == 0;
-                espessuraPecaTextBox.IsEnabled = madeira.espe_peca_cm.Value == 0;
+                // A null stored dimension is treated as 0, as in the lines above.
+                comprimentoPecaTextBox.IsEnabled = madeira.comp_peca_metro.GetValueOrDefault() == 0;
+                larguraPecaTextBox.IsEnabled = madeira.larg_peca_cm.GetValueOrDefault() == 0;
+                espessuraPecaTextBox.IsEnabled = madeira.espe_peca_cm.GetValueOrDefault() == 0;
                 rebaixoPecaTextBox.IsEnabled = false;
                 cabeceiraPecaTextBox.IsEnabled = false;
             }
