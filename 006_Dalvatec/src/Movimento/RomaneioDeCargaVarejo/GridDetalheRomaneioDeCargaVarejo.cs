@@ -97,13 +97,12 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
             var nr = 0;
 
-            // Next number comes from the last manifest of this company in the order EF returns
-            // them, not from the highest number.
+            // Next number comes from the manifest of this company with the highest number.
             var listaRomaneioDeCargaVarejo = (Contexto.dalvatec_romaneio_carga_varejo.Where(p => p.codi_empresa == EmpresaRegistrada.codi_empresa)).ToList();
 
             if (listaRomaneioDeCargaVarejo.Any())
             {
-                var ultimoRomaneioDeCargaVarejo = listaRomaneioDeCargaVarejo.Last();
+                var ultimoRomaneioDeCargaVarejo = listaRomaneioDeCargaVarejo.OrderBy(p => { int n; int.TryParse(p.nume_romaneio_carga_varejo, out n); return n; }).Last();
                 // A non-numeric number leaves nr at 0, so numbering starts again at 1.
                 int.TryParse(ultimoRomaneioDeCargaVarejo.nume_romaneio_carga_varejo, out nr);
             }
@@ -187,7 +186,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
                 var celulaAtual = (DataGridCell) ListaEditavel.CelulaSelecionada(gridListaItensRomaneioDeCargaVarejo);
 
-                if (celulaAtual.IsEditing) gridListaItensRomaneioDeCargaVarejo.CancelEdit();
+                if ((celulaAtual != null) && celulaAtual.IsEditing) gridListaItensRomaneioDeCargaVarejo.CancelEdit();
                 else dataRomaneioDeCargaVarejoTextBox.Focus();
 
                 gridListaItensRomaneioDeCargaVarejo.SelectedCells.Clear();
@@ -319,11 +318,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
             if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão de " + itemExclusao.qtde_pecas_carga.ToString() + " de " + itemExclusao.dalvatec_madeira_serrada.nome_madeira_serrada + " ?",
                                                         "Confirmação", MessageBoxButton.YesNo))
             {
-                (_View.CurrentItem as dalvatec_romaneio_carga_varejo).dalvatec_romaneio_carga_varejo_item.Remove(gridListaItensRomaneioDeCargaVarejo.CurrentCell.Item as dalvatec_romaneio_carga_varejo_item);
+                (_View.CurrentItem as dalvatec_romaneio_carga_varejo).dalvatec_romaneio_carga_varejo_item.Remove(itemExclusao);
 
-                // Read after Remove; the code relies on CurrentCell still holding the removed
-                // item.
-                var codigoRomaneioItem = (gridListaItensRomaneioDeCargaVarejo.CurrentCell.Item as dalvatec_romaneio_carga_varejo_item).codi_romaneio_carga_varejo_item;
+                // Read from the item confirmed for deletion, which was taken before Remove.
+                var codigoRomaneioItem = itemExclusao.codi_romaneio_carga_varejo_item;
                 // Delete the item from the context too; removing it from the collection alone does
                 // not delete the stored row.
                 Contexto.dalvatec_romaneio_carga_varejo_item.DeleteObject(Contexto.dalvatec_romaneio_carga_varejo_item.First(p => p.codi_romaneio_carga_varejo_item == codigoRomaneioItem));
