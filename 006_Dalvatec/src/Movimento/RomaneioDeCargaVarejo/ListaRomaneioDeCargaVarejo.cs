@@ -48,16 +48,16 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                     // When nothing is dated this month or later, the period starts at the latest
                     // manifest date, so the list is not empty whenever any manifest exists; an
                     // empty table leaves the month start.
-                    if (!Contexto.dalvatec_romaneio_carga_varejo.Any(p => p.data_romaneio_carga_varejo >= dataInicial))
+                    if (!Contexto.dalvatec_romaneio_carga_varejo.Any(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.data_romaneio_carga_varejo >= dataInicial))
                     {
-                        var dataMax = Contexto.dalvatec_romaneio_carga_varejo.Max(p => p.data_romaneio_carga_varejo);
+                        var dataMax = Contexto.dalvatec_romaneio_carga_varejo.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.data_romaneio_carga_varejo);
                         if (dataMax != null)
                             dataInicial = (DateTime)dataMax;
                     }
 
                     // The end date becomes the latest manifest date, or today when there are none;
                     // this overwrites the today value assigned above.
-                    dataFinal = Contexto.dalvatec_romaneio_carga_varejo.Max(p =>p.data_romaneio_carga_varejo) ?? DateTime.Today; 
+                    dataFinal = Contexto.dalvatec_romaneio_carga_varejo.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p =>p.data_romaneio_carga_varejo) ?? DateTime.Today; 
                     SelecaoFiltroRomaneioDeCargaVarejo.DataInicialAtual = dataInicial;
                     // The end is never earlier than today, so a latest date in the past is widened
                     // to today, e.g. latest 10/03 with today 15/03 gives 15/03.
