@@ -186,11 +186,11 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                     ItemRomaneioDeCargaVarejo.reba_peca_cm = madeira.reba_peca_cm.GetValueOrDefault();
                     ItemRomaneioDeCargaVarejo.cabe_peca_metro = madeira.cabe_peca_metro.GetValueOrDefault();
 
-                     // A dimension stays editable only when the lumber type stores it as 0. Unlike
-                     // the assignments above, .Value throws if the stored value is null.
-                     comprimentoPecaTextBox.IsEnabled = madeira.comp_peca_metro.Value == 0;
-                    larguraPecaTextBox.IsEnabled = madeira.larg_peca_cm.Value == 0;
-                    espessuraPecaTextBox.IsEnabled = madeira.espe_peca_cm.Value == 0;
+                     // A dimension stays editable only when the lumber type stores it as 0. As in
+                     // the assignments above, a null stored value counts as 0.
+                     comprimentoPecaTextBox.IsEnabled = madeira.comp_peca_metro.GetValueOrDefault() == 0;
+                    larguraPecaTextBox.IsEnabled = madeira.larg_peca_cm.GetValueOrDefault() == 0;
+                    espessuraPecaTextBox.IsEnabled = madeira.espe_peca_cm.GetValueOrDefault() == 0;
                     rebaixoPecaTextBox.IsEnabled = false;
                     cabeceiraPecaTextBox.IsEnabled = false;
                 }
