@@ -201,6 +201,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
             }
             catch (Exception ex)
             {
+                (ListaBaseTela.Contexto as DalvatecEntidades).Refresh(RefreshMode.StoreWins, itemNaTabela);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Saída de Madeira Serrada.", null, ex, false);
             }
         }
