@@ -75,13 +75,15 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios
                 chaveMedidas += item.espe_peca_cm.ToString().PadLeft(5, ' ');
                 novoItem.chaveMedidas = chaveMedidas;
 
-                // A repeated set of dimensions only adds to the existing entry's piece count; its
-                // linear and cubic totals keep the first item's values.
+                // A repeated set of dimensions adds its piece count and its linear and cubic
+                // totals to the existing entry.
                 if (EspelhoSaidasRefilamentoMadeiraSerradaItemLista.Any(p => p.chaveMedidas == chaveMedidas))
                 {
                     var itemAux = EspelhoSaidasRefilamentoMadeiraSerradaItemLista.First(p => p.chaveMedidas == chaveMedidas);
 
                     itemAux.quantidadePeca += novoItem.quantidadePeca;
+                    itemAux.totalLinearPeca += novoItem.totalLinearPeca;
+                    itemAux.totalCubicoPeca += novoItem.totalCubicoPeca;
                 }
                 else
                 {
