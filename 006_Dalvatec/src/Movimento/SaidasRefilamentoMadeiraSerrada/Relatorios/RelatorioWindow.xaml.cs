@@ -115,10 +115,6 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios
                 relatorio.DefineParametro("dataFinal", dataFinalTextBox.Text);
             }
 
-            // Clearing here discards the three parameters just defined, so only filtroRelatorio
-            // reaches the report.
-            relatorio.Parametros.Clear();
-
             // Example: 01/03 to 15/03 gives "Periodo: 01/03 a 15/03"; equal dates show a single
             // date.
             var filtroRelatorio = "Periodo: " + dataInicial.ToShortDateString();
