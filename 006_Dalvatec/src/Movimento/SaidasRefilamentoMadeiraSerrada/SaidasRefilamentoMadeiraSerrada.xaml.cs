@@ -93,9 +93,9 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 
     public bool AntesDeGravar()
     {
-      // Accepts only dates from 2014 up to today; text that is not a date makes Convert.ToDateTime
-      // throw instead of showing the message.
-      if (Convert.ToDateTime(dataSaidasRefilamentoMadeiraSerradaTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataSaidasRefilamentoMadeiraSerradaTextBox.Text).Year < 2014)
+      // Accepts only dates from 2014 up to today; text that is not a date shows the message.
+      DateTime dataSaida;
+      if (!DateTime.TryParse(dataSaidasRefilamentoMadeiraSerradaTextBox.Text, out dataSaida) || dataSaida > DateTime.Today || dataSaida.Year < 2014)
       {
         MensagemAlerta.Exibe("Data da Produção RECUSADA !");
         dataSaidasRefilamentoMadeiraSerradaTextBox.Focus();
@@ -147,7 +147,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
       {
         e.Handled = true;
         var celSelected = this.gridListaItensSaidasRefilamentoMadeiraSerrada.CelulaSelecionada();
-        if (celSelected.IsEditing) this.gridListaItensSaidasRefilamentoMadeiraSerrada.CancelEdit();
+        if (celSelected != null && celSelected.IsEditing) this.gridListaItensSaidasRefilamentoMadeiraSerrada.CancelEdit();
         else dataSaidasRefilamentoMadeiraSerradaTextBox.Focus();
          // Runs whether the edit was cancelled or focus left the grid, so no cell stays selected.
          gridListaItensSaidasRefilamentoMadeiraSerrada.SelectedCells.Clear();
@@ -274,10 +274,10 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 
       if (mensagem == MessageBoxResult.Yes)
       {
-        (View.CurrentItem as dalvatec_saida_madeira_serrada_refilamento).dalvatec_saida_madeira_serrada_refilamento_item.Remove(gridListaItensSaidasRefilamentoMadeiraSerrada.CurrentCell.Item as dalvatec_saida_madeira_serrada_refilamento_item);
+        (View.CurrentItem as dalvatec_saida_madeira_serrada_refilamento).dalvatec_saida_madeira_serrada_refilamento_item.Remove(itemSaidaRefilamento);
 
-        // The key is read from CurrentCell.Item after the removal.
-        var codigoSaidaRefilamentoItem = ((dalvatec_saida_madeira_serrada_refilamento_item)gridListaItensSaidasRefilamentoMadeiraSerrada.CurrentCell.Item).codi_saida_madeira_serrada_refilamento_item;
+        // The key is read from the piece confirmed for deletion.
+        var codigoSaidaRefilamentoItem = itemSaidaRefilamento.codi_saida_madeira_serrada_refilamento_item;
         Contexto.dalvatec_saida_madeira_serrada_refilamento_item.DeleteObject(Contexto.dalvatec_saida_madeira_serrada_refilamento_item.First(p => p.codi_saida_madeira_serrada_refilamento_item == codigoSaidaRefilamentoItem));
 
         // Totals are recomputed before saving so the header totals are saved with the deletion.
