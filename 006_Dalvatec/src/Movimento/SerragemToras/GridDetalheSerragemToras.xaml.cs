@@ -122,9 +122,9 @@ namespace Dalvatec.Movimento.SerragemToras
 
         public bool AntesDeGravar()
         {
-            // Dates after today or before 2014 are refused; Convert.ToDateTime throws on text that
-            // is not a valid date.
-            if (Convert.ToDateTime(dataSerragemToraTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataSerragemToraTextBox.Text).Year < 2014)
+            // Dates after today or before 2014 are refused, as is text that is not a valid
+            // date.
+            if (!DateTime.TryParse(dataSerragemToraTextBox.Text, out var dataSerragem) || dataSerragem > DateTime.Today || dataSerragem.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data do Serragem RECUSADA !", CorFundo.Vermelho);
                 dataSerragemToraTextBox.Focus();
