@@ -203,7 +203,7 @@ namespace Dalvatec.Movimento.SerragemToras
 				case 1: //Nº da Tora
                     var itensTora = (o as dalvatec_serragem_tora).dalvatec_serragem_tora_item.ToList();
                     textoPesquisa = itensTora
-                        .Where(itemTora => itemTora.dalvatec_cadastro_tora.nume_tora.ToString().Contains(criterios))
+                        .Where(itemTora => itemTora.dalvatec_cadastro_tora != null && itemTora.dalvatec_cadastro_tora.nume_tora.ToString().Contains(criterios))
                         .Aggregate(textoPesquisa, (current, itemTora) => current + ("_" + itemTora.dalvatec_cadastro_tora.nume_tora.ToString()));
 					break;
 				case 2: //data
