@@ -234,10 +234,10 @@ namespace Dalvatec.Movimento.SerragemToras.Relatorios
 
                         if (relatorioEscolhido is RelatorioSerragemTorasAmbiental)
                         {
-                            // In this branch dalvatec_cadastro_tora is null, so the environmental
-                            // report throws here for any unlinked item.
-                            itemGrid.alturaTora = entradaSerragemToraItem.dalvatec_cadastro_tora.altu_tora_metro_amb.Value;
-                            itemGrid.larguraTora = entradaSerragemToraItem.dalvatec_cadastro_tora.larg_tora_metro_amb.Value;
+                            // In this branch dalvatec_cadastro_tora is null, so height and width
+                            // come from the item itself, as the other environmental measures do.
+                            itemGrid.alturaTora = entradaSerragemToraItem.altu_tora_metro_amb;
+                            itemGrid.larguraTora = entradaSerragemToraItem.larg_tora_metro_amb;
                             itemGrid.comprimentoTora = entradaSerragemToraItem.comp_tora_metro_amb;
                             itemGrid.alturaBaseTora = entradaSerragemToraItem.altu_base_tora_metro;
                             itemGrid.larguraBaseTora = entradaSerragemToraItem.larg_base_tora_metro;
