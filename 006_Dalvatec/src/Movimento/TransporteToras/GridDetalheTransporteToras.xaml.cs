@@ -87,9 +87,9 @@ namespace Dalvatec.Movimento.TransporteToras
         }
         public bool AntesDeGravar()
         {
-            // Dates in the future or before 2014 are rejected. Convert.ToDateTime throws on text
-            // that is not a date.
-            if (Convert.ToDateTime(dataTransporteToraTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataTransporteToraTextBox.Text).Year < 2014)
+            // Dates in the future or before 2014 are rejected, as is text that is not a date.
+            DateTime dataTransporte;
+            if (!DateTime.TryParse(dataTransporteToraTextBox.Text, out dataTransporte) || dataTransporte > DateTime.Today || dataTransporte.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data do Transporte RECUSADA !", CorFundo.Laranja);
                 dataTransporteToraTextBox.Focus();
@@ -339,8 +339,9 @@ namespace Dalvatec.Movimento.TransporteToras
             }
             if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão da Tora Nº " + cadastroTora.nume_tora + " ?", "Confirmação", MessageBoxButton.YesNo))
             {
-                (View.CurrentItem as dalvatec_transporte_tora).dalvatec_transporte_tora_item.Remove(gridListaItensTransporteTora.CurrentCell.Item as dalvatec_transporte_tora_item);
-                int codigoTransporteItem = (gridListaItensTransporteTora.CurrentCell.Item as dalvatec_transporte_tora_item).codi_transporte_tora_item;
+                var itemExcluido = gridListaItensTransporteTora.CurrentCell.Item as dalvatec_transporte_tora_item;
+                (View.CurrentItem as dalvatec_transporte_tora).dalvatec_transporte_tora_item.Remove(itemExcluido);
+                int codigoTransporteItem = itemExcluido.codi_transporte_tora_item;
                 Contexto.dalvatec_transporte_tora_item.DeleteObject(Contexto.dalvatec_transporte_tora_item.First(p => p.codi_transporte_tora_item == codigoTransporteItem));
 
                 if (cadastroTora != null)
