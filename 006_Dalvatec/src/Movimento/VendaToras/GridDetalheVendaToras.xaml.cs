@@ -75,8 +75,9 @@ namespace Dalvatec.Movimento.VendaToras
       public bool AntesDeGravar()
       {
          // The sale date must lie between the start of 2014 and today. Text that does not parse as
-         // a date throws here instead of returning false.
-         if (Convert.ToDateTime(dataVendaToraTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataVendaToraTextBox.Text).Year < 2014)
+         // a date is refused as well.
+         DateTime dataVenda;
+         if (!DateTime.TryParse(dataVendaToraTextBox.Text, out dataVenda) || dataVenda > DateTime.Today || dataVenda.Year < 2014)
          {
             MensagemAlerta.Exibe("Data da Venda RECUSADA !" ,CorFundo.Laranja);
             dataVendaToraTextBox.Focus();
@@ -156,7 +157,7 @@ namespace Dalvatec.Movimento.VendaToras
          {
             e.Handled = true;
             var celulaAtual = ListaEditavel.CelulaSelecionada(gridListaItensVendaTora);
-            if (celulaAtual.IsEditing)
+            if (celulaAtual != null && celulaAtual.IsEditing)
                gridListaItensVendaTora.CancelEdit();
             else
                dataVendaToraTextBox.Focus();
@@ -308,8 +309,8 @@ namespace Dalvatec.Movimento.VendaToras
          if (MessageBoxResult.Yes == MessageBox.Show("Confirma a exclusão da Tora Nº "+tora.nume_tora+" ?", "Confirmação", MessageBoxButton.YesNo))
          {
 
-            (View.CurrentItem as dalvatec_venda_tora).dalvatec_venda_tora_item.Remove(gridListaItensVendaTora.CurrentCell.Item as dalvatec_venda_tora_item);
             var codigoVendaItem = (gridListaItensVendaTora.CurrentCell.Item as dalvatec_venda_tora_item).codi_venda_tora_item;
+            (View.CurrentItem as dalvatec_venda_tora).dalvatec_venda_tora_item.Remove(gridListaItensVendaTora.CurrentCell.Item as dalvatec_venda_tora_item);
             Contexto.dalvatec_venda_tora_item.DeleteObject(
                Contexto.dalvatec_venda_tora_item.First(p => p.codi_venda_tora_item == codigoVendaItem));
             if (tora != null)
