@@ -9,6 +9,7 @@ using Titanium.Controles;
 using Titanium.Utilitarios;
 using System.Windows;
 using System.Windows.Media;
+using System.Data.Objects;
 
 namespace Dalvatec.Movimento.VendaToras {
     /// <summary>
@@ -187,19 +188,23 @@ namespace Dalvatec.Movimento.VendaToras {
 
             // The logs are changed before DeleteObject so that SaveChanges writes the log updates
             // and the sale deletion together.
+            List<object> alterados = new List<object> { svt };
+            alterados.AddRange(svt.dalvatec_venda_tora_item);
             foreach (var item in svt.dalvatec_venda_tora_item) {
+                alterados.Add(item.dalvatec_cadastro_tora);
                 item.dalvatec_cadastro_tora.stat_tora = "M";
                 item.dalvatec_cadastro_tora.codi_venda_tora = null;//desassocia a tora da venda
             }
 
             (ListaBaseTela.Contexto as DalvatecEntidades).dalvatec_venda_tora.DeleteObject((dalvatec_venda_tora)ListaBaseTela.ItemSelecionado);
-            // If saving fails, the changed logs and the deleted sale stay pending in the context,
-            // and the error is only shown.
+            // If saving fails, the sale, its items and logs are reloaded from the database,
+            // and the error is shown.
             try {
                 ListaBaseTela.Contexto.SaveChanges();
                 MensagemAlerta.Exibe("Ok. Carga de Toras excluída com sucesso");
             }
             catch (Exception ex) {
+                (ListaBaseTela.Contexto as DalvatecEntidades).Refresh(RefreshMode.StoreWins, alterados);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Carga de Toras.", null, ex, false);
             }
 
@@ -223,7 +228,7 @@ namespace Dalvatec.Movimento.VendaToras {
             {
                 ItemToraDaCarga toraCarga = new ItemToraDaCarga();
                 toraCarga.codigoLancamento = venda_tora.codi_venda_tora;
-                 toraCarga.nomeMatoExtracao = venda_tora.dalvatec_mato_extracao .nome_mato_extracao;
+                 toraCarga.nomeMatoExtracao = venda_tora.dalvatec_mato_extracao == null ? "" : venda_tora.dalvatec_mato_extracao .nome_mato_extracao;
                 
                 // A log without a number throws here, since Value is read without a check.
                 toraCarga.numeroTora = VendaItem.dalvatec_cadastro_tora.nume_tora.Value;
@@ -248,7 +253,7 @@ namespace Dalvatec.Movimento.VendaToras {
             Frelatorio.Parametros.Clear();
             // A sale without a date throws here; the truck parameter is always sent empty.
             Frelatorio.DefineParametro("dataCarga", venda_tora.data_venda_tora.Value.ToShortDateString());
-            Frelatorio.DefineParametro("origemCarga", venda_tora.dalvatec_mato_extracao.nome_mato_extracao);
+            Frelatorio.DefineParametro("origemCarga", venda_tora.dalvatec_mato_extracao == null ? "" : venda_tora.dalvatec_mato_extracao.nome_mato_extracao);
             Frelatorio.DefineParametro("caminhaoCarga", "");
             new Titanium.Controles.Report(Frelatorio, true);
 
