@@ -170,6 +170,7 @@ namespace Dalvatec.Movimento.VendaToras
 
             var listaVeiculoMaquina = new VeiculoMaquinaItem(p => p.codi_veiculo_maquina > 0, "").ListaItens;
             var listaVeiculoMaquinaFinal = new List<ItemCaixaCombinacao>();
+            listaVeiculoMaquinaFinal.AddRange(listaVeiculoMaquina);
 
             listaVeiculoMaquinaFinal.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
 
@@ -196,6 +197,7 @@ namespace Dalvatec.Movimento.VendaToras
 
             var listaPatioEstoqueToras = new PatioEstoqueToraItem(p => p.codi_patio_estoque_tora > 0, "").ListaItens;
             var listaPatioEstoqueToraFinal = new List<ItemCaixaCombinacao>();
+            listaPatioEstoqueToraFinal.AddRange(listaPatioEstoqueToras);
 
             listaPatioEstoqueToraFinal.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
 
