@@ -189,7 +189,7 @@ namespace Ralritor.Ambiente.FechaMes
                         // The code of the first remaining note is used as the orphan cut-off. When
                         // no notes remain it is 0, and then only items with no parent note count
                         // as orphans.
-                        var primeiraNFe = _ralritorEntidades.fiscal_nfe.FirstOrDefault();
+                        var primeiraNFe = _ralritorEntidades.fiscal_nfe.OrderBy(p => p.codi_nfe).FirstOrDefault();
                         var codigoPrimeiraNFe = primeiraNFe == null ? 0 : primeiraNFe.codi_nfe;
                         if (exibeAndamento)
                             TarefaAtual = "Carregando ITENS Órfãos NFs ...";
@@ -359,7 +359,7 @@ namespace Ralritor.Ambiente.FechaMes
                         //excluindo parcelas de Vendas que ficaram Órfãs
                         //definindo ponto de corte: A partir do primeiro id '(codi_venda' encontrado minhas vendas, se a parcela possuir o codi_venda
                         //anterior quer dizer que não há uma venda associada... portanto há uma PC ÓRFÃ
-                        var dataInicioVendas = _ralritorEntidades.ralritor_venda.FirstOrDefault();
+                        var dataInicioVendas = _ralritorEntidades.ralritor_venda.OrderBy(p => p.codi_venda).FirstOrDefault();
                         i = 1;
                         var codigoPrimeiraVenda = dataInicioVendas == null ? 0 : dataInicioVendas.codi_venda;
 
@@ -629,7 +629,7 @@ namespace Ralritor.Ambiente.FechaMes
                         //excluindo recebimentos de Contas a Receber que ficaram Órfãos
                         //definindo ponto de corte: A partir do primeiro id '(codi_conta_receber)', se o recebimento possuir o codi_conta_receber
                         //anterior quer dizer que não há uma Conta associada... portanto é ÓRFÃO
-                        var dataInicioContasReceber = _cashEntidades.cash_conta_receber.FirstOrDefault();
+                        var dataInicioContasReceber = _cashEntidades.cash_conta_receber.OrderBy(p => p.codi_conta_receber).FirstOrDefault();
                         i = 1;
                         var codigoPrimeiraConta = dataInicioContasReceber == null ? 0 : dataInicioContasReceber.codi_conta_receber;
 
