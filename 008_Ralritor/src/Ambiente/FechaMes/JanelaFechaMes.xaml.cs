@@ -153,7 +153,13 @@ namespace Ralritor.Ambiente.FechaMes
                         (Owner as Principal).StatusAtual = "";
                         // Result is true on success, a string for a reported message, otherwise
                         // treated as an exception.
-                        if (args.Result is bool)
+                        if (args.Error != null)
+                        {
+                            GerenciadorFechaMes.ProcessoEmAndamento = false;
+                            ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar o Fechamento.",
+                                ex: args.Error);
+                        }
+                        else if (args.Result is bool)
                         {
                             var tempoDecorrido = GerenciadorTempo.TempoDecorridoHhMmSs(horaInicio, DateTime.Now);
                             MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, Fechamento executado com " +
