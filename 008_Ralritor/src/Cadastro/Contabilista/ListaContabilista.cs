@@ -91,11 +91,11 @@ namespace Ralritor.Cadastro.Contabilista
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is trimmed and upper-cased, but names are compared as stored. Only
-            // names holding that upper-case text match.
+            // The search text is trimmed and upper-cased, and names are upper-cased before comparing.
+            // Names holding that text in any case match.
             var textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var nome = ((fiscal_contabilista)o).nome_contabilista;
-            return string.IsNullOrWhiteSpace(textoPesquisa) || nome.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || nome.ToUpper().Contains(textoPesquisa);
         }
         public void AbrePesquisaComposta()
         {
