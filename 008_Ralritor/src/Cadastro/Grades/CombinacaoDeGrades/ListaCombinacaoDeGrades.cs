@@ -115,15 +115,15 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
         }
 
         /// <summary>
-        /// The search text is upper-cased but the name is not, so Contains only matches names
-        /// stored in upper case. A blank search accepts every item.
+        /// The search text and the name are both upper-cased, so Contains ignores case; an item
+        /// without a name never matches a non-blank search. A blank search accepts every item.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
             var strPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var nomeCB = ((ralritor_combinacao_grade)o).nome_combinacao_grade;
 
-            return string.IsNullOrWhiteSpace(strPesquisa) || nomeCB.Contains(strPesquisa);
+            return string.IsNullOrWhiteSpace(strPesquisa) || (nomeCB != null && nomeCB.ToUpper().Contains(strPesquisa));
         }
     }
 }
