@@ -69,9 +69,8 @@ namespace Ralritor.Cadastro.Imovel
                 new ColunaTexto("Área m²", new System.Windows.Data.Binding("area_imovel") { StringFormat = "{0:n2}" },0.17),
                 new ColunaTexto("VALOR R$", new System.Windows.Data.Binding("prec_unitario1") { StringFormat = "{0:###,##0.00}" },0.30, AlinhamentoColuna.Direita)
             };
-            // The row colour and the search use stat_atual_imovel, while this column shows
-            // stat_imovel.
-            colunas.Add(new ColunaTexto("Status", new System.Windows.Data.Binding("stat_imovel") { Converter = new ConversorStatusImovel() }, 0.30));
+            // The row colour, the search and this column all use stat_atual_imovel.
+            colunas.Add(new ColunaTexto("Status", new System.Windows.Data.Binding("stat_atual_imovel") { Converter = new ConversorStatusImovel() }, 0.30));
             colunas.Add(new ColunaTexto("Reserva", new System.Windows.Data.Binding("data_alteracao") { Converter = new ConversorDataNulo() }, 0.30, AlinhamentoColuna.Centro));
             colunas.Add(new ColunaTexto("Venda", new System.Windows.Data.Binding("data_preco") { Converter = new ConversorDataNulo() }, 0.30, AlinhamentoColuna.Centro));
             colunas.Add(new ColunaTexto("Informações Adicionais", new System.Windows.Data.Binding("info_adicionais"), 0.7, AlinhamentoColuna.Esquerda));
