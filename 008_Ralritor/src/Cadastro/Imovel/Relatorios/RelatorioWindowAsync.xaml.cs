@@ -145,18 +145,20 @@ namespace Ralritor.Cadastro.Imovel.Relatorios
 
             RelatorioWorker.DoWork += (o, args) =>
             {
-                // A new handler is added to the static event on every run and is never removed.
-                // Setting TarefaAtual later fires every handler from earlier runs as well as this
-                // one.
-                TarefaAtualModificada += (param0, param1) =>
+                // A handler is added to the static event for this run and removed when the
+                // data has been loaded.
+                EventHandler progressoHandler = (param0, param1) =>
                 {
                     RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                     // Cancellation is checked only when TarefaAtual is set. The loop then stops at
                     // its next check of OperacaoAsyncCancelada.
                     if (RelatorioWorker.CancellationPending) { args.Cancel = true; OperacaoAsyncCancelada = true; }
                 };
+                TarefaAtualModificada += progressoHandler;
 
-                Object Retorno = CarregaDadosRelatorio(empreendimentoSelecionado, statusSelecionado);
+                Object Retorno;
+                try { Retorno = CarregaDadosRelatorio(empreendimentoSelecionado, statusSelecionado); }
+                finally { TarefaAtualModificada -= progressoHandler; }
                 // Success is detected by reference, not by value. The string literal returned by
                 // CarregaDadosRelatorio is interned, so it is the same object as this literal. Any
                 // other return is the caught exception, which becomes the result.
@@ -177,9 +179,13 @@ namespace Ralritor.Cadastro.Imovel.Relatorios
                 // On cancel, the progress panel is left as it is and no report is shown.
                 if (args.Cancelled) return;
 
-                // This branch is also reached when CarregaDadosRelatorio failed, because
-                // args.Result is never inspected. The user then sees the "no entries" message
-                // instead of the error.
+                if (args.Result is Exception)
+                {
+                    carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", " + ((Exception)args.Result).Message);
+                    return;
+                }
+
                 if (!Colecao.Any())
                 {
                     carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
