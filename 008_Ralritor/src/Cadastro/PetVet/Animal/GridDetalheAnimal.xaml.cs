@@ -47,7 +47,10 @@ namespace Ralritor.Cadastro.PetVet.Animal
 
             var itemAtual = View.CurrentItem as ralritor_animal;
 
-            // With no current item the radio buttons, age and client list are left unset.
+            // Lists only active relationships whose type contains "C".
+            clienteComboBox.ItemsSource = new RelacionamentosItem(p => p.tipo_relacionamento.Contains("C") && p.stat_ativo, String.Empty).ListaItens;
+
+            // With no current item the radio buttons and age are left unset.
             if (itemAtual == null)
                 return;
 
@@ -73,9 +76,6 @@ namespace Ralritor.Cadastro.PetVet.Animal
             // Called by hand to show the age of an existing record, since SourceUpdated fires only
             // when the user edits the date.
             dataNascimentoTextBox_SourceUpdated(null, null);
-
-            // Lists only active relationships whose type contains "C".
-            clienteComboBox.ItemsSource = new RelacionamentosItem(p => p.tipo_relacionamento.Contains("C") && p.stat_ativo, String.Empty).ListaItens;
         }
 
         public void InicializaNovo(object itemPrevio)
