@@ -39,7 +39,7 @@ namespace Ralritor.Cadastro.Produto
 
             // Combining comes before the empty-folder check below, so an empty base yields just
             // "Sweda"; the check catches that case before anything is written.
-            var caminhoArquivo = Path.Combine(Titanium.Login.PastaArquivosComunsValrazo, "Sweda");
+            var caminhoArquivo = Path.Combine(Titanium.Login.PastaArquivosComunsValrazo ?? string.Empty, "Sweda");
 
             if (string.IsNullOrEmpty(Titanium.Login.PastaArquivosComunsValrazo))
             {
