@@ -417,6 +417,7 @@ namespace Ralritor.Cadastro.Produto
                                 {
                                     View.Remove(item);
                                     retorno = true;
+                                    break;
                                 }
                             }
 
