@@ -212,7 +212,7 @@ namespace Ralritor.Cadastro.Produto
             var itemAtual = View.CurrentItem as ralritor_produto;
             // The composition button needs the kit/combo/recipe setting and a product type found
             // in "PS". This is a substring test on a string, so "P", "S" and "PS" all pass.
-            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_VENDA_DE_KIT_COMBO_PACOTE_OU_RECEITA_SN) != "S" || !"PS".Contains(itemAtual.tipo_produto))
+            if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_VENDA_DE_KIT_COMBO_PACOTE_OU_RECEITA_SN) != "S" || itemAtual == null || !"PS".Contains(itemAtual.tipo_produto))
                 composicaoProdutoButton.Visibility = Visibility.Collapsed;
             if (itemAtual != null && !View.IsAddingNew)
             {
@@ -399,7 +399,7 @@ Venda  : " + ultimaVenda.data_venda.Value.ToShortDateString() +
 
             // Services get no tax combination, NCM, packaging, NFe unit or stock fields. The freed
             // width goes to the department and section boxes.
-            if (itemAtual.tipo_produto == "S")
+            if (itemAtual?.tipo_produto == "S")
             {
                 combinacaoTributariaComboBox.IsEnabled =
                     combinacaoTributariaPesquisaButton.IsEnabled = false;
@@ -426,6 +426,7 @@ Venda  : " + ultimaVenda.data_venda.Value.ToShortDateString() +
                 {
                     estoqueInicialButton.VisivelAoAlterar = qtdeEstoqueInicialTextBox.IsEnabled =
                         !View.IsAddingNew
+                        && itemAtual != null
                         && !Contexto.ralritor_entrada_produto_item.Any(
                             p => p.codi_produto == itemAtual.codi_produto)
                         && !Contexto.ralritor_saida_produto_item.Any(
@@ -449,8 +450,11 @@ Venda  : " + ultimaVenda.data_venda.Value.ToShortDateString() +
             combinacaoTributariaComboBox_LosKeyBoardFocus(null, null);
             // These keep the initial stock as loaded so later changes can be compared with it. The
             // value is cost times quantity, e.g. 2.50 × 10 = 25.00.
-            QtdeEstoqueInicialAnterior = itemAtual.qtde_estoque_inicial;
-            ValorEstoqueInicialAnterior = itemAtual.prec_compra * itemAtual.qtde_estoque_inicial;
+            if (itemAtual != null)
+            {
+                QtdeEstoqueInicialAnterior = itemAtual.qtde_estoque_inicial;
+                ValorEstoqueInicialAnterior = itemAtual.prec_compra * itemAtual.qtde_estoque_inicial;
+            }
             // The inactivate button appears only when the system name is "RALRITOR", compared
             // without case.
             if (Login.NomeSistema.ToUpper() != "RALRITOR") inativarProdutoButton.Visibility = Visibility.Collapsed;
