@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Media;
@@ -41,8 +42,8 @@ namespace Ralritor.Cadastro.Produto {
             novoProduto.stat_atual_imovel = "D";
             novoProduto.prox_troca_km = 0;
             // Formatting and reparsing drops the time of day, so these dates hold midnight of
-            // today. The round trip relies on the current culture parsing "dd/MM/yyyy".
-            novoProduto.data_cadastro = novoProduto.data_preco = novoProduto.data_estoque_atual = DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy"));
+            // today. The round trip uses the invariant culture with the "dd/MM/yyyy" format.
+            novoProduto.data_cadastro = novoProduto.data_preco = novoProduto.data_estoque_atual = DateTime.ParseExact(DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             // Whole seconds only; fractions of a second are discarded by the "HH:mm:ss" format.
             novoProduto.hora_cadastro = novoProduto.hora_preco = TimeSpan.Parse(DateTime.Now.ToString("HH:mm:ss"));
             novoProduto.codi_unidade_medida_embalagem = null;
