@@ -137,13 +137,19 @@ namespace Ralritor.Cadastro.Produto
 					// A gap in the active codes is only accepted when the candidate is not
 					// reserved by an inactive product or the exception list; otherwise the scan
 					// keeps going.
-					if (listaCodigosInativos.Any(p => p == proximoCodigoBarras) || listaCodigosExcessoes.Any(p => p == proximoCodigoBarras))
+					while (listaCodigosInativos.Any(p => p == proximoCodigoBarras) || listaCodigosExcessoes.Any(p => p == proximoCodigoBarras))
+					{
+						proximoCodigoBarras++;
+					}
+					if (item <= proximoCodigoBarras)
 					{
 						proximoCodigoBarras++;
 						continue;
 					}
 					break;
 				}
+				while (listaCodigosInativos.Any(p => p == proximoCodigoBarras) || listaCodigosExcessoes.Any(p => p == proximoCodigoBarras))
+					proximoCodigoBarras++;
 			}
 			return proximoCodigoBarras;
 		}
