@@ -300,6 +300,7 @@ namespace Ralritor.Cadastro.Produto
                 if (departamentoProdutoComboBox.SelectedValue == null) return;
                 int.TryParse(departamentoProdutoComboBox.SelectedValue.ToString(), out codiDepartamentoProduto);
             }
+            else codiDepartamentoProduto = Convert.ToInt32(itemAtual.codi_departamento_produto);
 
             var departamentoProduto = Contexto.ralritor_departamento_produto
                 .FirstOrDefault(p => p.codi_departamento_produto == codiDepartamentoProduto);
