@@ -409,7 +409,7 @@ namespace Ralritor.Cadastro.Produto
                     // A unit is in use if any of the three unit fields points to it; the message
                     // starts with the prefix once and then lists codes separated by ", ", for
                     // example "...produto nº 101, 205".
-                    return retorno.Aggregate("", (current, vendaUnidadeMedida) => current + ((current.Contains("Unidade de Medida usada no Cadastro do produto nº ")? ", " :  "Unidade de Medida usada no Cadastro do produto nº " ) + vendaUnidadeMedida.codi_barras));
+                    return retorno.AsEnumerable().Aggregate("", (current, vendaUnidadeMedida) => current + ((current.Contains("Unidade de Medida usada no Cadastro do produto nº ")? ", " :  "Unidade de Medida usada no Cadastro do produto nº " ) + vendaUnidadeMedida.codi_barras));
                 });
                 Titanium.Utilitarios.GerenciadorExclusao.RegrasExclusao.Add(itemAVerificar =>
                 {
