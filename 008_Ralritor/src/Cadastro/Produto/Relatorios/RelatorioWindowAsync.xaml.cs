@@ -144,11 +144,11 @@ namespace Ralritor.Cadastro.Produto.Relatorios
                 grupoProdutoStackPanel.Visibility = Visibility.Visible;
             }
                 
-            // Only reports 0 and 1 change the CEST and margin panels. Other indexes keep whatever
-            // state was there before.
+            // Report 1 shows the CEST and margin panels. Every other report hides them.
             switch (selecaoRelatorioListBox.SelectedIndex)
 		    {
 			    case 0:
+			    default:
 				    correcaoCestStackPanel.Visibility = margemLucroStackPanel.Visibility = Visibility.Collapsed;
 				    break;
 			    case 1:
@@ -235,7 +235,7 @@ namespace Ralritor.Cadastro.Produto.Relatorios
                 // Subscribed on the worker thread so that every assignment to TarefaAtual sends a
                 // progress report. The same handler turns a cancel request into
                 // OperacaoAsyncCancelada, which the loop in CarregaDadosRelatorio polls.
-                TarefaAtualModificada += (param0, param1) =>
+                EventHandler tarefaAtualHandler = (param0, param1) =>
                 {
                     // The user state must contain '|', because ProgressChanged splits it and reads
                     // index 1. Every value given to TarefaAtual in CarregaDadosRelatorio has one.
@@ -245,13 +245,22 @@ namespace Ralritor.Cadastro.Produto.Relatorios
                     args.Cancel = true;
                     OperacaoAsyncCancelada = true;
                 };
+                TarefaAtualModificada += tarefaAtualHandler;
 
-                var resultadoDoWork = CarregaDadosRelatorio(marcafabricanteSelecionado,
+                object resultadoDoWork;
+                try
+                {
+                    resultadoDoWork = CarregaDadosRelatorio(marcafabricanteSelecionado,
                                                             departamentoSelecionado,
                                                             secaoProdutoSelecionada,
                                                             cargaTributariaSelecionada,
                                                             relatorioCorrecaoCest,
                                                             imprimirMargemLucro);
+                }
+                finally
+                {
+                    TarefaAtualModificada -= tarefaAtualHandler;
+                }
 
                 // The string literal "Sucesso" is interned, so the reference returned by
                 // CarregaDadosRelatorio is the same object and this reference test holds on a
@@ -275,6 +284,14 @@ namespace Ralritor.Cadastro.Produto.Relatorios
             {
                 // After a cancel, no report is shown.
                 if (args.Cancelled) return;
+
+                if (args.Error != null)
+                {
+                    progressoStackPanel.Visibility = Visibility.Hidden;
+                    carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+                    MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, erro ao gerar o Relatório: {args.Error.Message}");
+                    return;
+                }
 
                 // The report is shown only when at least one item passed the filters.
                 if (!Colecao.Any())
