@@ -170,7 +170,7 @@ namespace Ralritor.Cadastro.Produto
                 return;
             }
             // AtualizaTotalizadores runs before SaveChanges, so the total already includes this
-            // item even if the save fails.
+            // item; a failed save removes it again and recalculates the total.
             Contexto.ralritor_produto_composicao_item.AddObject(ComposicaoItem);
 
             TreeHelper.TryFindParent<SelecaoComposicaoProduto>(this).AtualizaTotalizadores();
@@ -189,9 +189,12 @@ namespace Ralritor.Cadastro.Produto
             catch (Exception)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Falha ao Gravar o Item da composição.", CorFundo.Vermelho, 0);
-                // After the alert the exception is rethrown. The entity stays added to the
-                // context, and the focus move below is skipped.
-                throw;
+                // After the alert the entity is removed from the context so later saves do not
+                // retry it, and the focus move below is skipped.
+                Contexto.ralritor_produto_composicao_item.Detach(ComposicaoItem);
+                ComposicaoItem.codi_produto = null;
+                TreeHelper.TryFindParent<SelecaoComposicaoProduto>(this).AtualizaTotalizadores();
+                return;
             }
             TreeHelper.TryFindParent<SelecaoComposicaoProduto>(this).incluirButton.Focus();
         }
