@@ -150,8 +150,9 @@ namespace Ralritor.Cadastro.Produto
           produtoTextBox.Text = codigoProduto.ToString();
         }
       }
-      // Empty text reaches Int64.Parse.
-      var codigoBarrasBusca = Int64.Parse(produtoTextBox.Text.Trim());
+      // Empty or unparsable text is reported as not found.
+      var codigoBarrasBusca = 0L;
+      if (!Int64.TryParse(produtoTextBox.Text.Trim(), out codigoBarrasBusca)) return false;
 
       var produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_barras == codigoBarrasBusca);
       if (produto == null)
@@ -201,7 +202,7 @@ namespace Ralritor.Cadastro.Produto
         labelInserirItem.Background = Brushes.Yellow;
         // Only products of type P or S are listed.
         produtoComboBox.ItemsSource = new ProdutoItem(p => "PS".Contains(p.tipo_produto), "", false, true).ListaItens;
-        produtoComboBox_GotFocus(null, null);
+        if (produtoComboBox.Items.Count > 0) produtoComboBox_GotFocus(null, null);
       }
 
       labelInserirItem.Content = "IMPRESSORAS: Zebra STRIP,TLP2844,GC420,ZD220 ou ARGOX, ELGIN L42, Laser e Desk Jet";
@@ -308,8 +309,9 @@ namespace Ralritor.Cadastro.Produto
             produtoTextBox.Text = codigoProduto.ToString();
           }
         }
-        var codigoBarrasBusca = Int64.Parse(produtoTextBox.Text.Trim());
-        produtoAtual = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_barras == codigoBarrasBusca);
+        var codigoBarrasBusca = 0L;
+        if (Int64.TryParse(produtoTextBox.Text.Trim(), out codigoBarrasBusca))
+          produtoAtual = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_barras == codigoBarrasBusca);
         if (produtoAtual == null)
         {
           {
@@ -1620,7 +1622,7 @@ namespace Ralritor.Cadastro.Produto
                   cap.AppendLine("400000000150310" + Titanium.Login.EmpresaRegistrada.nome_fantasia.Split(' ')[0]);
                   cap.AppendLine("400000000180320" + Titanium.Login.EmpresaRegistrada.nome_fantasia.Split(' ')[1]);
                 }           
-                cap.AppendLine("" + "\"E" + "\"");
+                cap.AppendLine("E");
               }
 
 
@@ -1853,7 +1855,7 @@ namespace Ralritor.Cadastro.Produto
         {
           string nome = nomeImpressora.ToUpper();
 
-          // Only the first EPSON or LX printer is considered. An LX printer is preferred if any
+          // Only one EPSON or LX printer is listed. An LX printer is preferred if any
           // installed printer has LX in its name.
           if (modeloEtiquetaComboBox.Text.Contains("5x26") || modeloEtiquetaComboBox.Text.Contains("Strip"))
           {
@@ -1863,7 +1865,7 @@ namespace Ralritor.Cadastro.Produto
               if (!nomesImpressoras.ToUpper().Contains("LX")) impressoraComboBox.Items.Add(nomeImpressora);
               else if (nomeultimo.ToUpper().Contains("LX")) impressoraComboBox.Items.Add(nomeImpressora);
 
-              break;
+              if (impressoraComboBox.Items.Count > 0) break;
             }
           }
           else if (modeloEtiquetaComboBox.Text.Contains("70x30") || modeloEtiquetaComboBox.Text.Contains("PIMACO Mod.348 A4"))
