@@ -131,11 +131,11 @@ namespace Ralritor.Cadastro.Produto
                     Grade.codi_empresa = Titanium.Login.EmpresaRegistrada.codi_empresa;
 
                     // When stock is not kept separately per company, any existing row with the
-                    // same combination counts as a duplicate, whatever its product or company.
-                    // Otherwise the match needs the same company and product.
+                    // same product and combination counts as a duplicate, whatever its company.
+                    // Otherwise the match also needs the same company.
                     if (Contexto.ralritor_estoque_inicial_grade_produto.Any(p => 
-                            p.codi_combinacao_grade == Grade.codi_combinacao_grade && 
-                            (!Titanium.Login.SeparaEstoquePorEmpresa || (p.codi_empresa == Grade.codi_empresa && p.codi_produto == Grade.codi_produto)))
+                            p.codi_combinacao_grade == Grade.codi_combinacao_grade && p.codi_produto == Grade.codi_produto &&
+                            (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Grade.codi_empresa))
                         )
                     {
                         // Clearing the product code keeps the row in the new, editable state so
@@ -162,9 +162,11 @@ namespace Ralritor.Cadastro.Produto
                         {
                             MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario 
                                 + ", Falha ao Gravar o Estoque Inicial por Grade.", CorFundo.Vermelho);
-                            // The error is shown and then rethrown, so the focus move below is
-                            // reached only after a successful save.
-                            throw;
+                            // The error is shown and the row returns to the new, editable state,
+                            // so the focus move below is reached only after a successful save.
+                            Contexto.ralritor_estoque_inicial_grade_produto.Detach(Grade);
+                            Grade.codi_produto = null;
+                            return;
                         }
 
                         TreeHelper.TryFindParent<SelecaoGradeEstoqueInicial>(this).incluirButton.Focus();
