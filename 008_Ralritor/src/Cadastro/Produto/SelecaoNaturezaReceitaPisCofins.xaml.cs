@@ -201,10 +201,11 @@ namespace Ralritor.Cadastro.Produto
 
       private void carregaListaNaturezaReceita()
       {
-         // Uses the selection screen's combination to find the PIS output situation; throws if
+         // Uses this window's combination to find the PIS output situation; throws if
          // that combination has no row.
+         var codigoCombinacaoSelecionada = CodigoCombinacaoTributaria;
          var cstPisCofinsSelecionado = Contexto.fiscal_st_combinacao
-            .FirstOrDefault(p => p.codi_st_combinacao == SelecaoFiltroProduto.CombinacaoTributariaAtual).fiscal_st_pis_saida;
+            .FirstOrDefault(p => p.codi_st_combinacao == codigoCombinacaoSelecionada).fiscal_st_pis_saida;
          // Keeps the nature the user already picked so that reloading the list does not reset it;
          // anything that fails to parse becomes zero.
          short codigoNatureza = 0;
