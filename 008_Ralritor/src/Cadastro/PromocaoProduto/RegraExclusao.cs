@@ -75,14 +75,13 @@ namespace Ralritor.Cadastro.PromocaoProduto
                     var produto = itemAVerificar as ralritor_produto;
                     string msg = "";
 
-                    // Any failure while querying the associations is swallowed, so the rule
-                    // returns whatever message was built so far, possibly empty, and the deletion
-                    // is not blocked by this rule.
+                    // Any failure while querying the associations returns a message, so the
+                    // deletion is blocked by this rule when the links cannot be checked.
                     try
                     {
                         // A product blocks deletion when it appears in any promotion's association
                         // list, not only through a direct column on the promotion.
-                        var promocoes = Contexto.ralritor_promocao_produto.Where(p => p.ralritor_promocao_produto_associacao != null && p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == produto.codi_produto)).ToList();
+                        var promocoes = Contexto.ralritor_promocao_produto.Where(p => p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == produto.codi_produto)).ToList();
                         foreach (var promo in promocoes)
                         {
                             msg = msg + "Produto vinculado a Regra de Preço / Promoção nº " + promo.codi_ralritor_promocao_produto + ".";
@@ -90,6 +89,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
                     }
                     catch
                     {
+                        msg = msg + "Não foi possível verificar vínculos do Produto com Regra de Preço / Promoção.";
                     }
                     return msg;
 
