@@ -37,9 +37,9 @@ namespace Ralritor.Cadastro.PromocaoSorteio
 
         }
         /// <summary>
-        /// Static, so it is shared by every instance of this grid and reassigned by each new one.
+        /// Per instance, so each grid keeps the view of its own context.
         /// </summary>
-        static System.Windows.Data.BindingListCollectionView View;
+        System.Windows.Data.BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public System.Windows.Data.BindingListCollectionView ViewAtual
         {
@@ -71,7 +71,7 @@ namespace Ralritor.Cadastro.PromocaoSorteio
         }
         public void InicializaNovo(object itemPrevio)
         {
-            // AddNew makes the new promotion the current item of the shared view, which
+            // AddNew makes the new promotion the current item of this grid's view, which
             // AntesDeGravar then validates.
             ralritor_promocao_sorteio item = (ralritor_promocao_sorteio)View.AddNew();
 
