@@ -26,9 +26,9 @@ namespace Ralritor.Cadastro.SecaoProduto.Relatorios
             InitializeComponent();
 
             Relatorios = new List<RelatorioBase>();
-            // The entry wraps a SecaoProduto instance, not LocalizacaoEstoque, even though its
-            // title is about stock location.
-            Relatorios.Add(new RelatorioBase("Lista a Localiação no Estoque", "Lista a localização dos produtos no estoque.", new SecaoProduto(), false));
+            // The entry wraps a LocalizacaoEstoque instance, matching its title about stock
+            // location.
+            Relatorios.Add(new RelatorioBase("Lista a Localiação no Estoque", "Lista a localização dos produtos no estoque.", new LocalizacaoEstoque(), false));
 
 
             selecaoRelatorioListBox.ItemsSource = Relatorios;
