@@ -53,10 +53,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
                 return true;
 
             var itemCod = o as fiscal_beneficio_icms;
-            var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa).ToUpper();
             // The text searched is the uppercased, accent-free description, then "_" and the NCM,
-            // e.g. "ISENCAO_12345678". The search text is only stripped of accents, not
-            // uppercased, so lowercase input finds nothing in the description. A null description
+            // e.g. "ISENCAO_12345678". The search text is stripped of accents and uppercased
+            // the same way. A null description
             // throws here.
             var coditexto = TrataString.RemoveAcentos(itemCod.desc_beneficio_icms.ToUpper()) + "_" + itemCod.nume_ncm;
 
@@ -76,9 +76,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
 
                     var cont = 1;
                     foreach (var itemBeneficio in listaBenef) {
-                        // Runs on the worker thread, yet it reaches the visual tree and sets the
-                        // main window status.
-                        TreeHelper.TryFindParent<Titanium.Principal>(this).StatusAtual = "Aplicando o Benefício " + itemBeneficio.nume_beneficio_icms + " -- " + cont + "/" + listaBenef.Count;
+                        // Runs on the worker thread, so the main window status is set through the
+                        // dispatcher.
+                        Dispatcher.Invoke(new Action(() => TreeHelper.TryFindParent<Titanium.Principal>(this).StatusAtual = "Aplicando o Benefício " + itemBeneficio.nume_beneficio_icms + " -- " + cont + "/" + listaBenef.Count));
                         var listaAplicar = Contexto.ralritor_produto.Where(p => p.fiscal_ncm.nume_codigo_ncm == itemBeneficio.nume_ncm).ToList();
                         foreach (var itemProduto in listaAplicar) {
                             // Products that already hold the combination are skipped, so they are
@@ -99,10 +99,13 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
                     Contexto.SaveChanges();
                 };
 
-                // An exception in DoWork arrives here in args.Error; this handler does not check
-                // it, so a failed run reports as though no products needed updating.
+                // An exception in DoWork arrives here in args.Error and is shown to the user.
                 backWork.RunWorkerCompleted += delegate (object o, System.ComponentModel.RunWorkerCompletedEventArgs args) {
                     TreeHelper.TryFindParent<Titanium.Principal>(this).StatusAtual = "";
+                    if (args.Error != null) {
+                        MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", erro ao aplicar os Benefícios: " + args.Error.Message, CorFundo.Vermelho);
+                        return;
+                    }
                     if (listaProdutosAfetados.Count > 0) {
                         MensagemAlerta.Exibe("Foram atualizadas as Combinações Tributárias de " + listaProdutosAfetados.Count + " Produtos.");
                     } else {
