@@ -88,10 +88,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cfop
             if (String.IsNullOrEmpty(ListaBaseTela.TextoPesquisa))
                 return true;
 
-			// Accents are stripped from the search text but its case is kept, while the
-			// description is upper-cased, so lower-case letters typed by the user never match a
-			// description.
-			var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+			// Accents are stripped and both the search text and the description are upper-cased,
+			// so the match ignores the case typed by the user.
+			var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa).ToUpper();
 			var item = o as fiscal_cfop;
 			// Description and the three codes are joined with underscores so one Contains call
 			// searches all of them, e.g. "VENDA_5102_7102_6102".
