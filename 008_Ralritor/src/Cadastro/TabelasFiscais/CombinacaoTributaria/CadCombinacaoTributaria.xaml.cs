@@ -18,9 +18,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria
 
         public UIElement PrimeiroCampo { get { return desc_situacao_tributariaTextBox; } }
         /// <summary>
-        /// Static, so every instance shares the view of the most recently built detail screen.
+        /// Each instance keeps the view of the detail screen it was built for.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
 
         private readonly RalritorEntidades Contexto;
 
