@@ -118,7 +118,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.NaturezaReceitaPisCofins
 
             // Builds a key of description, number and CST joined by underscores. For example,
             // description "Venda", number 101 and CST 04 give "VENDA_101_04". The description is
-            // uppercased, but the search text is not.
+            // uppercased, and the search terms are uppercased when compared.
             string itemPesquisa = TrataString.RemoveAcentos(item.desc_natureza_receita_pis_cofins).ToUpper() + "_" + item.nume_natureza_receita_pis_cofins + "_" + item.fiscal_st_pis_cofins.codi_situacao_tributaria;
 
 
@@ -147,11 +147,11 @@ namespace Ralritor.Cadastro.TabelasFiscais.NaturezaReceitaPisCofins
             // OR is checked before AND, and a plain substring match is used only when neither
             // produced two non-empty parts.
             if (!string.IsNullOrEmpty(arg1) && !string.IsNullOrEmpty(arg2))
-                return itemPesquisa.Contains(arg1) || itemPesquisa.Contains(arg2);
+                return itemPesquisa.Contains(arg1.ToUpper()) || itemPesquisa.Contains(arg2.ToUpper());
             else if (!string.IsNullOrEmpty(arg3) && !string.IsNullOrEmpty(arg4))
-                return itemPesquisa.Contains(arg3) && itemPesquisa.Contains(arg4);
+                return itemPesquisa.Contains(arg3.ToUpper()) && itemPesquisa.Contains(arg4.ToUpper());
             else
-                return itemPesquisa.Contains(textoPesquisa);
+                return itemPesquisa.Contains(textoPesquisa.ToUpper());
         }
 
         public void AbrePesquisaComposta()
