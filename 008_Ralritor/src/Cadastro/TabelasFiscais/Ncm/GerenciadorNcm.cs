@@ -78,7 +78,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                 }
             }
             else
+            {
+                AtualizacaoNcmEmAndamento = false;
                 return "Erro ao atualizar Tabela de NCM. Tabela_NCM_IBPT_MT_" + Login.VersaoTabelaNcmAtiva + ".txt NÃO localizada.";
+            }
 
             //Tabela RFB
             endereco = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Tabela_NCM_RFB_03012024.txt");
@@ -135,7 +138,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                 tabelaIbpt.RemoveAll(p => p.nume_codigo_ncm == "");
             }
             else
+            {
+                AtualizacaoNcmEmAndamento = false;
                 return "Erro ao atualizar Tabela de NCM. Tabela_NCM_RFB_03012024.txt NÃO localizada.";
+            }
             
             //Insere, atualiza e remove NCM's
             List<fiscal_ncm> ncmRemovidos = new List<fiscal_ncm>();
@@ -174,8 +180,6 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                     {
                         ErroOcorrido = ex;
                         AtualizacaoNcmEmAndamento = false;
-                        // This is the only early exit that clears the running flag and records the
-                        // exception.
                         return "Não foi possível atualizar a Tabela de NCM ! \n\n";
                     }
                 }
@@ -214,6 +218,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                     ExcecaoValrazo.mostrarMensagem("Erro ao Atualizar a Tabela de NCM", null, ex, false);
                     ErroOcorrido = ex;
                     AtualizacaoNcmEmAndamento = false;
+                    return "Não foi possível atualizar a Tabela de NCM ! \n\n";
                 }
                 //Inclusão dos NCM's e NCM validados no banco de dados
                 TarefaAtual = "Gravando os NOVOS no Banco de Dados... ";
@@ -240,6 +245,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                 if (removidos > 0)
                 {
                     TarefaAtual = "Atualizando os NCMs dos Produtos... ";
+                    var codigosRemovidos = ncmRemovidos.Select(p => p.codi_ncm).ToList();
                     foreach (var itemNcm in ncmRemovidos)
                     {
                         // One query runs for each removed code to fetch the products that still
@@ -253,45 +259,40 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                             // description contains the old description. The first row found wins,
                             // with no ranking.
                             var ncmSimilaridade = context.fiscal_ncm.Where(p => p.codi_ncm != produto.codi_ncm &&
+                                                                             !codigosRemovidos.Contains(p.codi_ncm) &&
                                                                              (p.nume_codigo_ncm == ncmAtual.nume_codigo_ncm ||
                                                                               p.desc_ncm.Contains(ncmAtual.desc_ncm.Trim()))).FirstOrDefault();
                             if (ncmSimilaridade == null)
                             {
-                                var ncmTroca = new List<fiscal_ncm>();
-                                foreach (var item in context.fiscal_ncm.Where(p => p.codi_ncm != produto.codi_ncm))
+                                var ncmTroca = new Dictionary<fiscal_ncm, double>();
+                                foreach (var item in context.fiscal_ncm.Where(p => p.codi_ncm != produto.codi_ncm && !codigosRemovidos.Contains(p.codi_ncm)))
                                 {
                                     var similitude = TrataString.ComparaSemelhanca(ncmAtual.desc_ncm, item.desc_ncm);
                                     if (similitude > .5)
                                     {
-                                        // The similarity score is written into
-                                        // perc_imposto_nacional only so the candidates can be
-                                        // ranked below. It is cut to five characters: "0.6666667"
-                                        // becomes "0.666", and "0.75" is padded to "00.75". These
-                                        // rows are tracked by the context, so the value is in the
-                                        // entity when the next SaveChanges runs.
-                                        item.perc_imposto_nacional = similitude.ToString().PadLeft(5, '0').Substring(0, 5);
-                                        ncmTroca.Add(item);
+                                        // The similarity score is kept beside each candidate
+                                        // only so the candidates can be ranked below.
+                                        ncmTroca.Add(item, similitude);
                                     }
                                 }
 
                                 if (ncmTroca.Any())
-                                    ncmSimilaridade = ncmTroca.OrderByDescending(p => p.perc_imposto_nacional).First();
+                                    ncmSimilaridade = ncmTroca.OrderByDescending(p => p.Value).First().Key;
                                 else
                                 {
-                                    ncmTroca = new List<fiscal_ncm>();
-                                    foreach (var item in context.fiscal_ncm.Where(p => p.codi_ncm != produto.codi_ncm))
+                                    ncmTroca = new Dictionary<fiscal_ncm, double>();
+                                    foreach (var item in context.fiscal_ncm.Where(p => p.codi_ncm != produto.codi_ncm && !codigosRemovidos.Contains(p.codi_ncm)))
                                     {
                                         // This is the fallback when no description scored above
                                         // 0.5. It compares the code digits instead of the text.
                                         var similitude = TrataString.ComparaSemelhanca(ncmAtual.nume_codigo_ncm, item.nume_codigo_ncm);
                                         if (similitude > .5)
                                         {
-                                            item.perc_imposto_nacional = similitude.ToString().PadLeft(5, '0').Substring(0, 5);
-                                            ncmTroca.Add(item);
+                                            ncmTroca.Add(item, similitude);
                                         }
                                     }
                                     if (ncmTroca.Any())
-                                        ncmSimilaridade = ncmTroca.OrderByDescending(p => p.perc_imposto_nacional).First();
+                                        ncmSimilaridade = ncmTroca.OrderByDescending(p => p.Value).First().Key;
                                 }
                             }
 
@@ -334,6 +335,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                     ExcecaoValrazo.mostrarMensagem("Erro ao remover NCM desatualizado  da Tabela de NCM", null, ex, false);
                     ErroOcorrido = ex;
                     AtualizacaoNcmEmAndamento = false;
+                    return "Não foi possível atualizar a Tabela de NCM ! \n\n";
                 }
                 //Ajusta Porcentagem NCM Nulas
                 var ncmNulo = context.fiscal_ncm.Where(p => p.nume_codigo_ncm.Length == 8 && (p.perc_imposto_nacional == null || p.perc_imposto_estadual == null)).ToList();
