@@ -15,10 +15,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
     public partial class GridDetalheNcm : IDetalheGrid
     {
         /// <summary>
-        /// Static, so every GridDetalheNcm shares one view; building a new instance repoints it for
-        /// all of them.
+        /// Per instance, so each GridDetalheNcm keeps the view of its own collection.
         /// </summary>
-        private static BindingListCollectionView _view;
+        private BindingListCollectionView _view;
         public RalritorEntidades Contexto;
 
         public Enum PermissaoTela
