@@ -77,9 +77,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                     return iten.nume_codigo_ncm.StartsWith(Pesquisa);
                 }
             }
-            // The search text is upper-cased and stripped of accents, but the description only has
-            // its accents removed. The match is also case-sensitive.
-            return iten.desc_ncm.RemoveAcentos().Contains(Pesquisa);
+            // The search text and the description are both upper-cased and stripped of accents,
+            // so the match ignores case.
+            return iten.desc_ncm.ToUpper().RemoveAcentos().Contains(Pesquisa);
         }
     }
 }
