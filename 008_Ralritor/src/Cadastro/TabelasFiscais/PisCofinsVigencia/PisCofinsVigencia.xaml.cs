@@ -129,7 +129,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
             else
             {
                 var promocaoProdutoAssociacao = listaProdutosDataGrid.SelectedItem as ralritor_promocao_produto_associacao;
-                // Throws if no grid row is selected, since SelectedItem is then null.
+                // Nothing is done if no grid row is selected, since SelectedItem is then null.
+                if (promocaoProdutoAssociacao == null)
+                    return;
                 string nomeProduto = promocaoProdutoAssociacao.ralritor_produto.nome_produto;
                 if( MensagemAlerta.Pergunta("Deseja Excluir o Produto "+ nomeProduto +" ?", CorFundo.Laranja, BotoesVisiveis.SimNao) == 
                     BotaoSelecao.PrimeiroBotao)
@@ -137,9 +139,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                     try
                     {
                         Contexto.ralritor_promocao_produto_associacao.DeleteObject(promocaoProdutoAssociacao);
-                        // The removal is saved right away, on its own and outside the parent's
-                        // Gravar flow.
-                        Contexto.SaveChanges();
+                        // The removal is saved right away through the parent's Gravar flow.
+                        TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                         MensagemAlerta.Exibe(nomeProduto + " Excluído com Sucesso!", CorFundo.Verde);
                     }
                     catch (Exception)
