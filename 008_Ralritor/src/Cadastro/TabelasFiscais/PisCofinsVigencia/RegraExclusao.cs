@@ -42,19 +42,19 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                 {
                     var produto = itemAVerificar as ralritor_produto;
                     var Erro = "";
-                    // Any query failure is swallowed, leaving Erro empty, which allows the product
-                    // to be deleted.
+                    // Any query failure sets Erro, which blocks the product from being deleted.
                     try
                     {
                         // The Any check only guards the loop; the loop runs the same association
                         // filter again.
-                        if (Contexto.ralritor_promocao_produto.Any(p => p.ralritor_promocao_produto_associacao != null &&
-                                                                     p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == (int?)produto.codi_produto)))
+                        if (Contexto.ralritor_promocao_produto.Any(p => p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == (int?)produto.codi_produto)))
                             foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == (int?)produto.codi_produto) select x)
                                 Erro += "Produto vinculado a Regra de Preço / Promoção nº " + promocao.codi_ralritor_promocao_produto.ToString() + ".";
                     }
                     catch
-                    { }
+                    {
+                        Erro = "Não foi possível verificar se o produto está vinculado a Regra de Preço / Promoção.";
+                    }
 
                     return Erro;
                 }
