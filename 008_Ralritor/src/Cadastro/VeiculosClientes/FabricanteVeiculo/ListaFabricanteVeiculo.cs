@@ -69,9 +69,17 @@ namespace Ralritor.Cadastro.VeiculosClientes.FabricanteVeiculo
             }
             else
             {
-                Contexto.ralritor_veiculo_fabricante.DeleteObject((ralritor_veiculo_fabricante) ListaBaseTela.ItemSelecionado);
-                // Saves every pending change in the shared context, not only this deletion.
-                Contexto.SaveChanges();
+                var Item = (ralritor_veiculo_fabricante) ListaBaseTela.ItemSelecionado;
+                var Codigo = Item.codi_veiculo_fabricante;
+                // The deletion is saved through its own context so pending changes in the shared
+                // context are left untouched.
+                using (var ContextoExclusao = new RalritorEntidades(Login.ConexaoStringRalritor))
+                {
+                    var Alvo = ContextoExclusao.ralritor_veiculo_fabricante.First(f => f.codi_veiculo_fabricante == Codigo);
+                    ContextoExclusao.ralritor_veiculo_fabricante.DeleteObject(Alvo);
+                    ContextoExclusao.SaveChanges();
+                }
+                Contexto.Detach(Item);
             }
         }
 
