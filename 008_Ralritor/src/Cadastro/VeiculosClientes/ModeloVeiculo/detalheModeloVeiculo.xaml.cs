@@ -31,12 +31,12 @@ namespace Ralritor.Cadastro.VeiculosClientes.ModeloVeiculo
             InitializeComponent();
 
             ErrosValidacao = new List<string>();
-            // Default view of the same collection, so it matches the static view the detail screen
+            // Default view of the same collection, so it matches the view the detail screen
             // positions on the edited item.
             View = (System.Windows.Data.BindingListCollectionView) System.Windows.Data.CollectionViewSource.GetDefaultView(DataContext);
         }
 
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public System.Windows.Data.BindingListCollectionView ViewAtual
         {
             get
