@@ -42,7 +42,7 @@ namespace Ralritor.Movimento.CTe
                 contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == CTe.ide_emit_codi_municipio);
 
             MunicipioDestinatario =
-                contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == CTe.ide_dest_codi_municipio);
+                contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == CTe.ide_toma_codi_municipio);
         }
 
         public bool ExibeDacceCTe()
