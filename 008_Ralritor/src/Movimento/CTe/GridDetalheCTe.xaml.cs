@@ -57,7 +57,7 @@ namespace Ralritor.Movimento.CTe
             {
                 var pastaCtesEnviados = Path.Combine(Login.PastaArquivosComunsValrazo, "CTe");
                 var ano = itemAtual.ide_dEmi.Value.ToString("yyyyMM");
-                var caminhoXMLProcCte = Path.Combine(pastaCtesEnviados, Login.EmpresaRegistrada.nume_cnpj, "Enviado", "Autorizados", ano, $"{itemAtual.protCTe_infProt_chCTe}-procCTe.xml");
+                var caminhoXMLProcCte = Path.Combine(pastaCtesEnviados, string.IsNullOrEmpty(Login.EmpresaRegistrada.nume_cnpj) ? TrataString.RemoveNaoNumeros(Login.EmpresaRegistrada.nume_inscricao_estadual) : Login.EmpresaRegistrada.nume_cnpj, "Enviado", "Autorizados", ano, $"{itemAtual.protCTe_infProt_chCTe}-procCTe.xml");
                 if (File.Exists(caminhoXMLProcCte))
                 {
                     XmlDocument procCte = new XmlDocument();
@@ -328,10 +328,16 @@ namespace Ralritor.Movimento.CTe
             }
             #endregion
             #region Atualiza Dados do Remetente
-            // FirstOrDefault returns null when no remetente is chosen, and the dereference that
-            // follows then throws. The same applies to the destinatário and the tomador below.
+            // FirstOrDefault returns null when no remetente is chosen, and the save is then
+            // stopped. The same applies to the destinatário and the tomador below.
             geral_relacionamento relacionamento = Contexto.geral_relacionamento.FirstOrDefault(
                 p => p.codi_relacionamento == itemAtual.codi_relacionamento_remetente);
+            if (relacionamento == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", é necessário informar o Remetente.");
+                relacionamentoRemetenteComboBox.Focus();
+                return false;
+            }
             itemAtual.ide_rem_xNome = relacionamento.nome_razao_social;
             itemAtual.ide_rem_xFant = relacionamento.nome_fantasia;
             itemAtual.ide_rem_CNPJ = relacionamento.nume_cnpj;
@@ -349,6 +355,12 @@ namespace Ralritor.Movimento.CTe
             relacionamento =
                 Contexto.geral_relacionamento.FirstOrDefault(
                     p => p.codi_relacionamento == itemAtual.codi_relacionamento_destinatario);
+            if (relacionamento == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", é necessário informar o Destinatário.");
+                relacionamentoDestinatarioComboBox.Focus();
+                return false;
+            }
             itemAtual.ide_dest_xNome = relacionamento.nome_razao_social;
             itemAtual.ide_dest_CNPJ = relacionamento.nume_cnpj;
             itemAtual.ide_dest_CPF = relacionamento.nume_cpf;
@@ -384,6 +396,12 @@ namespace Ralritor.Movimento.CTe
             relacionamento =
                 Contexto.geral_relacionamento.FirstOrDefault(
                     p => p.codi_relacionamento == itemAtual.codi_relacionamento_tomador);
+            if (relacionamento == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", é necessário informar o Tomador.");
+                relacionamentoTomadorComboBox.Focus();
+                return false;
+            }
             itemAtual.ide_toma_xNome = relacionamento.nome_razao_social;
             itemAtual.ide_toma_CNPJ = relacionamento.nume_cnpj;
             itemAtual.ide_toma_CPF = relacionamento.nume_cpf;
@@ -420,7 +438,9 @@ namespace Ralritor.Movimento.CTe
             // model(2) + series(3, zero-padded) + number(9, zero-padded) + emission type(1) +
             // numeric code(8). A mod-11 digit then completes the 44.
             var chaveCte = itemAtual.ide_cUF + itemAtual.ide_dEmi.Value.ToString("yyMM") +
-                           itemAtual.ide_emit_CNPJ + itemAtual.ide_mod.Substring(0, 2) +
+                           (string.IsNullOrEmpty(itemAtual.ide_emit_CNPJ)
+                               ? itemAtual.ide_emit_CPF.PadLeft(14, '0')
+                               : itemAtual.ide_emit_CNPJ) + itemAtual.ide_mod.Substring(0, 2) +
                            itemAtual.ide_serie.PadLeft(3, '0') +
                            itemAtual.ide_nCT.ToString().PadLeft(9, '0') +
                            itemAtual.ide_tpEmis;
@@ -1120,7 +1140,9 @@ namespace Ralritor.Movimento.CTe
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esso CT-e já foi " + itemAtual.situ_cte + " portanto, não pode ser excluído.");
                 return;
             }
-            // First() throws when no cell is selected.
+            // Nothing is deleted when no cell is selected.
+            if (nfeReferenciadaCTeDataGrid.SelectedCells.Count == 0)
+                return;
             var registroAnte = nfeReferenciadaCTeDataGrid.SelectedCells.First().Item as fiscal_cte_nfe;
             if (registroAnte != null)
             {
@@ -1178,7 +1200,9 @@ namespace Ralritor.Movimento.CTe
         {
             var itemAtual = View.CurrentItem as fiscal_cte;
             var transportador = Contexto.geral_transportador.FirstOrDefault(p => p.codi_transportador == itemAtual.codi_transportador);
-            // An unknown transport code leaves transportador null, and the reads below then throw.
+            // An unknown transport code leaves transportador null, and the fields are then left as they are.
+            if (transportador == null)
+                return;
             itemAtual.veic_tracao_placa = transportador.plac_veiculo;
             itemAtual.veic_tracao_placa_uf = transportador.plac_uf_veiculo;
             itemAtual.nome_motorista = transportador.nome_transportador;
@@ -1359,7 +1383,7 @@ namespace Ralritor.Movimento.CTe
                 salvarXmlButton.Focus();
                 return;
             }
-            var caminhoCteXml = Path.Combine(pasta, Login.EmpresaRegistrada.nume_cnpj, "Enviado", "Autorizados", ano, cte.protCTe_infProt_chCTe + "-procCTe.xml");
+            var caminhoCteXml = Path.Combine(pasta, string.IsNullOrEmpty(Login.EmpresaRegistrada.nume_cnpj) ? TrataString.RemoveNaoNumeros(Login.EmpresaRegistrada.nume_inscricao_estadual) : Login.EmpresaRegistrada.nume_cnpj, "Enviado", "Autorizados", ano, cte.protCTe_infProt_chCTe + "-procCTe.xml");
             if (!File.Exists(caminhoCteXml))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", O Arquivo XML desse CT-e não foi encontrado.\n" + caminhoCteXml);
