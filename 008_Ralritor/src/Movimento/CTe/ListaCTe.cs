@@ -329,7 +329,7 @@ namespace Ralritor.Movimento.CTe
 
             // Substring test against the joined text: any status contained in it blocks deletion,
             // including fragments such as "TRANS"; a null status throws here.
-            if (("TRANSMITIDO_CANCELADO_TRANSMITIDO_DENEGADO").Contains(itemAtual.situ_cte))
+            if (("TRANSMITIDO_CANCELADO_EM CONTINGÊNCIA_DENEGADO").Contains(itemAtual.situ_cte))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esso CT-e já foi " + itemAtual.situ_cte + " portanto, não pode ser excluído.", CorFundo.Vermelha);
                 return;
