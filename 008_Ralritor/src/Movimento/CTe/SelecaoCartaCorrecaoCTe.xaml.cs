@@ -76,6 +76,8 @@ namespace Ralritor.Movimento.CTe
             var cteAtual =
                 Contexto.fiscal_cte.FirstOrDefault(p => p.codi_cte == CartaCorrecao.codi_cte);
 
+            CTe = cteAtual;
+
             if (cteAtual.situ_cte == "CANCELADO")
             {
                 confirmarButton.Visibility = Visibility.Collapsed;
