@@ -56,10 +56,9 @@ namespace Ralritor.Movimento.CTe
         {
             get
             {
-                // Both limits are inclusive and compared against ide_dEmi as full date-times, so a
-                // midnight DataFinal takes only items emitted exactly at midnight that day. Items
-                // not of the logged-in company are excluded.
-                return delegate (object p) { return (p as fiscal_cte).codi_empresa == Login.EmpresaRegistrada.codi_empresa && (p as fiscal_cte).ide_dEmi >= DataInicial && (p as fiscal_cte).ide_dEmi <= DataFinal; };
+                // DataInicial is inclusive and DataFinal covers its whole day, up to the next
+                // midnight. Items not of the logged-in company are excluded.
+                return delegate (object p) { return (p as fiscal_cte).codi_empresa == Login.EmpresaRegistrada.codi_empresa && (p as fiscal_cte).ide_dEmi >= DataInicial && (p as fiscal_cte).ide_dEmi < DataFinal.Date.AddDays(1); };
             }
         }
 
