@@ -65,8 +65,7 @@ namespace Ralritor.Movimento.CTe
         }
 
         /// <summary>
-        /// Only the new content is checked; SelectedValue is read from both combos without a check,
-        /// so an empty selection throws here.
+        /// The new content and the selection of both combos are checked before the item is built.
         /// </summary>
         private void confirmarButton_OnClick(object sender, RoutedEventArgs e)
         {
@@ -74,6 +73,12 @@ namespace Ralritor.Movimento.CTe
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Conteúdo do camppo é obrigatório.", CorFundo.Vermelha);
                 novoConteudoTextBox.Focus();
+                return;
+            }
+            if (grupoComboBox.SelectedValue == null || campoComboBox.SelectedValue == null)
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Grupo e o Campo são obrigatórios.", CorFundo.Vermelha);
+                if (grupoComboBox.SelectedValue == null) grupoComboBox.Focus(); else campoComboBox.Focus();
                 return;
             }
             fiscal_cte_carta_correcao_item itemSucesso;
