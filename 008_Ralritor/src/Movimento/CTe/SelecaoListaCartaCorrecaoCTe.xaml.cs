@@ -399,6 +399,15 @@ namespace Ralritor.Movimento.CTe
                 // field change belongs to that letter.
                 var carta = cartasCorrecaoDataGrid.SelectedItem as fiscal_cte_carta_correcao;
 
+                if (carta == null)
+                {
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
+                                         ", selecione a Carta de Correção da Correção que deseja EXCLUIR.",
+                        CorFundo.Vermelha);
+
+                    return;
+                }
+
                 if (!string.IsNullOrEmpty(carta.proc_retNProt))
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
