@@ -800,7 +800,7 @@ namespace Ralritor.Movimento.CTe
                                      // This branch stores the protocol data on the entity.
                                      // Emission date and time are replaced with the receipt
                                      // timestamp.
-                                     if (Resultado.Contains("100"))
+                                     if (autorizacao.Result.CStat == 100)
                                      {
                                          CTe.protCTe_infProt_dhRecbto = DateTime.Parse(autorizacao.Result.ProtCTe.InfProt.DhRecbto.ToString());
                                          CTe.protCTe_infProt_nProt = autorizacao.Result.ProtCTe.InfProt.NProt;
@@ -835,7 +835,7 @@ namespace Ralritor.Movimento.CTe
 
                                          DeletarXmlSemUtilidade();
                                      }
-                                     else if (!Resultado.Contains("100"))
+                                     else
                                      {
                                          // A return already marked as cancelled by the authority
                                          // updates the record and stops before the distribution
@@ -856,7 +856,7 @@ namespace Ralritor.Movimento.CTe
 
                                      // The distribution XML is also written for these other
                                      // statuses, not only when the CT-e is accepted.
-                                     if (Resultado.Contains("100") || Resultado.Contains("539") || Resultado.Contains("204"))
+                                     if (autorizacao.Result.CStat == 100 || Resultado.Contains("539") || Resultado.Contains("204"))
                                      {
                                          // Files go under Enviado/Autorizados/yyyyMM based on the
                                          // receipt date. With no receipt date, they go directly
@@ -914,6 +914,11 @@ namespace Ralritor.Movimento.CTe
                                                  if (Resultado.Contains("Duplicidade"))
                                                  {
                                                      MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, ATENÇÃO !!! Esse CT JÁ FOI TRANSMITIDO\n" + Resultado, CorFundo.Vermelho);
+                                                 }
+
+                                                 if (Resultado.Contains("ERRO na atualização do Banco de Dados"))
+                                                 {
+                                                     MensagemAlerta.Exibe(Resultado, CorFundo.Vermelho);
                                                  }
 
                                                  // The DACTE is shown only on success, before the
@@ -1106,8 +1111,10 @@ namespace Ralritor.Movimento.CTe
                                       };
             worker.RunWorkerCompleted += (o, args) =>
                                          {
-                                             // An exception in DoWork leaves Resultado as text, so
-                                             // Contains never sees null on this path.
+                                             // An exception outside the try in DoWork arrives in args.Error
+                                             // and is turned into text here, so Contains never sees null on
+                                             // this path.
+                                             if (args.Error != null) Resultado = "OCORREU UM ERRO AO ENVIAR O CANCELAMENTO.\n" + args.Error.Message;
                                              if (!Resultado.Contains("Sucesso")) MensagemAlerta.Exibe(Resultado, CorFundo.Vermelho);
 
                                              Close();
@@ -1301,6 +1308,7 @@ namespace Ralritor.Movimento.CTe
                                          worker.ReportProgress(33, "Transmitindo Carta de Correção.");
 
                                          worker.ReportProgress(75, "Gravando Protocolo de Transmissão da Carta de Correção.");
+                                         var erroProtocolo = "";
                                          try
                                          {
                                              var dhRegEvento = DateTime.MinValue;
@@ -1311,7 +1319,7 @@ namespace Ralritor.Movimento.CTe
                                              if (arqDhRegEvento.Count > 0) DateTime.TryParse(arqDhRegEvento[arqDhRegEvento.Count - 1].InnerText, out dhRegEvento);
                                              var arqNProt = meuArquivo.GetElementsByTagName("nProt");
                                              if (arqNProt.Count > 0) nProt = arqNProt[arqNProt.Count - 1].InnerText;
-                                             var nfCartaCorrecao = Contexto.fiscal_nfe_carta_correcao.FirstOrDefault(p => p.codi_nfe_carta_correcao == CartaCorrecao.codi_cte_carta_correcao);
+                                             var nfCartaCorrecao = Contexto.fiscal_cte_carta_correcao.FirstOrDefault(p => p.codi_cte_carta_correcao == CartaCorrecao.codi_cte_carta_correcao);
                                              // A send time that is already set is kept; otherwise
                                              // the current time is used.
                                              if (GerenciadorObjetos.EstaNullOuMinValue(nfCartaCorrecao.proc_eventoDhEvento)) nfCartaCorrecao.proc_eventoDhEvento = DateTime.Now;
@@ -1320,19 +1328,23 @@ namespace Ralritor.Movimento.CTe
                                              nfCartaCorrecao.proc_eventoStatus = cStat;
                                              Contexto.SaveChanges();
                                          }
-                                         catch (Exception)
+                                         catch (Exception e)
                                          {
+                                             erroProtocolo = e.Message;
                                          }
 
                                          worker.ReportProgress(36, "Transmitindo Carta de Correção.");
 
-                                         Resultado = "Carta de Correção Transmitida com Sucesso.";
+                                         Resultado = string.IsNullOrEmpty(erroProtocolo)
+                                                         ? "Carta de Correção Transmitida com Sucesso."
+                                                         : "A Carta de Correção foi aceita pela Sefaz, porém houve ERRO ao gravar o Protocolo: " + erroProtocolo;
                                          worker.ReportProgress(100, "Transmitido com Sucesso.");
                                      }
                                  }
                              };
             worker.RunWorkerCompleted += (o, args) =>
                                          {
+                                             if (args.Error != null) Resultado = "OCORREU UM ERRO AO ENVIAR A CARTA DE CORREÇÃO.\n" + args.Error.Message;
                                              if (!Resultado.Contains("Sucesso"))
                                              {
                                                  MensagemAlerta.Exibe(Resultado, CorFundo.Vermelho);
