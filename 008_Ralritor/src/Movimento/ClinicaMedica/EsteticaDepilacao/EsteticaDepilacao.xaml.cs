@@ -84,9 +84,9 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             itemAtual.data_atendimento = DateTime.Today;
 
             DateTime agoraMesmo = DateTime.Now;
-            // Rebuilds the time from the long time string, so the value follows the current
+            // Builds the time from the hour, minute and second of the current time, whatever the
             // culture's time format; for example 14:05:09 becomes a TimeSpan of 14h05m09s.
-            var hora = TimeSpan.Parse(agoraMesmo.ToLongTimeString());
+            var hora = new TimeSpan(agoraMesmo.Hour, agoraMesmo.Minute, agoraMesmo.Second);
             itemAtual.hora_atendimento = hora;
 
             // Inicializa os campos das Regiões.....
