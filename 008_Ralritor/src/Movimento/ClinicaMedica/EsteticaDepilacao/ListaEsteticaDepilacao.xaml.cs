@@ -39,7 +39,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             {
                 // Always starts from an empty list, so the filter runs over no records here.
                 var registros = new List<ralritor_estetica_depilacao>();
-                return registros.Where(Filtro);
+                return registros.Where(Filtro ?? (o => true));
             }
         }
 
