@@ -49,8 +49,8 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
                     // name. If the name is empty, it falls back to "NÃO CADASTRADO", and the trade
                     // name is added only when it is not already part of the text.
                     var relacionamento = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == r.Value);
-                    var nomeProdutoOrdenacao = relacionamento.nome_razao_social ?? "NÃO CADASTRADO";
-                    if (!string.IsNullOrEmpty(relacionamento.nome_fantasia) && !nomeProdutoOrdenacao.Contains(relacionamento.nome_fantasia))
+                    var nomeProdutoOrdenacao = relacionamento?.nome_razao_social ?? "NÃO CADASTRADO";
+                    if (!string.IsNullOrEmpty(relacionamento?.nome_fantasia) && !nomeProdutoOrdenacao.Contains(relacionamento.nome_fantasia))
                         nomeProdutoOrdenacao += " / " + relacionamento.nome_fantasia;
                     listaRelacionamentoFiltrada.Add(new ItemCaixaCombinacao { chaveNumerica = r.Value, texto = nomeProdutoOrdenacao });
                 });
@@ -204,15 +204,16 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             var itemEditado = itensProcedimentosDataGrid.SelectedCells.First().Item as ProcedimentoAplicacaoItem;
             if (itemEditado == null) return;
 
-            ListaHistoricoAtendimento = Contexto.ralritor_estetica_depilacao.Where(p => p.codi_relacionamento == CodigoRelacionamento && p.codi_produto == itemEditado.CodigoProduto).
+            ListaHistoricoAtendimento = Contexto.ralritor_estetica_depilacao.Where(p => p.codi_empresa == EmpresaRegistrada.codi_empresa && p.codi_relacionamento == CodigoRelacionamento && p.codi_produto == itemEditado.CodigoProduto).
                 OrderBy(q => q.data_atendimento).ThenBy(q => q.nume_sessao).ToList();
             historicoAtendimentoDataGrid.ItemsSource = ListaHistoricoAtendimento;
         }
 
         private void aplicacaoButton_OnClick(object sender, RoutedEventArgs e)
         {
+            if (!itensProcedimentosDataGrid.SelectedCells.Any() || ListaHistoricoAtendimento == null) return;
             var itemEditado = itensProcedimentosDataGrid.SelectedCells.First().Item as ProcedimentoAplicacaoItem;
-            if (itemEditado == null) return;
+            if (itemEditado == null || itemEditado.Aplicacao != true) return;
             // ListaHistoricoAtendimento is filled only when the products grid changes selection,
             // so this depends on a row having been selected first.
             short indiceSessaoVenda = 0;
@@ -244,6 +245,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
 
         private void excluirAplicacaoButton_OnClick(object sender, RoutedEventArgs e)
         {
+            if (!historicoAtendimentoDataGrid.SelectedCells.Any()) return;
             var sessaoDepilacaoEscolhida = historicoAtendimentoDataGrid.SelectedCells.First().Item as ralritor_estetica_depilacao;
             if (sessaoDepilacaoEscolhida == null) return;
             // Credits created by a sale cannot be removed on this screen, whatever their position
