@@ -58,9 +58,8 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             ItemAtual.qtde_produto_usado = 1;
             ItemAtual.codi_produto = CodigoProcedimento;
             ItemAtual.data_atendimento = DateTime.Today;
-            // ToLongTimeString is culture-formatted and parsed back under the same culture; the
-            // result keeps whole seconds only, e.g. 14:05:33.872 becomes 14:05:33.
-            ItemAtual.hora_atendimento = TimeSpan.Parse(DateTime.Now.ToLongTimeString());
+            // The time of day keeps whole seconds only, e.g. 14:05:33.872 becomes 14:05:33.
+            ItemAtual.hora_atendimento = TimeSpan.FromSeconds(Math.Floor(DateTime.Now.TimeOfDay.TotalSeconds));
             ItemAtual.obse_atendimento = "Sessão realizada com sucesso";
 
             // Atualiza as Regiões
