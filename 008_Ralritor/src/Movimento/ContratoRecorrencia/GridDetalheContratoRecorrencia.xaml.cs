@@ -396,7 +396,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
             if (String.IsNullOrEmpty(itemAtual.mail_cobranca))
             {
                 geral_relacionamento relacionamento = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento);
-                itemAtual.mail_cobranca = relacionamento.mail_relacionamento;
+                itemAtual.mail_cobranca = relacionamento?.mail_relacionamento;
             }
         }
     }
