@@ -159,7 +159,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
             var item = o as ralritor_contrato_recorrencia;
             // Fantasy name, company name and billing e-mail are joined into one string, so the
             // search text can match any of them.
-            string nomeRazao = item.geral_relacionamento.nome_fantasia + "_" +
+            string nomeRazao = item.geral_relacionamento == null ? "" : item.geral_relacionamento.nome_fantasia + "_" +
                       item.geral_relacionamento.nome_razao_social;
             // The e-mail is uppercased before the match, while the names are compared as stored.
             if (!string.IsNullOrEmpty(item.mail_cobranca)) nomeRazao += "_" + item.mail_cobranca.ToUpper();
