@@ -124,6 +124,9 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                     // Recorrencia Mensal
                     if (itemRecorrencia.data_dia_vencimento > 28 && DataInicialFiltro.Month == 2)
                         vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year, DataInicialFiltro.Month, 28);
+                    else if (itemRecorrencia.data_dia_vencimento > DateTime.DaysInMonth(DataInicialFiltro.Year, DataInicialFiltro.Month))
+                        vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year, DataInicialFiltro.Month,
+                            DateTime.DaysInMonth(DataInicialFiltro.Year, DataInicialFiltro.Month));
                     else
                         vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year, DataInicialFiltro.Month,
                             Convert.ToInt32(itemRecorrencia.data_dia_vencimento));
@@ -132,7 +135,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                 {
                     // Recorrencia Anual
                     if (itemRecorrencia.data_dia_vencimento > 28 && itemRecorrencia.data_mes_vencimento == 2)
-                        vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year, DataInicialFiltro.Month, 28);
+                        vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year, 2, 28);
                     else
                         vencimentoRecorrencia = new DateTime(DataInicialFiltro.Year,
                             Convert.ToInt32(itemRecorrencia.data_mes_vencimento),
@@ -215,9 +218,8 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                     }
                 }
 
-                // Item rows use a slightly different activity test than the subtraction loop
-                // above: an item with an end date after the period end is counted in the
-                // subtraction but gets no row here.
+                // Item rows use the same activity test as the subtraction loop above, so every
+                // item counted in the subtraction gets a row here.
                 if (imprimirItens)
                 {
                     // Adiciona o ITEM na lista de recorrencias DataGrid principal
@@ -232,8 +234,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
 
                         if (GerenciadorObjetos.EstaNullOuMinValue(
                                 ralritor_contrato_recorrencia_item.data_final_recorrencia) ||
-                            ralritor_contrato_recorrencia_item.data_final_recorrencia >= DataInicialFiltro &&
-                            ralritor_contrato_recorrencia_item.data_final_recorrencia <= DataFinalFiltro)
+                            ralritor_contrato_recorrencia_item.data_final_recorrencia >= DataInicialFiltro)
                         {
                             // Commission to pay is shown only once the receivable is settled,
                             // rounded to 2 decimals; otherwise it stays zero.
@@ -1025,6 +1026,10 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                     resultado = "Erro ao enviar a Mensagem:" + response_body;
                     return resultado;
                 }
+            }
+            catch (HttpRequestException httpRequestException)
+            {
+                resultado = "Erro ao enviar a Mensagem:" + httpRequestException.Message;
             }
             finally
             {
