@@ -130,7 +130,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
         private async void enviarNfseClienteButton_OnClick(object sender, RoutedEventArgs e)
         {
             var senderButton = (TitaniumButton)sender;
-            foreach (ItemRecorrencia itemSelecionado in RecorrenciaDataGrid.SelectedItems)
+            foreach (ItemRecorrencia itemSelecionado in RecorrenciaDataGrid.SelectedItems.Cast<ItemRecorrencia>().ToList())
             {
                 // Verifica se esta tudo ok
                 var boleto = ListaContratoRecorrencia.Contexto.cash_boleto_cobranca.FirstOrDefault(p => p.codi_boleto_cobranca == itemSelecionado.CodigoBoletoCobranca);
@@ -155,7 +155,7 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                 // The && binds tighter than ||. A client is rejected when missing, when it has no
                 // IBGE city code and its street field lacks "dominio.com.br", or when its city
                 // code is "0000000".
-                if (cliente == null || (!cliente.desc_rua.Contains("dominio.com.br") && string.IsNullOrEmpty(cliente.nume_cidade_ibge) || cliente.nume_cidade_ibge == "0000000"))
+                if (cliente == null || (!(cliente.desc_rua ?? string.Empty).Contains("dominio.com.br") && string.IsNullOrEmpty(cliente.nume_cidade_ibge) || cliente.nume_cidade_ibge == "0000000"))
                 {
                     MensagemAlerta.Exibe("Cliente não encontrado ou sem endereço cadastrado! Verifique erro!", CorFundo.Vermelho);
                     continue;
