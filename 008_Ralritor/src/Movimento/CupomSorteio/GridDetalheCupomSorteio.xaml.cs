@@ -68,9 +68,10 @@ namespace Ralritor.Movimento.CupomSorteio
 
         public bool AntesDeGravar()
         {
-            // short.Parse throws on non-numeric or out-of-range text; only an empty box or zero is
-            // turned back with a message.
-            if (string.IsNullOrEmpty(qtdeCuponsTextBox.Text) || short.Parse(qtdeCuponsTextBox.Text) == 0)
+            // An empty box, non-numeric or out-of-range text, or zero is turned back with a
+            // message.
+            short qtdeInformada;
+            if (string.IsNullOrEmpty(qtdeCuponsTextBox.Text) || !short.TryParse(qtdeCuponsTextBox.Text, out qtdeInformada) || qtdeInformada == 0)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Você deve informar a quantidade de Cupons",
                     CorFundo.Laranja);
