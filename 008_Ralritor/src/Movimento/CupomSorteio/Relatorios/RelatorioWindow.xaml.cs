@@ -62,6 +62,7 @@ namespace Ralritor.Movimento.CupomSorteio.Relatorios
                     ParticipanteStackPanel.Visibility = Visibility.Visible;
                     naoFiltrosLabel.Visibility = Visibility.Collapsed;
                     AlunoStackPanel.Visibility = Visibility.Collapsed;
+                    PromocaoComboBox_OnSelectionChanged(null, null);
                     break;
                 case 1:
                     ParticipanteStackPanel.Visibility = Visibility.Collapsed;
