@@ -405,7 +405,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                                                //COnverte a quantidade e também insere o valor de custo utilizado...
                                                GerenciadorEstoqueProdutos.AtualizaEstoque(
-                                                           produtoUtilizado, (short)selecao.ItemAtual.codi_combinacao_grade, DateTime.Now,
+                                                           produtoUtilizado, selecao.ItemAtual.codi_combinacao_grade.GetValueOrDefault(), DateTime.Now,
                                                            quantidadeDevolucaoTotal, selecao.ItemAtual.valo_total, "DEVOLUCAO",
                                                            (Login.SeparaEstoquePorEmpresa ?itemAtual.codi_empresa:(short)0).Value);
 
@@ -895,7 +895,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                                               //COnverte a quantidade e também insere o valor de custo utilizado...
                                               GerenciadorEstoqueProdutos.AtualizaEstoque(
-                                                          produtoUtilizado, (short)selecao.ItemAtual.codi_combinacao_grade,
+                                                          produtoUtilizado, selecao.ItemAtual.codi_combinacao_grade.GetValueOrDefault(),
                                                           (DateTime)itemAtual.data_devolucao,
                                                           -quantidadeTrocaTotal, selecao.ItemAtual.valo_total, "SAIDATROCA",
                                                           (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value);
