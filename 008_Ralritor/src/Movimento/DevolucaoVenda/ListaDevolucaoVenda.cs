@@ -238,7 +238,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             ListaBaseTela.ObterTituloFiltro(3).Foreground = (SelecaoFiltroDevolucaoVenda.ClienteAtual == 0 ? Brushes.DarkGray : Brushes.Green);
             ListaBaseTela.ObterTituloFiltro(5).Content = string.IsNullOrEmpty(SelecaoFiltroDevolucaoVenda.ConsumidorAtual) ? "TODOS" : Contexto.ralritor_devolucao_venda.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.nome_consumidor == SelecaoFiltroDevolucaoVenda.ConsumidorAtual).nome_consumidor;
             ListaBaseTela.ObterTituloFiltro(5).Foreground = (string.IsNullOrEmpty(SelecaoFiltroDevolucaoVenda.ConsumidorAtual) ? Brushes.DarkGray : Brushes.Green);
-            ListaBaseTela.ObterTituloFiltro(7).Content = string.IsNullOrEmpty(SelecaoFiltroDevolucaoVenda.DevolvidoPorAtual) ? "TODOS" : Contexto.ralritor_devolucao_venda.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.nome_consumidor == SelecaoFiltroDevolucaoVenda.DevolvidoPorAtual).nome_consumidor;
+            ListaBaseTela.ObterTituloFiltro(7).Content = string.IsNullOrEmpty(SelecaoFiltroDevolucaoVenda.DevolvidoPorAtual) ? "TODOS" : Contexto.ralritor_devolucao_venda.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.nome_consumidor_devolucao == SelecaoFiltroDevolucaoVenda.DevolvidoPorAtual).nome_consumidor_devolucao;
             ListaBaseTela.ObterTituloFiltro(7).Foreground = (string.IsNullOrEmpty(SelecaoFiltroDevolucaoVenda.DevolvidoPorAtual) ? Brushes.DarkGray : Brushes.Green);
         }
 
