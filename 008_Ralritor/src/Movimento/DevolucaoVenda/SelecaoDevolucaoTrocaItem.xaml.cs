@@ -418,7 +418,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
             var utilizaEtiquetaDeBalanca = false;
             if(GridDetalheDevolucaoVenda.UtilizaEtiquetaBalanca && !string.IsNullOrEmpty(produtoTextBox.Text))
-                utilizaEtiquetaDeBalanca = codigoDigitado.Length == 13 && codigoDigitado.Substring(0, 1) == "2";
+                utilizaEtiquetaDeBalanca = codigoDigitado.Length == 13 && codigoDigitado.Substring(0, 1) == "2" &&
+                                           codigoTextoDigitado.Length >= 12;
             if (utilizaEtiquetaDeBalanca)
             {
                 var parameetro = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
@@ -525,13 +526,13 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                 var ligacao = new Binding("qtde_trocada_produto");
                 ligacao.NotifyOnSourceUpdated = true;
-                // This path binds "n0"/"n3" rather than the formats tested in
+                // This path binds the same formats tested in
                 // QuantidadeTextBox_OnSourceUpdated. A scale label always gets 3 decimals, even
                 // for a whole-unit product.
                 if (!utilizaEtiquetaDeBalanca && !TrataBooleano.EhVerdadeiro(produtoAtual.stat_unidade_fracionavel))
-                    ligacao.StringFormat = "{0:n0}";
+                    ligacao.StringFormat = "{0:###,###,##0}";
                 else
-                    ligacao.StringFormat = "{0:n3}";
+                    ligacao.StringFormat = "{0:###,###,##0.000}";
                 quantidadeTextBox.SetBinding(TextBox.TextProperty, ligacao);
 
                 produtoComboBox.Text = produtoAtual.nome_produto;
@@ -859,14 +860,17 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
         private void comprimentoPecaTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            var produtoAtual = Contexto.ralritor_produto.First(p => p.codi_produto == ItemAtual.codi_produto);
+            var produtoAtual = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == ItemAtual.codi_produto);
+            if (produtoAtual == null) return;
             var comprimento = 0M;
             decimal.TryParse(comprimentoPecaTextBox.Text, out comprimento);
             // The per-metre price is worked out again from the price table each time the length
             // box loses focus, so editing the length does not stack. Example: 4.00 per metre × 2.5
-            // m gives 10.00 per piece. Unlike the other paths, a zero second price is not swapped
+            // m gives 10.00 per piece. As in the other paths, a zero second price is swapped
             // for the first.
-            ItemAtual.valo_unitario = NumeroPrecoBase == 1 ? produtoAtual.prec_unitario1 : produtoAtual.prec_unitario2;
+            ItemAtual.valo_unitario = NumeroPrecoBase == 1 || produtoAtual.prec_unitario2 == 0
+                ? produtoAtual.prec_unitario1
+                : produtoAtual.prec_unitario2;
             ItemAtual.valo_unitario *= comprimento;
             ItemAtual.valo_total = ItemAtual.valo_unitario * ItemAtual.qtde_trocada_produto;
         }
