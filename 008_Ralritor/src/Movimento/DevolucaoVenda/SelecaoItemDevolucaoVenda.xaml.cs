@@ -463,8 +463,10 @@ namespace Ralritor.Movimento.DevolucaoVenda
             if (this.produtoTextBox.Text.Length > 13)
                 this.produtoTextBox.Text = codigoBarrasBuscaDouble.ToString().Substring(0, 13);
 
-            // Throws if the box was emptied above, because long.Parse does not accept an empty
+            // An emptied box ends the lookup here, because long.Parse does not accept an empty
             // string.
+            if (string.IsNullOrEmpty(this.produtoTextBox.Text)) return;
+
             var codigoBarrasBusca = long.Parse(this.produtoTextBox.Text.Trim());
 
             var produto = this.Contexto.ralritor_produto
