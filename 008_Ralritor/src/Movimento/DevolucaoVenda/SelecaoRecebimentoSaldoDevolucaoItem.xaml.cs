@@ -187,11 +187,6 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     }
                 }
 
-                // The prepaid limit is lowered on the client entity from the sales context.
-                // Nothing here saves it before the cash entries are saved, and a later return
-                // false leaves it lowered in memory. It is persisted only by Contexto.SaveChanges
-                // further down.
-                cliente.limi_pre_pago -= Parcela.valo_parcela;
             }
 
             var codigoCaixaDiarioControle = GridDetalheDevolucaoVenda.CodigoCaixaDiarioControle;
@@ -377,7 +372,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                         {
                             codi_relacionamento = Parcela.codi_cliente,
                             valo_movimento = Parcela.valo_parcela,
-                            data_movimento = devolucao.data_venda,
+                            data_movimento = devolucao.data_devolucao,
                             hist_movimento = "RECEBTO.SALDO DA DEVOLUÇÃO/TROCA " + devolucao.codi_devolucao_venda,
                             nome_origem_favorecido = documento,
                             codi_banco_caixa = Parcela.codi_banco_caixa,
@@ -399,11 +394,13 @@ namespace Ralritor.Movimento.DevolucaoVenda
                             contaCorrente.cash_conta_corrente_rateio.Add(rateio1);
                         }
 
-                        // Same rounding correction as the cash-register case, but with no Any()
-                        // check: First() throws when ProporcaoRateio is empty, and this runs after
-                        // the prepaid-limit change and before anything is saved.
-                        var diferenca = contaCorrente.cash_conta_corrente_rateio.Sum(p => p.valo_rateio) - Parcela.valo_parcela;
-                        contaCorrente.cash_conta_corrente_rateio.First().valo_rateio -= diferenca;
+                        // Same rounding correction as the cash-register case, skipped when
+                        // ProporcaoRateio is empty.
+                        if (contaCorrente.cash_conta_corrente_rateio.Any())
+                        {
+                            var diferenca = contaCorrente.cash_conta_corrente_rateio.Sum(p => p.valo_rateio) - Parcela.valo_parcela;
+                            contaCorrente.cash_conta_corrente_rateio.First().valo_rateio -= diferenca;
+                        }
 
                         Parcela.cash_conta_corrente = contaCorrente;
                         break;
@@ -415,6 +412,12 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 cashCtx.SaveChanges();
             }
 
+            // The prepaid limit is lowered on the client entity from the sales context only once
+            // every check has passed. It is persisted by Contexto.SaveChanges just below and
+            // restored if that save fails.
+            if (Parcela.nume_modalidade == 12)
+                cliente.limi_pre_pago -= Parcela.valo_parcela;
+
             Parcela.codi_devolucao_venda = devolucao.codi_devolucao_venda;
             Contexto.ralritor_devolucao_troca_parcela.AddObject(Parcela);
             try
@@ -424,6 +427,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
             catch (Exception e)
             {
                 ExcecaoValrazo.mostrarMensagem("Falha na gravação da Parcela.", null, e);
+                if (Parcela.nume_modalidade == 12)
+                    cliente.limi_pre_pago += Parcela.valo_parcela;
                 // Detaches the failed instalment so that a later save in the shared context does
                 // not retry inserting it.
                 Contexto.ralritor_devolucao_troca_parcela.DeleteObject(Parcela);
@@ -733,9 +738,11 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
             decimal valorParcela = 0;
             // The dots are turned into commas before parsing, so the running total works with
-            // comma-decimal cultures. Unparsable text counts as 0.
+            // comma-decimal cultures. Text that then fails is parsed as shown, so grouped
+            // amounts still count. Unparsable text counts as 0.
             string valorComPonto = valorParcelaTextBox.Text.Replace(".",",");
-            decimal.TryParse(valorComPonto, out valorParcela);
+            if (!decimal.TryParse(valorComPonto, out valorParcela))
+                decimal.TryParse(valorParcelaTextBox.Text, out valorParcela);
             this.TryFindParent<SelecaoRecebimentoSaldoDevolucao>().AtualizaTotalizadores(valorParcela);
         }
     }
