@@ -187,6 +187,8 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 ItemAlterado.codi_pedido_compra = itemOriginal.codi_pedido_compra;
                 ItemAlterado.situ_entrada_produto = itemOriginal.situ_entrada_produto;
                 ItemAlterado.codi_empresa = itemOriginal.codi_empresa;
+                ItemAlterado.valo_total_liquido = itemOriginal.valo_total_liquido;
+                ItemAlterado.valo_total_produto = itemOriginal.valo_total_produto;
                 foreach (var entradaProdutoItem in itemOriginal.ralritor_entrada_produto_item.ToList()) {
                     ListaItensAlterados.Add(entradaProdutoItem);
                 }
@@ -567,10 +569,10 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 {
                     foreach (var itemProduto in itemAtual.ralritor_entrada_produto_item.ToList())
                     {
-                        // The product passed here is the one just selected, for every line, and
-                        // each line's sale value is set from that product's price 1.
-                        AtualizaPrecoUltimaCompra(selecao.Produto, itemProduto, itemAtual, false);
-                        itemProduto.valo_unitario_venda = selecao.Produto.prec_unitario1;
+                        // Each line's own product is passed here, and each line's sale value is
+                        // set from that product's price 1.
+                        AtualizaPrecoUltimaCompra(itemProduto.ralritor_produto, itemProduto, itemAtual, false);
+                        itemProduto.valo_unitario_venda = itemProduto.ralritor_produto.prec_unitario1;
                     }
                 }
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro();
