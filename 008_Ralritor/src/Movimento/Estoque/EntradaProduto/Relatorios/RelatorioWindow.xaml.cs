@@ -82,7 +82,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto.Relatorios
 
             var relatorioBase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            var ReportClass = relatorioBase.ClasseRelatorio;
+            var ReportClass = relatorioBase == null ? null : relatorioBase.ClasseRelatorio;
             if (ReportClass == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", Titanium.Controles.CorFundo.Vermelho);
