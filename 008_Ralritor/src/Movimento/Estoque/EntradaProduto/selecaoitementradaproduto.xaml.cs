@@ -557,6 +557,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 if (TrataBooleano.EhVerdadeiro(Produto.stat_grade_cor) || TrataBooleano.EhVerdadeiro(Produto.stat_grade_lote) ||
                     TrataBooleano.EhVerdadeiro(Produto.stat_grade_tamanho) || TrataBooleano.EhVerdadeiro(Produto.stat_grade_vencimento))
                 {
+                    painelCombinacaoGrade.Visibility = Visibility.Visible;
                     combinacaoGradeComboBox.ItemsSource = new CombinacaoGradeItem(c => c.codi_combinacao_grade > 0).ListaItens;
                     // After a "300" composite barcode the combination is already known, so the
                     // grade combo is taken out of focus. It is still checked on Confirm.
@@ -670,7 +671,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             calculaValorTotal_LostFocus(null, null);
             decimal valorDigitado;
             decimal.TryParse(valorUnitarioTextBox.Text.Replace("R$", ""), out valorDigitado);
-            if (e.NewFocus is TitaniumButton || e.NewFocus == precoCompraUnitarioTextBox)
+            if (Produto != null && (e.NewFocus is TitaniumButton || e.NewFocus == precoCompraUnitarioTextBox))
             {
                 if (Produto.prec_compra == valorDigitado || GridDetalheEntradaProduto.AtualizaPrecoCustoEVenda)
                     confirmarButton.Focus();
