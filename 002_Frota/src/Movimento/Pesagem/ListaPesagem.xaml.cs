@@ -68,7 +68,7 @@ namespace Frota.Movimento.Pesagem
                             // Value is safe here because the Any above proves at least one ticket
                             // exists, but it would throw if every data_hora_entrada were null.
                             dataInicial = Contexto.frota_pesagem.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
-                                .Max(p => p.data_hora_entrada).Value;
+                                .Max(p => p.data_hora_entrada).Value.Date;
                         }
                         DataFinal = Contexto.frota_pesagem.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                             .Max(p => p.data_hora_entrada) ?? DateTime.Today;
