@@ -74,7 +74,7 @@ namespace FarmS.Movimento.AplicacaoAerea.Relatorios
         private void GerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             var relatorioBase = (selecaoRelatorioListBox.SelectedItem as RelatorioBase);
-            if (relatorioBase.ClasseRelatorio == null)
+            if (relatorioBase?.ClasseRelatorio == null)
             {
                 MensagemAlerta.Exibe("Nenhum relatório válido foi selecionado.", CorFundo.Atencao);
                 return;
