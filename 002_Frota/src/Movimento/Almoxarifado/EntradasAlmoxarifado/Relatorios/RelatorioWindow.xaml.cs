@@ -72,7 +72,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             RelatorioBase _relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var rel = _relatorioSelecionado.ClasseRelatorio;
+            var rel = _relatorioSelecionado?.ClasseRelatorio;
             if (rel == null)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Vermelho);
