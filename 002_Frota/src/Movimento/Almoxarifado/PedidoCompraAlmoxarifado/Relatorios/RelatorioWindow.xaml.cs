@@ -41,7 +41,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             RelatorioBase modeloRelatorioSelecionado = this.selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            ReportClass relatorioSelecionado = modeloRelatorioSelecionado.ClasseRelatorio;
+            ReportClass relatorioSelecionado = modeloRelatorioSelecionado?.ClasseRelatorio;
 
             if (relatorioSelecionado == null)
                 MessageBox.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", Titanium.Controles.CorFundo.Vermelho);
