@@ -36,7 +36,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina.Relatorios
         public void gerarRelatorioButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var selectReport = relatorio.ClasseRelatorio;
+            var selectReport = relatorio?.ClasseRelatorio;
 
             if (selectReport == null)
             {
