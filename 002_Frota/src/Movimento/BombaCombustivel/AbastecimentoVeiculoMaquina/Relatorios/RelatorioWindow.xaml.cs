@@ -86,7 +86,7 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina.Relatorio
         public void gerarRelatorioButton_Click(object sender, System.Windows.RoutedEventArgs e) {
             // On the F9 path sender and e are null, which is fine because neither is read.
             Titanium.Controles.RelatorioBase relatorioBase = selecaoRelatorioListBox.SelectedItem as Titanium.Controles.RelatorioBase;
-            CrystalDecisions.CrystalReports.Engine.ReportClass relatorio = relatorioBase.ClasseRelatorio;
+            CrystalDecisions.CrystalReports.Engine.ReportClass relatorio = relatorioBase?.ClasseRelatorio;
 
             // Guards against an entry registered without a report class.
             if (relatorio == null) {
