@@ -88,7 +88,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel.Relatorios
 		public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
 		{
 			var relatorioSelecionado		= selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-			var classeRelatorio				= relatorioSelecionado.ClasseRelatorio;
+			var classeRelatorio				= relatorioSelecionado?.ClasseRelatorio;
 			int fornecedorSelecionado,
 				bombaCombustivelSelecionada;
 			DateTime dataInicial,
