@@ -81,7 +81,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel.Rela
         private void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             var guidSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var relatorio = guidSelecionado.ClasseRelatorio;
+            var relatorio = guidSelecionado?.ClasseRelatorio;
             if (relatorio == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.");
