@@ -57,7 +57,7 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel.Relatorios
         public  void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             var relatorioBase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var reportClass = relatorioBase.ClasseRelatorio;
+            var reportClass = relatorioBase?.ClasseRelatorio;
             if (reportClass == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Vermelho);
