@@ -79,7 +79,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel.Relatorios
             DateTime dataInicial;
             DateTime dataFinal;
             var relatorioTemporario = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var documento = relatorioTemporario.ClasseRelatorio;
+            var documento = relatorioTemporario?.ClasseRelatorio;
             if (documento == null)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.",
