@@ -69,7 +69,7 @@ namespace Frota.Movimento.ControlePneu.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             RelatorioBase itemSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            CrystalDecisions.CrystalReports.Engine.ReportClass objRel = itemSelecionado.ClasseRelatorio;
+            CrystalDecisions.CrystalReports.Engine.ReportClass objRel = itemSelecionado?.ClasseRelatorio;
             if (objRel == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.",
