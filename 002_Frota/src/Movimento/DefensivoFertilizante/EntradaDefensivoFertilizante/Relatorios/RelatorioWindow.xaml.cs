@@ -71,9 +71,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante.Rel
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
            RelatorioBase relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-           // If nothing is selected, SelectedItem is null and this line throws before the null
-           // check below is reached.
-           var relatorio = relatorioSelecionado.ClasseRelatorio;
+           var relatorio = relatorioSelecionado?.ClasseRelatorio;
 
             if (relatorio == null)
             {
