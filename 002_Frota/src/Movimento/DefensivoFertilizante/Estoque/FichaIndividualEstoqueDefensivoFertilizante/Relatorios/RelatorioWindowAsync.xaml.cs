@@ -153,7 +153,7 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.FichaIndividualEstoqueDe
 
             OperacaoAsyncCancelada = false;
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
             if (classeRelatorio == null)
             {
