@@ -53,7 +53,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             RelatorioBase relatorioBase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var relatorio = relatorioBase.ClasseRelatorio;
+            var relatorio = relatorioBase?.ClasseRelatorio;
 
             if (relatorio == null)
             {
