@@ -79,7 +79,7 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             RelatorioBase relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            ReportClass classeRelatorio = relatorio.ClasseRelatorio as ReportClass;
+            ReportClass classeRelatorio = relatorio?.ClasseRelatorio as ReportClass;
 
             // Guards against a selected entry whose report object is not a Crystal ReportClass.
             if ( classeRelatorio == null )
