@@ -85,8 +85,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
         {
             var entidades = new FrotaEntidades(Login.ConexaoStringFrota);
             var relatorioBase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-// ReSharper disable once PossibleNullReferenceException
-            CrystalDecisions.CrystalReports.Engine.ReportClass relatorio = relatorioBase.ClasseRelatorio;
+            CrystalDecisions.CrystalReports.Engine.ReportClass relatorio = relatorioBase?.ClasseRelatorio;
 
             if (relatorio == null)
             {
