@@ -53,15 +53,13 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 
 			//Identifica o número do próximo romaneio
 			int numeroRo = 0;
-			// Only this company's manifests are read, and the last one in query order is taken as
-			// the latest. Its number is parsed as an integer; a non-numeric value leaves numeroRo
-			// at 0, so the new manifest gets "1". Example: last number "57" gives "58".
+			// Only this company's manifests are read, and the highest numeric number is taken as
+			// the latest; non-numeric numbers count as 0, so with none the new manifest gets "1".
+			// Example: highest number "57" gives "58".
 			var listaRoLocal = Contexto.frota_romaneio_carga_madeira.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).ToList();
-			if (listaRoLocal.Any())
-			{
-				var ultimoRomaneio = listaRoLocal.Last();
-				int.TryParse(ultimoRomaneio.nume_romaneio_carga_madeira, out numeroRo);
-			}
+			foreach (var romaneio in listaRoLocal)
+				if (int.TryParse(romaneio.nume_romaneio_carga_madeira, out int numero) && numero > numeroRo)
+					numeroRo = numero;
 
 			novoRomaneio.nume_romaneio_carga_madeira = (numeroRo + 1).ToString();
 			// The handler is added on every call and never removed, so each new manifest adds one
