@@ -77,7 +77,7 @@ namespace Dalvatec.Cadastro.PatiosEstoques
             var nomePatioEstoqueMadeiraSerrada = ((dalvatec_patio_estoque_madeira_serrada)o).nome_patio_estoque_madeira_serrada;
 
             // An empty search returns every yard.
-            return string.IsNullOrWhiteSpace(textoBusca) || nomePatioEstoqueMadeiraSerrada.ToUpper().Contains(textoBusca);
+            return string.IsNullOrWhiteSpace(textoBusca) || (nomePatioEstoqueMadeiraSerrada ?? "").ToUpper().Contains(textoBusca);
         }
 
         public void AbrePesquisaComposta() { }
