@@ -70,10 +70,9 @@ namespace Dalvatec.Cadastro.TurnosProducao
         }
         public bool AplicaPesquisa(object o)
         {
-            // Only the search text is uppercased, so names stored in lower or mixed case will not
-            // match.
+            // The search text and the name are both uppercased, so case does not affect matching.
             var textoBusca = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            var nomeTurno = ((dalvatec_turno_producao)o).nome_turno_producao;
+            var nomeTurno = (((dalvatec_turno_producao)o).nome_turno_producao ?? "").ToUpper();
 
             // A blank search shows every shift.
             return string.IsNullOrWhiteSpace(textoBusca) || nomeTurno.Contains(textoBusca);
