@@ -87,7 +87,7 @@ namespace Dalvatec.Cadastro.GruposMadeiraSerrada
         {
             var termoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var item = (dalvatec_grupo_madeira_serrada)o;
-            var nome = item.nome_grupo_madeira_serrada;
+            var nome = (item.nome_grupo_madeira_serrada ?? "").ToUpper();
 
             return string.IsNullOrWhiteSpace(termoPesquisa) || nome.Contains(termoPesquisa);
         }
