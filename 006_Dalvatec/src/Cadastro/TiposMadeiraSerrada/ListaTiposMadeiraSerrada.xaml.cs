@@ -83,14 +83,14 @@ namespace Dalvatec.Cadastro.TiposMadeiraSerrada
         }
 
         /// <summary>
-        /// Matches by upper-cased substring only. Stored names must be upper case to match, and a
-        /// null name throws.
+        /// Matches by upper-cased substring; the stored name is upper-cased too, and a null name
+        /// matches as empty.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
             var texto = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var tiposMadeiraSerr = (dalvatec_madeira_serrada)o;
-            string TipoMadeiraSerr = tiposMadeiraSerr.nome_madeira_serrada;
+            string TipoMadeiraSerr = (tiposMadeiraSerr.nome_madeira_serrada ?? "").ToUpper();
             return string.IsNullOrWhiteSpace(texto) || TipoMadeiraSerr.Contains(texto);
         }
 
