@@ -97,11 +97,11 @@ namespace Dalvatec.Cadastro.LotesExtracao
 
         public bool AplicaPesquisa(object o)
         {
-            // Only the search text is upper-cased, so names stored in lower or mixed case do not
-            // match. A blank search shows all rows.
+            // The search text and the name are both upper-cased, so case does not matter. A blank
+            // search shows all rows.
             var Pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            // A lot with a null name throws on Contains once the search is not blank.
-            var campoNome = (o as dalvatec_lote_extracao).nome_lote_extracao;
+            // A lot with a null name is compared as an empty name.
+            var campoNome = ((o as dalvatec_lote_extracao).nome_lote_extracao ?? "").ToUpper();
 
             return string.IsNullOrWhiteSpace(Pesquisa) || campoNome.Contains(Pesquisa);
         }
