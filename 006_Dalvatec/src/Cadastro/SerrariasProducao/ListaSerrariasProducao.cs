@@ -74,10 +74,9 @@ namespace Dalvatec.Cadastro.SerrariasProducao
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is uppercased but the name is not, so the match only works when
-            // stored names are in upper case.
+            // The search text and the name are both uppercased, so case does not affect matching.
             var textoBusca = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            var nomeSerrariaProducao = ((dalvatec_serraria_producao)o).nome_serraria_producao;
+            var nomeSerrariaProducao = (((dalvatec_serraria_producao)o).nome_serraria_producao ?? "").ToUpper();
 
             // An empty or blank search matches every record.
             return string.IsNullOrWhiteSpace(textoBusca) || nomeSerrariaProducao.Contains(textoBusca);
