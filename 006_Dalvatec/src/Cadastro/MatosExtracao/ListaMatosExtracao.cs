@@ -100,11 +100,11 @@ namespace Dalvatec.Cadastro.MatosExtracao
 
         public bool AplicaPesquisa(object o)
         {
-            // Only the search text is upper-cased, so the match is case-sensitive against names as
-            // stored. A blank search shows every row.
+            // The search text and the name are both upper-cased, so case does not matter. A blank
+            // search shows every row.
             var Pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            // A null name throws on Contains once the search is not blank.
-            var campoNome = (o as dalvatec_mato_extracao).nome_mato_extracao;
+            // A null name is compared as an empty name.
+            var campoNome = ((o as dalvatec_mato_extracao).nome_mato_extracao ?? "").ToUpper();
 
             return string.IsNullOrWhiteSpace(Pesquisa) || campoNome.Contains(Pesquisa);
         }
