@@ -168,9 +168,9 @@ namespace Dalvatec.Movimento.EntradaToras
         {
             var itemAtual = View.CurrentItem as dalvatec_entrada_tora;
 
-            // Convert.ToDateTime throws on text that is not a date. Dates after today or before
-            // 2014 are rejected.
-            if (Convert.ToDateTime(this.dataEntradaToraTextBox.Text) > DateTime.Today || Convert.ToDateTime(this.dataEntradaToraTextBox.Text).Year < 2014)
+            // Text that is not a date, dates after today or before 2014 are rejected.
+            DateTime dataEntrada;
+            if (!DateTime.TryParse(this.dataEntradaToraTextBox.Text, out dataEntrada) || dataEntrada > DateTime.Today || dataEntrada.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data do Entrada RECUSADA !", CorFundo.Vermelha);
                 this.dataEntradaToraTextBox.Focus();
