@@ -191,7 +191,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
             // Parametros is cleared here and again before filling, so no value from a previous run
             // survives.
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
             if (classeRelatorio == null)
             {
                 MensagemAlerta.Exibe("Nenhum relatório válido foi selecionado.");
