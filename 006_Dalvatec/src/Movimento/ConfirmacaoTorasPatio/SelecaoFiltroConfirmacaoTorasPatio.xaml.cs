@@ -84,26 +84,29 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
         
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields, so no PropertyChanged is raised for
-            // the dates here.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all three
+            // checks pass, so no PropertyChanged is raised for the dates here.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Aviso);
                 dataInicialTextBox.Focus();
                 return;
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Aviso);
                 dataFinalTextBox.Focus();
                 return;
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Aviso);
                 dataFinalTextBox.Focus();
                 return;
             }
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
 
             SelecionadoComSucesso = true;
             // Raised only after all three date checks pass.
