@@ -194,28 +194,31 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
 
         private void confirmarButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields, skipping the setters and
-            // PropertyChanged. On failure it leaves the field at DateTime.MinValue.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields, skipping the
+            // setters and PropertyChanged, only once both are valid.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelho, 0);
                 dataInicialTextBox.Focus();
                 return;
             }
 
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelho, 0);
                 dataFinalTextBox.Focus();
                 return;
             }
 
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelho, 0);
                 dataFinalTextBox.Focus();
                 return;
             }
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
 
             // This is set before SelecaoSucesso is raised so handlers see the success.
             // SelecaoSucesso is invoked with no null check, so a handler must be attached first.
