@@ -187,28 +187,31 @@ namespace Dalvatec.Movimento.EntradaToras
         
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // The text is parsed directly into the static field, which bypasses the setter and
-            // raises no PropertyChanged. A failed parse leaves the field at DateTime.MinValue.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The text is parsed into locals and copied to the static fields, which bypasses the
+            // setters and raises no PropertyChanged, only once both dates are valid.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelho);
                 dataInicialTextBox.Focus();
                 return;
             }
             
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
                 return;
             }            
             // Equal dates pass, so a single-day range is accepted.
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
                 return;
             }
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
 
             SelecionadoComSucesso = true;
             SelecaoSucesso.Invoke(null, null);
