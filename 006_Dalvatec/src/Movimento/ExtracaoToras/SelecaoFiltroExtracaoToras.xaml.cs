@@ -247,27 +247,30 @@ namespace Dalvatec.Movimento.ExtracaoToras
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields, so PropertyChanged is not raised
-            // here. A failed parse leaves DateTime.MinValue in the field. The final date is parsed
-            // only after the initial one succeeds.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once both are
+            // valid, so PropertyChanged is not raised here. The final date is parsed only after
+            // the initial one succeeds.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.");
                 dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.");
                 dataFinalTextBox.Focus();
             }
 
-            else if (DataInicial > DataFinal)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.");
                 dataFinalTextBox.Focus();
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 SelecionadoComSucesso = true;
                 SelecaoSucesso(null, null);
                 // Hide rather than Close keeps the instance, and its selection, available to show
