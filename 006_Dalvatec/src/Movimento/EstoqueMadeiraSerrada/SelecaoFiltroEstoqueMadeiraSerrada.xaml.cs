@@ -61,9 +61,9 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
         public static short EspecieAtual { get; set; }
         public static short TipoMadeiraSerradaAtual { get; set; }
         /// <summary>
-        /// DateTime.TryParse in confirmarButton_Click writes these directly, bypassing the
-        /// DataInicial/DataFinal setters, so no PropertyChanged is raised. A failed parse leaves
-        /// DateTime.MinValue here, which the next constructor treats as unset.
+        /// confirmarButton_Click writes these directly once both dates are valid, bypassing the
+        /// DataInicial/DataFinal setters, so no PropertyChanged is raised. DateTime.MinValue, as
+        /// before the first run, is treated as unset by the constructor.
         /// </summary>
         public static DateTime DataInicialAtual;
         public static DateTime DataFinalAtual;
@@ -241,16 +241,17 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                 // CarregaColecaoAsync would then return at the first header.
                 OperacaoAsyncCancelada = false;
 
-                // On failure TryParse stores DateTime.MinValue in the static field, and no run
-                // starts.
-                if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+                // The dates are parsed into locals and copied to the static fields only once both
+                // are valid; otherwise no run starts.
+                DateTime dataInicialDigitada, dataFinalDigitada;
+                if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
                 {
                     MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelha);
                     dataInicialTextBox.Focus();
                     return;
                 }
 
-                if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+                if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
                 {
                     MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelha);
                     dataFinalTextBox.Focus();
@@ -259,13 +260,15 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
 
                 // Equal dates are accepted and give a one-day period. Text without a time parses
                 // to midnight, and record dates are compared as full DateTime values.
-                if (DataInicialAtual > DataFinalAtual)
+                if (dataInicialDigitada > dataFinalDigitada)
                 {
                     MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.",
                         CorFundo.Vermelha);
                     dataFinalTextBox.Focus();
                     return;
                 }
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
 
                 progressoStackPanel.Visibility = Visibility.Visible;
                 // Static because CarregaColecaoAsync reads it for the elapsed-time text.
