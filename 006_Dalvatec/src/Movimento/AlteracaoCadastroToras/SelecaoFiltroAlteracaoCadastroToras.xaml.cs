@@ -233,11 +233,11 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
         {
             using (var contexto = new DalvatecEntidades(Login.ConexaoStringDalvatec))
             {
-                // Day 1 of the current month is the default when the register is empty. Otherwise
+                // Day 1 of the current month is the default when no log has a date. Otherwise
                 // the range starts on day 1 of the earliest register date's month; for example, an
                 // earliest log on the 17th starts the range on the 1st of that month.
                 DataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-                if (contexto.dalvatec_cadastro_tora.Any())
+                if (contexto.dalvatec_cadastro_tora.Any(p => p.data_cadastro_tora != null))
                 {
                     var primeiroDia = contexto.dalvatec_cadastro_tora.Min(p => p.data_cadastro_tora).Value;
                     DataInicial = new DateTime(primeiroDia.Year, primeiroDia.Month, 1);
