@@ -125,16 +125,19 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
                 dataTransporteToraTextBox.Text = transporte.data_transporte_tora.Value.ToShortDateString();
                 caminhaoComboBox.SelectedValue = transporte.codi_veiculo_maquina;
             }
+            else
+            {
+                dataTransporteToraTextBox.Text = string.Empty;
+                caminhaoComboBox.SelectedValue = null;
+            }
 
             int? codigoEntradaAtual = alteracao.dalvatec_cadastro_tora.codi_entrada_tora;
             dalvatec_entrada_tora entrada = Contexto.dalvatec_entrada_tora.FirstOrDefault(p => p.codi_entrada_tora == codigoEntradaAtual);
-            if (entrada != null)
-                dataEntradaToraTextBox.Text = entrada.data_entrada_tora.Value.ToShortDateString();
+            dataEntradaToraTextBox.Text = entrada != null ? entrada.data_entrada_tora.Value.ToShortDateString() : string.Empty;
 
             int? codigoConfirmacaoAtual = alteracao.dalvatec_cadastro_tora.codi_confirmacao_tora_patio;
             dalvatec_confirmacao_tora_patio confirmacao = Contexto.dalvatec_confirmacao_tora_patio.FirstOrDefault(p => p.codi_confirmacao_tora_patio == codigoConfirmacaoAtual);
-            if (confirmacao != null)
-                dataConfirmacaoToraTextBox.Text = confirmacao.data_confirmacao_tora_patio.Value.ToShortDateString();
+            dataConfirmacaoToraTextBox.Text = confirmacao != null ? confirmacao.data_confirmacao_tora_patio.Value.ToShortDateString() : string.Empty;
 
             int? codigoSerragemAtual = alteracao.dalvatec_cadastro_tora.codi_serragem_tora;
             dalvatec_serragem_tora serragem = Contexto.dalvatec_serragem_tora.FirstOrDefault(p => p.codi_serragem_tora == codigoSerragemAtual);
@@ -142,6 +145,11 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
             {
                 dataSerragemToraTextBox.Text = serragem.data_serragem_tora.Value.ToShortDateString();
                 serrariaComboBox.SelectedValue = serragem.codi_serraria_producao;
+            }
+            else
+            {
+                dataSerragemToraTextBox.Text = string.Empty;
+                serrariaComboBox.SelectedValue = null;
             }
 
             int? codigoOutraSaidaAtual = alteracao.dalvatec_cadastro_tora.codi_outra_saida_tora;
@@ -151,6 +159,12 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
                 dataSaidaToraTextBox.Text = outraSaida.data_outra_saida_tora.Value.ToShortDateString();
                 motivoOutraSaidaTextBox.Text = outraSaida.obse_outra_saida;
                 codigoOutraSaidaToraTextBox.Text = alteracao.dalvatec_cadastro_tora.codi_outra_saida_tora.ToString();
+            }
+            else
+            {
+                dataSaidaToraTextBox.Text = string.Empty;
+                motivoOutraSaidaTextBox.Text = string.Empty;
+                codigoOutraSaidaToraTextBox.Text = string.Empty;
             }
         }
 
