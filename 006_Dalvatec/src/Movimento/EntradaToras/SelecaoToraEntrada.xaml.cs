@@ -279,8 +279,8 @@ namespace Dalvatec.Movimento.EntradaToras
 
             var toraCadastrada = AlterarTora
                                      ? ItemEntradaTora.dalvatec_cadastro_tora
-                                     : (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && GridDetalheEntradaToras.UtilizaNumeracaoDeToras)
-                                           ? Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora)
+                                     : (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == EmpresaRegistrada.codi_empresa && GridDetalheEntradaToras.UtilizaNumeracaoDeToras)
+                                           ? Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == EmpresaRegistrada.codi_empresa)
                                            : new dalvatec_cadastro_tora());
 
             if (!AlterarTora) ItemEntradaTora.dalvatec_cadastro_tora = toraCadastrada;
@@ -502,9 +502,9 @@ namespace Dalvatec.Movimento.EntradaToras
             // on some entry item is in the yard; it is refused for a new item, and when editing
             // only if it came from own extraction (codi_extracao_tora > 0). "N" is in transit and
             // is accepted only for this entry's own transport.
-            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroNovaTora))
+            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroNovaTora && p.codi_empresa == EmpresaRegistrada.codi_empresa))
             {
-                var toraExistente = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroNovaTora);
+                var toraExistente = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroNovaTora && p.codi_empresa == EmpresaRegistrada.codi_empresa);
                 if (toraExistente.stat_tora == "B")
                 {
                     MensagemAlerta.Exibe("Opa ! Esta Tora Já foi Cadastrada e Baixada !", CorFundo.Vermelho);
