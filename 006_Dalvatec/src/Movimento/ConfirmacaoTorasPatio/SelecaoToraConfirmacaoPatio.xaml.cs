@@ -102,7 +102,7 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
                 }
                 else if (toraNoPatio(numeroTora))
                 {
-                    var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                    var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
                     ItemConfirmacaoTora.dalvatec_cadastro_tora = tora;
                     // Only the shared context's tora entity is linked to the current check;
@@ -129,9 +129,9 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
             // A new context is built for each lookup, so the status and stock yard are read fresh
             // from the database instead of from entities the shared context may already hold.
             var contexto = new DalvatecEntidades(Login.ConexaoStringDalvatec);
-            if (contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora))
+            if (contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
             {
-                var tora = contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var tora = contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                 // Only status "P" lets the log through. The known statuses M, N and B get their
                 // own messages, and any other status gets a generic one.
                 if (tora.stat_tora != "P")
