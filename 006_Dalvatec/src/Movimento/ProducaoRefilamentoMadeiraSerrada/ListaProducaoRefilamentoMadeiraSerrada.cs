@@ -197,8 +197,8 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
 
             try
             {
-                // A failed save is reported to the user instead of being thrown. The entity stays
-                // marked as deleted in the context.
+                // A failed save is reported to the user instead of being thrown, and the entity is
+                // read back from the database.
                 ListaBaseTela.Contexto.SaveChanges();
                 atualizaTotaisFiltro();
 
@@ -206,6 +206,7 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
             }
             catch (Exception exception)
             {
+                ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, itemSelecionado);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Entrada de Madeira Serrada.", null, exception);
             }
         }
