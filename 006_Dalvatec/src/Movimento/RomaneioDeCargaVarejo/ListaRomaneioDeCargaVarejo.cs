@@ -199,14 +199,15 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                 ((DalvatecEntidades)ListaBaseTela.Contexto).dalvatec_romaneio_carga_varejo.DeleteObject((dalvatec_romaneio_carga_varejo)ListaBaseTela.ItemSelecionado);
                 try
                 {
-                    // If saving fails the object stays marked as deleted in the context, so a
-                    // later SaveChanges on the same context would retry the delete.
+                    // If saving fails the object is read back from the database, so a later
+                    // SaveChanges on the same context does not retry the delete.
                     ListaBaseTela.Contexto.SaveChanges();
                     atualizaTotaisFiltro();
                     MensagemAlerta.Exibe("Ok. Romaneio de Carga excluído com sucesso", CorFundo.Vermelha);
                 }
                 catch (Exception ex)
                 {
+                    ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, itemAExcluir);
                     ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Romaneio de Carga.", null, ex, false);
                 }
             }
