@@ -201,6 +201,7 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             }
             catch (Exception erro)
             {
+                ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, item);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Saída de Madeira Serrada.",
                                              null, erro);
             }
