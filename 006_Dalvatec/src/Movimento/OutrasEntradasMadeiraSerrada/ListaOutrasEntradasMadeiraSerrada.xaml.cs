@@ -132,6 +132,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
             }
             catch (Exception ex)
             {
+                ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, saidaAtual);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Entrada de Madeira Serrada.", null, ex);
             }
         }
