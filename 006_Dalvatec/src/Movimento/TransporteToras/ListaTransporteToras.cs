@@ -237,8 +237,12 @@ namespace Dalvatec.Movimento.TransporteToras
                 return;
 
             //Retorna toras do patio para "em mato" e desmarca a carga nas toras
+            // The load, its items and logs are read back from the database if saving fails.
+            var alterados = new List<object> { carga };
+            alterados.AddRange(listaItens);
             foreach (dalvatec_transporte_tora_item itemCarga in listaItens)
             {
+                alterados.Add(itemCarga.dalvatec_cadastro_tora);
                 itemCarga.dalvatec_cadastro_tora.stat_tora = "M";
                 itemCarga.dalvatec_cadastro_tora.codi_transporte_tora = null;                
             }
@@ -253,6 +257,7 @@ namespace Dalvatec.Movimento.TransporteToras
             }
             catch (Exception err)
             {
+                ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, alterados);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Carga de Toras.", null, err);
             }
 
