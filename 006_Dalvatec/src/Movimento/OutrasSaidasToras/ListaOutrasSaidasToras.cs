@@ -186,13 +186,17 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
             
             // Each log is set back to status "P" and unlinked from this exit before the exit is
             // deleted. Both changes are saved by the single SaveChanges below, so the logs return
-            // to the yard in the same commit that removes the exit.
+            // to the yard in the same commit that removes the exit. If saving fails, the exit,
+            // its items and logs are read back from the database.
+            var alterados = new List<object> { itemAExcluir };
+            alterados.AddRange(torasItem);
             foreach (var item in torasItem)
             {
                 // Items without a linked log record are skipped, and only the exit row is removed
                 // for them.
                 if (item.dalvatec_cadastro_tora != null)
                 {
+                    alterados.Add(item.dalvatec_cadastro_tora);
                     item.dalvatec_cadastro_tora.stat_tora = "P";
                     item.dalvatec_cadastro_tora.codi_outra_saida_tora = null;
                 }
@@ -209,6 +213,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
             }
             catch (Exception ex)
             {
+                ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, alterados);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir OutraSaida de Toras.", ex: ex);
             }
         }
