@@ -156,11 +156,15 @@ namespace Dalvatec.Movimento.SerragemToras
 
 			if (MessageBox.Show("Confirma a exclusão da Serragem de Toras Nº " + itemSelecionado.codi_serragem_tora + " ?", "Confirmação", MessageBoxButton.YesNo) != MessageBoxResult.Yes) return;
 
+            // If saving fails, the sawing entry, its items and logs are read back from the database.
+            var alterados = new List<object> { itemSelecionado };
+            alterados.AddRange(itensExcluir);
             foreach (var itemTora in itensExcluir)
             {
                 // Items with no log record are skipped.
                 if (itemTora.dalvatec_cadastro_tora != null)
                 {
+                    alterados.Add(itemTora.dalvatec_cadastro_tora);
                     itemTora.dalvatec_cadastro_tora.stat_tora = "P";
                     itemTora.dalvatec_cadastro_tora.codi_serragem_tora = null;
                     itemTora.dalvatec_cadastro_tora.data_baixa_tora = null;
@@ -177,6 +181,7 @@ namespace Dalvatec.Movimento.SerragemToras
 			}
 			catch (Exception ex)
 			{
+				ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, alterados);
 				ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Serragem de Toras.", ex: ex);
 			}
         }
