@@ -280,7 +280,7 @@ namespace Dalvatec.Movimento.TransporteToras
             {
                 ItemToraDaCarga tora = new ItemToraDaCarga();
                 tora.codigoLancamento = carga.codi_transporte_tora;
-                tora.nomeMatoExtracao = carga.dalvatec_mato_extracao.nome_mato_extracao;
+                tora.nomeMatoExtracao = carga.dalvatec_mato_extracao == null ? "" : carga.dalvatec_mato_extracao.nome_mato_extracao;
                 // nume_tora is read with .Value, so a log without a number throws here, while
                 // missing dimensions become zero.
                 tora.numeroTora = itemCarga.dalvatec_cadastro_tora.nume_tora.Value;
@@ -296,10 +296,10 @@ namespace Dalvatec.Movimento.TransporteToras
             rel.FonteDeDadosLocal = true;
             rel.ClasseRelatorio.SetDataSource(itensDaCarga);
             rel.Parametros.Clear();
-            // The load date and the forest origin are read without null checks, so a load missing
-            // either fails when its sheet is printed.
+            // The load date is read without a null check, so a load missing it fails when its
+            // sheet is printed; a load with no forest prints an empty origin.
             rel.DefineParametro("dataCarga", carga.data_transporte_tora.Value.ToShortDateString());
-            rel.DefineParametro("origemCarga", carga.dalvatec_mato_extracao.nome_mato_extracao);
+            rel.DefineParametro("origemCarga", carga.dalvatec_mato_extracao == null ? "" : carga.dalvatec_mato_extracao.nome_mato_extracao);
             rel.DefineParametro("patioEntrada", ((carga.dalvatec_patio_estoque_tora == null) ? "" : carga.dalvatec_patio_estoque_tora.nome_patio_estoque_tora));
             rel.DefineParametro("motoristaCarga", carga.nome_motorista);
             rel.DefineParametro("caminhaoCarga", nomeVeiculo);
