@@ -186,7 +186,8 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
             // opção 1 : a tabela dalvatec_madeira_serrada já estar cadastrada com as informações de comprimento, largura, espessura e rebaixo. Neste caso, deve-se apenas informar a quantidade, pois os outros dados serão preenchidos automaticamente.
             // opção 2 : a tabela dalvatec_madeira_serrada está parcialmente preenchida, ou seja, falta alguma informação. Neste caso, deve-se informar todas as informações manualmente.
             short codigoMadeira = 0;
-            if (madeiraSerradaComboBox.SelectedValue != null)
+            // Only the type selection fills the dimensions; a species change keeps those entered.
+            if (sender == madeiraSerradaComboBox && madeiraSerradaComboBox.SelectedValue != null)
                 short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
             // se esteve selecionado alguma opção
             if (codigoMadeira > 0)
