@@ -162,10 +162,10 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
         private void selecaoPeca_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             short codigoMadeira = 0;
-            if (madeiraSerradaComboBox.SelectedValue != null)
+            if (sender == madeiraSerradaComboBox && madeiraSerradaComboBox.SelectedValue != null)
                 short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
-            // A code of 0 stands for no selection or a value that did not parse, so the item
-            // fields keep their previous values.
+            // A code of 0 stands for no selection, a value that did not parse or a species change,
+            // so the item fields keep their previous values.
             if (codigoMadeira > 0)
             {
                 // Reloads the sawn piece types from the database, so changes made elsewhere (for
