@@ -166,9 +166,9 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
         private void selecaoPeca_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
             short codigoMadeira = 0;
-            // A value that is missing or does not parse leaves the code at 0, and in that case the
-            // fields are left untouched.
-            if (this.madeiraSerradaComboBox.SelectedValue != null) short.TryParse(this.madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
+            // A species change, or a value that is missing or does not parse, leaves the code at 0,
+            // and in that case the fields are left untouched.
+            if (sender == this.madeiraSerradaComboBox && this.madeiraSerradaComboBox.SelectedValue != null) short.TryParse(this.madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
             if (codigoMadeira > 0)
             {
                 // The timber types are reloaded from the database with StoreWins, so edits made in
