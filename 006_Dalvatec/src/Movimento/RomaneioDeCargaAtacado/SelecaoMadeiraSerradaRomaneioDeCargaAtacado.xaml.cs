@@ -197,10 +197,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 
             short codigoMadeira = 0;
 
-            if (madeiraSerradaComboBox.SelectedValue != null) short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
+            if (sender == madeiraSerradaComboBox && madeiraSerradaComboBox.SelectedValue != null) short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
 
-            // Dimensions are taken from the timber type only for new lines; an edited line keeps
-            // its stored values.
+            // Dimensions are taken from the timber type only for new lines and only when the type
+            // is picked; an edited line keeps its stored values.
             if (codigoMadeira > 0 && PecaAlterar == null)
             {
                 // Reloads timber types from the database so that changes made through the search
