@@ -168,7 +168,8 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
         private void selecaoPeca_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             short codigoMadeira = 0;
-            if (madeiraSerradaComboBox.SelectedValue != null) short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
+            // Only the type selection fills the dimensions; a species change keeps those entered.
+            if (sender == madeiraSerradaComboBox && madeiraSerradaComboBox.SelectedValue != null) short.TryParse(madeiraSerradaComboBox.SelectedValue.ToString(), out codigoMadeira);
 
             if (codigoMadeira > 0)
             {
