@@ -117,10 +117,6 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios
 
          }
 
-         // Parameters are cleared again at this point, so by the time the report opens it holds
-         // only "filtroRelatorio".
-         relat.Parametros.Clear();
-
          // Header text, for example "Periodo: 01/03/2024 a 15/03/2024  -  " followed by the
          // customer name; the " a " part is dropped when both dates are equal.
          var filtroRelat = "Periodo: " + DATA_INICIAL.ToShortDateString();
