@@ -117,10 +117,11 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
         public bool AntesDeGravar()
         {
-            // Dates after today or before 2014 are refused. Convert.ToDateTime throws on text that
-            // cannot be parsed as a date.
-            if ((Convert.ToDateTime(dataRomaneioDeCargaVarejoTextBox.Text) > DateTime.Today) ||
-                (Convert.ToDateTime(dataRomaneioDeCargaVarejoTextBox.Text).Year < 2014))
+            // Dates after today or before 2014 are refused, as is text that cannot be parsed as a
+            // date.
+            DateTime dataRomaneio;
+            if (!DateTime.TryParse(dataRomaneioDeCargaVarejoTextBox.Text, out dataRomaneio) ||
+                (dataRomaneio > DateTime.Today) || (dataRomaneio.Year < 2014))
             {
                 MensagemAlerta.Exibe("Data da Produção RECUSADA !");
                 dataRomaneioDeCargaVarejoTextBox.Focus();
