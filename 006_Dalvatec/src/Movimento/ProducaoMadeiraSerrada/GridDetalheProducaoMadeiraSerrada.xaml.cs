@@ -92,10 +92,10 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
 
         public bool AntesDeGravar()
         {
-            // Dates in the future or before 2014 are rejected. The text is parsed twice, once for
-            // each bound.
-            if (Convert.ToDateTime(dataProducaoMadeiraSerradaTextBox.Text) > DateTime.Today || 
-                Convert.ToDateTime(dataProducaoMadeiraSerradaTextBox.Text).Year < 2014)
+            // Dates in the future or before 2014 are rejected, as is text that is not a date.
+            DateTime dataProducao;
+            if (!DateTime.TryParse(dataProducaoMadeiraSerradaTextBox.Text, out dataProducao) ||
+                dataProducao > DateTime.Today || dataProducao.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data da Produção RECUSADA !", CorFundo.Vermelha);
                 dataProducaoMadeiraSerradaTextBox.Focus();
