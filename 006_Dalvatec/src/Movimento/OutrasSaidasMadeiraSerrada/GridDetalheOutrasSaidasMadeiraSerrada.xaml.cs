@@ -124,12 +124,13 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
 
         /// <summary>
         /// Rejects dates after today or before 2014, then a missing stock yard; returning false
-        /// stops the save and focuses the offending field. The date text must parse, otherwise
-        /// Convert.ToDateTime throws.
+        /// stops the save and focuses the offending field. Date text that does not parse is
+        /// rejected too.
         /// </summary>
         public Boolean AntesDeGravar()
         {
-            if (Convert.ToDateTime(dataOutrasSaidasMadeiraSerradaTextBox.Text) > DateTime.Today || Convert.ToDateTime(dataOutrasSaidasMadeiraSerradaTextBox.Text).Year < 2014)
+            DateTime dataSaida;
+            if (!DateTime.TryParse(dataOutrasSaidasMadeiraSerradaTextBox.Text, out dataSaida) || dataSaida > DateTime.Today || dataSaida.Year < 2014)
             {
                 MensagemAlerta.Exibe("Data da Produção RECUSADA !", CorFundo.Vermelha);
                 dataOutrasSaidasMadeiraSerradaTextBox.Focus();
