@@ -107,8 +107,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                 int.TryParse(ultimoRomaneioDeCargaVarejo.nume_romaneio_carga_varejo, out nr);
             }
 
-            // The cast to short wraps: a last number of 32767 gives -32768, not 32768.
-            itemBase.nume_romaneio_carga_varejo = ((short) (nr + 1)).ToString();
+            itemBase.nume_romaneio_carga_varejo = (nr + 1).ToString();
 
             // Focus is requested only once the first field becomes visible; calling Focus earlier
             // would have no effect.
