@@ -67,14 +67,13 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 Contexto.dalvatec_romaneio_carga_atacado.Where(p => p.codi_empresa == EmpresaRegistrada.codi_empresa).ToList();
             if (registrosRomaneioDeCargaDeCodigoMaiorQue0.Any())
             {
-                var ultimoRegistroRomaneio = registrosRomaneioDeCargaDeCodigoMaiorQue0.Last();
+                var ultimoRegistroRomaneio = registrosRomaneioDeCargaDeCodigoMaiorQue0.OrderBy(p => { int n; int.TryParse(p.nume_romaneio_carga_atacado, out n); return n; }).Last();
                 int.TryParse(ultimoRegistroRomaneio.nume_romaneio_carga_atacado, out novoCodigoRomaneio);
             }
-            // Takes the number of the last list read for the company and adds one, so "41" gives
-            // "42". If there are no lists, or the last number does not parse, the count starts at
-            // 0 and the new number is "1". The sum goes through short before being turned into
-            // text.
-            itemAtual.nume_romaneio_carga_atacado = ((short) (novoCodigoRomaneio + 1)).ToString();
+            // Takes the highest number of the company's lists and adds one, so "41" gives "42". If
+            // there are no lists, or no number parses, the count starts at 0 and the new number is
+            // "1".
+            itemAtual.nume_romaneio_carga_atacado = (novoCodigoRomaneio + 1).ToString();
 
             var compartilhaPedidos = GerenciadorParametros
                 .ObterParametro(EmpresaRegistrada, Parametros.E_VISUALIZA_PEDIDOS_DE_VENDA_ATACADO_DE_TODAS_FILIAIS_SN) == "S";
