@@ -193,7 +193,7 @@ namespace Dalvatec.Movimento.TransporteToras
             {
                 e.Handled = true;
                 var cell = ListaEditavel.CelulaSelecionada(gridListaItensTransporteTora);
-                if (cell.IsEditing)
+                if (cell != null && cell.IsEditing)
                     gridListaItensTransporteTora.CancelEdit();
                 else
                     dataTransporteToraTextBox.Focus();
