@@ -240,7 +240,7 @@ namespace Dalvatec.Movimento.PedidoVenda
                 e.Handled = true;
                 // Delete is always consumed so the grid never removes the row by itself. The
                 // removal runs only when no cell is being edited.
-                if (!itensPedidoVendaDataGrid.CelulaSelecionada.IsEditing)
+                if (itensPedidoVendaDataGrid.CelulaSelecionada == null || !itensPedidoVendaDataGrid.CelulaSelecionada.IsEditing)
                 {
                     excluirItemButton_OnClick(null, null);
                 }
