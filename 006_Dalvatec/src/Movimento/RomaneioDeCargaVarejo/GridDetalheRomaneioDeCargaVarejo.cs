@@ -232,6 +232,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
             var selecaoMadeiraSerrada = new SelecaoMadeiraSerradaRomaneioDeCargaVarejo(Window.GetWindow(this), listaPecasMadeiraRomaneioDeCargaVarejo, romaneioAtual,
                                                                                        Contexto);
+            var pecasGravadas = false;
 
             // After each piece is added and saved, the handler reopens the selector by calling
             // this method again, so pieces can be added one after another until the dialog is
@@ -244,6 +245,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                             (_View.CurrentItem as dalvatec_romaneio_carga_varejo).dalvatec_romaneio_carga_varejo_item.Add(selecaoMadeiraSerrada.ItemRomaneioDeCargaVarejo);
 
                             this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                            pecasGravadas = true;
                         }
 
                         selecaoMadeiraSerrada.Close();
@@ -259,9 +261,13 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
             Window.GetWindow(this).Owner.FindChildren<ListaRomaneioDeCargaVarejo>().First().atualizaTotaisFiltro();
 
-            this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
+            // Only a manifest that got pieces was saved, and so shows Alterar in place of Gravar.
+            if (pecasGravadas)
+            {
+                this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
 
-            this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+                this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+            }
 
             gridListaItensRomaneioDeCargaVarejo.Focus();
 
