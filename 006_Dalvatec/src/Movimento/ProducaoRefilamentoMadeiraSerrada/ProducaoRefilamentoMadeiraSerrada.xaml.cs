@@ -213,6 +213,7 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
             List<dalvatec_producao_madeira_serrada_refilamento_item> itensMadeiraSerrada = (View.CurrentItem as dalvatec_producao_madeira_serrada_refilamento).dalvatec_producao_madeira_serrada_refilamento_item.ToList();
 
             var selecaoMadeiraSerrada = new SelecaoMadeiraSerradaProducaoRefilamentoMadeiraSerrada(Window.GetWindow(this), itensMadeiraSerrada, producaoRefilamento, Contexto);
+            var pecasGravadas = false;
             // After a successful selection, the piece is added and saved, the dialog closes, and
             // the method calls itself to open a fresh selection dialog. The loop ends only when
             // the user closes the dialog without selecting.
@@ -223,6 +224,7 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
                     (View.CurrentItem as dalvatec_producao_madeira_serrada_refilamento).dalvatec_producao_madeira_serrada_refilamento_item.Add(selecaoMadeiraSerrada.ItemProducaoRefilamentoMadeiraSerrada);
                 // ReSharper disable once PossibleNullReferenceException
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                pecasGravadas = true;
                 }
                 selecaoMadeiraSerrada.Close();
                 // Recursive, so the steps after ShowDialog run once for every nested dialog as the
@@ -237,9 +239,13 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
             // ReSharper disable once PossibleNullReferenceException
             // ReSharper disable once PossibleNullReferenceException
             Window.GetWindow(this).Owner.FindChildren<ListaProducaoRefilamentoMadeiraSerrada>().First().atualizaTotaisFiltro();
-            // ReSharper disable once PossibleNullReferenceException
-            TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Hidden;
-            TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            // Only a record that got pieces was saved, and so shows Alterar in place of Gravar.
+            if (pecasGravadas)
+            {
+                // ReSharper disable once PossibleNullReferenceException
+                TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Hidden;
+                TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            }
             gridListaItensProducaoRefilamentoMadeiraSerrada.Focus();
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
 
