@@ -190,6 +190,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 
       var items = (View.CurrentItem as dalvatec_saida_madeira_serrada_refilamento).dalvatec_saida_madeira_serrada_refilamento_item.ToList();
       var saidasRefilamentoMadeiraSerradaSelecao = new SelecaoMadeiraSerradaSaidasRefilamentoMadeiraSerrada(System.Windows.Window.GetWindow(this), items, itemSaidaRefilamentoAtual, Contexto);
+      var pecasGravadas = false;
 
       saidasRefilamentoMadeiraSerradaSelecao.SelecaoSucesso += (p, o) =>
       {
@@ -198,6 +199,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
           (View.CurrentItem as dalvatec_saida_madeira_serrada_refilamento).dalvatec_saida_madeira_serrada_refilamento_item.Add(saidasRefilamentoMadeiraSerradaSelecao.ItemSaidasRefilamentoMadeiraSerrada);
           // Each selected piece is saved at once, before the next selection opens.
           TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+          pecasGravadas = true;
         }
 
         saidasRefilamentoMadeiraSerradaSelecao.Close();
@@ -213,8 +215,12 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
       // Throws if the owner window has no ListaSaidasRefilamentoMadeiraSerrada.
       System.Windows.Window.GetWindow(this).Owner.FindChildren<ListaSaidasRefilamentoMadeiraSerrada>().First().atualizaTotaisFiltro();
 
-      TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
-      TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+      // Only an exit that got pieces was saved, and so shows Alterar in place of Gravar.
+      if (pecasGravadas)
+      {
+        TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
+        TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+      }
 
       gridListaItensSaidasRefilamentoMadeiraSerrada.Focus();
       // The Tab is a simulated key press and goes to whichever control has focus at that moment.
