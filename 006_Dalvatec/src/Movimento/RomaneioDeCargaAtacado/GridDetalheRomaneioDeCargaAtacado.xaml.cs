@@ -178,6 +178,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
             var RomaneioAtual = View.CurrentItem as dalvatec_romaneio_carga_atacado;
             var itensPedido = (View.CurrentItem as dalvatec_romaneio_carga_atacado).dalvatec_romaneio_carga_atacado_item.ToList();
             var selecaoMadeiraSerrada = new SelecaoMadeiraSerradaRomaneioDeCargaAtacado(Window.GetWindow(this), itensPedido, RomaneioAtual, Contexto);
+            var pecasGravadas = false;
             // The handler adds the piece to the current list and saves the record right away. A
             // piece is only added when the dialog returned one.
             selecaoMadeiraSerrada.SelecaoSucesso += (p, o) =>
@@ -186,6 +187,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 {
                     (View.CurrentItem as dalvatec_romaneio_carga_atacado).dalvatec_romaneio_carga_atacado_item.Add(selecaoMadeiraSerrada.ItemRomaneioDeCargaAtacado);
                     this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                    pecasGravadas = true;
                 }
                 selecaoMadeiraSerrada.Close();
                 // After each accepted piece the dialog closes and a new one opens at once, so
@@ -197,9 +199,12 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
             // The selection dialog saves through the same context, so the totals are read again
             // after it closes.
             atualizaTotaisRomaneio(); //pois a tela aberta acima atualizou pelo lado servidor
-            // Once items exist the record counts as saved: Gravar is hidden and Alterar is shown.
-            this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
-            this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+            // Once items were saved the record counts as saved: Gravar is hidden and Alterar is shown.
+            if (pecasGravadas)
+            {
+                this.TryFindParent<DetalheBase>().gravarButton.Visibility = Visibility.Hidden;
+                this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Visible;
+            }
             gridListaItensRomaneioDeCargaAtacado.Focus();
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
         }
