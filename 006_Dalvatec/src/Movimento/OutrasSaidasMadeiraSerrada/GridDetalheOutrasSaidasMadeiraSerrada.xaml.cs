@@ -230,6 +230,7 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             //Inicializa tela de seleção
             List<dalvatec_outra_saida_madeira_serrada_item> saidaSelecionada = (View.CurrentItem as dalvatec_outra_saida_madeira_serrada).dalvatec_outra_saida_madeira_serrada_item.ToList();
             SelecaoMadeiraSerradaOutrasSaidasMadeiraSerrada selecaoMadeiraSerrada = new SelecaoMadeiraSerradaOutrasSaidasMadeiraSerrada(Window.GetWindow(this), saidaSelecionada, itemOutraSaida, Contexto);
+            var pecasGravadas = false;
             // On a successful selection the item is added and the record saved, then the handler
             // reopens this method, so pieces are picked one after another until the dialog closes
             // without selecting.
@@ -239,6 +240,7 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
                 {
                     (View.CurrentItem as dalvatec_outra_saida_madeira_serrada).dalvatec_outra_saida_madeira_serrada_item.Add(selecaoMadeiraSerrada.ItemOutrasSaidasMadeiraSerrada);
                     TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                    pecasGravadas = true;
                 }
 
                 selecaoMadeiraSerrada.Close();
@@ -250,8 +252,12 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             // Expects the owner window to contain a ListaOutrasSaidasMadeiraSerrada; First throws
             // otherwise.
             TreeHelper.FindChildren<ListaOutrasSaidasMadeiraSerrada>(Window.GetWindow(this).Owner).First().atualizaTotaisFiltro();
-            TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
-            TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            // Only an exit that got pieces was saved, and so shows Alterar in place of Gravar.
+            if (pecasGravadas)
+            {
+                TreeHelper.TryFindParent<DetalheBase>(this).gravarButton.Visibility = Visibility.Collapsed;
+                TreeHelper.TryFindParent<DetalheBase>(this).alterarButton.Visibility = Visibility.Visible;
+            }
             this.gridListaItensOutrasSaidasMadeiraSerrada.Focus();
             MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
         }
