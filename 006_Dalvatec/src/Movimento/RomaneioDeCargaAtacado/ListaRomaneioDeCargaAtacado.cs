@@ -37,20 +37,20 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 #region Trata Filtro inicial
 
                 // The default period runs from the first of this month to today. If no manifest
-                // falls in this month, it starts at the latest manifest date so the list is not
-                // empty.
+                // of the company falls in this month, it starts at its latest manifest date so the
+                // list is not empty.
                 if (Filtro == null)
                 {
                     DateTime dataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                     DateTime dataFinal = DateTime.Today;
 
-                    if (!(from p in Contexto.dalvatec_romaneio_carga_atacado where p.data_romaneio_carga_atacado >= dataInicial select p).Any())
-                        if ((from p in Contexto.dalvatec_romaneio_carga_atacado select p.data_romaneio_carga_atacado).Max() != null)
-                            dataInicial = (DateTime)(from p in Contexto.dalvatec_romaneio_carga_atacado select p.data_romaneio_carga_atacado).Max();
+                    if (!(from p in Contexto.dalvatec_romaneio_carga_atacado where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.data_romaneio_carga_atacado >= dataInicial select p).Any())
+                        if ((from p in Contexto.dalvatec_romaneio_carga_atacado where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa select p.data_romaneio_carga_atacado).Max() != null)
+                            dataInicial = (DateTime)(from p in Contexto.dalvatec_romaneio_carga_atacado where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa select p.data_romaneio_carga_atacado).Max();
 
                     // The end date is the latest manifest date, or today if there are none; line
                     // 107 never lets it fall before today.
-                    dataFinal = (from p in Contexto.dalvatec_romaneio_carga_atacado select p.data_romaneio_carga_atacado).Max() ?? DateTime.Today;
+                    dataFinal = (from p in Contexto.dalvatec_romaneio_carga_atacado where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa select p.data_romaneio_carga_atacado).Max() ?? DateTime.Today;
 
                     SelecaoFiltroRomaneioDeCargaAtacado.DataInicialAtual = dataInicial;
                     SelecaoFiltroRomaneioDeCargaAtacado.DataFinalAtual = (dataFinal < DateTime.Today) ? DateTime.Today : dataFinal;
