@@ -98,7 +98,7 @@ namespace Dalvatec.Movimento.VendaToras.Relatorios
         {
             RelatorioBase relatorioSelecionado = this.selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            CrystalDecisions.CrystalReports.Engine.ReportClass reportClass = relatorioSelecionado.ClasseRelatorio;
+            CrystalDecisions.CrystalReports.Engine.ReportClass reportClass = relatorioSelecionado?.ClasseRelatorio;
 
             if (reportClass == null)
             {
