@@ -22,7 +22,7 @@ namespace Ralritor.Cadastro.Imovel
 {
    public partial class GridDetalheImovel : UserControl, IDetalheGrid
    {
-      public static BindingListCollectionView View;
+      public BindingListCollectionView View;
       public RalritorEntidades Contexto;
 
       public Enum PermissaoTela
