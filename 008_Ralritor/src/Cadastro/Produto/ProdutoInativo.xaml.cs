@@ -29,7 +29,7 @@ namespace Ralritor.Cadastro.Produto
     {
         private List<string> errosValidacao;
 
-        public static BindingListCollectionView View;
+        public BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public bool VendeProdutoPorEmbalagem, UtilizaControleDeEstoque;
         public decimal QtdeEstoqueInicialAnterior, ValorEstoqueInicialAnterior;
@@ -60,7 +60,7 @@ namespace Ralritor.Cadastro.Produto
         }
 
         /// <summary>
-        /// Binds the screen to whatever row is current in the shared static View; every handler
+        /// Binds the screen to the row current in DetalheProdutoInativo.View when built; every handler
         /// below rereads View.CurrentItem, so they all act on the row selected when the screen was
         /// built unless the view's current position moves.
         /// </summary>
