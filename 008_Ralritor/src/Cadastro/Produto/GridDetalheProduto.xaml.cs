@@ -15,7 +15,7 @@ namespace Ralritor.Cadastro.Produto
     /// </summary>
     public partial class GridDetalheProduto : UserControl, Titanium.Controles.IDetalheGrid
     {
-        public static BindingListCollectionView View;
+        public BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public bool ImportacaoXmlNFe;
         public bool VendeProdutoPorEmbalagem;
@@ -66,8 +66,7 @@ namespace Ralritor.Cadastro.Produto
         public GridDetalheProduto(RalritorEntidades contexto)
         {
             InitializeComponent();
-            // View is static, so every open panel shares the list taken from DetalheProduto at
-            // construction, and a later instance replaces it for all of them.
+            // Each panel keeps the view taken from DetalheProduto at its own construction.
             View = DetalheProduto.View;
             Contexto = contexto;
             // Binds to the item current at this moment only. If nothing is selected or the item is
