@@ -36,7 +36,7 @@ namespace Ralritor.Cadastro.Grades.GradeLote
         }
 
         // Para essa classe de detalhe, deve ser sempre a mesma. Será reatribuida a cada navegação para o memo objeto (DataContext).
-        private static System.Windows.Data.BindingListCollectionView _View;
+        private System.Windows.Data.BindingListCollectionView _View;
         public System.Windows.Data.BindingListCollectionView ViewAtual
         {
             get { return _View; }
