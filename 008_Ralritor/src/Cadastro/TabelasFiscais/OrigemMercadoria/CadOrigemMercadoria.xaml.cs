@@ -10,9 +10,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.OrigemMercadoria
         public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_SituacoesTributariasTL; } }
         public List<string> ErrosValidacao { get; set; }
         /// <summary>
-        /// Static, so it is shared by every instance and replaced each time a grid is built.
+        /// Per instance, so each grid keeps the view of its own context.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public System.Windows.Data.BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return codigoTextBox; } }
