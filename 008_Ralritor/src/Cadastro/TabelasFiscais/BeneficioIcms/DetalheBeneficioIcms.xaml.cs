@@ -9,17 +9,17 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
         public static string Titulo = "Benefício Fiscal do ICMS";
 
         public DetalheBeneficioIcms(RalritorEntidades contexto, object itemEdicao) {
-            // The grid's static view must be set and positioned on the item being edited before
-            // the grid is built and handed to DetalheBase.
-            GridDetalheBeneficioIcms.View = (BindingListCollectionView)CollectionViewSource.GetDefaultView(contexto.fiscal_beneficio_icms);
-            GridDetalheBeneficioIcms.View.MoveCurrentTo(itemEdicao);
+            // The default view must be positioned on the item being edited before the grid, which
+            // takes the same view, is built and handed to DetalheBase.
+            var view = (BindingListCollectionView)CollectionViewSource.GetDefaultView(contexto.fiscal_beneficio_icms);
+            view.MoveCurrentTo(itemEdicao);
 
             detalhe = new GridDetalheBeneficioIcms(contexto);
             detalheBase = new DetalheBase();
             AddChild(detalheBase);
             detalheBase.GridDetalheDados.Children.Add(detalhe);
             detalheBase.Titulo = Titulo;
-            detalheBase.inicializaBanco(contexto, GridDetalheBeneficioIcms.View);
+            detalheBase.inicializaBanco(contexto, view);
 
             if (itemEdicao == null) {
                 // Titulo is static and is only changed after it has been assigned to detalheBase,

@@ -12,11 +12,10 @@ using Titanium.Utilitarios;
 namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
     public partial class GridDetalheBeneficioIcms : IDetalheGrid {
         /// <summary>
-        /// Static, so it is shared by every instance; DetalheBeneficioIcms assigns it and moves its
-        /// current item before building this grid, and the constructor then reassigns it from the
-        /// same collection.
+        /// Per instance: the default view of this grid's collection, which DetalheBeneficioIcms
+        /// positions before building this grid.
         /// </summary>
-        public static BindingListCollectionView View;
+        public BindingListCollectionView View;
 
         public Enum PermissaoTela => Permissoes.Ralritor_Cadastro_SituacoesTributariasTL;
 
