@@ -28,7 +28,7 @@ namespace Ralritor.Cadastro.PetVet.RacaAnimal
                 // Builds one sentence per linked breed. For example, with two breeds the result is
                 // "Espécie vinculada à Raça A.Espécie vinculada à Raça B." Any non-empty text
                 // blocks the deletion.
-                string retorno = especieVinculadas.Aggregate("", (current, itemVerificado) => current + ("Espécie vinculada à Raça " + itemVerificado.nome_raca + "."));
+                string retorno = especieVinculadas.AsEnumerable().Aggregate("", (current, itemVerificado) => current + ("Espécie vinculada à Raça " + itemVerificado.nome_raca + "."));
                 return retorno;
             });
         }
