@@ -70,7 +70,11 @@ namespace Ralritor.Cadastro.Produto
                                             (Owner as Principal).StatusAtual = "";
                                             // Result is true on success, a string for a message,
                                             // and anything else is cast to Exception.
-                                            if (args.Result is bool)
+                                            if (args.Error != null)
+                                            {
+                                              ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar a Inativação.", null, args.Error);
+                                            }
+                                            else if (args.Result is bool)
                                             {
                                               MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", foram INATIVADOS " + GerenciadorProdutoInativo.QtdeAfetados + " Produtos em " + GerenciadorTempo.TempoDecorridoHhMmSs(horaInicio, DateTime.Now) + ".",
                                                                CorFundo.Verde);
