@@ -78,7 +78,11 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ncm
                     // The flag is cleared on every completion, whether the update succeeded or
                     // failed.
                     GerenciadorNcm.AtualizacaoNcmEmAndamento = false;
-                    if (args.Result is bool)
+                    if (args.Error != null)
+                    {
+                        ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao atualizar a Tabela de NCM.", null, args.Error);
+                    }
+                    else if (args.Result is bool)
                     {
                         string resultado = GerenciadorTempo.TempoDecorridoHhMmSs(horaInicio, DateTime.Now);
                         Titanium.Controles.MensagemAlerta.Exibe("Atualização concluída com sucesso em " + resultado + ".\nNCM Adicionados:" + atualizadorNcm.ResultadoAtualizacao, Titanium.Controles.CorFundo.Verde);
