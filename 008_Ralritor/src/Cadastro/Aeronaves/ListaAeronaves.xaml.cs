@@ -85,8 +85,8 @@ namespace Ralritor.Cadastro.Aeronaves
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the searched fields are not, so the match only
-            // works where the stored data is upper case.
+            // The search text and the searched fields are both upper-cased, so the match ignores
+            // case.
             var textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var item = o as ralritor_aeronave;
             // Joins prefix, model, maker and owner name with "_" into one string so a single
@@ -98,7 +98,7 @@ namespace Ralritor.Cadastro.Aeronaves
                 aplica += "_" + item.geral_relacionamento.nome_razao_social;
 
             // An empty or blank search matches every aircraft.
-            return string.IsNullOrWhiteSpace(textoPesquisa) || aplica.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || aplica.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
