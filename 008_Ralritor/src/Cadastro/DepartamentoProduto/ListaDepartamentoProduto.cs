@@ -59,11 +59,11 @@ namespace Ralritor.Cadastro.DepartamentoProduto
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is compared as stored, so the match is
-            // case-sensitive against the stored name; blank text matches every item.
+            // The search text and the name are both upper-cased, so the match ignores case; blank
+            // text matches every item.
             var valorPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var item = ((ralritor_departamento_produto)o).nome_departamento_produto;
-            return string.IsNullOrWhiteSpace(valorPesquisa) || item.Contains(valorPesquisa);
+            return string.IsNullOrWhiteSpace(valorPesquisa) || item.ToUpper().Contains(valorPesquisa);
         }
 
         private void ListaBaseExcluiSelecionado(Object sender, EventArgs e)
