@@ -93,15 +93,15 @@ namespace Ralritor.Cadastro.EmissorNf
 
         public bool AplicaPesquisa(object o)
         {
-            // Only the search term is upper-cased, so the match is case-sensitive against the
-            // stored company name.
+            // The search term and the stored company name are both upper-cased, so the match
+            // ignores case.
             var termoPesquisado = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var emissorNf = ((fiscal_emissor_nf)o);
             var nomeRazaoSocial = emissorNf.sistema_empresa.nome_razao_social;
 
             // An empty or whitespace-only term matches every record.
             return string.IsNullOrWhiteSpace(termoPesquisado) ||
-                   nomeRazaoSocial.Contains(termoPesquisado);
+                   nomeRazaoSocial.ToUpper().Contains(termoPesquisado);
         }
     }
 }
