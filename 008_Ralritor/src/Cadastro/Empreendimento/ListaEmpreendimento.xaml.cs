@@ -73,9 +73,8 @@ namespace Ralritor.Cadastro.Empreendimento
       MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Empreendimento excluído com sucesso", CorFundo.Verde);
     }
     /// <summary>
-    /// Matches the upper-cased, trimmed search text against the name; the comparison is
-    /// case-sensitive, so it only finds names stored in upper case. An empty search matches
-    /// everything.
+    /// Matches the upper-cased, trimmed search text against the upper-cased name, so the case
+    /// of the stored name does not matter. An empty search matches everything.
     /// </summary>
     public bool AplicaPesquisa(object o)
     {
@@ -83,7 +82,7 @@ namespace Ralritor.Cadastro.Empreendimento
 
       var empreendimento = (o as ralritor_departamento_produto).nome_departamento_produto;
 
-      return String.IsNullOrWhiteSpace(textoPesquisa) || (empreendimento.Contains(textoPesquisa));
+      return String.IsNullOrWhiteSpace(textoPesquisa) || (empreendimento.ToUpper().Contains(textoPesquisa));
     }
   }
 }
