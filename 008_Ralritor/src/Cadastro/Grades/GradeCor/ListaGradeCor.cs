@@ -103,13 +103,13 @@ namespace Ralritor.Cadastro.Grades.GradeCor
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, so Contains only matches names
-            // stored in upper case; blank search text matches every row.
+            // The search text and the name are both upper-cased, so Contains ignores case; blank
+            // search text matches every row.
             string textoPesquisaUpper = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             // A row with a null name throws on Contains when the search text is not blank.
             string NomeProduto = ((ralritor_grade_produto_cor)o).nome_grade_produto_cor;
 
-            return ((String.IsNullOrWhiteSpace(textoPesquisaUpper)) || (NomeProduto.Contains(textoPesquisaUpper)));
+            return ((String.IsNullOrWhiteSpace(textoPesquisaUpper)) || (NomeProduto.ToUpper().Contains(textoPesquisaUpper)));
         }
 
         public void AbrePesquisaComposta()
