@@ -104,13 +104,13 @@ namespace Ralritor.Cadastro.Grades.GradeLote
 
         public bool AplicaPesquisa(object o)
         {
-            // Only the search text is upper-cased, so matches depend on names being stored in
-            // upper case; blank text matches everything.
+            // The search text and the name are both upper-cased, so the match ignores case; blank
+            // text matches everything.
             string textoPesquisaUpper = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             // A lot with a null name throws on Contains when the search text is not blank.
             string NomeProduto = ((ralritor_grade_produto_lote)o).nome_grade_produto_lote;
 
-            return ((String.IsNullOrWhiteSpace(textoPesquisaUpper)) || (NomeProduto.Contains(textoPesquisaUpper)));
+            return ((String.IsNullOrWhiteSpace(textoPesquisaUpper)) || (NomeProduto.ToUpper().Contains(textoPesquisaUpper)));
         }
 
         public void AbrePesquisaComposta()
