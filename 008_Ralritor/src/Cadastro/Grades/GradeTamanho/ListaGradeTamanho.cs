@@ -73,12 +73,11 @@ namespace Ralritor.Cadastro.Grades.GradeTamanho
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased, but the name is not, so a match depends on how the
-            // name is stored.
+            // The search text and the name are both upper-cased, so the match ignores case.
             string pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             string nome = ((ralritor_grade_produto_tamanho)o).nome_grade_produto_tamanho;
             // Empty or blank search text matches every row.
-            return string.IsNullOrWhiteSpace(pesquisa) || nome.Contains(pesquisa);
+            return string.IsNullOrWhiteSpace(pesquisa) || nome.ToUpper().Contains(pesquisa);
         }
 
         public void AbrePesquisaComposta()
