@@ -95,7 +95,7 @@ namespace Ralritor.Cadastro.Grades.Vencimento
             string textoPesquisaUpper = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             string nomeVencimento = ((ralritor_grade_produto_vencimento)o).nome_grade_produto_vencimento ?? "";
 
-            return String.IsNullOrWhiteSpace(textoPesquisaUpper) || nomeVencimento.Contains(textoPesquisaUpper);
+            return String.IsNullOrWhiteSpace(textoPesquisaUpper) || nomeVencimento.ToUpper().Contains(textoPesquisaUpper);
         }
 
         public void AbrePesquisaComposta()
