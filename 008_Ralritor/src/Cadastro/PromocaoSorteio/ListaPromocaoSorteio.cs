@@ -119,13 +119,12 @@ namespace Ralritor.Cadastro.PromocaoSorteio
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
-            // The search term is uppercased but the title is not, and Contains is case-sensitive,
-            // so only titles stored in upper case can match a non-blank term.
+            // The search term and the title are both uppercased, so the match ignores case.
             string s = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             string valorDesc = ((ralritor_promocao_sorteio)o).titu_promocao;
 
             // A blank search term matches every row; a null title with a non-blank term throws.
-            return string.IsNullOrWhiteSpace(s) || valorDesc.Contains(s);
+            return string.IsNullOrWhiteSpace(s) || valorDesc.ToUpper().Contains(s);
         }
 
         public void AbrePesquisaComposta()
