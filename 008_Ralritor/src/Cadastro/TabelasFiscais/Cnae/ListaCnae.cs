@@ -80,7 +80,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Cnae
             // across the boundary between them.
             String comparacao = ((fiscal_cnae)o).desc_cnae + ((fiscal_cnae)o).nume_cnae;
             // Blank or whitespace-only search text matches every row.
-            return String.IsNullOrWhiteSpace(pesquisa) || comparacao.Contains(pesquisa);
+            return String.IsNullOrWhiteSpace(pesquisa) || comparacao.ToUpper().Contains(pesquisa);
         }
 
         public void AbrePesquisaComposta()
