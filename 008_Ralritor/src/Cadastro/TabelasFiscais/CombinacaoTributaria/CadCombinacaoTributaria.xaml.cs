@@ -341,9 +341,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria
             {
                 var texto = ListaBaseTela.TextoPesquisa;
                 // An empty search always matches. Otherwise the trimmed text is upper-cased and
-                // matched case-sensitively, so descriptions stored in lower case are not found.
+                // matched against the upper-cased description, so the stored case does not matter.
                 // Any error, such as a null description, counts as no match.
-                return texto.Length == 0 || ((fiscal_st_combinacao)o).desc_situacao_tributaria.Contains(texto.Trim().ToUpper());
+                return texto.Length == 0 || ((fiscal_st_combinacao)o).desc_situacao_tributaria.ToUpper().Contains(texto.Trim().ToUpper());
             }
             catch
             {
