@@ -64,8 +64,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.Csosn
         }
 
         /// <summary>
-        /// A blank search matches everything. Otherwise the uppercased text is compared
-        /// case-sensitively with the stored description.
+        /// A blank search matches everything. Otherwise the uppercased text is compared with
+        /// the uppercased description.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -73,7 +73,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Csosn
 
             string descricao = ((fiscal_st_csosn)o).desc_situacao_tributaria;
 
-            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.ToUpper().Contains(textoPesquisa);
         }
 
         /// <summary>
