@@ -66,7 +66,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsEcf
 
         /// <summary>
         /// Blank or whitespace search text matches every row. Otherwise the trimmed, uppercased
-        /// text must occur in the description with the same case as stored.
+        /// text must occur in the uppercased description.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -74,7 +74,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsEcf
 
             string descricao = ((fiscal_st_icms_ecf)o).desc_situacao_tributaria;
 
-            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.ToUpper().Contains(textoPesquisa);
         }
 
         /// <summary>
