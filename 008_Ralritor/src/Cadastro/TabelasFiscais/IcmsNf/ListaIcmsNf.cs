@@ -67,8 +67,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsNf
         }
 
         /// <summary>
-        /// A blank search matches all rows. Otherwise the uppercased text is searched,
-        /// case-sensitively, in the description joined to the code.
+        /// A blank search matches all rows. Otherwise the uppercased text is searched in the
+        /// uppercased description joined to the code.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -81,7 +81,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.IcmsNf
             // the join.
             descricao += "_" + ((fiscal_st_icms_nf)o).codi_situacao_tributaria;
 
-            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
