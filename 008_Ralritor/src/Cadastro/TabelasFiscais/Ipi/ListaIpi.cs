@@ -69,8 +69,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ipi
 
         /// <summary>
         /// Matches when the search box is blank or only spaces. Otherwise the trimmed, uppercased
-        /// text must appear in the stored description with exact case, so "ipi" matches a
-        /// description holding "IPI" but not one holding "Ipi".
+        /// text must appear in the uppercased description, so "ipi" matches a description
+        /// holding "IPI" or "Ipi".
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -78,7 +78,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.Ipi
 
             string descricao = ((fiscal_st_ipi)o).desc_situacao_tributaria;
 
-            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || descricao.ToUpper().Contains(textoPesquisa);
         }
 
         /// <summary>
