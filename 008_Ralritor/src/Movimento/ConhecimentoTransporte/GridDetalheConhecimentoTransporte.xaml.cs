@@ -306,8 +306,9 @@ namespace Ralritor.Movimento.ConhecimentoTransporte
             // The entry/exit type comes from a static on the list screen, so it follows that
             // screen's state rather than this record.
             TipoCfopEntradaSaida = ListaConhecimentoTransporte.TipoCfopEntradaSaida;
-            // This assumes the logged company has a municipality, or it throws here.
-            var ufMinhaEmpresa = Titanium.Login.EmpresaRegistrada.sistema_municipio.esta_municipio;
+            // A logged company without a municipality is treated as having an empty UF.
+            var ufMinhaEmpresa = Titanium.Login.EmpresaRegistrada.sistema_municipio != null
+                                     ? Titanium.Login.EmpresaRegistrada.sistema_municipio.esta_municipio : "";
             var ufTransp = ufMinhaEmpresa;
             if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_transportadora))
             {
