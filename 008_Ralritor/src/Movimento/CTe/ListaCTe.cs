@@ -58,10 +58,11 @@ namespace Ralritor.Movimento.CTe
                     SelecaoFiltroCTe.DataFinalAtual = dataFinal < DateTime.Today ? dataFinal : DateTime.Today;
                 }
 
+                var fimDataFinal = SelecaoFiltroCTe.DataFinalAtual.Date.AddDays(1);
                 var Lista =
                     Contexto.fiscal_cte.Where(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa
                         && p.ide_dEmi >= SelecaoFiltroCTe.DataInicialAtual
-                        && p.ide_dEmi <= SelecaoFiltroCTe.DataFinalAtual).OrderByDescending(p => p.codi_cte);
+                        && p.ide_dEmi < fimDataFinal).OrderByDescending(p => p.codi_cte);
 
                 // Without a filter the query runs at once into a list; with one, the filter is a
                 // delegate and runs in memory over the rows the date range returns.
