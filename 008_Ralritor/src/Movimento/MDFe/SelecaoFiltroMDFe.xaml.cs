@@ -46,10 +46,10 @@ namespace Ralritor.Movimento.MDFe
 
         /// <summary>
         /// Keeps only manifests of the logged-in company whose issue date lies within the range,
-        /// both ends inclusive. Dates are compared with their time parts, so a final date of 10/05
-        /// at midnight leaves out a manifest issued on 10/05 at 14:00.
+        /// both ends inclusive. The final date covers its whole day, so a final date of 10/05
+        /// takes a manifest issued on 10/05 at 14:00.
         /// </summary>
-        public Func<object, bool> Filtro => (p) => (p as fiscal_mdfe).codi_empresa == Login.EmpresaRegistrada.codi_empresa && (p as fiscal_mdfe).ide_dEmi >= this.DataInicial && (p as fiscal_mdfe).ide_dEmi <= this.DataFinal;
+        public Func<object, bool> Filtro => (p) => (p as fiscal_mdfe).codi_empresa == Login.EmpresaRegistrada.codi_empresa && (p as fiscal_mdfe).ide_dEmi >= this.DataInicial && (p as fiscal_mdfe).ide_dEmi < this.DataFinal.Date.AddDays(1);
 
         public bool SelecionadoComSucesso { get; private set; }
 
