@@ -54,9 +54,10 @@ namespace Ralritor.Movimento.MDFe
 
                 // The date bounds are static on SelecaoFiltroMDFe, so they are shared with the
                 // filter window and persist across reloads.
+                var fimDataFinal = SelecaoFiltroMDFe.DataFinalAtual.Date.AddDays(1);
                 IEnumerable<object> c = Contexto.fiscal_mdfe
                     .Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa &&
-                    p.ide_dEmi >= SelecaoFiltroMDFe.DataInicialAtual && p.ide_dEmi <= SelecaoFiltroMDFe.DataFinalAtual )
+                    p.ide_dEmi >= SelecaoFiltroMDFe.DataInicialAtual && p.ide_dEmi < fimDataFinal )
                     .OrderByDescending(p => p.codi_mdfe);
 
                 // With a filter, the query stays deferred and is filtered in memory on
