@@ -171,9 +171,10 @@ namespace Ralritor.Movimento.CTe.Relatorios
             Func<fiscal_cte, int?> seletor, Func<int?, string> obterTexto)
         {
             List<ItemCaixaCombinacao> opcoes = new List<ItemCaixaCombinacao>();
+            var fimDataFinal = dataFinal.Date.AddDays(1);
 
             List<int?> idsRelacionamentos = ListaCTe.Contexto.fiscal_cte.
-                Where(p => p.ide_dEmi >= dataInicial && p.ide_dEmi <= dataFinal).
+                Where(p => p.ide_dEmi >= dataInicial && p.ide_dEmi < fimDataFinal).
                 Select(seletor).Distinct().Where(item => item != null && item > 0).ToList();
 
             foreach (int? id in idsRelacionamentos)
@@ -447,6 +448,7 @@ namespace Ralritor.Movimento.CTe.Relatorios
                 // The value is in seconds, which gives the single large query below room to
                 // finish.
                 ListaCTe.Contexto.CommandTimeout = 380;
+                var fimDataFinal = dataFinal.Date.AddDays(1);
                 // Rows are loaded read-only and without tracking. A filter code of 0 skips that
                 // condition, and both ends of the period are inclusive.
                 List<fiscal_cte> itensCTe = ListaCTe.Contexto.fiscal_cte.AsNoTracking().Where(p =>
@@ -465,7 +467,7 @@ namespace Ralritor.Movimento.CTe.Relatorios
                         )
                         &&
                         (p.ide_dEmi >= dataInicial) &&
-                        (p.ide_dEmi <= dataFinal)).ToList();
+                        (p.ide_dEmi < fimDataFinal)).ToList();
 
                 
                 int totalItens = itensCTe.Count();
