@@ -293,10 +293,11 @@ namespace Ralritor.Movimento.MDFe.Relatorios
                 {
                     // This timeout is in seconds and applies to the commands of this context.
                     gerenciadorMDFe.CommandTimeout = 380;
+                    var fimDataFinal = dataFinal.Date.AddDays(1);
                     var listaMDFe = gerenciadorMDFe.fiscal_mdfe
                         .Where(p => (p.codi_empresa == EmpresaRegistrada.codi_empresa) &&
                                     (p.ide_dEmi >= dataInicial) &&
-                                    (p.ide_dEmi <= dataFinal)).AsNoTracking().ToList();
+                                    (p.ide_dEmi < fimDataFinal)).AsNoTracking().ToList();
 
                     var totalLancamentos = listaMDFe.Count;
                     decimal qtdeMDFe = 1;
