@@ -171,8 +171,8 @@ namespace Ralritor.Movimento.CTe
         {
             dynamic novoRegistro = View.AddNew();
             novoRegistro.ide_dEmi = DateTime.Now.Date;
-            // ToShortTimeString drops the seconds, so the stored time has whole minutes only.
-            novoRegistro.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped, so the stored time has whole minutes only.
+            novoRegistro.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             novoRegistro.situ_cte = "NOVO";
             novoRegistro.tot_cUnid = "99";
             novoRegistro.ide_tpAmb = "1";
@@ -538,7 +538,7 @@ namespace Ralritor.Movimento.CTe
                     if (!"TRANSMITIDO".Contains((string) itemAtual.situ_cte))
                     {
                         itemAtual.ide_dEmi = DateTime.Today;
-                        itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                        itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                         Contexto.SaveChanges();
                     }
                     MontaChave(itemAtual);
@@ -733,7 +733,7 @@ namespace Ralritor.Movimento.CTe
             if (!itemAtual.situ_cte.Equals("TRANSMITIDO"))
             {
                 itemAtual.ide_dEmi = DateTime.Today;
-                itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                 Contexto.SaveChanges();
             }
             MontaChave(itemAtual);
