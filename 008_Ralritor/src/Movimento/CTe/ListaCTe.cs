@@ -278,7 +278,7 @@ namespace Ralritor.Movimento.CTe
             if (itemAtual.situ_cte.Equals("TRANSMITIDO") == false)
             {
                 itemAtual.ide_dEmi = DateTime.Today;
-                itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                 Contexto.SaveChanges();
             }
 
