@@ -183,10 +183,10 @@ namespace Ralritor.Movimento.DevolucaoVenda
             // for it.
             if(Login.UsuarioRegistrado.logi_usuario!="TPS")
                 devolucaoVenda.codi_usuario_responsavel = Login.UsuarioRegistrado.codi_usuario;
-            // Converting to a short date string and back drops the time part; the time parse below
-            // drops the seconds. Both rely on the current culture reading its own format back.
+            // Converting to a short date string and back drops the time part, relying on the current
+            // culture reading its own format back; the time below drops the seconds.
             devolucaoVenda.data_devolucao = DateTime.Parse(DateTime.Now.ToShortDateString());
-            devolucaoVenda.hora_devolucao = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            devolucaoVenda.hora_devolucao = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             devolucaoVenda.valo_total_devolucao = 0;
             devolucaoVenda.situ_devolucao = "N";
 
