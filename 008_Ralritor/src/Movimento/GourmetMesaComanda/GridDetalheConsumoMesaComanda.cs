@@ -122,10 +122,10 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             var itemAtual = (gourmet_mesa_controle)View.AddNew();
             itemAtual.stat_mesa_controle = "N";
             itemAtual.tipo_atend_balcao_delivery = "B";
-            // Rebuilding from the short date and long time strings drops the time from the date
-            // and the fractions of a second from the time. Both parse with the current culture.
+            // Rebuilding from the short date string drops the time from the date, parsed with the
+            // current culture; the fractions of a second are dropped from the time.
             itemAtual.data_abertura = DateTime.Parse(DateTime.Now.ToShortDateString());
-            itemAtual.hora_abertura = TimeSpan.Parse(DateTime.Now.ToLongTimeString());
+            itemAtual.hora_abertura = TimeSpan.FromSeconds(Math.Floor(DateTime.Now.TimeOfDay.TotalSeconds));
             itemAtual.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             itemAtual.iden_mesa_controle = MapaDeMesas.IdentificacaoMesaComanda;
 
