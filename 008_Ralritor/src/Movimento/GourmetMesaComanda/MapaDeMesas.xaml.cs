@@ -612,7 +612,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                             nume_mesa_controle = (short)numeroMesa,
                             stat_mesa_controle = "N",
                             data_abertura = DateTime.Parse(DateTime.Now.ToShortDateString()),
-                            hora_abertura = TimeSpan.Parse(DateTime.Now.ToLongTimeString()),
+                            hora_abertura = TimeSpan.FromSeconds(Math.Floor(DateTime.Now.TimeOfDay.TotalSeconds)),
                             codi_empresa = Login.EmpresaRegistrada.codi_empresa,
                             iden_mesa_controle = IdentificacaoMesaComanda,
                             codi_usuario_responsavel = Login.UsuarioRegistrado.codi_usuario,
