@@ -116,10 +116,10 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                 ItemAtual.valo_total = ItemAtual.prec_unitario * ItemAtual.qtde_produto;
             }
             DataVenda = DateTime.Now;
-            // Time and date are stored separately. Going through the long-time and short-date
-            // strings drops sub-second ticks from the time and the time of day from the date. Both
-            // parse calls depend on the current culture reading back what it formatted.
-            ItemAtual.hora_item = TimeSpan.Parse(DataVenda.ToLongTimeString());           
+            // Time and date are stored separately. Sub-second ticks are dropped from the time, and
+            // going through the short-date string drops the time of day from the date; that parse
+            // depends on the current culture reading back what it formatted.
+            ItemAtual.hora_item = TimeSpan.FromSeconds(Math.Floor(DataVenda.TimeOfDay.TotalSeconds));           
             ItemAtual.data_item = DateTime.Parse(DataVenda.ToShortDateString());
 
             //Se a quantidade é baseada em Embalagem, converte para Unitária
