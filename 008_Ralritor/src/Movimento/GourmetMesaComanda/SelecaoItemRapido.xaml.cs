@@ -355,7 +355,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             var agora = DateTime.Now;
             // Time and date are taken from the same instant so the item's hour and day always
             // agree, even across midnight.
-            ItemAtual.hora_item = TimeSpan.Parse(agora.ToLongTimeString());
+            ItemAtual.hora_item = TimeSpan.FromSeconds(Math.Floor(agora.TimeOfDay.TotalSeconds));
             ItemAtual.data_item = DateTime.Parse(agora.ToShortDateString());
             // Stock is kept in the base unit, so a packaged sale is converted first. Example: 2
             // boxes with qtde_unidade_embalagem 12 check against 24 units of stock.
