@@ -326,10 +326,9 @@ namespace Ralritor.Movimento.MDFe
                     // change is saved before the key is built, so MontaChave and the dialog see
                     // the new emission date.
                     itemAtual.ide_dEmi = DateTime.Today;
-                    // ToShortTimeString drops the seconds, so the stored time is rounded down to
-                    // the minute (e.g. 14:05:37 becomes 14:05). The parse follows the current
-                    // culture's short time format.
-                    itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                    // The seconds are dropped, so the stored time is rounded down to the minute
+                    // (e.g. 14:05:37 becomes 14:05).
+                    itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                     Contexto.SaveChanges();
                 }
 
