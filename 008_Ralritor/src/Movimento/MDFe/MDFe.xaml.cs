@@ -83,7 +83,7 @@ namespace Ralritor.Movimento.MDFe
 		{
 			var itemMdfeAtual = (fiscal_mdfe) View.AddNew();
 			itemMdfeAtual.ide_dEmi = DateTime.Today;
-			itemMdfeAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+			itemMdfeAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
 			itemMdfeAtual.situ_mdfe = "NOVO";
 			// All three totals are zeroed in one chained assignment; tot_qNFe gets the short cast
 			// of the zeroed tot_qCarga.
@@ -350,7 +350,7 @@ namespace Ralritor.Movimento.MDFe
 				if (!"TRANSMITIDO".Contains(itemAtual.situ_mdfe))
 				{
 					itemAtual.ide_dEmi = DateTime.Today;
-					itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+					itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
 					Contexto.SaveChanges();
 				}
 				MontaChave(itemAtual);
@@ -851,7 +851,7 @@ namespace Ralritor.Movimento.MDFe
 			if (!itemAtual.situ_mdfe.Equals("TRANSMITIDO"))
 			{
 				itemAtual.ide_dEmi = DateTime.Today;
-				itemAtual.ide_hEmi = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+				itemAtual.ide_hEmi = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
 				Contexto.SaveChanges();
 			}
 			MontaChave(itemAtual);
