@@ -512,7 +512,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
                                                ? DateTime.Today : DateTime.Parse(dataSaiEnt);
 
                 // The time is the import time, not a time from the XML.
-                frotaNfe.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                frotaNfe.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                 frotaNfe.ide_codi_cMunFG = Convert.ToInt32(xmlDataSet.Tables["ide"].Rows[0]["cMunFG"].ToString());
 
                 // 1 = Retrato
