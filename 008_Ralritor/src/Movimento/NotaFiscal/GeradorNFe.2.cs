@@ -265,7 +265,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 nfe.tipo_nfe_entrada_saida = "S";
                 nfe.ide_tpNF = "1";
                 nfe.ide_dEmi = nfe.ide_dSaiEnt = nfe.data_sped = DateTime.Today;
-                nfe.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                nfe.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                 if (tipoNfe == "NFCE")
                 {
                     nfe.ide_mod = "65";
