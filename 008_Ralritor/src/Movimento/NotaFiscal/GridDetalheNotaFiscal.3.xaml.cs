@@ -29,10 +29,8 @@ namespace Ralritor.Movimento.NotaFiscal
             Item.ide_dSaiEnt =
             Item.data_sped = DateTime.Today;
 
-            // The time passes through its short text form, which drops the seconds. For example,
-            // 14:05:37 becomes 14:05:00. This relies on the culture's short time format being one
-            // that TimeSpan.Parse accepts.
-            Item.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped from the time. For example, 14:05:37 becomes 14:05:00.
+            Item.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             Item.situ_nfe = "NOVA";
 
             Item.total_ICMSTot_vProd =
