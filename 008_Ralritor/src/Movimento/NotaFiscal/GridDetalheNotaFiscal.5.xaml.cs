@@ -58,9 +58,8 @@ namespace Ralritor.Movimento.NotaFiscal
                     {
                         if (nfAtual.ide_dEmi.Value.ToString("yyyyMM") == DateTime.Today.ToString("yyyMM"))
                             nfAtual.data_sped = nfAtual.ide_dSaiEnt = nfAtual.ide_dEmi = DateTime.Today;
-                        // ToShortTimeString has no seconds, so the stored time is whole minutes.
-                        // Parsing depends on the current culture's short time format.
-                        nfAtual.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                        // The seconds are dropped, so the stored time is whole minutes.
+                        nfAtual.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                         Contexto.SaveChanges();
                     }
 
