@@ -160,8 +160,8 @@ namespace Ralritor.Movimento.NotaFiscal
                     if (((DateTime)itemAtual.ide_dEmi).ToString("yyyyMM") == DateTime.Today.ToString("yyyMM"))
                         itemAtual.ide_dSaiEnt = itemAtual.ide_dEmi = itemAtual.data_sped = DateTime.Today;
 
-                    // Parsing the short time string drops seconds, so 14:35:52 is stored as 14:35.
-                    itemAtual.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                    // The seconds are dropped, so 14:35:52 is stored as 14:35.
+                    itemAtual.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                     Contexto.SaveChanges();
                 }                
 
