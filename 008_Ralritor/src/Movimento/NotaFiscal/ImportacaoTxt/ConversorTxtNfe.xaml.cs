@@ -235,9 +235,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoTxt
                                     nfe.ide_dSaiEnt = DateTime.Now.Date;
                                 }
 
-                                // The exit time comes from the short time string, so seconds are
-                                // dropped.
-                                nfe.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                                // The exit time is the current time, with the seconds dropped.
+                                nfe.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                                 nfe.ide_serie = NfeTxt.ide.serie.ToString();
                                 nfe.ide_tpAmb = "1";
                                 nfe.ide_tpImp = nfe.ide_mod == "55" ? "1" : "4";
