@@ -80,7 +80,7 @@ namespace Ralritor.Movimento.NotaFiscal
                                                             ide_dSaiEnt = hoje.Date,
                                                             ide_dEmi = hoje.Date,
                                                             data_sped = hoje.Date,
-                                                            ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString()),
+                                                            ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes)),
                                                             total_ICMSTot_vBC = 0,
                                                             total_ICMSTot_vBCST = 0,
                                                             total_ICMSTot_vCOFINS = 0,
