@@ -360,9 +360,8 @@ namespace Ralritor.Movimento.NotaFiscal
 					record.data_sped = !"ET".Contains(record.tipo_nfe_entrada_saida) && !string.IsNullOrEmpty(dhSaiEnt)
 						? DateTime.Parse(dhSaiEnt)
 						: DateTime.Today;
-					// The time is kept to hour and minute by parsing the short time string of the
-					// current culture.
-					record.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+					// The time is kept to hour and minute.
+					record.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
 
 					record.ide_codi_cMunFG = Convert.ToInt32(xmlDs.Tables["ide"].Rows[0]["cMunFG"].ToString());
 					record.ide_tpImp = Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("ide", "tpImp", xmlContent);
@@ -716,7 +715,7 @@ namespace Ralritor.Movimento.NotaFiscal
 									tipo_produto = "N",
 									prec_compra = itemNf.valo_unitario ?? 0,
 									data_cadastro = DateTime.Today,
-									hora_cadastro = TimeSpan.Parse(DateTime.Now.ToShortTimeString()),
+									hora_cadastro = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes)),
 									perc_ipi = itemNf.perc_aliq_ipi ?? 0,
 									perc_icms_st = itemNf.perc_aliq_icms_st ?? 0,
 									perc_icms_credito = 0,
