@@ -239,9 +239,8 @@ namespace Ralritor.Movimento.NotaFiscal
             }
 
             novaNfe.data_sped = novaNfe.ide_dEmi = novaNfe.ide_dSaiEnt = DateTime.Today;
-            // Round-trips through the short time string to drop seconds, e.g. 14:37:52 becomes
-            // 14:37.
-            novaNfe.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // Drops the seconds, e.g. 14:37:52 becomes 14:37.
+            novaNfe.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             novaNfe.situ_nfe = "GRAVADA";
             // Protocol key, number, receipt time and digest are cleared so the clone is treated as
             // a fresh, never-transmitted invoice.
