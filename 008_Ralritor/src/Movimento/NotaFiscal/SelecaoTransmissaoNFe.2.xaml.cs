@@ -132,10 +132,8 @@ namespace Ralritor.Movimento.NotaFiscal
             if(!NFe.situ_nfe.Equals("TRANSMITIDA"))
             {
                 NFe.ide_dEmi     = NFe.ide_dSaiEnt = NFe.data_sped = System.DateTime.Today;
-                // The time goes through ToShortTimeString and is parsed back, which drops seconds.
-                // A short time format that TimeSpan.Parse cannot read would throw here, before the
-                // try block.
-                NFe.ide_hSaiEnt = System.TimeSpan.Parse(System.DateTime.Now.ToShortTimeString());
+                // The seconds are dropped from the time.
+                NFe.ide_hSaiEnt = System.TimeSpan.FromMinutes(System.Math.Floor(System.DateTime.Now.TimeOfDay.TotalMinutes));
 
                 GeradorNFe.MontaChave(NFe);
             }
