@@ -101,9 +101,8 @@ namespace Ralritor.Movimento.NotaFiscal
                         nfe.protNFe_infProt_chNFe = "";
 
                     nfe.data_sped = nfe.ide_dSaiEnt = nfe.ide_dEmi = DateTime.Today;
-                    // The time is cut to the short time format, so seconds are dropped. Parsing it
-                    // back depends on the current culture's format.
-                    nfe.ide_hSaiEnt = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                    // The time is cut to whole minutes, so seconds are dropped.
+                    nfe.ide_hSaiEnt = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
 
                     if (nfe.ide_dSaiEnt < nfe.ide_dEmi)
                         nfe.ide_dSaiEnt = nfe.ide_dEmi;
