@@ -61,9 +61,8 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
             item.codi_relacionamento_cliente = 1;
             item.situ_ordem_servico = item.situ_entrega = "A";
             item.data_ordem_servico = item.data_previsao_entrega = DateTime.Today;
-            // Parsing the short time string drops seconds, so the stored opening time has whole
-            // minutes only.
-            item.hora_ordem_servico = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped, so the stored opening time has whole minutes only.
+            item.hora_ordem_servico = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             item.nome_atendente_entrega = "";
             item.desc_acessorios = "";
             item.desc_conserto = "";
@@ -291,7 +290,7 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
 
             if (!item.data_entrega.EstaNullOuMinValue() && string.IsNullOrEmpty(item.nome_atendente_entrega))
             {
-                item.hora_entrega = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+                item.hora_entrega = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
                 item.nome_atendente_entrega = UsuarioRegistrado.nome_usuario;
                 item.nome_atendente_entrega = item.nome_atendente_entrega.Trunca(15);
             }
