@@ -106,9 +106,8 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             item.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             item.tipo_atendimento = SelecaoFiltroAtendimentoAnimal.TipoAtendimentoAtual;
             item.data_atendimento = DateTime.Today;
-            // Round-tripping through the long time string drops the milliseconds; it depends on
-            // the current culture's time format being parseable.
-            item.hora_atendimento = TimeSpan.Parse(DateTime.Now.ToLongTimeString());
+            // The milliseconds are dropped from the time.
+            item.hora_atendimento = TimeSpan.FromSeconds(Math.Floor(DateTime.Now.TimeOfDay.TotalSeconds));
 
             // Focus is deferred until the first field becomes visible, because it cannot take
             // focus before that.
