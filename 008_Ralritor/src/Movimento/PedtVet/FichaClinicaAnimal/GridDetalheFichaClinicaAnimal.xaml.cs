@@ -401,9 +401,8 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
                 atendimento.tipo_atendimento = "C";
                 atendimento.codi_funcionario = UsuarioRegistrado.codi_usuario;
                 atendimento.data_atendimento = DateTime.Today;
-                // The time is taken through the long-time string so only hours, minutes and
-                // seconds are kept, without fractions of a second.
-                atendimento.hora_atendimento = TimeSpan.Parse(DateTime.Now.ToLongTimeString());
+                // Only hours, minutes and seconds are kept, without fractions of a second.
+                atendimento.hora_atendimento = TimeSpan.FromSeconds(Math.Floor(DateTime.Now.TimeOfDay.TotalSeconds));
                 atendimento.qtde_produto_usado = 1;
 
                 KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
