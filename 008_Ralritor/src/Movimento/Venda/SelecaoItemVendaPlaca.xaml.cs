@@ -32,10 +32,8 @@ namespace Ralritor.Movimento.Venda
             ItemPlaca = new ralritor_venda_item_placa();
             DataContext = ItemPlaca;
             ItemPlaca.data_solicitacao = ItemPlaca.data_entrega = DateTime.Today;
-            // ToShortTimeString then Parse drops the seconds, so the stored times hold only hours
-            // and minutes; the parse depends on the current culture's short time format producing
-            // something TimeSpan.Parse accepts.
-            ItemPlaca.hora_solicitacao = ItemPlaca.hora_entrega = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped, so the stored times hold only hours and minutes.
+            ItemPlaca.hora_solicitacao = ItemPlaca.hora_entrega = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             // Preselects the company's state, falling back to "MT" when the registered company has
             // no municipality loaded.
             ufComboBox.SelectedValue = Titanium.Login.EmpresaRegistrada.sistema_municipio != null
