@@ -249,8 +249,8 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                             {
                                 CodigoRecorrencia = itemRecorrencia.codi_contrato_recorrencia,
                                 CodigoRelacionamento = itemRecorrencia.codi_relacionamento ?? 0,
-                                RazaoSocialRelacionamento = itemRecorrencia.geral_relacionamento.nome_razao_social,
-                                NomeFantasiaRelacionamento = itemRecorrencia.geral_relacionamento.nome_fantasia,
+                                RazaoSocialRelacionamento = itemRecorrencia.geral_relacionamento?.nome_razao_social,
+                                NomeFantasiaRelacionamento = itemRecorrencia.geral_relacionamento?.nome_fantasia,
                                 CodigoFuncionarioVendedor = itemRecorrencia.codi_funcionario ?? 0,
                                 NomeVendedor = (vendedor == null) ? "Nenhum" : vendedor.nome_funcionario,
                                 DataVencimento = vencimentoRecorrencia,
@@ -285,8 +285,8 @@ namespace Ralritor.Movimento.ContratoRecorrencia
                     {
                         CodigoRecorrencia = itemRecorrencia.codi_contrato_recorrencia,
                         CodigoRelacionamento = itemRecorrencia.codi_relacionamento ?? 0,
-                        RazaoSocialRelacionamento = itemRecorrencia.geral_relacionamento.nome_razao_social,
-                        NomeFantasiaRelacionamento = itemRecorrencia.geral_relacionamento.nome_fantasia,
+                        RazaoSocialRelacionamento = itemRecorrencia.geral_relacionamento?.nome_razao_social,
+                        NomeFantasiaRelacionamento = itemRecorrencia.geral_relacionamento?.nome_fantasia,
                         CodigoFuncionarioVendedor = itemRecorrencia.codi_funcionario ?? 0,
                         NomeVendedor = (vendedor == null) ? "Nenhum" : vendedor.nome_funcionario,
                         DataVencimento = vencimentoRecorrencia,
