@@ -50,9 +50,7 @@ namespace Ralritor.Cadastro.DepartamentoProduto.Relatorios
         {
             RelatorioBase itemSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            // A null SelectedItem would throw here; the first item is selected at startup, so
-            // there is a selection unless the user has cleared it.
-            ReportClass relatorioSelecionado = itemSelecionado.ClasseRelatorio;
+            ReportClass relatorioSelecionado = itemSelecionado?.ClasseRelatorio;
             if (relatorioSelecionado == null)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Laranja);
