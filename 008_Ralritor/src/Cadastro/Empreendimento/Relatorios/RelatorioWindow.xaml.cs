@@ -40,11 +40,9 @@ namespace Ralritor.Cadastro.Empreendimento.Relatorios
 
     public void relatorioButton_Click(object sender, RoutedEventArgs e)
     {
-      // With nothing selected this cast gives null and the next line throws; the constructor
-      // selects index 0 to avoid that.
       var relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-      var classeRelatorio = relatorioSelecionado.ClasseRelatorio;
+      var classeRelatorio = relatorioSelecionado?.ClasseRelatorio;
 
       if (classeRelatorio == null)
       {
