@@ -127,7 +127,7 @@ namespace Ralritor.Cadastro.Imovel.Relatorios
 
             // ****************  DEFINE A MENSAGEM QUE O USUÁRIO RECEBERÁ ***************************
 
-            ReportClass classeRelatorio = Relatorio.ClasseRelatorio;
+            ReportClass classeRelatorio = Relatorio?.ClasseRelatorio;
             if (classeRelatorio == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.");
