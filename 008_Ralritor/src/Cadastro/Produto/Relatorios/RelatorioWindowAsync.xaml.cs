@@ -208,7 +208,7 @@ namespace Ralritor.Cadastro.Produto.Relatorios
 
             OperacaoAsyncCancelada = false;
             Relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;            
-            CrystalDecisions.CrystalReports.Engine.ReportClass classeRelatorio = Relatorio.ClasseRelatorio;            
+            CrystalDecisions.CrystalReports.Engine.ReportClass classeRelatorio = Relatorio?.ClasseRelatorio;            
             if(classeRelatorio == null)
 			{
 				MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, nenhum relatório válido foi selecionado.");
