@@ -259,7 +259,7 @@ namespace Ralritor.Movimento.CTe.Relatorios
             // new loop at once.
             OperacaoAsyncCancelada = false;
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
             if (classeRelatorio == null)
             {
