@@ -159,7 +159,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
 
             OperacaoAsyncCancelada = false;
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
             if (classeRelatorio == null)
             {
