@@ -362,9 +362,7 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
             OperacaoAsyncCancelada = false;
 
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            // relatorio would be null if nothing were selected. The constructor selects index 0,
-            // so a selection normally exists.
-            if (relatorio.ClasseRelatorio is null)
+            if (relatorio?.ClasseRelatorio is null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.",
                     CorFundo.Vermelho);
