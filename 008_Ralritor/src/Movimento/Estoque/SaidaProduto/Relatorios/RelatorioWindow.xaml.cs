@@ -77,18 +77,18 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
             RelatorioBase _relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            // The report is marked to use the rows set through SetDataSource below.
-            _relatorioSelecionado.FonteDeDadosLocal = true;
             
-            ReportClass _report = _relatorioSelecionado.ClasseRelatorio;
+            ReportClass _report = _relatorioSelecionado?.ClasseRelatorio;
             // Both reports are created with a report class in the constructor, so this only
-            // triggers if the selected item carries none.
+            // triggers if no report is selected.
             if (_report == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.",
                                      CorFundo.Vermelho);
                 return;
             }
+            // The report is marked to use the rows set through SetDataSource below.
+            _relatorioSelecionado.FonteDeDadosLocal = true;
 
             // Parameters from a previous run are cleared before any new ones are set, so values
             // never carry over between reports.
