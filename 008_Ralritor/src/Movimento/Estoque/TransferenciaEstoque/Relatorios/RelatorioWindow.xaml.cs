@@ -64,14 +64,9 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-            // SelectedIndex is set to 0 in the constructor, so an item is normally selected here.
             var rel = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            // Set before the report class is read so the report is fed from the local list rather
-            // than its own connection.
-            rel.FonteDeDadosLocal = true;
-
-            var relatorio = rel.ClasseRelatorio;
+            var relatorio = rel?.ClasseRelatorio;
 
             if (relatorio == null)
             {
@@ -80,6 +75,9 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
                                     CorFundo.IndicaErro);
                 return;
             }
+
+            // The report is fed from the local list rather than its own connection.
+            rel.FonteDeDadosLocal = true;
 
             // Parameters are cleared here and again before they are defined, so nothing left from
             // a previous run survives.
