@@ -149,7 +149,7 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento.Relatorios
         private void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
             if (classeRelatorio == null)
             {
