@@ -248,7 +248,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
             // CarregaDadosRelatorio.
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
 
             if (classeRelatorio == null)
