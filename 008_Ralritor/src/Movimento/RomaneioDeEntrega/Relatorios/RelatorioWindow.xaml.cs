@@ -55,7 +55,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
             var relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorioSelecionado.ClasseRelatorio;
+            var classeRelatorio = relatorioSelecionado?.ClasseRelatorio;
             
             if (classeRelatorio is null)
             {
