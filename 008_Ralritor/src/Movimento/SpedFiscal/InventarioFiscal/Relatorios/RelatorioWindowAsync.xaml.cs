@@ -159,7 +159,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal.Relatorios
                 OperacaoAsyncCancelada = false;
                 this.relatorio = selecaoRelatorioListBox.SelectedItem as Titanium.Controles.RelatorioBase;
 
-                var classeRelatorio = relatorio.ClasseRelatorio;
+                var classeRelatorio = relatorio?.ClasseRelatorio;
 
                 if (classeRelatorio == null)
                 {
