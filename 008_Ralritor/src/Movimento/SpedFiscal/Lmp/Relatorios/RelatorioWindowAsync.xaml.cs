@@ -192,7 +192,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
 
          // localiza o relatorio selecioando
          relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-         var classeRelatorio = relatorio.ClasseRelatorio;
+         var classeRelatorio = relatorio?.ClasseRelatorio;
          if (classeRelatorio == null)
          {
             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Vermelho, 0);
