@@ -44,7 +44,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito.Relatorios{
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e){
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
             
             
 
