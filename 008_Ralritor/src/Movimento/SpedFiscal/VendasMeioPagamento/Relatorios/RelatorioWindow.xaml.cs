@@ -65,9 +65,8 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento.Relatorios
             // no rows are found it stays visible.
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
 
-            // If nothing is selected the cast gives null and the next line throws.
             var relatoriobase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var relatorio = relatoriobase.ClasseRelatorio;
+            var relatorio = relatoriobase?.ClasseRelatorio;
             if (relatorio == null)
             {
 				MensagemAlerta.Exibe($@"{UsuarioRegistrado.nome_usuario}, nenhum relatório válido foi selecionado.");
