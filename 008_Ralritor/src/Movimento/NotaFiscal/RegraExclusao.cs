@@ -26,7 +26,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     IQueryable<fiscal_nfe> listaNotas = contexto.fiscal_nfe.Where(p => p.codi_relacionamento_destinatario == relacionamento.codi_relacionamento);
                     // Two matching invoices yield two lines, each ending in "\n", so messages from
                     // several rules can be joined directly.
-                    string mensagem = listaNotas.Aggregate("",
+                    string mensagem = listaNotas.AsEnumerable().Aggregate("",
                         (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Destinatário da Nota Fiscal nº " + NotaFiscalAoRelacionamento.ide_nNF + (NotaFiscalAoRelacionamento.ide_dEmi.HasValue ? " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() : "") + ".\n"));
                     return mensagem;
                 }
@@ -40,7 +40,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     RalritorEntidades contexto = new RalritorEntidades(Login.ConexaoStringRalritor);
                     IQueryable<fiscal_nfe> listaNotas = contexto.fiscal_nfe.Where(p => p.codi_relacionamento_emitente == relacionamento.codi_relacionamento);
                     // An invoice without a number is listed as nº 0 rather than dropping the line.
-                    string mensagem = listaNotas.Aggregate("",
+                    string mensagem = listaNotas.AsEnumerable().Aggregate("",
                         (current, NotaFiscalAoRelacionamento) => current + ("Este relacionamento é Emitente da Nota Fiscal nº " + (NotaFiscalAoRelacionamento.ide_nNF ?? 0) + (NotaFiscalAoRelacionamento.ide_dEmi.HasValue ? " de " + NotaFiscalAoRelacionamento.ide_dEmi.Value.ToShortDateString() : "") + ".\n"));
                     return mensagem;
                 }
