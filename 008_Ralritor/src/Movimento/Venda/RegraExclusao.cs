@@ -31,7 +31,7 @@ namespace Ralritor.Movimento.Venda
                     .Take(1);
 
                 // Aggregate over at most one row yields either "" (not used) or one message line.
-                return vendasAoRelacionamento.Aggregate("", (current, vendaAoRelacionamento) => current + "Este relacionamento é Cliente da venda nº " + vendaAoRelacionamento.nume_venda_empresa +
+                return vendasAoRelacionamento.ToList().Aggregate("", (current, vendaAoRelacionamento) => current + "Este relacionamento é Cliente da venda nº " + vendaAoRelacionamento.nume_venda_empresa +
                     (vendaAoRelacionamento.data_venda.HasValue ? " de " + vendaAoRelacionamento.data_venda.Value.ToShortDateString() : "") + ".\n");
             }); 
 
@@ -47,7 +47,7 @@ namespace Ralritor.Movimento.Venda
                     .Where(p => p.codi_forma_pagamento == formaPagamento.codi_forma_pagamento)
                     .Take(1);
 
-                return vendasAFormaPagamento.Aggregate("", (current, vendaAFormaPagamento) => current + "Forma de pagamento usada na venda nº " + vendaAFormaPagamento.nume_venda_empresa +
+                return vendasAFormaPagamento.ToList().Aggregate("", (current, vendaAFormaPagamento) => current + "Forma de pagamento usada na venda nº " + vendaAFormaPagamento.nume_venda_empresa +
                     (vendaAFormaPagamento.data_venda.HasValue ? " de " + vendaAFormaPagamento.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
@@ -61,7 +61,7 @@ namespace Ralritor.Movimento.Venda
                     .Where(p => p.codi_funcionario_vendedor == codigoFuncionario)
                     .Take(1);
 
-                return vendasAoFuncionario.Aggregate("", (current, vendaAoFuncionario) => current + "Funcionário usado na venda nº " + vendaAoFuncionario.nume_venda_empresa +
+                return vendasAoFuncionario.ToList().Aggregate("", (current, vendaAoFuncionario) => current + "Funcionário usado na venda nº " + vendaAoFuncionario.nume_venda_empresa +
                     (vendaAoFuncionario.data_venda.HasValue ? " de " + vendaAoFuncionario.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
@@ -95,7 +95,7 @@ namespace Ralritor.Movimento.Venda
                     .Where(p => p.codi_conta_corrente == item.codi_conta_corrente)
                     .Take(1);
 
-                return vendaBloqueio.Aggregate("", (current, parcela) => current + "Movimento usado na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
+                return vendaBloqueio.ToList().Aggregate("", (current, parcela) => current + "Movimento usado na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
                     (parcela.ralritor_venda.data_venda.HasValue ? " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
 
@@ -126,7 +126,7 @@ namespace Ralritor.Movimento.Venda
                     .Where(p => p.codi_conta_receber == item.codi_conta_receber)
                     .Take(1);
 
-                return vendaBloqueio.Aggregate("", (current, parcela) => current + "Conta a receber usada na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
+                return vendaBloqueio.ToList().Aggregate("", (current, parcela) => current + "Conta a receber usada na composição do pagamento da venda nº " + parcela.ralritor_venda.nume_venda_empresa +
                     (parcela.ralritor_venda.data_venda.HasValue ? " de " + parcela.ralritor_venda.data_venda.Value.ToShortDateString() : "") + ".\n");
             });
         }
