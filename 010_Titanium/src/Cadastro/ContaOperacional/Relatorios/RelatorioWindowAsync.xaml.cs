@@ -107,7 +107,7 @@ namespace Titanium.Cadastro.ContaOperacional.Relatorios
             // or a previous cancel would stop the new one at once.
             OperacaoAsyncCancelada = false;
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = relatorio.ClasseRelatorio;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
 
             if(classeRelatorio == null)
             {
