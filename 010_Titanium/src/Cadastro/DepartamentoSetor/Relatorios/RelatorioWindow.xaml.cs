@@ -43,9 +43,7 @@ namespace Titanium.Cadastro.DepartamentoSetor.Relatorios
         public void relatorioButton_Click(object sender, RoutedEventArgs e)
         {
             var relatoriocompleto = selecaoRelatorioListBox.SelectedItem as Controles.RelatorioBase;
-            var relatorio = relatoriocompleto.ClasseRelatorio;
-            // Only the report class is checked; the method still fails if nothing is selected in
-            // the list, since SelectedItem is then null.
+            var relatorio = relatoriocompleto?.ClasseRelatorio;
             if (relatorio == null)
             {
                 Titanium.Controles.MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", Titanium.Controles.CorFundo.CINZA);
