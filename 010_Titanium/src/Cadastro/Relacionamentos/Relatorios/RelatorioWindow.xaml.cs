@@ -151,7 +151,7 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
             // The constructor selects index 0, so there is normally a selection here.
             var relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            var classeRelatorio = relatorioSelecionado.ClasseRelatorio;
+            var classeRelatorio = relatorioSelecionado?.ClasseRelatorio;
             if (classeRelatorio == null)
             {
                 MensagemAlerta.Exibe(
