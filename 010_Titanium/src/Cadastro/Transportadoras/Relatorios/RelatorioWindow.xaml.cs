@@ -52,7 +52,7 @@ namespace Titanium.Cadastro.Transportadoras.Relatorios
         public void relatorioButton_OnClick(object sender, RoutedEventArgs e)
         {
             var visualizacao = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRelatorio = visualizacao.ClasseRelatorio;
+            var classeRelatorio = visualizacao?.ClasseRelatorio;
             // An entry without a report class shows a message instead of generating.
             if (classeRelatorio == null)
             {
