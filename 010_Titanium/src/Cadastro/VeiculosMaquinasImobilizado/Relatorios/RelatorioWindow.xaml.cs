@@ -61,7 +61,7 @@ namespace Titanium.Cadastro.VeiculosMaquinasImobilizado.Relatorios
         public void relatorioButton_OnClick(object sender, RoutedEventArgs e)
         {
             RelatorioBase relatorio = this.selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            var classeRel = relatorio.ClasseRelatorio;
+            var classeRel = relatorio?.ClasseRelatorio;
             if (classeRel == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.CINZA, 0);
