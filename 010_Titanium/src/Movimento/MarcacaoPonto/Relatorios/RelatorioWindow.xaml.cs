@@ -53,9 +53,7 @@ namespace Titanium.Movimento.MarcacaoPonto.Relatorios
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             RelatorioBase relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            // Throws if nothing is selected, since the "as" cast then yields null before
-            // ClasseRelatorio is read.
-            if (relatorio.ClasseRelatorio == null)
+            if (relatorio?.ClasseRelatorio == null)
             {
                 carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
                 MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, nenhum relatório válido foi selecionado.");
