@@ -409,8 +409,8 @@ namespace Titanium.Ambiente.Empresa
 
             // Deactivating records when and by whom. Reactivating clears these three fields.
             empresa.data_final_atividade = DateTime.Today;
-            // The time is rounded to minutes by formatting and parsing, which drops the seconds.
-            empresa.hora_final_atividade = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped, so the stored time has whole minutes only.
+            empresa.hora_final_atividade = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             empresa.nome_usuario_final_atividade = Login.UsuarioRegistrado.nome_usuario;
         }
 
