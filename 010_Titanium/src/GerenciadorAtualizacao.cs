@@ -73,7 +73,7 @@ namespace Titanium
             PathArquivoRarPribenix = "http://atualizacao.example:8080/AutoUpdate/" + NomeRedirectme + NomeArquivoRar;
             if (origemAtualizacao == "DriveTPS") PathArquivoRarPribenix = "http://atualizacao.example:8080/DriveTPS/" + NomeArquivoRar;
 
-            PastaServidorLocal = Path.Combine(Login.PastaArquivosComunsValrazo, "Atualizacao");
+            PastaServidorLocal = Path.Combine(Login.PastaArquivosComunsValrazo ?? string.Empty, "Atualizacao");
             InfoArquivoRarServidorLocal = new FileInfo(PastaServidorLocal + "\\" + NomeArquivoRar);
             if (string.IsNullOrEmpty(Login.PastaArquivosComunsValrazo)) return;
 
@@ -495,7 +495,7 @@ namespace Titanium
             ProgramaAtual = Process.GetCurrentProcess().ProcessName.Split('.')[0];
             ArquivoExecutavelLocal = new FileInfo(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + ProgramaAtual + ".exe");
             NomeArquivoRar = Process.GetCurrentProcess().ProcessName.Split('.')[0] + ".rar";
-            PastaServidorLocal = Path.Combine(Login.PastaArquivosComunsValrazo, "Atualizacao");
+            PastaServidorLocal = Path.Combine(Login.PastaArquivosComunsValrazo ?? string.Empty, "Atualizacao");
             PastaTempLocal = System.Environment.GetEnvironmentVariable("TMP");
         }
 
