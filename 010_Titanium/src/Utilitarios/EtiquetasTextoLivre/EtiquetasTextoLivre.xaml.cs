@@ -82,7 +82,7 @@ namespace Titanium.Utilitarios.EtiquetasTextoLivre
                         sb.AppendLine("190200000600035" + linha1);
                         sb.AppendLine("190000000370035" + linha2);
                         sb.AppendLine("190000000170035" + linha3);
-                        sb.AppendLine("\"E\"");
+                        sb.AppendLine("E");
                     }
                     // Every name the search accepts reaches at least one of these blocks. A name
                     // containing both ARGOX and one of these terms gets both command sets in the
