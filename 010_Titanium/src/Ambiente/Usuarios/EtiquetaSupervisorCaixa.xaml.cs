@@ -93,7 +93,7 @@ namespace Titanium.Ambiente.Usuarios
 				string yLocation = nomeSupervisor.Length < 15 ? "0190" : "0160";
 				imprimir.AppendLine("19120000040" + yLocation + (nomeSupervisor.Length > 23?TrataString.RemoveAcentos(nomeSupervisor.Substring(0, 23)):TrataString.RemoveAcentos(nomeSupervisor)));
 				imprimir.AppendLine("1" + orientacao + "4202000000160" + SenhaSupervisor);
-				imprimir.AppendLine("\"E\"");
+				imprimir.AppendLine("E");
 			}
 			if (linguagem == "ZPL")
 			{
