@@ -110,25 +110,28 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 
         private void confirmarButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // TryParse writes the static fields directly, with no PropertyChanged. On failure it
-            // leaves DateTime.MinValue there. Equal dates pass, which gives a one-day range.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, with no PropertyChanged. Equal dates pass, which gives a one-day range.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Laranja);
                 dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Laranja);
                 dataFinalTextBox.Focus();
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Laranja);
                 dataFinalTextBox.Focus();
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 SelecionadoComSucesso = true;
                 SelecaoSucesso(null, null);
                 // The dialog is hidden, not closed, so Closing does not fire and the owner's
