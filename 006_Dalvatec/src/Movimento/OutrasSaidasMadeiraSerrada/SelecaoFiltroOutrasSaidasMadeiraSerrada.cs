@@ -107,16 +107,17 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields, so PropertyChanged is not raised,
-            // and a failed parse leaves the field at DateTime.MinValue.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, so PropertyChanged is not raised.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Laranja);
                 dataInicialTextBox.Focus();
                 return;
             }
 
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Laranja);
                 dataFinalTextBox.Focus();
@@ -124,13 +125,15 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada
             }
 
             // Equal start and end dates are accepted.
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Laranja);
                 dataFinalTextBox.Focus();
                 return;
             }
             
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
             SelecionadoComSucesso = true;
             SelecaoSucesso(null, null);
 
