@@ -109,19 +109,22 @@ namespace Dalvatec.Movimento.OutrasSaidasToras {
         }
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e) {
-            // TryParse writes straight into the static fields, skipping the setters, so no
-            // PropertyChanged is raised. A failed parse leaves DateTime.MinValue in that field.
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, skipping the setters, so no PropertyChanged is raised.
             // Equal dates pass; only a start after the end is rejected.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual)) {
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada)) {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelho);
                 dataInicialTextBox.Focus();
-            } else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual)) {
+            } else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada)) {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
-            }   else if (DataInicialAtual > DataFinalAtual) {
+            }   else if (dataInicialDigitada > dataFinalDigitada) {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
             } else {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 SelecionadoComSucesso = true;
 
                 SelecaoSucesso(null, null);
