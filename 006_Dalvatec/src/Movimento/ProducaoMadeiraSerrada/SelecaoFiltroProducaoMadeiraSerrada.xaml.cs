@@ -148,16 +148,17 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
         {
             #region Validações de Dados Básicos
 
-            // TryParse writes straight into the static fields without raising PropertyChanged. A
-            // failed parse leaves DateTime.MinValue there.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, without raising PropertyChanged.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.");
                 dataInicialTextBox.Focus();
                 return;
             }
 
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.");
                 dataFinalTextBox.Focus();
@@ -165,7 +166,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
             }
             
             // Equal dates pass, so a single-day range is allowed.
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.");
                 dataFinalTextBox.Focus();
@@ -174,6 +175,8 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
 
             #endregion
 
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
             SelecionadoComSucesso = true;
             // Raised before hiding, so handlers can read Filtro while the chosen values are in
             // place.
