@@ -142,25 +142,28 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
 
         private void confirmarButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields and skips the setters, so no change
-            // notification is raised. A failed parse leaves the field at DateTime.MinValue.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, skipping the setters, so no change notification is raised.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.");
                 dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.");
                 dataFinalTextBox.Focus();
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.");
                 dataFinalTextBox.Focus();
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 SelecionadoComSucesso = true;
 
                 // Listeners receive a null sender and null arguments.
