@@ -136,26 +136,29 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
 
         private void confirmarButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields and skips PropertyChanged; on
-            // failure the field is left at DateTime.MinValue. The final date is only parsed once
+            // The dates are parsed into locals and copied to the static fields, skipping
+            // PropertyChanged, only once all checks pass. The final date is only parsed once
             // the initial one succeeds.
-            if (!DateTime.TryParse(this.dataInicialTextBox.Text, out DataInicialAtual))
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(this.dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelha);
                 this.dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(this.dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(this.dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelha);
                 this.dataFinalTextBox.Focus();
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelha);
                 this.dataFinalTextBox.Focus();
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 // Set before raising SelecaoSucesso so handlers read true.
                 SelecionadoComSucesso = true;
                 this.SelecaoSucesso(null, null);
