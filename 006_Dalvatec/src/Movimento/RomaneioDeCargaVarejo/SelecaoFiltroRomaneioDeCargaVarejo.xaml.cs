@@ -110,25 +110,28 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
 		private void confirmarButton_Click(object sender, RoutedEventArgs e)
 		{
-			// Parses straight into the static fields, so no PropertyChanged is raised. A failed
-			// parse leaves the field at DateTime.MinValue.
-			if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+			// Parses into locals, copied to the static fields only once all checks pass, so no
+			// PropertyChanged is raised.
+			DateTime dataInicialDigitada, dataFinalDigitada;
+			if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.");
 				dataInicialTextBox.Focus();
 			}
-			else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+			else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.");
 				dataFinalTextBox.Focus();
 			}
-			else if (DataInicialAtual > DataFinalAtual)
+			else if (dataInicialDigitada > dataFinalDigitada)
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.");
 				dataFinalTextBox.Focus();
 			}
 			else
 			{
+				DataInicialAtual = dataInicialDigitada;
+				DataFinalAtual = dataFinalDigitada;
 				SelecionadoComSucesso = true;
 				SelecaoSucesso.Invoke(null, null);
 				Hide();
