@@ -132,9 +132,10 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 		private void confirmarButton_Click(object sender, RoutedEventArgs e)
 		{
 
-			// TryParse writes straight into the static field and skips the property, so
-			// PropertyChanged is not raised. On failure the field is left at DateTime.MinValue.
-			if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+			// The dates are parsed into locals and copied to the static fields only once all
+			// checks pass, skipping the property, so PropertyChanged is not raised.
+			DateTime dataInicialDigitada, dataFinalDigitada;
+			if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelho, 0);
 				dataInicialTextBox.Focus();
@@ -142,20 +143,22 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 			}
 
 
-			if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+			if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelho, 0);
 				dataFinalTextBox.Focus();
 				return;
 			}
 
-			if (DataInicialAtual > DataFinalAtual)
+			if (dataInicialDigitada > dataFinalDigitada)
 			{
 				MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelho, 0);
 				dataFinalTextBox.Focus();
 				return;
 			}
 
+			DataInicialAtual = dataInicialDigitada;
+			DataFinalAtual = dataFinalDigitada;
 			SelecionadoComSucesso = true;
 			SelecaoSucesso(null, null);
 			this.Hide();
