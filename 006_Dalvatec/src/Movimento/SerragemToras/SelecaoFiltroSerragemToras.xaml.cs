@@ -142,19 +142,20 @@ namespace Dalvatec.Movimento.SerragemToras
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes straight into the static field, so no PropertyChanged is raised, and
-            // a failed parse leaves the field at DateTime.MinValue.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, so no PropertyChanged is raised.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", Titanium.Controles.CorFundo.Vermelho, 0);
                 dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", Titanium.Controles.CorFundo.Vermelho, 0);
                 dataFinalTextBox.Focus();
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 // Equal dates pass, giving a single-day range.
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", Titanium.Controles.CorFundo.Vermelho, 0);
@@ -162,6 +163,8 @@ namespace Dalvatec.Movimento.SerragemToras
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 this.SelecionadoComSucesso = true;
                 // Raised before hiding, with null sender and args.
                 SelecaoSucesso(null, null);
