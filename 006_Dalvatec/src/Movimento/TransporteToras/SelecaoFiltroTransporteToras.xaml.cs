@@ -112,29 +112,32 @@ namespace Dalvatec.Movimento.TransporteToras
         }
 
         /// <summary>
-        /// TryParse writes straight into the static fields, so no PropertyChanged is raised. A
-        /// failed parse leaves the field at DateTime.MinValue. Parsing follows the current culture,
+        /// The dates are parsed into locals and copied to the static fields only once all checks
+        /// pass, so no PropertyChanged is raised. Parsing follows the current culture,
         /// while the boxes display dd/MM/yyyy.
         /// </summary>
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", Titanium.Controles.CorFundo.Vermelho);
                 dataInicialTextBox.Focus();
             }
-            else if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            else if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", Titanium.Controles.CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
             }
-            else if (DataInicialAtual > DataFinalAtual)
+            else if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", Titanium.Controles.CorFundo.Vermelho);
                 dataFinalTextBox.Focus();
             }
             else
             {
+                DataInicialAtual = dataInicialDigitada;
+                DataFinalAtual = dataFinalDigitada;
                 SelecionadoComSucesso = true;
                 // Raised with a null sender and null args, so handlers must not use them.
                 SelecaoSucesso(null, null);
