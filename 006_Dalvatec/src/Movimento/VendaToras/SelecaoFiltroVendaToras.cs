@@ -136,28 +136,31 @@ namespace Dalvatec.Movimento.VendaToras
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes the static field directly, bypassing the setter, so no change
-            // notification is raised. A failed parse leaves DateTime.MinValue there.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // The dates are parsed into locals and copied to the static fields only once all
+            // checks pass, bypassing the setter, so no change notification is raised.
+            DateTime dataInicialDigitada, dataFinalDigitada;
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out dataInicialDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Inicial informada é inválida.", CorFundo.Vermelha);
                 dataInicialTextBox.Focus();
                 return;
             }
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out dataFinalDigitada))
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final informada é inválida.", CorFundo.Vermelha);
                 dataFinalTextBox.Focus();
                 return;
             }
             // Equal dates pass. Only a start date after the end date is rejected.
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicialDigitada > dataFinalDigitada)
             {
                 MensagemAlerta.Exibe("Opa ! A Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Vermelha);
                 dataFinalTextBox.Focus();
                 return;
             }
                         
+            DataInicialAtual = dataInicialDigitada;
+            DataFinalAtual = dataFinalDigitada;
             SelecionadoComSucesso = true;
             SelecaoSucesso(null, null);
             this.Hide();
