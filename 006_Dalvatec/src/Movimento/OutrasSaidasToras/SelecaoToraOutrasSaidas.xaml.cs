@@ -97,7 +97,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
 
             if (toraNoPatio(numeroTora))
             {
-                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
                 ItemOutraSaidaTora.dalvatec_cadastro_tora = tora;
 
@@ -125,9 +125,9 @@ namespace Dalvatec.Movimento.OutrasSaidasToras
         /// </summary>
         private bool toraNoPatio(int numeroTora)
         {
-            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora))
+            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
             {
-                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
                 if (tora.stat_tora != "P")
                 {
