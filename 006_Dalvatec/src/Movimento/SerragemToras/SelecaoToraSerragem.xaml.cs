@@ -97,7 +97,7 @@ namespace Dalvatec.Movimento.SerragemToras
             {
                 // toraNoPatio has just confirmed the log exists with status "P", so First cannot
                 // throw here unless the row changes between the two queries.
-                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa);
 
                 ItemSerragemTora.dalvatec_cadastro_tora = tora;
 
@@ -132,9 +132,9 @@ namespace Dalvatec.Movimento.SerragemToras
         /// </summary>
         private bool toraNoPatio(int numeroTora)
         {
-            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora))
+            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa))
             {
-                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var tora = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa);
 
                 if (tora.stat_tora != "P")
                 {
