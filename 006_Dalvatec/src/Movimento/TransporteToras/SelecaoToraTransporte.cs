@@ -134,9 +134,9 @@ namespace Dalvatec.Movimento.TransporteToras
                 return;
             }
 
-            // toraNoMato has just confirmed a record exists, so First does not throw here. With
-            // duplicate numbers it picks the first match, the same one toraNoMato checked.
-            dalvatec_cadastro_tora entrada = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+            // toraNoMato has just confirmed a record of this company exists, so First does not
+            // throw here. It picks the same match that toraNoMato checked.
+            dalvatec_cadastro_tora entrada = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
             // A log from another cutting lot needs explicit approval; answering No leaves the
             // dialog open and changes nothing.
@@ -170,9 +170,9 @@ namespace Dalvatec.Movimento.TransporteToras
         /// </summary>
         private bool toraNoMato(int numeroTora)
         {
-            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora))
+            if (Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
             {
-                dalvatec_cadastro_tora entrada = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                dalvatec_cadastro_tora entrada = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
                 if (entrada.stat_tora != "M")
                 {
