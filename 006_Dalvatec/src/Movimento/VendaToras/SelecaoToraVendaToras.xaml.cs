@@ -126,9 +126,9 @@ namespace Dalvatec.Movimento.VendaToras
             }
             else
             {
-                // Looked up again after toraNoMato; nume_tora is taken as unique, so First here is
-                // the same row that check approved.
-                var r_torasel = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                // Looked up again after toraNoMato; nume_tora is taken as unique per company, so
+                // First here is the same row that check approved.
+                var r_torasel = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
                 var r_toramato = r_torasel.codi_mato_extracao;
                 // VendaAtual is set with an "as" cast in the constructor, so anything other than a
@@ -163,10 +163,10 @@ namespace Dalvatec.Movimento.VendaToras
    
         private bool toraNoMato(int numeroTora)
         {
-            var rcad_tora= Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora);
+            var rcad_tora= Contexto.dalvatec_cadastro_tora.Any(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
             if (rcad_tora)
             {
-                var r_torasel = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora);
+                var r_torasel = Contexto.dalvatec_cadastro_tora.First(p => p.nume_tora == numeroTora && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                 // Only status "M" (still in the forest) can be sold. P, N and B each get their own
                 // message, and any other code gets the generic one.
                 if (r_torasel.stat_tora != "M")
