@@ -279,7 +279,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 // Escape first cancels a cell edit; a second Escape leaves the grid for the date
                 // field.
                 var celulaAtual = ListaEditavel.CelulaSelecionada(this.gridListaItensEntradaTora);
-                if (celulaAtual.IsEditing) this.gridListaItensEntradaTora.CancelEdit();
+                if (celulaAtual != null && celulaAtual.IsEditing) this.gridListaItensEntradaTora.CancelEdit();
                 else this.dataEntradaToraTextBox.Focus();
                 this.gridListaItensEntradaTora.SelectedCells.Clear();
             }
