@@ -137,10 +137,14 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
             var registros = item.dalvatec_confirmacao_tora_patio_item;
             if (MessageBox.Show("Confirma a exclusão da Confirmacao de Toras Nº " + item.codi_confirmacao_tora_patio.ToString() + " ?", "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
+                // If saving fails, the confirmation, its items and logs are read back from the database.
+                var alterados = new List<object> { item };
+                alterados.AddRange(registros);
                 foreach (dalvatec_confirmacao_tora_patio_item registro in registros)
                 {
                     // Logs go back to pending and lose their link, so they can be confirmed again;
                     // this must happen before DeleteObject and both are saved together.
+                    alterados.Add(registro.dalvatec_cadastro_tora);
                     registro.dalvatec_cadastro_tora.stat_tora = "P";
                     registro.dalvatec_cadastro_tora.codi_confirmacao_tora_patio = null;
                 }
@@ -148,13 +152,14 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
                 try
                 {
                     // One SaveChanges persists the log updates and the deletion; on failure the
-                    // error is shown and the changes remain pending in the context.
+                    // error is shown and the changes are read back from the database.
                     ListaBaseTela.Contexto.SaveChanges();
                     atualizaTotaisFiltro();
                     MensagemAlerta.Exibe("Ok. Confirmacao de Toras excluída com sucesso");
                 }
                 catch (Exception ex)
                 {
+                    ListaBaseTela.Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, alterados);
                     ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Confirmacao de Toras.", null, ex);
                 }
             }
