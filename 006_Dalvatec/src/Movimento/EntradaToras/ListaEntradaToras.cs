@@ -202,11 +202,14 @@ namespace Dalvatec.Movimento.EntradaToras
             }
             if (MessageBox.Show("Confirma a exclusão da Entrada Nº " + entradaAtual.codi_entrada_tora + " ?",
                 "Confirmação", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
+            // If saving fails, the entry, its logs, items and cargo are read back from the database.
+            var alterados = new List<object> { entradaAtual };
             foreach (var item in toras)
             {
                 dalvatec_cadastro_tora tora = item.dalvatec_cadastro_tora; // Não inclui entrada ainda, tora vem nula.
                 if (tora == null)
                     continue;
+                alterados.Add(tora);
                 // A log in the yard with no extraction record exists only because of this entry,
                 // so it is deleted along with it.
                 if (tora.stat_tora == "P" && tora.codi_extracao_tora == null)
@@ -225,6 +228,7 @@ namespace Dalvatec.Movimento.EntradaToras
                     tora.codi_patio_estoque_tora = null;
                 }
             }
+            alterados.AddRange(toras);
             //Se existir carga associada ao diário, voltar o Status dela para "NÃO ENTRADA NO DIÁRIO"
             if (!GerenciadorObjetos.EstaNuloOuZero(entradaAtual.codi_transporte_tora))
             {
@@ -232,6 +236,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 var transporteTora = Contexto.dalvatec_transporte_tora.FirstOrDefault(p => p.codi_transporte_tora == entradaAtual.codi_transporte_tora);
                 if (transporteTora != null)
                 {
+                    alterados.Add(transporteTora);
                     transporteTora.stat_transporte_tora = "N";
                     transporteTora.codi_patio_estoque_tora = null;
                 }
@@ -244,8 +249,9 @@ namespace Dalvatec.Movimento.EntradaToras
             }
             catch (Exception ex)
             {
-                // When saving fails, the error is shown and the method returns normally. Pending
-                // changes stay in the context.
+                // When saving fails, the changes are read back from the database, the error is
+                // shown and the method returns normally.
+                Contexto.Refresh(RefreshMode.StoreWins, alterados);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Lançamento de Extração de Tora.", null, ex, false);
             }
         }
