@@ -216,6 +216,8 @@ namespace Dalvatec.Movimento.ExtracaoToras
                 return;
             }
 
+            // If saving fails, the extractions and logs are read back from the database.
+            var alterados = new List<object>();
             foreach (var extracao in torasSelecionadas)
             {
                 var cadastroToras = extracao.dalvatec_cadastro_tora;
@@ -225,6 +227,8 @@ namespace Dalvatec.Movimento.ExtracaoToras
                 // every log in the collection, including the skipped ones.
                 if (cadastroToras!=null && cadastroToras.stat_tora != "M") continue;
 
+                alterados.Add(extracao);
+                if (cadastroToras != null) alterados.Add(cadastroToras);
                 Contexto.dalvatec_extracao_tora.DeleteObject(extracao);
                 // The cadastro is deleted in the same save as its extraction, so both are
                 // committed together or not at all.
@@ -243,6 +247,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
             }
             catch (Exception ex)
             {
+                Contexto.Refresh(RefreshMode.StoreWins, alterados);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Lançamento de Extração de Tora.", null, ex, false);
             }
         }
@@ -370,6 +375,9 @@ namespace Dalvatec.Movimento.ExtracaoToras
             }
             catch (Exception ex)
             {
+                // The extraction and its log are read back from the database.
+                Contexto.Refresh(RefreshMode.StoreWins, toraSelecionada);
+                if (cadastroToras != null) Contexto.Refresh(RefreshMode.StoreWins, cadastroToras);
                 ExcecaoValrazo.mostrarMensagem("Falha ao Excluir Lançamento de Extração de Tora.", null, ex, false);
             }
         }
