@@ -28,7 +28,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 // changes not yet saved by the caller.
                 string sAggregate = new DalvatecEntidades(Login.ConexaoStringDalvatec).dalvatec_entrada_tora
                     .Where(entratoras => entratoras.codi_relacionamento == itemDoCadastro.codi_relacionamento)
-                    .Aggregate("",
+                    .AsEnumerable().Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Relacionamento é FORNECEDOR na Entrada de Toras nº " +
                             movimentoAoCadastro.codi_entrada_tora +
@@ -46,7 +46,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 string sAggregate =
                     new DalvatecEntidades(Login.ConexaoStringDalvatec).dalvatec_entrada_tora
                     .Where(entratoras => entratoras.codi_veiculo_maquina == itemDoCadastro.codi_veiculo_maquina)
-                    .Aggregate("",
+                    .AsEnumerable().Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Veículo/máquina usado na Entrada de Toras nº " +
                             movimentoAoCadastro.codi_entrada_tora +
@@ -64,7 +64,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 string sAggregate =
                     new DalvatecEntidades(Login.ConexaoStringDalvatec).dalvatec_entrada_tora
                     .Where(entratoras => entratoras.codi_patio_estoque_tora == itemDoCadastro.codi_patio_estoque_tora)
-                    .Aggregate("",
+                    .AsEnumerable().Aggregate("",
                         (current, movimentoAoCadastro) =>
                             current + "Pátio/Estoque usado na Entrada de Toras n.º " +
                             movimentoAoCadastro.codi_entrada_tora +
