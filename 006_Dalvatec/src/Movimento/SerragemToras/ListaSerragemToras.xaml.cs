@@ -246,7 +246,7 @@ namespace Dalvatec.Movimento.SerragemToras
                     // One message line is added for each sawing entry that uses this mill. The
                     // code calls .Value on the sawing date, so an entry with a null date throws
                     // here.
-                    var strErro = contexto.dalvatec_serragem_tora.Where(p => p.codi_serraria_producao == itemDoCadastro.codi_serraria_producao).Aggregate("", (current, movimentoAoCadastro) => current + ("Serraria usada na Serragem de Toras nº " + movimentoAoCadastro.codi_serragem_tora + " de " + movimentoAoCadastro.data_serragem_tora.Value.ToShortDateString() + ".\n"));
+                    var strErro = contexto.dalvatec_serragem_tora.Where(p => p.codi_serraria_producao == itemDoCadastro.codi_serraria_producao).AsEnumerable().Aggregate("", (current, movimentoAoCadastro) => current + ("Serraria usada na Serragem de Toras nº " + movimentoAoCadastro.codi_serragem_tora + " de " + movimentoAoCadastro.data_serragem_tora.Value.ToShortDateString() + ".\n"));
                     return strErro;
                 });
 
@@ -259,7 +259,7 @@ namespace Dalvatec.Movimento.SerragemToras
                     // One message line is added for each sawing entry that uses this shift. The
                     // code calls .Value on the sawing date, so an entry with a null date throws
                     // here.
-                    var strErro = contexto.dalvatec_serragem_tora.Where(p => p.codi_turno_producao == itemDoCadastro.codi_turno_producao).Aggregate("", (atual, movimentoAoCadastro) => atual + ("Turno usado na Serragem de Toras nº " + movimentoAoCadastro.codi_serragem_tora + " de " + movimentoAoCadastro.data_serragem_tora.Value.ToShortDateString() + ".\n"));
+                    var strErro = contexto.dalvatec_serragem_tora.Where(p => p.codi_turno_producao == itemDoCadastro.codi_turno_producao).AsEnumerable().Aggregate("", (atual, movimentoAoCadastro) => atual + ("Turno usado na Serragem de Toras nº " + movimentoAoCadastro.codi_serragem_tora + " de " + movimentoAoCadastro.data_serragem_tora.Value.ToShortDateString() + ".\n"));
                     return strErro;
                 });
         }
