@@ -140,9 +140,8 @@ namespace Cash.Movimento.ValeHaver
             cash_vale_haver itemNovo = (cash_vale_haver)View.AddNew();
             itemNovo.data_emissao = DateTime.Today;
             itemNovo.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
-            // Rounding through the short time string drops seconds, so 14:37:52 is stored as
-            // 14:37. The parse depends on the current culture's short time format.
-            itemNovo.hora_emissao = TimeSpan.Parse(DateTime.Now.ToShortTimeString());
+            // The seconds are dropped, so 14:37:52 is stored as 14:37.
+            itemNovo.hora_emissao = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             // The user name is cut to 35 characters to fit the column.
             itemNovo.usua_emissao = TrataString.Trunca(Login.UsuarioRegistrado.nome_usuario, 35);
             itemNovo.obse_vale_haver = "EMISSÃO DE VALE HAVER-";
