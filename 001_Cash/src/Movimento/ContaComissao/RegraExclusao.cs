@@ -19,7 +19,7 @@ namespace Cash.Movimento.ContaComissao
 			                                       				p => p.codi_vendedor_representante == cadastroVerificar.codi_vendedor_representante);
 			                                       		// A linked entry with no data_movimento is listed
 			                                       		// without its date.
-			                                       		return listaLanctoComissao.Aggregate("", (current, lanctoVinculado) => current + ("Este Vendedor/Representante está vinculado ao lançamento de Comissão de Vendedores nº " + lanctoVinculado.codi_conta_comissao + (lanctoVinculado.data_movimento.HasValue ? " de " + lanctoVinculado.data_movimento.Value.ToShortDateString() : "") + ".\n"));
+			                                       		return listaLanctoComissao.AsEnumerable().Aggregate("", (current, lanctoVinculado) => current + ("Este Vendedor/Representante está vinculado ao lançamento de Comissão de Vendedores nº " + lanctoVinculado.codi_conta_comissao + (lanctoVinculado.data_movimento.HasValue ? " de " + lanctoVinculado.data_movimento.Value.ToShortDateString() : "") + ".\n"));
 			                                       	});
 		}
 	}
