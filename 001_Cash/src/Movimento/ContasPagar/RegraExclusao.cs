@@ -36,7 +36,7 @@ namespace Cash.Movimento.ContasPagar
                     // A linked bill with no data_emissao is listed without its date. For bill 15
                     // issued 3/2 the line reads "... nº 15 de 03/02/...", with the date in the
                     // current culture's short format.
-                    return contasReceberdoRelacionamento.Aggregate("", (current, contaReceberdoRelacionamento) => current + ("Este relacionamento é Cliente do Contas a Pagar nº " + contaReceberdoRelacionamento.codi_conta_pagar + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + "." + '\n'));
+                    return contasReceberdoRelacionamento.AsEnumerable().Aggregate("", (current, contaReceberdoRelacionamento) => current + ("Este relacionamento é Cliente do Contas a Pagar nº " + contaReceberdoRelacionamento.codi_conta_pagar + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + "." + '\n'));
                 }
 
                 return "";
@@ -53,7 +53,7 @@ namespace Cash.Movimento.ContasPagar
 
                     // Reading cash_conta_pagar goes through the navigation property of each
                     // apportionment row.
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Esta Conta está  no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
+                    return lancamentosVinculados.ToList().Aggregate("", (current, lancamentoVinculado) => current + ("Esta Conta está  no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";
@@ -68,7 +68,7 @@ namespace Cash.Movimento.ContasPagar
 
                     var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar_rateio.Where(p => p.codi_centro_custo == cadastroVerificar.codi_centro_custo);
 
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
+                    return lancamentosVinculados.ToList().Aggregate("", (current, lancamentoVinculado) => current + ("Este Centro de Custos está no Rateio do Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.cash_conta_pagar.data_emissao.HasValue ? " de " + lancamentoVinculado.cash_conta_pagar.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";
@@ -84,7 +84,7 @@ namespace Cash.Movimento.ContasPagar
                     // An empty result gives "", which lets the deletion go on.
                     var lancamentosVinculados = new CashEntidades(Login.ConexaoStringCash).cash_conta_pagar.Where(p => p.codi_carteira_cobranca == cadastroVerificar.codi_carteira_cobranca);
 
-                    return lancamentosVinculados.Aggregate("", (current, lancamentoVinculado) => current + ("Carteira de Cobrança usada no  Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
+                    return lancamentosVinculados.AsEnumerable().Aggregate("", (current, lancamentoVinculado) => current + ("Carteira de Cobrança usada no  Contas a Pagar nº " + lancamentoVinculado.codi_conta_pagar + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + "." + '\n')); ;
                 }
 
                 return "";
