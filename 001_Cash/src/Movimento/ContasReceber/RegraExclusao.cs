@@ -36,7 +36,7 @@ namespace Cash.Movimento.ContasReceber
             return Titanium.Login.ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber
                     .Where(p => p.codi_relacionamento == codigoCadastroExcluir)
-                    .Aggregate("", (current, contaReceberdoRelacionamento) => current + "Este relacionamento é Cliente do Contas a Receber nº " + contaReceberdoRelacionamento.codi_conta_receber + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + ".\n"));
+                    .AsEnumerable().Aggregate("", (current, contaReceberdoRelacionamento) => current + "Este relacionamento é Cliente do Contas a Receber nº " + contaReceberdoRelacionamento.codi_conta_receber + (contaReceberdoRelacionamento.data_emissao.HasValue ? " de " + contaReceberdoRelacionamento.data_emissao.Value.ToShortDateString() : "") + ".\n"));
         }
         /// <summary>
         /// Looks at the allocation lines of receivables, so one receivable with two lines for the
@@ -53,7 +53,7 @@ namespace Cash.Movimento.ContasReceber
                 .ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber_rateio
                     .Where(p => p.codi_conta_operacional == cadastroVerificar.codi_conta_operacional)
-                    .Aggregate("",
+                    .ToList().Aggregate("",
                         (current, lancamentoVinculado) =>
                             current + "Esta Conta está  no Rateio do Contas a Receber nº " +
                             lancamentoVinculado.codi_conta_receber +
@@ -69,7 +69,7 @@ namespace Cash.Movimento.ContasReceber
                 .ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber_rateio
                     .Where(p => p.codi_centro_custo == cadastroVerificar.codi_centro_custo)
-                    .Aggregate("",
+                    .ToList().Aggregate("",
                         (current, lancamentoVinculado) =>
                             current + "Este Centro de Custos está no Rateio do Contas a Receber nº " +
                             lancamentoVinculado.codi_conta_receber +
@@ -88,7 +88,7 @@ namespace Cash.Movimento.ContasReceber
             return Titanium.Login.ConexaoStringCash.Let(_ => new CashEntidades(_))
                 .Let(_ => _.cash_conta_receber
                     .Where(p => p.codi_carteira_cobranca == cadastroVerificar.codi_carteira_cobranca)
-                    .Aggregate("", (current, lancamentoVinculado) => current + "Carteira de Cobrança usada no  Contas a Receber nº " + lancamentoVinculado.codi_conta_receber + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + ".\n"));
+                    .AsEnumerable().Aggregate("", (current, lancamentoVinculado) => current + "Carteira de Cobrança usada no  Contas a Receber nº " + lancamentoVinculado.codi_conta_receber + (lancamentoVinculado.data_emissao.HasValue ? " de " + lancamentoVinculado.data_emissao.Value.ToShortDateString() : "") + ".\n"));
         }
     }
 }
