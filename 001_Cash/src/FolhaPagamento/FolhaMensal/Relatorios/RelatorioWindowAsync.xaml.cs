@@ -169,11 +169,9 @@ namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
 				return;
 			}
 
-			// If nothing is selected this is null and the next line throws before the null check
-			// on ClasseRelatorio is reached.
 			this.relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-			var classeRelatorio = this.relatorio.ClasseRelatorio;
+			var classeRelatorio = this.relatorio?.ClasseRelatorio;
 			if (classeRelatorio == null) {
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Amarelo);
 				return;
