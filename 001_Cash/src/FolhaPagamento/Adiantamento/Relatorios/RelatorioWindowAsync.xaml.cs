@@ -175,9 +175,7 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
             }
 
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            // Throws if no item is selected, because relatorio is dereferenced before any null
-            // check.
-            CrystalDecisions.CrystalReports.Engine.ReportClass classeRelatorio = relatorio.ClasseRelatorio;
+            CrystalDecisions.CrystalReports.Engine.ReportClass classeRelatorio = relatorio?.ClasseRelatorio;
 
 
             if (classeRelatorio == null)
