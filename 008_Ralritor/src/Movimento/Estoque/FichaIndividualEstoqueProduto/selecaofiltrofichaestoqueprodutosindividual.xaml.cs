@@ -287,6 +287,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                 // The status is "", so the daily table is updated in place rather than deleted
                 // first.
+                ErroOcorrido = null;
                 CarregaColecaoAsync(Produto.codi_produto, DataInicialAtual, DataFinalAtual, false, "", false);
                 args.Result = ErroOcorrido;
             };
@@ -316,7 +317,11 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                 Hide();
 
                 progressoStackPanel.Visibility = Visibility.Collapsed;
-                if (args.Result is Exception)
+                if (args.Error != null)
+                {
+                    ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar a Ficha Individual.", null, args.Error);
+                }
+                else if (args.Result is Exception)
                 {
                     ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar a Ficha Individual.", null, (Exception)args.Result);
                 }
@@ -595,7 +600,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                                 nomeProduto = produto.nome_produto,
                                 dataLancamento = venda.ralritor_venda.data_venda.Value.Date,
                                 tipoLancamento = "S",
-                                descricaoLancamento = "Venda Nº " + venda.ralritor_venda.nume_venda_empresa + " - " + venda.ralritor_venda.geral_relacionamento.nome_razao_social + " (" + venda.ralritor_produto.nome_produto + ")",
+                                descricaoLancamento = "Venda Nº " + venda.ralritor_venda.nume_venda_empresa + (venda.ralritor_venda.geral_relacionamento != null ? " - " + venda.ralritor_venda.geral_relacionamento.nome_razao_social : "") + " (" + venda.ralritor_produto.nome_produto + ")",
                                 numeroDocumento = (venda.ralritor_venda.nume_nfce.EstaNuloOuZero() ? venda.ralritor_venda.nume_nfe ?? 0 : venda.ralritor_venda.nume_nfce).ToString(),
                                 qtdeProduto = venda.qtde_produto.Value * qtdeInsumoComposicao
                             };
@@ -1114,7 +1119,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                     //Removendo o estoque diário gravado a partir do período ativo
                     if (statusProcessamento == "1/1" || giroEstoques)
                     {
-                        contexto.ralritor_estoque_produto.Where(p => p.data_estoque >= dataInicialEstoque && p.codi_produto == codigoProdutoSelecionado).ToList().ForEach(contexto.ralritor_estoque_produto.DeleteObject);
+                        contexto.ralritor_estoque_produto.Where(p => p.data_estoque >= dataInicialEstoque && p.codi_produto == codigoProdutoSelecionado && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).ToList().ForEach(contexto.ralritor_estoque_produto.DeleteObject);
                         contexto.SaveChanges();
                     }
 
@@ -1170,7 +1175,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //Estoque Normal
                         List<short?> listaItemGrade = contexto.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProdutoSelecionado &&
-                                p.data_estoque < dataInicialEstoque)
+                                p.data_estoque < dataInicialEstoque && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
 
                             .Select(s => s.codi_combinacao_grade).Distinct().ToList();
 
@@ -1178,7 +1183,8 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                         {
                             var qtdeEstoqueN = contexto.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProdutoSelecionado &&
                                                                                          p.codi_combinacao_grade == itemGrade &&
-                                                                                         p.data_estoque < dataInicialEstoque).
+                                                                                         p.data_estoque < dataInicialEstoque &&
+                                                                                         (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).
                                            OrderByDescending(r => r.data_estoque).FirstOrDefault();
 
                             if (qtdeEstoqueN != null)
@@ -1197,14 +1203,15 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                         {
                             //Estoque Arquivado
                             var listaItemGrade2 = contexto.ralritor_estoque_produto_arquivo.Where(p => p.codi_produto == codigoProdutoSelecionado &&
-                                                                                                    p.data_estoque < dataInicialEstoque)
+                                                                                                    p.data_estoque < dataInicialEstoque && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
                                 .Select(s => s.codi_combinacao_grade).Distinct().ToList();
 
                             foreach (short? itemGrade in listaItemGrade2)
                             {
                                 var qtdeEstoqueN = contexto.ralritor_estoque_produto_arquivo.Where(p => p.codi_produto == codigoProdutoSelecionado &&
                                                                                                      p.codi_combinacao_grade == itemGrade &&
-                                                                                                     p.data_estoque < dataInicialEstoque).
+                                                                                                     p.data_estoque < dataInicialEstoque &&
+                                                                                                     (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).
                                                OrderByDescending(r => r.data_estoque).FirstOrDefault();
 
                                 if (qtdeEstoqueN != null)
@@ -1360,6 +1367,8 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                         // because the properties are never set for them.
                         qtdeEstoqueAtualBalcao = lancto.estoqueAtualBalcao;
                         qtdeEstoqueAtualDeposito = lancto.estoqueAtualDeposito;
+                        if (lancto.tipoLancamento == "A")
+                            custoMedio = lancto.custoMedio;
                         lancto.custoMedio = custoMedio;
                         // Stock value is zero whenever the combined stock is zero or negative.
                         // Otherwise it is the average cost times the quantity, rounded to 2
