@@ -520,8 +520,8 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
                 }).Wait();
 
                 // The loop polls until the producer marks vcon_Produtos as completed. Each pass
-                // first moves one queued item into ListaEstoque, then copies whatever is currently
-                // enumerated into Queue0.
+                // first moves one queued item into ListaEstoque, then moves whatever is currently
+                // available into Queue0.
                 while (!ListaProdutosConsulta.vcon_Produtos.IsCompleted)
                 {
                     // consome de quem está recebendo
@@ -529,7 +529,7 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
                         if (item != null)
                             ListaEstoque.Add((ItemEstoqueProdutoAgrupado) item);
 
-                    foreach (var itemEnumerado in ListaProdutosConsulta.vcon_Produtos)
+                    while (ListaProdutosConsulta.vcon_Produtos.TryTake(out var itemEnumerado))
                         Queue0.Enqueue(itemEnumerado);
 
                     // checa se usuario fechou a janela para interromper o processamento
@@ -545,14 +545,14 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
                 if (RelatorioWorker != null && RelatorioWorker.CancellationPending) args.Cancel = true;
                 else
                 {
-                    // ordena pela descrição do agrupador (grupo, marca, etc) e despois pela descrição ANSI
-                    ListaEstoque = ListaEstoque.Where(p => p != null).ToList()
-                        .OrderBy(p => p.DescricaoAgrupamento)
-                        .ThenBy(p => p.DescricaoTemporaria).ToList();
                     // consome resto de quem está recebendo
                     while (Queue0.TryDequeue(out var item))
                         if (item != null)
                             ListaEstoque.Add((ItemEstoqueProdutoAgrupado) item);
+                    // ordena pela descrição do agrupador (grupo, marca, etc) e despois pela descrição ANSI
+                    ListaEstoque = ListaEstoque.Where(p => p != null).ToList()
+                        .OrderBy(p => p.DescricaoAgrupamento)
+                        .ThenBy(p => p.DescricaoTemporaria).ToList();
                     // Empties the shared queue so leftovers do not carry into the next run.
                     Queue0.Clear();
 
@@ -706,13 +706,14 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
                 // Closes the hidden helper instance created for this run.
                 geradorRelatorio.Close();
 
-                // Only ErroOcorrido on this window is checked. A screen report is grouped only
-                // when no text file path was given.
+                // The worker's error, if any, is copied into ErroOcorrido before the check. A screen
+                // report is grouped only when the run was not cancelled and no text file path was given.
+                if (args.Error != null) ErroOcorrido = args.Error;
                 if (!String.IsNullOrWhiteSpace(ErroOcorrido?.Message))
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Erro Ocorrido: " + ErroOcorrido.Message + "\n Parando Geração: " +
                                          ( (int) ( DateTime.Now - horaInicio ).TotalSeconds ) + " Segundos", CorFundo.Vermelho);
                 // agrupa pelo tipo selecionado para visualizar na tela
-                else if (string.IsNullOrWhiteSpace(nomeArquivoTxtEstoque)) AgrupaDados();
+                else if (!args.Cancelled && string.IsNullOrWhiteSpace(nomeArquivoTxtEstoque)) AgrupaDados();
 
                 // libera memória
                 DisposeRelatorio();
