@@ -53,8 +53,8 @@ namespace Ralritor.Movimento.Estoque
                 TarefaAtual = "Removendo informações de estoques para iniciar reprocessamento...|";
 
                 // A full run deletes every stock row dated on or after the period start before any
-                // product is replayed. A single-product run deletes inside the loop instead, and
-                // that delete has no date filter.
+                // product is replayed. A single-product run deletes inside the loop instead, with
+                // the same date filter.
                 if (codigoProduto == 0)
                 {
                     Contexto.ralritor_estoque_produto.Where(p => p.data_estoque >= dataInicialEstoque).ToList().ForEach(Contexto.ralritor_estoque_produto.DeleteObject);
@@ -112,7 +112,7 @@ namespace Ralritor.Movimento.Estoque
                     select q).GroupBy(d => new
                     {
                         codigoEmpresa = d.ralritor_venda.codi_empresa,
-                        dataVenda = d.ralritor_venda.data_venda.Value.Date,
+                        dataVenda = EntityFunctions.TruncateTime(d.ralritor_venda.data_venda),
                         codigoProduto = d.codi_produto,
                         codigoCombinacaoGrade = d.codi_combinacao_grade,
                         codigoUnidade = d.codi_unidade_medida
@@ -158,9 +158,9 @@ namespace Ralritor.Movimento.Estoque
 
                     if (codigoProduto != 0)
                     {
-                        // This delete takes all of this product's rows regardless of date, so a
-                        // single-product run rebuilds its history from scratch.
-                        Contexto.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProdutoAtual).ToList().ForEach(Contexto.ralritor_estoque_produto.DeleteObject);
+                        // This delete takes this product's rows dated on or after the period
+                        // start, matching the movements replayed below.
+                        Contexto.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProdutoAtual && p.data_estoque >= dataInicialEstoque).ToList().ForEach(Contexto.ralritor_estoque_produto.DeleteObject);
                         Contexto.SaveChanges();
                     }
 
@@ -350,7 +350,7 @@ namespace Ralritor.Movimento.Estoque
 
                         // Sales are posted as negative quantities with zero value, so they lower
                         // the stock but carry no cost in this record.
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataVenda, (-quantidade).Value, 0, "VENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataVenda.Value, (-quantidade).Value, 0, "VENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
 
@@ -376,7 +376,7 @@ namespace Ralritor.Movimento.Estoque
                                 .GroupBy(d => new
                                 {
                                     codigoEmpresa = d.ralritor_venda.codi_empresa,
-                                    dataVenda = d.ralritor_venda.data_venda.Value.Date,
+                                    dataVenda = EntityFunctions.TruncateTime(d.ralritor_venda.data_venda),
                                     codigoProduto = d.codi_produto,
                                     codigoCombinacaoGrade = d.codi_combinacao_grade,
                                     codigoUnidade = d.codi_unidade_medida
@@ -405,7 +405,7 @@ namespace Ralritor.Movimento.Estoque
                             // conversion is applied to the kit quantity.
                             var qtdeBaixa = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == item.codigoProduto).ralritor_produto_composicao_item.First(q => q.codi_produto_item == codigoProdutoAtual);
                             decimal? quantidade = item.quantidade * qtdeBaixa.qtde_produto;
-                            AtualizaEstoque(produto, 0, item.dataVenda, (-quantidade).Value, 0, "BAIXA DE INSUMO ", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
+                            AtualizaEstoque(produto, 0, item.dataVenda.Value, (-quantidade).Value, 0, "BAIXA DE INSUMO ", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
                             Contexto.SaveChanges();
                         }
                     }
