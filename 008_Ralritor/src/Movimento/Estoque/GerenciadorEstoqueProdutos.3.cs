@@ -373,16 +373,17 @@ namespace Ralritor.Movimento.Estoque
 
                         if (separaEntradaSaidaPelaOS)
                         {
-                            // This second pass subtracts each sale again, multiplied by the
-                            // quantity this product has in that product's own composition.
-                            vendas.Where(p => p.codi_produto == codigoProdutoAtual).ToList().ForEach(venda =>
+                            // This second pass subtracts each sale of a product whose composition
+                            // contains this product, multiplied by the quantity this product has
+                            // in the sold product's composition.
+                            vendas.ToList().ForEach(venda =>
                             {
-                                // The sale is already filtered to the current product, so this
-                                // looks up the current product's composition. First() throws when
-                                // the product is not part of its own composition, and the run then
-                                // ends with "Erro".
+                                // Looks up the sold product's composition. Sales of products that
+                                // do not contain the current product are skipped.
                                 var produtoKit = _contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == venda.codi_produto).ralritor_produto_composicao_item;
-                                var qtdeItemKit = produtoKit.First(p => p.codi_produto == codigoProdutoAtual).qtde_produto;
+                                var itemKit = produtoKit.FirstOrDefault(p => p.codi_produto_item == codigoProdutoAtual);
+                                if (itemKit == null) return;
+                                var qtdeItemKit = itemKit.qtde_produto;
 
                                 novoItem = new ItemEstoqueProdutoAgrupado { codigoProduto = prodAtual.codi_produto, codigoCombinacaoGrade = 0, numeCodigoBarras = prodAtual.codi_barras, nomeProduto = produt, nomeDepartamento = depto, nomeGrupo = grupo, nomeMarcaFabricante = marca, nomeSecao = secao, qtdeFracionavel = qtdeFracionavel };
 
