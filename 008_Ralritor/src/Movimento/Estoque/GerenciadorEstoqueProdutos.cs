@@ -63,8 +63,8 @@ namespace Ralritor.Movimento.Estoque
 				// together.
 				var ralritor_estoque_produtos = contextoRalritor.ralritor_estoque_produto.Where(p => p.codi_produto == codigoProduto && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == codigoEmpresa) && p.codi_combinacao_grade == codigoCombinacaoGrade).OrderBy(p => p.data_estoque).ToList();
 				var novoCustoMedio = 0M;
-				//é a primeira inclusao no estoque para o produto ?
-				if (ralritor_estoque_produtos.All(p => p.data_estoque == null))
+				//não há registro de estoque nesta data para o produto ?
+				if (!ralritor_estoque_produtos.Any(p => p.data_estoque == dataEstoque))
 				{
 					//cria o novo registro de estoque para cada produto/grade/empresa/deposito
 					var produtoEstoque = new ralritor_estoque_produto
@@ -77,8 +77,18 @@ namespace Ralritor.Movimento.Estoque
 						valo_estoque = 0,
 						qtde_estoque_deposito = 0,
 					};
+					//parte do ultimo registro de estoque anterior a esta data, quando existir
+					var ultimoEstoqueAnterior = ralritor_estoque_produtos.Where(p => p.data_estoque != null && p.data_estoque < dataEstoque).OrderBy(p => p.data_estoque).LastOrDefault();
+					if (ultimoEstoqueAnterior != null)
+					{
+						produtoEstoque.qtde_estoque = ultimoEstoqueAnterior.qtde_estoque;
+						produtoEstoque.qtde_estoque_deposito = ultimoEstoqueAnterior.qtde_estoque_deposito;
+						produtoEstoque.valo_estoque = ultimoEstoqueAnterior.valo_estoque;
+						if ((ultimoEstoqueAnterior.valo_estoque > 0) && (ultimoEstoqueAnterior.qtde_estoque + ultimoEstoqueAnterior.qtde_estoque_deposito > 0))
+							novoCustoMedio = ultimoEstoqueAnterior.valo_estoque.Value / (ultimoEstoqueAnterior.qtde_estoque + ultimoEstoqueAnterior.qtde_estoque_deposito).Value;
+					}
 					//chegou aqui, significa que ele nao tem nenhum produto nesta empresa/combinacao, entao tem que pegar os dados do outro PE COM ANALISE DE EMPRESA SEPARADA !
-					if (ralritor_estoque_produtos.Any(p => p.codi_empresa != codigoEmpresa))
+					else if (ralritor_estoque_produtos.All(p => p.data_estoque == null) && ralritor_estoque_produtos.Any(p => p.codi_empresa != codigoEmpresa))
 					{
 						// Only records from other companies are taken here, ordered by date, and
 						// the latest one seeds the new record. This branch is reached when every
@@ -147,9 +157,9 @@ namespace Ralritor.Movimento.Estoque
 							if ((novoCustoMedio == 0) && (ralritor_estoque_produtos.Any(p => p.data_estoque != null)))
 							{
 								//vai pra tras... e nessa data... ele vai pegar a ultima data com a qtde_estoque > 0 e pode nao ser ela... tem que filtrar por aqui tbm! senao pega em qualquer data
-								var ultimoEstoqueCustoMedio = ralritor_estoque_produtos.OrderBy(p => p.data_estoque).Last(p => p.data_estoque == dataEstoque && ((p.qtde_estoque + p.qtde_estoque_deposito) > quantidade));
+								var ultimoEstoqueCustoMedio = ralritor_estoque_produtos.OrderBy(p => p.data_estoque).LastOrDefault(p => p.data_estoque == dataEstoque && ((p.qtde_estoque + p.qtde_estoque_deposito) > quantidade));
 								//na mesma data, desconta a quantidade deste movimento para obter o estoque anterior
-								var quantidadeAnterior = (ultimoEstoqueCustoMedio.qtde_estoque + ultimoEstoqueCustoMedio.qtde_estoque_deposito) - (ultimoEstoqueCustoMedio.data_estoque == dataEstoque ? quantidade : 0);
+								var quantidadeAnterior = ultimoEstoqueCustoMedio == null ? 0M : (ultimoEstoqueCustoMedio.qtde_estoque + ultimoEstoqueCustoMedio.qtde_estoque_deposito) - (ultimoEstoqueCustoMedio.data_estoque == dataEstoque ? quantidade : 0);
 								// The same-date record already includes this movement's quantity,
 								// so it is subtracted back out to get the stock before the sale. A
 								// zero or negative result leaves the average cost at zero.
