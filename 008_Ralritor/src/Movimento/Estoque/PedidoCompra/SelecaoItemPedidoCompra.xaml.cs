@@ -70,7 +70,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                 return;
             }
             // With grades in use, an item without a grade combination cannot be confirmed.
-            if (painelCombinacaoGrade.Visibility == Visibility.Visible && ItemAtual.codi_combinacao_grade == null)
+            if (painelCombinacaoGrade.Visibility == Visibility.Visible && GerenciadorObjetos.EstaNuloOuZero(ItemAtual.codi_combinacao_grade))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Grade NÃO foi informada corretamente.", CorFundo.Vermelho);
                 combinacaoGradeComboBox.Focus();
@@ -207,6 +207,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
             // check below sees the same width as an EAN-13.
             if (produtoTextBox.Text.Length > 13) produtoTextBox.Text = codiBarrasSemZero.ToString(CultureInfo.InvariantCulture).Substring(0,13);
             var coditeste = produtoTextBox.Text.Trim();
+            var codiBusca = codiBarrasSemZero;
             var grade = ItemAtual.codi_combinacao_grade;
             // A 13-digit code starting with "300" is read as an internal label: digits 3–6 give
             // the grade combination and digits 7–12 the product code. Example: "3000012000345"
@@ -216,10 +217,10 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                 var cod = int.Parse(produtoTextBox.Text.Substring(7, 6));
                 grade = (short)int.Parse(produtoTextBox.Text.Substring(3,4));
                 produtoTextBox.Text = coditeste = cod.ToString(CultureInfo.InvariantCulture);
+                codiBusca = cod;
             }
-            // The lookup uses the parsed number, not the rewritten text, so a "300" label is still
-            // searched by its full 13-digit value.
-            produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_barras == codiBarrasSemZero
+            // The lookup uses the parsed number; for a "300" label it is the extracted product code.
+            produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_barras == codiBusca
                                 && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
             if (produto == null)
             {
@@ -282,16 +283,15 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                     // Grade selection stays focusable unless the code began with "300", because
                     // such a label already carried the grade.
                     combinacaoGradeComboBox.Focusable = codiBarrasSemZero.ToString(CultureInfo.InvariantCulture).Length < 4 || !codiBarrasSemZero.ToString(CultureInfo.InvariantCulture).Substring(0, 3).Contains("300");
+                    // The grade taken from a "300" label, or the one already on the item, is written
+                    // back after the list is rebuilt.
+                    ItemAtual.codi_combinacao_grade = grade;
                 }
                 else if (painelCombinacaoGrade.Visibility == Visibility.Visible)
                 {
                     ItemAtual.codi_combinacao_grade = 0;
                     painelCombinacaoGrade.Visibility = Visibility.Collapsed;
                 }
-                // The grade taken from a "300" label, or the one already on the item, is written
-                // back after the list is rebuilt; for non-grade products this overrides the 0 set
-                // just above.
-                ItemAtual.codi_combinacao_grade = grade;
             }
             return true;
         }
