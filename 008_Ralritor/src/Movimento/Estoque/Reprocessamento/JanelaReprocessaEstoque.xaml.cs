@@ -202,6 +202,9 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
+            if (SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker != null &&
+                SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker.IsBusy)
+                return;
             var codigoProduto = 0;
             // The barcode is parsed as a number, so leading zeros drop out. For example,
             // "000789123" becomes 789123 and the box is rewritten as "789123". Text that is empty
@@ -264,13 +267,14 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                     WorkerReportsProgress = true,
                     WorkerSupportsCancellation = true
                 };
+                EventHandler tarefaHandler = null;
                 SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker.DoWork +=
                     delegate(object o, DoWorkEventArgs args)
                     {
                         // The progress relay is attached to a static event inside DoWork.
                         // Cancellation is only noticed when the current task text changes, so a
                         // long single step runs to its end before it stops.
-                        SelecaoFiltroFichaEstoqueProduto.TarefaAtualModificada += delegate(object param0,
+                        tarefaHandler = delegate(object param0,
                             EventArgs param1)
                         {
                             SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker.ReportProgress(
@@ -282,6 +286,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                                 SelecaoFiltroFichaEstoqueProduto.OperacaoAsyncCancelada = true;
                             }
                         };
+                        SelecaoFiltroFichaEstoqueProduto.TarefaAtualModificada += tarefaHandler;
 
                         // Every task text ends in '|', because ProgressChanged splits on '|' and
                         // reads element [1]. Text without the pipe would make that index fail.
@@ -355,8 +360,8 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                             Contexto.CommandTimeout = 480;
                             // Cancelled sales ("C") and sales linked to a workshop service order
                             // are excluded. When stock is separated by company, only the logged-in
-                            // company's sales are loaded. If this query throws, the previous list
-                            // is left as it was.
+                            // company's sales are loaded. If this query throws, the run stops
+                            // with the error.
                             SelecaoFiltroFichaEstoqueProduto.ListaItensVendidos =
                                 Contexto.ralritor_venda_item
                                     .Where(p => (codigoProduto == 0 || p.codi_produto == codigoProduto) && (p.ralritor_venda.data_venda >= dataInicialEstoque) &&
@@ -375,6 +380,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
 
                         // The counter starts at 1 so the first product reports a nonzero share.
@@ -414,6 +420,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                                 DateTime.Today, mostrarMsg, i + "/" + amb, false, false);
                             i++;
                         }
+                        SelecaoFiltroFichaEstoqueProduto.TarefaAtualModificada -= tarefaHandler;
                     };
 
                 SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker.ProgressChanged +=
@@ -431,10 +438,19 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                         progressoStackPanel.Visibility = Visibility.Hidden;
                         GerenciadorMemoria.LimpaLixo();
 
+                        SelecaoFiltroFichaEstoqueProduto.TarefaAtualModificada -= tarefaHandler;
+
                         if (args.Cancelled)
                             return;
 
-                        // The elapsed-time message is shown only when the run was not cancelled.
+                        if (args.Error != null)
+                        {
+                            ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Reprocessar o Estoque.", null,
+                                args.Error);
+                            return;
+                        }
+
+                        // The elapsed-time message is shown only when the run was neither cancelled nor failed.
                         // The panel is hidden in both cases.
                         MensagemAlerta.ExibeTempoDecorrido(SelecaoFiltroFichaEstoqueProduto.HoraInicio);
                     };
@@ -487,7 +503,10 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                     progressoStackPanel.Visibility = Visibility.Hidden;
                     (Owner as Principal).StatusAtual = "";
 
-                    if (args.Result is Exception)
+                    if (args.Error != null)
+                        ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Reprocessar o Estoque.", null,
+                            args.Error);
+                    else if (args.Result is Exception)
                         ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Reprocessar o Estoque.", null,
                             (Exception) args.Result);
                     else if (args.Result is bool)
