@@ -445,7 +445,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                     GerenciadorEstoqueProdutos.ChecarIntegridadeDoEstoque(itemAtual.ralritor_produto, itemAtual.codi_combinacao_grade ?? 0, codigoEmpresa.Value);
                 }
 
-                GerenciadorEstoqueProdutos.AtualizaEstoque(itemAtual.ralritor_produto, itemAtual.codi_combinacao_grade ?? 0, dataAtual.Value, novaQtdeAtualizacao - antigaQtdeAtualizacao, novoTotal - totalOriginal, "SAIDA",
+                GerenciadorEstoqueProdutos.AtualizaEstoque(itemAtual.ralritor_produto, itemAtual.codi_combinacao_grade ?? 0, dataAtual.Value, antigaQtdeAtualizacao - novaQtdeAtualizacao, -Math.Round(itemAtual.cust_unitario * (novaQtdeAtualizacao - antigaQtdeAtualizacao), 2), "SAIDA",
                      (Login.SeparaEstoquePorEmpresa ? codigoEmpresa : 0).Value, false, saidaAtual.esto_balcao_deposito);
 
                 AtualizaTotaisSaidaProdutos();
@@ -545,10 +545,12 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                         }
                         var itemVenda = new ralritor_venda_item();
                         itemVenda.codi_produto = (int?)produto.codi_produto;
-                        // Quantities are passed as typed while the unit is always the product's
-                        // unit unit.
+                        // The unit is always the product's unit unit, so packaging quantities are
+                        // converted to base units.
                         itemVenda.codi_unidade_medida = produto.codi_unidade_medida_unitaria;
                         itemVenda.qtde_produto = itemSaidaProduto.qtde_produto;
+                        if (itemSaidaProduto.codi_unidade_medida_saida == produto.codi_unidade_medida_embalagem)
+                            itemVenda.qtde_produto = itemSaidaProduto.qtde_produto * produto.qtde_unidade_embalagem;
                         itemVenda.valo_desconto = 0.0M;
                         itemVenda.perc_encargos_sobre_venda = 0;
                         itemVenda.valo_total = itemSaidaProduto.valo_total;
