@@ -95,6 +95,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
             _relatorioSelecionado.Parametros.Clear();
 
             var fornecedorSelecionado = fornecedorComboBox.SelectedValue;
+            int _codiFornecedor = Convert.ToInt32(fornecedorSelecionado);
             DateTime _dataInicial;
             DateTime _dataFinal;
             if (!DateTime.TryParse(dataInicialTextBox.Text, out _dataInicial) ||
@@ -128,8 +129,8 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
                                 (Login.SeparaEstoquePorEmpresa == false || //sem separação de estoque por empresa
                                 p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa)
                                 &&
-                                (fornecedorSelecionado == (object)0 ||
-                                 fornecedorSelecionado == (object)p.codi_relacionamento)).ToList();
+                                (_codiFornecedor == 0 ||
+                                 p.codi_relacionamento == _codiFornecedor)).ToList();
 
                 if (_report is SaidaPorLancamento)
                 {
@@ -235,10 +236,9 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
                             // the item. For example, a total of 25.00 for quantity 4 gives "6.25".
                             relatorioItem.ValorUnitario = $"{(itemSaidaProduto.valo_total / itemSaidaProduto.qtde_produto):0.00}";
                             relatorioItem.valorBrutoVenda = Convert.ToDecimal($"{itemSaidaProduto.valo_total:0.00}");
-                            // This takes the total of the whole outgoing entry, not of this item,
-                            // so every item of the same entry carries the same net value, and it
-                            // feeds the profit and margin below.
-                            relatorioItem.valorLiquidoVenda = itemSaidaProduto.ralritor_saida_produto.valo_total_saida;
+                            // This takes the total of this item, and it feeds the profit and
+                            // margin below.
+                            relatorioItem.valorLiquidoVenda = itemSaidaProduto.valo_total;
                             // Cost is the current unit cost times the quantity parsed back from
                             // its string, rounded to two places. For example, a cost of 3.00 with
                             // quantity 4 gives "12.00".
