@@ -194,7 +194,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
             if (produtoTextBox.Text.StartsWith("R") || GridDetalheSaidaProduto.UtilizaBuscaPorReferencia || codiBarrasSemZero == 0)
             {
                 // Busca produto pela referência fabricante caso tenha sido informado, ou  caso não seja um número (ex: um código alfanumérico)
-                string referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                string referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 // When several products share the reference, FirstOrDefault returns only the
                 // first, and the count below is taken only to warn the user about that choice.
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == referenciaBuscar);
