@@ -24,6 +24,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
         private BindingListCollectionView View;
         public RalritorEntidades Contexto;
         public static ralritor_transferencia_estoque ItemAlterado;
+        private bool colunaGradeRemovida;
 
         public System.Enum PermissaoTela
         {
@@ -69,8 +70,11 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             UtilizaGradeDeProdutos = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_GRADE_EM_PRODUTOS_SN) == "S";
             // Column index 2 is the "Grade" column (after the button column and "Produto"). It is
             // removed when the company does not use product grades.
-            if (!UtilizaGradeDeProdutos)
+            if (!UtilizaGradeDeProdutos && !colunaGradeRemovida)
+            {
                 itensTransferenciaEstoqueDataGrid.Columns.RemoveAt(2);
+                colunaGradeRemovida = true;
+            }
 
             AtualizaTotaisTransferenciaEstoques();
 
@@ -200,7 +204,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
 
         public bool DepoisDeGravar(bool isInsercao, object item)
         {
-            // Here the snapshot is taken from the saved transfer, and only its date is filled.
+            // Here the snapshot is taken from the saved transfer, and its date and company are filled.
             // AntesDeGravar and the item add and delete handlers compare the screen's current date
             // against this value to tell whether the date is being changed.
             ItemAlterado = new ralritor_transferencia_estoque();
@@ -209,6 +213,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             var codigoItemAtual = ((ralritor_transferencia_estoque)View.CurrentItem).codi_transferencia;
             var itemPesquisa = Contexto.ralritor_transferencia_estoque.First(p => p.codi_transferencia == codigoItemAtual);
             ItemAlterado.data_transferencia = itemPesquisa.data_transferencia;
+            ItemAlterado.codi_empresa = itemPesquisa.codi_empresa;
 
             return true;
         }
@@ -228,6 +233,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             var codigoItemAtual = ((ralritor_transferencia_estoque)View.CurrentItem).codi_transferencia;
             var itemPesquisa = Contexto.ralritor_transferencia_estoque.First(p => p.codi_transferencia == codigoItemAtual);
             ItemAlterado.data_transferencia = itemPesquisa.data_transferencia;
+            ItemAlterado.codi_empresa = itemPesquisa.codi_empresa;
             return true;
         }
 
@@ -553,6 +559,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 
                 AtualizaTotaisTransferenciaEstoques();
             }
+            AtualizaTotaisTransferenciaEstoques();
             // The record is saved after every accepted edit, whether or not stock moved.
             TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
         }
