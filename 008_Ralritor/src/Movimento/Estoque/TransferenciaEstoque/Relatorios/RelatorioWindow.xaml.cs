@@ -135,9 +135,9 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
                         if (medida == saidaItem.ralritor_produto.codi_unidade_medida_embalagem)
                             qtde = saidaItem.qtde_produto * saidaItem.ralritor_produto.qtde_unidade_embalagem;
 
-                        // The quantity is multiplied by its converted value, so 3 packs of 12 give
-                        // 108. A null value makes the cast below throw.
-                        decimal? cust = saidaItem.qtde_produto * qtde;
+                        // The converted quantity is multiplied by the unit cost stored on the item,
+                        // as the transfer's own cost total is.
+                        decimal? cust = qtde * saidaItem.cust_unitario;
 
                         TransferenciaEstoqueItem item = new TransferenciaEstoqueItem
                         {
