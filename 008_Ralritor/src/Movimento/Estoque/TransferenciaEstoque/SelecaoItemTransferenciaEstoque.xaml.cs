@@ -280,7 +280,11 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 // "4512".
                 var refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
                 produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca);
-                if (produto != null) produtoTextBox.Text = produto.codi_barras.ToString();
+                if (produto != null)
+                {
+                    produtoTextBox.Text = produto.codi_barras.ToString();
+                    double.TryParse(produtoTextBox.Text, out codiBarrasSemZero);
+                }
                 else
                     if (produtoTextBox.Text.StartsWith("R")) return;
             }
