@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.Estoque.Zeramento
             progressoStackPanel.Visibility = Visibility.Visible;
             DateTime horaInicio = DateTime.Now;
             GerenciadorEstoqueProdutos gerenciadorEstoque = new GerenciadorEstoqueProdutos();
-            BackgroundWorker estoqueWorker = new BackgroundWorker { WorkerReportsProgress = true };
+            BackgroundWorker estoqueWorker = EstoqueWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             // The handler is attached inside DoWork, so it runs on the worker thread.
             // ReportProgress moves each update to ProgressChanged on the UI thread, where labels
             // can be touched.
@@ -186,8 +186,8 @@ namespace Ralritor.Movimento.Estoque.Zeramento
                 // This runs on the UI thread. Only a bool result closes the window and shows the
                 // elapsed time. Exception or string results leave the window open with the
                 // progress panel still visible.
-                if (args.Result is Exception)
-                    ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Zerar o Estoque.", null, (Exception)args.Result);
+                if (args.Error != null || args.Result is Exception)
+                    ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao Zerar o Estoque.", null, args.Error ?? (Exception)args.Result);
                 else if (args.Result is bool)
                 {
                     progressoStackPanel.Visibility = Visibility.Collapsed;
