@@ -135,9 +135,9 @@ namespace Ralritor.Movimento.ExportacaoTxtIntegracao
 
     // The name uses the first three letters of the month, in upper case, plus the year, the CNPJ
     // digits and the company name without accents, for example SIMP_MAR_2024_<cnpj>_<name>.TXT.
-    // The company name is not otherwise cleaned before it becomes part of the path.
+    // Characters not allowed in file names are replaced in the company name before it becomes part of the path.
     string arquivoTexto = "SIMP_" + mesComboBox.Text.Substring(0, 3).ToUpper() + "_" + anoComboBox.Text + "_" +
-                              TrataString.RemoveNaoNumeros(Login.EmpresaRegistrada.nume_cnpj) + "_" + empresaAcento + ".TXT";
+                              TrataString.RemoveNaoNumeros(Login.EmpresaRegistrada.nume_cnpj) + "_" + string.Join("_", empresaAcento.Split(Path.GetInvalidFileNameChars())) + ".TXT";
 
       string arquivoTxt = Path.Combine(pastaEmpresaMes, arquivoTexto);
 
