@@ -54,9 +54,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
                 int retorno = 0;
                 string impressora = "BEMATECH MP-4200";
-                // Codes 0 and 4 and any code above 5 leave the name empty and only show an alert;
-                // 0 empties it directly, and the others do so because the first branch already
-                // sets it.
+                // Codes not listed below (4 and any code above 5) keep the default model, as the
+                // order ticket does; only 0 empties the name and shows the alert.
                 if (Login.PontoDeAcesso.mode_impressora_ticket == 0) impressora = "";
                 else if (Login.PontoDeAcesso.mode_impressora_ticket == 1) impressora = "BEMATECH MP-4200";
                 else if (Login.PontoDeAcesso.mode_impressora_ticket == 2) impressora = "BEMATECH MP-2100";
