@@ -137,7 +137,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
         /// <summary>
         /// Returns the selected item: records a return against its sale line, carries its expenses
-        /// over, restocks product and ingredients, and removes the sale line.
+        /// over, restocks product and ingredients, and removes the consumption row.
         /// </summary>
         private void btnDevolucaoClick(object sender, RoutedEventArgs e)
         {
@@ -230,7 +230,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                 (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short?) 0) ?? 0);
 
             //Apagar o item da venda de consumo
-            ContextoRalritor.ralritor_venda_item.DeleteObject(itemVendaRalritor);
+            Contexto.DeleteObject(itemEditado);
 
             //Caso o controle de insumos esteja ativo, efetua a baixa dos itens
             if (UtilizaBaixaDeInsumosIngredientes)
@@ -247,7 +247,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             }
 
             AtualizaTotaisConsumoMesaComanda();
-            // One save stores the return, the removed sale line and the stock changes together.
+            // One save stores the return and the stock changes together.
             ContextoRalritor.SaveChanges();
 
             // Reloads the grid so the returned row no longer appears.
