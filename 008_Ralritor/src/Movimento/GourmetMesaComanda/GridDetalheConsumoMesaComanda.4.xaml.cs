@@ -41,10 +41,10 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 			// The tab identifier is used when present, otherwise the table number. The whole text
 			// is kept within 120 characters.
 			string obseVenda = @"Comanda: " + (!string.IsNullOrEmpty(vendaGourmet.iden_mesa_controle) ? vendaGourmet.iden_mesa_controle : vendaGourmet.nume_mesa_controle.ToString()) + " " + vendaGourmet.obse_mesa_controle;
-			// The fallback takes the first 10 characters of the identifier, which throws if the
-			// identifier is null or shorter than 10 characters.
+			// The fallback keeps at most the first 10 characters of the identifier, or of the
+			// table number when there is no identifier.
 			if (obseVenda.Length > 120)
-				obseVenda = @"Comanda: " + vendaGourmet.iden_mesa_controle.Substring(0, 10) + " " +
+				obseVenda = @"Comanda: " + TrataString.Trunca(!string.IsNullOrEmpty(vendaGourmet.iden_mesa_controle) ? vendaGourmet.iden_mesa_controle : vendaGourmet.nume_mesa_controle.ToString(), 10) + " " +
 				            TrataString.Trunca(vendaGourmet.obse_mesa_controle, 100);
 			var venda = new ralritor_venda
 			{
@@ -80,7 +80,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 			// The table identifier replaces the consumer name when there is no customer, when the
 			// customer's short code is 11 or more, when the names differ, or when the identifier
 			// has any non-digit character.
-			if (cliente == null || cliente.nume_codigo_reduzido >= 11 || cliente.nome_razao_social != vendaGourmet.nome_consumidor || TrataString.RemoveNaoNumeros(vendaGourmet.iden_mesa_controle).Length != vendaGourmet.iden_mesa_controle.Length)
+			if (cliente == null || cliente.nume_codigo_reduzido >= 11 || cliente.nome_razao_social != vendaGourmet.nome_consumidor || TrataString.RemoveNaoNumeros(vendaGourmet.iden_mesa_controle ?? string.Empty).Length != (vendaGourmet.iden_mesa_controle ?? string.Empty).Length)
 			{
 				venda.nome_consumidor = vendaGourmet.iden_mesa_controle;
 			}
@@ -91,22 +91,19 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 				var agrupaItens = vendaGourmet.gourmet_mesa_controle_item.GroupBy(p => new { p.codi_produto, p.prec_unitario, p.valo_desconto, p.info_adicionais }).Select(p => p.First()).ToList();
 				foreach (var item in agrupaItens)
 				{
-					// This filter is looser than the grouping key: an item with null extra info
-					// joins every group of its product, price and discount, so its quantity can be
-					// summed into more than one sale item.
+					// This filter matches the grouping key, so each item is summed into exactly one
+					// sale item.
 					var consumoAgrupado = vendaGourmet.gourmet_mesa_controle_item.Where(p => p.codi_produto == item.codi_produto
 					                                                                         && p.prec_unitario == item.prec_unitario
 					                                                                         &&
-					                                                                         (item.info_adicionais == p.info_adicionais ||
-					                                                                          p.info_adicionais == null)
+					                                                                         (item.info_adicionais == p.info_adicionais)
 					                                                                         && p.valo_desconto ==
 					                                                                         item.valo_desconto).ToList();
 					var qtdeProduto = consumoAgrupado.Sum(p => p.qtde_produto);
 					var valoDesconto = consumoAgrupado.Sum(p => p.valo_desconto);
-					// The line total uses the product's registered price (prec_unitario1), not the
-					// price recorded on the table item, while valo_unitario below takes the item
-					// price. Example: 3 units at 10.00 with 2.00 of discount gives 28.00.
-					var valoVenda = (qtdeProduto * item.ralritor_produto.prec_unitario1) - valoDesconto;
+					// The line total uses the price recorded on the table item, the same as
+					// valo_unitario below. Example: 3 units at 10.00 with 2.00 of discount gives 28.00.
+					var valoVenda = (qtdeProduto * item.prec_unitario) - valoDesconto;
 					// Percentages are added, not averaged: two items with 5% each give 10%.
 					var percDesconto = consumoAgrupado.Sum(p => p.perc_desconto);
 					var itemVenda = new ralritor_venda_item
@@ -162,6 +159,9 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 			// method returns before hiding the loading image.
 			if (layoutVenda == 0)
 			{
+				var mesaTicket = View.CurrentItem as gourmet_mesa_controle;
+				if (mesaTicket != null && mesaTicket.codi_venda == null)
+					ContextoRalritor.ralritor_venda.Detach(venda);
 				espelhoButton_OnClick(null, null);
 				return;
 			}
