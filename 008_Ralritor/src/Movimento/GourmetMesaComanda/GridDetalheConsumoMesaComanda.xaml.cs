@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // When the client's reduced code is below 11, the name still equals the client's name,
             // and the tab identifier has non-digit characters, the identifier is shown as the
             // consumer name instead.
-            if (relacionamento != null && (relacionamento.nume_codigo_reduzido < 11 && relacionamento.nome_razao_social == mesaComandaAtual.nome_consumidor && TrataString.RemoveNaoNumeros(mesaComandaAtual.iden_mesa_controle).Length != mesaComandaAtual.iden_mesa_controle.Length))
+            if (relacionamento != null && (relacionamento.nume_codigo_reduzido < 11 && relacionamento.nome_razao_social == mesaComandaAtual.nome_consumidor && !string.IsNullOrEmpty(mesaComandaAtual.iden_mesa_controle) && TrataString.RemoveNaoNumeros(mesaComandaAtual.iden_mesa_controle).Length != mesaComandaAtual.iden_mesa_controle.Length))
             {
                 mesaComandaAtual.nome_consumidor = mesaComandaAtual.iden_mesa_controle;
             }
@@ -182,7 +182,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // When the note exceeds 120 characters, it is rebuilt from at most 10 identifier
             // characters and 100 note characters, so the prefix stays visible.
             if (obse_mesa_consumo_pedido.Length > 120)
-                obse_mesa_consumo_pedido = "Comanda: " + mesaComandaAtual.iden_mesa_controle.Substring(0, Math.Min(10, mesaComandaAtual.iden_mesa_controle.Length)) + " " + TrataString.Trunca(mesaComandaAtual.obse_mesa_controle, 100);
+                obse_mesa_consumo_pedido = "Comanda: " + (!string.IsNullOrEmpty(mesaComandaAtual.iden_mesa_controle) ? mesaComandaAtual.iden_mesa_controle.Substring(0, Math.Min(10, mesaComandaAtual.iden_mesa_controle.Length)) : mesaComandaAtual.nume_mesa_controle.ToString()) + " " + TrataString.Trunca(mesaComandaAtual.obse_mesa_controle, 100);
 
             vendaRalritor.obse_venda = TrataString.Trunca(obse_mesa_consumo_pedido,120);
 
