@@ -22,6 +22,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
         private string CozinhaOuBebida { get; set; }
         public string NumeroPedido;
         private List<gourmet_mesa_controle_item> ListaItensImprimir;
+        private List<gourmet_mesa_controle_item> ListaItensSomados;
 
         // Variáveis de configuração
         private string cco;
@@ -48,6 +49,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
             NumeroPedido = numeroPedido;
 
             ListaItensImprimir = new List<gourmet_mesa_controle_item>();
+            ListaItensSomados = new List<gourmet_mesa_controle_item>();
 
             // A single item is printed as given, without checking its product against the section;
             // the section filter applies only to the whole-table branch.
@@ -58,6 +60,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
 
                 foreach (var itemDoPedido in ConsumoMesaAtual.gourmet_mesa_controle_item.ToList())
                 {
+                    if (itemDoPedido.stat_pedido_impresso == true)
+                        continue;
                     if (CozinhaOuBebida == "BEBIDA" && itemDoPedido.ralritor_produto.stat_produto_bebida.EhVerdadeiro()
                         || CozinhaOuBebida == "COZINHA" && itemDoPedido.ralritor_produto.stat_produto_cozinha.EhVerdadeiro())
                     {
@@ -72,7 +76,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
                         if (itemSomarQuantidade == null)
                             ListaItensImprimir.Add(itemDoPedido);
                         else
-                            itemSomarQuantidade.qtde_produto += itemDoPedido.qtde_produto;
+                            ListaItensSomados.Add(itemDoPedido);
                     }
                 }
             }
@@ -82,9 +86,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
 
         public void ImprimePedido()
         {
-            // Uses .Value here, unlike EhVerdadeiro() in the constructor, so a null flag throws
-            // instead of counting as false.
-            if (CozinhaOuBebida == "BEBIDA" && !ListaItensImprimir.Any(p => p.ralritor_produto.stat_produto_bebida.Value))
+            // Uses EhVerdadeiro() as in the constructor, so a null flag counts as false.
+            if (CozinhaOuBebida == "BEBIDA" && !ListaItensImprimir.Any(p => p.ralritor_produto.stat_produto_bebida.EhVerdadeiro()))
             {
                 MensagemAlerta.Exibe(
                       Login.UsuarioRegistrado.nome_usuario + ", NÃO HÁ ITENS pendentes para PEDIDO DE BEBIDAS",
@@ -92,7 +95,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
                 return;
             }
 
-            if (CozinhaOuBebida == "COZINHA" && !ListaItensImprimir.Any(p => p.ralritor_produto.stat_produto_cozinha.Value))
+            if (CozinhaOuBebida == "COZINHA" && !ListaItensImprimir.Any(p => p.ralritor_produto.stat_produto_cozinha.EhVerdadeiro()))
             {
                 MensagemAlerta.Exibe(
                     Login.UsuarioRegistrado.nome_usuario + ", NÃO HÁ ITENS pendentes para PEDIDO NA COZINHA",
@@ -248,7 +251,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
                         var nomeProdutoPedido = item.ralritor_produto.nome_produto.PadRight(47, ' ');
                         // Non-fractional units drop everything after a comma, so 2,000 prints as
                         // 2; this depends on a culture whose decimal separator is a comma.
-                        var quantidadePedido = item.ralritor_produto.stat_unidade_fracionavel.EhVerdadeiro() ? item.qtde_produto.ToString() : item.qtde_produto.ToString().Split(',')[0];
+                        var quantidadeTotal = item.qtde_produto + ListaItensSomados.Where(p => p.codi_produto == item.codi_produto && p.info_adicionais == item.info_adicionais).Sum(p => p.qtde_produto);
+                        var quantidadePedido = item.ralritor_produto.stat_unidade_fracionavel.EhVerdadeiro() ? quantidadeTotal.ToString() : quantidadeTotal.ToString().Split(',')[0];
 
 
                         MP2064.FormataTX(
@@ -267,6 +271,9 @@ namespace Ralritor.Movimento.GourmetMesaComanda.Relatorios
                         item.stat_pedido_impresso = true;
 
                     }
+
+                    foreach (var itemSomado in ListaItensSomados)
+                        itemSomado.stat_pedido_impresso = true;
 
                     MP2064.FormataTX(
                         "----------------------------------------------------------------\n\n",
