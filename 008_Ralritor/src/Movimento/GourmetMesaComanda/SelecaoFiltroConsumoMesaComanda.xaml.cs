@@ -67,11 +67,11 @@ namespace Ralritor.Movimento.GourmetMesaComanda
         {
             get
             {
-                // Both ends are inclusive and compared as full date-times; DataFinal parsed from a
-                // date-only text is midnight, so records opened later that day fall outside.
+                // Both ends are inclusive and compared as full date-times; a date-only DataFinal
+                // (midnight) covers the whole of that day.
                 return p =>
                        (p as gourmet_mesa_controle).data_abertura >= DataInicial
-                       && (p as gourmet_mesa_controle).data_abertura <= DataFinal;
+                       && (p as gourmet_mesa_controle).data_abertura <= (DataFinal.TimeOfDay == TimeSpan.Zero ? DataFinal.AddDays(1).AddTicks(-1) : DataFinal);
             }
         }
 
