@@ -391,8 +391,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // Non-fractional or unflagged products show whole quantities, and fractional ones show
             // 3 decimals. The binding is replaced on each validation.
             if (!ralritor_produto.stat_unidade_fracionavel.HasValue || !ralritor_produto.stat_unidade_fracionavel.Value)
-                qtdeBind.StringFormat = "{0:n0}";
-            else qtdeBind.StringFormat = "{0:n3}";
+                qtdeBind.StringFormat = "{0:###,###,##0}";
+            else qtdeBind.StringFormat = "{0:###,###,##0.000}";
 
             quantidadeTextBox.SetBinding(TextBox.TextProperty, qtdeBind);
             return true;
