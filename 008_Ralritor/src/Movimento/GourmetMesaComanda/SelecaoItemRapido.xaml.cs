@@ -165,8 +165,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                 var binding = new Binding("qtde_produto") { NotifyOnSourceUpdated = true };
                 // Non-fractional products show whole quantities; fractional ones show three
                 // decimals.
-                if (!sp.stat_unidade_fracionavel.HasValue || !sp.stat_unidade_fracionavel.Value) binding.StringFormat = "{0:n0}";
-                else binding.StringFormat = "{0:n3}";
+                if (!sp.stat_unidade_fracionavel.HasValue || !sp.stat_unidade_fracionavel.Value) binding.StringFormat = "{0:###,###,##0}";
+                else binding.StringFormat = "{0:###,###,##0.000}";
                 quantidadeTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, binding);
                 // The product list is filled lazily the first time it is needed.
                 if (produtoComboBox.Items.Count == 0) produtoComboBox.ItemsSource = new ProdutoItem(p => "PS".Contains(p.tipo_produto), "", false, false).ListaItens;
@@ -395,7 +395,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             int codigoMesaComandaSelecionada = 0;
             int.TryParse(mesaComandaOrigemComboBox.SelectedValue.ToString(), out codigoMesaComandaSelecionada);
             gourmet_mesa_controle mesaComandaAtual = Contexto.gourmet_mesa_controle.FirstOrDefault(p => p.codi_mesa_controle == codigoMesaComandaSelecionada);
-            if (mesaComandaAtual == null)
+            if (mesaComandaAtual == null || mesaComandaAtual.stat_mesa_controle == null || !"AN".Contains(mesaComandaAtual.stat_mesa_controle))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", essa mesa NÃO ESTÁ ABERTA.", CorFundo.Laranja);
                 CarregarMesasAtivas();
@@ -455,7 +455,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                         + mesaComandaAtual.valo_couvert_total;
             // Per-person share divides the full amount by qtde_pessoas_mesa; a zero or null
             // headcount gives null.
-            mesaComandaAtual.valo_parcial = valor / mesaComandaAtual.qtde_pessoas_mesa;
+            mesaComandaAtual.valo_parcial = mesaComandaAtual.qtde_pessoas_mesa == 0 ? null : valor / mesaComandaAtual.qtde_pessoas_mesa;
             var tempValorParcelas = ContextoRalritor.ralritor_venda_parcela.Where(p => p.codi_venda == mesaComandaAtual.codi_venda).Sum(p => p.valo_parcela) ?? 0;
             var valorAReceber = valor.Value - tempValorParcelas;
             // A net amount at or below zero is stored as 0.
