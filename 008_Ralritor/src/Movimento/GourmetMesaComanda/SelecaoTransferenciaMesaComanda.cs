@@ -144,8 +144,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 					var vendaMesaOrigem = ContextoRalritor.ralritor_venda.FirstOrDefault(p => p.codi_venda == mesaOrigem.codi_venda);
 
 					// Moving the whole quantity re-parents the existing row instead of cloning it.
-					// The matching sale line moves to the destination sale as it stands, and only
-					// the origin totals are reduced, by that line's full valo_total.
+					// The matching sale line moves to the destination sale, split first if it holds
+					// more than the amount moved, and both sales' totals change by the moved value.
 					if (selecao.QuantidadeTransferir == itemTransferir.qtde_produto)
 					{
 						itemTransferir.codi_mesa_controle = MesaComandaDestino.codi_mesa_controle;
@@ -159,9 +159,24 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
 						if (itemDestino != null)
 						{
-							itemDestino.codi_venda = MesaComandaDestino.codi_venda;
+							if (itemDestino.qtde_produto > selecao.QuantidadeTransferir)
+							{
+								itemDestino.qtde_produto -= selecao.QuantidadeTransferir;
+								itemDestino.valo_total   =  Math.Round((decimal)(itemDestino.qtde_produto * itemDestino.valo_unitario), 2);
+
+								var novoItemDestino = GerenciadorObjetos.ClonarEntidade(ContextoRalritor, itemDestino, false);
+								novoItemDestino.codi_venda   = MesaComandaDestino.codi_venda;
+								novoItemDestino.qtde_produto = selecao.QuantidadeTransferir;
+								novoItemDestino.valo_total   = Math.Round((decimal)(novoItemDestino.qtde_produto * novoItemDestino.valo_unitario), 2);
+								vendaMesaDestino.ralritor_venda_item.Add(novoItemDestino);
+								itemDestino = novoItemDestino;
+							}
+							else
+								itemDestino.codi_venda = MesaComandaDestino.codi_venda;
 							vendaMesaOrigem.valo_bruto   -= itemDestino.valo_total;
 							vendaMesaOrigem.valo_liquido -= itemDestino.valo_total;
+							vendaMesaDestino.valo_bruto   += itemDestino.valo_total;
+							vendaMesaDestino.valo_liquido += itemDestino.valo_total;
 						}
 					}
 					else if (selecao.QuantidadeTransferir < itemTransferir.qtde_produto)
@@ -205,6 +220,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 							novoItemDestino.valo_total   = Math.Round((decimal)(novoItem.qtde_produto * novoItem.prec_unitario), 2);
 
 							vendaMesaDestino.ralritor_venda_item.Add(novoItemDestino);
+							vendaMesaDestino.valo_bruto   += novoItemDestino.valo_total;
+							vendaMesaDestino.valo_liquido += novoItemDestino.valo_total;
 						}
 					}
 					// An origin sale left with no lines is cancelled ("C"). The note records where
@@ -421,15 +438,17 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 					itemDestino.codi_venda = MesaComandaDestino.codi_venda;
 					vendaMesaOrigem.valo_bruto   -= Math.Round((decimal)(itemTransferir.qtde_produto * itemDestino.valo_unitario), 2);
 					vendaMesaOrigem.valo_liquido -= Math.Round((decimal)(itemTransferir.qtde_produto * itemDestino.valo_unitario), 2);
+					vendaMesaDestino.valo_bruto   += Math.Round((decimal)(itemTransferir.qtde_produto * itemDestino.valo_unitario), 2);
+					vendaMesaDestino.valo_liquido += Math.Round((decimal)(itemTransferir.qtde_produto * itemDestino.valo_unitario), 2);
 				}
 			}
 
 			// Moving everything always cancels the origin sale, whether or not every sale line
-			// found a match. Unlike the single-item path, the table's codi_venda is left
-			// unchanged.
+			// found a match. As in the single-item path, the table's codi_venda is reset to 0.
 			vendaMesaOrigem.situ_venda = "C";
 			var observacao = vendaMesaOrigem.obse_venda + " TRANSFERIDA P/ " + vendaMesaDestino.obse_venda + " às " + DateTime.Now.ToShortTimeString() + " - " + UsuarioRegistrado.nome_usuario;
 			vendaMesaOrigem.obse_venda = TrataString.Trunca(observacao, 120);
+			mesaOrigem.codi_venda = 0;
 
 			ContextoRalritor.SaveChanges();
 			Contexto.SaveChanges();
