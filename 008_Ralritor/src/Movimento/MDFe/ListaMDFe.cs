@@ -314,10 +314,13 @@ namespace Ralritor.Movimento.MDFe
                 var itemAtual = (fiscal_mdfe)ListaBaseTela.GridPesquisa.SelectedItem;
 
                 // Substring test on one concatenated string, so "GRAVADO", "EM CONTINGÊNCIA" and
-                // "TRANSMITIDO" pass silently. Any other status only shows a warning, and
-                // execution still continues to the date update and the transmission dialog.
+                // "TRANSMITIDO" pass silently. Any other status shows a warning and stops before
+                // the date update and the transmission dialog.
                 if (!"GRAVADO_EM CONTINGÊNCIA_TRANSMITIDO".Contains(itemAtual.situ_mdfe))
+                {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esse MDF-e está " + itemAtual.situ_mdfe, CorFundo.Aviso);
+                    return;
+                }
                 // no caso de emissão a data de emissão é modificada para a data atual
                 // ReSharper disable once InvertIf
                 if (!itemAtual.situ_mdfe.Equals("TRANSMITIDO"))
@@ -354,8 +357,8 @@ namespace Ralritor.Movimento.MDFe
 
                 try
                 {
-                    // Exceptions here are also swallowed. If the dialog fails, the re-dated
-                    // emission saved above remains in the database.
+                    // The dialog shows its own errors and closes itself in its constructor when a
+                    // check fails; ShowDialog then throws on the closed window, swallowed here.
                     selecaoGeracaoXml.ShowDialog();
                 }
                 catch (Exception)
