@@ -576,7 +576,7 @@ namespace Ralritor.Movimento.MDFe
 				short codigoMunicipio = 0;
 				// UF "EX" stores the unloading point as municipality -1 with "Exterior" in place
 				// of a ZIP code, and skips the ZIP check.
-				if (ufDescargaComboBox.SelectedValue.ToString() == "EX")
+				if (Convert.ToString(ufDescargaComboBox.SelectedValue) == "EX")
 				{
 					codigoMunicipio = -1;
 				}
@@ -608,7 +608,8 @@ namespace Ralritor.Movimento.MDFe
 				var achouUfDiferente = false;
 				foreach (var itemMunicipio in itemAtual.fiscal_mdfe_municipio_descarga.ToList())
 				{
-					if (itemAtual.fiscal_mdfe_municipio_carga.Any(p => p.sistema_municipio.esta_municipio != itemMunicipio.sistema_municipio.esta_municipio))
+					var ufDescarga = itemMunicipio.codi_municipio == -1 ? "EX" : itemMunicipio.sistema_municipio.esta_municipio;
+					if (itemAtual.fiscal_mdfe_municipio_carga.Any(p => p.sistema_municipio.esta_municipio != ufDescarga))
 						achouUfDiferente = true;
 				}
 
