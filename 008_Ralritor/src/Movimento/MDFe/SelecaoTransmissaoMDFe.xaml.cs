@@ -235,7 +235,12 @@ namespace Ralritor.Movimento.MDFe
             this.CertificadoSelecionado = GerenciadorCertificadoDigital.BuscaNome(Emissor.nome_certificado_digital, true);
 
             if (CertificadoSelecionado == null)
+            {
                 Resultado = "Certificado Digital não reconhecido ou não selecionado";
+                MensagemAlerta.Exibe(Resultado, CorFundo.Vermelho);
+                Close();
+                return;
+            }
 
             DateTime validadeCertificado = CertificadoSelecionado.NotAfter;
 
@@ -895,6 +900,7 @@ namespace Ralritor.Movimento.MDFe
                     if (String.IsNullOrEmpty(MDFe.prod_predominante))
                     {
                         Resultado += "ERRO: O Produto Predominante não foi informado.";
+                        oXmlGerado.Close();
                         return false;
                     }
 
@@ -920,6 +926,7 @@ namespace Ralritor.Movimento.MDFe
                         if ((TrataString.RemoveNaoNumeros(ncepCarga).Length < 8) || (TrataString.RemoveNaoNumeros(ncepDescarga ?? "").Length < 8))
                         {
                             Resultado += "ERRO: O CEP do Município do Carregamento ou Descarregamento não foi informado corretamente.";
+                            oXmlGerado.Close();
                             return false;
                         }
 
@@ -1443,7 +1450,7 @@ namespace Ralritor.Movimento.MDFe
                                 // index 2 is the time. If the order of the groups differs, the
                                 // wrong value is stored or the index does not exist.
                                 if (motivo.Contains("[nProt:"))
-                                    MDFe.encMDFe_nProt = motivo.Split('[')[1].Replace("]", "").Replace("nProt:", "").Trim();
+                                    MDFe.cancMDFe_nProt = motivo.Split('[')[1].Replace("]", "").Replace("nProt:", "").Trim();
 
                                 if (motivo.Contains("[dhRegEvento:"))
                                 {
@@ -1451,20 +1458,20 @@ namespace Ralritor.Movimento.MDFe
                                     string valor = motivo.Split('[')[2].Replace("]", "").Replace("dhRegEvento:", "").Trim();
 
                                     if (DateTime.TryParse(valor, out data))
-                                        MDFe.encMDFe_dhEnc = data;
+                                        MDFe.cancMDFe_dhCanc = data;
                                 }
 
                             }
 
-                            Resultado += "\n\n\nO MDF-e nº " + MDFe.ide_nMDF + " Série " + MDFe.ide_serie + " JÁ FOI CANCELADO em " + MDFe.encMDFe_dhEnc.ToString();
+                            Resultado += "\n\n\nO MDF-e nº " + MDFe.ide_nMDF + " Série " + MDFe.ide_serie + " JÁ FOI CANCELADO em " + MDFe.cancMDFe_dhCanc.ToString();
                         }
                         else
                         {
-                            MDFe.encMDFe_nProt = mdfeRecepcaoEvento.Result.InfEvento.NProt;
+                            MDFe.cancMDFe_nProt = mdfeRecepcaoEvento.Result.InfEvento.NProt;
 
                             DateTime data;
                             if (DateTime.TryParse(mdfeRecepcaoEvento.Result.InfEvento.NProt, out data))
-                                MDFe.encMDFe_dhEnc = data;
+                                MDFe.cancMDFe_dhCanc = data;
 
                             // Resultado is replaced by exactly "Sucesso", so the completion
                             // handler shows the green confirmation and no error.
