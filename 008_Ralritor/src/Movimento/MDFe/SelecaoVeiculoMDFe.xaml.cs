@@ -338,7 +338,7 @@ namespace Ralritor.Movimento.MDFe
             if (itemNesteContexto.codi_mdfe != null)
                 Contexto.fiscal_mdfe_condutor.DeleteObject(itemNesteContexto);
             else
-                condutorMotoristaMDFeDataGrid.Items.Remove(itemNesteContexto);
+                Mdfe.fiscal_mdfe_condutor.Remove(itemNesteContexto);
         }
     }
 }
