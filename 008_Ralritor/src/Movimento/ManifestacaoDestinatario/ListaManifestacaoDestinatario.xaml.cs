@@ -619,11 +619,10 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
                     {
                         if (xmlDocument.GetElementsByTagName("IPI").Count > 0)
                         {
-                            // Tax groups are matched to products by position. The nth IPI, ICMS,
-                            // PIS or COFINS element is assumed to belong to the nth product. If an
-                            // item has no IPI group, every later item gets the wrong group, or an
-                            // index error that is caught.
-                            foreach (XmlNode drTrib in xmlDocument.GetElementsByTagName("IPI")[item].FirstChild.ChildNodes)
+                            // The IPI group is read from the product's own det element, so an
+                            // item without one gets no IPI. ICMS, PIS and COFINS are matched to
+                            // products by position.
+                            foreach (XmlNode drTrib in ((XmlElement)xmlDocument.GetElementsByTagName("prod")[item].ParentNode).GetElementsByTagName("IPI")[0].FirstChild.ChildNodes)
                             {
                                 if (drTrib.Name == "pIPI")
                                 {
@@ -782,7 +781,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
                     {
                         // LastChild is used because the IPI group holds control fields first and
                         // the taxed sub-group (IPITrib or IPINT) last.
-                        foreach (XmlNode drTrib in xmlDocument.GetElementsByTagName("IPI")[item].LastChild.ChildNodes)
+                        foreach (XmlNode drTrib in ((XmlElement)xmlDocument.GetElementsByTagName("prod")[item].ParentNode).GetElementsByTagName("IPI")[0].LastChild.ChildNodes)
                         {
                             if (drTrib.Name == "vBC")
                             {
@@ -1129,13 +1128,15 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             // the join.
             var valoresDaBusca = nota.chav_nfe + "_" + TrataString.RemoveAcentos(nota.nome_razao_social_emitente);
 
-            // Combo index 0 adds the download date and index 1 adds the emission date, following
-            // the order in which AdicionaParametroPesquisa was called. The other indexes search
-            // only the key and the name. A null date on these indexes throws.
+            // Combo index 0 adds the emission date, index 1 the invoice number and index 3 the
+            // download date, following the order in which AdicionaParametroPesquisa was called.
+            // The other index searches only the key and the name. A null date on these indexes throws.
             if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 0)
-                valoresDaBusca += nota.data_inclusao.Value.ToShortDateString();
-            else if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 1)
                 valoresDaBusca += nota.data_emissao.Value.ToShortDateString();
+            else if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 1)
+                valoresDaBusca += nota.nume_nfe;
+            else if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 3)
+                valoresDaBusca += nota.data_inclusao.Value.ToShortDateString();
 
             return valoresDaBusca.Contains(textoPesquisaSemAcentos);
         }
