@@ -395,13 +395,15 @@ namespace Ralritor.Movimento.MapaBomba
                     // On a reset the new value counts as litres sold from zero. For example, a
                     // previous reading of 99,900 and a new reading of 120 give 120 L.
                     itemAtual.qtde_leitura_anterior = 0;
-                    itemAtual.qtde_saida_litros = novoValorCelula;
+                    itemAtual.qtde_saida_litros = itemAtual.qtde_leitura_atual;
+                    if (header == "Leitura Anterior") textBoxCelula.Text = "0";
                 }
                 else
                 {
                     itemAtual.qtde_saida_litros = saidaLitrosAnterior;
                     itemAtual.qtde_leitura_atual = leituraAtualAnterior;
                     itemAtual.qtde_leitura_anterior = leituraAnteriorAnterior;
+                    textBoxCelula.Text = Convert.ToString(header == "Leitura Atual" ? leituraAtualAnterior : leituraAnteriorAnterior);
                     return;
                 }
             }
