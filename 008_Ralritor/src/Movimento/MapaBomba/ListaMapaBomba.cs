@@ -178,7 +178,7 @@ namespace Ralritor.Movimento.MapaBomba
             if (ralritorMapaBomba.data_mapa_bomba.HasValue)
                 campos += "_" + ralritorMapaBomba.data_mapa_bomba.Value.ToShortDateString();
 
-            return campos.Contains(textoPesquisa);
+            return TrataString.RemoveAcentos(campos).ToUpper().Contains(textoPesquisa.ToUpper());
         }
     }
 }
