@@ -96,9 +96,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     itemNf.perc_reducao_bc_icms = 0;
                     itemNf.perc_aliq_icms = 0;
 
-                    // The ST base starts from the gross total without subtracting the discount,
-                    // unlike the CST 10/15 cases, and is zeroed when there is no ST rate.
-                    itemNf.valo_bc_icms_st = itemNf.valo_total;
+                    // The ST base starts from the net total, as in the CST 10/15 cases, and is
+                    // zeroed when there is no ST rate.
+                    itemNf.valo_bc_icms_st = itemNf.valo_total - (itemNf.valo_desconto ?? 0);
                     itemNf.valo_bc_icms_st = (itemNf.perc_aliq_icms_st == 0 ? 0 : itemNf.valo_bc_icms_st);
                     break;
 
@@ -231,7 +231,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // ST is the ST base times the ST rate minus the item's own ICMS, floored at zero. With
             // ST base 126.00 at 18% and own ICMS 12.00, ST is 22.68 - 12.00 = 10.68. When a rate
             // is null the cast of the null result throws.
-            var vIcmsSt = Math.Round((decimal)((itemNf.valo_bc_icms_st * (itemNf.perc_aliq_icms_st / 100)) - itemNf.valo_icms), 2);
+            var vIcmsSt = Math.Round((decimal)(((itemNf.valo_bc_icms_st ?? 0) * (itemNf.perc_aliq_icms_st / 100)) - itemNf.valo_icms), 2);
             itemNf.valo_icms_st = (vIcmsSt > 0 ? vIcmsSt : 0);
 
             // PIS/COFINS
@@ -243,9 +243,9 @@ namespace Ralritor.Movimento.NotaFiscal
             itemNf.valo_bc_cofins = (itemNf.perc_aliq_cofins > 0 ?
                 (itemNf.valo_total - itemNf.valo_desconto) - (Titanium.Login.EmpresaRegistrada.codi_regime_tributario == "3" && entradaPropriaTerceirosSaida != "T" && Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_ABATER_ICMS_NORMAL_DA_BASE_DE_CALCULO_DO_PIS_E_COFINS_SN) == "S" ? itemNf.valo_icms : 0) : 0);
 
-            // When a base or a rate is null, .Value throws.
-            itemNf.valo_pis = Math.Round((itemNf.valo_bc_pis * itemNf.perc_aliq_pis / 100).Value, 2);
-            itemNf.valo_cofins = Math.Round((itemNf.valo_bc_cofins * itemNf.perc_aliq_cofins / 100).Value, 2);
+            // When a base or a rate is null, the value is zero.
+            itemNf.valo_pis = Math.Round((itemNf.valo_bc_pis * itemNf.perc_aliq_pis / 100) ?? 0, 2);
+            itemNf.valo_cofins = Math.Round((itemNf.valo_bc_cofins * itemNf.perc_aliq_cofins / 100) ?? 0, 2);
         }
     }
 }
