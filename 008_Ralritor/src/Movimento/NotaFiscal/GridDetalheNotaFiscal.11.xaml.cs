@@ -91,10 +91,11 @@ namespace Ralritor.Movimento.NotaFiscal
                                 relacionamento.codi_municipio = notaFiscal.ide_emit_codi_municipio;
 
                                 Contexto.geral_relacionamento.AddObject(relacionamento);
+                                Contexto.SaveChanges();
                             }
 
-                            // The key of a newly created supplier is read before any save of
-                            // Contexto, so it holds whatever value the new object starts with.
+                            // The key of a newly created supplier is read after Contexto is
+                            // saved, so it holds the key assigned on insert.
                             entrada_peca.codi_relacionamento = relacionamento.codi_relacionamento;
                         }
 
