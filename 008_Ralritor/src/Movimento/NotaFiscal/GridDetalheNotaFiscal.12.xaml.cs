@@ -23,7 +23,7 @@ namespace Ralritor.Movimento.NotaFiscal
     {
         /// <summary>
         /// Posts one stock entry for the given invoice in the Frota database. Only one SaveChanges
-        /// is done, at the end of the method.
+        /// is done on the Frota database, at the end of the method.
         /// </summary>
         public static void LancaEntradaDefensivoFertilizante(fiscal_nfe notaFiscal)
         {
@@ -67,10 +67,10 @@ namespace Ralritor.Movimento.NotaFiscal
                                 esta_civil = "N",
                                 codi_municipio = notaFiscal.ide_emit_codi_municipio
                             };
-                            // The new record is only added to Contexto. Nothing here saves that
-                            // context, so its codi_relacionamento can still be the default when
-                            // read below.
+                            // The new record is added to Contexto and saved at once, so its
+                            // codi_relacionamento is set when read below.
                             Contexto.geral_relacionamento.AddObject(relacionamentoNota);
+                            Contexto.SaveChanges();
                         }
                         // This key is read from Contexto, while the entry is saved through
                         // contextoFrota.
@@ -95,11 +95,11 @@ namespace Ralritor.Movimento.NotaFiscal
                         decimal temp = total;
                         // Frete is shared out by the item's share of the product total. Example:
                         // item 30.00 of product 120.00 with frete 12.00 adds 3.00. A zero product
-                        // total with any item makes this divide by zero.
-                        temp = temp + ((total / entradaDefensivoFertilizante.valo_total_produto) * entradaDefensivoFertilizante.valo_total_frete ?? 0);
+                        // total shares out nothing.
+                        temp = temp + (entradaDefensivoFertilizante.valo_total_produto == 0 ? 0 : ((total / entradaDefensivoFertilizante.valo_total_produto) * entradaDefensivoFertilizante.valo_total_frete ?? 0));
                         // Desconto is shared out the same way. Example: item 30.00 of 120.00 with
                         // desconto 8.00 takes off 2.00, so the item total is 31.00.
-                        temp = temp - ((total / entradaDefensivoFertilizante.valo_total_produto) * entradaDefensivoFertilizante.valo_total_desconto ?? 0);
+                        temp = temp - (entradaDefensivoFertilizante.valo_total_produto == 0 ? 0 : ((total / entradaDefensivoFertilizante.valo_total_produto) * entradaDefensivoFertilizante.valo_total_desconto ?? 0));
                         // Rounding is per item, so the item totals can differ from valo_liquido by
                         // a few cents.
                         temp = Math.Round(temp, 2);
@@ -126,8 +126,8 @@ namespace Ralritor.Movimento.NotaFiscal
                             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Defensivo/Fertilizante " + fiscalNfeItem.nume_codigo_barras_produto +
                                                  " não está Cadastrado e nem Associado a nenhum Defensivo/Fertilizante cadastrado. Não será possível gerar a Entrada no Estoque.",
                                                  CorFundo.Vermelho);
-                            // Leaves before SaveChanges, so nothing is saved for this invoice, not
-                            // even the items already handled or a supplier created above.
+                            // Leaves before SaveChanges, so no entry is saved for this invoice, not
+                            // even the items already handled.
                             return;
                         }
                         entradaDefensivoFertilizante.frota_entrada_defensivo_fertilizante_item.Add(entradaDefensivoFertilizanteItem);
@@ -145,8 +145,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a ENTRADA DE DEFENSIVO/FERTILIZANTE nº " + entradaDefensivoFertilizante.codi_entrada_defensivo_fertilizante + " foi GRAVADA com sucesso.",
                                          CorFundo.Verde);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível gerar a Entrada no Estoque: " + ex.Message, CorFundo.Vermelho);
                 }
             }
         }
