@@ -16,7 +16,7 @@ namespace Ralritor.Movimento.NotaFiscal
             var notaFiscalAtual = View.CurrentItem as fiscal_nfe;
             // Only an authorized invoice with a full 44-character access key can be manifested;
             // shorter keys return silently.
-            if ((notaFiscalAtual.protNFe_infProt_chNFe.Length < 44)) return;
+            if (string.IsNullOrEmpty(notaFiscalAtual.protNFe_infProt_chNFe) || (notaFiscalAtual.protNFe_infProt_chNFe.Length < 44)) return;
             var selecao = new SelecaoTransmissaoNFe(notaFiscalAtual, Contexto, AcaoNfe.MANIFESTACAODFE, null, 0, 0, null, true, TipoManifestacaoNFe.Confirmacao, null)
                           {
                 Owner = Window.GetWindow(this)
@@ -66,7 +66,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 }
                 else MensagemAlerta.Exibe(selecao.Resultado, CorFundo.Vermelho, 0);
             }
-            catch (Exception) { }
+            // A dialog that closed itself in its constructor has shown its own error, and ShowDialog
+            // then throws; only errors after a successful confirmation are shown here.
+            catch (Exception ex) { if (selecao.Resultado == "Sucesso" || selecao.Resultado.Contains("Duplicidade de evento")) MensagemAlerta.Exibe(ex.Message, CorFundo.Vermelho, 0); }
         }
 
         private void localEntregaButton_OnClick(object sender, RoutedEventArgs e)
