@@ -49,7 +49,7 @@ namespace Ralritor.Movimento.NotaFiscal
             Item.total_ICMSTot_vSeg = 0;
 
             Item.ide_tpAmb = "1";
-            Item.ide_tpImp = Item.ide_mod == "55" ? "1" : "4";
+            Item.ide_tpImp = ListaNotasFiscais.ModeloNotaFiscal == "55" ? "1" : "4";
             Item.tipo_nfe_origem = "M";
             // Only the text before the first 'd' of the version is kept. For example, "Versão
             // 4.2d1" becomes "v4.2". The whole string is cut to 20 characters.
