@@ -379,7 +379,8 @@ namespace Ralritor.Movimento.NotaFiscal
                     // The item's loaded CFOP is used first, and the lookup by code runs only when
                     // none is loaded.
                     var cfopDoItem = itemMercadoria.fiscal_cfop ?? Contexto.fiscal_cfop.FirstOrDefault(p => p.codi_cfop == itemMercadoria.codi_cfop);
-                    if (!string.IsNullOrEmpty(cfopDoItem.cfop_estadual)) cfopParaTestar = cfopDoItem.cfop_estadual.Substring(1, 3);
+                    if (cfopDoItem == null) { }
+                    else if (!string.IsNullOrEmpty(cfopDoItem.cfop_estadual)) cfopParaTestar = cfopDoItem.cfop_estadual.Substring(1, 3);
                     else if (!string.IsNullOrEmpty(cfopDoItem.cfop_interestadual)) cfopParaTestar = cfopDoItem.cfop_interestadual.Substring(1, 3);
                     else if (!string.IsNullOrEmpty(cfopDoItem.cfop_internacional)) cfopParaTestar = cfopDoItem.cfop_internacional.Substring(1, 3);
 
