@@ -288,6 +288,7 @@ namespace Ralritor.Movimento.NotaFiscal
             }
 
             var item = itensNotaFiscalDataGrid.SelectedItem as fiscal_nfe_item;
+            if (item == null) return;
             // The selected item is removed, the totals are recomputed, and then the parent saves,
             // so the stored totals match the remaining items.
             Contexto.fiscal_nfe_item.DeleteObject(item);
