@@ -176,6 +176,8 @@ namespace Ralritor.Movimento.NotaFiscal
 
                 // When the dialog closes with a result asking to search the previous month or to
                 // transmit again, the whole check-and-transmit sequence runs again.
+                var transmissaoReiniciada = false;
+
                 selecaoGeracaoXml.Closed += delegate
                 {
                     try
@@ -188,6 +190,7 @@ namespace Ralritor.Movimento.NotaFiscal
                         (selecaoGeracaoXml.Resultado.Contains("Vou tentar localizá-la no Mês Anterior.") ||
                          selecaoGeracaoXml.Resultado.Contains("transmitir novamente")))
                     {
+                        transmissaoReiniciada = true;
                         transmitirButton_OnClick(null, null);                        
                     }
                 };
@@ -198,9 +201,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 }
                 catch (Exception){}
 
-                // The same result is checked again after ShowDialog returns, so a retry can also
-                // start from here.
-                if (selecaoGeracaoXml.Resultado != null &&
+                // The same result is checked again after ShowDialog returns, so a retry starts
+                // from here only when the Closed handler has not already started one.
+                if (!transmissaoReiniciada && selecaoGeracaoXml.Resultado != null &&
                     (selecaoGeracaoXml.Resultado.Contains("Vou tentar localizá-la no Mês Anterior.") ||
                      selecaoGeracaoXml.Resultado.Contains("transmitir novamente")))
                     transmitirButton_OnClick(null, null);
