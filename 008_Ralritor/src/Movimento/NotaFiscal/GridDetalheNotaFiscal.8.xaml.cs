@@ -129,7 +129,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             var itemAtual = View.CurrentItem as fiscal_nfe;
             var selecaoDocReferenciado = new SelecaoDocReferenciado(itemAtual, Contexto) {Owner = Window.GetWindow(this)};
             selecaoDocReferenciado.Closed += (o, args) => {
-                var origem = new DataGridRow().TryFindParent<DataGrid>();
+                var origem = selecaoDocReferenciado.documentosDataGrid;
                 if (origem == null) return;
                 origem.CommitEdit(DataGridEditingUnit.Row, true);
                 var view = CollectionViewSource.GetDefaultView(origem.ItemsSource) as BindingListCollectionView;
