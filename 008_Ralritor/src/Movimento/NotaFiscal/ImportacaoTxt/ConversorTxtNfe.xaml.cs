@@ -852,9 +852,10 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoTxt
                 // The local context is disposed on every path, including the early returns inside
                 // the loop.
                 if (Contexto != null) Contexto.Dispose();
+                TemporizadorDeLeitura.Start();
             }
 
-            // The timer is only restarted here when the pass finishes without an early return.
+            // The timer is also restarted here when the pass finishes without an early return.
             TemporizadorDeLeitura.Start();
         }
 
