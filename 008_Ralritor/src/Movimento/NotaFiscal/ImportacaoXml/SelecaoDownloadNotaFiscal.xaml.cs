@@ -338,8 +338,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             downloadButton.Opacity = string.IsNullOrEmpty(chaveAcessoTextBox.Text) ? 1 : .3;
 
             // Hidden rather than collapsed so the layout does not shift. This also shows the NSU
-            // checkbox again when the box is empty, including for logins other than SUPORTE.
-            zerarUltNSU_CheckBox.Visibility = string.IsNullOrEmpty(chaveAcessoTextBox.Text) ? Visibility.Visible : Visibility.Hidden;
+            // checkbox again when the box is empty, only for the SUPORTE login.
+            zerarUltNSU_CheckBox.Visibility = Login.UsuarioRegistrado.logi_usuario != "SUPORTE" ? Visibility.Collapsed :
+                (string.IsNullOrEmpty(chaveAcessoTextBox.Text) ? Visibility.Visible : Visibility.Hidden);
         }
 
         private void selecionaButton_OnClick(object sender, RoutedEventArgs e)
@@ -370,7 +371,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             // The chosen file is copied under the standard "-procNFe.xml" name in DownloadNFeDest,
             // overwriting any file already there, so that confirmarButton_OnClick finds it locally
             // and skips the download.
-            if (!GerenciadorArquivos.CopiarArquivo(oFileDialog.FileName, ArquivoXmlNfe, true))
+            if (!string.Equals(Path.GetFullPath(oFileDialog.FileName), Path.GetFullPath(ArquivoXmlNfe), StringComparison.OrdinalIgnoreCase) &&
+                !GerenciadorArquivos.CopiarArquivo(oFileDialog.FileName, ArquivoXmlNfe, true))
             {
                 MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, Falha ao copiar \n{oFileDialog.FileName} para \n{ArquivoXmlNfe}", CorFundo.Padrao);
                 return;
