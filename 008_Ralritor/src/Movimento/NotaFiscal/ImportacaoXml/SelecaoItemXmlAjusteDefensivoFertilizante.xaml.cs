@@ -288,8 +288,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 DefensivoFertilizanteCadastrar = new frota_defensivo_fertilizante();
                 DefensivoFertilizanteCadastrar.apli_defensivo_fertilizante = "NFE";
                 DefensivoFertilizanteCadastrar.nome_defensivo_fertilizante = FiscalNfeItem.nome_produto;
-                // long.Parse throws when the invoice barcode is empty or not numeric.
-                DefensivoFertilizanteCadastrar.codi_barras = long.Parse(FiscalNfeItem.nume_codigo_barras_produto);
+                // A barcode that does not parse becomes 0.
+                long.TryParse(FiscalNfeItem.nume_codigo_barras_produto, out var codigoBarras);
+                DefensivoFertilizanteCadastrar.codi_barras = codigoBarras;
                 DefensivoFertilizanteCadastrar.codi_unidade_medida = FiscalNfeItem.codi_unidade_medida;
                 // Starting cost is the invoice unit value per contained unit, e.g. 150.00 per box
                 // of 12 gives 12.5000.
@@ -346,9 +347,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             if (defensivoSelecionadoLista == null) return;
             DefensivoFertilizanteAtual = ContextoFrota.frota_defensivo_fertilizante.FirstOrDefault(p => p.codi_defensivo_fertilizante == defensivoSelecionadoLista.codi_defensivo_fertilizante);
             if (DefensivoFertilizanteAtual == null) return;
-            // Picking a product whose barcode already equals the invoice barcode stops here
-            // without linking the line or saving an association.
-            if (FiscalNfeItem.nume_codigo_barras_produto == DefensivoFertilizanteAtual.codi_barras.ToString()) return;
+            // Picking a product whose barcode already equals the invoice barcode links the line
+            // without saving an association.
+            var mesmoCodigoBarras = FiscalNfeItem.nume_codigo_barras_produto == DefensivoFertilizanteAtual.codi_barras.ToString();
 
             FiscalNfeItem.codi_defensivo_fertilizante = DefensivoFertilizanteAtual.codi_defensivo_fertilizante;
             FiscalNfeItem.codi_unidade_medida = DefensivoFertilizanteAtual.codi_unidade_medida;
@@ -379,8 +380,11 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             // selection screen.
             SelecaoXmlAjusteDefensivoFertilizante.UltimoCodBarrasAssociado = defensivoSelecionadoLista.codi_barras;
 
-            ContextoFrota.frota_associacao_defensivo.AddObject(assocDefensivoFertilizante);
-            ContextoFrota.SaveChanges();
+            if (!mesmoCodigoBarras)
+            {
+                ContextoFrota.frota_associacao_defensivo.AddObject(assocDefensivoFertilizante);
+                ContextoFrota.SaveChanges();
+            }
 
             quantidadePorUnNfeTextBox_TextChanged(null, null);
 
@@ -403,9 +407,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
         private void desassociarProdutoButton_Click(object sender, RoutedEventArgs e)
         {
-            // Removes only the first association for this product, then unlinks the line by
-            // setting its code to 0.
-            var busca = ContextoFrota.frota_associacao_defensivo.FirstOrDefault(p => p.codi_defensivo_fertilizante == FiscalNfeItem.codi_defensivo_fertilizante);
+            // Removes only the first association for this product and invoice barcode, then
+            // unlinks the line by setting its code to 0.
+            var busca = ContextoFrota.frota_associacao_defensivo.FirstOrDefault(p => p.codi_defensivo_fertilizante == FiscalNfeItem.codi_defensivo_fertilizante && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
             if (busca != null)
             {
                 ContextoFrota.frota_associacao_defensivo.DeleteObject(busca);
@@ -462,18 +466,17 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             this.NovoPrecoCompra = Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4);
 
             // When the note has a product total, other expenses and insurance are added and
-            // discount subtracted in proportion to the item value, e.g. item 150.00, other 50.00
-            // on a 1,000.00 total adds 7.5000. Each share uses the whole invoice unit value, not
-            // the per-unit value.
+            // discount subtracted in proportion to the item value, e.g. item 150.00 per box of 12,
+            // other 50.00 on a 1,000.00 total adds 0.6250. Each share uses the per-unit value.
             if (FiscalNfe.total_ICMSTot_vProd > 0)
             {
-                this.NovoPrecoCompra = NovoPrecoCompra + Math.Round(((FiscalNfeItem.valo_unitario ?? 0) *
+                this.NovoPrecoCompra = NovoPrecoCompra + Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf *
                     (FiscalNfe.total_ICMSTot_vOutro / FiscalNfe.total_ICMSTot_vProd)).Value, 4);
 
-                this.NovoPrecoCompra = NovoPrecoCompra + Math.Round(((FiscalNfeItem.valo_unitario ?? 0) *
+                this.NovoPrecoCompra = NovoPrecoCompra + Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf *
                     (FiscalNfe.total_ICMSTot_vSeg / FiscalNfe.total_ICMSTot_vProd)).Value, 4);
 
-                this.NovoPrecoCompra = NovoPrecoCompra - Math.Round(((FiscalNfeItem.valo_unitario ?? 0) *
+                this.NovoPrecoCompra = NovoPrecoCompra - Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf *
                     (FiscalNfe.total_ICMSTot_vDesc / FiscalNfe.total_ICMSTot_vProd)).Value, 4);
             }
 
