@@ -126,9 +126,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             // selection.
             FiscalNfeItem.codi_unidade_medida = pecaReposicao.codi_unidade_medida;
 
-            // Only the first link row for this part is updated. If there is no link row, the
+            // Only the link row for this part and invoice barcode is updated. If there is no link row, the
             // quantity per package is not stored here.
-            var associacao = ContextoFrota.frota_associacao_peca.FirstOrDefault(p => p.codi_peca == FiscalNfeItem.codi_peca_reposicao);
+            var associacao = ContextoFrota.frota_associacao_peca.FirstOrDefault(p => p.codi_peca == FiscalNfeItem.codi_peca_reposicao && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
             if (associacao != null)
             {
                 associacao.qtde_por_unidade_nf = FiscalNfeItem.qtde_por_unidade_nf;
@@ -246,8 +246,10 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 PecaCadastrar = new frota_peca_reposicao();
                 PecaCadastrar.apli_peca_reposicao = "NFE";
                 PecaCadastrar.nome_peca_reposicao = FiscalNfeItem.nome_produto;
-                // long.Parse throws if the invoice barcode is empty or not numeric.
-                PecaCadastrar.codi_barras = long.Parse(FiscalNfeItem.nume_codigo_barras_produto);
+                // An empty or non-numeric invoice barcode becomes 0.
+                long codigoBarras;
+                long.TryParse(FiscalNfeItem.nume_codigo_barras_produto, out codigoBarras);
+                PecaCadastrar.codi_barras = codigoBarras;
                 PecaCadastrar.codi_unidade_medida = FiscalNfeItem.codi_unidade_medida;
                 PecaCadastrar.cust_medio_atual = Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4);
             }
@@ -293,8 +295,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             PecaAtual = ContextoFrota.frota_peca_reposicao.FirstOrDefault(p => p.codi_peca_reposicao == pecaSelecionadaLista.codi_peca_reposicao);
             if (PecaAtual == null) return;
 
-            // If the chosen part already has the invoice barcode, nothing is linked or saved.
-            if (FiscalNfeItem.nume_codigo_barras_produto == PecaAtual.codi_barras.ToString()) return;
+            // If the chosen part already has the invoice barcode, no link row is saved.
+            var mesmoCodigoBarras = FiscalNfeItem.nume_codigo_barras_produto == PecaAtual.codi_barras.ToString();
             
             FiscalNfeItem.codi_peca_reposicao = PecaAtual.codi_peca_reposicao;
             FiscalNfeItem.codi_unidade_medida = PecaAtual.codi_unidade_medida;
@@ -304,14 +306,17 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             unidadeEntradaLabel.Content = PecaAtual.geral_unidade_medida.unid_medida;
             nomePecaCadastradaLabel.Visibility = codigoBarrasCadastradoLabel.Visibility = desassociarProdutoButton.Visibility = atualizarCustoEVendaButton.Visibility = Visibility.Visible;
             cadastrarPecaButton.Visibility = associarProdutoButton.Visibility = Visibility.Collapsed;
-            // A new link row is written immediately on selection, before confirmation. Cancelling
-            // the dialog does not remove it.
+            // A new link row is written immediately on selection, before confirmation, unless the
+            // part already has the invoice barcode. Cancelling the dialog does not remove it.
             var associacao = new frota_associacao_peca { codi_peca = pecaSelecionadaLista.codi_peca_reposicao, nume_codigo_barras = FiscalNfeItem.nume_codigo_barras_produto, nome_produto_nf = FiscalNfeItem.nome_produto, qtde_por_unidade_nf = FiscalNfeItem.qtde_por_unidade_nf };
             unidadeMedidaUnitariaComboBox.SelectedValue = PecaAtual.codi_unidade_medida;
             unidadeMedidaUnitariaComboBox.defineEditavel(false);
             SelecaoXmlAjustePecaReposicao.UltimoCodBarrasAssociado = pecaSelecionadaLista.codi_barras;
-            ContextoFrota.frota_associacao_peca.AddObject(associacao);
-            ContextoFrota.SaveChanges();
+            if (!mesmoCodigoBarras)
+            {
+                ContextoFrota.frota_associacao_peca.AddObject(associacao);
+                ContextoFrota.SaveChanges();
+            }
             quantidadePorUnNfeTextBox_TextChanged(null, null);
             GerenciadorMemoria.LimpaLixo();
         }
@@ -331,7 +336,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
         private void desassociarProdutoButton_Click(object sender, RoutedEventArgs e)
         {
-            var associacao = ContextoFrota.frota_associacao_peca.FirstOrDefault(p => p.codi_peca == FiscalNfeItem.codi_peca_reposicao);
+            var associacao = ContextoFrota.frota_associacao_peca.FirstOrDefault(p => p.codi_peca == FiscalNfeItem.codi_peca_reposicao && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
 
             if (associacao != null)
             {
@@ -351,8 +356,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
             if (peca == null)
             {
-                // The draft cost here is the raw invoice price, not divided per unit.
-                PecaCadastrar = new frota_peca_reposicao { nume_paralelo = "NFE", codi_barras = codigoBarras, nome_peca_reposicao = FiscalNfeItem.nome_produto, codi_unidade_medida = FiscalNfeItem.codi_unidade_medida, cust_medio_atual = FiscalNfeItem.valo_unitario ?? 0 };
+                // The draft cost is the invoice price divided per unit when the quantity per package is known.
+                PecaCadastrar = new frota_peca_reposicao { nume_paralelo = "NFE", codi_barras = codigoBarras, nome_peca_reposicao = FiscalNfeItem.nome_produto, codi_unidade_medida = FiscalNfeItem.codi_unidade_medida, cust_medio_atual = (FiscalNfeItem.qtde_por_unidade_nf ?? 0) > 0 ? Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4) : FiscalNfeItem.valo_unitario ?? 0 };
                 cadastrarPecaButton.Visibility = Visibility.Visible;
             }
 
@@ -379,14 +384,13 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             if (FiscalNfe.total_ICMSTot_vProd > 0)
             {
                 // Adds this item's share of the invoice's other charges, prorated by the item's
-                // unit value over total products. Math.Round with no digits rounds to a whole
-                // number, so shares below 0.5 become 0. Example: value 10, vOutro 50, vProd 1000
-                // gives 10 * 0.05 = 0.5, which rounds to 0 under banker's rounding.
-                NovoPrecoCompra += Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vOutro / FiscalNfe.total_ICMSTot_vProd)).Value);
-                NovoPrecoCompra += Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vSeg / FiscalNfe.total_ICMSTot_vProd)).Value);
+                // unit value over total products and split across the units in each package,
+                // rounded to 4 places.
+                NovoPrecoCompra += Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vOutro / FiscalNfe.total_ICMSTot_vProd) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4);
+                NovoPrecoCompra += Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vSeg / FiscalNfe.total_ICMSTot_vProd) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4);
                 // The discount share is subtracted, so the resulting cost can fall below the
                 // per-unit base when discounts are large.
-                NovoPrecoCompra -= Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vDesc / FiscalNfe.total_ICMSTot_vProd)).Value);
+                NovoPrecoCompra -= Math.Round(((FiscalNfeItem.valo_unitario ?? 0) * (FiscalNfe.total_ICMSTot_vDesc / FiscalNfe.total_ICMSTot_vProd) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4);
             }
 
             // Hiding the button panel also turns off F7, Insert and F8, because the key handler
