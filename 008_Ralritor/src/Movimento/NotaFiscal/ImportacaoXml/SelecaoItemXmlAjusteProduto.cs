@@ -70,6 +70,12 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             FiscalNfeItem.valo_unitario = fiscalNfeItem.valo_unitario;
             FiscalNfeItem.prec_unitario_venda = fiscalNfeItem.prec_unitario_venda;
             FiscalNfeItem.codi_ncm = fiscalNfeItem.codi_ncm;
+            FiscalNfeItem.codi_combinacao_tributaria = fiscalNfeItem.codi_combinacao_tributaria;
+            FiscalNfeItem.codi_natureza_receita_pis_cofins = fiscalNfeItem.codi_natureza_receita_pis_cofins;
+            FiscalNfeItem.perc_aliq_ipi = fiscalNfeItem.perc_aliq_ipi;
+            FiscalNfeItem.valo_frete = fiscalNfeItem.valo_frete;
+            FiscalNfeItem.perc_aliq_icms = fiscalNfeItem.perc_aliq_icms;
+            FiscalNfeItem.perc_aliq_icms_st = fiscalNfeItem.perc_aliq_icms_st;
 
             ProdutoAtual = FiscalNfeItem.ralritor_produto;
         }
@@ -374,7 +380,9 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 ProdutoCadastrar = new ralritor_produto();
                 ProdutoCadastrar.tipo_produto = "N";
                 ProdutoCadastrar.nome_produto = FiscalNfeItem.nome_produto;
-                ProdutoCadastrar.codi_barras = Int64.Parse(FiscalNfeItem.nume_codigo_barras_produto);
+                long codBarras;
+                Int64.TryParse(FiscalNfeItem.nume_codigo_barras_produto, out codBarras);
+                ProdutoCadastrar.codi_barras = codBarras;
                 ProdutoCadastrar.codi_combinacao_tributaria = FiscalNfeItem.codi_combinacao_tributaria;
                 ProdutoCadastrar.codi_unidade_medida_nfe = ProdutoCadastrar.codi_unidade_medida_unitaria = ProdutoCadastrar.codi_unidade_medida_embalagem = FiscalNfeItem.codi_unidade_medida;
                 ProdutoCadastrar.codi_natureza_receita_pis_cofins = FiscalNfeItem.codi_natureza_receita_pis_cofins;
@@ -534,12 +542,6 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 ContextoProduto.SaveChanges();
             }
 
-            FiscalNfeItem.codi_produto = null;
-            FiscalNfeItem.nume_codigo_barras_produto = null;
-            FiscalNfeItem.nome_produto = null;
-            FiscalNfeItem.ralritor_produto = null;
-            FiscalNfeItem.codi_unidade_medida = null;
-
             if (ProdutoCadastrar == null)
             {
 
@@ -554,6 +556,10 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                     prec_compra = FiscalNfeItem.valo_unitario ?? 0
                 };
             }
+
+            FiscalNfeItem.codi_produto = null;
+            FiscalNfeItem.ralritor_produto = null;
+            FiscalNfeItem.codi_unidade_medida = null;
 
             // Unlinking brings back the register/link buttons and lets the unit of measure be
             // edited again.
@@ -589,12 +595,12 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
                 //Custo Produto Venda Com Rateio
                 NovoPrecoCompra += Math.Round(
-                    (FiscalNfeItem.valo_unitario ?? 0) * ((FiscalNfe.total_ICMSTot_vOutro ?? 0) / FiscalNfe.total_ICMSTot_vProd ?? 1), 2);
+                    (FiscalNfeItem.valo_unitario ?? 0) / (FiscalNfeItem.qtde_por_unidade_nf ?? 1) * ((FiscalNfe.total_ICMSTot_vOutro ?? 0) / FiscalNfe.total_ICMSTot_vProd ?? 1), 2);
                 NovoPrecoCompra += Math.Round(
-                                            (FiscalNfeItem.valo_unitario ?? 0) *
+                                            (FiscalNfeItem.valo_unitario ?? 0) / (FiscalNfeItem.qtde_por_unidade_nf ?? 1) *
                                             ((FiscalNfe.total_ICMSTot_vSeg ?? 0) / FiscalNfe.total_ICMSTot_vProd ?? 1), 2);
                 NovoPrecoCompra -= Math.Round(
-                                            (FiscalNfeItem.valo_unitario ?? 0) *
+                                            (FiscalNfeItem.valo_unitario ?? 0) / (FiscalNfeItem.qtde_por_unidade_nf ?? 1) *
                                             ((FiscalNfe.total_ICMSTot_vDesc ?? 0) / FiscalNfe.total_ICMSTot_vProd ?? 1), 2);
             }
 
