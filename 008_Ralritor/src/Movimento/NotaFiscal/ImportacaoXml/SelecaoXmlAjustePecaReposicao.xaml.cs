@@ -142,13 +142,13 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
                 // This runs after the null check above, so pecaCad is never null here and the
                 // null-conditional has no effect.
-                if(pecaCad?.codi_unidade_medida != itemSelecionado.codi_unidade_medida)
+                if(itemSelecionado.geral_unidade_medida != null && pecaCad?.codi_unidade_medida != itemSelecionado.codi_unidade_medida)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", falta converter  " + itemSelecionado.unid_medida + " para " + itemSelecionado.geral_unidade_medida.unid_medida + " da peça " + itemSelecionado.nome_produto);
                     return;
                 }
 
-                // This is reached only when the codes already match. An unresolved unit on both
+                // This is reached when the codes already match or the item's unit is not resolved. An unresolved unit on both
                 // sides would pass the equality test, so this catches it.
                 if(itemSelecionado.geral_unidade_medida == null || GerenciadorObjetos.EstaNuloOuZero(itemSelecionado.codi_unidade_medida))
                 {
