@@ -107,7 +107,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
                 // Item unit must equal the product's unitary unit; when it differs, the message
                 // names both units so the user can convert with F7.
-                if (item.codi_unidade_medida != item.ralritor_produto.codi_unidade_medida_unitaria)
+                if (item.codi_unidade_medida != item.ralritor_produto.codi_unidade_medida_unitaria
+                    && item.ralritor_produto.geral_unidade_medida_unitaria != null)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", falta converter  " + item.unid_medida
                         + " para " + item.ralritor_produto.geral_unidade_medida_unitaria.unid_medida
