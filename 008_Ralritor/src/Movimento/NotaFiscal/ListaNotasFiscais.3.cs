@@ -33,7 +33,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
             selecaoInutilizacao.SelecaoSucesso += delegate
                 {
-                    // int.Parse throws on empty or non-numeric text, and nothing here catches it.
+                    // The dialog has already refused empty or non-numeric text before transmitting.
                     // If the start is greater than the end, the loop never runs, yet the counter
                     // check and the success message still run.
                     int numeroInicial = int.Parse(selecaoInutilizacao.numeroInicialTextBox.Text);
@@ -55,6 +55,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     string UFCaption = new ConversorUfCodigo().Convert(municipio.esta_municipio, null, null, null).ToString();
 
                     string serieInut = selecaoInutilizacao.serieTextBox.Text;
+                    string modeloInut = ModeloNotaFiscal;
 
                     // Both ends are inclusive. For example, 10 to 12 checks 10, 11 and 12.
                     for (int i = numeroInicial; i <= numeroFinal; i++)
@@ -63,7 +64,7 @@ namespace Ralritor.Movimento.NotaFiscal
                         // earlier in this loop is not saved yet, so it is never found here.
                         if (
                             Contexto.fiscal_nfe.Any(
-                                p => p.ide_nNF == i && p.ide_serie == serieInut && p.codi_empresa == codigoEmpresa && p.codi_empresa_emitente == codigoEmpresa))
+                                p => p.ide_nNF == i && p.ide_serie == serieInut && p.ide_mod == modeloInut && p.codi_empresa == codigoEmpresa && p.codi_empresa_emitente == codigoEmpresa))
                         {
                             continue;
                         }
