@@ -380,6 +380,7 @@ namespace Ralritor.Movimento.NotaFiscal
 					var produtosCadast = new List<ralritor_produto>(); // Grava produtos cadastrados para não ocorrer reinsert.
 					var pecasCadast = new List<Frota.frota_peca_reposicao>(); // Grava produtos cadastrados para não ocorrer reinsert.
 					var defensivosCadast = new List<Frota.frota_defensivo_fertilizante>(); // Grava produtos cadastrados para não ocorrer reinsert.
+					var ncmsCadast = new List<fiscal_ncm>(); // NCMs criados nesta importação.
 					var itensNfeLista = new List<fiscal_nfe_item>(); // Preenchendo itens da NF-e 
 					var produtosLista = xmlDs.Tables["prod"].Select().ToList(); // Lista de produtos.
 					// The "det" nodes are matched to the "prod" rows by position through j. This
@@ -430,7 +431,7 @@ namespace Ralritor.Movimento.NotaFiscal
 						itemNf.unid_medida = unidadePesquisa;
 
 						var xmlNcm = row["NCM"].ToString();
-						var xmlNcmDb = Contexto.fiscal_ncm.FirstOrDefault(p => p.nume_codigo_ncm == xmlNcm);
+						var xmlNcmDb = ncmsCadast.FirstOrDefault(p => p.nume_codigo_ncm == xmlNcm) ?? Contexto.fiscal_ncm.FirstOrDefault(p => p.nume_codigo_ncm == xmlNcm);
 						// An unknown NCM gets a new record that copies its rates from the first
 						// NCM sharing its first 4 digits, then its first 2. When neither exists,
 						// fixed rates are used. Substring throws for an NCM shorter than 4
@@ -454,6 +455,7 @@ namespace Ralritor.Movimento.NotaFiscal
 								desc_ncm = "CADASTRADO AUTOMATICAMENTE PELA IMPORTACAO DE XML DA NOTA FISCAL DE ENTRADA",
 							};
 							Contexto.fiscal_ncm.AddObject(xmlNcmDb);
+							ncmsCadast.Add(xmlNcmDb);
 						}
 
 						itemNf.nume_ncm = xmlNcm;
@@ -905,6 +907,7 @@ namespace Ralritor.Movimento.NotaFiscal
 							if (produtoBanco == null)
 							{
 								MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Item " + itemNfe.nume_item + itemNfe.nume_codigo_barras_produto + " não cadastrado e não associado a um Produto Cadastrado.");
+								Contexto.fiscal_nfe.DeleteObject(record);
 								return true;
 							}
 
@@ -1061,10 +1064,11 @@ namespace Ralritor.Movimento.NotaFiscal
 						{
 							codi_empresa = (short)EmpresaRegistrada.codi_empresa,
 							nume_codigo_reduzido = codigoReduzido == null ? (short)1 : codigoReduzido,
-							tipo_fisica_juridica = "J",
+							tipo_fisica_juridica = string.IsNullOrEmpty(record.ide_emit_cpf) ? "J" : "F",
 							tipo_relacionamento = "F",
 							esta_civil = "N",
 							nume_cnpj = record.ide_emit_cnpj,
+							nume_cpf = string.IsNullOrEmpty(record.ide_emit_cpf) ? null : record.ide_emit_cpf,
 							nome_razao_social = TrataString.Trunca(record.ide_emit_xNome, 60),
 							nome_fantasia = TrataString.Trunca(record.ide_emit_xFant, 60),
 							sistema_municipio = EmitenteMunicipio,
