@@ -275,16 +275,14 @@ namespace Ralritor.Movimento.NotaFiscal
           fiscal_nfe_item_arquivo item1 = item;
           ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.DeleteObject(ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item1.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
         }
-        // Payment rows are found through the archive table by codi_nfe. The delete, however,
-        // targets the matching fiscal_nfe_modalidade_pagamento rows. First() throws if no such row
-        // exists.
+        // Payment rows are found through the archive table by codi_nfe and deleted from that
+        // same archive table.
         using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == (int?) nfe1.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
         {
           while (enumerator.MoveNext())
           {
             fiscal_nfe_modalidade_pagamento_arquivo parcela1 = enumerator.Current;
-            fiscal_nfe_modalidade_pagamento codiNfeModalidadePagamento = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento.Where<fiscal_nfe_modalidade_pagamento>(p => p.codi_nfe_modalidade_pagamento == parcela1.codi_nfe_modalidade_pagamento).First<fiscal_nfe_modalidade_pagamento>();
-            ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento.DeleteObject(codiNfeModalidadePagamento);
+            ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.DeleteObject(parcela1);
           }
         }
         // All deletions are only marked up to this point. The single SaveChanges below applies
