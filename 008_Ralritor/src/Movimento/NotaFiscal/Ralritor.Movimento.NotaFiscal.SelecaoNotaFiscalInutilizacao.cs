@@ -86,14 +86,15 @@ namespace Ralritor.Movimento.NotaFiscal
                     SelecaoSucesso?.Invoke(null, null);
             };
 
-            // Any exception from the transmission window is swallowed, and this window closes
-            // whatever the outcome.
+            // Any exception from the transmission window is shown to the user, and this window
+            // closes whatever the outcome.
             try
             {
                 selecaoInutilizacao.ShowDialog();
             }
             catch (Exception ex)
             {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível inutilizar a faixa de numeração: " + ex.Message, CorFundo.Perigo);
             }
             
             Close();
