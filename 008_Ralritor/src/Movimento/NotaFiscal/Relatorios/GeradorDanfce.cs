@@ -30,8 +30,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 		private readonly fiscal_nfe NFe;
 		/// <summary>
 		/// Static, so every new GeradorDanfce replaces the item list for all instances.
-		/// DanfceCabecalho reads this list rather than the note it is given, so a header built for
-		/// one note carries the items of whichever generator was created last.
+		/// DanfceCabecalho reads the items from the note it is given, not from this list.
 		/// </summary>
 		private static List<fiscal_nfe_item> ListaItensNFe;
 		private readonly RalritorEntidades Contexto;
@@ -47,8 +46,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 			NFe = nfe;
 			MensagemStatus.ExibeStatus("Agrupando itens da NFC-e...");
 			Contexto = contexto;
-			// The items are materialized once here. Every layout below iterates this list, so
-			// items added to the note after construction never appear.
+			// The items are materialized once here. Every thermal layout below iterates this list,
+			// so items added to the note after construction never appear there.
 			ListaItensNFe = NFe.fiscal_nfe_item.ToList();
 			// Fuel-station companies never print the volume line. For everyone else the line is
 			// printed only when the parameter holds non-blank text.
@@ -159,7 +158,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 
 				// A PNG is written only for paths that render through Crystal. Direct thermal
 				// printers draw the QR themselves from urlQrCode.
-				if(_nomeModelImpressora == "" || _portaImpressora == "REDE" || _nomeModelImpressora == "INSTALADA NO WINDOWS") {
+				if(_nomeModelImpressora == "" || visualizarDanfce || _layoutDanfce == 0 || _portaImpressora == "REDE" || _nomeModelImpressora == "INSTALADA NO WINDOWS") {
 					QrCodeControl qrCodeControl1 = new QrCodeControl();
 					qrCodeControl1.Text = urlQrCode;
 					qrCodeControl1.AutoSize = true;
@@ -1132,8 +1131,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 			public List<DanfceItem> DanfeItems { get; set; }
 
 			/// <summary>
-			/// Fills only the fields the reports use. The items come from the static ListaItensNFe,
-			/// not from nfe, so it must be built after a GeradorDanfce for the same note.
+			/// Fills only the fields the reports use. The items come from the item collection of
+			/// nfe.
 			/// </summary>
 			public DanfceCabecalho(fiscal_nfe nfe) {
 				// Cliente
@@ -1164,7 +1163,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios {
 					tituloProtocolo = "PROTOCOLO DE AUTORIZAÇÃO: " + nfe.protNFe_infProt_nProt;
 
 				DanfeItems = new List<DanfceItem>();
-				foreach (var itemNfe in ListaItensNFe){
+				foreach (var itemNfe in nfe.fiscal_nfe_item){
 					// The product's NCM must be loaded, otherwise fiscal_ncm is null and this
 					// throws.
 					DanfeItems.Add(new DanfceItem {
