@@ -52,6 +52,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // FirstOrDefault returns null when no invoice matches codi_nfe, and the next line
             // reads situ_nfe from it directly.
             var notaFiscal = this.Contexto.fiscal_nfe.FirstOrDefault(p => p.codi_nfe == this.CartaCorrecao.codi_nfe);
+            this.NotaFiscal = notaFiscal;
 
             // A cancelled invoice opens read-only: saving is hidden and every Titanium text box is
             // locked.
