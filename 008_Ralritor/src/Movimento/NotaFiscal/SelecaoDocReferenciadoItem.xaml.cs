@@ -98,7 +98,7 @@ namespace Ralritor.Movimento.NotaFiscal
                
                     // emis_nf_ref_mes_ano is read as MMYYYY: "032024" gives month 3. A value that
                     // fails to parse stays 0, so it falls outside 1..12 and is rejected.
-                    short.TryParse(ItemAtual.emis_nf_ref_mes_ano.Substring(0, 2), out mes_ano_emi_mes);
+                    short.TryParse((ItemAtual.emis_nf_ref_mes_ano ?? "").PadRight(6).Substring(0, 2), out mes_ano_emi_mes);
                     if (mes_ano_emi_mes<1 || mes_ano_emi_mes > 12)
                     {
                         MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Mês da Emissão foi recusado.", CorFundo.Vermelho);
@@ -111,7 +111,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 // Characters 2 to 5 are read as the year, so "032024" gives 2024. Only the current
                 // year and the one before are accepted; a value that fails to parse stays 0 and is
                 // rejected.
-                short.TryParse(ItemAtual.emis_nf_ref_mes_ano.Substring(2, 4), out mes_ano_emi_ano);
+                short.TryParse((ItemAtual.emis_nf_ref_mes_ano ?? "").PadRight(6).Substring(2, 4), out mes_ano_emi_ano);
                 if (mes_ano_emi_ano > DateTime.Today.Year || mes_ano_emi_ano < DateTime.Today.Year-1)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Ano da Emissão foi recusado.", CorFundo.Vermelho);
@@ -203,6 +203,8 @@ namespace Ralritor.Movimento.NotaFiscal
                     numeroNfeReferenciadaTextBox.Text = "";
                     cnpjEmitNfRefTextBox.Text = "";
                     numeroNfeReferenciadaTextBox.Text = "";
+                    ItemAtual.nume_chave_nfe_referenciada = "";
+                    chaveNfeReferenciadaTextBox.IsEnabled = true;
                     chaveNfeReferenciadaTextBox.Focus();
                 }
 
