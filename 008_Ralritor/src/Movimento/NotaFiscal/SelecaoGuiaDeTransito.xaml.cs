@@ -27,8 +27,8 @@ namespace Ralritor.Movimento.NotaFiscal
             // Edits the invoice's first guide if it has one; otherwise binds a new guide that is
             // not added to the invoice here.
             ItemAtual = this.NotaFiscal.fiscal_nfe_guia_transito.Any() ? this.NotaFiscal.fiscal_nfe_guia_transito.First() : new fiscal_nfe_guia_transito();
-            // Defaults the UF to the registered company's state when the combo has no selection.
-            if (ufComboBox.SelectedIndex < 0) ItemAtual.esta_uf_guia = EmpresaRegistrada.sistema_municipio.esta_municipio;
+            // Defaults the UF to the registered company's state when the guide has no UF yet.
+            if (ItemAtual.esta_uf_guia == null) ItemAtual.esta_uf_guia = EmpresaRegistrada.sistema_municipio.esta_municipio;
             DataContext = ItemAtual;
             // Substring test, so any situ_nfe that is a piece of this string matches, including an
             // empty one; such invoices get a read-only dialog with no confirm.
@@ -63,9 +63,12 @@ namespace Ralritor.Movimento.NotaFiscal
                 e.Handled = true;
                 cancelarButton_OnClick(null, null);
             }
-            // Delete always reaches the delete prompt, even on a read-only invoice, since only
-            // confirm is hidden.
-            if (e.Key == Key.Delete)
+            // Delete reaches the delete prompt only while the confirm button is shown and focus is
+            // not in a text field.
+            if (e.Key == Key.Delete && confirmarButton.Visibility == Visibility.Visible
+                && !(Keyboard.FocusedElement is System.Windows.Controls.Primitives.TextBoxBase
+                     || Keyboard.FocusedElement is TextBox
+                     || Keyboard.FocusedElement is TextBoxMascarada))
             {
                 e.Handled = true;
                 excluirEntregaButton_OnClick(null, null);
