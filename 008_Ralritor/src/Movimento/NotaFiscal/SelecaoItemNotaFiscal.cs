@@ -1214,12 +1214,20 @@ namespace Ralritor.Movimento.NotaFiscal
             }
             if (declaracaoDeImportacaoStackPanel.Visibility == Visibility.Visible && !string.IsNullOrEmpty(numeroDocumentoImportacaoTextBox.Text))
             {
+                DateTime dataDesembaraco, dataRegistroDI;
+                if (!DateTime.TryParse(dataDesembaracoTextBox.Text, out dataDesembaraco) || !DateTime.TryParse(dataRegistroDITextBox.Text, out dataRegistroDI)
+                    || tipoIntermedioComboBox.SelectedValue == null || tipoViaTransporteComboBox.SelectedValue == null)
+                {
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", os dados da Declaração de Importação NÃO foram informados corretamente.", CorFundo.Vermelha);
+                    numeroDocumentoImportacaoTextBox.Focus();
+                    return;
+                }
                 var declaracaoDeImportacao = ItemAtual.fiscal_nfe_item_d_i.FirstOrDefault();
                 if (declaracaoDeImportacao == null) declaracaoDeImportacao = new fiscal_nfe_item_d_i();
                 declaracaoDeImportacao.codi_exportador = codigoExportadorTextBox.Text;
                 declaracaoDeImportacao.cida_desembaraco = cidadeDesembaracoTextBox.Text;
-                declaracaoDeImportacao.data_desembaraco = DateTime.Parse(dataDesembaracoTextBox.Text);
-                declaracaoDeImportacao.data_registro_d_i = DateTime.Parse(dataRegistroDITextBox.Text);
+                declaracaoDeImportacao.data_desembaraco = dataDesembaraco;
+                declaracaoDeImportacao.data_registro_d_i = dataRegistroDI;
                 declaracaoDeImportacao.esta_uf_desembaraco = ufDesembaracoTextBox.Text;
                 declaracaoDeImportacao.nume_d_i = numeroDocumentoImportacaoTextBox.Text;
                 declaracaoDeImportacao.tipo_intermedio_importacao = tipoIntermedioComboBox.SelectedValue.ToString();
@@ -1281,11 +1289,11 @@ namespace Ralritor.Movimento.NotaFiscal
         }
         private bool ValidarProduto()
         {
-            // Produto is cleared before AtualizarDadosProduto is computed, so that flag always
-            // ends up true here.
+            // The product found before this lookup is kept, so AtualizarDadosProduto is true
+            // only when a different product is chosen.
+            var produtoAnterior = Produto;
             Produto = null;
             if (string.IsNullOrEmpty(produtoTextBox.Text)) return false;
-            AtualizarDadosProduto = Produto == null || ItemAtual.codi_produto != Produto.codi_produto;
             long codigoBarrasBusca;
             Int64.TryParse(produtoTextBox.Text, out codigoBarrasBusca);
             string referenciaBuscar = "";
@@ -1294,7 +1302,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // first "R". When several products share the reference, the first one is used.
             if (produtoTextBox.Text.StartsWith("R") || GridDetalheNotaFiscal.UtilizaBuscaPorReferencia || codigoBarrasBusca == 0)
             {
-                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == referenciaBuscar);
                 if (Produto != null)
                 {
@@ -1342,6 +1350,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == produtoInativoExistente.codi_produto);
                 produtoComboBox.ItemsSource = new ProdutoNfeItem().ListaItens;
             }
+            AtualizarDadosProduto = produtoAnterior == null || produtoAnterior.codi_produto != Produto.codi_produto;
             ItemAtual.codi_produto = Produto.codi_produto;
             if (Produto.tipo_controle_estoque == "E")
             {
@@ -1457,9 +1466,10 @@ namespace Ralritor.Movimento.NotaFiscal
         {
             if (string.IsNullOrEmpty(numeroNcmTextBox.Text) || numeroNcmTextBox.Text.Length < 4) return;
             // The NCM is padded to 8 digits, and its first four digits pick out the traceability
-            // panel, which is shown for 3001 to 3006. int.Parse throws on text that is not
-            // numeric.
-            int numeroNcm = int.Parse(numeroNcmTextBox.Text.PadLeft(8, '0').Substring(0, 4));
+            // panel, which is shown for 3001 to 3006. Text that is not numeric counts as 0 and
+            // hides the panel.
+            int numeroNcm;
+            int.TryParse(numeroNcmTextBox.Text.PadLeft(8, '0').Substring(0, 4), out numeroNcm);
             rastreabilidadeStackPanel.Visibility = numeroNcm > 3000 && numeroNcm < 3007 ? Visibility.Visible : Visibility.Collapsed;
         }
 
