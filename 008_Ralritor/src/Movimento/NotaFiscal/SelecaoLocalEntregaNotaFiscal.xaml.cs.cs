@@ -75,7 +75,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 e.Handled = true;
                 cancelarButton_OnClick(null, null);
             }
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && confirmarButton.Visibility == Visibility.Visible && !(e.OriginalSource is System.Windows.Controls.Primitives.TextBoxBase))
             {
                 e.Handled = true;
                 excluirEntregaButton_OnClick(null, null);
@@ -230,11 +230,14 @@ namespace Ralritor.Movimento.NotaFiscal
             if (retorno == null) return;
             if (!string.IsNullOrEmpty(retorno.Logradouro)) ItemAtual.ende_logradouro = retorno.Logradouro;
             if (!string.IsNullOrEmpty(retorno.Bairro)) ItemAtual.ende_bairro = retorno.Bairro;
-            // retorno.Municipio is read without a null check here, unlike the tax-id path.
-            ufComboBox.SelectedValue = retorno.Municipio.esta_municipio;
-            UfComboBox_OnLostFocus(null, null);
-            ItemAtual.codi_municipio = retorno.Municipio.codi_municipio;
-            municipioComboBox.SelectedValue = retorno.Municipio.codi_municipio;
+            // retorno.Municipio is checked for null here, as in the tax-id path.
+            if (retorno.Municipio != null)
+            {
+                ufComboBox.SelectedValue = retorno.Municipio.esta_municipio;
+                UfComboBox_OnLostFocus(null, null);
+                ItemAtual.codi_municipio = retorno.Municipio.codi_municipio;
+                municipioComboBox.SelectedValue = retorno.Municipio.codi_municipio;
+            }
             // Same rule as the tax-id lookup: selection controls stay editable only when the
             // looked-up municipality was not found in the list.
             ufComboBox.IsEnabled = municipioComboBox.IsEnabled = municipioComboBox.SelectedValue == null;
