@@ -233,6 +233,7 @@ namespace Ralritor.Movimento.NotaFiscal {
                         };
                         AplicaAlteracaoWorker.RunWorkerCompleted += delegate(object o, System.ComponentModel.RunWorkerCompletedEventArgs args) {
                             progressoStackPanel.Visibility = System.Windows.Visibility.Hidden;
+                            this.IsEnabled = true;
                             if (((args.Error == null) && (args.Result is bool))) {
                                 Titanium.Controles.MensagemAlerta.Exibe((Titanium.Login.UsuarioRegistrado.nome_usuario + (", alteração Aplicada a " 
                                                 + (((lanctosAlterados + " itens."))))), Titanium.Controles.CorFundo.Azul);
@@ -244,6 +245,8 @@ namespace Ralritor.Movimento.NotaFiscal {
                             }
                             AplicaAlteracaoWorker.Dispose();
                         };
+                        System.Windows.Input.Keyboard.ClearFocus();
+                        this.IsEnabled = false;
                         AplicaAlteracaoWorker.RunWorkerAsync();
                     }
                 }
