@@ -77,14 +77,15 @@ namespace Ralritor.Movimento.NotaFiscal
                     this.SelecaoSucesso?.Invoke(null, null);
             };
 
-            // Any exception from the transmission dialog is swallowed, so this window still closes
-            // below.
+            // Any exception from the transmission dialog is shown to the user, and this window still
+            // closes below.
             try
             {
                 selecaoGeracaoXml.ShowDialog();
             }
             catch (Exception exception)
             {
+                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", ocorreu um erro ao processar o cancelamento: " + exception.Message, CorFundo.Erro);
             }
 
             this.Close();
