@@ -80,6 +80,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     vencimentoTextBox.Text = vencimentoParcela.ToShortDateString();
                 }
+                else vencimentoTextBox.Text = Parcela.data_vencimento.Value.ToShortDateString();
 
                 excluirButton.Visibility = Visibility.Collapsed;
 
@@ -173,11 +174,11 @@ namespace Ralritor.Movimento.NotaFiscal
 
             if (codigoMeioPagamento == 6)
             {
-                // Proposed dates are written only while the row is unsaved. They use
-                // ide_dEmi.Value, which throws when the invoice has no emission date.
+                // Proposed dates are written only while the row is unsaved. Without an emission
+                // date they start from DateTime.MinValue.
                 if (gravarButton.Visibility == Visibility.Visible)
                 {
-                    vencimentoTextBox.Text = NotaFiscalAtual.ide_dEmi.Value.AddMonths(1).ToShortDateString();
+                    vencimentoTextBox.Text = (NotaFiscalAtual.ide_dEmi ?? DateTime.MinValue).AddMonths(1).ToShortDateString();
                     vencimentoTextBox.defineEditavel(true);
                     numeroDuplicataTextBox.Text = "DUPL. " + NotaFiscalAtual.ide_nNF + "/" + Parcela.nume_parcela;
                 }
@@ -194,7 +195,7 @@ namespace Ralritor.Movimento.NotaFiscal
             {
                 if (gravarButton.Visibility == Visibility.Visible)
                 {
-                    vencimentoTextBox.Text = NotaFiscalAtual.ide_dEmi.Value.ToShortDateString();
+                    vencimentoTextBox.Text = (NotaFiscalAtual.ide_dEmi ?? DateTime.MinValue).ToShortDateString();
                     vencimentoTextBox.defineEditavel(true);
                 }
             }
@@ -365,9 +366,9 @@ namespace Ralritor.Movimento.NotaFiscal
             catch (Exception e)
             {
                 // If the save fails, the parcela is detached again so a later SaveChanges does not
-                // retry it. codi_nfe keeps the invoice key, though, so the next GravarParcela
-                // takes the saved-row path.
+                // retry it. codi_nfe is cleared, so the next GravarParcela saves it again.
                 Contexto.fiscal_nfe_modalidade_pagamento.DeleteObject(Parcela);
+                Parcela.codi_nfe = null;
                 ExcecaoValrazo.mostrarMensagem("Falha na gravação da Parcela.", null, e);
                 gravarButton.Focus();
                 return false;
