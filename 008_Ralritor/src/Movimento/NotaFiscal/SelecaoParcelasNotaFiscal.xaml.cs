@@ -129,7 +129,7 @@ namespace Ralritor.Movimento.NotaFiscal
                         else if (numeroParcela >= 3)
                         {
                             parcela.data_vencimento = DateTime.Today.AddDays(FormaPagamento.dias_intervalo_primeira ?? 30).AddDays(FormaPagamento.dias_intervalo_prim_segunda ?? 30);
-                            parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((numeroParcela - 2) * FormaPagamento.dias_intervalo_seg_terceira ?? 30);
+                            parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((numeroParcela - 2) * (FormaPagamento.dias_intervalo_seg_terceira ?? 30));
                         }
                     }
 
@@ -211,8 +211,8 @@ namespace Ralritor.Movimento.NotaFiscal
         }
 
         /// <summary>
-        /// Builds the cash down payment row. Its value uses nume_parcelas.Value directly, so this
-        /// path expects a non-null instalment count.
+        /// Builds the cash down payment row. Its value treats a null instalment count as one
+        /// instalment.
         /// </summary>
         private void CriaParcelaEntrada()
         {
@@ -220,7 +220,7 @@ namespace Ralritor.Movimento.NotaFiscal
             {
                 nume_parcela = 1,
                 nume_modalidade = 1,
-                valo_modalidade = Math.Round((decimal)NotaFiscalAtual.total_ICMSTot_vNF / (FormaPagamento.nume_parcelas.Value + 1), 2, MidpointRounding.AwayFromZero),
+                valo_modalidade = Math.Round((decimal)NotaFiscalAtual.total_ICMSTot_vNF / ((FormaPagamento.nume_parcelas ?? 1) + 1), 2, MidpointRounding.AwayFromZero),
                 data_vencimento = null,
                 nume_duplicata = "A VISTA"
             };
