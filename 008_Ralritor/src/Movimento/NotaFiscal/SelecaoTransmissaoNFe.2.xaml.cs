@@ -1842,9 +1842,8 @@ namespace Ralritor.Movimento.NotaFiscal
                     {
                         xw.WriteStartElement("ICMSUFDest");
 
-                        // The value written as vFCPUFDest is actually calculated from the
-                        // interstate rate, not from pFCPUFDest.
-                        decimal valor_fcp_destino = Math.Round((item.valo_bc_icms_uf_destino * ((decimal)item.perc_icms_interestadual / 100)), 2);
+                        // The value written as vFCPUFDest is calculated from pFCPUFDest.
+                        decimal valor_fcp_destino = Math.Round((item.valo_bc_icms_uf_destino * ((decimal)item.perc_fcp_uf_destino / 100)), 2);
 
                         // The destination ICMS is the base × (destination rate − interstate rate)
                         // / 100, never negative. For example, 1000.00 × (18 − 12) / 100 gives
@@ -1918,8 +1917,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     xw.WriteEndElement();
                 }
 
-                // Apart from the monophasic totals built in the loop, the totals come from the
-                // stored NFe fields. They are not recalculated from the items written above.
+                // Apart from the monophasic and UF-destination totals built in the loop, the
+                // totals come from the stored NFe fields. They are not recalculated from the items
+                // written above.
                 xw.WriteStartElement("total");
                 xw.WriteStartElement("ICMSTot");
 
@@ -1928,6 +1928,13 @@ namespace Ralritor.Movimento.NotaFiscal
                 xw.WriteElementString("vICMS", String.Format(culture, "{0:#############0.00}", (NFe.total_ICMSTot_vICMS ?? 0)));
 
                 xw.WriteElementString("vICMSDeson", String.Format(culture, "{0:#############0.00}", 0));
+
+                if (ICMSTot_vFCPUFDest > 0 || ICMSTot_vICMSUFDest > 0)
+                {
+                    xw.WriteElementString("vFCPUFDest", String.Format(culture, "{0:#############0.00}", ICMSTot_vFCPUFDest));
+
+                    xw.WriteElementString("vICMSUFDest", String.Format(culture, "{0:#############0.00}", ICMSTot_vICMSUFDest));
+                }
 
                 xw.WriteElementString("vFCP", String.Format(culture, "{0:#############0.00}", 0));
 
@@ -2382,6 +2389,11 @@ namespace Ralritor.Movimento.NotaFiscal
                 Resultado += "Mensagem: " + ex.Message + "\nLocal: " + ExcecaoValrazo.FormataPilhaChamada(ex.StackTrace);
                 ExcecaoValrazo.mostrarMensagem("Erro ao Gerar o XML da NF-e", null, ex, false);
                 return false;
+            }
+            finally
+            {
+                if (xw != null)
+                    xw.Close();
             }
 
             #endregion
