@@ -368,10 +368,10 @@ namespace Ralritor.Movimento.NotaFiscal
                 {
                     Resultado = status != 138 ? ("Download rejeitado (STATUS " + status + ")\nNSU Ult:" + ultNSU + " às " + EmpresaEmitente.nume_maxNSU + ").\n\nMotivo: " + motivo.Replace("Rejeicao:", "")) : "Sucesso";
 
-                    // Files are only unpacked when the reply carried no last NSU; with a last NSU
-                    // present the return folder is not cleared, so the moves below work on
-                    // whatever it already holds.
-                    if (String.IsNullOrEmpty(ultNSU))
+                    // Files are only unpacked when the reply carried a last NSU; without one the
+                    // return folder is not cleared, so the moves below work on whatever it
+                    // already holds.
+                    if (!String.IsNullOrEmpty(ultNSU))
                     {
                         //Processar os retornos para respectivas pastas.
                         try
@@ -435,6 +435,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     var fiscalManifestacao = new fiscal_manifestacao_destinatario();
 
                     bool nfeResumida = nomeArquivoRetorno.Contains("-resNFe.xml");
+                    bool nfeRenomeada = false;
                     string chaveNfe = "";
 
                     var xmlRetorno = new XmlDocument();
@@ -451,13 +452,13 @@ namespace Ralritor.Movimento.NotaFiscal
                         // starts with "-procNFe" and the key extraction fails.
                         nomeArquivoRetorno = chaveNfe + "-procNFe.xml";
                         outroLocal = Path.Combine(DadosEmitente.PastaDownloadNFeDest, nomeArquivoRetorno);
-                        nfeResumida = true;
+                        nfeRenomeada = true;
                     }
 
                     // A summary or renamed invoice that already exists in the download folder is
                     // not moved again, so it stays in the return folder and the existing file is
                     // the one read below.
-                    if (!(nfeResumida && File.Exists(outroLocal)))
+                    if (!((nfeResumida || nfeRenomeada) && File.Exists(outroLocal)))
                         GerenciadorArquivos.MoverArquivo(arquivo, outroLocal);
 
                     // The first 44 characters of the destination file name are taken as the access
@@ -534,8 +535,8 @@ namespace Ralritor.Movimento.NotaFiscal
                         }
 
                         // 0 marks a summary-only record and 1 a full invoice; files renamed from
-                        // "-nfe.xml" were flagged as summaries above, so they are also stored with
-                        // 0 and parsed by the summary branch.
+                        // "-nfe.xml" are full invoices, so they are stored with 1 and parsed by
+                        // the full-invoice branch.
                         fiscalManifestacao.situ_manifestacao = (sbyte)(nfeResumida ? 0 : 1);
 
                         Contexto.fiscal_manifestacao_destinatario.AddObject(fiscalManifestacao);
