@@ -33,8 +33,8 @@ namespace Ralritor.Movimento.NotaFiscal
             Contexto = contexto;
 
             // "N" selects the international CFOP list; it is used whenever the emitter
-            // municipality or the destination company is missing, before any state comparison.
-            if (NotaFiscal.sistema_municipio_emitente == null || NotaFiscal.sistema_empresa_destinatario == null)
+            // municipality or the destination municipality is missing, before any state comparison.
+            if (NotaFiscal.sistema_municipio_emitente == null || NotaFiscal.sistema_municipio_destinatario == null)
                 TipoTransporteEstadualInter = "N";
             else if (NotaFiscal.sistema_municipio_emitente.esta_municipio != NotaFiscal.sistema_municipio_destinatario.esta_municipio)
                 TipoTransporteEstadualInter = "I";
