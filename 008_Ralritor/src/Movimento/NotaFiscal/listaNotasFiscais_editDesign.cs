@@ -252,7 +252,8 @@ namespace Ralritor.Movimento.NotaFiscal {
                 else
                     MensagemAlerta.Exibe(janelaManifestacao.Resultado);
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível registrar a manifestação: " + ex.Message, CorFundo.Vermelho_Claro);
             }
         }
 
