@@ -1041,7 +1041,7 @@ namespace Ralritor.Movimento.Orcamento
 			bool ocultarPreco = false;
 
 			if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_ORCAMENTO_SEM_PRECO_UNITARIO_SN) == "S")
-				ocultarPreco = Titanium.Controles.MensagemAlerta.Pergunta("Deseja imprimir o Preço Unitário dos Itens ?", Titanium.Controles.CorFundo.Amarelo) == Titanium.Controles.BotaoSelecao.Sim;
+				ocultarPreco = Titanium.Controles.MensagemAlerta.Pergunta("Deseja imprimir o Preço Unitário dos Itens ?", Titanium.Controles.CorFundo.Amarelo) != Titanium.Controles.BotaoSelecao.Sim;
 
 			var itemAtual = View.CurrentItem as ralritor_orcamento;
 
