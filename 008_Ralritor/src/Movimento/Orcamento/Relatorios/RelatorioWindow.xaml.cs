@@ -55,6 +55,8 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
         public void gerarRelatorioButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Visible;
+            try
+            {
 
             // If nothing is selected, relatorioClasse is null and reportclass is null too, so the
             // check below catches both cases.
@@ -185,7 +187,11 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
             relatorioClasse.FonteDeDadosLocal = true;
             var relatorio = new Titanium.Controles.Report(relatorioClasse, true);
             relatorio.ShowDialog();
-            carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Hidden;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Hidden;
+            }
         }
 
       
