@@ -68,7 +68,7 @@ namespace Ralritor.Movimento.Orcamento
                     // The unit-price question is asked only when this company parameter is "S".
                     // Otherwise the report receives false.
                     if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_ORCAMENTO_SEM_PRECO_UNITARIO_SN) == "S")
-                        ocultarPrecoUnitario = MensagemAlerta.Pergunta("Deseja imprir o Preço Unitário dos Itens ?") == BotaoSelecao.Sim;
+                        ocultarPrecoUnitario = MensagemAlerta.Pergunta("Deseja imprir o Preço Unitário dos Itens ?") != BotaoSelecao.Sim;
 
                     //INSTANCIA O RELATORIO COM O ARQUIVO DO ESPELHO
                     var espelho = new RelatorioBase("Espelho do Orçamento", "",
