@@ -440,7 +440,10 @@ namespace Ralritor.Movimento.Orcamento
                 var refBusca = this.produtoTextBox.Text.StartsWith("R") ? this.produtoTextBox.Text.Split('R')[1].Trim() : this.produtoTextBox.Text.Trim();
                 produto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 if (produto != null)
+                {
                     this.produtoTextBox.Text = produto.codi_barras.ToString();
+                    Double.TryParse(this.produtoTextBox.Text, out codiBarrasSemZero);
+                }
                 else
                     if (this.produtoTextBox.Text.StartsWith("R"))
                     return false;
@@ -474,6 +477,7 @@ namespace Ralritor.Movimento.Orcamento
             }
 
             var teste2 = this.ItemAtual.codi_combinacao_grade;
+            var codigoBusca = codiBarrasSemZero;
             // A 13-digit code starting with "300" holds two parts. Digits 3 to 6 are the grade
             // combination, and digits 7 to 12 are the product code that replaces the text.
             // "3000012000345" gives combination 12 and product 345.
@@ -482,15 +486,16 @@ namespace Ralritor.Movimento.Orcamento
                 var codigoProduto = int.Parse(this.produtoTextBox.Text.Substring(7, 6));
                 teste2 = (short)int.Parse(this.produtoTextBox.Text.Substring(3, 4));
                 this.produtoTextBox.Text = codigoDeBarras = codigoProduto.ToString();
+                codigoBusca = codigoProduto;
             }
             
-            // The lookup always uses the numeric value parsed at the start, or the code taken from
-            // a scale label. It never uses the code split out of a "300" barcode. When company
+            // The lookup uses the numeric value parsed at the start, the code taken from a scale
+            // label, or the code split out of a "300" barcode. When company
             // separation is on, only products of the logged-in company match.
             produto = this.Contexto.ralritor_produto.FirstOrDefault(
                 p =>
                    p.codi_barras ==
-                    codiBarrasSemZero 
+                    codigoBusca 
                     &&
                     (
                      !Login.SeparaProdutoPorEmpresa ||
@@ -973,10 +978,11 @@ namespace Ralritor.Movimento.Orcamento
 
         private void comprimentoPecaTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            // Requires a product already chosen, because First throws when there is no match. The
+            // Does nothing until a product is chosen. The
             // price is rebuilt from the base unitary price on every exit, so repeated edits do not
             // multiply it again.
-            var produto = this.Contexto.ralritor_produto.First(p => p.codi_produto == this.ItemAtual.codi_produto);
+            var produto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == this.ItemAtual.codi_produto);
+            if (produto == null) return;
 
             var comprimento = 0.0M;
             decimal.TryParse(this.comprimentoPecaTextBox.Text, out comprimento);
