@@ -148,6 +148,9 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento.Relatorios
 
         private void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
+            if ((RelatorioWorker != null) && RelatorioWorker.IsBusy)
+                return;
+
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var classeRelatorio = relatorio?.ClasseRelatorio;
 
@@ -375,7 +378,9 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento.Relatorios
             }
             catch (Exception ex)
             {
-                ExcecaoValrazo.mostrarMensagem(null, null, ex, false);
+                ErroOcorrido = ex;
+                GeracaoRptEmAndamento = false;
+                return ex;
             }
 
             GeracaoRptEmAndamento = false;
