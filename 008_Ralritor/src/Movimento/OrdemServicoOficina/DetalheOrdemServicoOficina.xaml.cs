@@ -58,9 +58,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 var detalhado = itemEdicao as ralritor_o_s_oficina;
                 detalheBase.Titulo = "Ordem de Serviço nº " + string.Format("{0:n0}", detalhado.codi_ordem_servico_oficina);
 
-                // A situation of "U" or "C" hides the change button. Contains also matches "UC"
-                // and an empty string, and it throws if the situation is null.
-                if ("UC".Contains(detalhado.situ_ordem_servico_oficina)) detalheBase.alterarButton.Visibility =  Visibility.Collapsed;
+                // A situation of "U" or "C" hides the change button. Contains also matches "UC".
+                if (!string.IsNullOrEmpty(detalhado.situ_ordem_servico_oficina) && "UC".Contains(detalhado.situ_ordem_servico_oficina)) detalheBase.alterarButton.Visibility =  Visibility.Collapsed;
             }
         }
     }
