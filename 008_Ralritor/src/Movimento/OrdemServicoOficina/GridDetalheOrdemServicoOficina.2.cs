@@ -268,6 +268,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 // Items, instalments and the sale are deleted from the tracked context; the second
                 // SaveChanges below commits the deletion of the sale saved earlier.
                 vendaRalritor.ralritor_venda_item.ToList().ForEach(Contexto.ralritor_venda_item.DeleteObject);
+                vendaRalritor.ralritor_venda_item_nao_cad.ToList().ForEach(Contexto.ralritor_venda_item_nao_cad.DeleteObject);
                 vendaRalritor.ralritor_venda_parcela.ToList().ForEach(Contexto.ralritor_venda_parcela.DeleteObject);
                 Contexto.ralritor_venda.DeleteObject(vendaRalritor);
             }
