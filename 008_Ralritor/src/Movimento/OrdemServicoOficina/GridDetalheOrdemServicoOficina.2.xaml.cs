@@ -65,14 +65,15 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             // Replacing ItemsSource clears the selection, so the salesperson is saved first and
             // set back afterwards.
             var codigoVendedor = vendedorComboBox.SelectedValue;
+            var codigoVendedorAtual = itemAtual?.codi_funcionario_vendedor;
             // The salesperson already on the order stays in the list even when inactive, so older
             // orders still show who sold them.
-            vendedorComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && (p.codi_funcionario == itemAtual.codi_funcionario_vendedor || p.stat_funcionario == "A"), "", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.BuscaPorFuncionarioInativoSN) != "S").ListaItens;
+            vendedorComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && (p.codi_funcionario == codigoVendedorAtual || p.stat_funcionario == "A"), "", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.BuscaPorFuncionarioInativoSN) != "S").ListaItens;
             vendedorComboBox.SelectedValue = codigoVendedor;
             if(!ListaOrdemServicoOficina.UtilizaOficinaAeronautica)
                 veiculoComboBox.ItemsSource = new Ralritor.Utilitarios.VeiculoClienteItem(p => p.codi_veiculo_cliente > 0, "Não Informado").ListaItens;
             // The invoice button only stays visible for statuses "F" and "A".
-            if (!"FA".Contains(itemAtual.situ_ordem_servico_oficina)) faturarButton.Visibility = Visibility.Collapsed;
+            if (itemAtual == null || !"FA".Contains(itemAtual.situ_ordem_servico_oficina)) faturarButton.Visibility = Visibility.Collapsed;
         }
 
         public void InicializaNovo(object itemPrevio)
@@ -175,7 +176,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             geral_relacionamento cliente = Contexto.geral_relacionamento.First(p => p.codi_relacionamento == codigoCliente);
             // Registered customers are told apart from the default walk-in customers only by a
             // short code of 11 or more.
-            if (formaPagamento.exig_cliente_cadastrado.Value && cliente.nume_codigo_reduzido < 11)
+            if (formaPagamento.exig_cliente_cadastrado == true && cliente.nume_codigo_reduzido < 11)
             {
                 MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", essa forma de pagamento exige um cliente cadastrado. Não é possível selecionar um dos clientes padrão (A VISTA, CHEQUE, CARTÃO DE CRÉDITO e CARTÃO DE DÉBITO).", CorFundo.Certo);
                 clienteTextBox.Focus();
