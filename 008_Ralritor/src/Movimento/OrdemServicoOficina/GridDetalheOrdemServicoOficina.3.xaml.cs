@@ -274,6 +274,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", esta O.S. não está EM ANDAMENTO.", CorFundo.Vermelho);
                 return;
             }
+            if (!itensVendaDataGrid.SelectedCells.Any())
+                return;
             var itemProduto = (itensVendaDataGrid.SelectedCells.First().Item as ralritor_o_s_oficina_item);
             // An item linked to a service to execute must be removed from that grid. That path
             // deletes the service and its item together.
@@ -294,12 +296,6 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             if (MensagemAlerta.Pergunta(UsuarioRegistrado.nome_usuario + ", Tem certeza que deseja excluir o item " + itemProduto.ralritor_produto.nome_produto + "?") == BotaoSelecao.Cancelar)
                 return;
 
-            // Installments are deleted because they were based on totals that change once the item
-            // goes.
-            if (itemAtual.ralritor_o_s_oficina_parcela.Any())
-                foreach (var ope in itemAtual.ralritor_o_s_oficina_parcela.ToList())
-                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(ope);
-
             // ItemAlterado holds the date loaded when editing began. While the user is changing
             // the order date, items cannot be deleted.
             if (ItemAlterado != null && itemAtual.data_ordem_servico_oficina.HasValue && (itemAtual.data_ordem_servico_oficina != ItemAlterado.data_ordem_servico_oficina))
@@ -307,6 +303,12 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ",  Quando está ALTERANDO a DATA da O.S. NÃO é permitido EXCLUIR ITENS.", CorFundo.Vermelho);
                 return;
             }
+
+            // Installments are deleted because they were based on totals that change once the item
+            // goes.
+            if (itemAtual.ralritor_o_s_oficina_parcela.Any())
+                foreach (var ope in itemAtual.ralritor_o_s_oficina_parcela.ToList())
+                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(ope);
 
             try
             {
@@ -372,15 +374,15 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             if (MensagemAlerta.Pergunta(UsuarioRegistrado.nome_usuario + ", Tem certeza que deseja excluir o item " + itemProduto.desc_produto_servico + "?") == BotaoSelecao.Cancelar)
                 return;
 
-            if (itemAtual.ralritor_o_s_oficina_parcela.Any())
-                foreach (var ope in itemAtual.ralritor_o_s_oficina_parcela.ToList())
-                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(ope);
-
             if (ItemAlterado != null && itemAtual.data_ordem_servico_oficina.HasValue && (itemAtual.data_ordem_servico_oficina != ItemAlterado.data_ordem_servico_oficina))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ",  Quando está ALTERANDO a DATA da O.S. NÃO é permitido EXCLUIR ITENS.", CorFundo.Vermelho);
                 return;
             }
+
+            if (itemAtual.ralritor_o_s_oficina_parcela.Any())
+                foreach (var ope in itemAtual.ralritor_o_s_oficina_parcela.ToList())
+                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(ope);
 
             try
             {
