@@ -360,7 +360,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     itemEditado.valo_total = (valorUnitario*qtdeProduto) - valorDesconto;
                     break;
                 case "Valor Unitário":
-                    if (valorEdicao >100000)
+                    if (valorEdicao >100000 || ((valorEdicao * itemEditado.qtde_produto) - itemEditado.valo_desconto) < 0)
                     {
                         e.Cancel = true;
                         return;
@@ -442,8 +442,9 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             // become 140 and 100 high; the two heights always add to 240.
             if (itensNaoCadVendaDataGrid.Height == 200)
             {
-                itensNaoCadVendaDataGrid.Height = 120 + ((4 - itensVendaDataGrid.Items.Count) * 10);
-                itensVendaDataGrid.Height = 120 - ((4 - itensVendaDataGrid.Items.Count) * 10);
+                var qtdeItensVenda = Math.Min(itensVendaDataGrid.Items.Count, 16);
+                itensNaoCadVendaDataGrid.Height = 120 + ((4 - qtdeItensVenda) * 10);
+                itensVendaDataGrid.Height = 120 - ((4 - qtdeItensVenda) * 10);
                 itensVendaDataGrid.Visibility = Visibility.Visible;
             }
             else
