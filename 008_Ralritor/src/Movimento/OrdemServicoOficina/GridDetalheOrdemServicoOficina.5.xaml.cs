@@ -325,9 +325,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     //atribuições abaixo para forçar a alteração automática da propriedade
                     itemEditado.qtde_produto = qtd = custoDigitado;
                     custo = itemEditado.cust_unitario;
-                    // This branch sets valo_total from the unit cost. The two cost branches set
-                    // cust_total.
-                    itemEditado.valo_total = custo * qtd;
+                    // This branch sets cust_total from the unit cost, as the two cost branches do.
+                    itemEditado.cust_total = custo * qtd;
                     qtde = itemEditado.qtde_produto;
                     break;
                 case "Custo Unitário":
@@ -494,10 +493,10 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 catch (Exception exception)
                 {
                     MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
+                    return;
                 }
 
-                // This success message and refocus run even when the try block caught an
-                // exception.
+                // This success message and refocus run only when the try block completed.
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario +
                                      ", exclusão efetuada com sucesso.", CorFundo.Laranja, 0);
                 dataVendaTextBox.Focus();
