@@ -80,7 +80,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 // type "S". The list is stored on the order, and when it is not empty the product
                 // list opens filtered to this order's products so the codes can be filled in. No
                 // invoice is generated on that click; the user must press again.
-                itemAtual.listaSemNcm = itemAtual.ralritor_o_s_oficina_item.Where(p => (p.ralritor_produto.fiscal_ncm == null) && (p.ralritor_produto.tipo_controle_estoque != "E") && p.ralritor_produto.tipo_produto != "S").ToList();
+                itemAtual.listaSemNcm = itemAtual.ralritor_o_s_oficina_item.Where(p => (p.ralritor_produto != null) && (p.ralritor_produto.fiscal_ncm == null) && (p.ralritor_produto.tipo_controle_estoque != "E") && p.ralritor_produto.tipo_produto != "S").ToList();
 
                 if (itemAtual.listaSemNcm.Any())
                 {
