@@ -218,6 +218,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 contextoRalritor.ralritor_o_s_oficina_parcela.First(p => p.codi_ordem_servico_oficina_parcela == Parcela.codi_ordem_servico_oficina_parcela));
             contextoCash.SaveChanges();
             contextoRalritor.SaveChanges();
+            if (Contexto.ObjectStateManager.TryGetObjectStateEntry(Parcela, out var entradaParcela))
+                Contexto.Detach(Parcela);
 
             // Any exception thrown by a ParcelaExcluida handler is swallowed so that the totals
             // refresh and row removal still happen.
