@@ -158,8 +158,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                             if (item.ralritor_aeronave != null)
                             {
                                 item1.nomeCliente = item.ralritor_aeronave.pref_aeronave ?? "";
-                                if(!item.ralritor_aeronave.pref_aeronave.Equals(item.ralritor_aeronave.fabr_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.fabr_aeronave}" ?? "";
-                                if(!item.ralritor_aeronave.fabr_aeronave.Equals(item.ralritor_aeronave.mode_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.mode_aeronave}" ?? "";
+                                if(!(item.ralritor_aeronave.pref_aeronave ?? "").Equals(item.ralritor_aeronave.fabr_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.fabr_aeronave}" ?? "";
+                                if(!(item.ralritor_aeronave.fabr_aeronave ?? "").Equals(item.ralritor_aeronave.mode_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.mode_aeronave}" ?? "";
                                 // The line break puts the client name, appended later, on the line
                                 // below the aircraft.
                                 if (!string.IsNullOrEmpty(item1.nomeCliente)) item1.nomeCliente += "\n";
@@ -183,7 +183,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                         item1.valorBrutoOS = item.valo_bruto;
                         item1.valorDescontoOS = item.valo_desconto;
                         item1.valorLiquidoOS = item.valo_liquido;
-                        if(item1.valorBrutoOS>0) item1.percentualDescontoOS = Math.Round(item1.valorDescontoOS/item1.valorBrutoOS);
+                        if(item1.valorBrutoOS>0) item1.percentualDescontoOS = Math.Round(item1.valorDescontoOS*100/item1.valorBrutoOS);
                         item1.observacaoOS = item.obse_ordem_servico_oficina;
                         lista.Add(item1);
                     }
@@ -202,7 +202,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
              // A single day shows only one date, and a range shows "a" between the two dates.
              filtroRelatorio  += dataInicial != dataFinal ? " a " + dataFinal.ToShortDateString(): "";
              filtroRelatorio = $"{filtroRelatorio}\nLançamentos nº {lanctoInicial} a {lanctoFinal}";
-             filtroRelatorio = $"{filtroRelatorio}   Status :" + new ConversorSituacaoVenda().Convert(SelecaoFiltroOSOficina.StatusOSAtual, null, null, null);
+             filtroRelatorio = $"{filtroRelatorio}   Status :" + new ConversorSituacaoVenda().Convert(statusOs, null, null, null);
             rb.DefineParametro("filtroRelatorio", filtroRelatorio);
             rb.DefineParametro("imprimirItens", imprimiItemCheckBox.IsChecked);
             // The report reads the list set with SetDataSource and does not run its own query.
