@@ -307,7 +307,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 {
                     ItemAtual.cust_unitario = produto.prec_custo_atual_unitario;
                     valorUnitarioTextBox.Focusable = false;
-                    ItemAtual.valo_total = Math.Round(ItemAtual.cust_unitario * ItemAtual.qtde_produto, 2);
+                    ItemAtual.cust_total = Math.Round(ItemAtual.cust_unitario * ItemAtual.qtde_produto, 2);
                 }
                 else
                 {
@@ -533,6 +533,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             }
 
             var combinacaoGradeVenda = ItemAtual.codi_combinacao_grade;
+            var codiBarrasBusca = codiBarrasSemZero;
 
 
             // This reads a 13-digit code starting with "300": digits 3-6 are the grade combination
@@ -542,13 +543,14 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 var numeroProduto = int.Parse(produtoTextBox.Text.Substring(7, 6));
                 combinacaoGradeVenda = (short) int.Parse(produtoTextBox.Text.Substring(3, 4));
                 produtoTextBox.Text = barras = numeroProduto.ToString();
+                codiBarrasBusca = numeroProduto;
             }
 
 
 
             produto =
                 Contexto.ralritor_produto.FirstOrDefault(
-                    p => p.codi_barras == codiBarrasSemZero && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
+                    p => p.codi_barras == codiBarrasBusca && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
             if (produto == null)
             {
                 return false;
@@ -1066,7 +1068,9 @@ namespace Ralritor.Movimento.OrdemServicoOficina
         private void comprimentoPecaTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             // Calcula o valor do produto, multiplicado pelo comprimento da peça informado
-            var produto = Contexto.ralritor_produto.First(p => p.codi_produto == ItemAtual.codi_produto);
+            var produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == ItemAtual.codi_produto);
+            if (produto == null)
+                return;
             decimal comprimentoPecaMetroLinear = 0;
             decimal.TryParse(comprimentoPecaTextBox.Text, out comprimentoPecaMetroLinear);
 
