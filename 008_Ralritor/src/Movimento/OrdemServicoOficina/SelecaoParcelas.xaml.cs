@@ -95,7 +95,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                         if (i >= 3)
                         {
                             parcela.data_vencimento = DateTime.Today.AddDays(FormaPagamento.dias_intervalo_primeira ?? 30).AddDays(FormaPagamento.dias_intervalo_prim_segunda ?? 30);
-                            parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((i - 2) * FormaPagamento.dias_intervalo_seg_terceira ?? 30);
+                            parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((i - 2) * (FormaPagamento.dias_intervalo_seg_terceira ?? 30));
                         }
                     }
 
@@ -177,7 +177,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                         var custoFrete =
                             OrdemServicoAtual.valo_liquido -
                             OrdemServicoAtual.ralritor_o_s_oficina_parcela.Sum(p => p.valo_parcela);
-                        if (custoFrete > 0)
+                        if (custoFrete > 0 && parcelasStackPanel.Children.IndexOf(itemParcela) == parcelasStackPanel.Children.Count - 1)
                             IncluirParcela(FormaPagamento.codi_modalidade_venda ?? 1, custoFrete);
                     };
                 }
