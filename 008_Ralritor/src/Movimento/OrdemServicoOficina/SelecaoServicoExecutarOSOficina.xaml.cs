@@ -182,7 +182,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             {
                 // With an "R" prefix, the part after the first R is the reference, so "R 45A"
                 // searches "45A". Otherwise the whole trimmed text is used.
-                string refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                string refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
 
                 if (produto != null)
