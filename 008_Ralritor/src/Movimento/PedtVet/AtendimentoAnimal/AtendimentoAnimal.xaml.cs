@@ -83,10 +83,11 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             var funcionariojahSelecionado = funcionarioComboBox.SelectedValue;
             // The current record's attendant is kept in the list even if inactive or not clinical,
             // so older records still show who attended; the previous selection is restored because
-            // replacing ItemsSource clears it. This reads itemAtual even when no current item
-            // exists.
+            // replacing ItemsSource clears it. With no current item, only active clinical
+            // employees are listed.
+            var codigoFuncionarioAtual = itemAtual?.codi_funcionario;
             funcionarioComboBox.ItemsSource = new FuncionariosItem(func => func.stat_funcionario == "A" && func.stat_atend_clinico
-                                                              || func.codi_funcionario == itemAtual.codi_funcionario, "", true).ListaItens;
+                                                              || func.codi_funcionario == codigoFuncionarioAtual, "", true).ListaItens;
             funcionarioComboBox.SelectedValue = funcionariojahSelecionado;
 
             relacionamentoComboBox.ItemsSource = new RelacionamentosItem(p => p.tipo_relacionamento.Contains("C") && p.stat_ativo, "").ListaItens;
