@@ -26,6 +26,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 
         public ListaBase ListaBaseTela { get; private set; }
         public static RalritorEntidades Contexto;
+        private RalritorEntidades contextoLista;
         private const string Titulo = "Atendimentos a Animais";
 
         public ListaAtendimentoAnimal()
@@ -47,8 +48,9 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             };
             // The long command timeout allows for the date range queries and the per-record sale
             // lookups done on every search.
-            Contexto = new RalritorEntidades(Login.ConexaoStringRalritor) { CommandTimeout = 480 };
-            ListaBaseTela = new ListaBase(Titulo, Contexto, Colecao, Colunas)
+            contextoLista = new RalritorEntidades(Login.ConexaoStringRalritor) { CommandTimeout = 480 };
+            Contexto = contextoLista;
+            ListaBaseTela = new ListaBase(Titulo, contextoLista, Colecao, Colunas)
             {
                 TipoJanelaRelatorio = typeof(Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios.RelatorioWindowAsync),
                 TipoTelaDetalhe = typeof(DetalheAtendimentoAnimal),
@@ -73,11 +75,11 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                  {
                      // Each row makes its own database query. A missing sale makes venda null and
                      // stops the loop with an exception.
-                     var venda = Contexto.ralritor_venda.FirstOrDefault(r => r.codi_venda == q.codi_venda);
+                     var venda = contextoLista.ralritor_venda.FirstOrDefault(r => r.codi_venda == q.codi_venda);
                      // Records from a cancelled sale ("C") are deleted for good, not just hidden.
                      if (venda.situ_venda == "C")
                      {
-                         Contexto.ralritor_animal_atendimento.DeleteObject(q);
+                         contextoLista.ralritor_animal_atendimento.DeleteObject(q);
                          atualizaBanco = true;
                      }
                  });
@@ -85,7 +87,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                 // deleted, so nothing extra hits the database otherwise.
                 if (atualizaBanco)
                 {
-                    Contexto.SaveChanges();
+                    contextoLista.SaveChanges();
                     ListaBaseTela.AtualizaLista(false);
                 }
 
@@ -142,6 +144,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
         {
             get
             {
+                var Contexto = contextoLista;
                 if (Filtro == null)
                 {
                     // Default period runs from the first of the current month to today.
