@@ -349,8 +349,8 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
 
         private void incluirButton_Click(object sender, RoutedEventArgs e)
         {
-            // AnimalAtual is not checked for null here, unlike the other buttons.
-            if (animalComboBox.SelectedValue == null || string.IsNullOrEmpty(AnimalAtual.nome_animal))
+            // AnimalAtual is checked for null here, like the other buttons.
+            if (animalComboBox.SelectedValue == null || AnimalAtual == null || string.IsNullOrEmpty(AnimalAtual.nome_animal))
             {
                 animalComboBox.Focus();
                 return;
