@@ -663,14 +663,6 @@ namespace Ralritor.Movimento.PreVenda
             }
             else
             {
-                //Só exclui parcelas se existirem
-                if (itemAtual.ralritor_prevenda_parcela.Any())
-                {
-                    //utiliza o ToList pois a coleção itemAtual.ralritor_prevenda_parcela é modificada internamente pelo linq.
-
-                    foreach (var sparcela in itemAtual.ralritor_prevenda_parcela.ToList())
-                        Contexto.ralritor_prevenda_parcela.DeleteObject(sparcela);
-                }
                 // While the date differs from the stored one, items cannot be removed. The
                 // two-step stock move at save time depends on the item list staying the same.
                 if(ItemAlterado != null && itemAtual.data_prevenda != ItemAlterado.data_prevenda)
@@ -680,7 +672,16 @@ namespace Ralritor.Movimento.PreVenda
                 else
                 {
                     // The item removed is the one of the first selected cell.
-                    var itemVenda = itensVendaDataGrid.SelectedCells.First().Item as ralritor_prevenda_item;
+                    var itemVenda = itensVendaDataGrid.SelectedCells.Select(c => c.Item).FirstOrDefault() as ralritor_prevenda_item;
+                    if (itemVenda == null) return;
+                    //Só exclui parcelas se existirem
+                    if (itemAtual.ralritor_prevenda_parcela.Any())
+                    {
+                        //utiliza o ToList pois a coleção itemAtual.ralritor_prevenda_parcela é modificada internamente pelo linq.
+
+                        foreach (var sparcela in itemAtual.ralritor_prevenda_parcela.ToList())
+                            Contexto.ralritor_prevenda_parcela.DeleteObject(sparcela);
+                    }
                     try
                     {
                         decimal? qtdeParaBaixar = itemVenda.qtde_produto;
@@ -865,14 +866,6 @@ namespace Ralritor.Movimento.PreVenda
                 // The payment method is captured before any change, to look up prices and
                 // defaults.
                 var codiFormaPagamento = itemAtual.codi_forma_pagamento; //Utilizado para controlar se modificará preço ou não
-                //Só exclui parcelas se existirem
-                if (itemAtual.ralritor_prevenda_parcela.Any())
-                {
-                    //utiliza o ToList pois a coleção itemAtual.ralritor_prevenda_parcela é modificada internamente pelo linq.
-                
-                    foreach (var sparcela in itemAtual.ralritor_prevenda_parcela.ToList())
-                        Contexto.ralritor_prevenda_parcela.DeleteObject(sparcela);
-                }
                 #region Exclui o item do estoque se era uma venda modificada
 
                 // For a new pre-sale, the reference date is set equal to the current date, so the
@@ -895,13 +888,22 @@ namespace Ralritor.Movimento.PreVenda
                         return;
                     }
                     var formaPagamento = Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codiFormaPagamento);
+                    //Só exclui parcelas se existirem
+                    if (itemAtual.ralritor_prevenda_parcela.Any())
+                    {
+                        //utiliza o ToList pois a coleção itemAtual.ralritor_prevenda_parcela é modificada internamente pelo linq.
+
+                        foreach (var sparcela in itemAtual.ralritor_prevenda_parcela.ToList())
+                            Contexto.ralritor_prevenda_parcela.DeleteObject(sparcela);
+                    }
                     //adicionar o cliente a venda
 
                     //Verifica a forma de pagamento e se tiver o checkbox de alteração de preco da forma de pagamento marcar além disso define o cliente como sendo o padrão da forma de pagamento e senão tiver um cliente padrão vincula como cliente de numero 1
                     if(itemAtual.codi_relacionamento_cliente.EstaNuloOuZero())
                     {
                         itemAtual.codi_relacionamento_cliente = 1;
-                        itemAtual.codi_relacionamento_cliente = formaPagamento.codi_cliente_padrao ?? 0;
+                        if (!formaPagamento.codi_cliente_padrao.EstaNuloOuZero())
+                            itemAtual.codi_relacionamento_cliente = formaPagamento.codi_cliente_padrao;
                     }
 
                     var selecao = new SelecaoItemPreVenda(Contexto, formaPagamento, itemAtual.codi_relacionamento_cliente ?? 0, itemAtual.data_prevenda.Value, itemAtual){Owner = Window.GetWindow(this)};
@@ -1752,7 +1754,7 @@ namespace Ralritor.Movimento.PreVenda
                     endereco2 = sist.ende_logradouro ?? "";
                     endereco2 += @", Nº " + sist.ende_nume ?? "";
                     endereco2 += @" - " + sist.ende_bairro ?? "";
-                    endereco2 += sist.sistema_municipio + @" - " == null ? "" : @" " + sist.sistema_municipio.nome_municipio + "/" + sist.sistema_municipio.esta_municipio ?? "";
+                    endereco2 += sist.sistema_municipio == null ? "" : @" " + sist.sistema_municipio.nome_municipio + "/" + sist.sistema_municipio.esta_municipio;
                     endereco2 += " Cep:" + sist.ende_cep.FormataCep();
 
                     telefone2 = sist.fone_primario.FormataTelefone() + " " + sist.fone_celular.FormataTelefone();
