@@ -196,9 +196,9 @@ namespace Ralritor.Movimento.PreVenda
                 return;
             }
 
-            // The deletion goes through a new context, so the Contexto passed to the constructor
-            // still holds the removed line.
-            RalritorEntidades ctx = new RalritorEntidades();
+            // The deletion goes through the Contexto passed to the constructor, so it no longer
+            // holds the removed line.
+            RalritorEntidades ctx = Contexto;
             CashEntidades ctxCash = new CashEntidades();
             var parcelaASerExcluida =
                 ctx.ralritor_prevenda_parcela.First(p => p.codi_prevenda_parcela == Parcela.codi_prevenda_parcela);
