@@ -144,9 +144,9 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                     {
                                         // For a pre-sale operation, everything after the first 16
                                         // characters of the note is used, and each "/" becomes the
-                                        // comanda label. The note must be at least 16 characters
-                                        // long here.
-                                        string filtro = PreVendaAtual.obse_prevenda.Length > 1 && PreVendaAtual.tipo_operacao == GerenciadorTipoOperacaoDTO.codigoTipoOperacaoId_PreVenda ? "MESA: " + PreVendaAtual.obse_prevenda.Substring(16, PreVendaAtual.obse_prevenda.Length - 16).Replace("/", "  COMANDA N° : ") : "PRÉ-VENDA";
+                                        // comanda label. A note shorter than 16 characters gets
+                                        // the plain label.
+                                        string filtro = PreVendaAtual.obse_prevenda.Length >= 16 && PreVendaAtual.tipo_operacao == GerenciadorTipoOperacaoDTO.codigoTipoOperacaoId_PreVenda ? "MESA: " + PreVendaAtual.obse_prevenda.Substring(16, PreVendaAtual.obse_prevenda.Length - 16).Replace("/", "  COMANDA N° : ") : "PRÉ-VENDA";
                                         // Centres the text in 48 columns. A 20-character text
                                         // gives (48-20)/2+20 = 34, so 14 spaces go on the left and
                                         // the right is padded to 48. Text over 48 characters comes
@@ -318,7 +318,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                     MP2032.FormataTX("================================================================\n", 1, 0, 0, 0, 0);
                                     if ((PreVendaAtual.obse_prevenda != null && PreVendaAtual.obse_prevenda.Contains("Mesa/Comanda")))
                                     {
-                                        string filtro = PreVendaAtual.obse_prevenda.Length > 1 && PreVendaAtual.tipo_operacao == GerenciadorTipoOperacaoDTO.codigoTipoOperacaoId_PreVenda ? "MESA: " + PreVendaAtual.obse_prevenda.Substring(16, PreVendaAtual.obse_prevenda.Length - 16).Replace("/", "  COMANDA N° : ") : "PRÉ-VENDA";
+                                        string filtro = PreVendaAtual.obse_prevenda.Length >= 16 && PreVendaAtual.tipo_operacao == GerenciadorTipoOperacaoDTO.codigoTipoOperacaoId_PreVenda ? "MESA: " + PreVendaAtual.obse_prevenda.Substring(16, PreVendaAtual.obse_prevenda.Length - 16).Replace("/", "  COMANDA N° : ") : "PRÉ-VENDA";
                                         string descricao = filtro.PadLeft(((48 - filtro.Length) / 2) + filtro.Length, ' ').PadRight(48, ' ');
                                         MP2032.FormataTX(descricao + "\n", 3, 0, 0, 0, 1);
                                         MP2032.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
