@@ -181,9 +181,9 @@ namespace Ralritor.Movimento.PreVenda
         {
             // The quantity is rounded to match the format chosen for the product: whole numbers
             // for non-fractional units, and three decimals otherwise. Both format strings are the
-            // ones set in produtoComboBox_SourceUpdated, so the formats set in ValidarProduto
-            // ("n0", "n3") skip this rounding.
-            if (quantidadeTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).ParentBinding.StringFormat == "{0:###,###,##0}" && ItemAtual.qtde_produto != decimal.Round((decimal)ItemAtual.qtde_produto))
+            // ones set in produtoComboBox_SourceUpdated; the whole-number format set in
+            // ValidarProduto ("n0") is rounded too, while its "n3" format skips this rounding.
+            if ((quantidadeTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).ParentBinding.StringFormat == "{0:###,###,##0}" || quantidadeTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).ParentBinding.StringFormat == "{0:n0}") && ItemAtual.qtde_produto != decimal.Round((decimal)ItemAtual.qtde_produto))
                 ItemAtual.qtde_produto = decimal.Round((decimal)ItemAtual.qtde_produto);
 
             if (quantidadeTextBox.GetBindingExpression(System.Windows.Controls.TextBox.TextProperty).ParentBinding.StringFormat == "{0:###,###,##0.000}" && ItemAtual.qtde_produto != decimal.Round((decimal)ItemAtual.qtde_produto, 3))
@@ -424,9 +424,9 @@ namespace Ralritor.Movimento.PreVenda
             // below still runs.
             if (produtoTextBox.Text.StartsWith("R") || GridDetalhePreVenda.UtilizaBuscaPorReferencia || codigoBarrasBusca == 0)
             {
-                // Split('R')[1] takes the text between the first and second "R", so anything after
-                // a second "R" in the reference is dropped.
-                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                // Substring(1) drops only the leading "R", so the rest of the reference is kept
+                // whole.
+                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
 
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == referenciaBuscar && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 if (Produto != null)
@@ -444,7 +444,7 @@ namespace Ralritor.Movimento.PreVenda
                 }
             }
             bool etiquetaBalanca = false;
-            int auxiliarGrade = 0;
+            int auxiliarGrade = (int)(ItemAtual.codi_combinacao_grade ?? 0);
 
             if (Produto == null)
             {
@@ -614,8 +614,7 @@ namespace Ralritor.Movimento.PreVenda
                 produtoComboBox.Text = Produto.nome_produto;
                 ItemAtual.codi_produto = Produto.codi_produto;
                 // The grade taken from a "300" barcode, or else the grade already on the item, is
-                // written to the item. When grades are in use it is written even for products
-                // without grades, where auxiliarGrade may still carry a previous value.
+                // written to the item. Products without grades get grade 0.
                 if (GridDetalhePreVenda.UtilizaGradeDeProdutos)
                 {
                     if (Produto.stat_grade_cor.EhVerdadeiro() || Produto.stat_grade_lote.EhVerdadeiro() || Produto.stat_grade_tamanho.EhVerdadeiro() || Produto.stat_grade_vencimento.EhVerdadeiro())
@@ -632,13 +631,13 @@ namespace Ralritor.Movimento.PreVenda
                             // "300", in which case the grade already came from the barcode.
                             combinacaoGradeComboBox.Focusable = (codigoBarrasBusca.ToString().Length < 4 || !referenciaDigitada.Substring(0, 3).Contains("300"));
                         }
+                        ItemAtual.codi_combinacao_grade = (short)auxiliarGrade;
                     }
-                    else if (painelCombinacaoGrade.Visibility == Visibility.Visible)
+                    else
                     {
                         ItemAtual.codi_combinacao_grade = 0;
                         painelCombinacaoGrade.Visibility = Visibility.Collapsed;
                     }
-                    ItemAtual.codi_combinacao_grade = (short)auxiliarGrade;
                 }
                 if (Produto.stat_venda_por_metro_linear.EhVerdadeiro())
                 {
