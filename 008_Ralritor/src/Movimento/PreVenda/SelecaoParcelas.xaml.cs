@@ -83,11 +83,9 @@ namespace Ralritor.Movimento.PreVenda
                                 break;
                             default:
                                 parcela.data_vencimento = DateTime.Today.AddDays(FormaPagamento.dias_intervalo_primeira ?? 30).AddDays(FormaPagamento.dias_intervalo_prim_segunda ?? 30);
-                                // The ?? binds to the whole product, so 30 is used only when the
-                                // product is null; with a null seg_terceira interval the date
-                                // stays at the second instalment's due date rather than adding 30
-                                // days.
-                                parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((loopParcela - 2) * FormaPagamento.dias_intervalo_seg_terceira ?? 30);
+                                // Each later instalment adds the second-to-third interval once per
+                                // step past the second, defaulting to 30 days.
+                                parcela.data_vencimento = parcela.data_vencimento.Value.AddDays((loopParcela - 2) * (FormaPagamento.dias_intervalo_seg_terceira ?? 30));
                                 break;
                         }
                     }
@@ -193,7 +191,7 @@ namespace Ralritor.Movimento.PreVenda
             {
                 nume_parcela = 1,
                 nume_modalidade = 1,
-                valo_parcela = Math.Round((VendaAtual.valo_bruto.Value / (FormaPagamento.nume_parcelas.Value + 1)), 2, MidpointRounding.AwayFromZero),
+                valo_parcela = Math.Round((VendaAtual.valo_bruto.Value / ((FormaPagamento.nume_parcelas ?? 1) + 1)), 2, MidpointRounding.AwayFromZero),
                 data_vencimento = null,
                 codi_cliente = VendaAtual.codi_relacionamento_cliente,
             };
@@ -285,7 +283,7 @@ namespace Ralritor.Movimento.PreVenda
 
             // A new instalment takes the remaining amount, or zero when the total is already
             // covered.
-            IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda.Value, valorParcela > 0 ? valorParcela : 0);
+            IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda ?? 1, valorParcela > 0 ? valorParcela : 0);
         }
 
         private void IncluirParcela(short modalidade = 1, decimal valor = 0)
@@ -309,7 +307,7 @@ namespace Ralritor.Movimento.PreVenda
                 {
                     var valorParcela = VendaAtual.valo_liquido.Value - VendaAtual.ralritor_prevenda_parcela.Sum(p => p.valo_parcela).Value;
                     if (valorParcela > 0)
-                        IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda.Value, valorParcela > 0 ? valorParcela : 0);
+                        IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda ?? 1, valorParcela > 0 ? valorParcela : 0);
                     else
                         finalizarButton.Focus();
                 }
@@ -366,7 +364,7 @@ namespace Ralritor.Movimento.PreVenda
         {
             // Items still unsaved are saved before closing, so pending instalments are written
             // when the sale is finalised.
-            foreach (var parcelaItem in parcelasStackPanel.Children.Cast<ParcelaItem>().Where(parcelaItem => parcelaItem.gravarButton.Visibility == Visibility.Visible))
+            foreach (var parcelaItem in parcelasStackPanel.Children.Cast<ParcelaItem>().Where(parcelaItem => parcelaItem.gravarButton.Visibility == Visibility.Visible).ToList())
             {
                 parcelaItem.GravarParcela();
             }
