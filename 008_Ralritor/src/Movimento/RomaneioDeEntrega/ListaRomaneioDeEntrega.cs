@@ -24,7 +24,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
 
             var colunas = new List<DataGridColumn>
             {
-                new ColunaTexto("Número", new Binding("codi_romaneio"), 0.10, AlinhamentoColuna.Right),
+                new ColunaTexto("Número", new Binding("codi_romaneio_entrega"), 0.10, AlinhamentoColuna.Right),
                 new ColunaTexto("Data", new Binding("data_romaneio") {StringFormat = "{0:d}"}, 0.12, alinhamento: AlinhamentoColuna.Left),
                 new ColunaTexto("Título / Identificação", new Binding("iden_romaneio"), 0.40, alinhamento: AlinhamentoColuna.Left),
                 new ColunaTexto("Qtde.Itens", new Binding(".") {Converter = new Utilitarios.ConversorTotalItensRomaneioEntrega(), StringFormat = "{0:n0}"}, 0.10, AlinhamentoColuna.Center),
