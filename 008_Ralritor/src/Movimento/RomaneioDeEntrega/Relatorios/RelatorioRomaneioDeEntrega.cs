@@ -61,7 +61,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
                                 // The consumer name is appended only when the company name doesn't
                                 // already contain it. "ABC Ltda" with consumer "ABC" stays "ABC
                                 // Ltda", and with consumer "Joe" it becomes "ABC Ltda / Joe".
-                                var nomeCliente = preVenda.geral_relacionamento.nome_razao_social + (preVenda.geral_relacionamento.nome_razao_social.Contains(preVenda.nome_consumidor) ? "" : " / " + preVenda.nome_consumidor);
+                                var nomeCliente = preVenda.geral_relacionamento.nome_razao_social + (preVenda.nome_consumidor == null || preVenda.geral_relacionamento.nome_razao_social.Contains(preVenda.nome_consumidor) ? "" : " / " + preVenda.nome_consumidor);
 
                                 // Sale-level values repeat on every product row so the report can
                                 // group rows by sale. CodigoVenda stays 0 on pre-sale rows.
@@ -97,7 +97,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
                         {
                             foreach (var vendaItem in venda.ralritor_venda_item.ToList())
                             {
-                                var nomeCliente = venda.geral_relacionamento.nome_razao_social + (venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
+                                var nomeCliente = venda.geral_relacionamento.nome_razao_social + (venda.nome_consumidor == null || venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
 
                                 // CodigoPreVenda stays 0 on sale rows, so a non-zero code tells
                                 // which kind of source a row came from.
