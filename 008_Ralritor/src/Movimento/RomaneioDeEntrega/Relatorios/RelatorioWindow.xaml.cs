@@ -93,7 +93,9 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
             {
                 var romaneioDeEntregaListaParaExportar = new List<RomaneioDeEntregaItem>();
 
-                var espelhoLista = contexto.ralritor_orcamento.Where(p => p.data_orcamento >= dataInicial && p.data_orcamento <= dataFinal && (clienteSelecionado == (object)0 || clienteSelecionado == (object)p.codi_relacionamento_cliente)).ToList();
+                var codigoCliente = Convert.ToInt32(clienteSelecionado);
+
+                var espelhoLista = contexto.ralritor_orcamento.Where(p => p.data_orcamento >= dataInicial && p.data_orcamento <= dataFinal && (codigoCliente == 0 || codigoCliente == p.codi_relacionamento_cliente)).ToList();
 
                 if (!romaneioDeEntregaListaParaExportar.Any())
                 {
