@@ -97,29 +97,31 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)
         {
-            // TryParse writes straight into the static fields, so a failed parse of one date still
-            // overwrites the stored value with DateTime.MinValue before the alert shows.
-            if (!DateTime.TryParse(dataInicialTextBox.Text, out DataInicialAtual))
+            // TryParse writes into locals, so the stored range changes only once both dates are
+            // valid and in order.
+            if (!DateTime.TryParse(dataInicialTextBox.Text, out var dataInicial))
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, a Data Inicial informada é inválida.", CorFundo.Alerta);
                 dataInicialTextBox.Focus();
                 return;
             }
 
-            if (!DateTime.TryParse(dataFinalTextBox.Text, out DataFinalAtual))
+            if (!DateTime.TryParse(dataFinalTextBox.Text, out var dataFinal))
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, a Data Final informada é inválida.", CorFundo.Alerta);
                 dataFinalTextBox.Focus();
                 return;
             }
 
-            if (DataInicialAtual > DataFinalAtual)
+            if (dataInicial > dataFinal)
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, a Data Final deve ser MAIOR que a DATA INICIAL.", CorFundo.Alerta);
                 dataFinalTextBox.Focus();
                 return;
             }
 
+            DataInicialAtual = dataInicial;
+            DataFinalAtual = dataFinal;
             SelecionadoComSucesso = true;
             SelecaoSucesso?.Invoke(null, null);
             Hide();
