@@ -100,8 +100,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
       {
          fiscal_cred_depreciacao_amortizacao item= View.CurrentItem as fiscal_cred_depreciacao_amortizacao;
          // Returns early while the XAML is still being built or when no row is current. Taxes are
-         // recalculated only when the excluded portion changes, not when the operation value
-         // changes.
+         // recalculated when the excluded portion or the operation value changes.
          if (item==null || this.valorCofinsTextBox==null) return;
          // Worked example: operation 1000.00 minus 200.00 excluded gives a base of 800.00. At
          // 1.65% PIS that is 13.20 and at 7.6% COFINS it is 60.80, each rounded to two decimals.
