@@ -154,7 +154,7 @@ namespace Ralritor.Movimento.SpedFiscal.EfdContribuicoes
             }
 
             var cnpj = emissor.sistema_empresa.nume_cnpj;
-            var nomeEmpresa = TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social);
+            var nomeEmpresa = string.Join("_", TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social).Split(Path.GetInvalidFileNameChars()));
             // 1 marks a corrective (retificador) file, 0 an original; passed to the generator and
             // used for the file name.
             var tipoArquivo = arquivoRetificacao.IsChecked.Value ? 1 : 0;
