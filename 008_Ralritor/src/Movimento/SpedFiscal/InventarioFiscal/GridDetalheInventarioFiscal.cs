@@ -286,7 +286,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
             {
                 //Trata a Referencia
                 referenciaBuscar = (produtoTextBox.Text.StartsWith("R"))
-                    ? produtoTextBox.Text.Split('R')[1].Trim()
+                    ? produtoTextBox.Text.Substring(1).Trim()
                     : produtoTextBox.Text.Trim();
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == referenciaBuscar);
                 if (Produto != null)
