@@ -538,7 +538,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal.Relatorios
                             // a list is selected.
                             if((codigoMarcaSelecionada        != 0 && codigoMarcaSelecionada        != produtoAtual.codi_marca_fabricante)
                             || (codigoDepartamentoSelecionado != 0 && codigoDepartamentoSelecionado != produtoAtual.codi_departamento_produto)
-                            || (codigoGrupoSelecionado       != 0 && codigoGrupoSelecionado       != produtoAtual.ralritor_departamento_produto.codi_grupo_produto)
+                            || (codigoGrupoSelecionado       != 0 && codigoGrupoSelecionado       != produtoAtual.ralritor_departamento_produto?.codi_grupo_produto)
                             || (codigoSecaoSelecionada       != 0 && codigoSecaoSelecionada       != produtoAtual.codi_secao_estoque)
                             || (listaCombTribSelecionada.Count > 0 && !Titanium.Utilitarios.GerenciadorObjetos.EstaNuloOuZero(produtoAtual.codi_combinacao_tributaria) && !listaCombTribSelecionada.Any(p => p.chaveNumerica == produtoAtual.codi_combinacao_tributaria)))
                                 continue;
