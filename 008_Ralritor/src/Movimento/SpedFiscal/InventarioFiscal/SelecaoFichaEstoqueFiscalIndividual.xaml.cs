@@ -181,7 +181,11 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
 
             // ErroOcorrido is passed back through Result, because exceptions are caught inside
             // CarregaColecaoAsync and never reach the worker.
-            if (args.Result is Exception)
+            if (args.Error != null)
+            {
+               ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar a Ficha Individual.", null, args.Error, false);
+            }
+            else if (args.Result is Exception)
             {
                ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar a Ficha Individual.", null, (Exception)args.Result, false);
             }
@@ -276,7 +280,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                      novoItem.qtdeProduto = item.qtde_item ?? 0;
                      // For exits, the unit price is derived as total divided by quantity, not
                      // taken from the stored unit value.
-                     novoItem.precoUnitario = (item.valo_total / novoItem.qtdeProduto).Value;
+                     novoItem.precoUnitario = novoItem.qtdeProduto == 0 ? 0 : (item.valo_total ?? 0) / novoItem.qtdeProduto;
 
                      novoItem.qtdeProdutoSaida = novoItem.qtdeProduto; // Para contagem dos totais da tela
                      novoItem.valorTotalSaida = item.valo_total ?? 0;  // Para contagem dos totais da tela
@@ -311,10 +315,10 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                      var itemExistente = ListaFichaEstoqueProdutos.ListaLancamentos.First(p => p.descricaoLancamento == novoItem.descricaoLancamento);
                      itemExistente.qtdeProduto += novoItem.qtdeProduto;
                      itemExistente.valorTotal += novoItem.valorTotal;
-                     itemExistente.qtdeProdutoEntrada += novoItem.qtdeProduto; // Para contagem da tela
-                     itemExistente.valorTotalEntrada += novoItem.valorTotal;   // Para contagem da tela
-                     itemExistente.qtdeProdutoSaida += novoItem.qtdeProduto;   // Para contagem da tela
-                     itemExistente.valorTotalSaida += novoItem.valorTotal;     // Para contagem da tela
+                     itemExistente.qtdeProdutoEntrada += novoItem.qtdeProdutoEntrada; // Para contagem da tela
+                     itemExistente.valorTotalEntrada += novoItem.valorTotalEntrada;   // Para contagem da tela
+                     itemExistente.qtdeProdutoSaida += novoItem.qtdeProdutoSaida;   // Para contagem da tela
+                     itemExistente.valorTotalSaida += novoItem.valorTotalSaida;     // Para contagem da tela
                   }
                   else
                   {
@@ -357,7 +361,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                         novoItem.descricaoLancamento += " de SAÍDA";
 
                      novoItem.qtdeProduto = item.qtde_item ?? 0;
-                     novoItem.precoUnitario = (item.valo_total / novoItem.qtdeProduto).Value;
+                     novoItem.precoUnitario = novoItem.qtdeProduto == 0 ? 0 : (item.valo_total ?? 0) / novoItem.qtdeProduto;
 
                      novoItem.qtdeProdutoSaida = novoItem.qtdeProduto; // Para contagem dos totais da tela
                      novoItem.valorTotalSaida = item.valo_total ?? 0;  // Para contagem dos totais da tela
@@ -377,7 +381,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                      // Here the entry price of an archived item is derived as total divided by
                      // quantity. In the current-period loop, the stored unit value is used
                      // instead.
-                     novoItem.precoUnitario = (item.valo_total / novoItem.qtdeProduto).Value;
+                     novoItem.precoUnitario = novoItem.qtdeProduto == 0 ? 0 : (item.valo_total ?? 0) / novoItem.qtdeProduto;
                      novoItem.precoUnitarioEntrada = novoItem.precoUnitario;
                   }
 
@@ -391,10 +395,10 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                      var itemExistente = ListaFichaEstoqueProdutos.ListaLancamentos.First(p => p.descricaoLancamento == novoItem.descricaoLancamento);
                      itemExistente.qtdeProduto += novoItem.qtdeProduto;
                      itemExistente.valorTotal += novoItem.valorTotal;
-                     itemExistente.qtdeProdutoEntrada += novoItem.qtdeProduto; // Para contagem da tela
-                     itemExistente.valorTotalEntrada += novoItem.valorTotal;   // Para contagem da tela
-                     itemExistente.qtdeProdutoSaida += novoItem.qtdeProduto;   // Para contagem da tela
-                     itemExistente.valorTotalSaida += novoItem.valorTotal;     // Para contagem da tela
+                     itemExistente.qtdeProdutoEntrada += novoItem.qtdeProdutoEntrada; // Para contagem da tela
+                     itemExistente.valorTotalEntrada += novoItem.valorTotalEntrada;   // Para contagem da tela
+                     itemExistente.qtdeProdutoSaida += novoItem.qtdeProdutoSaida;   // Para contagem da tela
+                     itemExistente.valorTotalSaida += novoItem.valorTotalSaida;     // Para contagem da tela
                   }
                   else
                   {
@@ -411,11 +415,12 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                if (ListaFichaEstoqueProdutos.ListaLancamentos.Any())
                   dataInicioFicha = ListaFichaEstoqueProdutos.ListaLancamentos.Min(p => p.dataLancamento);
 
-               // This lookup filters by product and date but not by company, unlike the date query
-               // in the constructor.
+               // This lookup filters by product, date and company, like the date query in the
+               // constructor.
                var inventarioAnterior = Contexto.fiscal_inventario
                   .Where(p => p.codi_produto == codigoProdutoAtual
-                           && p.data_inventario < dataFinalFicha)
+                           && p.data_inventario < dataFinalFicha
+                           && p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
                   .OrderByDescending(q => q.data_inventario)
                   .FirstOrDefault();
 
