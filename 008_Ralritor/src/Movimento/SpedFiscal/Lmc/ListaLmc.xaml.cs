@@ -147,8 +147,8 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
         {
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
 
-            // Accents are stripped from the search text only; the matched fields are not
-            // normalized, and Contains is case-sensitive.
+            // Accents are stripped from both the search text and the matched fields, and
+            // Contains is case-sensitive.
             var texto = ListaBaseTela.TextoPesquisa.RemoveAcentos();
             //lista filtrada
             var itemLmc = o as fiscal_lmc;
@@ -161,7 +161,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
             if(itemLmc.data_lmc != null)
                 obse_lmc = obse_lmc + "_" + itemLmc.data_lmc.Value.ToShortDateString();
             
-            return obse_lmc.Contains(texto);
+            return obse_lmc.RemoveAcentos().Contains(texto);
         }
 
     }
