@@ -211,7 +211,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp
 
         private void lmpSaidaVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
-            AtualizaTotaisLmp();
+            Dispatcher.BeginInvoke(new Action(() => AtualizaTotaisLmp()), System.Windows.Threading.DispatcherPriority.Background);
         }
 
 
@@ -246,7 +246,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp
 
         private void lmpEntradaCompraDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
-            AtualizaTotaisLmp();
+            Dispatcher.BeginInvoke(new Action(() => AtualizaTotaisLmp()), System.Windows.Threading.DispatcherPriority.Background);
         }
 
         private void ItensDataGridCell_GotFocus(object sender, RoutedEventArgs e)
@@ -438,9 +438,10 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp
             foreach (var nfe in fiscalNfeCompraSelect)
             {
                 // This skips invoices that have no item for the chosen product. A duplicate check
-                // on the invoice number alone stops one number being listed twice.
+                // on the invoice number and partner stops one invoice being listed twice.
                 var isExceção = nfe.fiscal_nfe_item.All(itens => itens.codi_produto != codigoProduto);
-                var isMercadoriaJaLancada = itemAtual.fiscal_lmp_compra.Any(p => p.nume_nf_compra == nfe.ide_nNF);
+                var isMercadoriaJaLancada = itemAtual.fiscal_lmp_compra.Any(p => p.nume_nf_compra == nfe.ide_nNF &&
+                                                                                 p.codi_relacionamento == (nfe.tipo_nfe_entrada_saida == "T" ? nfe.codi_relacionamento_emitente : nfe.codi_relacionamento_destinatario));
                 if (isExceção || isMercadoriaJaLancada) continue;
                 var fiscalLmpCompra = new fiscal_lmp_compra
                 {
