@@ -362,6 +362,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
             // The flag is cleared here and also at the end of CarregaDadosRelatorio. Being static,
             // it blocks a new generation in any instance of this window.
             GeracaoRptEmAndamento = false;
+            geradorRelatorio.Close();
             // tudo deu certo, mostra O RELATORIO
             // caso dê algum erro, exibe erro
             if (args.Result is bool)
