@@ -54,7 +54,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             String textoSemAcentuacao = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa.Trim()).ToUpper();
             fiscal_venda_cartao itemAplicaPesquisa = o as fiscal_venda_cartao;
 
-            string nome = itemAplicaPesquisa.cash_bandeira_cartao == null ? "" : TrataString.RemoveAcentos(itemAplicaPesquisa.cash_bandeira_cartao.nome_bandeira_cartao);
+            string nome = itemAplicaPesquisa.cash_bandeira_cartao == null ? "" : TrataString.RemoveAcentos(itemAplicaPesquisa.cash_bandeira_cartao.nome_bandeira_cartao).ToUpper();
            
             return String.IsNullOrWhiteSpace(textoSemAcentuacao) || nome.Contains(textoSemAcentuacao);
         }
@@ -151,6 +151,11 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             bw.RunWorkerAsync();
         }
 
+        private void AtualizaStatus(string texto)
+        {
+            Dispatcher.Invoke(new Action(() => TreeHelper.TryFindParent<Principal>(this).StatusAtual = texto));
+        }
+
         #region Fatura vendas e totaliza no caixa
         private void TotalizarVendas(object o, DoWorkEventArgs args)
         {
@@ -171,9 +176,8 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
                 int indice = 1;
                 foreach (fiscal_venda_cartao venda in _listaParcelasDaVenda)
                 {
-                    Principal amb = TreeHelper.TryFindParent<Principal>(this);
-                    amb.StatusAtual = "Removendo as Vendas lançadas no Cartão " + cartaoSelecionado.nome_bandeira_cartao + " " +
-                                       indice + "/" + (_listaParcelasDaVenda.Count) + "...";
+                    AtualizaStatus("Removendo as Vendas lançadas no Cartão " + cartaoSelecionado.nome_bandeira_cartao + " " +
+                                       indice + "/" + (_listaParcelasDaVenda.Count) + "...");
 
                     Contexto.fiscal_venda_cartao.DeleteObject(venda);
                     houveAlteracao = true;
@@ -186,7 +190,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             // the old automatic totals stay deleted and nothing replaces them.
             if (houveAlteracao) Contexto.SaveChanges();//Efetiva deletes feitos nas Vendas por cartao
 
-            TreeHelper.TryFindParent<Principal>(this).StatusAtual = "Agrupando as Vendas do Período ...";
+            AtualizaStatus("Agrupando as Vendas do Período ...");
 
             // Sale dates carry a time, so the end is made exclusive on the next day. With a final
             // date of 31/03, a sale at 31/03 23:59 is kept and one at 01/04 00:00 is not.
@@ -210,7 +214,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
                 int codigoPrimeiraVenda = _listVendas.Min(p => p.codi_venda);
                 int codigoUltimaVenda = _listVendas.Max(p => p.codi_venda);
 
-                TreeHelper.TryFindParent<Principal>(this).StatusAtual = "Agrupando as Parcelas das Vendas do Período ...";
+                AtualizaStatus("Agrupando as Parcelas das Vendas do Período ...");
                 var _listVendasParcelas = (from p in Contexto.ralritor_venda_parcela
                                            where p.codi_venda >= codigoPrimeiraVenda && p.codi_venda <= codigoUltimaVenda && p.cash_conta_receber != null
                                            select p).AsNoTracking().ToList();
@@ -219,10 +223,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
                 int contador = 1;
                 foreach (ralritor_venda venda in _listVendas)
                 {
-                    DateTime? dataVenda = venda.data_venda;
-                    Principal amb = TreeHelper.TryFindParent<Principal>(this);
-                    amb.StatusAtual = "Totalizando Vendas lançadas no Cartão " + dataVenda.Value.ToShortDateString() + " " +
-                                       contador + "/" + (_listVendas.Count) + "...";
+                    DateTime? dataVenda = venda.data_venda?.Date;
+                    AtualizaStatus("Totalizando Vendas lançadas no Cartão " + dataVenda.Value.ToShortDateString() + " " +
+                                       contador + "/" + (_listVendas.Count) + "...");
 
                     // This inner loop is where instalments are matched to the current sale by
                     // codi_venda.
@@ -241,7 +244,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 
                         short? codigoCartaoVenda = parcela.cash_conta_receber.codi_bandeira_cartao;
 
-                        // The group key is brand, the full value of data_venda, automatic type and
+                        // The group key is brand, the date part of data_venda, automatic type and
                         // the logged company. New rows are looked up only in this in-memory list,
                         // never in the database.
                         fiscal_venda_cartao __tAgrupado = _listaVendasCartao.FirstOrDefault(
@@ -300,8 +303,8 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 
             try
             {
-                // When DoWork threw, reading Result raises an exception, which the empty catch
-                // below absorbs.
+                // When DoWork threw, reading Result raises an exception, which the catch below
+                // reports.
                 if (args.Result is bool)
                 {
                     ListaBaseTela.AtualizaLista(false);
@@ -329,8 +332,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Titanium.Utilitarios.ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao totalizar as Vendas por Cartão.", null, args.Error ?? ex, false);
 
             }
 
