@@ -187,9 +187,8 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
             // search below finds the same row.
             if (produtoTextBox.Text.StartsWith("R") || GridDetalhePedidoCompra.UtilizaBuscaPorReferencia || codiBarrasSemZero == 0)
             {
-                // Split('R')[1] keeps only the text between the first and second "R"; anything
-                // after a second "R" is dropped from the reference.
-                var refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                // With the "R" prefix, everything after the first "R" is the reference.
+                var refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca
                     && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 if (produto != null)
