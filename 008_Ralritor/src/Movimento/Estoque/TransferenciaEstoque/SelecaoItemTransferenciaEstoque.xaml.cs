@@ -278,7 +278,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             {
                 // With the "R" prefix, the part after the first R is used, e.g. "R 4512" becomes
                 // "4512".
-                var refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                var refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca);
                 if (produto != null)
                 {
