@@ -193,7 +193,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
         {
             var valorTotal = ((mesaComandaAtual.valo_bruto) - mesaComandaAtual.valo_desconto + mesaComandaAtual.valo_taxa_servico + mesaComandaAtual.valo_couvert_total).Value;
             // The share per person is the total divided by the number of people at the table.
-            mesaComandaAtual.valo_parcial = valorTotal / mesaComandaAtual.qtde_pessoas_mesa;
+            mesaComandaAtual.valo_parcial = mesaComandaAtual.qtde_pessoas_mesa == 0 ? null : valorTotal / mesaComandaAtual.qtde_pessoas_mesa;
 
             decimal valorTotalRecebido = ContextoRalritor.ralritor_venda_parcela.Where(p => p.codi_venda == mesaComandaAtual.codi_venda).Sum(p => p.valo_parcela) ?? 0.0m;
             // A positive value is still owed and a negative one is change due. The label shows the
