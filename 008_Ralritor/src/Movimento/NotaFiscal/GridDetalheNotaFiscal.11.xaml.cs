@@ -124,11 +124,10 @@ namespace Ralritor.Movimento.NotaFiscal
                             // Freight and discount are spread in proportion to the item's share of
                             // the product total. For example, an item worth 100 on a 400 invoice
                             // with 20 freight and 8 discount gets 100 + 5 - 2 = 103. A product
-                            // total of zero, or a missing one, makes the division throw, and the
-                            // catch below then reports it.
-                            custoAdicional = custoAdicional + (valorDecimalComDuasCasas / (entrada_peca.valo_total_produto ?? 0)) * (entrada_peca.valo_total_frete ?? 0);
+                            // total of zero, or a missing one, shares out nothing.
+                            custoAdicional = custoAdicional + ((entrada_peca.valo_total_produto ?? 0) == 0 ? 0 : (valorDecimalComDuasCasas / (entrada_peca.valo_total_produto ?? 0)) * (entrada_peca.valo_total_frete ?? 0));
 
-                            custoAdicional = custoAdicional - ((valorDecimalComDuasCasas / (entrada_peca.valo_total_produto ?? 0)) * entrada_peca.valo_total_desconto);
+                            custoAdicional = custoAdicional - ((entrada_peca.valo_total_produto ?? 0) == 0 ? 0 : ((valorDecimalComDuasCasas / (entrada_peca.valo_total_produto ?? 0)) * entrada_peca.valo_total_desconto));
                             custoAdicional = Math.Round(custoAdicional, 2);
 
                             var entrada_peca_item = new Frota.frota_entrada_peca_reposicao_item();
@@ -196,8 +195,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     }
                     catch (Exception excecao)
                     {
-                        // Any failure, including the division above, ends here, and nothing is
-                        // saved.
+                        // Any failure ends here, and nothing is saved.
                         ExcecaoValrazo.mostrarMensagem(null, null, excecao, false);
                     }
                 }
