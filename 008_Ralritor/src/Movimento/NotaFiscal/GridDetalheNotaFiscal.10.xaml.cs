@@ -166,7 +166,7 @@ namespace Ralritor.Movimento.NotaFiscal
 				// prorated by value. For example, 250 of 1000 with 100 in taxes adds 25.00.
 				if (temImposto)
 					valorProduto += entradaProdutoItem.valo_seguros + entradaProdutoItem.valo_outras + entradaProdutoItem.valo_ipi + entradaProdutoItem.valo_icms_substituicao - entradaProdutoItem.valo_desconto - entradaProdutoItem.valo_icms_credito;
-				else if (valorImpostos > 0)
+				else if (valorImpostos > 0 && entradaProduto.valo_total_produto != 0)
 					valorProduto += Math.Round(entradaProdutoItem.valo_total / entradaProduto.valo_total_produto * valorImpostos, 2);
 
 				// The stock key uses company 0 unless stock is kept per company.
