@@ -206,9 +206,9 @@ namespace Ralritor.Movimento.NotaFiscal {
                 return;
             }
             var fiscalNfe = (fiscal_nfe) ListaBaseTela.GridPesquisa.SelectedItem;
-            // Only a full 44-character access key can be manifested; shorter keys return silently
-            // with no message. This line also assumes the key is not null.
-            if (fiscalNfe.protNFe_infProt_chNFe.Length < 44) return;
+            // Only a full 44-character access key can be manifested; shorter or missing keys
+            // return silently with no message.
+            if (string.IsNullOrEmpty(fiscalNfe.protNFe_infProt_chNFe) || fiscalNfe.protNFe_infProt_chNFe.Length < 44) return;
 
             if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", posso manifestar a Confirmação da Operação agora ?") == Titanium.Controles.BotaoSelecao.Nao_NoCancel) return;
 
