@@ -267,7 +267,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
             // If this invoice product already has an association, its stored units per invoice
             // unit are updated, so later imports reuse the value.
-            ralritor_associacao_produto x = ContextoProduto.ralritor_associacao_produto.FirstOrDefault(p => p.codi_produto == FiscalNfeItem.codi_produto);
+            ralritor_associacao_produto x = ContextoProduto.ralritor_associacao_produto.FirstOrDefault(p => p.codi_produto == FiscalNfeItem.codi_produto && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
             if (x != null)
             {
                 x.qtde_por_unidade_nf = FiscalNfeItem.qtde_por_unidade_nf;
@@ -471,9 +471,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
                 if (ProdutoAtual == null) return;
 
-                //Não associar se selecionar o produto que esta atualmente associado
-                if (FiscalNfeItem.nume_codigo_barras_produto == ProdutoAtual.codi_barras.ToString())
-                    return;
+                //Não gravar associação se o produto tem o código de barras da nota
+                var mesmoCodigoBarras = FiscalNfeItem.nume_codigo_barras_produto == ProdutoAtual.codi_barras.ToString();
 
                 FiscalNfeItem.codi_produto = ProdutoAtual.codi_produto;
                 FiscalNfeItem.ralritor_produto = ProdutoAtual;
@@ -505,7 +504,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 
                 // The association is added only when the invoice gave both a barcode and a name,
                 // but pending changes are saved either way.
-                if (!String.IsNullOrEmpty(produtoAssociado.nume_codigo_barras) && !String.IsNullOrEmpty(produtoAssociado.nome_produto_nf))
+                if (!mesmoCodigoBarras && !String.IsNullOrEmpty(produtoAssociado.nume_codigo_barras) && !String.IsNullOrEmpty(produtoAssociado.nome_produto_nf))
                 {
                     ContextoProduto.ralritor_associacao_produto.AddObject(produtoAssociado);
                 }
@@ -535,7 +534,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
         {
             // Unlinking deletes the stored association for this product before clearing the item's
             // product fields.
-            var produtoAssociado = ContextoProduto.ralritor_associacao_produto.FirstOrDefault(p => p.codi_produto == FiscalNfeItem.codi_produto);
+            var produtoAssociado = ContextoProduto.ralritor_associacao_produto.FirstOrDefault(p => p.codi_produto == FiscalNfeItem.codi_produto && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
             if (produtoAssociado != null)
             {
                 ContextoProduto.ralritor_associacao_produto.DeleteObject(produtoAssociado);
