@@ -255,6 +255,12 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
                 valo_unitario = itemSelecionado.valo_unitario,
                 prec_unitario_venda = itemSelecionado.prec_unitario_venda,
                 codi_ncm = itemSelecionado.codi_ncm,
+                codi_combinacao_tributaria = itemSelecionado.codi_combinacao_tributaria,
+                codi_natureza_receita_pis_cofins = itemSelecionado.codi_natureza_receita_pis_cofins,
+                perc_aliq_ipi = itemSelecionado.perc_aliq_ipi,
+                valo_frete = itemSelecionado.valo_frete,
+                perc_aliq_icms = itemSelecionado.perc_aliq_icms,
+                perc_aliq_icms_st = itemSelecionado.perc_aliq_icms_st,
                 nume_ncm = itemSelecionado.nume_ncm,
                 data_validade_item = itemSelecionado.data_validade_item
             };
