@@ -155,9 +155,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
             // in the combo.
             FiscalNfeItem.codi_unidade_medida = buscaNoBanco.codi_unidade_medida;
 
-            // Only the first association for this product is updated, so every invoice barcode
-            // linked to the same product shares one quantity per invoice unit.
-            var busca = ContextoFrota.frota_associacao_defensivo.FirstOrDefault(p => p.codi_defensivo_fertilizante == FiscalNfeItem.codi_defensivo_fertilizante);
+            // Only the association for this product and invoice barcode is updated.
+            var busca = ContextoFrota.frota_associacao_defensivo.FirstOrDefault(p => p.codi_defensivo_fertilizante == FiscalNfeItem.codi_defensivo_fertilizante && p.nume_codigo_barras == FiscalNfeItem.nume_codigo_barras_produto);
             if (busca != null)
             {
                 busca.qtde_por_unidade_nf = FiscalNfeItem.qtde_por_unidade_nf;
@@ -428,15 +427,15 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
             if (defensivoFertilizante == null)
             {
-                // Here the starting cost is the full invoice unit value, not divided by the
-                // quantity per invoice unit as Cadastrar does.
+                // Here the starting cost is the invoice unit value divided by the quantity per
+                // invoice unit when it is known, as Cadastrar does.
                 this.DefensivoFertilizanteCadastrar = new frota_defensivo_fertilizante
                 {
                     apli_defensivo_fertilizante = "NFE",
                     codi_barras = codigoBarras,
                     nome_defensivo_fertilizante = FiscalNfeItem.nome_produto,
                     codi_unidade_medida = FiscalNfeItem.codi_unidade_medida,
-                    cust_medio_atual = FiscalNfeItem.valo_unitario ?? 0
+                    cust_medio_atual = (FiscalNfeItem.qtde_por_unidade_nf ?? 0) > 0 ? Math.Round(((FiscalNfeItem.valo_unitario ?? 0) / FiscalNfeItem.qtde_por_unidade_nf).Value, 4) : FiscalNfeItem.valo_unitario ?? 0
                 };
 
                 cadastrarButton.Visibility = Visibility.Visible;
