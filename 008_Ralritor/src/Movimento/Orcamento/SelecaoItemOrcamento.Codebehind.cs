@@ -435,9 +435,9 @@ namespace Ralritor.Movimento.Orcamento
             // barcode search.
             if (this.produtoTextBox.Text.StartsWith("R") || GridDetalheOrcamento.UtilizaBuscaPorReferencia || codiBarrasSemZero == 0)
             {
-                // Split('R')[1] keeps only the text between the first and second "R". "R12A" gives
-                // "12A", while "R1R2" gives just "1".
-                var refBusca = this.produtoTextBox.Text.StartsWith("R") ? this.produtoTextBox.Text.Split('R')[1].Trim() : this.produtoTextBox.Text.Trim();
+                // The text after the leading "R" is the reference, so "R12A" gives "12A" and
+                // "R1R2" gives "1R2".
+                var refBusca = this.produtoTextBox.Text.StartsWith("R") ? this.produtoTextBox.Text.Substring(1).Trim() : this.produtoTextBox.Text.Trim();
                 produto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 if (produto != null)
                 {
