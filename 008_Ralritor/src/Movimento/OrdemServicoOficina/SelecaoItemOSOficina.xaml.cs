@@ -474,12 +474,12 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             // Reference lookup runs when the text starts with "R", when reference search is on, or
             // when the text is not numeric (parse gives 0). With "R", the reference is the text
-            // between the first and second "R", so "R12345" searches "12345".
+            // after the first "R", so "R12345" searches "12345".
             if (produtoTextBox.Text.StartsWith("R") || GridDetalheOrdemServicoOficina.UtilizaBuscaPorReferencia || codiBarrasSemZero == 0)
             {
                 //Buscar pelo número de referência
                 string refBusca = produtoTextBox.Text.StartsWith("R")
-                                        ? produtoTextBox.Text.Split('R')[1].Trim()
+                                        ? produtoTextBox.Text.Substring(1).Trim()
                                         : produtoTextBox.Text.Trim();
 
                 produto =
@@ -487,7 +487,10 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                         p => p.nume_referencia_fabricante == refBusca
                              && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 if (produto != null)
+                {
                     produtoTextBox.Text = produto.codi_barras.ToString();
+                    Double.TryParse(produtoTextBox.Text, out codiBarrasSemZero);
+                }
                 else
                 {
                     // A missing reference is final only for an explicit "R" search. Otherwise the
