@@ -342,7 +342,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             if (produtoTextBox.Text.StartsWith("R") || codiBarrasSemZero == 0)
             {
                 var refBusca = produtoTextBox.Text.StartsWith("R")
-                                   ? produtoTextBox.Text.Split('R')[1].Trim()
+                                   ? produtoTextBox.Text.Substring(1).Trim()
                                    : produtoTextBox.Text.Trim();
 
                 item = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca
