@@ -336,6 +336,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             catch (Exception exception)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
+                return;
             }
 
             MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
@@ -363,6 +364,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 return;
             }
 
+            if (!itensNaoCadVendaDataGrid.SelectedCells.Any())
+                return;
             var itemProduto = (itensNaoCadVendaDataGrid.SelectedCells.First().Item as ralritor_o_s_oficina_item_nao_cad);
             // Unregistered items are tied to services only by matching description text.
             if (itemAtual.ralritor_o_s_oficina_servico_executar.Any(p => p.desc_servico == itemProduto.desc_produto_servico))
@@ -394,6 +397,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             catch (Exception exception)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
+                return;
             }
             MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
@@ -411,6 +415,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 return;
             }
 
+            if (!itensServicoExecutarDataGrid.SelectedCells.Any())
+                return;
             // The confirmation comes before the row is read. The deletion applies to the service
             // selected when the user confirms.
             if (MensagemAlerta.Pergunta("Atenção ! Esse SERVIÇO será apagado também dos Itens da O.S. Tem certeza que deseja excluí-lo ?") == BotaoSelecao.Cancelar)
@@ -451,6 +457,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             catch (Exception exception)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
+                return;
             }
             MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
