@@ -453,6 +453,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 return;
             }
 
+            if (!itensCustoOSDataGrid.SelectedCells.Any())
+                return;
             var item = itensCustoOSDataGrid.SelectedCells.First().Item as ralritor_o_s_oficina_item;
 
             if (!item.stat_somente_custo)
