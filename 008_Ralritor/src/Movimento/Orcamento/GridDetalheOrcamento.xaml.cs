@@ -663,6 +663,8 @@ namespace Ralritor.Movimento.Orcamento
 
 		private void excluirItemButton_OnClick(object sender, RoutedEventArgs e)
 		{
+			if (!itensOrcamentoDataGrid.SelectedCells.Any())
+				return;
 			if (this.TryFindParent<DetalheBase>().alterarButton.Visibility == Visibility.Visible)
 			{
 				this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Collapsed;
@@ -1305,7 +1307,7 @@ namespace Ralritor.Movimento.Orcamento
 					break;
 
 				case "Valor Unitário":
-					if (valorEmDecimal > 100000)
+					if (valorEmDecimal > 100000 || ((valorEmDecimal * itemEditado.qtde_produto) - itemEditado.valo_desconto) < 0)
 					{
 						e.Cancel = true;
 						return;
@@ -1398,6 +1400,8 @@ namespace Ralritor.Movimento.Orcamento
 
 		private void excluirItemNaoCadButton_OnClick(object sender, RoutedEventArgs e)
 		{
+			if (!itensNaoCadDataGrid.SelectedCells.Any())
+				return;
 			if (this.TryFindParent<DetalheBase>().alterarButton.Visibility == Visibility.Visible)
 			{
 				this.TryFindParent<DetalheBase>().alterarButton.Visibility = Visibility.Collapsed;
