@@ -73,7 +73,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             if(!ListaOrdemServicoOficina.UtilizaOficinaAeronautica)
                 veiculoComboBox.ItemsSource = new Ralritor.Utilitarios.VeiculoClienteItem(p => p.codi_veiculo_cliente > 0, "Não Informado").ListaItens;
             // The invoice button only stays visible for statuses "F" and "A".
-            if (itemAtual == null || !"FA".Contains(itemAtual.situ_ordem_servico_oficina)) faturarButton.Visibility = Visibility.Collapsed;
+            if (itemAtual == null || string.IsNullOrEmpty(itemAtual.situ_ordem_servico_oficina) || !"FA".Contains(itemAtual.situ_ordem_servico_oficina)) faturarButton.Visibility = Visibility.Collapsed;
         }
 
         public void InicializaNovo(object itemPrevio)
