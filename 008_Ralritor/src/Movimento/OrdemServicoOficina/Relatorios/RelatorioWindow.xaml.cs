@@ -66,6 +66,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             var rb = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             if (rb == null) return;
             var relatorio = rb.ClasseRelatorio;
@@ -136,7 +138,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                         // The status filter runs in memory after the query. "T" is the TODAS entry
                         // added in the constructor, and Contains lets a status value hold more
                         // than one situation code.
-                        if(statusOs!="T" && !statusOs.Contains(item.situ_ordem_servico_oficina)) continue;
+                        if(statusOs!="T" && (string.IsNullOrEmpty(item.situ_ordem_servico_oficina) || !statusOs.Contains(item.situ_ordem_servico_oficina))) continue;
                         var item1 = new OrdemServicoOficinaItem();
                         // This is one lookup per order. When no payment method matches, the column
                         // is left empty.
@@ -208,7 +210,11 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
             // The report reads the list set with SetDataSource and does not run its own query.
             rb.FonteDeDadosLocal = true;
             new Report(rb, true, false, "", false, "", 1);
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
