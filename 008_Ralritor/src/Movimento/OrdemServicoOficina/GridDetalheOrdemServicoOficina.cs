@@ -581,7 +581,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     break;
 
                 case "Valor Unitário":
-                    if (conteudo > 100000)
+                    if (conteudo > 100000 || ((conteudo * itemEditado.qtde_produto) - itemEditado.valo_desconto) < 0)
                     {
                         e.Cancel = true;
                         return;
@@ -590,8 +590,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     quantidade = itemEditado.qtde_produto;
                     desconto = itemEditado.valo_desconto;
                     // Same rule as for quantity: the money discount stays fixed and the percentage
-                    // follows the new unit price. A zero unit price with a non-zero discount would
-                    // divide by zero here.
+                    // follows the new unit price.
                     itemEditado.perc_desconto = desconto == 0 ? 0 : desconto * 100 / (precoUnitario * quantidade);
                     itemEditado.valo_total = (precoUnitario * quantidade) - desconto;
 
