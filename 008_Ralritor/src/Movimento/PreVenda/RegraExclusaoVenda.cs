@@ -116,7 +116,7 @@ namespace Ralritor.Movimento.PreVenda
             System.Data.Objects.ObjectSet<ralritor_prevenda_item>  itens = contexto.ralritor_prevenda_item;
 
             foreach (var item in itens.Where(p => p.codi_produto == produto.codi_produto))
-                result += "Produto usado na Pré-venda nº " + item.codi_prevenda_item;
+                result += "Produto usado na Pré-venda nº " + item.codi_prevenda + ".\n";
 
             return result;
         }
