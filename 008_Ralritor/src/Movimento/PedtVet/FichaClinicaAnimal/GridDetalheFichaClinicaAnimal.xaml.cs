@@ -246,9 +246,7 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
             // text so the barcode lookup below runs on it.
             if (produtoTextBox.Text.StartsWith("R") || codiBarrasSemZero == 0)
             {
-                // Split('R')[1] takes only the part between the first and second "R", so a
-                // reference that itself contains an "R" is cut short.
-                string refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                string refBusca = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca);
                 if (produto == null)
                     return false;
