@@ -204,15 +204,14 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
                 // The removal is saved straight away through the parent DetalheBase rather than
                 // waiting for the user to save.
                 this.TryFindParent<DetalheBase>().GravaRegistro(true);
+
+                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + erro.Message);
             }
 
-            // This runs after the catch as well, so the success message appears even when the
-            // removal failed.
-            MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             dataRomaneioDeEntregaTextBox.Focus();
             // Sends a real Tab keystroke so focus moves on from the date field as it would after
             // user input.
