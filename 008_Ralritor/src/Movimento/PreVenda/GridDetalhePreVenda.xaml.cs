@@ -722,13 +722,13 @@ namespace Ralritor.Movimento.PreVenda
                         AtualizaTotais();
 
                         TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                        MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde, 0);
                     }
                     catch (Exception a)
                     {
                         
                         MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + a.Message);
                     }
-                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde, 0);
                     
                     dataVendaTextBox.Focus();
                     KeyboardSimulator.KeyPress(Keys.Tab);
