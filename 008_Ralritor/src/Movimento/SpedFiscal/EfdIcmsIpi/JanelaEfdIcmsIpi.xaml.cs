@@ -79,7 +79,7 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
         return;
       }
       var nomePasta = emissorDFe.sistema_empresa.nume_cnpj;
-      var empNomePasta = TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social);
+      var empNomePasta = string.Join("_", TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social).Split(Path.GetInvalidFileNameChars()));
 
       //------------------------------------------------------------------------------------
       var tipoArquivo = arquivoRetificacao.IsChecked.Value ? 1 : 0;
