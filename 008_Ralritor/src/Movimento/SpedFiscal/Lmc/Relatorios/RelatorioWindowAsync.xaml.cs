@@ -352,6 +352,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
         RelatorioWorker.RunWorkerCompleted += (o, args) =>
         {
           GeracaoRptEmAndamento = false;
+          geradorRelatorio.Close();
           // DoWork sets Result to true on success, to the caught exception on failure, or to the
           // loader's text when it returns neither.
           if (args.Result is bool)
