@@ -629,9 +629,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Titanium.Utilitarios.ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao totalizar as Vendas por Meio de Pagamento.", null, args.Error ?? ex, false);
                 }
                 ListaBaseTela.AtualizaLista(true);
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
