@@ -329,9 +329,8 @@ namespace Ralritor.Movimento.Venda
             // reference still falls through to the barcode search below.
             if (produtoTextBox.Text.StartsWith("R") || GridDetalheVenda.UtilizaBuscaPorReferencia || codigoBarrasBusca == 0)
             {
-                // With the "R" prefix, only the part after the first "R" is used, so a reference
-                // that itself contains "R" is cut short at that letter.
-                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Split('R')[1].Trim() : produtoTextBox.Text.Trim();
+                // With the "R" prefix, only the part after that first "R" is used.
+                referenciaBuscar = produtoTextBox.Text.StartsWith("R") ? produtoTextBox.Text.Substring(1).Trim() : produtoTextBox.Text.Trim();
                 Produto = Contexto.ralritor_produto.FirstOrDefault((p) =>
                                                           p.nume_referencia_fabricante == referenciaBuscar
                                                           && (!Titanium.Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
@@ -351,7 +350,7 @@ namespace Ralritor.Movimento.Venda
             }
 
             var pesagemBalanca = false;
-            var codigoCombinacaoGrade = 0;
+            var codigoCombinacaoGrade = (int)(ItemAtual.codi_combinacao_grade ?? 0);
             
             if (Produto == null)
             {
@@ -551,15 +550,15 @@ namespace Ralritor.Movimento.Venda
                         // there.
                         combinacaoGradeComboBox.Focusable = codigoBarrasBusca.ToString().Length < 4 || !codigoProdutoDigitado.Substring(0, 3).Contains("300");
                     }
+                    // The grade combination chosen here is the one from the label, or the one already
+                    // on the item when there is no label.
+                    ItemAtual.codi_combinacao_grade = (short)codigoCombinacaoGrade;
                 }
-                else if(painelCombinacaoGrade.Visibility == Visibility.Visible)
+                else
                 {
                     ItemAtual.codi_combinacao_grade = 0;
                     painelCombinacaoGrade.Visibility = Visibility.Collapsed;
                 }
-                // The grade combination chosen here is the one from the label, or the one already
-                // on the item when there is no label.
-                ItemAtual.codi_combinacao_grade = (short)codigoCombinacaoGrade;
             }
 
             if (TrataBooleano.EhVerdadeiro(Produto.stat_venda_por_metro_linear))
