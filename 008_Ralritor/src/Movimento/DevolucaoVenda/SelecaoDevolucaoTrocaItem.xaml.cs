@@ -401,7 +401,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 (GridDetalheDevolucaoVenda.UtilizaBuscaPorReferencia || codigo == 0))
             {
                 var refBusca = produtoTextBox.Text.StartsWith("R")
-                    ? produtoTextBox.Text.Split(new[] {'R'})[1].Trim()
+                    ? produtoTextBox.Text.Substring(1).Trim()
                     : produtoTextBox.Text.Trim();
                 produtoAtual = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == refBusca);
                 if (produtoAtual != null)
@@ -562,16 +562,13 @@ namespace Ralritor.Movimento.DevolucaoVenda
                             combinacaoGradeComboBox.Focusable =
                                 codigo.ToString().Length < 4 || (!codigo.ToString().Substring(0, 3).Contains("300"));
                         }
+                        ItemAtual.codi_combinacao_grade = combinacao;
                     }
-                    else if (painelCombinacaoGrade.Visibility == Visibility.Visible)
+                    else
                     {
                         ItemAtual.codi_combinacao_grade = 0;
                         painelCombinacaoGrade.Visibility = Visibility.Hidden;
                     }
-
-                    // This runs even when the product has no variant, so a "300" code still sets
-                    // its combination.
-                    ItemAtual.codi_combinacao_grade = combinacao;
                 }
                  
                 if (TrataBooleano.EhVerdadeiro(produtoAtual.stat_venda_por_metro_linear))
