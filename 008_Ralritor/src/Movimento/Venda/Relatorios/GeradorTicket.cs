@@ -532,10 +532,9 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         // at all.
                         if (!GerenciadorObjetos.EstaNuloOuZero(VendaAtual.codi_relacionamento_cliente))
                         {
-                            // If nome_consumidor is empty, Contains returns true and no " / "
-                            // suffix is added. A null nome_consumidor throws here.
+                            // If nome_consumidor is empty or null, no " / " suffix is added.
                             var nome = VendaAtual.geral_relacionamento.nome_razao_social;
-                            if (!VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
+                            if (VendaAtual.nome_consumidor != null && !VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
                             {
                                 nome += " / " + VendaAtual.nome_consumidor;
                             }
@@ -879,7 +878,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                             iRetorno = MP2064.FormataTX("Cliente:", 1, 0, 0, 0, 0);
 
                             var nome = VendaAtual.geral_relacionamento.nome_razao_social;
-                            if (!VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
+                            if (VendaAtual.nome_consumidor != null && !VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
                                 nome += " / " + VendaAtual.nome_consumidor;
 
                             if (VendaAtual.geral_relacionamento.nume_codigo_reduzido > 10)
@@ -1253,7 +1252,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         {
                             //IMPRIME DADOS DO CLIENTE
                             var nome = VendaAtual.geral_relacionamento.nome_razao_social;
-                            if (!VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
+                            if (VendaAtual.nome_consumidor != null && !VendaAtual.geral_relacionamento.nome_razao_social.Contains(VendaAtual.nome_consumidor))
                                 nome += " / " + VendaAtual.nome_consumidor;
 
                             nome = nome.Trunca(29);
