@@ -299,13 +299,13 @@ namespace Ralritor.Movimento.Venda
                 AtualizaTotais(venda);
                 // Em seguida, Grava o registro e gera as movimentações de Banco e Caixa
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + erro.Message);
             }
 
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             KeyboardSimulator.KeyPress(Keys.Tab);
         }
 
