@@ -218,7 +218,7 @@ namespace Ralritor.Movimento.Venda
                     qtde = valorNovo;
                     break;
                 case "Valor Unitário":
-                    if (valorNovo > 100000) { e.Cancel = true; return; }
+                    if (valorNovo > 100000 || valorNovo * qtde - desconto < 0) { e.Cancel = true; return; }
                     valorUnitario = valorNovo;
                     break;
                 case "Desconto (R$)":
@@ -309,7 +309,7 @@ namespace Ralritor.Movimento.Venda
                         break;
 
                     case "Valor Unitário" :
-                        if (valorNovo > 100000)
+                        if (valorNovo > 100000 || valorNovo * itemAtual.qtde_produto - itemAtual.valo_desconto < 0)
                         {
                             e.Cancel = true;
                             return;
