@@ -228,6 +228,12 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         };
                         RelatorioWorker.RunWorkerCompleted += (object o, RunWorkerCompletedEventArgs args) =>
                         {
+                            geradorRelatorio.Close();
+                            if (args.Error != null)
+                            {
+                                Titanium.Utilitarios.ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar o Relatório.", null, args.Error, false);
+                                return;
+                            }
                             // Nothing is generated when the run was cancelled or the list came
                             // back empty. The empty case shows the "no sales" message instead.
                             if (!OperacaoAsyncCancelada && ListaVendasItens.Count > 0)
