@@ -662,7 +662,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             false;
 
             itemAtual.codi_venda = VendaDevolucao.codi_venda;
-            itemAtual.nome_cliente = VendaDevolucao.geral_relacionamento.nome_razao_social;
+            itemAtual.nome_cliente = VendaDevolucao.geral_relacionamento?.nome_razao_social;
             itemAtual.nome_consumidor = VendaDevolucao.nome_consumidor;
             if (!string.IsNullOrEmpty(VendaDevolucao.nume_cpf_cnpj))
                 itemAtual.nume_cpf_cnpj_consumidor = VendaDevolucao.nume_cpf_cnpj;
@@ -753,7 +753,6 @@ namespace Ralritor.Movimento.DevolucaoVenda
         /// </summary>
         private void ticketButton_OnClick(object sender, RoutedEventArgs e)
         {
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             var devolucaoVenda = View.CurrentItem as ralritor_devolucao_venda;
             if (devolucaoVenda == null) return;
 
@@ -771,6 +770,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 return;
             }
 
+            carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             try
             {
                 //Atualiza a Devolução com o Usuário Responsável pela impressão
