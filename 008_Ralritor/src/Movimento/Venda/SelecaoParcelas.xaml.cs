@@ -515,7 +515,7 @@ namespace Ralritor.Movimento.Venda
 
             GerarMultiplasParcelasButton.Visibility = Visibility.Hidden;
 
-            IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda!.Value, valorParcelaDigitado > 0 ? valorParcelaDigitado : 0);
+            IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda ?? 1, valorParcelaDigitado > 0 ? valorParcelaDigitado : 0);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace Ralritor.Movimento.Venda
                     var valorParcelaDigitado = VendaAtual.valo_liquido!.Value - (VendaAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela)!.Value);
                     if (valorParcelaDigitado > 0)
                     {
-                        IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda!.Value,valorParcelaDigitado > 0 ? valorParcelaDigitado : 0);
+                        IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda ?? 1,valorParcelaDigitado > 0 ? valorParcelaDigitado : 0);
                     }
                     else
                     {
