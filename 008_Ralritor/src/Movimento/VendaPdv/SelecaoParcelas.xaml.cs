@@ -487,7 +487,7 @@ namespace Ralritor.Movimento.VendaPdv
                 }
             }
 
-            IncluirParcela((short)VendaAtual.cash_forma_pagamento.codi_modalidade_venda,(valorNovaParcela > 0)? valorNovaParcela: 0);
+            IncluirParcela(VendaAtual.cash_forma_pagamento.codi_modalidade_venda ?? 1,(valorNovaParcela > 0)? valorNovaParcela: 0);
         }
 
        
