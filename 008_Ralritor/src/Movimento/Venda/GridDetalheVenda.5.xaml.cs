@@ -420,15 +420,6 @@ namespace Ralritor.Movimento.Venda
 
             var codiFormaPagamento = itemAtual.codi_forma_pagamento;
 
-            // Existing installments are marked for deletion in the context instead of blocking the
-            // add. This happens before the later checks, so the deletions stay pending even if a
-            // later check returns.
-            if (itemAtual.ralritor_venda_parcela.Any())
-            {
-                foreach (var ralritorVendaParcela in itemAtual.ralritor_venda_parcela.ToList())
-                    Contexto.ralritor_venda_parcela.DeleteObject(ralritorVendaParcela);
-            }
-
             // When adding new, ItemAlterado is dereferenced without a null check, and it is given
             // the current date, so the comparison below cannot block.
             if (View.IsAddingNew)
@@ -483,6 +474,14 @@ namespace Ralritor.Movimento.Venda
                 }
 
                 itemAtual.codi_caixa_diario_controle = CodigoCaixaDiarioControle;
+            }
+
+            // Existing installments are marked for deletion in the context instead of blocking the
+            // add, once all the checks above have passed.
+            if (itemAtual.ralritor_venda_parcela.Any())
+            {
+                foreach (var ralritorVendaParcela in itemAtual.ralritor_venda_parcela.ToList())
+                    Contexto.ralritor_venda_parcela.DeleteObject(ralritorVendaParcela);
             }
 
             var selecao = new SelecaoItemNaoCadVenda(itemAtual, Contexto)
