@@ -418,6 +418,7 @@ namespace Ralritor.Movimento.VendaPdv
                     // keyboard navigation, because the grade is already known.
                     combinacaoGradeComboBox.Focusable = codigoBarrasPesquisa.ToString().Length < 4 || !codigoBarrasPesquisa.ToString().Substring(0, 3).Contains("300");
                 }
+                ItemAtual.codi_combinacao_grade = codigoGrade;
             }
             else
             {
@@ -427,9 +428,6 @@ namespace Ralritor.Movimento.VendaPdv
                     painelCombinacaoGrade.Visibility = Visibility.Hidden;
                 }
             }
-            // This overwrites the reset done just above. The item therefore keeps the grade from
-            // the "300" code, or the grade it had before.
-            ItemAtual.codi_combinacao_grade = codigoGrade;
             //Fim da Grade_______++++********
 
 
