@@ -423,12 +423,12 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             long.TryParse(produtoTextBox.Text, out codigoBarrasBusca);
             var referenciaBuscar = "";
             // Reference search runs in three cases: the text starts with "R", the grid setting
-            // forces reference search, or the text is not a positive number. After "R", the part
-            // up to the next "R" is used. For example, "R 123" searches "123".
+            // forces reference search, or the text is not a positive number. After "R", the rest
+            // of the text is used. For example, "R 123" searches "123".
             if (produtoTextBox.Text.StartsWith("R") || GridDetalheEntradaProduto.UtilizaBuscaPorReferencia || codigoBarrasBusca == 0)
             {
                 referenciaBuscar = produtoTextBox.Text.StartsWith("R")
-                    ? produtoTextBox.Text.Split(new [] {'R'})[1].Trim()
+                    ? produtoTextBox.Text.Substring(1).Trim()
                     : produtoTextBox.Text.Trim();
                 Produto = Contexto.ralritor_produto.FirstOrDefault(p => p.nume_referencia_fabricante == referenciaBuscar && (!Login.SeparaProdutoPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa));
                 // When a reference matches, the field is rewritten to that product's barcode, and
