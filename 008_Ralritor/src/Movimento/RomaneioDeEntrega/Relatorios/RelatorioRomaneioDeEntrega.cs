@@ -97,7 +97,7 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
                         {
                             foreach (var vendaItem in venda.ralritor_venda_item.ToList())
                             {
-                                var nomeCliente = venda.geral_relacionamento.nome_razao_social + (venda.nome_consumidor == null || venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
+                                var nomeCliente = venda.geral_relacionamento == null ? venda.nome_consumidor : venda.geral_relacionamento.nome_razao_social + (venda.nome_consumidor == null || venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
 
                                 // CodigoPreVenda stays 0 on sale rows, so a non-zero code tells
                                 // which kind of source a row came from.
