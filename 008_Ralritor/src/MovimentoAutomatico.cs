@@ -216,7 +216,12 @@ namespace Ralritor
                     {
                         // A bool result means success, a string is shown as it is, and anything
                         // else is cast to Exception.
-                        if (args.Result is bool)
+                        if (args.Error != null)
+                        {
+                            GerenciadorFechaMes.ProcessoEmAndamento = false;
+                            ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao executar o Fechamento.", null, args.Error);
+                        }
+                        else if (args.Result is bool)
                         {
                             var result2 = GerenciadorTempo.TempoDecorridoHhMmSs(horaInicio, DateTime.Now);
                             MessageBox.Show(Login.UsuarioRegistrado.nome_usuario + ", Fechamento executado com sucesso em " + result2 + ".\nSerá necessário reiniciar o " + Titanium.Login.NomeSistema + " Titanium.");
