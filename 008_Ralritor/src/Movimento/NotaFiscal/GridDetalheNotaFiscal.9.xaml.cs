@@ -81,7 +81,7 @@ namespace Ralritor.Movimento.NotaFiscal
 						decimal valor = item.valo_total;
 						if (temImpostos)
 							valor += item.valo_ipi + item.valo_icms_substituicao - item.valo_desconto - item.valo_icms_credito;
-						else if (DespesasNaoContabilizadasNoCusto > 0)
+						else if (DespesasNaoContabilizadasNoCusto > 0 && entradaProduto.valo_total_produto != 0)
 							valor += Math.Round((item.valo_total / entradaProduto.valo_total_produto) * DespesasNaoContabilizadasNoCusto, 2);
 						// Quantity and cost are passed negated so the same "ENTRADA" movement
 						// reverses what the receipt added.
