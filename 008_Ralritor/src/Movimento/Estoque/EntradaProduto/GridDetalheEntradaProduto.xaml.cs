@@ -296,7 +296,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     if (existemItensComCustosAdicionais)
                         valoTotalProduto += + itemEntrada.valo_seguros + itemEntrada.valo_outras + itemEntrada.valo_ipi + itemEntrada.valo_icms_substituicao - itemEntrada.valo_desconto - itemEntrada.valo_icms_credito;
                     else
-                    if (remanescenteDaEntrada > 0)
+                    if (remanescenteDaEntrada > 0 && itemAtual.valo_total_produto > 0)
                         valoTotalProduto += Math.Round(((itemEntrada.valo_total / itemAtual.valo_total_produto) * remanescenteDaEntrada), 2);
 
                     GerenciadorEstoqueProdutos.AtualizaEstoque(produtoCadastrado: itemEntrada.ralritor_produto,
@@ -918,7 +918,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     if (existemItensComCustosAdicionais)
                         valoTotalProdutoRemover += itemRemover.valo_ipi + itemRemover.valo_icms_substituicao - itemRemover.valo_desconto - itemRemover.valo_icms_credito;
                     else
-                    if (remanescenteDaEntrada > 0)
+                    if (remanescenteDaEntrada > 0 && itemAtual.valo_total_produto > 0)
                         valoTotalProdutoRemover += Math.Round(((itemRemover.valo_total / itemAtual.valo_total_produto) * remanescenteDaEntrada), 2);
                     if (existeIntegridade)
                     {
