@@ -248,7 +248,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 // discount and ICMS credit.
                 if(icmsSTouIPI)
                     valorItem += i.valo_seguros + i.valo_outras + i.valo_ipi + i.valo_icms_substituicao - i.valo_desconto - i.valo_icms_credito;
-                else if (diferencaValorTotal > 0)
+                else if (diferencaValorTotal > 0 && itemAtual.valo_total_produto > 0)
                     valorItem += Math.Round((i.valo_total / itemAtual.valo_total_produto) * diferencaValorTotal, 2);
 
                 // The integrity check runs before each item's stock update, unless the parameter
