@@ -77,7 +77,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     var parcela = new ralritor_o_s_oficina_parcela
                     {
                         nume_parcela = (short)(TrataBooleano.EhVerdadeiro(FormaPagamento.exig_entrada) ? i + 1 : i),
-                        nume_modalidade = FormaPagamento.codi_modalidade_venda.Value,
+                        nume_modalidade = FormaPagamento.codi_modalidade_venda ?? 1,
                         valo_parcela = Math.Round(OrdemServicoAtual.valo_liquido / (TrataBooleano.EhVerdadeiro(FormaPagamento.exig_entrada) ? quantidadeParcelas + 1 : quantidadeParcelas), 2, MidpointRounding.AwayFromZero),
                     };
 
