@@ -28,9 +28,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             // or overpaid.
             var valorAbater = OrdemServicoAtual.valo_liquido - OrdemServicoAtual.ralritor_o_s_oficina_parcela.Sum(p => p.valo_parcela);
             var forma = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == OrdemServicoAtual.codi_forma_pagamento);
-            // The modality defaults to 1 when the payment form is not found. Value throws if the
-            // form exists but has no modality.
-            var modalidadeVenda = forma == null ? (short)1 : forma.codi_modalidade_venda.Value;
+            // The modality defaults to 1 when the payment form is not found or has no modality.
+            var modalidadeVenda = forma == null ? (short)1 : forma.codi_modalidade_venda ?? 1;
 
             IncluirParcela(modalidadeVenda, valorAbater > 0 ? valorAbater : 0);
         }
@@ -64,7 +63,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     if (saldo > 0)
                     {
                         var forma = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == OrdemServicoAtual.codi_forma_pagamento);
-                        var modalidadeVenda = forma == null ? (short)1 : forma.codi_modalidade_venda.Value;
+                        var modalidadeVenda = forma == null ? (short)1 : forma.codi_modalidade_venda ?? 1;
                         IncluirParcela(modalidadeVenda, saldo);
                     }
                     else
