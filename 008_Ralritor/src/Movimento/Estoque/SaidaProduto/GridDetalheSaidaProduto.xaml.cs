@@ -276,15 +276,13 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                 // Saves right away, so the stock movement and the removed line are stored
                 // together.
                 this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception ex)
             {
 
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
             }
-
-            // Shown after the try block, so it also appears when the catch has run.
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
         }
 
         private void itensSaidaProdutosDataGrid_OnPreviewKeyDown(object sender, KeyEventArgs e)
