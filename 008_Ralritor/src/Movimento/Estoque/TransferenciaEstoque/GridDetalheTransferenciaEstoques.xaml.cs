@@ -346,13 +346,12 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 Contexto.ralritor_transferencia_estoque_item.DeleteObject(itemTransferenciaEstoque);
                 AtualizaTotaisTransferenciaEstoques();
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                MessageBox.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Sucesso);
             }
             catch (Exception erro)
             {
                 System.Windows.MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + erro.Message);
             }
-
-            MessageBox.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Sucesso);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
