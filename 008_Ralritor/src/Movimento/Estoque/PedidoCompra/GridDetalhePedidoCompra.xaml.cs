@@ -193,16 +193,14 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                 (View.CurrentItem as ralritor_pedido_compra).ralritor_pedido_compra_item.Remove(itemDGTemp);
                 AtualizaTotaisPedidoCompra(null, null);
 
-                // The removal is saved immediately. The success message after the catch is shown
-                // even when removal or saving threw.
+                // The removal is saved immediately.
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.sucesso);
             }
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
             }
-
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.sucesso);
         }
 
         private void itensPedidoCompraDataGrid_GotFocus(object sender, RoutedEventArgs e)
