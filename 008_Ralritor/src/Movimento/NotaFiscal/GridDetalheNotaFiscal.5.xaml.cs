@@ -297,14 +297,13 @@ namespace Ralritor.Movimento.NotaFiscal
             try
             {
                 this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
+                    CorFundo.Verde);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
             }
-
-            MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
-                CorFundo.Verde);
             // A simulated Tab moves focus off the grid after the deletion.
             KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
         }
