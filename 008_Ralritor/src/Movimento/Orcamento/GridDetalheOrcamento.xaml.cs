@@ -695,14 +695,12 @@ namespace Ralritor.Movimento.Orcamento
 
 				AtualizaTotais(itemAtual);
 				this.TryFindParent<DetalheBase>().GravaRegistro(true);
+				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.VerdePadrao);
 			}
 			catch (Exception exception)
 			{
 				MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
 			}
-
-			// The success message is shown even after the error box above.
-			MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.VerdePadrao);
 
 			dataOrcamentoTextBox.Focus();
 			// The simulated Tab leaves the date field so that its focus handlers run.
