@@ -539,6 +539,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
                 // Received-fuel rows cannot be deleted while the product field is read-only.
                 // Delete is swallowed either way.
                 if (produtoComboBox.IsReadOnly) return;
+                if (!lmcEntradaTanqueDataGrid.SelectedCells.Any()) return;
                 var item = lmcEntradaTanqueDataGrid.SelectedCells.First().Item as fiscal_lmc_entrada_tanque;
                 if (item != null)
                 {
