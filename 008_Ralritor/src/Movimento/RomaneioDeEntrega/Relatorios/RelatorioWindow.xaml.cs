@@ -53,6 +53,8 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             var relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var classeRelatorio = relatorioSelecionado?.ClasseRelatorio;
@@ -117,7 +119,11 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
             
             new Report(relatorioSelecionado, true, false);
 
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
