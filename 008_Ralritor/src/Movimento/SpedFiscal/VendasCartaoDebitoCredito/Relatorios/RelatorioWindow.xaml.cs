@@ -43,6 +43,8 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito.Relatorios{
         /// </summary>
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e){
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var classeRelatorio = relatorio?.ClasseRelatorio;
             
@@ -113,7 +115,11 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito.Relatorios{
             
             relatorio.DefineParametro("filtroRelatorio", filtro);
             new Report(relatorio);
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
