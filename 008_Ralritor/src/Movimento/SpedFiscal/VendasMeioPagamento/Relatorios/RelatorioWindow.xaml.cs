@@ -61,9 +61,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento.Relatorios
 
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
-            // The loading image is hidden again only on the success path; when validation fails or
-            // no rows are found it stays visible.
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             var relatoriobase = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var relatorio = relatoriobase?.ClasseRelatorio;
@@ -145,8 +145,12 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento.Relatorios
                     relatoriobase.DefineParametro("filtroRelatorio", filtroRelatorio);
 
                     new Titanium.Controles.Report(relatoriobase, true, false, "", false, "", 1);
-                    carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
                 }
+            }
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
             }
         }
 
