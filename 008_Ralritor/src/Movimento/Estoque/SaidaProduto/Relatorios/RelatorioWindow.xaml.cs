@@ -75,6 +75,8 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             RelatorioBase _relatorioSelecionado = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             
@@ -282,7 +284,11 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
 
             new Report(_relatorioSelecionado, true, false, "", false, "", 1);
 
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
