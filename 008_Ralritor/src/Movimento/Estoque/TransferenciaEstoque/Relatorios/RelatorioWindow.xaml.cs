@@ -63,6 +63,8 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             var rel = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
@@ -221,10 +223,13 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
 
             rel.DefineParametro("imprimirItens", imprimiItemCheckBox.IsChecked);
 
-            // The loading image is hidden only after the report call returns. The early returns
-            // above leave it visible.
+            // The loading image is hidden once the report call returns.
             new Report(rel, true);
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
