@@ -310,7 +310,7 @@ namespace Ralritor.Movimento.Estoque.FichaMovimentoEstoqueProdutosGeral.Relatori
             // cria pasta para os arquivos txt
             string _pasta_arquivos_efd = Path.Combine(Login.PastaArquivosComunsValrazo, "Efd");
             string _cnpj = Login.EmpresaRegistrada.nume_cnpj;
-            string _nomeEmpresa = TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social);
+            string _nomeEmpresa = string.Join("_", TrataString.RemoveAcentos(Login.EmpresaRegistrada.nome_razao_social).Split(Path.GetInvalidFileNameChars()));
             string _pastaComCnpj = Path.Combine(_pasta_arquivos_efd, _cnpj);
 
             try
