@@ -112,11 +112,11 @@ namespace Ralritor.Cadastro.ComissaoProduto
 
             var comissao = o as ralritor_comissao_produto;
 
-            // Only the search text has its accents removed. Contains is case- and accent-sensitive
-            // against the stored employee name.
+            // Accents are removed from both the search text and the employee name; Contains is
+            // case-sensitive.
             var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
-            var funcionario = comissao.geral_funcionario.nome_funcionario;
+            var funcionario = TrataString.RemoveAcentos(comissao.geral_funcionario.nome_funcionario);
             
             return funcionario.Contains(pesquisa);
 
