@@ -78,8 +78,7 @@ namespace Ralritor.Cadastro.AssociacaoProdutoNf
         }
 
         /// <summary>
-        /// The search text has its accents removed but not its case changed, so the match is
-        /// case-sensitive against the stored text.
+        /// Accents are removed and case is ignored on both the search text and the stored text.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -93,7 +92,7 @@ namespace Ralritor.Cadastro.AssociacaoProdutoNf
                 // searches all of them; without a product, only the invoice name is searched.
                 campos = (campos + "_" + td.ralritor_produto.codi_barras.ToString() + "_" + td.ralritor_produto.nome_produto + "_" + td.nume_codigo_barras);
             }
-            return campos.Contains(txt);
+            return TrataString.RemoveAcentos(campos).ToUpper().Contains(txt.ToUpper());
         }
     }
 }
