@@ -258,11 +258,11 @@ namespace Titanium.Movimento.CartaFrete
 
             geral_carta_frete cartaFrete = o as geral_carta_frete;
 
-            // By default the text searched joins customer name, date and carrier name. A null
-            // customer or carrier link throws here.
-            string valorVerificado = cartaFrete.geral_relacionamento.nome_razao_social;
+            // By default the text searched joins customer name, date and carrier name. A missing
+            // customer or carrier adds nothing.
+            string valorVerificado = cartaFrete.geral_relacionamento?.nome_razao_social;
             valorVerificado += cartaFrete.data_carta_frete.ToString();
-            valorVerificado += cartaFrete.geral_transportador.nome_transportador;
+            valorVerificado += cartaFrete.geral_transportador?.nome_transportador;
 
             // The indexes follow the order of AdicionaParametroPesquisa calls: 0 number, 1 date, 2
             // carrier, 3 customer. Index 1 has no case and keeps the joined text. Index 2 replaces
@@ -273,10 +273,10 @@ namespace Titanium.Movimento.CartaFrete
                     valorVerificado += cartaFrete.codi_carta_frete;
                     break;
                 case 2: //Transportador
-                    valorVerificado = cartaFrete.geral_transportador.nome_transportador;
+                    valorVerificado = cartaFrete.geral_transportador?.nome_transportador;
                     break;
                 case 3: //Cliente
-                    valorVerificado += cartaFrete.geral_relacionamento.nome_razao_social;
+                    valorVerificado += cartaFrete.geral_relacionamento?.nome_razao_social;
                     break;
             }
 
