@@ -175,6 +175,7 @@ namespace Titanium.Cadastro.ContaOperacional.Relatorios
 
             RelatorioWorker.RunWorkerCompleted += (o, args) =>
             {
+                geradorRelatorio.Close();
                 //Cancelado
                 if (args.Cancelled)
                 {
