@@ -101,6 +101,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
 
                 // An exception in DoWork arrives here in args.Error and is shown to the user.
                 backWork.RunWorkerCompleted += delegate (object o, System.ComponentModel.RunWorkerCompletedEventArgs args) {
+                    IsEnabled = true;
                     TreeHelper.TryFindParent<Titanium.Principal>(this).StatusAtual = "";
                     if (args.Error != null) {
                         MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", erro ao aplicar os Benefícios: " + args.Error.Message, CorFundo.Vermelho);
@@ -112,6 +113,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.BeneficioIcms {
                         MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", sem produtos para atualizar.", CorFundo.Vermelho);
                     }
                 };
+                System.Windows.Input.Keyboard.ClearFocus();
+                IsEnabled = false;
                 backWork.RunWorkerAsync();
             } else {
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
