@@ -76,15 +76,15 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofins
 
         public Boolean AplicaPesquisa(Object o)
         {
-            // The search text is upper-cased, but Contains is case-sensitive. It therefore matches
-            // only descriptions that hold the same upper-case text. Blank text matches every row.
+            // The search text and the description are both upper-cased, so the match ignores case.
+            // Blank text matches every row.
             String textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
 
             fiscal_st_pis_cofins detalhe = (fiscal_st_pis_cofins)o;
 
             String campo = detalhe.desc_situacao_tributaria;
 
-            return String.IsNullOrWhiteSpace(textoPesquisa) || campo.Contains(textoPesquisa);
+            return String.IsNullOrWhiteSpace(textoPesquisa) || campo.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
