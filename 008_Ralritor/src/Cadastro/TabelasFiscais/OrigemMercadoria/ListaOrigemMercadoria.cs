@@ -85,14 +85,13 @@ namespace Ralritor.Cadastro.TabelasFiscais.OrigemMercadoria
 
         public Boolean AplicaPesquisa(Object o)
         {
-            // The search text is trimmed and uppercased, and the description is not, so a match
-            // needs the stored description to hold the text in upper case. Blank search text
-            // matches every entry.
+            // The search text is trimmed and uppercased, and so is the description, so the match
+            // ignores case. Blank search text matches every entry.
             var TextoPesquisa = listaBase.TextoPesquisa.Trim().ToUpper();
             var Codigo = ((fiscal_st_origem_mercadoria)o).desc_origem_mercadoria;
 
             if (String.IsNullOrWhiteSpace(TextoPesquisa) ||
-                Codigo.Contains(TextoPesquisa))
+                Codigo.ToUpper().Contains(TextoPesquisa))
             {
                 return true;
             }
