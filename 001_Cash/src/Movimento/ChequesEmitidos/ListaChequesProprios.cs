@@ -363,11 +363,10 @@ namespace Cash.Movimento.ChequesEmitidos
             var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
             var p = o as cash_cheque_proprio;
-            // Only the payee name is uppercased and stripped of accents, so the search text is
-            // matched as typed against the other fields. The value uses current-culture
-            // formatting.
+            // The payee and party names are stripped of accents, and only the payee name is
+            // uppercased. The value uses current-culture formatting.
             var parametroAVerificar = TrataString.RemoveAcentos((p.nome_favorecido ?? "").ToUpper()) + "_";
-            parametroAVerificar += (p.geral_relacionamento == null ? "" : p.geral_relacionamento.nome_razao_social) + "_";
+            parametroAVerificar += (p.geral_relacionamento == null ? "" : TrataString.RemoveAcentos(p.geral_relacionamento.nome_razao_social)) + "_";
             parametroAVerificar += p.nume_cheque_proprio + "_";
             parametroAVerificar += p.valo_cheque_proprio;
             return parametroAVerificar.Contains(pesquisa);
