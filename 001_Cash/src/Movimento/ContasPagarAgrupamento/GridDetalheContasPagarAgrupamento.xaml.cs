@@ -390,6 +390,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
                 return;
             }
 
+            if (!itensVendaDataGrid.SelectedCells.Any()) return;
             var contaPagarAgrupamentoItem = itensVendaDataGrid.SelectedCells.First().Item as cash_conta_pagar_agrupamento_item;
 
             if (contaPagarAgrupamentoItem.valo_aberto >= contaPagarAgrupamento.valo_aberto)
@@ -477,14 +478,12 @@ namespace Cash.Movimento.ContasPagarAgrupamento
                 short? codigoRelacionamento = contaPagarAgrupamento.codi_relacionamento;
                 if (!codigoRelacionamento.EstaNuloOuZero())
                     new GerenciadorLimiteClientes().ReprocessaLimiteClientes(codigoRelacionamento.Value);
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Lançamento Agrupado:" + ex.Message);
             }
-
-            // This message shows even when the try block failed.
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
 
             confirmarPeriodoButton.Focus();
             KeyboardSimulator.KeyPress(Keys.Tab);
