@@ -498,15 +498,14 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                     var gerenciadorLimite = new GerenciadorLimiteClientes();
                     gerenciadorLimite.ReprocessaLimiteClientes(codigoCliente.Value);
                 }
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
+                                     CorFundo.Exito);
             }
             catch (Exception erroExcluir)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Lançamento Agrupado:" + erroExcluir.Message);
             }
 
-            // This success message appears even when the catch block above has run.
-            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
-                                 CorFundo.Exito);
             confirmarPeriodoButton.Focus();
             MouseKeyboardLibrary.KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
         }
