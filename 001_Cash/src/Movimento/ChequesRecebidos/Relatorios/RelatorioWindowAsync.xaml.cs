@@ -330,6 +330,7 @@ namespace Cash.Movimento.ChequesRecebidos.Relatorios
                         RelatorioWorker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
                         {
                             GeracaoRptEmAndamento = false;
+                            geradorRelatorio.Close();
                             if (args.Cancelled)
                                 return;
                             // A bool result means the load succeeded. An empty list is reported to
