@@ -223,6 +223,7 @@ namespace Cash.Movimento.ContasReceberAgrupamento.Relatorios
             RelatorioWorker.RunWorkerCompleted +=
                 delegate (object o, System.ComponentModel.RunWorkerCompletedEventArgs args)
                 {
+                    geradorRelatorio.Close();
                     // The Result type decides the outcome: Exception means an error dialog, bool
                     // means success, string means an informational message.
                     if (args.Result is Exception)
