@@ -329,9 +329,14 @@ namespace Cash.Movimento.RelatoriosGerenciais {
       // Hides progress first, so the panel is cleared on every outcome, including cancellation.
       janela.progressoStackPanel.Visibility = Visibility.Hidden;
       janela.GeracaoRptEmAndamento          = false;
+      geradorRelatorio.Close();
 
       // A cancelled run shows neither a report nor an error.
       if (args.Cancelled) return;
+      if (args.Error != null) {
+        ExcecaoValrazo.mostrarMensagem("Ocorreu um erro ao gerar o Relatório.", null, args.Error);
+        return;
+      }
       // Clears the cancellation flag when Result is an InvalidOperationException; that result
       // still falls through to the generic error branch.
       if (args.Result is InvalidOperationException)
