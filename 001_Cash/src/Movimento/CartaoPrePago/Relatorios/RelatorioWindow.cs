@@ -351,6 +351,8 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
         public void relatorioButton_OnClick(object sender, RoutedEventArgs e)
         {
             this.carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             // With no customer picked the code is 0, and the query looks for entries with code 0.
             // int.Parse throws if SelectedValue is not numeric.
@@ -487,8 +489,11 @@ namespace Cash.Movimento.CartaoPrePago.Relatorios
 
             //abre a tela com o relatório selecionado
             new Titanium.Controles.Report(selecao, true);
-            // Reached only after the report screen has been created.
-            this.carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
+            finally
+            {
+                this.carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
