@@ -86,7 +86,6 @@ namespace Cash.Movimento.ContaCliente.Relatorios
 
         public void relatorioButton_Click(object sender, RoutedEventArgs e)
         {
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             var relatorioBase = selecaoRelatorioListBox.SelectedItem as Titanium.Controles.RelatorioBase;
             if (relatorioBase != null)
             {
