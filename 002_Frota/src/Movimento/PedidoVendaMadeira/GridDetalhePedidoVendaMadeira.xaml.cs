@@ -197,8 +197,8 @@ namespace Frota.Movimento.PedidoVendaMadeira
             AtualizaTotaisPedidoVendaMadeira();
             try
             {
-                // Each save step reports its own error. The success message appears after both
-                // steps either way.
+                // Each save step reports its own error. The success message needs the final
+                // save to succeed.
                 this.TryFindParent<DetalheBase>().GravaRegistro(true);
             }
             catch (Exception ex)
@@ -213,6 +213,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             catch (Exception ex)
             {
                 MessageBox.Show("Erro no SaveChanges exclusão do Item:" + ex.Message);
+                return;
             }
             MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, exclusão efetuada com sucesso.", CorFundo.Verde, 0);
         }
