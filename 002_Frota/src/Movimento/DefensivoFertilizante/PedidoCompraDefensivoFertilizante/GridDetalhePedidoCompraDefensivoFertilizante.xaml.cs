@@ -216,6 +216,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
             catch (Exception exception)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + exception.Message);
+                return;
             }
 
             MensagemAlerta.Exibe(string.Concat(UsuarioRegistrado.nome_usuario, ", exclusão efetuada com sucesso."), CorFundo.Verde);
