@@ -293,6 +293,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
             catch (Exception err)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + err.Message);
+                return;
             }
             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Sucesso);
         }
