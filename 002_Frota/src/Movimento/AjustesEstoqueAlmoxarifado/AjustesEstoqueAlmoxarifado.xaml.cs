@@ -250,6 +250,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
             catch (Exception ex)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
+                return;
             }
 
             MensagemAlerta.Exibe(string.Concat(UsuarioRegistrado.nome_usuario, ", exclusão efetuada com sucesso."), CorFundo.Verde);
