@@ -233,9 +233,8 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
             catch (Exception ex)
             {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
+                return;
             }
-            // This success message is shown even when the try block above failed and reported an
-            // error.
             MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
         }
 
