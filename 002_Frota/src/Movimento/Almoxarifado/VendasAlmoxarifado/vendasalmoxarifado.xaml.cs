@@ -155,7 +155,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                     Titanium.Utilitarios.TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
                 }
                 catch (Exception er)
-                { MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + er.Message); }
+                { MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + er.Message); return; }
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Azul);
         }
 
@@ -341,7 +341,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
             var itensVenda = item.frota_venda_almoxarifado_item.Where(p => p.codi_peca_reposicao != null && p.codi_peca_reposicao != 0 && p.codi_peca_reposicao != null).ToList();
             var itemRel = new ItemSaidaPecaVeiculoMaquina();
             itemRel.origemLancamento    = "VENDAS EVENTUAIS";
-            itemRel.nomeDestinacao      = item.geral_relacionamento.nome_razao_social;
+            itemRel.nomeDestinacao      = item.geral_relacionamento?.nome_razao_social;
             itemRel.numeroLancamento    = item.codi_venda_almoxarifado;
             itemRel.dataSaidaPeca       = item.data_venda_almoxarifado.Value ;
             itemRel.numeDocumento       = item.nume_documento;
