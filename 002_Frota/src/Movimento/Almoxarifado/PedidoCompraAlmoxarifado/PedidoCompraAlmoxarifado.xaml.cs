@@ -238,10 +238,9 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
+                return;
             }
 
-            // This message is shown after the try block, so it appears even when the catch above
-            // has reported an error.
             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
         }
 
