@@ -319,9 +319,9 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 catch (Exception ex)
                 {
                     MessageBox.Show($"Erro no TryFind<DetalheBase> exclusão do Item:{ex.Message}");
+                    return;
                 }
 
-                // This success message is shown even after the catch above has reported an error.
                 MensagemAlerta.Exibe(
                     $"{UsuarioRegistrado.nome_usuario}, exclusão efetuada com sucesso.",
                     CorFundo.Verde_Claro);
