@@ -333,6 +333,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                 TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
             } catch (Exception ex) {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
+                return;
             }
 
             MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
