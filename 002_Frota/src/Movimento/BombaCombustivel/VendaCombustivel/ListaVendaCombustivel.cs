@@ -213,7 +213,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
 
                         if (tst==0)
                         {
-                            textoComparacao = (o as frota_venda_combustivel).geral_relacionamento.nome_razao_social;
+                            textoComparacao = (o as frota_venda_combustivel).geral_relacionamento?.nome_razao_social;
                             textoComparacao += "_" + (o as frota_venda_combustivel).nume_documento;
                             textoComparacao += "_" + (o as frota_venda_combustivel).data_venda_combustivel.ToString();
                             textoComparacao += "_" + (o as frota_venda_combustivel).frota_bomba_combustivel.nome_bomba_combustivel;
@@ -224,7 +224,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
                         textoComparacao = "_" + (o as frota_venda_combustivel).data_venda_combustivel.ToString();
                         break;
                     case 2:
-                        textoComparacao = (o as frota_venda_combustivel).geral_relacionamento.nome_razao_social;
+                        textoComparacao = (o as frota_venda_combustivel).geral_relacionamento?.nome_razao_social;
                         break;
                     case 3:
                         textoComparacao = (o as frota_venda_combustivel).frota_bomba_combustivel.nome_bomba_combustivel;
