@@ -145,7 +145,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel.Relatorios
                     item.nomeBombaCombustivel = venda.frota_bomba_combustivel.nome_bomba_combustivel;
                     // The customer name and the sale note are joined with a space; a sale with no
                     // note still gets the trailing space.
-                    item.nomeDestinatario = venda.geral_relacionamento.nome_razao_social + " " +
+                    item.nomeDestinatario = venda.geral_relacionamento?.nome_razao_social + " " +
                                             venda.obse_venda_combustivel;
                     item.numeroDocumento = venda.nume_documento;
                     // ReSharper disable once PossibleInvalidOperationException
