@@ -331,7 +331,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
                     itemRel.dataLancamento = (DateTime)i.frota_entrada_peca_reposicao.data_entrada;
                     itemRel.tipoLancamento = "E";
                     itemRel.descricaoLancamento = "ENTRADA nº " + i.frota_entrada_peca_reposicao.codi_entrada_peca_reposicao + " - " +
-                                        i.frota_entrada_peca_reposicao.geral_relacionamento.nome_razao_social;
+                                        i.frota_entrada_peca_reposicao.geral_relacionamento?.nome_razao_social;
                     itemRel.numeroDocumento = i.frota_entrada_peca_reposicao.nume_documento;
                     itemRel.qtdePeca = (decimal)i.qtde_entrada;
                     itemRel.qtdePecaEntrada += (decimal)i.qtde_entrada;
@@ -357,7 +357,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
                     itemRel.nomePeca = i.frota_peca_reposicao.nome_peca_reposicao;
                     itemRel.dataLancamento = (DateTime)i.frota_venda_almoxarifado.data_venda_almoxarifado;
                     itemRel.tipoLancamento = "S";
-                    itemRel.descricaoLancamento = "Venda Nº "+ i.codi_venda_almoxarifado +" - "+ i.frota_venda_almoxarifado.geral_relacionamento.nome_razao_social;
+                    itemRel.descricaoLancamento = "Venda Nº "+ i.codi_venda_almoxarifado +" - "+ i.frota_venda_almoxarifado.geral_relacionamento?.nome_razao_social;
                     itemRel.numeroDocumento = i.frota_venda_almoxarifado.nume_documento;
                     itemRel.qtdePeca = (decimal)i.qtde_peca;
                     itemRel.precoUnitario = (decimal)i.cust_unitario;
