@@ -254,7 +254,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 					itensCaixaCombinacao.Add(new ItemCaixaCombinacao
 					{
 						chaveInteira = itemPedido.codi_pedido_compra_defensivo_fertilizante_item,
-						texto = itemPedido.frota_pedido_compra_defensivo_fertilizante.geral_relacionamento.nome_razao_social + " " +
+						texto = itemPedido.frota_pedido_compra_defensivo_fertilizante.geral_relacionamento?.nome_razao_social + " " +
 								itemPedido.codi_pedido_compra_defensivo_fertilizante + " Saldo: " +
 								(itemPedido.qtde_pedido_compra - itemPedido.qtde_entregue)
 					});
