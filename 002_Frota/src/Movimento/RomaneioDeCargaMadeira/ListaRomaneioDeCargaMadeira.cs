@@ -202,7 +202,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
             var item = (frota_romaneio_carga_madeira)o;
             // The date and client name are always searchable, whichever search option is selected.
             var stringPesquisaItem = item.data_romaneio_carga_madeira.ToString();
-            stringPesquisaItem += item.geral_relacionamento.nome_razao_social;          
+            stringPesquisaItem += item.geral_relacionamento?.nome_razao_social;          
 
             // Index 0 also adds the manifest number; index 1 (date) and 2 (client) add nothing
             // beyond the date and name already included.
@@ -214,7 +214,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
                 case 1:
                     break;
                 case 2:
-                    stringPesquisaItem += item.geral_relacionamento.nome_razao_social;
+                    stringPesquisaItem += item.geral_relacionamento?.nome_razao_social;
                     break;
                 default:
                     break;
