@@ -162,7 +162,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             // only if RemoveAcentos also folds case. Customer and rep must be loaded, otherwise
             // this throws.
             string tudoAProcurar = ((frota_pedido_venda_madeira)o).nume_pedido_venda;
-            tudoAProcurar += "_" + ((frota_pedido_venda_madeira)o).geral_relacionamento.nome_razao_social;
+            tudoAProcurar += "_" + ((frota_pedido_venda_madeira)o).geral_relacionamento?.nome_razao_social;
             tudoAProcurar += "_" + ((frota_pedido_venda_madeira)o).geral_vendedor_representante.nome_razao_social;
             tudoAProcurar += "_" + (o as frota_pedido_venda_madeira).data_pedido_venda.ToString();
             // The status code is converted through the same converter the grid uses, so a search
