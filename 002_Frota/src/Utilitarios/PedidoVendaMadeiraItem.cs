@@ -25,7 +25,7 @@ namespace Frota.Utilitarios
                 // null. The related client is read through lazy loading while the context is still
                 // open.
                 foreach (frota_pedido_venda_madeira pedido in contexto.frota_pedido_venda_madeira.AsNoTracking().OrderBy(p => p.codi_pedido_venda_madeira).ToList())
-                    ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao {chaveInteira = pedido.codi_pedido_venda_madeira, texto = string.Format("{0} de {1} - {2}", pedido.nume_pedido_venda, pedido.data_pedido_venda.Value.ToShortDateString(), pedido.geral_relacionamento.nome_razao_social)});
+                    ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao {chaveInteira = pedido.codi_pedido_venda_madeira, texto = string.Format("{0} de {1} - {2}", pedido.nume_pedido_venda, pedido.data_pedido_venda.Value.ToShortDateString(), pedido.geral_relacionamento?.nome_razao_social)});
             }
 
             // Unlike the other lists, the "Não Informado" entry with key 0 is always added, even
@@ -44,7 +44,7 @@ namespace Frota.Utilitarios
                 // Example: edit 15 with "A" gives all "A" orders plus 15.
                 List<frota_pedido_venda_madeira> listaPedidoVenda = contexto.frota_pedido_venda_madeira.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && (p.codi_pedido_venda_madeira == codigoPedidoEdicao || statusPedidoVenda == "P" || p.stat_pedido_venda == statusPedidoVenda)).OrderBy(p => p.nume_pedido_venda).ToList();
                 foreach (frota_pedido_venda_madeira pedido in listaPedidoVenda)
-                    ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao {chaveInteira = pedido.codi_pedido_venda_madeira, texto = string.Format("{0} {1} {2}", pedido.nume_pedido_venda, pedido.data_pedido_venda.Value.ToShortDateString(), pedido.geral_relacionamento.nome_razao_social)});
+                    ListaItens.Add(new Titanium.Controles.ItemCaixaCombinacao {chaveInteira = pedido.codi_pedido_venda_madeira, texto = string.Format("{0} {1} {2}", pedido.nume_pedido_venda, pedido.data_pedido_venda.Value.ToShortDateString(), pedido.geral_relacionamento?.nome_razao_social)});
             }
 
             // The placeholder is inserted after sorting by order number, so index 0 is always "not
