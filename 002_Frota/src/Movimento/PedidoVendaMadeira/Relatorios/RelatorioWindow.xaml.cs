@@ -97,6 +97,7 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario +
                                      ", nenhum relatório válido foi selecionado.");
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
                 return;
             }
 
@@ -113,6 +114,7 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Período inválido");
                 dataInicialTextBox.Focus();
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
                 return;
             }
             // Equal dates are allowed and print as a single day in the filter text.
@@ -120,6 +122,7 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Data inicial deve ser menor ou igual a data final");
                 dataInicialTextBox.Focus();
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
                 return;
             }
             if (selecaoRelatorioListBox.SelectedIndex == 0)
@@ -150,8 +153,6 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
             filtroRelatorio += codiCliente == 0 ? "" :  "  -  " + clienteComboBox.Text;
             relatorioSelecionado.DefineParametro("filtroRelatorio",
                                                         filtroRelatorio);
-            // The loading image is hidden again only on this path; the early returns above leave
-            // it visible.
             new Report(relatorioSelecionado, true, false, "", false, "", 1);
             carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;            
         }
