@@ -55,6 +55,7 @@ namespace Frota.Movimento.Pesagem.Relatorios
                     ", nenhum relatório válido foi selecionado.",
                     CorFundo.Vermelho, 0);
 
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
                 return;
             }
 
