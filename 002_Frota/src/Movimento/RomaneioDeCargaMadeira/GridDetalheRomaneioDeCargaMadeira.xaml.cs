@@ -101,7 +101,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 				e.Handled = true;
 				incluirItemButton_OnClick(sender, null);
 			}
-			else if ((e.Key == Key.Delete) && (itensRomaneioButton.Visibility == Visibility.Visible))
+			else if ((e.Key == Key.Delete) && (itensRomaneioButton.Visibility == Visibility.Visible) && !(e.OriginalSource is System.Windows.Controls.Primitives.TextBoxBase))
 			{
 				e.Handled = true;
 				excluirItemButton_Click(null, null);
