@@ -155,7 +155,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
                     int.TryParse(textoPesq, out i);
                     if (i==0)
                     {
-                        resultado = (o as frota_entrada_combustivel).geral_relacionamento.nome_razao_social;
+                        resultado = (o as frota_entrada_combustivel).geral_relacionamento?.nome_razao_social;
                         resultado += "_" + (o as frota_entrada_combustivel).nume_documento;
                         resultado += "_" + (o as frota_entrada_combustivel).data_entrada_combustivel;
                         resultado += "_" + (o as frota_entrada_combustivel).frota_bomba_combustivel.nome_bomba_combustivel;
@@ -166,7 +166,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
                     resultado= "_" + (o as frota_entrada_combustivel).data_entrada_combustivel;
                     break;
                 case 2:
-                    resultado = (o as frota_entrada_combustivel).geral_relacionamento.nome_razao_social;
+                    resultado = (o as frota_entrada_combustivel).geral_relacionamento?.nome_razao_social;
                     break;
                 case 3:
                     resultado = (o as frota_entrada_combustivel).frota_bomba_combustivel.nome_bomba_combustivel;
