@@ -160,7 +160,7 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel.Relatorios
 						               dataLancamento		= entradaCombustivel.data_entrada_combustivel.Value,
 						               codigoBombaCombustivel = entradaCombustivel.codi_bomba_combustivel.Value,
 						               nomeBombaCombustivel	= entradaCombustivel.frota_bomba_combustivel.nome_bomba_combustivel,
-						               nomeFornecedor		= entradaCombustivel.geral_relacionamento.nome_razao_social,
+						               nomeFornecedor		= entradaCombustivel.geral_relacionamento?.nome_razao_social,
 						               numeroDocumento		= entradaCombustivel.nume_documento,
 						               quantidadeLitros		= entradaCombustivel.qtde_entrada_combustivel.Value,
 						               precoUnitario		= entradaCombustivel.prec_unitario.Value,
