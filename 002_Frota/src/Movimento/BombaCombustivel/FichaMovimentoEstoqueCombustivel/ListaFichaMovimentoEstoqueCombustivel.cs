@@ -48,7 +48,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel
                             nomeBombaCombustivel = ent.frota_bomba_combustivel.nome_bomba_combustivel,
                             dataLancamento = (DateTime)ent.data_entrada_combustivel,
                             tipoLancamento = "E",
-                            descricaoLancamento = "ENTRADA nº " + ent.codi_entrada_combustivel + " - " + ent.geral_relacionamento.nome_razao_social,
+                            descricaoLancamento = "ENTRADA nº " + ent.codi_entrada_combustivel + " - " + ent.geral_relacionamento?.nome_razao_social,
                             numeroDocumento = ent.nume_documento,
                             qtdeLitros = (decimal)ent.qtde_entrada_combustivel,
                             precoUnitario = (decimal) ent.prec_unitario,
