@@ -128,7 +128,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel.Rela
                             nomeBombaCombustivel = entrada.frota_bomba_combustivel.nome_bomba_combustivel,
                             dataLancamento = entrada.data_entrada_combustivel.Value,
                             tipoLancamento = "E",
-                            descricaoLancamento = "ENTRADA nº " + entrada.codi_entrada_combustivel + " - " + entrada.geral_relacionamento.nome_razao_social + " " + entrada.obse_entrada_combustivel,
+                            descricaoLancamento = "ENTRADA nº " + entrada.codi_entrada_combustivel + " - " + entrada.geral_relacionamento?.nome_razao_social + " " + entrada.obse_entrada_combustivel,
                             numeroDocumento = entrada.nume_documento,
                             qtdeLitrosEntrada = (decimal)entrada.qtde_entrada_combustivel,
                             precoUnitarioEntrada = (decimal)entrada.prec_unitario,
