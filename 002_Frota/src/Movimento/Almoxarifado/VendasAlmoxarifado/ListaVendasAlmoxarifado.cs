@@ -167,7 +167,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                     int.TryParse(txt, out nro);
                     if (nro == 0)
                     {
-                        dado = (o as frota_venda_almoxarifado).geral_relacionamento.nome_razao_social;
+                        dado = (o as frota_venda_almoxarifado).geral_relacionamento?.nome_razao_social;
                         dado += "_" + (o as frota_venda_almoxarifado).nume_documento;
                         dado += "_" + (o as frota_venda_almoxarifado).data_venda_almoxarifado.ToString();
                     }
@@ -179,7 +179,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                     dado += "_" + (o as frota_venda_almoxarifado).nume_documento;
                 break;
                 case 3:
-                    dado += "_" + (o as frota_venda_almoxarifado).geral_relacionamento.nome_razao_social;
+                    dado += "_" + (o as frota_venda_almoxarifado).geral_relacionamento?.nome_razao_social;
                 break;
             }
 
