@@ -147,7 +147,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado.Relatorios
                 {
                     ItemVendasAlmoxarifado novoItemSumarizado = new ItemVendasAlmoxarifado();
                        
-                    novoItemSumarizado.nomeDestinatario = registroPai.geral_relacionamento.nome_razao_social;
+                    novoItemSumarizado.nomeDestinatario = registroPai.geral_relacionamento?.nome_razao_social;
                     novoItemSumarizado.observacaoLancamento = registroPai.obse_venda_almoxarifado;
                     novoItemSumarizado.numeroDocumento = registroPai.nume_documento;
                     novoItemSumarizado.valorTotalVenda = registroPai.valo_venda_almoxarifado.Value;
