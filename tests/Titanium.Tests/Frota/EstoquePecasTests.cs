@@ -52,6 +52,7 @@ namespace Titanium.Tests.Estoques
                 contexto.SaveChanges();
 
                 Assert.Equal(0, GerenciadorEstoqueAlmoxarifado.ObterEstoque(contexto, 2, 102, Dia2));
+                Assert.Equal(7.5m, GerenciadorEstoqueAlmoxarifado.ObterCustoMedio(contexto, 2, 102, Dia2));
                 Assert.Equal(0, GerenciadorEstoqueAlmoxarifado.ObterEstoque(contexto, 1, 102, Dia1));
                 // With no balance up to the date, the cost is the part's current average cost; an unknown part has none.
                 Assert.Equal(7.5m, GerenciadorEstoqueAlmoxarifado.ObterCustoMedio(contexto, 1, 102, Dia1));

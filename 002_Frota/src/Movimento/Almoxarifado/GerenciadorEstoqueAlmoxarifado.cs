@@ -150,8 +150,8 @@ namespace Frota.Movimento.Almoxarifado
 
         }
         /// <summary>
-        /// Returns the unit cost from the most recent balance row on or before the date that has a
-        /// positive quantity and value. If there is no such row, it returns the part's current
+        /// Returns the unit cost from the warehouse's most recent balance row on or before the date
+        /// that has a positive quantity and value. If there is no such row, it returns the part's current
         /// average cost, or 0 when the part is not found.
         /// </summary>
         public static decimal ObterCustoMedio(FrotaEntidades Contexto,short codigoAlmoxarifado, int codigoPecaReposicao, DateTime dataMovimento)
@@ -160,7 +160,7 @@ namespace Frota.Movimento.Almoxarifado
             var estoque =
                     Contexto.frota_estoque_peca_reposicao.Where(
                         p =>
-                        p.data_estoque <= dataMovimento &&
+                        p.data_estoque <= dataMovimento && p.codi_almoxarifado == codigoAlmoxarifado &&
                         p.codi_peca_reposicao == codigoPecaReposicao && p.valo_estoque > 0 && p.qtde_estoque > 0).OrderByDescending(
                             p => p.data_estoque).FirstOrDefault();
             if (estoque != null)
