@@ -210,14 +210,12 @@ namespace Dalvatec.Movimento.PedidoVenda
             try
             {
                 Contexto.SaveChanges();
+                MensagemAlerta.Exibe("Exclusão efetuada com sucesso.", CorFundo.Sucesso);
             }
             catch (Exception exception)
             {
                 MessageBox.Show("Erro no SaveChanges exclusão do Item:" + exception.Message);
             }
-            
-            
-            MensagemAlerta.Exibe("Exclusão efetuada com sucesso.", CorFundo.Sucesso);
         }
 
         private void GridDetalhePedidoVenda_OnLoaded(object sender, RoutedEventArgs e)
