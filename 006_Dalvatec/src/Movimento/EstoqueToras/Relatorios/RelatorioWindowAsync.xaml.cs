@@ -323,6 +323,7 @@ namespace Dalvatec.Movimento.EstoqueToras.Relatorios
             };
             RelatorioWorker.RunWorkerCompleted += (o, args) =>
             {
+                geradorRelatorio.Close();
                 ((Principal)Owner).StatusAtual = "";
                 if (args.Cancelled)
                     return;
