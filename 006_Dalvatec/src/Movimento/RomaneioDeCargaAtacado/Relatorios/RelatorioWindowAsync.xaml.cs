@@ -256,6 +256,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado.Relatorios
             // This runs on the UI thread, so it can update the controls and open the report.
             RelatorioWorker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                geradorRelatorio.Close();
                 // Não entra no if caso tenha sido um pedido de cancelamento
                 if (args.Cancelled) return;
 
