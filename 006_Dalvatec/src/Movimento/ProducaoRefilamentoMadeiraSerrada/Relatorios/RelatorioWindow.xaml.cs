@@ -68,6 +68,8 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios
       public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
       {
          carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Visible;
+         try
+         {
 
          var relat = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
          var report = relat == null ? null : relat.ClasseRelatorio;
@@ -128,8 +130,11 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada.Relatorios
          // Report takes the selected RelatorioBase, and the constructor call alone is what opens
          // the report.
          new Report(relat, true, false, "", false, "", 1);
-
-         carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Collapsed;
+         }
+         finally
+         {
+            carregandoOperacaoParalelaImage.Visibility = System.Windows.Visibility.Collapsed;
+         }
       }
 
       /// <summary>
