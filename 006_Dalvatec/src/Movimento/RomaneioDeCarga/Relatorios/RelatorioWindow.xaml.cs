@@ -67,9 +67,9 @@ namespace Dalvatec.Movimento.RomaneioDeCarga.Relatorios
 
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
-            // The loading image is hidden only on the success path; every early return leaves it
-            // visible.
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             
             RelatorioBase relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var report = relatorio == null ? null : relatorio.ClasseRelatorio;
@@ -117,7 +117,11 @@ namespace Dalvatec.Movimento.RomaneioDeCarga.Relatorios
             
 
             new Report(relatorio, true, false);
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
