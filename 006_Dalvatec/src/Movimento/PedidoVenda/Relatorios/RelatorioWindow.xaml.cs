@@ -83,6 +83,8 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
 
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var report = relatorio == null ? null : relatorio.ClasseRelatorio;
@@ -146,8 +148,11 @@ namespace Dalvatec.Movimento.PedidoVenda.Relatorios
             relatorio.DefineParametro("filtroRelatorio", filtroRelatorio);
             // Opens the report with the parameters set above.
             new Report(relatorio, exibeRelatorio: true);
-
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
