@@ -69,11 +69,12 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             var relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             // With no item selected, relatorio is null and the report class is taken as null.
             var localRelatorio = relatorio == null ? null : relatorio.ClasseRelatorio;
 
-            // Returning here leaves the loading image visible.
             if (localRelatorio == null)
             {
                 MensagemAlerta.Exibe("Nenhum relatório válido foi selecionado.", CorFundo.Vermelha);
@@ -119,8 +120,10 @@ namespace Dalvatec.Movimento.OutrasSaidasMadeiraSerrada.Relatorios
 
                 // Report is created for its side effect; the instance is not kept.
                 new Report(relatorio, true);
-
-                // Reset only on success; the validation branches leave the image visible.
+            }
+            }
+            finally
+            {
                 carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
             }
         }
