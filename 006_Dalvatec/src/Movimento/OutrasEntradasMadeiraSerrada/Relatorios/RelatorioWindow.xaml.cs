@@ -71,6 +71,8 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             var relatorioEscolhido = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
             var relatorioParaExibir = relatorioEscolhido?.ClasseRelatorio;
 
@@ -119,8 +121,11 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada.Relatorios
             filtroRelatorio += codiCliente != 0 ? "  -  " + clienteComboBox.Text : "";
             relatorioEscolhido.DefineParametro("filtroRelatorio", filtroRelatorio);
             new Titanium.Controles.Report(relatorioEscolhido, true, false, "", false, "", 1);
-
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
