@@ -71,11 +71,11 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios
         public void gerarRelatorioButton_Click(object sender, RoutedEventArgs e)
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
+            try
+            {
             var relatorio = selecaoRelatorioListBox.SelectedItem as Titanium.Controles.RelatorioBase;
             var classRelatorio = relatorio?.ClasseRelatorio;
 
-            // Returns with the loading image still visible; it is collapsed only on the path that
-            // opens the report.
             if (classRelatorio == null)
             {
                 Titanium.Controles.MensagemAlerta.Exibe("Nenhum relatório válido foi selecionado.", Titanium.Controles.CorFundo.Vermelho);
@@ -129,7 +129,11 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada.Relatorios
             // The report viewer is created here and the loading image is collapsed right after the
             // constructor returns.
             new Titanium.Controles.Report(relatorio, true);
-            carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
+            finally
+            {
+                carregandoOperacaoParalelaImage.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
