@@ -261,7 +261,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 
             texto += objetoASerPesquisado.data_romaneio_carga_varejo.ToString();
             texto += objetoASerPesquisado.dalvatec_patio_estoque_madeira_serrada.nome_patio_estoque_madeira_serrada;
-            texto += objetoASerPesquisado.ralritor_venda.geral_relacionamento.nome_razao_social;
+            texto += objetoASerPesquisado.ralritor_venda?.geral_relacionamento?.nome_razao_social;
 
             switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
             {
@@ -278,7 +278,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
                     texto = objetoASerPesquisado.dalvatec_patio_estoque_madeira_serrada.nome_patio_estoque_madeira_serrada;
                     break;
                 case 3:
-                    texto += objetoASerPesquisado.ralritor_venda.geral_relacionamento.nome_razao_social;
+                    texto += objetoASerPesquisado.ralritor_venda?.geral_relacionamento?.nome_razao_social;
                     break;
                     
                 default:
