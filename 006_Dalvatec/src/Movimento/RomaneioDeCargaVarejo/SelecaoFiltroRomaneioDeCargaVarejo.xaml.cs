@@ -57,7 +57,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 			{
 				return p =>
 					(CodigoPatioEstoque == 0 || (p as dalvatec_romaneio_carga_varejo).codi_patio_estoque_madeira_serrada == CodigoPatioEstoque) &&
-					(CodigoCliente == 0 || (p as dalvatec_romaneio_carga_varejo).ralritor_venda.codi_relacionamento_cliente == CodigoCliente) &&
+					(CodigoCliente == 0 || (p as dalvatec_romaneio_carga_varejo).ralritor_venda?.codi_relacionamento_cliente == CodigoCliente) &&
 					((p as dalvatec_romaneio_carga_varejo).data_romaneio_carga_varejo >= DataInicial && (p as dalvatec_romaneio_carga_varejo).data_romaneio_carga_varejo <= DataFinal);
 			}
 		}
