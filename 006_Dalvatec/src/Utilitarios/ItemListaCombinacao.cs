@@ -590,7 +590,7 @@ namespace Dalvatec.Utilitarios
                         texto = string.Format("{0} de {1} - {2}",
                         ot.codi_venda,
                         ot.data_venda.Value.ToShortDateString(),
-                        ot.geral_relacionamento.nome_razao_social)
+                        ot.geral_relacionamento?.nome_razao_social)
                     });
                 }
             }
