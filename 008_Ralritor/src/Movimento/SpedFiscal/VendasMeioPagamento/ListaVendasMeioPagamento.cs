@@ -152,7 +152,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                 // again and mark them again.
                 var listaVendasMeioPagamento = Contexto.fiscal_venda_meio_pagamento.Where(p => ((p.codi_instituicao_financeira == 0) ||
                                                                                            (p.codi_instituicao_financeira == instituicaoSelecionada.codi_instituicao_financeira)) &&
-                                                                                              p.data_movimento >= dataInicio && p.data_movimento <= dataFinal && p.tipo_movimento == "A")
+                                                                                              p.data_movimento >= dataInicio && p.data_movimento <= dataFinal && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                                                                                         .ToList();
 
                 var contador = 1;
@@ -302,7 +302,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                         }
                         foreach (var venda1 in listaVendas)
                         {
-                            var dataVenda = venda1.data_venda;
+                            var dataVenda = Convert.ToDateTime(venda1.data_venda).Date;
                             var codigoVendaFiscal = venda1.codi_venda_fiscal;
 
                             //VERIFICA VALORES LANÇADOS POR CADA MEIO DE PAGAMENTO
@@ -318,18 +318,17 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                             // type "A" and company. When it exists, the three variables point to
                             // one object.
                             var vendaMeioPagamentoCartaoDebito = vendaMeioPagamento.FirstOrDefault(p => p.codi_instituicao_financeira == instituicaoSelecionada.codi_instituicao_financeira && p.data_movimento == dataVenda && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                            // A new row is created only when the payment method is registered. It
-                            // is never added to the context here, so it is saved only if it
-                            // becomes attached another way.
-                            if ((vendaMeioPagamentoCartaoDebito == null) && (meioPagamentoDebito != null)) vendaMeioPagamentoCartaoDebito = new fiscal_venda_meio_pagamento();
+                            // A new row is created only when the payment method is registered, and
+                            // it is added to the context.
+                            if ((vendaMeioPagamentoCartaoDebito == null) && (meioPagamentoDebito != null)) vendaMeioPagamentoCartaoDebito = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
 
                             var meioPagamentoCredito = Contexto.cash_meio_pagamento.FirstOrDefault(p => p.nume_modalidade == (int)Titanium.Movimento.Pedido.TipoMeioPagamento.CartaoCredito);
                             var vendaMeioPagamentoCartaoCredito = vendaMeioPagamento.FirstOrDefault(p => p.codi_instituicao_financeira == instituicaoSelecionada.codi_instituicao_financeira && p.data_movimento == dataVenda && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                            if ((vendaMeioPagamentoCartaoCredito == null) && (meioPagamentoCredito != null)) vendaMeioPagamentoCartaoCredito = new fiscal_venda_meio_pagamento();
+                            if ((vendaMeioPagamentoCartaoCredito == null) && (meioPagamentoCredito != null)) vendaMeioPagamentoCartaoCredito = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
 
                             var meioPagamentoPix = Contexto.cash_meio_pagamento.FirstOrDefault(p => p.nume_modalidade == (int)Titanium.Movimento.Pedido.TipoMeioPagamento.Pix);
                             var vendaMeioPagamentoPix = vendaMeioPagamento.FirstOrDefault(p => p.codi_instituicao_financeira == instituicaoSelecionada.codi_instituicao_financeira && p.data_movimento == dataVenda && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                            if ((vendaMeioPagamentoPix == null) && (meioPagamentoPix != null)) vendaMeioPagamentoPix = new fiscal_venda_meio_pagamento();
+                            if ((vendaMeioPagamentoPix == null) && (meioPagamentoPix != null)) vendaMeioPagamentoPix = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
 
 
                             //VERIFICA VALORES LANÇADOS
@@ -346,10 +345,9 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                     var itemVendaProdutoNaoAprazoCredito = Contexto.cash_meio_pagamento_item.Where(p => p.codi_meio_pagamento == meioPagamentoCredito.codi_meio_pagamento &&
                                                                                                                         p.codi_venda == codigoVendaFiscal &&
                                                                                                                         p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                                    // Assigns rather than adds, so for an active coupon each pass
-                                    // over a sale replaces the card credit total with that sale's
-                                    // items.
-                                    vendaMeioPagamentoCartaoCredito.venda_produto_cart_cred = itemVendaProdutoNaoAprazoCredito.Sum(p => p.item_total);
+                                    // Adds each sale's items, so for an active coupon the card
+                                    // credit total grows across sales of the same day.
+                                    vendaMeioPagamentoCartaoCredito.venda_produto_cart_cred += itemVendaProdutoNaoAprazoCredito.Sum(p => p.item_total);
                                 }
 
                                 if (vendaMeioPagamentoCartaoDebito != null)
@@ -357,7 +355,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                     var itemVendaProdutoNaoAprazoDebito = Contexto.cash_meio_pagamento_item.Where(p => p.codi_meio_pagamento == meioPagamentoDebito.codi_meio_pagamento &&
                                                                                                                         p.codi_venda == codigoVendaFiscal &&
                                                                                                                         p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                                    vendaMeioPagamentoCartaoDebito.venda_produto_cart_deb = itemVendaProdutoNaoAprazoDebito.Sum(p => p.item_total);
+                                    vendaMeioPagamentoCartaoDebito.venda_produto_cart_deb += itemVendaProdutoNaoAprazoDebito.Sum(p => p.item_total);
                                 }
 
                                 if (vendaMeioPagamentoPix != null)
@@ -365,7 +363,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                     var itemVendaProdutoPix = Contexto.cash_meio_pagamento_item.Where(p => p.codi_meio_pagamento == meioPagamentoPix.codi_meio_pagamento &&
                                                                                                                         p.codi_venda == codigoVendaFiscal &&
                                                                                                                         p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
-                                    vendaMeioPagamentoPix.venda_produto_pix = itemVendaProdutoPix.Sum(p => p.item_total);
+                                    vendaMeioPagamentoPix.venda_produto_pix += itemVendaProdutoPix.Sum(p => p.item_total);
                                 }
                             }
                             else
@@ -393,12 +391,14 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                             }
 
 
+                                    if (codigoInstituicaoFinanceira != instituicaoSelecionada.codi_instituicao_financeira) continue;
+
                                     if (parcelasVendasMtoPagto.codi_modalidade == (int)Titanium.Movimento.Pedido.TipoMeioPagamento.CartaoCredito)
                                     {
                                         //LANÇA VALORES DE RECEBIVEIS DE VENDAS POR CARTAO DE CREDITO
                                         if (vendaMeioPagamentoCartaoCredito == null)
                                         {
-                                            vendaMeioPagamentoCartaoCredito = new fiscal_venda_meio_pagamento();
+                                            vendaMeioPagamentoCartaoCredito = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
                                         }
                                         // Finished coupons add each installment's value, so the
                                         // total grows across sales of the same day.
@@ -409,7 +409,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                         //LANÇA VALORES DE RECEBIVEIS DE VENDAS POR CARTAO DE DEBITO
                                         if (vendaMeioPagamentoCartaoDebito == null)
                                         {
-                                            vendaMeioPagamentoCartaoDebito = new fiscal_venda_meio_pagamento();
+                                            vendaMeioPagamentoCartaoDebito = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
                                         }
                                         vendaMeioPagamentoCartaoDebito.venda_produto_cart_deb += parcelasVendasMtoPagto.valo_parcela;
                                     }
@@ -418,7 +418,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                         //LANÇA VALORES DE RECEBIVEIS DE VENDAS POR PIX
                                         if (vendaMeioPagamentoPix == null)
                                         {
-                                            vendaMeioPagamentoPix = new fiscal_venda_meio_pagamento();
+                                            vendaMeioPagamentoPix = obterVendaMeioPagamento(instituicaoSelecionada, dataVenda);
                                         }
                                         vendaMeioPagamentoPix.venda_produto_pix += parcelasVendasMtoPagto.valo_parcela;
                                     }
@@ -439,7 +439,8 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                 {
                                     // Uses only the receivable of the first cash item, even when
                                     // several items exist.
-                                    var itemRecebimento1 = Contexto.cash_conta_receber_recebimento.FirstOrDefault(p => p.codi_conta_receber == itemRecebimentoCaixa.First().codi_conta_receber);
+                                    var codigoContaReceberCaixa = itemRecebimentoCaixa.First().codi_conta_receber;
+                                    var itemRecebimento1 = Contexto.cash_conta_receber_recebimento.FirstOrDefault(p => p.codi_conta_receber == codigoContaReceberCaixa);
                                     if (itemRecebimento1 != null)
                                     {
                                         foreach (cash_conta_receber_recebimento_item recebimentoItem in itemRecebimento1.cash_conta_receber_recebimento_item.Where(p => p.codi_conta_receber == itemRecebimentoCaixa.First().codi_conta_receber))
@@ -452,11 +453,13 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                                                     var contaBanco = Contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoBanco);
                                                     if (contaBanco != null) codigoInstituicaoFinanceira = contaBanco.codi_instituicao_financeira.ToInt();
 
+                                                    if (codigoInstituicaoFinanceira != instituicaoSelecionada.codi_instituicao_financeira) continue;
+
                                                     //Inclui meios de pagamento "Boleto Recebido, config.junto a empresa do Movimento/Fiscal/Vendas por Meio Pagamento"
                                                     var vendaMeioPagamento2 = Contexto.fiscal_venda_meio_pagamento.FirstOrDefault(p => p.codi_instituicao_financeira == codigoInstituicaoFinanceira && p.data_movimento == recebimentoItem.data_recebimento && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                                                     if (vendaMeioPagamento2 == null)
                                                     {
-                                                        vendaMeioPagamento2 = new fiscal_venda_meio_pagamento();
+                                                        vendaMeioPagamento2 = obterVendaMeioPagamento(instituicaoSelecionada, recebimentoItem.data_recebimento);
                                                     }
                                                     vendaMeioPagamento2.venda_produto_boleto += recebimentoItem.valo_recebimento;
 
@@ -663,6 +666,24 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
             Contexto.SaveChanges();
 
             Titanium.Controles.MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, Item excluído com sucesso", CorFundo.TecladaEnter);
+        }
+
+        private fiscal_venda_meio_pagamento obterVendaMeioPagamento(cash_instituicao_financeira instituicao, DateTime? dataMovimento)
+        {
+            var vendaMeioPagamento = Contexto.ObjectStateManager.GetObjectStateEntries(EntityState.Added)
+                .Select(p => p.Entity).OfType<fiscal_venda_meio_pagamento>()
+                .FirstOrDefault(p => p.codi_instituicao_financeira == instituicao.codi_instituicao_financeira && p.data_movimento == dataMovimento && p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
+            if (vendaMeioPagamento != null) return vendaMeioPagamento;
+
+            vendaMeioPagamento = new fiscal_venda_meio_pagamento
+            {
+                codi_instituicao_financeira = instituicao.codi_instituicao_financeira,
+                data_movimento = dataMovimento,
+                tipo_movimento = "A",
+                codi_empresa = Login.EmpresaRegistrada.codi_empresa
+            };
+            Contexto.fiscal_venda_meio_pagamento.AddObject(vendaMeioPagamento);
+            return vendaMeioPagamento;
         }
 
         public Boolean AplicaPesquisa(Object o)
