@@ -35,7 +35,10 @@ namespace Ralritor.Movimento.Venda
             var itens = new List<ItemCaixaCombinacao>();
             if (prevendaExiste)
             {
-                itens = (new PrevendaItem(p => p.data_prevenda == DateTime.Today, "")).ListaItens;
+                if (!ListaVendas.AbertaModoLancamento)
+                    itens = (new PrevendaItem(p => true, "")).ListaItens;
+                else
+                    itens = (new PrevendaItem(p => p.data_prevenda == DateTime.Today, "")).ListaItens;
             }
             // Code 0 with null text stands for "none selected" and is always the first entry when
             // no earlier choice is added back.
@@ -97,15 +100,16 @@ namespace Ralritor.Movimento.Venda
                 {
                     var codigoOrdemServico = item.chaveInteira;
                     // A finished service order already referenced by a finished sale is left out
-                    // of the list and marked "U" with the current sale's code. The change is only
+                    // of the list and marked "U" with the code of the sale that used it. The change is only
                     // made on the tracked entity; nothing is saved in this method.
-                    if (Contexto.ralritor_venda.Any(p => p.codi_ordem_servico_oficina == codigoOrdemServico && p.situ_venda == "F"))
+                    var vendaUsada = Contexto.ralritor_venda.FirstOrDefault(p => p.codi_ordem_servico_oficina == codigoOrdemServico && p.situ_venda == "F");
+                    if (vendaUsada != null)
                     {
                         var ordem_servico = Contexto.ralritor_o_s_oficina.FirstOrDefault(p => p.codi_ordem_servico_oficina == codigoOrdemServico);
                         if (ordem_servico != null)
                         {
                             ordem_servico.situ_ordem_servico_oficina = "U";
-                            ordem_servico.codi_venda = ItemAlterado.codi_venda;
+                            ordem_servico.codi_venda = vendaUsada.codi_venda;
                         }
                     }
                     else
