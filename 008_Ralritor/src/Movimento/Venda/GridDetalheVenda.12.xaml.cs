@@ -26,12 +26,15 @@ namespace Ralritor.Movimento.Venda
             {
                 // Any linked quote or service order is cleared first, and its handler is rerun so
                 // it can undo its own items and stock before the pre-sale's data is copied in. The
-                // key is zeroed before the call. The orcamento handler then sees no pre-sale to
-                // clear again, which stops the two handlers calling each other forever.
+                // pre-sale key is zeroed during the call and restored after it. The orcamento handler
+                // then sees no pre-sale to clear, which stops the two handlers calling each other forever.
                 if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_orcamento))
                 {
+                    var codiPrevendaSelecionada = itemAtual.codi_prevenda;
                     itemAtual.codi_orcamento = 0;
+                    itemAtual.codi_prevenda = 0;
                     orcamentoComboBox_LostKeyboardFocus(null, null);
+                    itemAtual.codi_prevenda = codiPrevendaSelecionada;
                 }
                 if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_ordem_servico_oficina))
                 {
@@ -118,6 +121,7 @@ namespace Ralritor.Movimento.Venda
                     foreach (var itemProduto in itemAtual.ralritor_venda_item.ToList())
                     {
                         if (itemProduto.codi_leitura_abastecimento > 0) continue;
+                        if (itemProduto.orig_lancamento == "O" || itemProduto.orig_lancamento == "M") continue;
                         Contexto.ralritor_venda_item.DeleteObject(itemProduto);
                     }
                 }
