@@ -203,10 +203,9 @@ namespace Ralritor.Movimento.Venda
                 }
                 else
                 {
-                    // The update is skipped only when the gross is null or zero and the fee is
-                    // unchanged. A new fee on a zero gross still reaches the division above the
-                    // recalculation and is not guarded here.
-                    if (!(GerenciadorObjetos.EstaNuloOuZero(venda.valo_bruto) && venda.valo_taxa_servico == valorTaxa))
+                    // The update is skipped when the gross is null or zero, so the per cent is
+                    // never derived from an empty gross.
+                    if (!GerenciadorObjetos.EstaNuloOuZero(venda.valo_bruto))
                     {
                         venda.valo_taxa_servico = valorTaxa;
                         // Per cent is stored rounded to two places: a fee of 5.00 on a gross of
@@ -237,10 +236,10 @@ namespace Ralritor.Movimento.Venda
 
             // This reads the table head-count box, not the cover box, and checks it against the
             // cover head-count. A zero or unparsable entry falls back to the previous count; a
-            // null previous count makes Int32.Parse throw.
+            // null previous count falls back to 0.
             if (!Int32.TryParse(qtdePessoasMesaTextBox.Text, out qtdePessoas) || qtdePessoas == 0)
             {
-                qtdePessoas = Int32.Parse(qtdeAnterior.ToString());
+                qtdePessoas = qtdeAnterior ?? 0;
                 qtdePessoasMesaTextBox.Focus();
             }
 
@@ -279,10 +278,10 @@ namespace Ralritor.Movimento.Venda
             int qtdePessoas;
 
             // Zero or unparsable input falls back to the previous head-count. A null previous
-            // value makes Int32.Parse throw.
+            // value falls back to 0.
             if (!Int32.TryParse(qtdePessoasMesaTextBox.Text, out qtdePessoas) || qtdePessoas == 0)
             {
-                qtdePessoas = Int32.Parse(qtdeAnterior.ToString());
+                qtdePessoas = qtdeAnterior ?? 0;
                 qtdePessoasMesaTextBox.Focus();
             }
 
