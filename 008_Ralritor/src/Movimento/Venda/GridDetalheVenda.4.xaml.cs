@@ -158,9 +158,9 @@ namespace Ralritor.Movimento.Venda
             // no seller set.
             try
             {
-                // The flag is true when the parameter is not "S"; in that case the company filter
+                // The flag is true when the parameter is "S"; otherwise the company filter
                 // in the queries below is skipped and employees from every company are considered.
-                var separaFuncPorEmpresa = GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_SEPARA_FUNCIONARIOS_POR_EMPRESA_LOGIN_UNICO) != "S";
+                var separaFuncPorEmpresa = GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_SEPARA_FUNCIONARIOS_POR_EMPRESA_LOGIN_UNICO) == "S";
                 
 
             var geralFuncionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_usuario == Titanium.Login.UsuarioRegistrado.codi_usuario && (!separaFuncPorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa));
@@ -173,9 +173,8 @@ namespace Ralritor.Movimento.Venda
             }
             else if (Titanium.Login.UsuarioRegistrado.geral_funcionario.Any(p => p.stat_vendedor == true))
             {
-                // This takes the first employee within the company filter, not necessarily the one
-                // tied to the logged user.
-                geralFuncionario = Contexto.geral_funcionario.First(p => !separaFuncPorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa);
+                // This takes the seller employee tied to the logged user.
+                geralFuncionario = Contexto.geral_funcionario.First(p => p.codi_usuario == Titanium.Login.UsuarioRegistrado.codi_usuario && p.stat_vendedor == true);
                     if ("AEV".Contains(geralFuncionario.stat_funcionario))
                     itemAtual.codi_funcionario_vendedor = geralFuncionario.codi_funcionario;
                 else
