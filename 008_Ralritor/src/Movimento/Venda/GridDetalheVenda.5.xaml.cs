@@ -420,9 +420,9 @@ namespace Ralritor.Movimento.Venda
 
             var codiFormaPagamento = itemAtual.codi_forma_pagamento;
 
-            // When adding new, ItemAlterado is dereferenced without a null check, and it is given
-            // the current date, so the comparison below cannot block.
-            if (View.IsAddingNew)
+            // When adding new and ItemAlterado exists, it is given the current date, so the
+            // comparison below cannot block.
+            if (View.IsAddingNew && ItemAlterado != null)
                 ItemAlterado.data_venda = itemAtual.data_venda;
 
             if (ItemAlterado != null && !GerenciadorObjetos.EstaNullOuMinValue(ItemAlterado.data_venda) && itemAtual.data_venda.Value.Date != ItemAlterado.data_venda.Value.Date)
