@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
@@ -117,6 +118,8 @@ namespace Ralritor.Movimento.Venda
             var itemProduto = itensVendaDataGrid.SelectedCells.First().Item as ralritor_venda_item;
 
             #region Efetuando Movimentação de Estoque
+            var pendentesAntes = new HashSet<object>(Contexto.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted).Where(p => !p.IsRelationship).Select(p => p.Entity));
+            var descontoAntes = venda.valo_desconto;
             try
             {
                 var unidMed = itemProduto.codi_unidade_medida;
@@ -212,9 +215,13 @@ namespace Ralritor.Movimento.Venda
             }
             catch (Exception erro)
             {
-                // Any failure in the block above lands here, so parts of the stock movement may
-                // already be applied in the context but not saved.
+                // Any failure in the block above lands here, and the changes it made in the
+                // context are undone before the message.
+                DescartaAlteracoesDaExclusao(pendentesAntes);
+                venda.valo_desconto = descontoAntes;
+                AtualizaTotais(venda);
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + erro.Message);
+                return;
             }
             #endregion
 
@@ -231,6 +238,20 @@ namespace Ralritor.Movimento.Venda
             itensVendaDataGrid.Focus();
             KeyboardSimulator.KeyPress(Keys.Tab);
             KeyboardSimulator.KeyPress(Keys.Tab);
+        }
+
+        private void DescartaAlteracoesDaExclusao(HashSet<object> pendentesAntes)
+        {
+            var entradas = Contexto.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted)
+                .Where(p => !p.IsRelationship && !pendentesAntes.Contains(p.Entity)).ToList();
+
+            foreach (var entrada in entradas)
+            {
+                if (entrada.State == EntityState.Added)
+                    Contexto.Detach(entrada.Entity);
+                else
+                    Contexto.Refresh(RefreshMode.StoreWins, entrada.Entity);
+            }
         }
 
         /// <summary>
