@@ -107,7 +107,7 @@ namespace Ralritor.Movimento.Venda
 						ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * (ItemAtualPreVenda.comp_peca_metro == 0 ? 1 : ItemAtualPreVenda.comp_peca_metro).GetValueOrDefault(1);
 
 						if (ItemAtualPreVenda.codi_unidade_medida == produto.codi_unidade_medida_embalagem)
-							ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * (ItemAtualPreVenda.comp_peca_metro).GetValueOrDefault(0) * (decimal)produto.qtde_unidade_embalagem;
+							ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * (decimal)produto.qtde_unidade_embalagem;
 					}
 					else if (ItemAtualOsOficina != null)
 					{
