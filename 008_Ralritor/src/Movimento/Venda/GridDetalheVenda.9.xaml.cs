@@ -452,10 +452,11 @@ namespace Ralritor.Movimento.Venda
                 else
                     itemAtual.codi_relacionamento_cliente = formaPagamento.codi_cliente_padrao;
             }
-            // clientePadrao is the customer found before the switch, so this name can belong to
-            // the previous customer.
-            if (string.IsNullOrEmpty(itemAtual.nome_consumidor) && clientePadrao != null)
-                itemAtual.nome_consumidor = clientePadrao.nome_razao_social.Trunca(45);
+            // The name is taken from the customer now set on the sale.
+            var clienteAtual = Contexto.geral_relacionamento
+                                       .FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
+            if (string.IsNullOrEmpty(itemAtual.nome_consumidor) && clienteAtual != null)
+                itemAtual.nome_consumidor = clienteAtual.nome_razao_social.Trunca(45);
 
             // Verificando se todas as formas de pagamento são com percentua 0 e se o itemAtual tem itens
             var itensSemPercentual = !itemAtual.ralritor_venda_item.Any() || !Contexto.cash_forma_pagamento.Any(p => (p.nume_preco_base > 1 || p.perc_auto_acrescimo > 0));
