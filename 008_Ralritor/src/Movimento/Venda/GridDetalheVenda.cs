@@ -241,12 +241,13 @@ namespace Ralritor.Movimento.Venda
                         #endregion
                     }
 
-                    // This return sits inside the loop over installments, so only the first
-                    // installment's linked entries are updated before the method returns true. On
-                    // a finalized sale, a customer or notes change with no installments falls
-                    // through to the checks below instead.
-                    return true;
                 }
+
+                // Once every installment's linked entries are updated, the method returns true. On
+                // a finalized sale, a customer or notes change with no installments falls
+                // through to the checks below instead.
+                if (listaParcelaTemp.Any())
+                    return true;
             }
 
             // A change of salesperson alone is saved without further checks.
