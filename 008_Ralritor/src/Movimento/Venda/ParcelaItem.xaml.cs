@@ -540,7 +540,12 @@ namespace Ralritor.Movimento.Venda
             {
                 Contexto.SaveChanges();
             }
-            catch { }
+            catch
+            {
+                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", não foi possível Excluir a parcela da venda.", CorFundo.Vermelho);
+                excluirButton.Focus();
+                return;
+            }
 
             //Zera o valor da parcela
             valorParcelaTextBox.Text = "0";
@@ -881,7 +886,7 @@ namespace Ralritor.Movimento.Venda
                     {
                         // Method 13 lists "BC" bank/cash accounts, the others "B". For 15 and 21
                         // only accounts tied to a payment method of that type for this company are
-                        // kept. For 13 the list stays empty.
+                        // kept. For 13 every permitted account is kept.
                         string cartaoBancoTipoRef = codigoMeioDePagamento == 13 ? "BC" : "B";
                         var bancosPermitidos = GerenciadorContaCorrente.BancosCaixasPermitidos(cartaoBancoTipoRef);
                         var listaFiltrada = new List<ItemCaixaCombinacao>();
@@ -897,6 +902,8 @@ namespace Ralritor.Movimento.Venda
                                 }
                             }
                         }
+                        else
+                            listaFiltrada.AddRange(bancosPermitidos);
 
                         bancoCaixaComboBox.ItemsSource = listaFiltrada;
 
@@ -1007,6 +1014,8 @@ namespace Ralritor.Movimento.Venda
         {
             // Re-runs the method rules when focus leaves the picker, which also resets the due
             // date.
+            var itemSelecionado = meioDePagamentoComboBox.SelectedItem as ItemCaixaCombinacao;
+            if (Parcela.codi_venda.HasValue || (itemSelecionado != null && itemSelecionado.chaveNumerica == 9 && codigoDevolucao != 0)) return;
             meioDePagamentoComboBox_OnSelectionChanged(null, null);
         }
 
