@@ -353,7 +353,7 @@ namespace Ralritor.Movimento.Venda
 
         /// <summary>
         /// After the search popup closes, the order list is rebuilt. Orders that a finished sale
-        /// already references are marked "U" and linked to the sale being edited, then dropped from
+        /// already references are marked "U" and linked to that finished sale, then dropped from
         /// the list.
         /// </summary>
         private void ordemServicoOficinaButton_Click(object sender, RoutedEventArgs e)
@@ -389,7 +389,7 @@ namespace Ralritor.Movimento.Venda
                     if (ordemServicoReferenciada != null)
                     {
                         ordemServicoReferenciada.situ_ordem_servico_oficina = "U";
-                        ordemServicoReferenciada.codi_venda = ItemAlterado.codi_venda;
+                        ordemServicoReferenciada.codi_venda = Contexto.ralritor_venda.First(p => p.codi_ordem_servico_oficina == codigoOrdemServico && p.situ_venda == "F").codi_venda;
                     }
                 }
                 else
