@@ -234,10 +234,11 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
                     //Preenche a lista de itens para impressao, dessa forma agrupa as que forem iguais e somando as quantidades
                     ListaItens = VendaAtual.ralritor_venda_item.ToList();
+                    var valoresOriginais = new Dictionary<ralritor_venda_item, decimal?[]>();
                     // Grouping merges items with the same product and unit price into the first
                     // occurrence. For example, 2 × 10.00 and 1 × 10.00 become one line of qty 3,
                     // total 30.00. The sums are written into the loaded sale item entities
-                    // themselves, so those objects keep the merged values after printing.
+                    // themselves, and their original values are restored after printing.
                     if (agruparItens)
                     {
                         //Esvazia a Lista de Item e começa a adicionar com itens agrupados
@@ -254,6 +255,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                             {
                                 // Items with the same product but different unit prices stay on
                                 // separate lines, because the match includes valo_unitario.
+                                if (!valoresOriginais.ContainsKey(item)) valoresOriginais[item] = new[] { item.qtde_produto, item.valo_total, item.valo_desconto, item.perc_desconto };
                                 item.qtde_produto += ralritorVendaItem.qtde_produto;
                                 item.valo_total += ralritorVendaItem.valo_total;
                                 item.valo_desconto += ralritorVendaItem.valo_desconto;
@@ -870,9 +872,8 @@ namespace Ralritor.Movimento.Venda.Relatorios
                             .FormataTX(
                                 "----------------------------------------------------------------\n",
                                 1, 0, 0, 0, 0);
-                        // Here a customer counts as present whenever the code is non-null, even
-                        // zero. The ELGIN branch treats zero as absent.
-                        if (VendaAtual.codi_relacionamento_cliente != null)
+                        // As in the ELGIN branch, a null or zero code counts as no customer.
+                        if (!GerenciadorObjetos.EstaNuloOuZero(VendaAtual.codi_relacionamento_cliente))
                         {
                             //IMPRIME DADOS DO CLIENTE
                             iRetorno = MP2064.FormataTX("Cliente:", 1, 0, 0, 0, 0);
@@ -1248,7 +1249,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         // Here the name is cut to 29 before the branch, so both customer kinds
                         // print it the same way. The document block always prints, even when
                         // empty, with the raw value after "CPF/CNPJ:".
-                        if (VendaAtual.codi_relacionamento_cliente != null)
+                        if (!GerenciadorObjetos.EstaNuloOuZero(VendaAtual.codi_relacionamento_cliente))
                         {
                             //IMPRIME DADOS DO CLIENTE
                             var nome = VendaAtual.geral_relacionamento.nome_razao_social;
@@ -1403,6 +1404,14 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     }
 
                     #endregion
+
+                    foreach (var original in valoresOriginais)
+                    {
+                        original.Key.qtde_produto = original.Value[0];
+                        original.Key.valo_total = original.Value[1];
+                        original.Key.valo_desconto = original.Value[2];
+                        original.Key.perc_desconto = original.Value[3];
+                    }
                 }
 
                 #endregion TICKET 76mm
