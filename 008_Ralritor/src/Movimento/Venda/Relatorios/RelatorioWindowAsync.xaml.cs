@@ -109,9 +109,6 @@ namespace Ralritor.Movimento.Venda.Relatorios
             }
 
             selecaoRelatorioListBox.ItemsSource = Relatorios;                  // atribui source a listbox de seleção de relatórios
-            // Selecting index 0 here raises SelectionChanged, which configures the filter panels
-            // for the first report.
-            selecaoRelatorioListBox.SelectedIndex = 0;                        // seleciona o primeiro como default
 
             // Both fields show only the date part, so Today and Now yield the same day and the
             // default range is a single day.
@@ -172,6 +169,10 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 UtilizaAtacadoEVarejo = _contexto.cash_forma_pagamento.Any(p => p.stat_exclusivo_atacado == true);
             }
 
+            // Selecting index 0 here raises SelectionChanged, which configures the filter panels
+            // for the first report.
+            selecaoRelatorioListBox.SelectedIndex = 0;                        // seleciona o primeiro como default
+
             // Focus starts in the report list so the keyboard can be used to pick a report right
             // away.
             selecaoRelatorioListBox.Focus();
@@ -186,6 +187,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
             // selected report never carry over. The switch below then only turns on what the new
             // report uses.
             resumidoDetalhadoStackPanel.Visibility = Visibility.Hidden;
+            ClienteStackPanel.Visibility = formaPagamentoStackPanel.Visibility = Visibility.Visible;
             caixaDiarioControleStackPanel.Visibility = Visibility.Visible;
             PontoAcessoStackPanel.Visibility = Visibility.Visible;
             // The combo is enabled only when it holds more than one entry. With a single entry
