@@ -646,10 +646,10 @@ namespace Ralritor.Movimento.Venda
                 return;
             }
 
-            // The product is validated again only when none is loaded, and without repricing, so a
-            // price the operator typed is kept. The final check makes sure the chosen product id
-            // still exists.
-            if (Produto == null && !ValidarProduto(false) || !Contexto.ralritor_produto.Any(p => p.codi_produto == ItemAtual.codi_produto))
+            // The product is validated again only when none is loaded. It is repriced only when no
+            // system price was loaded yet, so a price the operator typed is kept. The final check
+            // makes sure the chosen product id still exists.
+            if (Produto == null && !ValidarProduto(PrecoUnitarioSistema == -1) || !Contexto.ralritor_produto.Any(p => p.codi_produto == ItemAtual.codi_produto))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione o Produto corretamente.", CorFundo.Vermelho_Erro);
                 produtoTextBox.Focus();
