@@ -114,12 +114,12 @@ namespace Ralritor.Movimento.Venda
 
         private void PesquisaParametroTextBox_OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            string criterio = TrataString.RemoveAcentos(pesquisaParametroTextBox.Text.Trim(), null);
+            string criterio = TrataString.RemoveAcentos(pesquisaParametroTextBox.Text.Trim(), null).ToUpper();
 
-            // Contains is case-sensitive and compares the accent-stripped text against the raw
-            // item text. An empty criterion matches every item.
-            OrcamentosListBox.Items.Filter = o => ((o as SelecaoOrcamentoItem).Codigo + (o as SelecaoOrcamentoItem).Dados + (o as SelecaoOrcamentoItem).Data)
-                .Contains(criterio);
+            // Both the criterion and the item text are accent-stripped and uppercased before
+            // Contains. An empty criterion matches every item.
+            OrcamentosListBox.Items.Filter = o => TrataString.RemoveAcentos((o as SelecaoOrcamentoItem).Codigo + (o as SelecaoOrcamentoItem).Dados + (o as SelecaoOrcamentoItem).Data, null)
+                .ToUpper().Contains(criterio);
         }
 
         private void OrcamentosListBox_OnKeyDown(object sender, KeyEventArgs e)
