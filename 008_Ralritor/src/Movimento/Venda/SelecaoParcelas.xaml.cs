@@ -101,6 +101,7 @@ namespace Ralritor.Movimento.Venda
             var diasParaProximoVencimento = FormaPagamento.dias_intervalo_primeira ?? 0;
             var dataVencimento = vendaAtual.data_venda!.Value;
             var valorJaRecebido = 0m;
+            var qtdParcelasJaExistentes = vendaAtual.ralritor_venda_parcela.Count;
 
             if (vendaAtual.ralritor_venda_parcela.Any())
             {
@@ -144,7 +145,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     nume_parcela = i,
                     nume_modalidade = FormaPagamento.codi_modalidade_venda,
-                    valo_parcela = Math.Round((VendaAtual.valo_liquido!.Value - valorJaRecebido) / tempParcelas, 2),
+                    valo_parcela = Math.Round((VendaAtual.valo_liquido!.Value - valorJaRecebido) / (tempParcelas - qtdParcelasJaExistentes), 2),
                 };
 
                 if (novaParcela.nume_modalidade == (short)EModalidade.Duplicada || novaParcela.nume_modalidade == (short)EModalidade.DuplicataEletronica ||
@@ -676,7 +677,7 @@ namespace Ralritor.Movimento.Venda
 
             var numeroAutorizaoElgin = "";
             var nsuAutorizacaoElgin = "";
-            if (PontoDeAcesso.prov_tef == 1 && parcelasAGravar.Count > 0)
+            if (gravouTodosOsRegistros && PontoDeAcesso.prov_tef == 1 && parcelasAGravar.Count > 0)
             {
                 var seqVenda = VendaAtual.nume_venda_empresa.ToString();
                 var valorTotalCartaoCredito = 0.00m;
@@ -862,8 +863,8 @@ namespace Ralritor.Movimento.Venda
             if (valorAReceber > 0)
                 valorTotalTextBox.Text = string.Format("{0:n2}", Math.Round((decimal)valorAReceber, 2));
 
-            var tempParcelas = FormaPagamento.nume_parcelas ?? 1;
-            var codigoMeioDePagamento = sbyte.Parse(FormaPagamento.codi_modalidade_venda.ToString()!);
+            var tempParcelas = FormaPagamento.nume_parcelas.EstaNuloOuZero() ? (short)1 : FormaPagamento.nume_parcelas!.Value;
+            sbyte.TryParse(FormaPagamento.codi_modalidade_venda.ToString(), out var codigoMeioDePagamento);
             if (codigoMeioDePagamento != (short)EModalidade.DuplicataEletronica && codigoMeioDePagamento != (short)EModalidade.Cnab240Banrisul && codigoMeioDePagamento != (short)EModalidade.CartaoCredito && codigoMeioDePagamento != (short)EModalidade.PixCobranca)
                 tempParcelas = 1;
 
@@ -966,11 +967,13 @@ namespace Ralritor.Movimento.Venda
                 valorInformado = Math.Round((decimal)valorParcelaDigitado * parcela, 2);
 
                 var valorAReceber = (VendaAtual.valo_liquido ?? 0) - VendaAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela) ?? 0;
-                // The total is rewritten only when the shortfall exceeds 0.12 or the computed
-                // total is zero. This tolerance lets small rounding gaps from per-instalment cents
-                // stand.
+                // The total takes the typed instalments when the shortfall exceeds 0.12, else the
+                // larger of the balance and the typed instalments. This tolerance lets small
+                // rounding gaps from per-instalment cents stand.
                 if (!(valorTotalTextBox.IsEnabled) && (((decimal)valorAReceber - (decimal)valorInformado) > (decimal).120 || valorInformado == 0))
                     valorTotalTextBox.Text = string.Format("{0:n2}", (valorInformado == 0 ? valorAReceber : valorInformado));
+                else if (!(valorTotalTextBox.IsEnabled))
+                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Max((decimal)valorAReceber, (decimal)valorInformado));
             }
         }
 
