@@ -116,7 +116,7 @@ namespace Ralritor.Movimento.Venda
                         NomeProduto = produto.nome_produto,
                         TipoProduto = produto.tipo_produto,
                         CodigoUnidadeMedida = produto.codi_unidade_medida_unitaria == null ? (short)0 : (short)produto.codi_unidade_medida_unitaria,
-                        UnidadeMedida = produto.geral_unidade_medida_unitaria.unid_medida,
+                        UnidadeMedida = produto.geral_unidade_medida_unitaria == null ? null : produto.geral_unidade_medida_unitaria.unid_medida,
                         ValorUnitario = produto.prec_unitario1,
                         CustoUnitario = produto.prec_custo_atual_unitario,
                         EstoqueItem = produto.qtde_estoque_total.FormataDecimais(9),
@@ -209,10 +209,9 @@ namespace Ralritor.Movimento.Venda
             {
                 case "QuantidadeItem":
                     itemDataGrid.QuantidadeItem = valorEditado;
-                    // short.Parse on the decimal's text throws for fractional quantities such as
-                    // "1.5" and for values above 32767. It also depends on the current culture's
-                    // decimal separator.
-                    itemDataGrid.QtdePedidoItem = short.Parse(valorEditado.ToString());
+                    // The order quantity is a short, so fractional quantities such as "1.5" are
+                    // truncated and values above 32767 are capped.
+                    itemDataGrid.QtdePedidoItem = (short)Math.Min(valorEditado, short.MaxValue);
                     // The line total is rounded to 2 decimals. For example, 3 × 1.333 = 3.999,
                     // which becomes 4.00. The cost total is left unrounded.
                     itemDataGrid.ValorTotal = Math.Round(itemDataGrid.ValorUnitario * itemDataGrid.QuantidadeItem, 2);
@@ -250,14 +249,14 @@ namespace Ralritor.Movimento.Venda
                     itemDataGrid.NumeroPedidoItem = ((System.Windows.Controls.TextBox)e.EditingElement).Text;
                     break;
                 case "QtdePedidoItem":
-                    if (valorEditado > 999999)
+                    if (valorEditado > short.MaxValue)
                     {
                         e.Cancel = true;
                         return;
                     }
-                    // The 999999 limit above is wider than the range of short, so values from
-                    // 32768 to 999999 pass that check and then fail here when parsed.
-                    itemDataGrid.QtdePedidoItem = short.Parse(valorEditado.ToString());
+                    // The limit above matches the range of short, so the cast below stays in
+                    // range; a fractional quantity is truncated.
+                    itemDataGrid.QtdePedidoItem = (short)valorEditado;
                     break;
             }
 
