@@ -453,9 +453,9 @@ namespace Ralritor.Movimento.VendaPdv
                         foreach (ralritor_produto_composicao_item itemIngrediente in itemPESQ1.ralritor_produto.ralritor_produto_composicao_item)
                         {
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
-                            decimal valorTotalItemIngrediente = Math.Round(itemProduto.prec_custo_atual_unitario * itemIngrediente.qtde_produto, 2);
+                            decimal valorTotalItemIngrediente = Math.Round(itemProduto.prec_custo_atual_unitario * ((quantidadeVenda ?? 0) * itemIngrediente.qtde_produto), 2);
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, itemAtual.data_venda.Value.Date,
-                                                                       -itemIngrediente.qtde_produto, -valorTotalItemIngrediente, "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
+                                                                       -((quantidadeVenda ?? 0) * itemIngrediente.qtde_produto), -valorTotalItemIngrediente, "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                         }
                     }
                 }
@@ -611,7 +611,8 @@ namespace Ralritor.Movimento.VendaPdv
                     itemParcela.cash_cheque_recebido.codi_venda_ralritor = vendaFinalizada.codi_venda;
                     itemParcela.cash_cheque_recebido.obse_cheque = "VENDA Nº " + vendaFinalizada.nume_venda_empresa + " DE " +
                                                                    vendaFinalizada.data_venda.Value.ToShortDateString();
-                    itemParcela.cash_conta_receber.nume_documento = vendaFinalizada.nume_venda_empresa.ToString() + "-" + itemParcela.nume_parcela;
+                    if (itemParcela.cash_conta_receber != null)
+                        itemParcela.cash_conta_receber.nume_documento = vendaFinalizada.nume_venda_empresa.ToString() + "-" + itemParcela.nume_parcela;
                 }
             }
 
@@ -1669,7 +1670,9 @@ namespace Ralritor.Movimento.VendaPdv
             // A code that does not parse or is zero is ignored.
             if (codigoFormaPagamento == 0)
                 return;
-            var formaPagamentoBase = this.Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
+            var formaPagamentoBase = this.Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == codigoFormaPagamento);
+            if (formaPagamentoBase == null)
+                return;
             ralritor_venda_base itemAtual = (ralritor_venda_base) View.CurrentItem;
             geral_relacionamento clienteAtual = this.Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
             if (clienteAtual == null ||
