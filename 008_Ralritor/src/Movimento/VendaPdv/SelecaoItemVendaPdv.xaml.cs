@@ -312,6 +312,7 @@ namespace Ralritor.Movimento.VendaPdv
             {
                 Temporizador.Enabled = false;
                 Temporizador.Close();
+                Temporizador = new System.Timers.Timer();
             }
             PodeDigitarCodigoBarras = !GridDetalheVendaPdv.BloquearDigitacaoCodigoBarras;
         }
@@ -521,7 +522,7 @@ namespace Ralritor.Movimento.VendaPdv
 
                     // Polls the scale until it gives a weight above zero or about 5 seconds have
                     // passed. i holds the elapsed seconds, not a count of tries. A weight of zero
-                    // leaves the port marked as not OK.
+                    // closes the port and leaves it marked as not OK.
                     for (var i = 0; i < 5; )
                     {
                         Balancas.Toledo8217.PegaPeso(0, "pesoLido", Directory.GetCurrentDirectory());
@@ -539,7 +540,16 @@ namespace Ralritor.Movimento.VendaPdv
                     }
                     ItemAtual.qtde_produto = pesoLido;
                     if (pesoLido == 0)
+                    {
+                        var portaBalancaChe = Login.PontoDeAcesso.port_balanca_checkout.Trim();
+                        portaBalancaChe = portaBalancaChe.Substring(portaBalancaChe.Length - 1, 1);
+                        var portaBalancaCheckout = 0;
+                        int.TryParse(portaBalancaChe, out portaBalancaCheckout);
+
+                        try{Balancas.Toledo8217.FechaPorta(portaBalancaCheckout);}
+                        catch (Exception){}
                         BalancaCheckoutOk = false;
+                    }
                 }
             
             }
