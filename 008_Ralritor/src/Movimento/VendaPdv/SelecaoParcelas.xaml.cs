@@ -678,9 +678,13 @@ namespace Ralritor.Movimento.VendaPdv
 
                 if (!itemParcela.GravarParcela(CodigoBandeiraCartao, CodigoInstituicaoFinanceira))
                 {
+                    flagParceluasGravadas = false;
+                    itemParcela.meioDePagamentoComboBox.Focus();
                     break;
                 }
             }
+
+            if (!flagParceluasGravadas) return;
 
             var seqNumeroParcela = (short) 1;
             // Counts only the instalments that carry a receivable. These are numbered 1 to that
