@@ -36,7 +36,7 @@ namespace Ralritor.Utilitarios
                         // company name. For example, "ACME LTDA" with consumer "ACME" stays "ACME
                         // LTDA".
                         return preVenda.geral_relacionamento.nome_razao_social +
-                        (preVenda.geral_relacionamento.nome_razao_social.Contains(preVenda.nome_consumidor) ? "" : " / " + preVenda.nome_consumidor);
+                        (preVenda.nome_consumidor == null || preVenda.geral_relacionamento.nome_razao_social.Contains(preVenda.nome_consumidor) ? "" : " / " + preVenda.nome_consumidor);
                     }
                 }
 
@@ -47,7 +47,7 @@ namespace Ralritor.Utilitarios
                     if (venda != null && venda.geral_relacionamento != null)
                     {
                         return venda.geral_relacionamento.nome_razao_social +
-                        (venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
+                        (venda.nome_consumidor == null || venda.geral_relacionamento.nome_razao_social.Contains(venda.nome_consumidor) ? "" : " / " + venda.nome_consumidor);
                     }
                 }
 
