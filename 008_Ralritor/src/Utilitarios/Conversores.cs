@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Windows.Media;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
@@ -477,9 +477,9 @@ namespace Ralritor.Utilitarios
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // A value that is not a ralritor_animal_atendimento becomes null here, and the member
-            // accesses below then throw.
+            // A value that is not a ralritor_animal_atendimento becomes null here and shows blank.
             ralritor_animal_atendimento movimentoAtual = value as ralritor_animal_atendimento; 
+            if (movimentoAtual == null) return "";
             // Matches every visit except the current one by its code, and drives the TakeWhile
             // below.
             bool mov(ralritor_animal_atendimento p) => p.codi_animal_atendimento != movimentoAtual.codi_animal_atendimento;
@@ -488,12 +488,11 @@ namespace Ralritor.Utilitarios
             // fields of the bound row. The bound row must belong to that animal, or the sum covers
             // another animal's visits. AsNoTracking reloads fresh values on every call from this
             // long-lived context.
-            List<ralritor_animal_atendimento> movimentos = contexto.ralritor_animal_atendimento.Where(p => p.tipo_atendimento == SelecaoFiltroAtendimentoAnimal.TipoAtendimentoAtual && p.codi_animal == SelecaoFiltroAtendimentoAnimal.CodigoAnimalAtual).AsNoTracking().ToList();
+            List<ralritor_animal_atendimento> movimentos = contexto.ralritor_animal_atendimento.Where(p => p.tipo_atendimento == SelecaoFiltroAtendimentoAnimal.TipoAtendimentoAtual && p.codi_animal == SelecaoFiltroAtendimentoAnimal.CodigoAnimalAtual).OrderBy(p => p.codi_animal_atendimento).AsNoTracking().ToList();
             // Remaining credit is the current visit's credit minus units used, plus the same
             // difference summed over earlier visits. Only visits listed before the current one
             // count, because TakeWhile stops at the first match. Example: current 10-4, earlier
-            // 5-2 and 3-3, gives 6+3+0 = 9. The list comes in the order the database returns it,
-            // since no ordering is applied.
+            // 5-2 and 3-3, gives 6+3+0 = 9. The list is ordered by visit code.
             return movimentoAtual.qtde_credito_produto - movimentoAtual.qtde_produto_usado + movimentos.TakeWhile(mov).Sum(movimento => movimento.qtde_credito_produto - movimento.qtde_produto_usado);
         }
 
