@@ -254,7 +254,7 @@ namespace Ralritor.Utilitarios
             ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "U", texto = "USO/CONSUMO" });
             ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "P", texto = "PERDA/AVARIA" });
             ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "B", texto = "BRINDES/DOAÇÕES" });
-            ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "E", texto = "AJUSTE/ESTOQUES" });
+            ListaItens.Add(new ItemCaixaCombinacao() { chaveCaractere = "A", texto = "AJUSTE/ESTOQUES" });
 
         }
     }
