@@ -1120,6 +1120,7 @@ namespace RalritorPdvTitanium
                 txtRqsAdm.Append("999-999 = 0\r\n");
                 GerenciadorArquivos.GravarArquivoTxt(txtRqsAdm.ToString(), GerenciadorTef.PathArqRequisicao);
             }
+            else return;
 
             //3- Aguardo 60 segundos até receber uma resposta (ou o Limite de 30s do TEF der TIMEOUT)
             //3.1- Piso para aguardar PinPad se preparar
