@@ -76,7 +76,7 @@ namespace Titanium.Ambiente.ClienteValrazo
 	    {
 	        var empregado = View.CurrentItem as sistema_clientepacto;
 	        // Names shorter than 7 characters block saving and return focus to the name field.
-	        if (empregado.nome_razao_social.Length < 7)
+	        if ((empregado.nome_razao_social ?? "").Length < 7)
 	        {
 	            MensagemAlerta.Exibe("O Nome/Razão Social deve ter pelo menos 7 caracteres", CorFundo.VERMELHO, 0);
 	            razaoSocialTextBox.Focus();
