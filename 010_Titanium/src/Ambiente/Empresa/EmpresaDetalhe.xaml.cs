@@ -267,10 +267,11 @@ namespace Titanium.Ambiente.Empresa
         private void UfComboBox_OnLostFocus(object sender, RoutedEventArgs e)
         {
             // This handler also runs before the controls exist and when nothing is selected. In
-            // that case the municipality controls are just hidden.
+            // that case the municipality controls, once they exist, are just hidden.
             if (municipioComboBox == null || ufComboBox.SelectedValue == null)
             {
-                municipioLabel.Visibility = municipioComboBox.Visibility = municipioPesquisaButton.Visibility = Visibility.Collapsed;
+                if (municipioComboBox != null)
+                    municipioLabel.Visibility = municipioComboBox.Visibility = municipioPesquisaButton.Visibility = Visibility.Collapsed;
                 return;
             }
             var uf = ufComboBox.Text;
