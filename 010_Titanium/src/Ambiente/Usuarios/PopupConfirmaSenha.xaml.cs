@@ -74,6 +74,7 @@ namespace Titanium.Ambiente.Usuarios
                     catch
                     {
                     }
+					Close();
 					return;
 				}
 				senhaPasswordBox.Focus();
