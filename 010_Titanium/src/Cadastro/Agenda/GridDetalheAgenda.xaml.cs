@@ -72,9 +72,9 @@ namespace Titanium.Cadastro.Agenda
         public void InicializaNovo(object itemPrevio)
         {
             var item = View.AddNew() as geral_contato;
-            // Throws if the logged-in company has no municipality code, because .Value is read on
-            // an empty nullable.
-            item.codi_municipio = Login.EmpresaRegistrada.codi_municipio.Value;
+            // The municipality code is copied only when the logged-in company has one.
+            if (Login.EmpresaRegistrada.codi_municipio.HasValue)
+                item.codi_municipio = Login.EmpresaRegistrada.codi_municipio.Value;
         }
 
         public bool AntesDeGravar()
