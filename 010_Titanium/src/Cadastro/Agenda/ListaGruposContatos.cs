@@ -89,10 +89,10 @@ namespace Titanium.Cadastro.Agenda
 
         public bool AplicaPesquisa(object o)
         {
-            // Search text is trimmed and upper-cased, but the group name is compared as stored, so
-            // the match is case-sensitive against upper case.
+            // Search text is trimmed and upper-cased, and the group name is upper-cased too, so
+            // the match ignores case.
             var strPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            var strContato = (o as geral_contato_grupo).nome_contato_grupo;
+            var strContato = (o as geral_contato_grupo).nome_contato_grupo?.ToUpper();
 
             // An empty or blank search accepts every row; a group with a null name throws here.
             return string.IsNullOrWhiteSpace(strPesquisa) || strContato.Contains(strPesquisa);
