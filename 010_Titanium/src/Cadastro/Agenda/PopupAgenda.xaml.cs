@@ -204,9 +204,8 @@ namespace Titanium.Cadastro.Agenda
         }
 
         /// <summary>
-        /// The search text is upper-cased, but only the e-mail field is upper-cased before
-        /// comparing. Every other field matches only if its stored text contains that upper-case
-        /// string. For example, "ana" becomes "ANA", which does not match a stored "Ana Silva".
+        /// The search text and every field are upper-cased before comparing, so matching ignores
+        /// case. For example, "ana" becomes "ANA", which matches a stored "Ana Silva".
         /// </summary>
         private bool AplicaFiltro(object o)
         {
@@ -216,14 +215,14 @@ namespace Titanium.Cadastro.Agenda
                 return true;
             var lista = (geral_contato)o;
             return
-                (lista.nome_contato.Contains(texto)) ||
-                (lista.fone_primario != null && lista.fone_primario.Contains(texto)) ||
-                (lista.fone_secundario != null && lista.fone_secundario.Contains(texto)) ||
-                (lista.nome_pessoa_contato != null && lista.nome_pessoa_contato.Contains(texto)) ||
-                (lista.obse_contato != null && lista.obse_contato.Contains(texto)) ||
-                (lista.fone_celular != null && lista.fone_celular.Contains(texto)) ||
+                (lista.nome_contato.ToUpper().Contains(texto)) ||
+                (lista.fone_primario != null && lista.fone_primario.ToUpper().Contains(texto)) ||
+                (lista.fone_secundario != null && lista.fone_secundario.ToUpper().Contains(texto)) ||
+                (lista.nome_pessoa_contato != null && lista.nome_pessoa_contato.ToUpper().Contains(texto)) ||
+                (lista.obse_contato != null && lista.obse_contato.ToUpper().Contains(texto)) ||
+                (lista.fone_celular != null && lista.fone_celular.ToUpper().Contains(texto)) ||
                 (lista.mail_contato != null && lista.mail_contato.ToUpper().Contains(texto)) ||
-                (lista.geral_contato_grupo != null && lista.geral_contato_grupo.nome_contato_grupo.Contains(texto));
+                (lista.geral_contato_grupo != null && lista.geral_contato_grupo.nome_contato_grupo.ToUpper().Contains(texto));
         }
 
         /// <summary>
@@ -257,8 +256,8 @@ namespace Titanium.Cadastro.Agenda
         }
 
         /// <summary>
-        /// Opens a blank detail editor on the shared context. The grid is not refreshed after the
-        /// editor closes.
+        /// Opens a blank detail editor on the shared context. The grid list and filter view are
+        /// rebuilt after the editor closes.
         /// </summary>
         private void incluirButton_OnClick(object sender, RoutedEventArgs e)
         {
@@ -282,6 +281,9 @@ namespace Titanium.Cadastro.Agenda
             };
 
             janela.ShowDialog();
+            View = CollectionViewSource.GetDefaultView(Contexto.geral_contato.OrderBy(p => p.nome_contato).ToList());
+            View.Filter = AplicaFiltro;
+            DatagridPesquisa.ItemsSource = View;
         }
 
         private void visualizarButton_OnClick(object sender, RoutedEventArgs e)
@@ -339,13 +341,12 @@ namespace Titanium.Cadastro.Agenda
                 DatagridPesquisa.Focus();
                 var row1 = new DataGridRow();
                 // ContainerFromIndex returns null when the row has not been generated, for example
-                // when it is virtualized off-screen. In that case MoveFocus below throws, and this
-                // call is outside the try.
+                // when it is virtualized off-screen. In that case the focus move below is skipped.
                 row1 = (DataGridRow)DatagridPesquisa.ItemContainerGenerator.ContainerFromIndex(indiceAtual);
                 var item = DatagridPesquisa.Items[indiceAtual];
                 DatagridPesquisa.SelectedItem = item;
                 DatagridPesquisa.ScrollIntoView(item);
-                row1.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+                row1?.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
 
                 try
                 {
