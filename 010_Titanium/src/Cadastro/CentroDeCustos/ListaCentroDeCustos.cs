@@ -109,7 +109,7 @@ namespace Titanium.Cadastro.CentroDeCustos
             string termo = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             // The name and the reduced code are joined into one string, so a term can match either
             // field.
-            string objeto = ((cash_centro_custo)o).nome_centro_custo + ((cash_centro_custo)o).nume_codigo_reduzido;
+            string objeto = (((cash_centro_custo)o).nome_centro_custo + ((cash_centro_custo)o).nume_codigo_reduzido).ToUpper();
             return string.IsNullOrWhiteSpace(termo) || objeto.Contains(termo);
         }
 
