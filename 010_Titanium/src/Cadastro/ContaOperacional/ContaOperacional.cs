@@ -243,9 +243,9 @@ namespace Titanium.Cadastro.ContaOperacional
             if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 0)
                 aceitaPesquisaPorCodigoExtendido = conta.nume_codigo_extendido.StartsWith(textoPesquisa);
 
-            // With the second parameter selected, the reduced code is appended after an
+            // With the third parameter selected, the reduced code is appended after an
             // underscore, so one Contains call matches both name and code.
-            if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 1)
+            if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 2)
                 descricaoComAcento = descricaoComAcento + "_" + conta.nume_codigo_reduzido;
             
             return aceitaPesquisaPorCodigoExtendido || descricaoComAcento.Contains(textoPesquisa);
