@@ -12,8 +12,8 @@ using Titanium.Utilitarios;
 namespace Titanium.Cadastro.Relacionamentos
 {
     /// <summary>
-    /// List screen for relationships, filtered by type: 'C' clients, 'F' suppliers, 'T' everything;
-    /// other values filter by that letter.
+    /// List screen for relationships, filtered by type: 'C' clients, 'F' suppliers, 'T' and 'I'
+    /// everything; other values filter by that letter.
     /// </summary>
     public class ListaRelacionamentos : UserControl, Controles.ILista
     {
@@ -35,10 +35,10 @@ namespace Titanium.Cadastro.Relacionamentos
                 // Copied into a string local because Contains needs a string argument inside the
                 // query.
                 var tipoRelacionamentofiltro = FiltroRelacionamentoTipo.ToString();
-                // With 'T' every record is listed, inactive included; any other filter lists only
-                // active records whose type contains the letter, so a type such as "CF" appears
+                // With 'T' or 'I' every record is listed, inactive included; any other filter lists
+                // only active records whose type contains the letter, so a type such as "CF" appears
                 // under both 'C' and 'F'.
-                var listaRelacionamentos = Contexto.geral_relacionamento.Where(p => FiltroRelacionamentoTipo == 'T' || (p.tipo_relacionamento.Contains(tipoRelacionamentofiltro) && p.stat_ativo == true)).OrderBy(p => p.nome_razao_social);
+                var listaRelacionamentos = Contexto.geral_relacionamento.Where(p => FiltroRelacionamentoTipo == 'T' || FiltroRelacionamentoTipo == 'I' || (p.tipo_relacionamento.Contains(tipoRelacionamentofiltro) && p.stat_ativo == true)).OrderBy(p => p.nome_razao_social);
                 // With a filter set, the rows are filtered in memory as objects; without one, the
                 // query runs at once into a list.
                 return Filtro != null ? listaRelacionamentos.Where(Filtro) : listaRelacionamentos.ToList();
@@ -232,7 +232,7 @@ namespace Titanium.Cadastro.Relacionamentos
                                                                             {
                                                                                 nomeRazaoSocial = relacionamento.nome_razao_social,
                                                                                 endeLogradouro = relacionamento.ende_logradouro + "," + relacionamento.ende_nume + " - " + relacionamento.ende_bairro,
-                                                                                nomeMunicipio = relacionamento.sistema_municipio.nome_municipio + "/" + relacionamento.sistema_municipio.esta_municipio,
+                                                                                nomeMunicipio = relacionamento.sistema_municipio != null ? relacionamento.sistema_municipio.nome_municipio + "/" + relacionamento.sistema_municipio.esta_municipio : "",
                                                                                 endeCep = TrataString.FormataCep(relacionamento.ende_cep)
                                                                             }
                                                                        };
