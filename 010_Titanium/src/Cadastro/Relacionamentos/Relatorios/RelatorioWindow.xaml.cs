@@ -217,8 +217,9 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
                         if (ListaRelacionamentos
                                 .FiltroRelacionamentoTipo != 'T'
                             &&
+                            (relacionamento.tipo_relacionamento == null ||
                             !relacionamento.tipo_relacionamento.Contains(
-                                ListaRelacionamentos.FiltroRelacionamentoTipo))
+                                ListaRelacionamentos.FiltroRelacionamentoTipo)))
                             continue;
 
                         if (!dataInicialPesquisa.EstaNullOuMinValue())
@@ -244,7 +245,9 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
                                 short.Parse(
                                     dataFinalPesquisa.Month.ToString().PadLeft(2, '0')
                                     + dataFinalPesquisa.Day.ToString().PadLeft(2, '0'));
-                            if (mmddNascimento < mmddInicial || mmddNascimento > mmddFinal)
+                            if (mmddInicial <= mmddFinal
+                                    ? (mmddNascimento < mmddInicial || mmddNascimento > mmddFinal)
+                                    : (mmddNascimento < mmddInicial && mmddNascimento > mmddFinal))
                                 continue;
                         }
 
@@ -299,8 +302,9 @@ namespace Titanium.Cadastro.Relacionamentos.Relatorios
                         if (ListaRelacionamentos
                                 .FiltroRelacionamentoTipo != 'T'
                             &&
+                            (relacionamento.tipo_relacionamento == null ||
                             !relacionamento.tipo_relacionamento.Contains(
-                                ListaRelacionamentos.FiltroRelacionamentoTipo))
+                                ListaRelacionamentos.FiltroRelacionamentoTipo)))
                             continue;
 
                         var relatorio = new relatorioRelacionamento
