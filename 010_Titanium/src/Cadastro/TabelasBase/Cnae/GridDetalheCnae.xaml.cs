@@ -12,10 +12,10 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
     {
         #region Propriedades
         /// <summary>
-        /// Static, so the last constructed instance replaces the view every instance returns from
+        /// Per instance, so each instance returns its own view from
         /// ViewAtual.
         /// </summary>
-        static System.Windows.Data.BindingListCollectionView View;
+        System.Windows.Data.BindingListCollectionView View;
 
         public System.Enum PermissaoTela
         {
@@ -73,7 +73,7 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
         /// </summary>
         public void InicializaNovo(object itemPrevio)
         {
-            // AddNew puts a new fiscal_cnae into the shared view and makes it current; itemPrevio
+            // AddNew puts a new fiscal_cnae into this instance's view and makes it current; itemPrevio
             // is not used.
             var item = (fiscal_cnae)View.AddNew();
         }
