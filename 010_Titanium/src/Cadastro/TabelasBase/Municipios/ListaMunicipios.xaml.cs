@@ -18,10 +18,10 @@ namespace Titanium.Cadastro.TabelasBase.Municipios
         private const string Titulo = "Estados e Municipios";
 
         /// <summary>
-        /// Static, so the state set by the last constructed list applies to every instance; the
+        /// Per instance, so each list keeps the state it was opened with; the
         /// empty string means all states.
         /// </summary>
-        public static string FiltroUF = "";
+        public string FiltroUF = "";
         #endregion
         #region Propriedades
         public TitaniumEntidades Contexto;
@@ -116,8 +116,8 @@ namespace Titanium.Cadastro.TabelasBase.Municipios
         /// <returns>True caso o texto esteja presente, false caso não esteja.</returns>
         public bool AplicaPesquisa(object o)
         {
-            // The term is not trimmed or upper-cased, while names are upper-cased before
-            // comparison, so a term with lower-case letters or padding spaces matches nothing.
+            // The search box upper-cases what is typed and RemoveAcentos trims the term, as names
+            // are upper-cased before comparison.
             string texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa , null);
                             
             // A blank term matches every municipality; only the name is searched, not the IBGE
