@@ -47,14 +47,13 @@ namespace Titanium.Cadastro.TabelasBase.UnidadeMedida
             var novoItem = (geral_unidade_medida)View.AddNew();
             var prevItem = itemPrevio as geral_unidade_medida;
             // Only when the previous item's description is exactly "UMNFEE" are its unit and
-            // description copied. The unit field is then locked and only the description stays
-            // editable.
+            // description copied. Both fields stay editable so a unit not yet in use can be entered.
             if (prevItem != null && prevItem.desc_unidade_medida == "UMNFEE")
             {
                 novoItem.unid_medida = prevItem.unid_medida;
                 novoItem.desc_unidade_medida = prevItem.desc_unidade_medida;
-                nomeUnidadeMedidaTextBox.IsEnabled = false;
-                descricaoUnidadeMedidaTextBox.Focus();
+                nomeUnidadeMedidaTextBox.IsEnabled = true;
+                nomeUnidadeMedidaTextBox.Focus();
             }
         }
 
