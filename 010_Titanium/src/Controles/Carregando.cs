@@ -24,7 +24,7 @@ namespace Titanium.Controles
         public string Situacao
         {
             get { return SituacaoAtual; }
-            set { SituacaoAtual = value; PropertyChanged(this, new PropertyChangedEventArgs("Situacao")); }
+            set { SituacaoAtual = value; var handler = PropertyChanged; if (handler != null) handler(this, new PropertyChangedEventArgs("Situacao")); }
         }
 
         public static void ExibeStatus(string mensagemStatus, DateTime horaInicioStatus)
@@ -90,6 +90,8 @@ namespace Titanium.Controles
                                                 Application.Current.Dispatcher.Invoke( new System.Action( () =>
                                                 {
                                                     SituacaoAtual = mensagemStatus + " " + Titanium.Utilitarios.GerenciadorTempo.TempoDecorridoHhMmSs(horaInicioStatus, DateTime.Now);
+                                                    var handler = PropertyChanged;
+                                                    if (handler != null) handler(null, new PropertyChangedEventArgs("Situacao"));
                                                 }));
                                             }
                                         };
