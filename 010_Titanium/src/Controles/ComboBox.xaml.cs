@@ -210,15 +210,15 @@ namespace Titanium.Controles
 
             if (keyEventArgs.Key == Key.Return || keyEventArgs.Key == Key.Tab)
             {
-                var colecao = (Parent as Panel).Children;
-                var index = colecao.IndexOf(this);
+                var colecao = (Parent as Panel)?.Children;
+                var index = colecao?.IndexOf(this) ?? -1;
 
                 if (index == 0) return;
 
                 // In a code/description pair, the field is preceded by a "-" label, with a TextBox
                 // two positions back. If that TextBox has text and a non-zero value is selected,
                 // Enter or Tab sends a Tab key press through MouseKeyboardLibrary to move on.
-                if (colecao[index - 1] is System.Windows.Controls.Label && Equals((colecao[index - 1] as System.Windows.Controls.Label).Content, "-")
+                if (colecao != null && colecao[index - 1] is System.Windows.Controls.Label && Equals((colecao[index - 1] as System.Windows.Controls.Label).Content, "-")
                     && !string.IsNullOrEmpty((colecao[index - 2] as TextBox).Text)
                     && SelectedValue != null
                     && Items.Count > 0
