@@ -166,7 +166,7 @@ namespace Titanium.Controles
         {
             if (this.Items.Count > 0)
             {
-                this.CurrentCell = new DataGridCellInfo(this.Items[0], this.Columns[0]);
+                this.CurrentCell = new DataGridCellInfo(this.Items[linha], this.Columns[coluna]);
                 this.SelectedCells.Add(this.CurrentCell);
             }
         }
