@@ -761,9 +761,11 @@ namespace Titanium.Controles
             else
             {
                 GridPesquisa.Focus();
-                var row = (DataGridRow)GridPesquisa.ItemContainerGenerator.ContainerFromItem(GridPesquisa.SelectedItem);
                 GridPesquisa.ScrollIntoView(GridPesquisa.SelectedItem);
-                row.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+                GridPesquisa.UpdateLayout();
+                var row = (DataGridRow)GridPesquisa.ItemContainerGenerator.ContainerFromItem(GridPesquisa.SelectedItem);
+                if (row != null)
+                    row.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
 
                 ItemSelecionado = GridPesquisa.SelectedItem;
                 var selectedIndex = GridPesquisa.SelectedIndex;
@@ -802,6 +804,8 @@ namespace Titanium.Controles
                     else
                         TextoPesquisaTextBox.Focus();                                            
                 }
+                else
+                    Trava.LiberaTravas(ItemSelecionado, Login.UsuarioRegistrado.codi_usuario);
             }
         }
 
@@ -951,6 +955,8 @@ namespace Titanium.Controles
                 ((Principal)Window.GetWindow(this)).PainelPrincipal.Visibility = Visibility.Collapsed;
                 ((Principal)Window.GetWindow(this)).PanoramaAtual.Visibility = Visibility.Visible;
                 ((Principal)Window.GetWindow(this)).PainelPrincipal.Children.Clear();
+                if (Temporizador != null)
+                    Temporizador.Close();
             }
             else
             {
