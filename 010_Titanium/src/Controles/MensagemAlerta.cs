@@ -13,8 +13,8 @@ namespace Titanium.Controles
     {
         /// <summary>
         /// Shared result slot: the window's button and key handlers write it, and Pergunta reads it
-        /// after ShowDialog returns. It is not reset before a dialog opens, so closing a window
-        /// without a button or shortcut leaves the previous answer here.
+        /// after ShowDialog returns. Pergunta resets it to NENHUM before a dialog opens, so closing a
+        /// window without a button or shortcut leaves NENHUM here.
         /// </summary>
         public static BotaoSelecao BotaoRetorno = BotaoSelecao.OK;
 
@@ -47,6 +47,7 @@ namespace Titanium.Controles
         {
             FechaJanelaMensagemAberta();
 
+            BotaoRetorno = BotaoSelecao.NENHUM;
             var mensagemAlertaWindow = new MensagemAlertaWindow(mensagem, corFundoJanela, botoes, tempoEspera);
             mensagemAlertaWindow.ShowDialog();
 
