@@ -148,8 +148,9 @@ namespace Titanium.Controles
             {
                 // Seconds to milliseconds, so tempoEspera 5 gives 5000. System.Timers raises
                 // Elapsed on a pool thread.
-                var t = new Timer { Interval = tempoEspera * 1000 };
+                var t = new Timer { Interval = tempoEspera * 1000, AutoReset = false };
                 t.Elapsed += t_Elapsed;
+                Closed += (s, a) => t.Stop();
                 t.Start();
             }
         }
@@ -159,6 +160,7 @@ namespace Titanium.Controles
             // The window can only be touched on its own thread, hence the Dispatcher.
             Dispatcher.Invoke(new Action(() =>
             {
+                if (!IsVisible) return;
                 // NENHUM lets callers tell a timeout apart from a user choice.
                 MensagemAlerta.BotaoRetorno = BotaoSelecao.NENHUM;
                 Close();
