@@ -104,8 +104,18 @@ namespace Titanium.Controles
                     {
                         NotifyOnSourceUpdated = true,
                         NotifyOnTargetUpdated = true,
-                        Path = thisBinding.ParentBinding.Path
+                        Path = thisBinding.ParentBinding.Path,
+                        Mode = thisBinding.ParentBinding.Mode,
+                        Converter = thisBinding.ParentBinding.Converter,
+                        ConverterParameter = thisBinding.ParentBinding.ConverterParameter,
+                        ConverterCulture = thisBinding.ParentBinding.ConverterCulture
                     };
+                    if (thisBinding.ParentBinding.Source != null)
+                        newBinding.Source = thisBinding.ParentBinding.Source;
+                    else if (thisBinding.ParentBinding.ElementName != null)
+                        newBinding.ElementName = thisBinding.ParentBinding.ElementName;
+                    else if (thisBinding.ParentBinding.RelativeSource != null)
+                        newBinding.RelativeSource = thisBinding.ParentBinding.RelativeSource;
                     this.TargetUpdated += (sender, e) =>
                     {
                         if (!this.IsChecked.HasValue) SetValue(ToggleButton.IsCheckedProperty, false);
