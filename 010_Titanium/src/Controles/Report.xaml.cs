@@ -151,17 +151,22 @@ namespace Titanium.Controles
 							var printerName = printDocument.PrinterSettings.PrinterName;
 
 							// The Windows default is switched to the target printer as well as
-							// PrintOptions.PrinterName, and switched back afterwards. If
-							// PrintToPrinter throws, the restore is skipped and the target stays
-							// default.
+							// PrintOptions.PrinterName, and switched back afterwards, even if
+							// PrintToPrinter throws.
 							if (printerName != nomeImpressoraDestino) myPrinters.SetDefaultPrinter(nomeImpressoraDestino);
 
-							relatorio.ClasseRelatorio.PrintOptions.PrinterName = nomeImpressoraDestino;
+							try
+							{
+								relatorio.ClasseRelatorio.PrintOptions.PrinterName = nomeImpressoraDestino;
 
-							// Prints pages 1 to 999, which in practice means the whole report,
-							// without collation.
-							relatorio.ClasseRelatorio.PrintToPrinter(numeroCopias, false, 1, 999);
-							if (printerName != nomeImpressoraDestino) myPrinters.SetDefaultPrinter(printerName);
+								// Prints pages 1 to 999, which in practice means the whole report,
+								// without collation.
+								relatorio.ClasseRelatorio.PrintToPrinter(numeroCopias, false, 1, 999);
+							}
+							finally
+							{
+								if (printerName != nomeImpressoraDestino) myPrinters.SetDefaultPrinter(printerName);
+							}
                             // Only portrait reports are disposed here; landscape ones are left
                             // open.
                             if (relatorio.ClasseRelatorio.PrintOptions.PaperOrientation != PaperOrientation.Landscape) relatorio.ClasseRelatorio.Dispose(); //resolve problema que alguns relatorios qdo sao chamados outra vez, como por ele estar aberto ('nao ter sido fechado') é dado erro.
