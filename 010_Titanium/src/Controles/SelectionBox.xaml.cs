@@ -116,7 +116,7 @@ namespace Titanium.Controles
             {
                 DefineValido();
             }
-            else if (Text == ""&&RejeitaNulo)
+            else if (string.IsNullOrEmpty(Text)&&RejeitaNulo)
             {
                 isValid = false;
                 mensagemErro = "O campo não pode ser nulo.";
