@@ -122,9 +122,9 @@ namespace Titanium.Controles
         {
             if (!textoTextBox.IsReadOnly)
             {
-                // Leaving the control mid-edit asks before discarding; answering No keeps the edit
-                // mode open.
-                if(MessageBoxResult.Yes==MessageBox.Show("Deseja abandonar a edição do registro?","Confirmação",MessageBoxButton.YesNo))
+                // Leaving the control mid-edit asks before discarding, unless the confirm button is
+                // being clicked; answering No keeps the edit mode open.
+                if(!confirmarButton.IsMouseOver && MessageBoxResult.Yes==MessageBox.Show("Deseja abandonar a edição do registro?","Confirmação",MessageBoxButton.YesNo))
                     cancelarButton_OnClick(null,null);
             }
         }
@@ -146,8 +146,8 @@ namespace Titanium.Controles
         private void textoTextBox_OnLostFocus(object sender, RoutedEventArgs e)
         {
             // Losing focus from the inner box cancels any unconfirmed edit, restoring the previous
-            // text.
-            if(!textoTextBox.IsReadOnly)
+            // text, unless the confirm button is being clicked.
+            if(!textoTextBox.IsReadOnly && !confirmarButton.IsMouseOver)
                 cancelarButton_OnClick(null,null);
                 
             try
