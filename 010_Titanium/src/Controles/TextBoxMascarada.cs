@@ -170,7 +170,11 @@ namespace Titanium.Controles
                 // With no binding on Text there is nothing to replace, and the converter step is
                 // skipped.
                 if (exp == null)
+                {
+                    this.verificaValidade(null, null);
+                    this.SelectAll();
                     return;
+                }
 
                 replacement.Path = exp.ParentBinding.Path;
 
