@@ -212,8 +212,9 @@ namespace Titanium
                 }
                 con.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                Erros += ex.Message + "\n";
             }
             return Erros;
         }
