@@ -246,7 +246,7 @@ namespace Titanium
                     double numeroVersao = 0;
                     string versao = "";
                     var dirFullPath = Path.Combine(tmp, "Application Files");
-                    var diretoriosPrograma = Directory.GetFileSystemEntries(dirFullPath).Where(p => p.ToUpper().Contains(ProgramaAtual.ToUpper())).OrderByDescending(q => q.ToString());
+                    var diretoriosPrograma = Directory.GetFileSystemEntries(dirFullPath).Where(p => p.ToUpper().Contains(ProgramaAtual.ToUpper())).OrderByDescending(q => VersaoDiretorio(q));
                     if (diretoriosPrograma.Count() > 0 && diretoriosPrograma.First().Contains("_"))
                     {
                         //Mais atualizado no topo da lista
@@ -305,6 +305,15 @@ namespace Titanium
             return false;
         }
 
+
+
+        private static Version VersaoDiretorio(string caminho)
+        {
+            var nome = Path.GetFileName(caminho);
+            int pos = nome.IndexOf("_");
+            Version v;
+            return pos >= 0 && Version.TryParse(nome.Substring(pos + 1).Replace("_", "."), out v) ? v : new Version();
+        }
 
 
         public static string VerificaVersoesNaRede()
