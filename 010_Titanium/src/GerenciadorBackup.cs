@@ -671,10 +671,10 @@ namespace Titanium
                     // original name is expected directly.
                     if (!arquivoToupper.Contains("BDZERADO.BKZ") && arquivoToupper.Contains("."))
                     {
-                        // Split('.')[0] cuts at the first dot in the whole path. A dot in a folder
-                        // name would therefore shorten the path.
-                        programa = programa.Split('.')[0] + ".EXE";
-                        programaSha = programa.Split('.')[0] + ".SHA";
+                        // Split('.')[0] cuts the file name at its first dot. The temp folder path
+                        // is kept whole.
+                        programa = Path.Combine(PastaTmp, nomeArquivo.Split('.')[0] + ".EXE");
+                        programaSha = Path.Combine(PastaTmp, nomeArquivo.Split('.')[0] + ".SHA");
                     }
 
                     // Earlier leftovers are removed so that the existence checks below only see
