@@ -14,7 +14,7 @@ namespace Titanium.Movimento.CartaFrete
     public partial class GridDetalheCartaFrete : UserControl, IDetalheGrid
     {
         public static int OrdemCor;
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public static TitaniumEntidades Contexto;
         public Enum PermissaoTela => Permissoes.Titanium_Movimento_CartaFreteTL;
         public List<string> ErrosValidacao { get ; set; }
