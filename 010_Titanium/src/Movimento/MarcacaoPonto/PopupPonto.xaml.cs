@@ -184,7 +184,7 @@ namespace Titanium.Movimento.MarcacaoPonto
                                 {
 
                                     marcacao.hora_saida = TimeSpan.Parse(horaAgora.ToString());
-                                    marcacao.hora_retorno_almoco = TimeSpan.Parse("11:20:00");
+                                    marcacao.hora_retorno_almoco = TimeSpan.Parse("13:00:00");
                                 }
 
 
