@@ -110,31 +110,31 @@ namespace Titanium.Movimento.MarcacaoPonto.Relatorios
                     marcacaoPonto.observacaoMarcacaoPonto = item.obse_marcacao;
                   
                     var horarioEntrada = new TimeSpan(8, 0, 0);
-                    // Only the minutes component of the clock-in is used, so the hour is ignored:
-                    // 08:20 gives 20 and 09:05 gives 5. A row that is not late leaves the text
+                    // Minutes late are counted from 08:00, hour included:
+                    // 08:20 gives 20 and 09:05 gives 65. A row that is not late leaves the text
                     // null.
                     if ((item.hora_entrada ?? new TimeSpan()) > horarioEntrada)
                     {
-                        var minutos = item.hora_entrada.Value.Minutes;
+                        var minutos = (int)(item.hora_entrada.Value - horarioEntrada).TotalMinutes;
                         totalMinutoEntradaAtrasado = minutos;
                         marcacaoPonto.totalMinutosEntradaAtrasado = $"{totalMinutoEntradaAtrasado}    Minutos";
                     }
                     var horarioSaidaAlmoco = new TimeSpan(13, 0, 0);
-                    // Compares the lunch return against 13:00 and again takes only the minutes:
+                    // Compares the lunch return against 13:00 and counts the minutes past it:
                     // 13:10 gives 10.
                     if ((item.hora_retorno_almoco ?? new TimeSpan()) > horarioSaidaAlmoco)
                     {
-                        var minutos = item.hora_retorno_almoco.Value.Minutes;
+                        var minutos = (int)(item.hora_retorno_almoco.Value - horarioSaidaAlmoco).TotalMinutes;
                         totalMinutoEntradaAlmocoAtrasado = minutos;
                         marcacaoPonto.totalMinutoEntradaAlmocoAtrasado = $"{totalMinutoEntradaAlmocoAtrasado}    Minutos";
                     }
                     var horarioRetornoAlmoco = new TimeSpan(11, 25, 0);
-                    // Minutes past 11:25 come from minutes minus 25. 11:40 gives 15, but 12:10
-                    // gives -15 because the hour is dropped.
+                    // Minutes past 11:25 are counted with the hour included. 11:40 gives 15 and
+                    // 12:10 gives 45.
                     if ((item.hora_saida_almoco ?? new TimeSpan()) > horarioRetornoAlmoco)
                     {
                         var minutos = item.hora_saida_almoco.Value.Minutes;
-                        totalMinutoSaidaAlmocoAdiantado = (minutos - 25);
+                        totalMinutoSaidaAlmocoAdiantado = (int)(item.hora_saida_almoco.Value - horarioRetornoAlmoco).TotalMinutes;
                         marcacaoPonto.TotalSaidaAlmoco = $"{totalMinutoSaidaAlmocoAdiantado.ToString()}    Minutos";
                     }
 
