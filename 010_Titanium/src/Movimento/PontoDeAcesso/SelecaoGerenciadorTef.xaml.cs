@@ -278,6 +278,8 @@ namespace Titanium.Movimento.PontoDeAcesso
 
         private void VendaPixElginButton_OnClick(object sender, RoutedEventArgs e)
         {
+            GerenciadorArquivos.DeletarArquivo(GerenciadorTef.PathArqResposta);
+
             var id = GerenciadorTef.ObterProximaVenda();
 
             //Get Documento Fiscal
