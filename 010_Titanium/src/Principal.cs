@@ -174,8 +174,9 @@ namespace Titanium
                     movimentosExec += movimento.ToString().Replace(".MovimentoAutomatico", "") + ":" + result + " ";
                 }
             };
-            arq.RunWorkerCompleted += delegate
+            arq.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
             {
+                if (e.Error != null) resultado += e.Error.Message;
                 if (!string.IsNullOrEmpty(resultado))
                 {
                     Controles.MensagemAlerta.Exibe(resultado, Controles.CorFundo.AMARELO);
