@@ -274,9 +274,9 @@ namespace Titanium.Utilitarios
             using (TitaniumEntidades tites = new TitaniumEntidades(Login.ConexaoStringTitanium))
             {
                 var codigo = new { codigo = value.ToString() };
-                // First throws when no row matches, so the null check below is never reached for
-                // unknown text.
-                var cnae = tites.fiscal_cnae.First(p => p.nume_cnae == codigo.codigo);
+                // FirstOrDefault gives null when no row matches, so the null check below yields 0
+                // for unknown text.
+                var cnae = tites.fiscal_cnae.FirstOrDefault(p => p.nume_cnae == codigo.codigo);
                 return cnae != null ? cnae.codi_cnae : 0;
             }
         }
