@@ -230,6 +230,10 @@ namespace Titanium.Utilitarios
                     return "E";
                 case "FINALIZADO":
                     return "F";
+                case "ENTREGA PARCIAL":
+                    return "P";
+                case "TODOS":
+                    return "T";
             }
 
             return "";
