@@ -53,7 +53,8 @@ namespace Titanium.Utilitarios
                         // This variable is written on the worker thread and read by the completed
                         // handler, which builds the success text from it with a trailing ", ".
                         emailDestinatario += s + ", ";
-                        var message = new MailMessage(nomeEmitente, s.Trim(), tituloEmail, textoEmail);
+                        using (var message = new MailMessage(nomeEmitente, s.Trim(), tituloEmail, textoEmail))
+                        {
                         message.Priority = MailPriority.High;
                         foreach (var anexo in listaAnexos)
                             message.Attachments.Add(new Attachment(anexo));
@@ -66,6 +67,7 @@ namespace Titanium.Utilitarios
                             Credentials = new System.Net.NetworkCredential(contaEmitente, senhaEmitente)
                         };
                         smtpClient.Send(message);
+                        }
                     }
                     args.Result = true;
                 }
