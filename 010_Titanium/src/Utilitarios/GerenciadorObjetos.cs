@@ -121,7 +121,7 @@ namespace Titanium.Utilitarios
           else if(prop.PropertyType.FullName.ToUpper().Contains("INT16"))
             prop.SetValue(registro, short.Parse("0"), null);
           else if(prop.PropertyType.FullName.ToUpper().Contains("INT"))
-            prop.SetValue(registro, int.Parse("0"), null);
+            prop.SetValue(registro, Activator.CreateInstance(Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType), null);
           else if(prop.PropertyType.FullName.ToUpper().Contains("DECIMAL"))
             prop.SetValue(registro, decimal.Parse("0"), null);
           else if(prop.PropertyType.FullName.ToUpper().Contains("BOOLEAN"))
@@ -129,7 +129,7 @@ namespace Titanium.Utilitarios
           else if(prop.PropertyType.FullName.ToUpper().Contains("DATETIME"))
             prop.SetValue(registro, DateTime.MinValue, null);
           else if(prop.PropertyType.FullName.ToUpper().Contains("TIME"))
-            prop.SetValue(registro, "00:00:00", null);
+            prop.SetValue(registro, TimeSpan.Zero, null);
           else
           {
             // Any other System type stays null and is reported in a red alert, which needs a
