@@ -18,8 +18,8 @@ namespace Titanium.Utilitarios
                 return "";
 
             var reader = new StreamReader(arqReprocessa);
-            // ReadLine returns null for an empty file, and the following Contains then throws.
-            string logReprocessamentoEmAndamento = reader.ReadLine();
+            // ReadLine returns null for an empty file, which is then treated as an empty line.
+            string logReprocessamentoEmAndamento = reader.ReadLine() ?? "";
             string dtReprocessamento = logReprocessamentoEmAndamento;
             string machineReprocessamento = Login.PontoDeAcesso.nome_ponto_de_acesso;
 
@@ -47,7 +47,7 @@ namespace Titanium.Utilitarios
                 return "";
 
             var reader = new StreamReader(arqReprocessa);
-            string logReprocessamentoEmAndamento = reader.ReadLine();
+            string logReprocessamentoEmAndamento = reader.ReadLine() ?? "";
             string dtReprocessamento = logReprocessamentoEmAndamento;
             string machineReprocessamento = Login.PontoDeAcesso.nome_ponto_de_acesso;
 
