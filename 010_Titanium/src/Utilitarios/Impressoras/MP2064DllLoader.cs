@@ -23,7 +23,7 @@ namespace Titanium.Utilitarios.Impressoras
             // LoadLibrary's return value is not checked, so a failed load is silent here.
             // SiUSBXp.dll is always loaded before MP2064.dll.
             LoadLibrary(Path.Combine(dllPath, "SiUSBXp.dll"));
-            LoadLibrary(Path.Combine(dllPath, "MP2064.dll"));
+            LoadLibrary(Path.Combine(MP2064Path, "MP2064.DLL"));
         }
     }
 }
