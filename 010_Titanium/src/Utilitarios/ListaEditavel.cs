@@ -64,9 +64,9 @@ namespace Titanium.Utilitarios
             if (rowContainer != null)
             {
                 var presenter = GetVisualChild<System.Windows.Controls.Primitives.DataGridCellsPresenter>(rowContainer);
-                // column is a display index and is looked up among the presenter's generated cell
-                // containers.
-                return (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
+                // column is a display index; the presenter's cell containers follow the order of
+                // grid.Columns, so it is mapped to that column's position first.
+                return (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(grid.Columns.IndexOf(grid.ColumnFromDisplayIndex(column)));
             }
             return null;
         }
