@@ -140,8 +140,8 @@ namespace Titanium.Utilitarios
 
                 // When the exception is a line feed, code 10 is kept as is; every other code below
                 // 36, and the apostrophe (39), becomes a space.
-                if (!string.IsNullOrEmpty(caracterExcecao) && caracterExcecao == "\n" && ascN != 10 && (ascN < 36 || ascN == 39))
-                    resTemp.Append(' ');
+                if (!string.IsNullOrEmpty(caracterExcecao) && caracterExcecao == "\n" && ascN == 10)
+                    resTemp.Append('\n');
                 else if (ascN < 36 || ascN == 39)
                     resTemp.Append(' ');
                 else if (ascN > 126 && ascN < 161)
@@ -285,9 +285,9 @@ namespace Titanium.Utilitarios
         public static string FormataChaveDeAcesso(this string input)
         {
             // Inputs shorter than 44 characters come back unchanged. Longer ones keep only the
-            // first 44 characters, in eleven groups of four. The length check runs before Trim, so
-            // trailing spaces count toward the 44.
-            if (string.IsNullOrEmpty(input) || input.Length < 44)
+            // first 44 characters, in eleven groups of four. The length check uses the trimmed
+            // text, so surrounding spaces do not count toward the 44.
+            if (string.IsNullOrEmpty(input) || input.Trim().Length < 44)
                 return input;
 
             input = input.Trim();
@@ -355,10 +355,10 @@ namespace Titanium.Utilitarios
             input = input.Trim();
 
             // This needs at least 2 characters, or Substring throws. Parts are added only when
-            // enough length exists. A 4-character input throws on Substring(2, 3).
+            // enough length exists. A 4-character input keeps its last two characters after the dot.
             var res = input.Substring(0, 2) + ".";
             if (input.Length > 3)
-                res = res + input.Substring(2, 3) + "-";
+                res = res + input.Substring(2, Math.Min(3, input.Length - 2)) + "-";
             if (input.Length > 7)
                 res = res + input.Substring(5, 3);
 
@@ -586,8 +586,8 @@ namespace Titanium.Utilitarios
             if (ok)
             {
                 // Left-padding with zeros puts 8- and 12-digit codes on the same 13-digit layout,
-                // so the check digit is always at index 12. A non-digit character makes int.Parse
-                // throw.
+                // so the check digit is always at index 12. A non-digit character makes the method
+                // return false.
                 var descarte = codativo.PadLeft(13, '0');
                 var somatoria = 0;
 
@@ -596,7 +596,10 @@ namespace Titanium.Utilitarios
                     // The 13-digit padded form weights position 1 by 1, then even positions by 3
                     // and odd positions by 1 across the first 12 digits. For example,
                     // "7891234567895" sums to 115, so the check digit is 10 - 5 = 5.
-                    var somatoriatemp = int.Parse(descarte.Substring(i - 1, 1)) * (i == 1 ? 1 : i % 2 == 0 ? 3 : 1);
+                    int digito;
+                    if (!int.TryParse(descarte.Substring(i - 1, 1), out digito))
+                        return false;
+                    var somatoriatemp = digito * (i == 1 ? 1 : i % 2 == 0 ? 3 : 1);
                     somatoria = somatoria + somatoriatemp;
                 }
 
