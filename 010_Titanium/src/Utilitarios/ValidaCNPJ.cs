@@ -32,6 +32,9 @@ namespace Titanium.Utilitarios
             try
             {
 
+                if (valor.Length > 14)
+                    return new ValidationResult(false, "O CNPJ " + value + " não está correto.");
+
                 // Input shorter than 14 digits makes Substring throw, and the catch below reports
                 // it as an invalid CNPJ.
                 for (int nCount = 0; nCount < 14; nCount++)
