@@ -76,11 +76,11 @@ namespace Titanium.Utilitarios
             if (IeValidar.Contains("ISENT") || string.IsNullOrEmpty(IeValidar))
                 return new ValidationResult(true, null);
 
-            // Keeps digits and P in either case and drops separators, so "12.345.678-9" becomes
+            // Keeps digits, plus P in either case for SP, and drops separators, so "12.345.678-9" becomes
             // "123456789".
             for (p = 1; p <= IeValidar.Trim().Length; p++)
             {
-                if ((("0123456789P".IndexOf(IeValidar.Substring(p - 1, 1), 0, StringComparison.OrdinalIgnoreCase) + 1)) > 0)
+                if ((((string.Equals(AbreviacaoUf, "SP", StringComparison.OrdinalIgnoreCase) ? "0123456789P" : "0123456789").IndexOf(IeValidar.Substring(p - 1, 1), 0, StringComparison.OrdinalIgnoreCase) + 1)) > 0)
                     digIe += IeValidar.Substring(p - 1, 1);
             }
 
@@ -121,7 +121,7 @@ namespace Titanium.Utilitarios
                         Resto = Sum % 11;
                         digito = (Resto < 2 ? "0" : System.Convert.ToString(11 - Resto)).Substring(((Resto < 2 ? "0" : System.Convert.ToString(11 - Resto))).Length - 1);
                         // Ie is always 13 characters, so only 13-digit entries can match.
-                        Ie = wTexto.Substring(0, 12) + digito;
+                        Ie = wTexto.Substring(0, 11) + base_ie + digito;
                         if (Ie == digIe)
                             okIe = true;
                     }
@@ -331,6 +331,40 @@ namespace Titanium.Utilitarios
                                         okIe = Ie == digIe;
                                     }
                                 }
+                                else if ((("679".IndexOf(wTexto.Substring(1, 1), 0, StringComparison.OrdinalIgnoreCase) + 1)) > 0 && wTexto.Length == 9)
+                                {
+                                    Sum = 0;
+                                    for (p = 1; p <= 7; p++)
+                                    {
+                                        dv = int.Parse(wTexto.Substring(p - 1, 1));
+                                        if (p == 1) mult = 8;
+                                        Sum += (dv * mult);
+                                        mult = mult - 1;
+                                    }
+                                    Resto = Sum % 11;
+                                    digito = (Resto == 0 ? "0" : System.Convert.ToString(11 - Resto)).Substring((Resto == 0 ? "0" : System.Convert.ToString(11 - Resto)).Length - 1);
+                                    Ie = wTexto.Substring(0, 8) + digito;
+                                    if (Ie == digIe)
+                                    {
+                                        okIe = true;
+                                    }
+                                    if (okIe)
+                                    {
+                                        Sum = 0;
+                                        for (p = 1; p <= 8; p++)
+                                        {
+                                            dv = int.Parse(wTexto.Substring(p - 1, 1));
+                                            if (p == 8) dv = int.Parse(wTexto.Substring(p, 1));
+                                            if (p == 1) mult = 9;
+                                            Sum += (dv * mult);
+                                            mult = mult - 1;
+                                        }
+                                        Resto = Sum % 11;
+                                        base_ie = (Resto == 0 ? "0" : System.Convert.ToString(11 - Resto)).Substring((Resto == 0 ? "0" : System.Convert.ToString(11 - Resto)).Length - 1);
+                                        Ie = wTexto.Substring(0, 7) + base_ie + digito;
+                                        okIe = Ie == digIe;
+                                    }
+                                }
                             }
                         }
                     }
@@ -393,7 +427,7 @@ namespace Titanium.Utilitarios
                         }
                         Resto = Sum % 11;
                         digito = (Resto < 2 ? "0" : System.Convert.ToString(11 - Resto)).Substring((Resto < 2 ? "0" : System.Convert.ToString(11 - Resto)).Length - 1);
-                        Ie = wTexto.Substring(0, 12) + digito;
+                        Ie += digito;
                         if (Ie == digIe)
                             okIe = true;
                     }
@@ -569,8 +603,8 @@ namespace Titanium.Utilitarios
                             mult = mult + 1;
                         }
                         Resto = Sum % 11;
-                        // A remainder of 10 becomes 11, so that 11 minus it yields the digit 0.
-                        if (Resto > 9)
+                        // Remainders of 0 and 1 become 11, so that 11 minus them yields the digit 0.
+                        if (Resto < 2)
                             Resto = 11;
                         Resto = 11 - Resto;
                         base_ie = System.Convert.ToString(Resto);
@@ -636,7 +670,7 @@ namespace Titanium.Utilitarios
                     Resto = Sum % 11;
                     dv = 11 - Resto;
                     if (dv > 9)
-                        dv = dv - 10;
+                        dv = 0;
                     base_ie = System.Convert.ToString(dv).Substring((System.Convert.ToString(dv)).Length - 1);
                     Ie = wTexto.Substring(0, 7) + base_ie;
                     // This compares against the first eight characters before the last digit is
@@ -750,7 +784,7 @@ namespace Titanium.Utilitarios
                         wTexto = (digIe.Trim() + "000000000").Substring(0, 10);
                     // A nine-digit entry must start with 20. A ten-digit entry has no prefix check
                     // and uses weights 10 down to 2.
-                    if (wTexto.Substring(0, 2) == "20" && wTexto.Length == 9)
+                    if (wTexto.Length == 9 && wTexto.Substring(0, 2) == "20")
                     {
                         Sum = 0;
                         for (p = 1; p <= 8; p++)
@@ -903,7 +937,7 @@ namespace Titanium.Utilitarios
                 case "SP":
                     // Entries starting with P use the longer layout: P, eight digits, a check
                     // digit, then three more digits, 13 characters in all.
-                    if (digIe.Substring(0, 1) == "P")
+                    if (digIe.StartsWith("P", StringComparison.OrdinalIgnoreCase))
                     {
                         wTexto = (digIe.Trim() + "0000000000000").Substring(0, 13);
                         Ie = wTexto.Substring(1, 8);
