@@ -228,7 +228,8 @@ namespace Ralritor.Movimento.Venda
                 if (!TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) return;
             }
 
-            ItemAlterado.data_venda = itemAtual.data_venda;
+            if (ItemAlterado != null)
+                ItemAlterado.data_venda = itemAtual.data_venda;
 
             barraRolagemItemFinal();
         }
