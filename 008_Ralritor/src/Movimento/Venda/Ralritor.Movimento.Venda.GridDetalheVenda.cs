@@ -196,8 +196,11 @@ namespace Ralritor.Movimento.Venda
             {
                 if (!itemAtual.codi_orcamento.EstaNuloOuZero())
                 {
+                    var codigoOrdemServicoSelecionada = itemAtual.codi_ordem_servico_oficina;
                     itemAtual.codi_orcamento = 0;
+                    itemAtual.codi_ordem_servico_oficina = 0;
                     orcamentoComboBox_LostKeyboardFocus(null, null);
+                    itemAtual.codi_ordem_servico_oficina = codigoOrdemServicoSelecionada;
                 }
                 if (!itemAtual.codi_prevenda.EstaNuloOuZero())
                 {
@@ -331,6 +334,8 @@ namespace Ralritor.Movimento.Venda
                     foreach (var itemCad in itemAtual.ralritor_venda_item.ToList())
                     {
                         if (itemCad.codi_leitura_abastecimento > 0)
+                            continue;
+                        if (itemCad.orig_lancamento == "O" || itemCad.orig_lancamento == "M")
                             continue;
                         Contexto.ralritor_venda_item.DeleteObject(itemCad);
                     }
