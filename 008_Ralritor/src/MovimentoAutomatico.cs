@@ -150,13 +150,13 @@ namespace Ralritor
                 else
                 {
                     // With the parameter off, inactive records are reactivated only when they have
-                    // a note containing this exact text. That note is then deleted.
+                    // a note containing this text. That note is then deleted.
                     var saoClientes = Contexto.geral_relacionamento.Where(p => !p.stat_ativo).ToList();
                     foreach (var itemRelacionamento in saoClientes)
                     {
                         var anotacao = Contexto.geral_relacionamento_anotacao_item.Where(p =>
                             p.codi_relacionamento == itemRelacionamento.codi_relacionamento &&
-                            p.desc_anotacao.Contains("INATIVADO AUTOMATICAMENTE POR FICAR SEM MOVIMENTO HÁ MAIS DE 1 ANO")).FirstOrDefault();
+                            p.desc_anotacao.Contains("INATIVADO AUTOMATICAMENTE POR FICAR SEM MOVIMENTO HÁ MAIS DE ")).FirstOrDefault();
 
                         if (anotacao != null)
                         {
