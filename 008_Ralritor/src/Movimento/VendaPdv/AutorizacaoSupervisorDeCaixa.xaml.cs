@@ -155,6 +155,7 @@ namespace Ralritor.Movimento.VendaPdv
             {
                 this.Temporizador.Enabled = false;
                 this.Temporizador.Close();
+                this.Temporizador = new System.Timers.Timer();
             }
         }
 
