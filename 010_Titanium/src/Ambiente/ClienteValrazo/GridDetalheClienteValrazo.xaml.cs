@@ -14,7 +14,7 @@ namespace Titanium.Ambiente.ClienteValrazo
 	public partial class GridDetalheClienteValrazo : IDetalheGrid
 	{
 		public Enum PermissaoTela => Permissoes.Titanium_Ambiente_EmpresasTL;
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         private List<string> errosValidacao;
         public List<string> ErrosValidacao { get => errosValidacao; set => errosValidacao = value; }
 		public UIElement PrimeiroCampo => cnpjTextBox;
@@ -29,8 +29,8 @@ namespace Titanium.Ambiente.ClienteValrazo
 	        Contexto = contexto;
 	        InitializeComponent();
 	        ErrosValidacao = new List<string>();
-			// View is static, so every instance shares it and the one constructed last replaces
-			// it. ViewAtual and all handlers read the current item through it.
+			// View is per instance, so each screen keeps its own. ViewAtual and all handlers read
+			// the current item through it.
 			View = (System.Windows.Data.BindingListCollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(DataContext);
 	    }
 
