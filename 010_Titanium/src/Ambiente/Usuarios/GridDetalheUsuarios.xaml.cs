@@ -16,11 +16,13 @@ namespace Titanium.Ambiente.Usuarios
     public partial class GridDetalheUsuarios : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// DetalheUsuarios sets its View only after building this grid, so it is read when used.
+        /// DetalheUsuarios sets its View only after building this grid, so it is read when first
+        /// used and kept, so another user screen opened later does not replace it.
         /// </summary>
-        private static BindingListCollectionView View
+        private BindingListCollectionView view;
+        private BindingListCollectionView View
         {
-            get { return DetalheUsuarios.View; }
+            get { return view ?? (view = DetalheUsuarios.View); }
         }
 
         private bool permissoesCarregadas;
