@@ -56,7 +56,7 @@ namespace Titanium.Cadastro.Transportadores
                     var item = View.CurrentItem as geral_transportador;
                     var ufComboBox = this.ufComboBox;
                     var codiMunicipio = item.codi_municipio;
-                    ufComboBox.SelectedValue = codiMunicipio.GetValueOrDefault() == -1 && codiMunicipio.HasValue ? "EXTERIOR" : item.sistema_municipio.esta_municipio;
+                    ufComboBox.SelectedValue = codiMunicipio.GetValueOrDefault() == -1 && codiMunicipio.HasValue ? "EXTERIOR" : item.sistema_municipio?.esta_municipio;
                     this.UfComboBox_OnLostFocus(null, null);
                 }
                 else
