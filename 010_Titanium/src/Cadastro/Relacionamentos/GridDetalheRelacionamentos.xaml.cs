@@ -89,7 +89,7 @@ namespace Titanium.Cadastro.Relacionamentos
                     if (string.IsNullOrEmpty(relacionamentoAtual.esta_civil))
                          relacionamentoAtual.esta_civil = "N";
 
-                    if (!relacionamentoAtual.tipo_relacionamento.Contains("C"))
+                    if (!(relacionamentoAtual.tipo_relacionamento ?? "").Contains("C"))
                          autorizadoComprarStackPanel.Visibility = Visibility.Collapsed;
 
                     AtualizaVisibilidadeFisicaJuridica(relacionamentoAtual);
@@ -125,7 +125,7 @@ namespace Titanium.Cadastro.Relacionamentos
                     ? Visibility.Visible
                     : Visibility.Collapsed;
 
-               if (relacionamentoAtual.tipo_relacionamento.Contains("C"))
+               if ((relacionamentoAtual.tipo_relacionamento ?? "").Contains("C"))
                {
                     if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_LIMITE_PARA_VENDAS_A_PRAZO_SN) == "S")
                          limiteAPrazoStackPanel.Visibility = Visibility.Visible;
