@@ -18,10 +18,14 @@ namespace Titanium.Cadastro.Relacionamentos
     public class ListaRelacionamentos : UserControl, Controles.ILista
     {
         /// <summary>
-        /// Static, so the most recently opened list decides the filter for every instance and for
-        /// DetalheRelacionamentos.
+        /// Static, so the most recently opened list decides the filter for DetalheRelacionamentos
+        /// and the reports.
         /// </summary>
         public static char FiltroRelacionamentoTipo = 'T';
+        /// <summary>
+        /// The filter this list was opened with, which its own query keeps using.
+        /// </summary>
+        private readonly char FiltroLista;
         public Enum PermissaoTela { get { return Permissoes.Titanium_Cadastro_RelacionamentosTL; } }
         private const string Titulo = "Relacionamentos";
         public TitaniumEntidades Contexto;
@@ -34,11 +38,11 @@ namespace Titanium.Cadastro.Relacionamentos
             {
                 // Copied into a string local because Contains needs a string argument inside the
                 // query.
-                var tipoRelacionamentofiltro = FiltroRelacionamentoTipo.ToString();
+                var tipoRelacionamentofiltro = FiltroLista.ToString();
                 // With 'T' or 'I' every record is listed, inactive included; any other filter lists
                 // only active records whose type contains the letter, so a type such as "CF" appears
                 // under both 'C' and 'F'.
-                var listaRelacionamentos = Contexto.geral_relacionamento.Where(p => FiltroRelacionamentoTipo == 'T' || FiltroRelacionamentoTipo == 'I' || (p.tipo_relacionamento.Contains(tipoRelacionamentofiltro) && p.stat_ativo == true)).OrderBy(p => p.nome_razao_social);
+                var listaRelacionamentos = Contexto.geral_relacionamento.Where(p => FiltroLista == 'T' || FiltroLista == 'I' || (p.tipo_relacionamento.Contains(tipoRelacionamentofiltro) && p.stat_ativo == true)).OrderBy(p => p.nome_razao_social);
                 // With a filter set, the rows are filtered in memory as objects; without one, the
                 // query runs at once into a list.
                 return Filtro != null ? listaRelacionamentos.Where(Filtro) : listaRelacionamentos.ToList();
@@ -53,7 +57,7 @@ namespace Titanium.Cadastro.Relacionamentos
             Principal.HoraInicioCarga = DateTime.Now;
             
             // Must be set before the columns and the collection are built, since both read it.
-            FiltroRelacionamentoTipo = filtroRelacionamentoTipo;
+            FiltroRelacionamentoTipo = FiltroLista = filtroRelacionamentoTipo;
 
             Contexto = new TitaniumEntidades(Login.ConexaoStringTitanium);
             var colunasLista = new List<DataGridColumn>
