@@ -160,7 +160,7 @@ namespace Titanium.Cadastro.Funcionarios
 
         /// <summary>
         /// Search matches on code, accent-free name and CPF joined by "_", e.g. "12_Joao
-        /// Silva_12345678900". Matching is case-sensitive, and a blank search accepts every item.
+        /// Silva_12345678900". Matching ignores case, and a blank search accepts every item.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
@@ -168,7 +168,7 @@ namespace Titanium.Cadastro.Funcionarios
 
             string texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             geral_funcionario p = o as geral_funcionario;
-            string textoObj = p.codi_funcionario.ToString() + "_" + TrataString.RemoveAcentos(p.nome_funcionario);
+            string textoObj = p.codi_funcionario.ToString() + "_" + TrataString.RemoveAcentos(p.nome_funcionario).ToUpper();
             textoObj = textoObj + "_" + p.nume_cpf;
 
             return textoObj.Contains(texto);
