@@ -93,12 +93,12 @@ namespace Titanium.Cadastro.MarcasFabricantes
         /// </summary>
         public bool AplicaPesquisa(object o)
         {
-            // Accents are stripped from both sides so "Citroen" matches "Citroën". The comparison
-            // stays case-sensitive. A blank search matches every row.
+            // Accents are stripped from both sides so "Citroen" matches "Citroën", and the name is
+            // upper-cased as the search box is. A blank search matches every row.
             string texto = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var item = (geral_marca_fabricante)o;
             string nome = item.nome_marca_fabricante;
-            return string.IsNullOrWhiteSpace(texto) || TrataString.RemoveAcentos(nome).Contains(texto);
+            return string.IsNullOrWhiteSpace(texto) || TrataString.RemoveAcentos(nome).ToUpper().Contains(texto);
         }
 
         public void AbrePesquisaComposta()
