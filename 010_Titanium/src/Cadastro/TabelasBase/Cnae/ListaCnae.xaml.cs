@@ -115,8 +115,7 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
         public bool AplicaPesquisa(object o)
         {
             // The search term is trimmed, upper-cased and stripped of accents; the record text is
-            // only stripped of accents, so it matches only where the stored text is already upper
-            // case.
+            // stripped of accents and upper-cased too, so the match ignores case.
             string sPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa.Trim().ToUpper( ), null);
             // Description and code are joined without a separator, so a term can match across
             // their boundary.
@@ -125,7 +124,7 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
            
             // An empty or blank term matches every record.
             if (string.IsNullOrWhiteSpace(sPesquisa)
-                || TrataString.RemoveAcentos(texto, null).Contains(sPesquisa))
+                || TrataString.RemoveAcentos(texto, null).ToUpper().Contains(sPesquisa))
             {
                 return true;
             }
