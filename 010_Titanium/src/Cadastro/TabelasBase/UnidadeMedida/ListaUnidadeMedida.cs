@@ -71,11 +71,10 @@ namespace Titanium.Cadastro.TabelasBase.UnidadeMedida
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is trimmed and uppercased, but the stored unit is not. The match is
-            // therefore case-sensitive against uppercase text, e.g. "kg" finds "KG" and "KGS".
-            // Blank text matches every row.
+            // The search text and the stored unit are both uppercased, so the match ignores case,
+            // e.g. "kg" finds "KG", "Kg" and "KGS". Blank text matches every row.
             var desc = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            var conteudoTela = ((geral_unidade_medida)o).unid_medida;
+            var conteudoTela = ((geral_unidade_medida)o).unid_medida?.ToUpper();
             return string.IsNullOrWhiteSpace(desc) || conteudoTela.Contains(desc);
         }
 
