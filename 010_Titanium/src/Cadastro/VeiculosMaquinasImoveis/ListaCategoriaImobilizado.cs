@@ -102,12 +102,12 @@ namespace Titanium.Cadastro.VeiculosMaquinasImoveis
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa))
                 return true;
             
-            // Both sides drop accents but keep case, so "Maquina" matches "Máquina" while
-            // "maquina" does not.
+            // Both sides drop accents and the name is upper-cased as the search box is, so
+            // "MAQUINA" matches "Máquina".
             var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var p1 = (geral_categoria_imobilizado)o;
             var Campo1 = p1.nome_categoria_imobilizado;
-            return (TrataString.RemoveAcentos(Campo1)).Contains(pesquisa);
+            return (TrataString.RemoveAcentos(Campo1)).ToUpper().Contains(pesquisa);
         }
     }
 }
