@@ -202,9 +202,9 @@ namespace Titanium.Cadastro.Transportadores
             // fields. A null field becomes an empty string in the join. For example, "Ana",
             // "ABC1234" and "123" give "Ana_ABC1234_123".
             var campo = c.nome_transportador + "_" + c.plac_veiculo + "_" + c.nume_cpf;
-            // Accents are removed on both sides, so "José" matches "Jose". Contains stays
-            // case-sensitive.
-            return Titanium.Utilitarios.TrataString.RemoveAcentos(campo, null).Contains(campoPesquisa);
+            // Accents are removed on both sides, so "José" matches "Jose", and the fields are
+            // upper-cased as the search box is.
+            return Titanium.Utilitarios.TrataString.RemoveAcentos(campo, null).ToUpper().Contains(campoPesquisa);
         }
 	}
 
