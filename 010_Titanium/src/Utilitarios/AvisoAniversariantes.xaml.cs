@@ -85,9 +85,8 @@ namespace Titanium.Utilitarios
                                 sistema_mensagem mensagem = new sistema_mensagem();
                                 // Razao social is appended in parentheses only when it does not
                                 // already contain the fantasy name, or when there is no fantasy
-                                // name; a null nome_razao_social would throw here and end the
-                                // whole load through the catch below.
-                                mensagem.text_titulo = relac.nome_fantasia + (!string.IsNullOrEmpty(relac.nome_fantasia) && relac.nome_razao_social.Contains(relac.nome_fantasia) ? "" : " (" + relac.nome_razao_social + ")");
+                                // name; a null nome_razao_social adds nothing.
+                                mensagem.text_titulo = relac.nome_fantasia + (relac.nome_razao_social == null || !string.IsNullOrEmpty(relac.nome_fantasia) && relac.nome_razao_social.Contains(relac.nome_fantasia) ? "" : " (" + relac.nome_razao_social + ")");
                                 // The " / " separator appears only when both phones are filled, so
                                 // a single number shows without a dangling slash.
                                 mensagem.text_descricao = "Fone:" + TrataString.FormataTelefone(relac.fone_celular) + (string.IsNullOrEmpty(relac.fone_celular) || string.IsNullOrEmpty(relac.fone_primario) ? "" : " / ") + TrataString.FormataTelefone(relac.fone_primario);
@@ -133,12 +132,13 @@ namespace Titanium.Utilitarios
                             }
 
                             // All deletions and insertions are saved in a single call; any
-                            // exception anywhere in the loops is swallowed, so nothing is saved
+                            // exception anywhere in the loops is logged, so nothing is saved
                             // and the list is loaded from existing rows.
                             tempEntities.SaveChanges();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            Trace.TraceError(ex.ToString());
                         }
                     }
                 };
