@@ -166,9 +166,9 @@ namespace Titanium.Movimento.CartaFrete
                 //PEGA INFORMAÇÃO DO TRANSPORTADOR =====> CÓDIGO DA CARTA FRETE E TRANSPORTADOR COMBO
                 if (!itemAtual.codi_transportador.EstaNuloOuZero())
                 {
-                    // First throws when no carrier has this code, so the null check below never
-                    // applies.
-                    geral_transportador transportador = Contexto.geral_transportador.First(p => (int)p.codi_transportador == itemAtual.codi_transportador);
+                    // FirstOrDefault gives null when no carrier has this code, and the plates are
+                    // then left as they are.
+                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => (int)p.codi_transportador == itemAtual.codi_transportador);
                     if (transportador != null)
                     {
                         itemAtual.plac_veiculo = transportador.plac_veiculo;
