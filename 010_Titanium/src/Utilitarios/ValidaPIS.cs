@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace Titanium.Utilitarios
@@ -19,7 +20,7 @@ namespace Titanium.Utilitarios
 
             pis = pis.Trim().Replace(".", "").Replace("-", "").Replace("_", "");
 
-            if (pis.Length != 11)
+            if (pis.Length != 11 || pis.Any(c => c < '0' || c > '9'))
                 return new ValidationResult(false, "O PIS informado é inválido.");
 
             String numIdent = pis.Substring(0, 10);
