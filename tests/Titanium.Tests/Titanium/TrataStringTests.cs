@@ -43,5 +43,12 @@ namespace Titanium.Tests.Utilitarios
             Assert.False("7891234567894".VerificaDigitoEan());
             Assert.False("7891234".VerificaDigitoEan());
         }
+
+        [Fact]
+        public void CodigoDeBarrasComLetraNaoConfere()
+        {
+            // The NF-e writes "SEM GTIN" for a product code that is no EAN.
+            Assert.False("78912345A7895".VerificaDigitoEan());
+        }
     }
 }
