@@ -217,7 +217,7 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                             }
                         }
                         MP2064.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
-                        if (OrcamentoAtual.codi_relacionamento_cliente != null)
+                        if (!GerenciadorObjetos.EstaNuloOuZero(OrcamentoAtual.codi_relacionamento_cliente))
                         {
                             MP2064.FormataTX("Cliente:" + OrcamentoAtual.geral_relacionamento.nume_codigo_reduzido + '-' + OrcamentoAtual.geral_relacionamento.nome_razao_social, 1, 0, 0, 0, 0);
                             // Document and address lines are printed only for customers whose
@@ -321,7 +321,7 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                             }
                         }
                         MP2032.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
-                        if (OrcamentoAtual.codi_relacionamento_cliente != null)
+                        if (!GerenciadorObjetos.EstaNuloOuZero(OrcamentoAtual.codi_relacionamento_cliente))
                         {
                             MP2032.FormataTX("Cliente:" + OrcamentoAtual.geral_relacionamento.nume_codigo_reduzido + '-' + OrcamentoAtual.geral_relacionamento.nome_razao_social, 1, 0, 0, 0, 0);
                             if (OrcamentoAtual.geral_relacionamento.nume_codigo_reduzido > 10)

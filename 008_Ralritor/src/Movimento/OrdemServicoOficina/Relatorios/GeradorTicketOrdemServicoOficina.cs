@@ -287,7 +287,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                             // -------------------------------------
                             MP2064.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
 
-                            if (PreVendaAtual.codi_relacionamento_cliente != null)
+                            if (!GerenciadorObjetos.EstaNuloOuZero(PreVendaAtual.codi_relacionamento_cliente))
                             {
                                 // No newline is added here, so the CNPJ or CPF that follows prints
                                 // on the same line as the name.
@@ -477,7 +477,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                             // -------------------------------------
                             MP2032.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
 
-                            if (PreVendaAtual.codi_relacionamento_cliente != null)
+                            if (!GerenciadorObjetos.EstaNuloOuZero(PreVendaAtual.codi_relacionamento_cliente))
                             {
                                 MP2032.FormataTX("Cliente:" + PreVendaAtual.geral_relacionamento.nume_codigo_reduzido + '-' + PreVendaAtual.geral_relacionamento.nome_razao_social, 1, 0, 0, 0, 0);
                                 // Same rule as the 64-bit branch: document and address only for

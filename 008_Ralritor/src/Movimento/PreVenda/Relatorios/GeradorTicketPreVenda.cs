@@ -264,7 +264,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
 
                                     // A customer is linked only when the code is set. Without one,
                                     // a "not informed" line is printed.
-                                    if (PreVendaAtual.codi_relacionamento_cliente != null)
+                                    if (!GerenciadorObjetos.EstaNuloOuZero(PreVendaAtual.codi_relacionamento_cliente))
                                     {
                                         MP2064.FormataTX("Cliente:" + PreVendaAtual.geral_relacionamento.nume_codigo_reduzido + '-' + PreVendaAtual.geral_relacionamento.nome_razao_social, 1, 0, 0, 0, 0);
                                         // Document and address lines are printed only for
@@ -279,12 +279,12 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                             else if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.nume_cpf))
                                                 MP2064.FormataTX(" CPF: " + PreVendaAtual.geral_relacionamento.nume_cpf + "\n", 1, 0, 0, 0, 0);
                                             // The city and CEP lines depend on a street being set.
-                                            // With a street, the municipality must be loaded.
+                                            // A customer with no municipality prints an empty city.
                                             if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_logradouro))
                                             {
                                                 MP2064.FormataTX("Endereço: " + PreVendaAtual.geral_relacionamento.ende_logradouro + " Bairro: " +
                                                                  PreVendaAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0);
-                                                MP2064.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0, 0, 0, 0);
+                                                MP2064.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio?.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0, 0, 0, 0);
                                                 if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_cep))
                                                     MP2064.FormataTX(" Cep:" + PreVendaAtual.geral_relacionamento.ende_cep, 1, 0, 0, 0, 0);
                                             }
@@ -407,7 +407,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                     }
                                     MP2032.FormataTX("----------------------------------------------------------------\n", 1, 0, 0, 0, 0);
 
-                                    if (PreVendaAtual.codi_relacionamento_cliente != null)
+                                    if (!GerenciadorObjetos.EstaNuloOuZero(PreVendaAtual.codi_relacionamento_cliente))
                                     {
                                         MP2032.FormataTX("Cliente:" + PreVendaAtual.geral_relacionamento.nume_codigo_reduzido + '-' + PreVendaAtual.geral_relacionamento.nome_razao_social, 1, 0, 0, 0, 0);
                                         if(PreVendaAtual.geral_relacionamento.nume_codigo_reduzido > 10)
@@ -420,7 +420,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
                                             {
                                                 MP2032.FormataTX("Endereço: " + PreVendaAtual.geral_relacionamento.ende_logradouro + " Bairro: " +
                                                                  PreVendaAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0);
-                                                MP2032.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0, 0, 0, 0);
+                                                MP2032.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio?.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0, 0, 0, 0);
                                                 if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_cep))
                                                     MP2032.FormataTX(" Cep:" + PreVendaAtual.geral_relacionamento.ende_cep, 1, 0, 0, 0, 0);
                                             }
@@ -470,7 +470,7 @@ namespace Ralritor.Movimento.PreVenda.Relatorios
             // A neighbourhood ends the first address line, so the city goes on a new line. Without
             // one, the city follows on the same line after " - ".
             enderecoEmpresa += empresa.ende_bairro != "" ? ", " + empresa.ende_bairro + "\n" : " - ";
-            enderecoEmpresa += empresa.sistema_municipio.nome_municipio.ToUpper() + "/" + empresa.sistema_municipio.esta_municipio;
+            enderecoEmpresa += empresa.sistema_municipio?.nome_municipio.ToUpper() + "/" + empresa.sistema_municipio?.esta_municipio;
             // The CEP must have at least 8 characters when present. For example, "12345678" prints
             // as "12.345-678".
             enderecoEmpresa += !string.IsNullOrWhiteSpace(empresa.ende_cep) ? " - CEP " + empresa.ende_cep.Substring(0, 2) + "." + empresa.ende_cep.Substring(2, 3) + "-" + empresa.ende_cep.Substring(5, 3) : "";
