@@ -231,7 +231,7 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                                     MP2064.FormataTX(" CPF: " + OrcamentoAtual.geral_relacionamento.nume_cpf + "\n", 1, 0, 0, 0, 0);
                                 if (!string.IsNullOrWhiteSpace(OrcamentoAtual.geral_relacionamento.ende_logradouro))
                                 {
-                                    MP2064.FormataTX("Endereço: " + OrcamentoAtual.geral_relacionamento.ende_logradouro + " Bairro: " + OrcamentoAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0); MP2064.FormataTX("Cidade: " + OrcamentoAtual.geral_relacionamento.sistema_municipio.nome_municipio + "-" + OrcamentoAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0, 0, 0, 0);
+                                    MP2064.FormataTX("Endereço: " + OrcamentoAtual.geral_relacionamento.ende_logradouro + " Bairro: " + OrcamentoAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0); MP2064.FormataTX("Cidade: " + OrcamentoAtual.geral_relacionamento.sistema_municipio?.nome_municipio + "-" + OrcamentoAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0, 0, 0, 0);
                                     if (!string.IsNullOrWhiteSpace(OrcamentoAtual.geral_relacionamento.ende_cep))
                                         MP2064.FormataTX(" Cep:" + OrcamentoAtual.geral_relacionamento.ende_cep, 1, 0, 0, 0, 0);
                                 }
@@ -334,8 +334,8 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                                 {
                                     MP2032.FormataTX("Endereço: " + OrcamentoAtual.geral_relacionamento.ende_logradouro + " Bairro: " + OrcamentoAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0);
                                     MP2032.FormataTX(
-                                        "Cidade: " + OrcamentoAtual.geral_relacionamento.sistema_municipio.nome_municipio +
-                                        "-" + OrcamentoAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0,
+                                        "Cidade: " + OrcamentoAtual.geral_relacionamento.sistema_municipio?.nome_municipio +
+                                        "-" + OrcamentoAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0,
                                         0, 0, 0);
                                     if (!string.IsNullOrWhiteSpace(OrcamentoAtual.geral_relacionamento.ende_cep))
                                         MP2032.FormataTX(" Cep:" + OrcamentoAtual.geral_relacionamento.ende_cep, 1, 0, 0,
