@@ -304,10 +304,10 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                                     if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_logradouro))
                                     {
                                         MP2064.FormataTX("Endereço: " + PreVendaAtual.geral_relacionamento.ende_logradouro + " Bairro: " + PreVendaAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0);
-                                        // This line needs sistema_municipio loaded whenever a
-                                        // street is set. The CEP is appended to the same line
-                                        // without a newline.
-                                        MP2064.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0, 0, 0, 0);
+                                        // A customer with no municipality prints an empty city.
+                                        // The CEP is appended to the same line without a
+                                        // newline.
+                                        MP2064.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio?.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0, 0, 0, 0);
                                         if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_cep))
                                             MP2064.FormataTX(" Cep:" + PreVendaAtual.geral_relacionamento.ende_cep, 1, 0, 0, 0, 0);
 
@@ -491,7 +491,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                                     if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_logradouro))
                                     {
                                         MP2032.FormataTX("Endereço: " + PreVendaAtual.geral_relacionamento.ende_logradouro + " Bairro: " + PreVendaAtual.geral_relacionamento.ende_bairro + "\n", 1, 0, 0, 0, 0);
-                                        MP2032.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio.esta_municipio, 1, 0, 0, 0, 0);
+                                        MP2032.FormataTX("Cidade: " + PreVendaAtual.geral_relacionamento.sistema_municipio?.nome_municipio + "-" + PreVendaAtual.geral_relacionamento.sistema_municipio?.esta_municipio, 1, 0, 0, 0, 0);
                                         if (!string.IsNullOrWhiteSpace(PreVendaAtual.geral_relacionamento.ende_cep))
                                             MP2032.FormataTX(" Cep:" + PreVendaAtual.geral_relacionamento.ende_cep, 1, 0, 0, 0, 0);
 
@@ -541,7 +541,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
             var endereco = empresa.ende_logradouro;
             endereco += empresa.ende_numero != "" ? ", " + empresa.ende_numero : "";
             endereco += empresa.ende_bairro != "" ? ", " + empresa.ende_bairro + "\n" : " - ";
-            endereco += empresa.sistema_municipio.nome_municipio.ToUpper() + "/" + empresa.sistema_municipio.esta_municipio;
+            endereco += empresa.sistema_municipio?.nome_municipio.ToUpper() + "/" + empresa.sistema_municipio?.esta_municipio;
             // The CEP must have at least 8 characters when not blank. Its parts are taken at 0–2,
             // 2–5 and 5–8, so 12345678 prints as 12.345-678 and a shorter value throws.
             endereco += !string.IsNullOrWhiteSpace(empresa.ende_cep) ? " - CEP "
