@@ -39,8 +39,8 @@ namespace Ralritor.Movimento.Venda
             ufComboBox.SelectedValue = Titanium.Login.EmpresaRegistrada.sistema_municipio != null
                 ? Titanium.Login.EmpresaRegistrada.sistema_municipio.esta_municipio
                 : "MT";
-            // Throws if the registered company has no codi_municipio value.
-            ItemPlaca.codi_municipio = Titanium.Login.EmpresaRegistrada.codi_municipio.Value;
+            // Left empty when the registered company has no codi_municipio value.
+            ItemPlaca.codi_municipio = Titanium.Login.EmpresaRegistrada.codi_municipio;
             ItemPlaca.mode_veiculo = "";
             ItemPlaca.ncor_veiculo = "";
             ItemPlaca.nume_chassi = "";
