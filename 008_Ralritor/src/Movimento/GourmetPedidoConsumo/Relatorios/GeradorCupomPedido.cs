@@ -193,8 +193,8 @@ namespace Ralritor.Movimento.GourmetPedidoConsumo.Relatorios
             // When the district is empty the city goes on the same line after " - "; when present
             // the district ends the line and the city starts a new one.
             enderecoEmpresa += (empresaValrazo.ende_bairro != "") ? ", " + empresaValrazo.ende_bairro + "\n" : " - ";
-            // Requires the company to have a municipality with a name, otherwise this line throws.
-            enderecoEmpresa += empresaValrazo.sistema_municipio.nome_municipio.ToUpper() + "/" + empresaValrazo.sistema_municipio.esta_municipio;
+            // A company with no municipality prints an empty city.
+            enderecoEmpresa += empresaValrazo.sistema_municipio?.nome_municipio.ToUpper() + "/" + empresaValrazo.sistema_municipio?.esta_municipio;
             // The CEP is formatted by fixed positions, so a non-blank value must have at least 8
             // characters or Substring throws; a value of "12345678" prints as "12.345-678". Blank
             // or whitespace-only CEPs print nothing.
