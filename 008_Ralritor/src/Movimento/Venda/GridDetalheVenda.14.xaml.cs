@@ -110,7 +110,7 @@ namespace Ralritor.Movimento.Venda
             RelatorioBase relatorioContratoVenda = new RelatorioBase("Contrato de Venda", "", null);
 
             var empresaContratada = "";
-            var cidadeContratada = Login.EmpresaRegistrada.sistema_municipio.nome_municipio.ToUpper() + "/" + Login.EmpresaRegistrada.sistema_municipio.esta_municipio;
+            var cidadeContratada = Login.EmpresaRegistrada.sistema_municipio?.nome_municipio.ToUpper() + "/" + Login.EmpresaRegistrada.sistema_municipio?.esta_municipio;
             // This is a substring test, so any model name that contains "VELVIVEX" takes this
             // branch and gets the ContratoVelviVex layout.
             if (parametroModeloContratoVenda.Contains("VELVIVEX"))
@@ -176,7 +176,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     NumeroFatura = receber.nume_documento,
                     RazaoSocialEmitente = Login.EmpresaRegistrada.nome_razao_social,
-                    PracaPagamento = Login.EmpresaRegistrada.sistema_municipio.nome_municipio + "/" + Login.EmpresaRegistrada.sistema_municipio.esta_municipio,
+                    PracaPagamento = Login.EmpresaRegistrada.sistema_municipio?.nome_municipio + "/" + Login.EmpresaRegistrada.sistema_municipio?.esta_municipio,
                     CnpjEmitente = TrataString.FormataCnpj(Login.EmpresaRegistrada.nume_cnpj, false),
                     DataEmissao = receber.data_emissao.Value,
                     DataVencimento = receber.data_vencimento.Value,
