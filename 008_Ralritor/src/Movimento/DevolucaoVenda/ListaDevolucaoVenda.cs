@@ -258,7 +258,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             informacaoObjeto += "_" + (o as ralritor_devolucao_venda).nome_consumidor;
 
             //faz a comparacao e retorna o objeto
-            return string.IsNullOrWhiteSpace(conversaoTextoPesquisa) || informacaoObjeto.RemoveAcentos().Contains(conversaoTextoPesquisa);
+            return string.IsNullOrWhiteSpace(conversaoTextoPesquisa) || informacaoObjeto.RemoveAcentos().ToUpper().Contains(conversaoTextoPesquisa);
         }
     }
 }
