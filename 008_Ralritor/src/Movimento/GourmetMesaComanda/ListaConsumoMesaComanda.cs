@@ -91,8 +91,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 			if (String.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa))
 				return true;
 
-			// Accents are removed from both sides so the search ignores them, although it is still
-			// case-sensitive.
+			// Accents are removed from both sides so the search ignores them, and the text is
+			// upper-cased as the search box is.
 			var textoTratado = ListaBaseTela.TextoPesquisa.RemoveAcentos();
 
 			var textoProcurado = (o as gourmet_mesa_controle).iden_mesa_controle;
@@ -114,7 +114,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 					break;
 			}
 			// Throws on a null identifier.
-			return textoProcurado.RemoveAcentos().Contains(textoTratado);
+			return textoProcurado.RemoveAcentos().ToUpper().Contains(textoTratado);
 		}
 
 		private void ListaBaseJanelaPesquisaComposta_OcorreuBuscaComposta(object sender, EventArgs e)
