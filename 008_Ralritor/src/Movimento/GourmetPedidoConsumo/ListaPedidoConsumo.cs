@@ -127,7 +127,7 @@ namespace Ralritor.Movimento.GourmetPedidoConsumo
         {
             string textoReduzido = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var registro = o as Gourmet.gourmet_pedido_consumo;
-            string cadeiaPesquisa = registro.nome_cliente + "_" + registro.nume_pedido;
+            string cadeiaPesquisa = (registro.nome_cliente + "_" + registro.nume_pedido).ToUpper();
 
             return String.IsNullOrWhiteSpace(textoReduzido) || cadeiaPesquisa.Contains(textoReduzido);
         }
