@@ -198,7 +198,7 @@ namespace Ralritor.Movimento.Orcamento
             // must match that culture.
             pesquisa += "_" + orcamento.valo_bruto +  "_" + orcamento.valo_liquido;
 
-            return pesquisa.RemoveAcentos().Contains(texto);
+            return pesquisa.RemoveAcentos().ToUpper().Contains(texto);
         }
 
         private void exibeFiltrosAtivos()
