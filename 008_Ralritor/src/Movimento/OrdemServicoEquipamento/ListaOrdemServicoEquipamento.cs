@@ -291,8 +291,8 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
             }
             // The total is always appended, so a numeric search can also match on the order value.
             buscaTexto += "_" + itemAtual.valo_total;
-            // Accents are removed from both sides; the comparison stays case-sensitive.
-            return buscaTexto.RemoveAcentos().Contains(textoPesquisa);
+            // Accents are removed from both sides, and the text is upper-cased as the search box is.
+            return buscaTexto.RemoveAcentos().ToUpper().Contains(textoPesquisa);
         }        
     }
 }
