@@ -336,7 +336,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
             // the search has to match it.
             condicao += "_" + osOficina.valo_bruto.ToString() + "_" + osOficina.valo_liquido.ToString();
 
-            return condicao.Contains( pesquisa );
+            return condicao.ToUpper().Contains( pesquisa );
         }
 
         #endregion
