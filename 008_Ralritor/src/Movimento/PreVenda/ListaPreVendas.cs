@@ -242,9 +242,9 @@ namespace Ralritor.Movimento.PreVenda
 
             var nome = codigoString + "_" + registro.nome_consumidor + "_" + registro.obse_prevenda;
             nome += "_" + registro.valo_bruto.ToString() + "_" + registro.valo_liquido.ToString();
-            // Accents are removed from both sides. The match is case-sensitive and can hit any of
-            // the fields joined with "_", including the formatted amounts.
-            return TrataString.RemoveAcentos(nome).Contains(textoRemoveAcentos);
+            // Accents are removed from both sides and the text is upper-cased as the search box is.
+            // The match can hit any of the fields joined with "_", including the formatted amounts.
+            return TrataString.RemoveAcentos(nome).ToUpper().Contains(textoRemoveAcentos);
         }
         #endregion
     }
