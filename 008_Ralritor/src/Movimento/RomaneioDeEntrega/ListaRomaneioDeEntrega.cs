@@ -104,12 +104,12 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
 
             string busca = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
-            // Matches against "number_identification" with accents removed on both sides; the
-            // comparison stays case-sensitive.
+            // Matches against "number_identification" with accents removed on both sides and
+            // upper-cased as the search box is.
             var pesquisa = pedido.codi_romaneio_entrega.ToString();
             pesquisa += "_" + pedido.iden_romaneio;
 
-            pesquisa = TrataString.RemoveAcentos(pesquisa);
+            pesquisa = TrataString.RemoveAcentos(pesquisa).ToUpper();
 
             return pesquisa.Contains(busca);
         }
