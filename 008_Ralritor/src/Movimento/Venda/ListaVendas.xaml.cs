@@ -680,7 +680,7 @@ namespace Ralritor.Movimento.Venda
                     break;
             }
             itemString = $"{itemString}_{item.valo_bruto.ToString()}_{item.valo_liquido.ToString()}";
-            return TrataString.RemoveAcentos(itemString).Contains(stringPesquisada);
+            return TrataString.RemoveAcentos(itemString).ToUpper().Contains(stringPesquisada);
         }
         #region Funções Auxiliares
 
