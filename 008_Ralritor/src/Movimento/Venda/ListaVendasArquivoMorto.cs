@@ -280,7 +280,7 @@ namespace Ralritor.Movimento.Venda
 
             // Gross and net values are always appended, so a search can also match an amount.
             conteudo = conteudo + "_" + venda.valo_bruto + "_" + venda.valo_liquido;
-            return TrataString.RemoveAcentos(conteudo, null).Contains(pesquisa);
+            return TrataString.RemoveAcentos(conteudo, null).ToUpper().Contains(pesquisa);
         }
     }
 }
