@@ -209,7 +209,8 @@ namespace Ralritor.Movimento.Venda
                 AtualizaTotais(venda);
 
                 // Em seguida, Grava o registro e gera as movimentações de Banco e Caixa
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                if (!TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    throw new Exception("a exclusão não foi gravada.");
 
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
@@ -319,8 +320,8 @@ namespace Ralritor.Movimento.Venda
                 // saving.
                 AtualizaTotais(venda);
                 // Em seguida, Grava o registro e gera as movimentações de Banco e Caixa
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception erro)
             {
