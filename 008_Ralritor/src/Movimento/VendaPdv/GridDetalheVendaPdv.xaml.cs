@@ -878,8 +878,8 @@ namespace Ralritor.Movimento.VendaPdv
                 venda.valo_desconto = 0;
                 this.CalculaPromocaoProduto();
                 this.AtualizaTotaisVenda();
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception exception)
             {
