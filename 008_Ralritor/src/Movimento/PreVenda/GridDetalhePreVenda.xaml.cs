@@ -721,8 +721,8 @@ namespace Ralritor.Movimento.PreVenda
                         // and net would still include the removed item.
                         AtualizaTotais();
 
-                        TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                        MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde, 0);
+                        if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde, 0);
                     }
                     catch (Exception a)
                     {
