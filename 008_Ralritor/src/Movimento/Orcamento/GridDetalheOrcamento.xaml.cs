@@ -694,8 +694,8 @@ namespace Ralritor.Movimento.Orcamento
 				}
 
 				AtualizaTotais(itemAtual);
-				this.TryFindParent<DetalheBase>().GravaRegistro(true);
-				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.VerdePadrao);
+				if (this.TryFindParent<DetalheBase>().GravaRegistro(true))
+					MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.VerdePadrao);
 			}
 			catch (Exception exception)
 			{
