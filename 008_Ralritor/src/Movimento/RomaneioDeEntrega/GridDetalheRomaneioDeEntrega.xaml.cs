@@ -203,9 +203,8 @@ namespace Ralritor.Movimento.RomaneioDeEntrega
 
                 // The removal is saved straight away through the parent DetalheBase rather than
                 // waiting for the user to save.
-                this.TryFindParent<DetalheBase>().GravaRegistro(true);
-
-                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
+                if (this.TryFindParent<DetalheBase>().GravaRegistro(true))
+                    MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception erro)
             {
