@@ -27,7 +27,7 @@ namespace Ralritor.Movimento.NotaFiscal
     {
         public static RalritorEntidades Contexto;
 
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
 
         public Enum PermissaoTela
         {
@@ -80,8 +80,7 @@ namespace Ralritor.Movimento.NotaFiscal
             InitializeComponent();
             // Contexto is static, so the last form built sets the context every instance uses.
             Contexto = contexto;
-            // View is static, so it is shared by every instance and points at the detail list's
-            // view; a new form replaces it for all of them.
+            // Per instance, so each form keeps the detail view set when it was built.
             View = DetalheNotaFiscal.View;
 
             // DataContext is null when the view has no current item or the item is not a
