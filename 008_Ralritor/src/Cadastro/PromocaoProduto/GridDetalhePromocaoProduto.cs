@@ -426,8 +426,10 @@ namespace Ralritor.Cadastro.PromocaoProduto
                 textBox.Focus();
                 return false;
             }
-            // Rejects zero. Empty text was rejected just above, so Parse receives typed digits.
-            if (short.Parse(textBox.Text) == 0)
+            // Rejects zero, and text that is not a whole quantity within the range of short
+            // (e.g. "1,5" or "40000"), which Parse would throw on.
+            short quantidade;
+            if (!short.TryParse(textBox.Text, out quantidade) || quantidade == 0)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a quantidade " + inicialFinal + " não pode ser 0", CorFundo.Erro);
                 textBox.Focus();
