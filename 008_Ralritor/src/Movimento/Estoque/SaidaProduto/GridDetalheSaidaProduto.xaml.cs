@@ -275,8 +275,8 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
 
                 // Saves right away, so the stock movement and the removed line are stored
                 // together.
-                this.TryFindParent<DetalheBase>().GravaRegistro(true);
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
+                if (this.TryFindParent<DetalheBase>().GravaRegistro(true))
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Verde);
             }
             catch (Exception ex)
             {
