@@ -345,8 +345,8 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 // matches the remaining items.
                 Contexto.ralritor_transferencia_estoque_item.DeleteObject(itemTransferenciaEstoque);
                 AtualizaTotaisTransferenciaEstoques();
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                MessageBox.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Sucesso);
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    MessageBox.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.Sucesso);
             }
             catch (Exception erro)
             {
