@@ -194,8 +194,8 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                 AtualizaTotaisPedidoCompra(null, null);
 
                 // The removal is saved immediately.
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.sucesso);
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.", CorFundo.sucesso);
             }
             catch (Exception ex)
             {
