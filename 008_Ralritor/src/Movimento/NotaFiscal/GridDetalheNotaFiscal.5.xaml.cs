@@ -296,9 +296,9 @@ namespace Ralritor.Movimento.NotaFiscal
             AtualizaTotaisNotaFiscal();
             try
             {
-                this.TryFindParent<DetalheBase>().GravaRegistro(true);
-                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
-                    CorFundo.Verde);
+                if (this.TryFindParent<DetalheBase>().GravaRegistro(true))
+                    MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", exclusão efetuada com sucesso.",
+                        CorFundo.Verde);
             }
             catch (Exception ex)
             {
