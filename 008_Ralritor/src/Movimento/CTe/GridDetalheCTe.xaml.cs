@@ -1147,8 +1147,8 @@ namespace Ralritor.Movimento.CTe
             if (registroAnte != null)
             {
                 Contexto.fiscal_cte_nfe.DeleteObject(registroAnte);
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a NF Referenciada foi excluída com sucesso.", CorFundo.Verde);
+                if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                    MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a NF Referenciada foi excluída com sucesso.", CorFundo.Verde);
             }
         }
 
