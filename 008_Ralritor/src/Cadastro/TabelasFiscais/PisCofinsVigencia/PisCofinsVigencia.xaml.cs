@@ -140,8 +140,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                     {
                         Contexto.ralritor_promocao_produto_associacao.DeleteObject(promocaoProdutoAssociacao);
                         // The removal is saved right away through the parent's Gravar flow.
-                        TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
-                        MensagemAlerta.Exibe(nomeProduto + " Excluído com Sucesso!", CorFundo.Verde);
+                        if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true))
+                            MensagemAlerta.Exibe(nomeProduto + " Excluído com Sucesso!", CorFundo.Verde);
                     }
                     catch (Exception)
                     {
