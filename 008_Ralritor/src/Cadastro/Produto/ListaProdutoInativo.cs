@@ -290,7 +290,7 @@ namespace Ralritor.Cadastro.Produto
 
             var item = o as ralritor_produto_inativo;
 
-            string textoPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            string textoPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa).ToUpper();
 
             bool terminadoCom = textoPesquisa.EndsWith("*");
             bool iniciadoCom = textoPesquisa.StartsWith("*");
@@ -346,14 +346,14 @@ namespace Ralritor.Cadastro.Produto
             // extra info and code, and keeps a match from spanning the end of one field and the
             // start of the next unless the search itself includes "_".
             nomeRef = (item.nome_produto ?? "") + "_" + (item.nume_referencia_fabricante ?? "") + "_" + (item.desc_produto ?? "") + "_" + (item.info_adicionais ?? "") + "_" + (item.codi_barras.ToString() ?? "");
-            nomeRef = TrataString.RemoveAcentos(nomeRef);
+            nomeRef = TrataString.RemoveAcentos(nomeRef).ToUpper();
             if (!string.IsNullOrEmpty(palavra1) && !string.IsNullOrEmpty(palavra2)) return nomeRef.Contains(palavra1) && nomeRef.Contains(palavra2);
             // "texto*" means "starts with", so it is checked against the joined string, which
             // begins with the name.
             if (terminadoCom) return nomeRef.StartsWith(textoPesquisa);
             // "*texto" means "ends with" and is checked against the name alone, because the joined
             // string ends with the bar code.
-            if (iniciadoCom) return TrataString.RemoveAcentos(item.nome_produto ?? "").EndsWith(textoPesquisa);
+            if (iniciadoCom) return TrataString.RemoveAcentos(item.nome_produto ?? "").ToUpper().EndsWith(textoPesquisa);
             return nomeRef.Contains(textoPesquisa);
         }
 
