@@ -1138,7 +1138,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             else if (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex == 3)
                 valoresDaBusca += nota.data_inclusao.Value.ToShortDateString();
 
-            return valoresDaBusca.Contains(textoPesquisaSemAcentos);
+            return valoresDaBusca.ToUpper().Contains(textoPesquisaSemAcentos);
         }
 
     }
