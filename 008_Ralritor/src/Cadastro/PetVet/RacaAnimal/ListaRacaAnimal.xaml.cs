@@ -91,7 +91,7 @@ namespace Ralritor.Cadastro.PetVet.RacaAnimal
             var filtro = ListaBaseTela.TextoPesquisa.Trim();
 
             var p = (ralritor_animal_raca)o;
-            var naoCumpre = !p.nome_raca.Contains(filtro);
+            var naoCumpre = !p.nome_raca.ToUpper().Contains(filtro);
 
             return !naoCumpre;
         }
