@@ -84,7 +84,7 @@ namespace Ralritor.Cadastro.VeiculosClientes.ModeloVeiculo
 
             var TextoLocalizar = ListaBaseTela.TextoPesquisa.Trim();
             var Valor = ((ralritor_veiculo_modelo) o).mode_veiculo;
-            return Valor.Contains(TextoLocalizar);
+            return Valor.ToUpper().Contains(TextoLocalizar);
         }
     }
 }
