@@ -161,10 +161,10 @@ namespace Ralritor.Movimento.ContratoRecorrencia
             // search text can match any of them.
             string nomeRazao = item.geral_relacionamento == null ? "" : item.geral_relacionamento.nome_fantasia + "_" +
                       item.geral_relacionamento.nome_razao_social;
-            // The e-mail is uppercased before the match, while the names are compared as stored.
+            // The e-mail and the names are uppercased before the match, as the search box is.
             if (!string.IsNullOrEmpty(item.mail_cobranca)) nomeRazao += "_" + item.mail_cobranca.ToUpper();
 
-            return TrataString.RemoveAcentos(nomeRazao).Contains(filtro);
+            return TrataString.RemoveAcentos(nomeRazao).ToUpper().Contains(filtro);
         }
         #endregion
     }
