@@ -104,8 +104,9 @@ namespace Ralritor.Cadastro.PetVet.EspecieAnimal
 
             // A species with a null name throws here whenever the search text is not empty.
             var fullText = ((ralritor_animal_especie)o).nome_especie;
-            // The search text can appear anywhere in the name, and case must match.
-            return fullText.Contains(filtroPesquisa);
+            // The search text can appear anywhere in the name, which is upper-cased as the search
+            // box is.
+            return fullText.ToUpper().Contains(filtroPesquisa);
         }
     }
 }
