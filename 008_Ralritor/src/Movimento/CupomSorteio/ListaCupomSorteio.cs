@@ -77,8 +77,8 @@ namespace Ralritor.Movimento.CupomSorteio
 
         public bool AplicaPesquisa(object o)
         {
-            // Upper-cased search text is matched against the names as stored, so a match needs
-            // names stored in upper case.
+            // Upper-cased search text is matched against the upper-cased names, so the match
+            // ignores case.
             var textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
 
             // Joining both names lets one search term match either the dependant or the
@@ -86,7 +86,7 @@ namespace Ralritor.Movimento.CupomSorteio
             var filtro = ((ralritor_cupom_sorteio) o).nome_dependente + "_" +
                          ((ralritor_cupom_sorteio) o).nome_participante;
 
-            return string.IsNullOrWhiteSpace(textoPesquisa) || filtro.Contains(textoPesquisa);
+            return string.IsNullOrWhiteSpace(textoPesquisa) || filtro.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
