@@ -780,7 +780,7 @@ namespace Ralritor.Cadastro.Produto
                 return true;
 
             var p = o as ralritor_produto;
-            var textoPesquisa = ListaBaseTela.TextoPesquisa.RemoveAcentos();
+            var textoPesquisa = ListaBaseTela.TextoPesquisa.RemoveAcentos().ToUpper();
 
             bool iniciandoCom = textoPesquisa.EndsWith("*");
             bool terminandoCom = textoPesquisa.StartsWith("*");
@@ -861,14 +861,14 @@ namespace Ralritor.Cadastro.Produto
             if (p.geral_marca_fabricante != null)
                 dadosPesquisa += "_" + p.geral_marca_fabricante.nome_marca_fabricante;
 
-            dadosPesquisa = dadosPesquisa.RemoveAcentos();
+            dadosPesquisa = dadosPesquisa.RemoveAcentos().ToUpper();
 
             if (!String.IsNullOrEmpty(busca1) && !String.IsNullOrEmpty(busca2))
                 return dadosPesquisa.Contains(busca1) && dadosPesquisa.Contains(busca2);
             else if (iniciandoCom)
                 return dadosPesquisa.StartsWith(textoPesquisa);
             else if (terminandoCom)
-                return (p.nome_produto ?? "").RemoveAcentos().EndsWith(textoPesquisa);
+                return (p.nome_produto ?? "").RemoveAcentos().ToUpper().EndsWith(textoPesquisa);
             else
                 return dadosPesquisa.Contains(textoPesquisa) ;
         }
