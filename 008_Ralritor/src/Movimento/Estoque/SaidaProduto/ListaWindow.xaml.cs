@@ -252,9 +252,9 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                         break;
                 }
 
-                // Both sides have their accents removed, so a search matches regardless of
-                // accents.
-                return itemLista.RemoveAcentos().Contains(textoPesquisa);
+                // Both sides have their accents removed, and the text is upper-cased as the search
+                // box is, so a search matches regardless of accents and case.
+                return itemLista.RemoveAcentos().ToUpper().Contains(textoPesquisa);
             }
         }
 
