@@ -370,7 +370,7 @@ namespace Ralritor.Movimento.CTe
 
             // transforma em string os campos
             var campos = itemAtual.ide_nCT.ToString() + '_' + itemAtual.ide_rem_xNome + '_' + itemAtual.ide_dest_xNome;
-            return TrataString.RemoveAcentos(campos).Contains(pesquisa);
+            return TrataString.RemoveAcentos(campos).ToUpper().Contains(pesquisa);
         }
     }
 }
