@@ -322,9 +322,9 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
                 if (textoPesquisa.Contains(",") || textoPesquisa.Contains("."))
                     textoConvertido = textoConvertido + "_" + agrupamento.valo_liquido;
 
-                // The match is case-sensitive. Accents are stripped from the search text and the
-                // client name, but not from the net amount.
-                return textoConvertido.Contains(textoPesquisa);
+                // The text is upper-cased as the search box is. Accents are stripped from the search
+                // text and the client name, but not from the net amount.
+                return textoConvertido.ToUpper().Contains(textoPesquisa);
             }
         }
         #endregion
