@@ -94,7 +94,7 @@ namespace Ralritor.Cadastro.VeiculosClientes.FabricanteVeiculo
 
             var TextoLocalizar = ListaBaseTela.TextoPesquisa.Trim();
             var Valor = ((ralritor_veiculo_fabricante) o).nome_fabricante;
-            return Valor.Contains(TextoLocalizar);
+            return Valor.ToUpper().Contains(TextoLocalizar);
         }
     }
 }
