@@ -206,7 +206,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 				textoVerifica = textoVerifica + "_" + ((ItemEstoqueProduto)o).dataLancamento.ToShortDateString();
 			}
 
-            return TrataString.RemoveAcentos(textoVerifica).Contains(textoFiltro);
+            return TrataString.RemoveAcentos(textoVerifica).ToUpper().Contains(textoFiltro);
 		}
 	}
 }
