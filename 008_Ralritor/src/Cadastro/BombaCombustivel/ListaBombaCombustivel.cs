@@ -121,10 +121,10 @@ namespace Ralritor.Cadastro.BombaCombustivel
             ralritor_bomba_combustivel model = o as ralritor_bomba_combustivel;
             string textoPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             // Search key is code, accent-free fuel name and serial number joined with "_"; e.g. 5,
-            // "Gasolina", "A12" gives "5_Gasolina_A12". Contains is case-sensitive and the key is
-            // only stripped of accents, so accented input still matches.
+            // "Gasolina", "A12" gives "5_Gasolina_A12". The key is stripped of accents and
+            // upper-cased as the search box is, so accented input and any case still match.
             string pesquisaModel = model.codi_bomba_combustivel + "_" + TrataString.RemoveAcentos(model.ralritor_produto.nome_produto) + "_" + model.nume_serie_bico;
-            return pesquisaModel.Contains(textoPesquisa);
+            return pesquisaModel.ToUpper().Contains(textoPesquisa);
         }
 
         public void AbrePesquisaComposta()
