@@ -90,7 +90,7 @@ namespace Ralritor.Movimento.NotaFiscal
             resultado += "_" + item.total_ICMSTot_vNF;
             resultado += "_" + item.protNFe_infProt_chNFe;
 
-            resultado = TrataString.RemoveAcentos(resultado, null);
+            resultado = TrataString.RemoveAcentos(resultado, null).ToUpper();
 
             return resultado.Contains(textoFiltro);
         }
