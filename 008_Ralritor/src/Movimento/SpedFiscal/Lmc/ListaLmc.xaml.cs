@@ -161,7 +161,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
             if(itemLmc.data_lmc != null)
                 obse_lmc = obse_lmc + "_" + itemLmc.data_lmc.Value.ToShortDateString();
             
-            return obse_lmc.RemoveAcentos().Contains(texto);
+            return obse_lmc.RemoveAcentos().ToUpper().Contains(texto);
         }
 
     }
