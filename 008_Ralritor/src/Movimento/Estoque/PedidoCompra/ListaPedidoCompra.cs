@@ -203,9 +203,9 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                     break;
             }
 
-            // Accents are removed from both sides so that searches ignore accents. The comparison
-            // still respects case.
-            dataPesquisa = TrataString.RemoveAcentos(dataPesquisa);
+            // Accents are removed from both sides so that searches ignore accents, and the text is
+            // upper-cased as the search box is.
+            dataPesquisa = TrataString.RemoveAcentos(dataPesquisa).ToUpper();
 
             return (dataPesquisa.Contains(pesquisa));
         }
