@@ -327,10 +327,10 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                     break;
             }
 
-            // Accents are removed from both sides, but letter case is not changed, so the match is
-            // case-sensitive. Index 3, supplier, falls through to the base string, which already
-            // holds the supplier name.
-            return TrataString.RemoveAcentos(strValores, caracterExcecao: null).Contains(texto);
+            // Accents are removed from both sides, and the text is upper-cased as the search box
+            // is. Index 3, supplier, falls through to the base string, which already holds the
+            // supplier name.
+            return TrataString.RemoveAcentos(strValores, caracterExcecao: null).ToUpper().Contains(texto);
         }
         #endregion
     }
