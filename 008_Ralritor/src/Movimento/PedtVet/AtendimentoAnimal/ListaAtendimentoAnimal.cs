@@ -217,7 +217,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                         break;
                     }
             }
-            return (TrataString.RemoveAcentos(campo).Contains(txtPesquisa));
+            return (TrataString.RemoveAcentos(campo).ToUpper().Contains(txtPesquisa));
         }
     }
 }
