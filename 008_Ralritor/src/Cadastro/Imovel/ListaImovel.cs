@@ -213,7 +213,7 @@ namespace Ralritor.Cadastro.Imovel
                     // A non-numeric or zero code search falls back to the general text comparison.
                     break;
             }
-            return Titanium.Utilitarios.TrataString.RemoveAcentos(comparaOExpressao).Contains(pesquisaTratada);
+            return Titanium.Utilitarios.TrataString.RemoveAcentos(comparaOExpressao).ToUpper().Contains(pesquisaTratada);
         }
     }
 }
