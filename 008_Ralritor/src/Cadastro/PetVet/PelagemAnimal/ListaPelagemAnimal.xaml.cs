@@ -97,7 +97,7 @@ namespace Ralritor.Cadastro.PetVet.PelagemAnimal
             var filtro = ListaBaseTela.TextoPesquisa.Trim();
 
             var p = (ralritor_animal_pelagem)o;
-            var naoCumpre = !p.nome_pelagem.Contains(filtro);
+            var naoCumpre = !p.nome_pelagem.ToUpper().Contains(filtro);
 
             return !naoCumpre;
         }
