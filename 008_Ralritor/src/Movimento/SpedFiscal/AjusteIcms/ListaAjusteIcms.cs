@@ -137,15 +137,15 @@ namespace Ralritor.Movimento.SpedFiscal.AjusteIcms
 
         public bool AplicaPesquisa(object o)
         {
-            // The text is upper-cased but the history is not, so a match needs history stored in
-            // upper case; the entry number is appended after "_" so it can be searched as well.
+            // The text and the history are both upper-cased, so the match ignores case; the entry
+            // number is appended after "_" so it can be searched as well.
             var strPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var contem
                 = ((fiscal_ajuste_icms) o).hist_lancamento 
                             + "_"
                             + ((fiscal_ajuste_icms)o).codi_ajuste_icms;
 
-            return string.IsNullOrWhiteSpace(strPesquisa) || contem.Contains(strPesquisa);
+            return string.IsNullOrWhiteSpace(strPesquisa) || contem.ToUpper().Contains(strPesquisa);
         }
     }
 }
