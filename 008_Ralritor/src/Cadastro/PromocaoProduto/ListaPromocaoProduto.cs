@@ -94,9 +94,9 @@ namespace Ralritor.Cadastro.PromocaoProduto
             var exc = o as ralritor_promocao_produto;
             var txt = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var prod = TrataString.RemoveAcentos(exc.titu_promocao);
-            // Accents are stripped from both sides, but the match stays case-sensitive and checks
-            // only the title; a null title would throw.
-            return prod.Contains(txt);
+            // Accents are stripped from both sides and the title is upper-cased as the search box
+            // is; only the title is checked.
+            return prod.ToUpper().Contains(txt);
         }
 
         public void AbrePesquisaComposta()
