@@ -202,7 +202,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
 
             // Accents are removed from both sides so a search ignores them; the match is a
             // substring test.
-            return TrataString.RemoveAcentos(obj).Contains(filtro);
+            return TrataString.RemoveAcentos(obj).ToUpper().Contains(filtro);
         }
 
         private sealed class tt
