@@ -311,7 +311,7 @@ namespace Ralritor.Movimento.NotaFiscal
         input += fiscalNfeArquivo.ide_dest_xNome;
       string str2 = input + "_" + fiscalNfeArquivo.total_ICMSTot_vNF.ToString();
       string str3 = str2 + "_" + fiscalNfeArquivo.protNFe_infProt_chNFe;
-      return TrataString.RemoveAcentos(str3, (string) null).Contains(str1);
+      return TrataString.RemoveAcentos(str3, (string) null).ToUpper().Contains(str1);
     }
   }
 }
