@@ -104,8 +104,8 @@ namespace Ralritor.Cadastro.PetVet.CorPelagem
 
             // A colour with a null name will throw when the search text is not empty.
             var fullText = ((ralritor_animal_cor)o).nome_cor;
-            // The match is case sensitive and finds the text anywhere in the name.
-            return fullText.Contains(filtroPesquisa);
+            // The name is upper-cased as the search box is, and the text may be anywhere in it.
+            return fullText.ToUpper().Contains(filtroPesquisa);
         }
     }
 }
