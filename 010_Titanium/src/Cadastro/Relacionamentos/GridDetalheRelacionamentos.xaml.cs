@@ -205,7 +205,7 @@ namespace Titanium.Cadastro.Relacionamentos
 
                // The new item is made current so that handlers reading View.CurrentItem work on
                // it.
-               DetalheRelacionamentos.View.MoveCurrentTo(itemAtual);
+               View.MoveCurrentTo(itemAtual);
                DataContext = itemAtual;
                // Focus is placed only once the first field becomes visible.
                PrimeiroCampo.IsVisibleChanged += (sender, args) => PrimeiroCampo.Focus();
