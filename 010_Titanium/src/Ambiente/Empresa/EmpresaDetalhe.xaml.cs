@@ -82,7 +82,7 @@ namespace Titanium.Ambiente.Empresa
             empresa.nume_junta_comercial = "";
             empresa.nume_maxNSU = empresa.nume_ultNSU = "";
             empresa.stat_ativa = true;
-            DetalheEmpresa.View.MoveCurrentTo(empresa);
+            View.MoveCurrentTo(empresa);
             DataContext = empresa;
 
             // Focus is deferred until the first field becomes visible, because it cannot take
