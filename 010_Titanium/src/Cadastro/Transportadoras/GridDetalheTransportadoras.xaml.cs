@@ -46,9 +46,9 @@ namespace Titanium.Cadastro.Transportadoras {
                 // municipality list for it.
                 if (!View.IsAddingNew) {
                     var item = View.CurrentItem as geral_transportadora;
-                    // When codi_municipio is not -1, this reads sistema_municipio, so an item must
-                    // have a municipality loaded to be opened for editing.
-                    ufComboBox.SelectedValue = item.codi_municipio == -1 ? "EXTERIOR" : item.sistema_municipio.esta_municipio;
+                    // When codi_municipio is not -1, the UF comes from sistema_municipio; a carrier
+                    // with no municipality leaves it empty.
+                    ufComboBox.SelectedValue = item.codi_municipio == -1 ? "EXTERIOR" : item.sistema_municipio?.esta_municipio;
                     UfComboBox_OnLostFocus(null, null);
                 } else {
                     municipioSemUfLabel.Visibility = exteriorLabel.Visibility = Visibility.Collapsed;
@@ -65,7 +65,7 @@ namespace Titanium.Cadastro.Transportadoras {
             item.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             item.tipo_transportadora = "J";
             tipoTransportadoraComboBox.IsEnabled = false;
-            ufComboBox.SelectedValue = Login.EmpresaRegistrada.sistema_municipio.esta_municipio;
+            ufComboBox.SelectedValue = Login.EmpresaRegistrada.sistema_municipio?.esta_municipio;
 
             try {
                 // Defaults the municipality to the one used by the most carriers, and the postal
@@ -73,7 +73,7 @@ namespace Titanium.Cadastro.Transportadoras {
                 item.codi_municipio = Contexto.geral_transportadora.GroupBy(p => p.codi_municipio).OrderByDescending(p => p.Count()).Select(p => p.Key).ToList().First();
                 item.ende_cep = Contexto.geral_transportadora.First(p => p.codi_municipio == item.codi_municipio).ende_cep;
             } catch {
-                item.codi_municipio = Login.EmpresaRegistrada.codi_municipio.Value;
+                item.codi_municipio = Login.EmpresaRegistrada.codi_municipio;
             }
 
             UfComboBox_OnLostFocus(null, null);
