@@ -92,14 +92,13 @@ namespace Titanium.Cadastro.SafraEspecieSemente
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is trimmed and upper-cased, but nome_safra is compared as stored
-            // with case-sensitive Contains, so mixed-case names only match upper-case parts.
+            // The search text is trimmed and upper-cased, and nome_safra is upper-cased too.
             var pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             if (string.IsNullOrWhiteSpace(pesquisa))
                 return true;
 
             var p1 = (farms_safra)o;
-            return p1.nome_safra.Contains(pesquisa);
+            return p1.nome_safra.ToUpper().Contains(pesquisa);
         }
     }
 }
