@@ -82,9 +82,9 @@ namespace Titanium.Cadastro.SafraEspecieSemente
         public bool AplicaPesquisa(object o)
         {
             string sPesq = ListaBaseTela.TextoPesquisa;
-            // The search text is trimmed and upper-cased, so only species whose stored name holds
-            // it in upper case match; an empty or blank search matches every row.
-            return String.IsNullOrWhiteSpace(sPesq) || (o as farms_especie).nome_especie.Contains(sPesq.Trim().ToUpper());
+            // The search text is trimmed and upper-cased, as the stored name is for the match; an
+            // empty or blank search matches every row.
+            return String.IsNullOrWhiteSpace(sPesq) || (o as farms_especie).nome_especie.ToUpper().Contains(sPesq.Trim().ToUpper());
         }
 
         public void AbrePesquisaComposta()
