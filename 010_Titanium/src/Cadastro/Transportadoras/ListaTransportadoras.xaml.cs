@@ -58,10 +58,9 @@ namespace Titanium.Cadastro.Transportadoras {
         public bool AplicaPesquisa(object o) {
             var pesquisa = ListaBaseTela.TextoPesquisa;
 
-            // The search text is trimmed and upper-cased and matched case-sensitively, so it only
-            // finds names stored in upper case.
+            // The search text is trimmed and upper-cased, as the name is for the match.
             return string.IsNullOrWhiteSpace(pesquisa) ||
-                   ((geral_transportadora)o).nome_transportadora.Contains(pesquisa.Trim().ToUpper());
+                   ((geral_transportadora)o).nome_transportadora.ToUpper().Contains(pesquisa.Trim().ToUpper());
         }
     }
 }
