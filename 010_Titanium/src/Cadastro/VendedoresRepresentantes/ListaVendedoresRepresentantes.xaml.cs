@@ -116,9 +116,9 @@ namespace Titanium.Cadastro.VendedoresRepresentantes
         {
             var filtro = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
-            // The search text is stripped of accents and upper-cased before matching, so the name
-            // side must also be upper-case for matches to succeed.
-            return string.IsNullOrWhiteSpace(filtro) || TrataString.RemoveAcentos(((geral_vendedor_representante) o).nome_razao_social).Contains(filtro.Trim().ToUpper());
+            // The search text and the name are both stripped of accents and upper-cased before
+            // matching.
+            return string.IsNullOrWhiteSpace(filtro) || TrataString.RemoveAcentos(((geral_vendedor_representante) o).nome_razao_social).ToUpper().Contains(filtro.Trim().ToUpper());
         }
     }
 }
