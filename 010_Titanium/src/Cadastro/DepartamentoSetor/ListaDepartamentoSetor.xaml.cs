@@ -81,10 +81,9 @@ namespace Titanium.Cadastro.DepartamentoSetor
         //Padrao a todas as Telas do Sistema - Pesquisa Simples
         public bool AplicaPesquisa(object o)
         {
-            // Both sides drop accents, but only the typed text is upper-cased, so stored names
-            // must be upper-case to match. Blank text matches everything.
+            // Both sides drop accents and are upper-cased. Blank text matches everything.
             var textoDigitado = ListaBaseTela.TextoPesquisa.RemoveAcentos().Trim().ToUpper();
-            var campoConsulta = (o as geral_departamento_setor).nome_departamento_setor.RemoveAcentos();
+            var campoConsulta = (o as geral_departamento_setor).nome_departamento_setor.RemoveAcentos().ToUpper();
             return string.IsNullOrWhiteSpace(textoDigitado) || campoConsulta.Contains(textoDigitado);
         }
 
