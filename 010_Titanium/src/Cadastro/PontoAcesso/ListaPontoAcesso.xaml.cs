@@ -120,14 +120,13 @@ namespace Titanium.Cadastro.PontoAcesso
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, so Contains only matches names
-            // stored in upper case.
+            // The search text and the name are both upper-cased for the match.
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             string sobrenome = ((sistema_ponto_de_acesso)o).nome_ponto_de_acesso;
 
             // A blank search matches every row; a null nome_ponto_de_acesso throws when search
             // text is present.
-            return (string.IsNullOrWhiteSpace(textoPesquisa) || sobrenome.Contains(textoPesquisa));
+            return (string.IsNullOrWhiteSpace(textoPesquisa) || sobrenome.ToUpper().Contains(textoPesquisa));
         }
     }
 }
