@@ -76,7 +76,7 @@ namespace Titanium.Controles
                 if (this.CurrentCell.Column == null)
                     return null;
                 else
-                return this.ObterCelula(this.Items.IndexOf(this.CurrentCell.Item), this.CurrentCell.Column.DisplayIndex);
+                return this.ObterCelula(this.Items.IndexOf(this.CurrentCell.Item), this.Columns.IndexOf(this.CurrentCell.Column));
             }
         }
 
