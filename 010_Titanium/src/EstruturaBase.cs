@@ -311,6 +311,7 @@ namespace Titanium
                 dadosFixosWorker.WorkerReportsProgress = true;
                 dadosFixosWorker.RunWorkerCompleted += (sender, p) =>
                 {
+                    if (p.Error != null) resultadoVerificacaoEstrutura += p.Error.GetBaseException().Message;
                     alertaWindow.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(delegate
                    {
                        if (resultadoVerificacaoEstrutura.Contains("Data truncated for column") || resultadoVerificacaoEstrutura.ToUpper().Contains("INVALID USE OF NULL VALUE"))
