@@ -19,10 +19,10 @@ namespace Cash.Cadastro.BancosCaixa
     public partial class GridDetalheBancosCaixa : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// View is static, so every instance of this control shares the collection view most
-        /// recently taken from DetalheBancosCaixa.View in a constructor.
+        /// Per instance, so each control keeps the collection view taken from
+        /// DetalheBancosCaixa.View in its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private readonly CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Cash_Cadastro_BancosEContasDeCaixaTL;
