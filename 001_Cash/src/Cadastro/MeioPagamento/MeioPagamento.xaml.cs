@@ -20,10 +20,9 @@ namespace Cash.Cadastro.MeioPagamento
     public partial class GridDetalheMeioPagamento : UserControl, IDetalheGrid, IComponentConnector, IStyleConnector
     {
         /// <summary>
-        /// The view is static and shared by every instance, so it always reflects the most recently
-        /// constructed grid's context.
+        /// Per instance, so each grid keeps the view of its own context.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private CashEntidades Contexto;
         public cash_meio_pagamento_item ItemAtual;
 
