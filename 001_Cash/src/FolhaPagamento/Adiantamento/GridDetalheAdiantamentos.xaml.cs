@@ -30,8 +30,8 @@ namespace Cash.FolhaPagamento.Adiantamento
         public BindingListCollectionView ViewAtual => View;
         public Panel ContainerCampos => camposGrid;
 
-        private static BindingListCollectionView View;
-        private static CashEntidades Contexto;
+        private BindingListCollectionView View;
+        private CashEntidades Contexto;
 
         public GridDetalheAdiantamentos(CashEntidades contexto)
         {
