@@ -27,11 +27,10 @@ namespace Cash.FolhaPagamento.FolhaMensal
         public UIElement PrimeiroCampo { get; set; }
 
         /// <summary>
-        /// View and Contexto are static, so every instance shares them; each new instance
-        /// overwrites the values from the one before.
+        /// Per instance, so each control keeps the view and context set by its own constructor.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
-        private static CashEntidades Contexto;
+        private System.Windows.Data.BindingListCollectionView View;
+        private CashEntidades Contexto;
 
         public System.Windows.Data.BindingListCollectionView ViewAtual => View;
 
