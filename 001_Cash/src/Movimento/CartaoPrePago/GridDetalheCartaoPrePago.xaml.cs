@@ -33,10 +33,9 @@ namespace Cash.Movimento.CartaoPrePago
         }
 
         /// <summary>
-        /// Static, so every instance shares the last view passed to a constructor; the screen only
-        /// works with one open at a time.
+        /// Per instance, so each grid keeps the view passed to its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual
         {
