@@ -22,7 +22,7 @@ namespace Cash.Movimento.ChequesEmitidos
     /// </summary>
     public partial class GridDetalheChequesEmitidos : IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private CashEntidades Contexto;
 
         public Enum PermissaoTela
@@ -46,11 +46,11 @@ namespace Cash.Movimento.ChequesEmitidos
             InitializeComponent();
             ErrosValidacao = new List<string>();
             
-            // The static View is taken from DetalheChequesEmitidos, and the view passed to the
-            // constructor is not used. Every instance therefore shares one current item.
-            GridDetalheChequesEmitidos.View = DetalheChequesEmitidos.View;
+            // View is taken from DetalheChequesEmitidos, and the view passed to the constructor
+            // is not used. Each instance keeps its own.
+            View = DetalheChequesEmitidos.View;
 
-            var itemAtual = GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio;
+            var itemAtual = View.CurrentItem as cash_cheque_proprio;
             // A cheque that is the origin of a bank-account transfer hides the split button.
             if (itemAtual != null)
                 if (Contexto.cash_conta_corrente_transferencia.Any(p => p.codi_cheque_proprio_origem == itemAtual.codi_cheque_proprio))
@@ -63,7 +63,7 @@ namespace Cash.Movimento.ChequesEmitidos
 
         public void InicializaNovo(object itemPrevio)
         {
-            var itemAtual = (cash_cheque_proprio)GridDetalheChequesEmitidos.View.AddNew();
+            var itemAtual = (cash_cheque_proprio)View.AddNew();
             itemAtual.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             // A new cheque starts dated today, with both issue and due date set and a zero amount.
             // The zero amount still has to be changed, because the save rejects it.
@@ -92,14 +92,14 @@ namespace Cash.Movimento.ChequesEmitidos
             // Every check reads the record through View.CurrentItem. A zero or negative amount is
             // rejected before the duplicate check, so a blank cheque never reaches the database
             // scan.
-            if ((GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).valo_cheque_proprio <= 0)
+            if ((View.CurrentItem as cash_cheque_proprio).valo_cheque_proprio <= 0)
             {
                 MensagemAlerta.Exibe(string.Concat(Login.UsuarioRegistrado.nome_usuario, ", O valor do cheque não pode ser negativo ou 0,00. Por favor, verifique."), CorFundo.Erro);
                 valorChequeTextBox.Focus();
                 return false;
             }
 
-            var chequeAtual = GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio;
+            var chequeAtual = View.CurrentItem as cash_cheque_proprio;
 
             // The whole cheque table is loaded into memory, so the duplicate test also sees
             // records added or edited in this context and not yet saved.
@@ -120,7 +120,7 @@ namespace Cash.Movimento.ChequesEmitidos
             // The split across cost centres is mandatory on every save, and that includes edits.
             // Closing the dialog without confirming leaves rateadoSucesso false, and the save is
             // refused.
-            var selecao = new SelecaoRateio(Window.GetWindow(this), GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio);
+            var selecao = new SelecaoRateio(Window.GetWindow(this), View.CurrentItem as cash_cheque_proprio);
 
             var rateadoSucesso = false;
 
@@ -129,16 +129,16 @@ namespace Cash.Movimento.ChequesEmitidos
                 // Only lines with a positive value are attached to the cheque, so zero-valued
                 // lines chosen in the dialog are dropped.
                 foreach (var p in selecao.Rateios.Where(p => p.valo_rateio > 0))
-                    (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Add(p);
+                    (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Add(p);
 
                 // This loop iterates over a copy made by ToList because lines are removed from the
                 // collection inside it. A line whose key is absent from the dialog's result is
                 // deleted from the context as well as detached from the cheque.
-                foreach (var geralChequeProprioRateio in (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.ToList())
+                foreach (var geralChequeProprioRateio in (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.ToList())
                     if (!selecao.Rateios.ToList().Exists(p => p.codi_cheque_proprio_rateio == geralChequeProprioRateio.codi_cheque_proprio_rateio))
                     {
                         Contexto.cash_cheque_proprio_rateio.DeleteObject(geralChequeProprioRateio);
-                        (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Remove(geralChequeProprioRateio);
+                        (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Remove(geralChequeProprioRateio);
                     }
 
                 selecao.Close();
@@ -231,19 +231,19 @@ namespace Cash.Movimento.ChequesEmitidos
                 return;
             }
 
-            var selecao = new SelecaoRateio(Window.GetWindow(this), GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio);
+            var selecao = new SelecaoRateio(Window.GetWindow(this), View.CurrentItem as cash_cheque_proprio);
             selecao.SelecaoSucesso += delegate
             {
                 foreach (var p in selecao.Rateios.Where(p => p.valo_rateio > 0))
                 {
-                    (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Add(p);
+                    (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Add(p);
                 }
 
-                foreach (var geralChequeProprioRateio in (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.ToList())
+                foreach (var geralChequeProprioRateio in (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.ToList())
                 {
                     if (selecao.Rateios.ToList().Exists(p => p.codi_cheque_proprio_rateio == geralChequeProprioRateio.codi_cheque_proprio_rateio)) continue;
                     Contexto.cash_cheque_proprio_rateio.DeleteObject(geralChequeProprioRateio);
-                    (GridDetalheChequesEmitidos.View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Remove(geralChequeProprioRateio);
+                    (View.CurrentItem as cash_cheque_proprio).cash_cheque_proprio_rateio.Remove(geralChequeProprioRateio);
                 }
                 // This SaveChanges commits every pending change in the shared context, not only
                 // the split lines.
