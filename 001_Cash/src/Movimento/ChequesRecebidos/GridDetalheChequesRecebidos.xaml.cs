@@ -21,10 +21,9 @@ namespace Cash.Movimento.ChequesRecebidos
     {
         public Enum PermissaoTela => Permissoes.Cash_Movimento_ChequesTL;
         /// <summary>
-        /// Static, so every instance of this screen shares the view of the most recently
-        /// constructed one.
+        /// Per instance, so each screen keeps the view set by its own constructor.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public List<string> ErrosValidacao { get; set; }
         public System.Windows.Data.BindingListCollectionView ViewAtual => View;
         public UIElement PrimeiroCampo => bancoComboBox;
