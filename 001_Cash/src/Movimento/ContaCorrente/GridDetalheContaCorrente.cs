@@ -33,7 +33,7 @@ namespace Cash.Movimento.ContaCorrente
 
         }
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private CashEntidades Contexto;
 
         public Enum PermissaoTela
