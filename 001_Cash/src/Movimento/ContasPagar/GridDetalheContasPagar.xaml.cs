@@ -25,10 +25,10 @@ namespace Cash.Movimento.ContasPagar
         public List<string> ErrosValidacao { get; set; }
         public UIElement PrimeiroCampo => numeroDocumentoTextBox;
         /// <summary>
-        /// Static, so every instance of this grid shares the view taken from
-        /// DetalheContasPagar.View in the constructor.
+        /// Per instance, so each grid keeps the view taken from DetalheContasPagar.View in its
+        /// own constructor.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public System.Windows.Data.BindingListCollectionView ViewAtual => View;
         public System.Windows.Controls.Panel ContainerCampos => camposGrid;
 
