@@ -36,7 +36,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             get { return Permissoes.Cash_Movimento_ContasAPagarTL; }
         }
         public List<string> ErrosValidacao { get; set; }
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public BindingListCollectionView ViewAtual
         {
             get { return View; }
