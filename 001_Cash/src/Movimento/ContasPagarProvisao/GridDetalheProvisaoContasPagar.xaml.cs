@@ -31,7 +31,7 @@ namespace Cash.Movimento.ContasPagarProvisao
 {
     public partial class GridDetalheProvisaoContasPagar : UserControl, IDetalheGrid
     {
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         private CashEntidades Contexto;
 
         public Enum PermissaoTela => Permissoes.Cash_Movimento_ProvisaoDeContasAPagarTL;
