@@ -31,11 +31,10 @@ namespace Cash.Movimento.ContasReceber
     public partial class GridDetalheContasReceber : UserControl, IDetalheGrid
     {
         /// <summary>
-        /// Both fields are static, so every instance of this control shares them. The latest
-        /// constructor call overwrites them for all instances.
+        /// Per instance, so each control keeps the view and context set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
-        private static CashEntidades Contexto;
+        private BindingListCollectionView View;
+        private CashEntidades Contexto;
         public bool EstaAlterandoCarteiraCobranca, EstaAlterandoBoletoCobranca;
 
         public Enum PermissaoTela
