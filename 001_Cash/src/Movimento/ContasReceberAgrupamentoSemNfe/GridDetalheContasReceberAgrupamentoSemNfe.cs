@@ -24,7 +24,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
     {
         #region Atributos
 
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public System.Enum PermissaoTela
         {
