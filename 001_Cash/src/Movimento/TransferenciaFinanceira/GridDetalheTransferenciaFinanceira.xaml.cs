@@ -61,9 +61,9 @@ namespace Cash.Movimento.TransferenciaFinanceira
 		public Panel ContainerCampos => camposGrid;
 
 		/// <summary>
-		/// Static, so every instance of this control shares the view of the last one constructed.
+		/// Per instance, so each control keeps the view set by its own constructor.
 		/// </summary>
-		private static BindingListCollectionView View;
+		private BindingListCollectionView View;
 
 		public GridDetalheTransferenciaFinanceira(CashEntidades contexto)
 		{
@@ -74,8 +74,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
             InitializeComponent();
 
             // Taken after InitializeComponent, so handlers raised while the XAML loads may see
-            // View as null or pointing at an earlier instance's view; several handlers guard
-            // against that.
+            // View as null; several handlers guard against that.
             View = DetalheTransferenciaFinanceira.View;
 		}
 
