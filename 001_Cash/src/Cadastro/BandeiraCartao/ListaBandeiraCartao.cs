@@ -97,15 +97,14 @@ namespace Cash.Cadastro.BandeiraCartao
         }
 
         public bool AplicaPesquisa(object o) {
-            // Search text is trimmed and upper-cased, but the name is compared as stored, so a
-            // name saved in lower case does not match; a null name throws.
+            // Search text is trimmed and upper-cased, and so is the name; a null name throws.
             var pesquisa = this.ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var item = (cash_bandeira_cartao)o;
 
             var nome = item.nome_bandeira_cartao;
 
             // Blank search accepts every item.
-            return string.IsNullOrWhiteSpace(pesquisa) || nome.Contains(pesquisa);
+            return string.IsNullOrWhiteSpace(pesquisa) || nome.ToUpper().Contains(pesquisa);
         }
 
         public void AbrePesquisaComposta() {
