@@ -108,7 +108,7 @@ namespace Cash.Cadastro.CarteiraCobranca
 			// abbreviation.
 			var codigo = Unidade.desc_carteira_cobranca;
 
-			return string.IsNullOrWhiteSpace(pesquisa) || codigo.Contains(pesquisa);
+			return string.IsNullOrWhiteSpace(pesquisa) || codigo.ToUpper().Contains(pesquisa);
 	    }
 
         public void AbrePesquisaComposta()
