@@ -116,7 +116,7 @@ namespace Cash.Cadastro.EventosFolhaPagamento
             // text can match either. The comparison is case-sensitive.
             string campoPesquisa = item.nume_evento + "_" + TrataString.RemoveAcentos(item.nome_evento);
 
-            return campoPesquisa.Contains(pesquisa);
+            return campoPesquisa.ToUpper().Contains(pesquisa);
 
         }
 
