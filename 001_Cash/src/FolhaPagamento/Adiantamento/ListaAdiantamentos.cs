@@ -276,7 +276,7 @@ namespace Cash.FolhaPagamento.Adiantamento
             // by "_", so a search can hit any of the three.
             padraoSimplificadoComparacao += "_" + ((cash_folha_adiantamento) o).data_documento.Value.ToShortDateString();
             padraoSimplificadoComparacao += "_" + ((cash_folha_adiantamento)o).data_lancamento.Value.ToShortDateString();
-            return padraoSimplificadoComparacao.Contains(textoPesquisaSimplificado);
+            return padraoSimplificadoComparacao.ToUpper().Contains(textoPesquisaSimplificado);
         }
 
         /// <summary>
