@@ -145,7 +145,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             var item = (cash_folha_decimo_terceiro)o;
             var texto = TrataString.RemoveAcentos(item.geral_funcionario == null ? "" : item.geral_funcionario.nome_funcionario) +
                         "_" + (item.data_lancamento.HasValue ? item.data_lancamento.Value.ToShortDateString() : "");
-            return texto.Contains(pesquisa);
+            return texto.ToUpper().Contains(pesquisa);
         }
     }
 }
