@@ -721,7 +721,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             CampoPesquisa = CampoPesquisa + "_" + ((cash_folha_pagamento) o).data_documento.Value.ToShortDateString();
             CampoPesquisa = CampoPesquisa + "_" + ((cash_folha_pagamento) o).data_lancamento.Value.ToShortDateString();
 
-            return CampoPesquisa.Contains(textoPesquisa);
+            return CampoPesquisa.ToUpper().Contains(textoPesquisa);
         }
 
         private void saldoDevedorMesAnteriorButtonOnClick(object sender, RoutedEventArgs e)
