@@ -539,7 +539,7 @@ namespace Cash.Movimento.CaixaDiario {
             if (item.data_movimento != null)
                 textoBase += "_" + item.data_movimento.Value.ToShortDateString();
             textoBase += "_" + item.valo_movimento.ToString();
-            return TrataString.RemoveAcentos(textoBase).Contains(textoSemAcento);
+            return TrataString.RemoveAcentos(textoBase).ToUpper().Contains(textoSemAcento);
         }
     }
 }
