@@ -301,7 +301,7 @@ namespace Cash.Movimento.CartaoPrePago {
          if (item.data_movimento != null) criteriosPesquisa += "_" + item.data_movimento.Value.ToShortDateString();
          criteriosPesquisa += "_" + item.valo_movimento;
 
-         return TrataString.RemoveAcentos(criteriosPesquisa).Contains(textoPesquisa);
+         return TrataString.RemoveAcentos(criteriosPesquisa).ToUpper().Contains(textoPesquisa);
       }
    }
 }
