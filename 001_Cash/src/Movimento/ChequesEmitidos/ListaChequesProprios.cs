@@ -369,7 +369,7 @@ namespace Cash.Movimento.ChequesEmitidos
             parametroAVerificar += (p.geral_relacionamento == null ? "" : TrataString.RemoveAcentos(p.geral_relacionamento.nome_razao_social)) + "_";
             parametroAVerificar += p.nume_cheque_proprio + "_";
             parametroAVerificar += p.valo_cheque_proprio;
-            return parametroAVerificar.Contains(pesquisa);
+            return parametroAVerificar.ToUpper().Contains(pesquisa);
         }
         #endregion
     }
