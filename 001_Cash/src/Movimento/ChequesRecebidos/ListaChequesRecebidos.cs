@@ -304,7 +304,7 @@ namespace Cash.Movimento.ChequesRecebidos
             var textoCompara = (cheque.nome_emitente??"") + "_" + cheque.obse_cheque + "_" + (cheque.geral_relacionamento == null ? "" : cheque.geral_relacionamento.nome_razao_social) + "_" + cheque.nume_cheque;
             textoCompara += "_" + cheque.valo_cheque;
 
-            return TrataString.RemoveAcentos(textoCompara).Contains(textoPesquisado);
+            return TrataString.RemoveAcentos(textoCompara).ToUpper().Contains(textoPesquisado);
         }
 
         public static string DescricaoCheque(object cheque)
