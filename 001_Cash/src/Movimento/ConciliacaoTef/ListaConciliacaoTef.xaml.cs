@@ -276,8 +276,8 @@ namespace Cash.Movimento.ConciliacaoTef
                     break;
             }
 
-            // The substring test is case-sensitive, against the accent-stripped search text.
-            return parametroPesquisa.Contains(pesq);
+            // The substring test is upper-cased, as the accent-stripped search text is.
+            return parametroPesquisa.ToUpper().Contains(pesq);
         }
     }
 }
