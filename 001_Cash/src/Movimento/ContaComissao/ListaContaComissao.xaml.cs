@@ -265,7 +265,7 @@ namespace Cash.Movimento.ContaComissao
 
 		/// <summary>
 		/// Matches the search text, with accents removed, against history, entry number, document
-		/// and value joined with "_". The match is case-sensitive.
+		/// and value joined with "_", upper-cased as the search box is.
 		/// </summary>
 		public bool AplicaPesquisa(object o)
 		{
@@ -275,7 +275,7 @@ namespace Cash.Movimento.ContaComissao
 			var valoresPesquisar = TrataString.RemoveAcentos(lctoCcusto.hist_movimento) + "_" + lctoCcusto.codi_conta_comissao + "_" + lctoCcusto.nume_documento;
 			valoresPesquisar = valoresPesquisar + "_" + lctoCcusto.valo_movimento;
 
-			return valoresPesquisar.Contains(valorPesquisa);
+			return valoresPesquisar.ToUpper().Contains(valorPesquisa);
 		}
     }
 }
