@@ -380,9 +380,9 @@ namespace Cash.Movimento.ContasPagar
                         DadosPesquisa = r.codi_conta_pagar.ToString();
                     break;
             }
-            // Accents are stripped from both sides before comparing. The comparison stays
-            // case-sensitive.
-            return TrataString.RemoveAcentos(DadosPesquisa).Contains(pesquisa);
+            // Accents are stripped from both sides before comparing, and the data is upper-cased
+            // as the search box is.
+            return TrataString.RemoveAcentos(DadosPesquisa).ToUpper().Contains(pesquisa);
         }
     }
 }
