@@ -288,7 +288,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             if (valor == 0)
             {
                 // In text mode the matched string is the group number joined by "_" to the party
-                // name without accents, for example "123_ACME LTDA". The match is case-sensitive
+                // name without accents, for example "123_ACME LTDA". The match is an upper-cased
                 // Contains.
                 if (agrupamentoPagar.geral_relacionamento != null)
                     texto += "_" + TrataString.RemoveAcentos(agrupamentoPagar.geral_relacionamento.nome_razao_social);
@@ -306,7 +306,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             if (textoPesquisa.Contains(",") || textoPesquisa.Contains("."))
                 texto += "_" + agrupamentoPagar.valo_liquido;
 
-            return texto.Contains(textoPesquisa);
+            return texto.ToUpper().Contains(textoPesquisa);
         }
         #endregion
     }
