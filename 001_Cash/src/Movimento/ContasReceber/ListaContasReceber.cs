@@ -549,12 +549,12 @@ namespace Cash.Movimento.ContasReceber
                     break;
             }
             // Text containing a comma or a period is also matched against the net value's text.
-            // Otherwise it is matched against the status. The match is case-sensitive, and the
-            // fields are joined with "_".
+            // Otherwise it is matched against the status. The fields are upper-cased as the search
+            // box is, and joined with "_".
             if (textoPesquisa.Contains(",") || textoPesquisa.Contains("."))
                 propriedades += "_" + conta.valo_liquido.ToString();
             else propriedades += "_" + conta.situ_conta;
-            return propriedades.Contains(textoPesquisa);
+            return propriedades.ToUpper().Contains(textoPesquisa);
         }
 
         /// <summary>
