@@ -253,7 +253,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
             // by substring.
             if (wTextoPesquisa.Contains(",") || wTextoPesquisa.Contains(".")) textoVerificar = textoVerificar + "_" + cashAgrupamentoContaReceber.valo_liquido;
 
-            return textoVerificar.Contains(wTextoPesquisa);
+            return textoVerificar.ToUpper().Contains(wTextoPesquisa);
 
 
         }
