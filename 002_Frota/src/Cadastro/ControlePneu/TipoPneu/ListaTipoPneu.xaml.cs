@@ -113,10 +113,10 @@ namespace Frota.Cadastro.ControlePneu.TipoPneu
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased and the description is not, so matching depends on
-            // how descriptions are stored. A blank search matches everything.
+            // The search text and the description are both upper-cased before matching. A blank
+            // search matches everything.
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            string codigoPesquisado = ((frota_tipo_pneu)o).desc_tipo_pneu;
+            string codigoPesquisado = ((frota_tipo_pneu)o).desc_tipo_pneu.ToUpper();
             return string.IsNullOrWhiteSpace(textoPesquisa) ||
                 codigoPesquisado.Contains(textoPesquisa);
         }
