@@ -185,13 +185,12 @@ namespace Frota.Cadastro.ServicoManutencao
         }
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is compared as stored with a
-            // case-sensitive Contains, so only names already in upper case match.
+            // The search text and the name are both upper-cased, so the match ignores case.
             var textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var atual = o as frota_servico_manutencao;
 
             return string.IsNullOrWhiteSpace(textoPesquisa) ||
-                   atual.nome_servico_manutencao.Contains(textoPesquisa);
+                   atual.nome_servico_manutencao.ToUpper().Contains(textoPesquisa);
         }
         public void AbrePesquisaComposta() { }
 
