@@ -90,12 +90,12 @@ namespace Frota.Cadastro.DocumentacaoVistoria
 
         public bool AplicaPesquisa(object o)
         {
-            // Matching uses the trimmed, upper-cased text with case-sensitive Contains, so
-            // lower-case descriptions never match.
+            // Matching uses the trimmed, upper-cased text against the upper-cased description, so
+            // it ignores case.
             var valorTextBox = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var frotasDestinos = (frota_documento_vistoria)o;
 
-            return (System.String.IsNullOrWhiteSpace(valorTextBox) || frotasDestinos.desc_documento_vistoria.Contains(valorTextBox));
+            return (System.String.IsNullOrWhiteSpace(valorTextBox) || frotasDestinos.desc_documento_vistoria.ToUpper().Contains(valorTextBox));
         }
 
         public void AbrePesquisaComposta()
