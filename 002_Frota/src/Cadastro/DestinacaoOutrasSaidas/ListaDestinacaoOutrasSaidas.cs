@@ -90,12 +90,11 @@ namespace Frota.Cadastro.DestinacaoOutrasSaidas
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased and compared with Contains, which is case-sensitive,
-            // so only names stored in upper case match.
+            // The search text and the name are both upper-cased, so the match ignores case.
             var valorTextBox = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var frotasDestinos = (frota_destinacao_outra_saida)o;
 
-            return (System.String.IsNullOrWhiteSpace(valorTextBox) || frotasDestinos.nome_destinacao_outra_saida.Contains(valorTextBox));
+            return (System.String.IsNullOrWhiteSpace(valorTextBox) || frotasDestinos.nome_destinacao_outra_saida.ToUpper().Contains(valorTextBox));
         }
 
         public void AbrePesquisaComposta()
