@@ -131,12 +131,11 @@ namespace Frota.Cadastro.GruposMadeiraSerrada
         /// </summary>
         public bool AplicaPesquisa(Object o)
         {
-            // The search text is trimmed and upper-cased, while the name is compared as stored, so
-            // a match is case-sensitive against upper-case text. For example, "pinus" becomes
-            // "PINUS" and matches only names that contain "PINUS".
+            // The search text is trimmed and upper-cased, and so is the name, so the match ignores
+            // case. For example, "pinus" becomes "PINUS" and matches "Pinus" and "PINUS".
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
 
-            string descricaoGrupoMadeiraSerrada = ((frota_grupo_madeira_serrada)o).nome_grupo_madeira_serrada;
+            string descricaoGrupoMadeiraSerrada = ((frota_grupo_madeira_serrada)o).nome_grupo_madeira_serrada.ToUpper();
 
             // Empty or blank search text keeps every row.
             return String.IsNullOrWhiteSpace(textoPesquisa) || descricaoGrupoMadeiraSerrada.Contains(textoPesquisa);
