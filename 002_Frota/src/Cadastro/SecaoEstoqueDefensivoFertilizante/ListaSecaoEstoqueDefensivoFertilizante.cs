@@ -130,11 +130,11 @@ namespace Frota.Cadastro.SecaoEstoqueDefensivoFertilizante
         /// </summary>
         public bool AplicaPesquisa(Object o)
         {
-            // The search text is trimmed and upper-cased, while the name is compared as stored, so
-            // a match is case-sensitive against upper-case text.
+            // The search text is trimmed and upper-cased, and so is the name, so the match ignores
+            // case.
             string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
 
-            string nomeSecaoEstoque = ((frota_secao_defensivo_fertilizante)o).nome_secao_defensivo_fertilizante;
+            string nomeSecaoEstoque = ((frota_secao_defensivo_fertilizante)o).nome_secao_defensivo_fertilizante.ToUpper();
 
             // Empty or blank search text keeps every row.
             return String.IsNullOrWhiteSpace(textoPesquisa) || nomeSecaoEstoque.Contains(textoPesquisa);
