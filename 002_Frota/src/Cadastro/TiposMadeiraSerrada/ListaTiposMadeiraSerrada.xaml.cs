@@ -90,11 +90,11 @@ namespace Frota.Cadastro.TiposMadeiraSerrada
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, so a match is case-sensitive
-            // against the stored name; an empty search matches every record.
+            // The search text and the name are both upper-cased, so the match ignores case; an
+            // empty search matches every record.
             String pesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             frota_madeira_serrada itemLista = (frota_madeira_serrada)o;
-            String campo = itemLista.nome_madeira_serrada;
+            String campo = itemLista.nome_madeira_serrada.ToUpper();
             return pesquisa == "" || campo.Contains(pesquisa);
         }
         public void AbrePesquisaComposta()
