@@ -165,12 +165,12 @@ namespace Frota.Cadastro.LocalizacaoPeca
         }
         public bool AplicaPesquisa(object o)
         {
-            // The upper-cased search text is matched case-sensitively against the stored name.
+            // The upper-cased search text is matched against the upper-cased name.
             var textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
             var atual = o as frota_secao_peca;
 
             return string.IsNullOrWhiteSpace(textoPesquisa) ||
-                   atual.nome_secao_peca.Contains(textoPesquisa);
+                   atual.nome_secao_peca.ToUpper().Contains(textoPesquisa);
         }
         public void AbrePesquisaComposta() { }
     }
