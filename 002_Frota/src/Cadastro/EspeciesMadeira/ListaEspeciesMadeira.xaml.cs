@@ -87,10 +87,9 @@ namespace Frota.Cadastro.EspeciesMadeira
 
 		public bool AplicaPesquisa(Object o)
 		{
-			// Search text is upper-cased but names are compared as stored with case-sensitive
-			// Contains, so matches rely on names being saved in upper case.
+			// Search text and names are both upper-cased, so the match ignores case.
 			string textoPesquisa = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            String nome = (o as frota_especie_madeira).nome_especie_madeira;
+            String nome = (o as frota_especie_madeira).nome_especie_madeira.ToUpper();
 
 			// Blank search shows every row.
 			return string.IsNullOrWhiteSpace(textoPesquisa) || nome.Contains(textoPesquisa);
