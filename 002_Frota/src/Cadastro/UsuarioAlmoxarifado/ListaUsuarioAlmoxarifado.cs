@@ -94,11 +94,10 @@ namespace Frota.Cadastro.UsuarioAlmoxarifado
 
         public bool AplicaPesquisa(object o)
         {
-            // The search text is upper-cased but the name is not, and Contains is case-sensitive.
-            // A name only matches if it holds the text in upper case. Blank or whitespace-only
-            // text matches every row.
+            // The search text and the name are both upper-cased, so the match ignores case.
+            // Blank or whitespace-only text matches every row.
             string trecho_texto = ListaBaseTela.TextoPesquisa.Trim().ToUpper();
-            string nome_usuario_almoxarifado = ((frota_usuario_almoxarifado)o).nome_usuario_almoxarifado;
+            string nome_usuario_almoxarifado = ((frota_usuario_almoxarifado)o).nome_usuario_almoxarifado.ToUpper();
             return string.IsNullOrWhiteSpace(trecho_texto) || nome_usuario_almoxarifado.Contains(trecho_texto);
         }
     }
