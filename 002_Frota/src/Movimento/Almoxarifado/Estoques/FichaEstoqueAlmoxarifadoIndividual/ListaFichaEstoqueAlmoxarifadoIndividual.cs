@@ -106,7 +106,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
             var textoParaProcura = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
             string dataNome = (o as ItemEstoquePeca).descricaoLancamento + "_" + (o as ItemEstoquePeca).dataLancamento.ToShortDateString();
 
-            return TrataString.RemoveAcentos(dataNome, null).Contains(textoParaProcura);
+            return TrataString.RemoveAcentos(dataNome, null).ToUpper().Contains(textoParaProcura);
         }
     }
 }
