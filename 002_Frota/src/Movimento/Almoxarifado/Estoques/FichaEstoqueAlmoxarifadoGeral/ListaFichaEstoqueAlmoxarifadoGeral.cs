@@ -87,7 +87,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoGeral
             var textoParaProcura = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
             var item = o as ItemEstoqueAlmoxarifadoGeral;
 
-            return TrataString.RemoveAcentos(item.nomePeca + "_" + item.numeCodigoBarras, null).Contains(textoParaProcura);
+            return TrataString.RemoveAcentos(item.nomePeca + "_" + item.numeCodigoBarras, null).ToUpper().Contains(textoParaProcura);
         }
     }
 }
