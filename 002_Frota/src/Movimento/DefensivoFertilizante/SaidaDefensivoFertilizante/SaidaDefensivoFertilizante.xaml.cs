@@ -32,7 +32,7 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
         }
 
         public List<string> ErrosValidacao { get; set; }
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual
         {
