@@ -20,7 +20,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
     public partial class GridDetalheAjustesEstoqueAlmoxarifado : System.Windows.Controls.UserControl, IDetalheGrid, INotifyPropertyChanged
     {
         public FrotaEntidades Contexto;
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
         public static frota_ajuste_estoque_peca ItemAlterado;
         public Enum PermissaoTela
         {
@@ -245,7 +245,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
                 AtualizaTotaisAjustesEstoqueAlmoxarifado();
                 // Each change is saved immediately, so the stock update and the item list are kept
                 // together.
-                this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                if (!this.TryFindParent<DetalheBase>().GravaRegistro(true)) return;
             }
             catch (Exception ex)
             {
