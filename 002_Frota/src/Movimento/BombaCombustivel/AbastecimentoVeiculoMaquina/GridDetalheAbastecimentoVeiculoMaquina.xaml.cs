@@ -18,10 +18,10 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 	/// </summary>
 	public partial class GridDetalheAbastecimentoVeiculoMaquina : UserControl, IDetalheGrid {
 		/// <summary>
-		/// Shared static view taken from DetalheAbastecimentoVeiculoMaquina.View, which must be
-		/// assigned before this control is built.
+		/// Per-instance copy of DetalheAbastecimentoVeiculoMaquina.View, which must be assigned
+		/// before this control is built.
 		/// </summary>
-		private static System.Windows.Data.BindingListCollectionView View;
+		private System.Windows.Data.BindingListCollectionView View;
 		private FrotaEntidades Contexto;
 		public Enum PermissaoTela {
 			get {
