@@ -32,7 +32,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
             set { _errosValidacao = value; }
         }
 
-        private static BindingListCollectionView View = null;
+        private BindingListCollectionView View = null;
         public BindingListCollectionView ViewAtual
         {
             get
@@ -228,7 +228,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
                 Contexto.frota_outra_saida_almoxarifado_item.DeleteObject(itemSelecionado);
                 AtualizaTotaisOutrasSaidasAlmoxarifado();
                 // Só deve gravar no banco de dados sem retirar a seleção na grid (gravando = true).
-                this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                if (!this.TryFindParent<DetalheBase>().GravaRegistro(true)) return;
             }
             catch (Exception ex)
             {
