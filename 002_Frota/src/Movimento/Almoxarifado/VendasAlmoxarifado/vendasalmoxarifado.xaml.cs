@@ -20,10 +20,9 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
         public FrotaEntidades Contexto;
         public static frota_venda_almoxarifado ItemAlterado;
         /// <summary>
-        /// View is static, so every instance of this screen shares the last collection view that
-        /// was created.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View; public BindingListCollectionView ViewAtual { get { return View; } }
+        BindingListCollectionView View; public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
         public UIElement PrimeiroCampo { get { return dataSaidaTextBox; } }
         public GridDetalheVendasAlmoxarifado(FrotaEntidades contexto)
@@ -152,7 +151,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
 
                     AtualizaTotaisVendasAlmoxarifado();
                     // Every item change saves the whole record immediately.
-                    Titanium.Utilitarios.TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                    if (!Titanium.Utilitarios.TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) return;
                 }
                 catch (Exception er)
                 { MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + er.Message); return; }
