@@ -31,10 +31,10 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
     public partial class GridDetalhePedidoCompraAlmoxarifado : UserControl, IDetalheGrid, INotifyPropertyChanged
     {
         /// <summary>
-        /// Static, so every instance of this control shares one view, and the last one constructed
-        /// replaces it. ViewAtual and all handlers read the current order from it.
+        /// Per instance, so each control keeps the view set by its own constructor. ViewAtual and
+        /// all handlers read the current order from it.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         public System.Enum PermissaoTela { get { return Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL; } }
 
         public List<string> ErrosValidacao { get; set; }
@@ -233,7 +233,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
                 // then the whole record is saved through the parent detail.
                 Contexto.frota_pedido_compra_almoxarifado_item.DeleteObject(item);
                 AtualizaTotaisPedido();
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                if (!TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) return;
             }
             catch (Exception ex)
             {
