@@ -43,10 +43,9 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
         public List<string> ErrosValidacao { get; set; }
 
         /// <summary>
-        /// View is static, so every instance of this screen shares the collection view created by
-        /// the last constructor that ran.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         public BindingListCollectionView ViewAtual => View;
 
@@ -314,7 +313,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                     // header total matches the remaining items.
                     Contexto.frota_manutencao_item.DeleteObject(itemSelecionado);
                     AtualizaTotaisManutencaoVeiculoMaquina();
-                    this.TryFindParent<DetalheBase>().GravaRegistro(true);
+                    if (!this.TryFindParent<DetalheBase>().GravaRegistro(true)) return;
                 }
                 catch (Exception ex)
                 {
