@@ -25,10 +25,9 @@ using Keys = System.Windows.Forms.Keys;
 namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
     public partial class GridDetalheEntradaAlmoxarifado : UserControl, IDetalheGrid, INotifyPropertyChanged {
         /// <summary>
-        /// The view is static and shared across all instances of this screen. It follows the most
-        /// recently constructed instance's context.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View = null;
+        private BindingListCollectionView View = null;
         public FrotaEntidades Contexto = null;
         public static frota_entrada_peca_reposicao ItemAlterado = null;
 
@@ -330,7 +329,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                 AtualizaTotaisEntrada();
 
                 // Grava alterações na Entrada no banco.
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                if (!TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) return;
             } catch (Exception ex) {
                 MessageBox.Show("Erro no TryFind<DetalheBase> exclusão do Item:" + ex.Message);
                 return;
