@@ -17,7 +17,7 @@ namespace Frota.Cadastro.PecaReposicao
     /// </summary>
     public partial class GridDetalhePecaReposicao : UserControl, IDetalheGrid
     {
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
 
         FrotaEntidades Contexto;
 
@@ -50,8 +50,7 @@ namespace Frota.Cadastro.PecaReposicao
             Contexto = contexto;
             this.InitializeComponent();
             ErrosValidacao = new List<string>();
-            // The view is static and shared, so the latest constructed instance determines what
-            // ViewAtual and the other methods act on.
+            // Per instance, so ViewAtual and the other methods act on this grid's own view.
             View = (System.Windows.Data.BindingListCollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(this.DataContext);
         }
 
