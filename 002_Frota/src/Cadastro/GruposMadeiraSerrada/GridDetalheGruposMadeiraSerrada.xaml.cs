@@ -23,10 +23,9 @@ namespace Frota.Cadastro.GruposMadeiraSerrada
         }
 
         /// <summary>
-        /// The view is static, so the latest instance overwrites it, and all instances share the
-        /// last one built.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        static BindingListCollectionView View;
+        BindingListCollectionView View;
         FrotaEntidades Contexto;
 
         //lista que retorna os erros de validacao
