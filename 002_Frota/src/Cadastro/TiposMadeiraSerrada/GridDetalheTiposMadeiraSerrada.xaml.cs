@@ -12,10 +12,10 @@ namespace Frota.Cadastro.TiposMadeiraSerrada
     public partial class GridDetalheTiposMadeiraSerrada : IDetalheGrid
     {
         /// <summary>
-        /// Static, so every instance of this grid shares one view; each new instance's constructor
-        /// replaces it with the view over its own context's set.
+        /// Per instance, so each grid keeps the view its own constructor set over its own
+        /// context's set.
         /// </summary>
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         
         private FrotaEntidades Contexto;
         public Enum PermissaoTela
