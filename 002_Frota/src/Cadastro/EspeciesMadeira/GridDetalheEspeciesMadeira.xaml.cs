@@ -18,7 +18,7 @@ namespace Frota.Cadastro.EspeciesMadeira
 
 		public List<string> ErrosValidacao { get; set; }
 
-		private static System.Windows.Data.BindingListCollectionView View;
+		private System.Windows.Data.BindingListCollectionView View;
 		public System.Windows.Data.BindingListCollectionView ViewAtual { get { return View; } }
 
 		public System.Windows.Controls.Panel ContainerCampos { get { return camposGrid; } }
