@@ -11,7 +11,7 @@ namespace Frota.Cadastro.UsuarioAlmoxarifado
 {
     public partial class UsuarioAlmoxarifado : IDetalheGrid
     {
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
 
         private FrotaEntidades Contexto;
         public Enum PermissaoTela
