@@ -26,10 +26,9 @@ namespace Frota.Cadastro.GrupoPecasServicos
         public List<string> ErrosValidacao { get; set; }
 
         /// <summary>
-        /// Static, so every instance of this control shares one view; a newer instance replaces the
-        /// view an older one uses.
+        /// Per instance, so each grid keeps the view set by its own constructor.
         /// </summary>
-        private static BindingListCollectionView View;
+        private BindingListCollectionView View;
 
         private FrotaEntidades Contexto;
 
