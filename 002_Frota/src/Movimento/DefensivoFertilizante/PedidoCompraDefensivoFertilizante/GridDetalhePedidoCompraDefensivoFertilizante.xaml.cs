@@ -211,7 +211,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
                 // saved at once, so the deletion is not waiting for a separate save.
                 Contexto.frota_pedido_compra_defensivo_fertilizante_item.DeleteObject(item);
                 AtualizaTotaisPedidoCompra();
-            this.TryFindParent<DetalheBase>().GravaRegistro(true);
+            if (!this.TryFindParent<DetalheBase>().GravaRegistro(true)) return;
             }
             catch (Exception exception)
             {
