@@ -288,7 +288,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
                 Contexto.frota_entrada_defensivo_fertilizante_item.DeleteObject(itemSelecionado);
                 AtualizaTotaisEntrada();
                 // Deleting an item saves the whole receipt straight away.
-                TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
+                if (!TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) return;
             }
             catch (Exception err)
             {
