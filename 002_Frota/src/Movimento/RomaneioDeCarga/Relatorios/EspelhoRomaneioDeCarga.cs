@@ -81,13 +81,12 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
                 {
                     this.ProprietarioCaminhao = romaneioDeCarga.geral_transportador.nome_transportador;
                     this.ProprietarioCaminhaoCpf = Titanium.Utilitarios.TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf, false);
-                    // First requires the transporter's municipality to exist and throws if it does
-                    // not. The customer lookup above uses FirstOrDefault and simply leaves the
-                    // city blank instead.
-                    var municipioTransportador = Login.ContextoTitanium.sistema_municipio.First(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
+                    // As in the customer lookup above, a transporter with no municipality leaves the
+                    // city blank.
+                    var municipioTransportador = Login.ContextoTitanium.sistema_municipio.FirstOrDefault(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
                     this.ProprietarioCaminhaoEndereco = romaneioDeCarga.geral_transportador.ende_transportador + " " + romaneioDeCarga.geral_transportador.ende_nume + romaneioDeCarga.geral_transportador.ende_bairro;
-                    this.ProprietarioCaminhaoEndereco += municipioTransportador.nome_municipio;
-                    this.ProprietarioCaminhaoEndereco += "/" + municipioTransportador.esta_municipio;
+                    this.ProprietarioCaminhaoEndereco += municipioTransportador?.nome_municipio;
+                    this.ProprietarioCaminhaoEndereco += "/" + municipioTransportador?.esta_municipio;
                 }
                 else
                 {
@@ -97,10 +96,10 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
                     // shown in the same field.
                     if (!string.IsNullOrEmpty(transportadora.nume_cnpj)) this.ProprietarioCaminhaoCpf = Titanium.Utilitarios.TrataString.FormataCnpj(transportadora.nume_cnpj, false);
                     else this.ProprietarioCaminhaoCpf = Titanium.Utilitarios.TrataString.FormataCpf(transportadora.nume_cpf, false);
-                    var municipioTransportador = Login.ContextoTitanium.sistema_municipio.First(p => p.codi_municipio == transportadora.codi_municipio);
+                    var municipioTransportador = Login.ContextoTitanium.sistema_municipio.FirstOrDefault(p => p.codi_municipio == transportadora.codi_municipio);
                     this.ProprietarioCaminhaoEndereco = transportadora.ende_transportadora + " " + transportadora.ende_nume + transportadora.ende_bairro;
-                    this.ProprietarioCaminhaoEndereco += municipioTransportador.nome_municipio;
-                    this.ProprietarioCaminhaoEndereco += "/" + municipioTransportador.esta_municipio;
+                    this.ProprietarioCaminhaoEndereco += municipioTransportador?.nome_municipio;
+                    this.ProprietarioCaminhaoEndereco += "/" + municipioTransportador?.esta_municipio;
                 }
                 this.MotoristaNome = romaneioDeCarga.geral_transportador.nome_transportador;
                 this.MotoristaCpf = Titanium.Utilitarios.TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf, false);
