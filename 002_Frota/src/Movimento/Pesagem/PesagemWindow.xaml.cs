@@ -275,7 +275,8 @@ namespace Frota.Movimento.Pesagem
             var mycell = DatagridPesquisa.Items[indexAnterior];
             DatagridPesquisa.SelectedItem = mycell;
             DatagridPesquisa.ScrollIntoView(mycell);
-            row.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+            // A row virtualized off-screen has no container yet, so the focus move is skipped.
+            row?.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
                 
             try
             {
