@@ -209,9 +209,9 @@ namespace Frota.Movimento.Pesagem
             {
                 if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_transportador))
                 {
-                    // First throws if the selected transporter is not in the context.
-                    geral_transportador transportador = Contexto.geral_transportador.First(p => (Int32?)p.codi_transportador == itemAtual.codi_transportador);
-                    this.placaCaminhaoTextBox.Text = TrataString.FormataPlacaVeiculo(transportador.plac_veiculo);
+                    // A transporter no longer in the table leaves the plate as it is.
+                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => (Int32?)p.codi_transportador == itemAtual.codi_transportador);
+                    if (transportador != null) this.placaCaminhaoTextBox.Text = TrataString.FormataPlacaVeiculo(transportador.plac_veiculo);
                 }
             }
         }
