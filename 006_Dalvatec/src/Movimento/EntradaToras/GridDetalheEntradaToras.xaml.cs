@@ -27,7 +27,7 @@ namespace Dalvatec.Movimento.EntradaToras
     {
         public static int OrdemCor;
 
-        private static System.Windows.Data.BindingListCollectionView View;
+        private System.Windows.Data.BindingListCollectionView View;
         public static DalvatecEntidades Contexto;
         public static bool UtilizaNumeracaoDeToras;
         public static decimal ConstanteParaCubicagemGeometrica;
@@ -74,7 +74,7 @@ namespace Dalvatec.Movimento.EntradaToras
 
         public GridDetalheEntradaToras(DalvatecEntidades contexto)
         {
-            GridDetalheEntradaToras.View = DetalheEntradaToras.View;
+            View = DetalheEntradaToras.View;
             GridDetalheEntradaToras.Contexto = contexto;
 
             this.DataContext = GridDetalheEntradaToras.Contexto.dalvatec_entrada_tora;
