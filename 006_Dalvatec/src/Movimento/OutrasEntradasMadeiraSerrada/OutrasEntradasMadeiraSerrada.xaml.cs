@@ -26,11 +26,11 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 	{
 		public static int OrdemCor;
 		/// <summary>
-		/// Static and shared by every instance; it is set in the constructor from
+		/// Per instance, so each grid keeps the view set in its own constructor from
 		/// DetalheOutrasEntradasMadeiraSerrada.View, so that view must be assigned before this
 		/// control is built.
 		/// </summary>
-		private static System.Windows.Data.BindingListCollectionView View;
+		private System.Windows.Data.BindingListCollectionView View;
 		public static DalvatecEntidades Contexto;
 		public Enum PermissaoTela
 		{
