@@ -20,11 +20,11 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
   {
     public static int OrdemCor;
     /// <summary>
-    /// Shared by every instance of this screen; it is assigned from
+    /// Per instance, so each grid keeps the view it is assigned from
     /// DetalheSaidasRefilamentoMadeiraSerrada.View in the constructor, so that view must be set
     /// before this control is built.
     /// </summary>
-    private static System.Windows.Data.BindingListCollectionView View; // esta é a ordenação primária (principal) do sistema !
+    private System.Windows.Data.BindingListCollectionView View; // esta é a ordenação primária (principal) do sistema !
     /// <summary>
     /// Static, so the last constructed screen replaces the context seen by every open instance.
     /// </summary>
