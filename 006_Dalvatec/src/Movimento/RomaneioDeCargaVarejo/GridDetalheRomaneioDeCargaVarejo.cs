@@ -29,10 +29,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
         public static int OrdemCor;
 
         /// <summary>
-        /// Shared with DetalheRomaneioDeCargaVarejo.View: that constructor must set View before
-        /// building this control, or _View would be null here.
+        /// Per instance, copied from DetalheRomaneioDeCargaVarejo.View: that constructor must set
+        /// View before building this control, or _View would be null here.
         /// </summary>
-        private static BindingListCollectionView _View;
+        private BindingListCollectionView _View;
 
         public static DalvatecEntidades Contexto;
 
