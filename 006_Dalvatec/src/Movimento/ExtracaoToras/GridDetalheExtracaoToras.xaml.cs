@@ -101,7 +101,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
 
             // Moving the current item makes View.CurrentItem the new record, which the save and
             // focus handlers read.
-            DetalheExtracaoToras.View.MoveCurrentTo(registro);
+            View.MoveCurrentTo(registro);
 
             // A new dalvatec_cadastro_tora is created for every new extraction. The handlers and save
             // code dereference it without a null check.
