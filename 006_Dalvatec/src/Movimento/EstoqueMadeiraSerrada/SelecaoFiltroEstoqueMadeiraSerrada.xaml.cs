@@ -1198,13 +1198,13 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                 }
                 catch (Exception e)
                 {
-                    // Errors are not rethrown; the method still returns "Sucesso", and the caller
-                    // has to look at ErroOcorrido.
+                    // Errors are not rethrown; the method returns the error's message, and the
+                    // caller has to look at ErroOcorrido.
                     ErroOcorrido = e;
                 }
             }
 
-            return "Sucesso";
+            return ErroOcorrido == null ? "Sucesso" : ErroOcorrido.Message;
         }
 
         #endregion
