@@ -680,6 +680,14 @@ namespace Dalvatec.Movimento.ExtracaoToras
                 this.TryFindParent<Principal>().StatusAtual = "";
                 ListaBaseTela.TextoPesquisaTextBox.Focus();
 
+                // A failure while reading stops here, so a partly read sheet is not offered for
+                // import.
+                if (args.Error != null)
+                {
+                    ExcecaoValrazo.mostrarMensagem("Não foi possível importar a Planilha " + localArquivo, null, args.Error, false);
+                    return;
+                }
+
                 // An import the user aborted, or a sheet with no usable lines, stops here before
                 // the review window opens.
                 if (!estruturaOk || listaToras.Count == 0)
