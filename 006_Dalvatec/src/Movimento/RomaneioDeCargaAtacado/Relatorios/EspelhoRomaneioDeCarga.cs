@@ -93,10 +93,10 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado.Relatorios
                     ProprietarioCaminhaoCpf = TrataString.FormataCnpj(romaneioDeCarga.geral_transportador.nume_cnpj_proprietario, false);
                 else
                     ProprietarioCaminhaoCpf = TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf_proprietario, false);
-                var municipio = contexto.sistema_municipio.First(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
+                var municipio = contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == romaneioDeCarga.geral_transportador.codi_municipio);
                 ProprietarioCaminhaoEndereco = romaneioDeCarga.geral_transportador.ende_transportador + " " + romaneioDeCarga.geral_transportador.ende_nume + romaneioDeCarga.geral_transportador.ende_bairro;
-                ProprietarioCaminhaoEndereco += municipio.nome_municipio;
-                ProprietarioCaminhaoEndereco += "/" + municipio.esta_municipio;
+                ProprietarioCaminhaoEndereco += municipio != null ? municipio.nome_municipio : "";
+                ProprietarioCaminhaoEndereco += municipio != null ? "/" + municipio.esta_municipio : "";
                 MotoristaNome = romaneioDeCarga.geral_transportador.nome_transportador;
                 MotoristaCpf = TrataString.FormataCpf(romaneioDeCarga.geral_transportador.nume_cpf, false);
                 PlacaCaminhao = romaneioDeCarga.geral_transportador.plac_veiculo;
