@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
                 var _listaParcelasDaVenda = (from p in Contexto.fiscal_venda_cartao
                                              where p.codi_bandeira_cartao == cartaoSelecionado.codi_bandeira_cartao &&
                                                    p.data_movimento >= dataInicioEfd && p.data_movimento <= dataFinalEfd &&
-                                             p.tipo_movimento == "A"
+                                             p.tipo_movimento == "A" && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                                              select p).ToList();
 
                 int indice = 1;
