@@ -57,7 +57,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // The recipient's state falls back to the emitter's state when there is no recipient.
             // A municipality code of -1 marks a foreign recipient and yields "EX", which later
             // selects idEstrangeiro, the 9999999 municipality and the exporta group.
-            string estado_empresa_destinatario = (destinatario != null ? (destinatario.codi_municipio != -1 ? destinatario.sistema_municipio.esta_municipio : "EX") : estado_empresa_emitente);
+            string estado_empresa_destinatario = (destinatario != null ? (destinatario.codi_municipio != -1 ? destinatario.sistema_municipio?.esta_municipio : "EX") : estado_empresa_emitente);
 
             // Recipient checks run only for normal invoices (finNFe 1) that have not yet been
             // transmitted. Complementary, adjustment and return invoices skip them.
