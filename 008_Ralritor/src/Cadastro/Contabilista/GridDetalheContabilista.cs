@@ -199,7 +199,7 @@ namespace Ralritor.Cadastro.Contabilista
                 // First throws InvalidOperationException when no sistema_empresa has this code.
                 uf = Contexto.sistema_empresa.First(p => (int?) p.codi_empresa == codiEmpresa);
 
-                if (ufComboBox != null) ufComboBox.SelectedValue = uf.sistema_municipio.esta_municipio;
+                if (ufComboBox != null) ufComboBox.SelectedValue = uf.sistema_municipio?.esta_municipio;
             }
         }
 
