@@ -28,7 +28,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // not added to the invoice here.
             ItemAtual = this.NotaFiscal.fiscal_nfe_guia_transito.Any() ? this.NotaFiscal.fiscal_nfe_guia_transito.First() : new fiscal_nfe_guia_transito();
             // Defaults the UF to the registered company's state when the guide has no UF yet.
-            if (ItemAtual.esta_uf_guia == null) ItemAtual.esta_uf_guia = EmpresaRegistrada.sistema_municipio.esta_municipio;
+            if (ItemAtual.esta_uf_guia == null) ItemAtual.esta_uf_guia = EmpresaRegistrada.sistema_municipio?.esta_municipio;
             DataContext = ItemAtual;
             // Substring test, so any situ_nfe that is a piece of this string matches, including an
             // empty one; such invoices get a read-only dialog with no confirm.
