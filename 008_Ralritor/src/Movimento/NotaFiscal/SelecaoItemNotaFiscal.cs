@@ -1202,7 +1202,7 @@ namespace Ralritor.Movimento.NotaFiscal
             ItemAtual.perc_mistura_biodiesel = Produto.perc_mistura_biodiesel;
             ItemAtual.indi_importacao_combustivel = Produto.indi_importacao_combustivel;
             ItemAtual.abre_uf_produtor_importador = Produto.abre_uf_produtor_importador;
-            if (!string.IsNullOrEmpty(ItemAtual.nume_codigo_anp)) ItemAtual.abre_uf_consumo = Login.EmpresaRegistrada.sistema_municipio.esta_municipio;
+            if (!string.IsNullOrEmpty(ItemAtual.nume_codigo_anp)) ItemAtual.abre_uf_consumo = Login.EmpresaRegistrada.sistema_municipio?.esta_municipio;
             var ncmObjeto = Contexto.fiscal_ncm.FirstOrDefault(p => p.nume_codigo_ncm == ItemAtual.nume_ncm);
             if (ncmObjeto != null)
             {
