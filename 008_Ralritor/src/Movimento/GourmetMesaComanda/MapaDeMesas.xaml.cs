@@ -90,6 +90,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // rebuilds the map and later ticks do nothing.
             Temporizador.Elapsed += delegate { if (Temporizador.Interval == 5000) Dispatcher.Invoke(DispatcherPriority.Normal, new Action(CriarMesasControles)); };
             Temporizador.Start();
+            Closed += delegate { timer.Stop(); Temporizador.Close(); };
 
             AjustarTela();
 
