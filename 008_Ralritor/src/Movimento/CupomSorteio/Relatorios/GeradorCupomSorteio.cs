@@ -316,7 +316,7 @@ namespace Ralritor.Movimento.CupomSorteio.Relatorios
             // With a district, the address breaks onto a second line before the city. Without one,
             // the city follows on the same line after " - ".
             endccomp += (emp.ende_bairro != "" ? ", " + emp.ende_bairro + "\n" : " - ");
-            endccomp += (emp.sistema_municipio.nome_municipio.ToUpper() + "/" + emp.sistema_municipio.esta_municipio);
+            endccomp += (emp.sistema_municipio?.nome_municipio.ToUpper() + "/" + emp.sistema_municipio?.esta_municipio);
             // The CEP is split at fixed offsets 0-2, 2-5 and 5-8, so it must hold at least 8
             // characters, with no separators. A shorter non-blank CEP makes Substring throw and
             // stops the header.
