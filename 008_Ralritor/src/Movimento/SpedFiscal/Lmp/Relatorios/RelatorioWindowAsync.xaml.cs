@@ -269,7 +269,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
             relatorio.DefineParametro("numeroPaginaFinal", numeroPaginaFinal);
             relatorio.DefineParametro("nomeEmpresa", Login.EmpresaRegistrada.nome_razao_social);
             relatorio.DefineParametro("enderecoBairroEmpresa", Login.EmpresaRegistrada.ende_logradouro + ", " + Login.EmpresaRegistrada.ende_numero + " - " + Login.EmpresaRegistrada.ende_bairro);
-            relatorio.DefineParametro("cidadeUFEmpresa", Login.EmpresaRegistrada.sistema_municipio.nome_municipio + " / " + Login.EmpresaRegistrada.sistema_municipio.esta_municipio);
+            relatorio.DefineParametro("cidadeUFEmpresa", Login.EmpresaRegistrada.sistema_municipio?.nome_municipio + " / " + Login.EmpresaRegistrada.sistema_municipio?.esta_municipio);
             relatorio.DefineParametro("cnpjEmpresa", TrataString.FormataCnpj(Login.EmpresaRegistrada.nume_cnpj, false));
             relatorio.DefineParametro("registroJuntaComercial", Login.EmpresaRegistrada.nume_junta_comercial);
             relatorio.DefineParametro("iEEmpresa", TrataString.FormataIeMt(Login.EmpresaRegistrada.nume_inscricao_estadual, false));
