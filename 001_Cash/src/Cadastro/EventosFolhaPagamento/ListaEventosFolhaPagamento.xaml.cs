@@ -113,7 +113,7 @@ namespace Cash.Cadastro.EventosFolhaPagamento
             string pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             var item = obj as cash_evento_folha_pagamento;
             // The search key joins the number and the name, for example "71_HORAS EXTRAS", so one
-            // text can match either. The comparison is case-sensitive.
+            // text can match either. The key is upper-cased as the search box is.
             string campoPesquisa = item.nume_evento + "_" + TrataString.RemoveAcentos(item.nome_evento);
 
             return campoPesquisa.ToUpper().Contains(pesquisa);

@@ -267,8 +267,8 @@ namespace Cash.FolhaPagamento.Adiantamento
             // An empty search matches every row.
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
 
-            // Accents are removed from both sides, so the search ignores them. Matching stays
-            // case-sensitive.
+            // Accents are removed from both sides, so the search ignores them. The compared text is
+            // upper-cased as the search box is.
             string textoPesquisaSimplificado = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
             string padraoSimplificadoComparacao = TrataString.RemoveAcentos(((cash_folha_adiantamento)o).geral_funcionario.nome_funcionario);

@@ -716,8 +716,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
             string textoPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
             string CampoPesquisa = TrataString.RemoveAcentos(((cash_folha_pagamento) o).geral_funcionario.nome_funcionario);
             // The employee name, document date and posting date are joined with "_", so the search
-            // text can match any of them. Accents are removed on both sides, but the match is
-            // still case-sensitive.
+            // text can match any of them. Accents are removed on both sides, and the joined text
+            // is upper-cased as the search box is.
             CampoPesquisa = CampoPesquisa + "_" + ((cash_folha_pagamento) o).data_documento.Value.ToShortDateString();
             CampoPesquisa = CampoPesquisa + "_" + ((cash_folha_pagamento) o).data_lancamento.Value.ToShortDateString();
 

@@ -529,8 +529,8 @@ namespace Cash.Movimento.CaixaDiario {
 
         public bool AplicaPesquisa(object o) {
             // An empty search matches every row. Otherwise the text with accents removed is
-            // matched against the history, number, date and amount joined by "_", and the match is
-            // case-sensitive.
+            // matched against the history, number, date and amount joined by "_" and upper-cased as the
+            // search box is.
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
             string textoSemAcento = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
             cash_caixa_diario item = o as cash_caixa_diario;

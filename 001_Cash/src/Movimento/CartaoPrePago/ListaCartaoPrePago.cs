@@ -295,7 +295,7 @@ namespace Cash.Movimento.CartaoPrePago {
 
          var item = o as cash_cartao_prepago;
          // The search text is matched against the history, code, short date and value joined by
-         // "_". The match is case-sensitive, and accents are removed from both sides.
+         // "_". The joined text is upper-cased, and accents are removed from both sides.
          string criteriosPesquisa = item.hist_movimento;
          criteriosPesquisa += "_" + item.codi_cartao_prepago;
          if (item.data_movimento != null) criteriosPesquisa += "_" + item.data_movimento.Value.ToShortDateString();

@@ -56,8 +56,8 @@ namespace Ralritor.Movimento.NotaFiscal
                 return true;
 
             // Accents are removed from both the search text and the built string, so a search
-            // without accents still matches accented names. Case is not normalized, so the
-            // comparison stays case-sensitive.
+            // without accents still matches accented names. The built string is upper-cased
+            // as the search box is.
             var textoFiltro = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
             // This assumes every item is a fiscal_nfe. Any other type gives null, and the next
             // line throws.

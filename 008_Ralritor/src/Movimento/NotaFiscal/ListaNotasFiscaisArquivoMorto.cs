@@ -302,8 +302,8 @@ namespace Ralritor.Movimento.NotaFiscal
       string str1 = TrataString.RemoveAcentos(this.ListaBaseTela.TextoPesquisa, (string) null);
       fiscal_nfe_arquivo fiscalNfeArquivo = o as fiscal_nfe_arquivo;
       // Number, sender, recipient, value and access key are joined into one string. The search
-      // text and this string have accents removed and are then matched as a case-sensitive
-      // substring.
+      // text and this string have accents removed and this string is upper-cased before the
+      // substring match.
       string input = fiscalNfeArquivo.ide_nNF.ToString();
       if (fiscalNfeArquivo.ide_emit_xNome != null)
         input += fiscalNfeArquivo.ide_emit_xNome;

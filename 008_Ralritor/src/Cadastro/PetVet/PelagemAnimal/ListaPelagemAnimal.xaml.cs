@@ -89,7 +89,7 @@ namespace Ralritor.Cadastro.PetVet.PelagemAnimal
 
         /// <summary>
         /// An empty search accepts every row. Otherwise the trimmed text must occur in the name as
-        /// a case-sensitive ordinal match, so "Pre" matches "Preta" but not "preta".
+        /// the upper-cased name, so "PRE" matches "Preta" and "preta".
         /// </summary>
         public bool AplicaPesquisa(object o)
         {

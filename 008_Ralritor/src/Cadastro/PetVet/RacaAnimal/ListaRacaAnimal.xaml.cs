@@ -83,7 +83,7 @@ namespace Ralritor.Cadastro.PetVet.RacaAnimal
 
         /// <summary>
         /// An empty search accepts all rows. Otherwise the trimmed text must occur in the breed
-        /// name as a case-sensitive match.
+        /// name, upper-cased.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {

@@ -84,7 +84,7 @@ namespace Ralritor.Cadastro.VeiculosClientes.FabricanteVeiculo
         }
 
         /// <summary>
-        /// Empty search text matches every row. The match is case-sensitive, and a null name would
+        /// Empty search text matches every row. The name is upper-cased before the match, and a null name would
         /// throw.
         /// </summary>
         public bool AplicaPesquisa(object o)

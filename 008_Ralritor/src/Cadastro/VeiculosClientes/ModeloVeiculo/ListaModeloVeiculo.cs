@@ -74,7 +74,7 @@ namespace Ralritor.Cadastro.VeiculosClientes.ModeloVeiculo
         }
 
         /// <summary>
-        /// Empty search accepts all rows; matching is case-sensitive on the trimmed text, and a
+        /// Empty search accepts all rows; the trimmed text is matched against the upper-cased name, and a
         /// null model name would throw.
         /// </summary>
         public bool AplicaPesquisa(object o)

@@ -194,8 +194,8 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 				return true;
 			}
 
-			// Both sides have accents removed; the match is still case-sensitive because Contains
-			// is ordinal.
+			// Both sides have accents removed, and the entry text is upper-cased as the search box
+			// is.
 			var textoFiltro = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 			var textoVerifica = (o as ItemEstoqueProduto).descricaoLancamento;
 			//Se for esse o filtro da funcionalidade, além de buscar por descrição do lançamento buscar também por data de lançamento

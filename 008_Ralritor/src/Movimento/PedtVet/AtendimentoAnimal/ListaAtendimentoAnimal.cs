@@ -178,8 +178,8 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
         }
         public Func<object, bool> Filtro { get; set; }
         /// <summary>
-        /// Row match for the search text. Both sides have accents removed; the match is a
-        /// case-sensitive substring test.
+        /// Row match for the search text. Both sides have accents removed; the row text is
+        /// upper-cased before the substring test.
         /// </summary>
         public bool AplicaPesquisa(object o)
         {

@@ -148,7 +148,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa)) return true;
 
             // Accents are stripped from both the search text and the matched fields, and
-            // Contains is case-sensitive.
+            // the fields are upper-cased as the search box is.
             var texto = ListaBaseTela.TextoPesquisa.RemoveAcentos();
             //lista filtrada
             var itemLmc = o as fiscal_lmc;
