@@ -37,7 +37,7 @@ namespace Dalvatec.Movimento.ConfirmacaoTorasPatio
                 IEnumerable<object> Resto = Contexto.dalvatec_confirmacao_tora_patio.OrderByDescending(p => p.data_confirmacao_tora_patio).ThenByDescending(p => p.codi_confirmacao_tora_patio);
                 // Without a filter the query is materialized with ToList; with one, Where runs the
                 // delegate in memory over the whole table.
-                return Filtro == null ? (IEnumerable<object>)Resto.ToList() : ((IEnumerable<object>)Resto.Where(Filtro));
+                return Filtro == null ? Resto.ToList() : Resto.Where(Filtro);
             }
         }
         public Func<object, bool> Filtro { get; set; }

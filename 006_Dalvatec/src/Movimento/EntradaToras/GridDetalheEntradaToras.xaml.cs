@@ -215,7 +215,7 @@ namespace Dalvatec.Movimento.EntradaToras
                                                                    {
                                                                        itemToraEntrada.dalvatec_cadastro_tora.codi_patio_estoque_tora = itemAtual.codi_patio_estoque_tora;
                                                                        itemToraEntrada.dalvatec_cadastro_tora.codi_entrada_tora = itemAtual.codi_entrada_tora;
-                                                                       itemAtual.metr_cubico_geometrico_amb += (decimal) itemToraEntrada.dalvatec_cadastro_tora.metr_cubico_geometrico_amb;
+                                                                       itemAtual.metr_cubico_geometrico_amb += itemToraEntrada.dalvatec_cadastro_tora.metr_cubico_geometrico_amb;
                                                                        // Logs still at status "N" become "P" once they are
                                                                        // saved on a receipt.
                                                                        if (itemToraEntrada.dalvatec_cadastro_tora.stat_tora == "N") itemToraEntrada.dalvatec_cadastro_tora.stat_tora = "P";

@@ -34,7 +34,7 @@ namespace Dalvatec.Movimento.EstoqueToras
 
     public System.Enum PermissaoTela
     {
-      get { return (System.Enum)Permissoes.Dalvatec_Movimento_EstoqueTorasTL; }
+      get { return Permissoes.Dalvatec_Movimento_EstoqueTorasTL; }
     }
 
     public Titanium.Controles.ListaBase ListaBaseTela
@@ -60,7 +60,7 @@ namespace Dalvatec.Movimento.EstoqueToras
 
         // With a filter the result stays lazy and re-runs the in-memory Where on every
         // enumeration; without one it is materialised once.
-        return Filtro == null ? baseLista.ToList() : (IEnumerable<object>)baseLista.Where(Filtro);
+        return Filtro == null ? baseLista.ToList() : baseLista.Where(Filtro);
       }
     }
 

@@ -552,7 +552,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
                     // estruturaOk, and any other answer only skips this line.
                     if (campo.Count() < 11)
                     {
-                        if ((BotaoSelecao)Dispatcher.Invoke(new Func<BotaoSelecao>(() => MensagemAlerta.Pergunta("Erro na estrutura da linha nº " + contador + "\n" + TrataString.Trunca(linha, 40) + ".\nDeseja continuar ?"))) ==
+                        if (Dispatcher.Invoke(new Func<BotaoSelecao>(() => MensagemAlerta.Pergunta("Erro na estrutura da linha nº " + contador + "\n" + TrataString.Trunca(linha, 40) + ".\nDeseja continuar ?"))) ==
                             BotaoSelecao.Nao)
                         {
                             estruturaOk = false;

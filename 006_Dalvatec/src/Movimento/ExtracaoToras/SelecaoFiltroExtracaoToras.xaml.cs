@@ -242,7 +242,7 @@ namespace Dalvatec.Movimento.ExtracaoToras
         {
             // Restores full opacity on the owner when the window really closes.
             if (Owner != null)
-                Owner.Opacity = (double)1;
+                Owner.Opacity = 1;
         }
 
         private void confirmarButton_Click(object sender, RoutedEventArgs e)

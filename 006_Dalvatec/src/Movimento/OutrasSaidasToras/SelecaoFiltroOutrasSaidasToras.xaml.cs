@@ -145,7 +145,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras {
 
             // One Any query per yard; only yards with at least one movement are listed.
             foreach (var item in lstPatiosAux)
-                if (entidade.dalvatec_outra_saida_tora.Any(p => (int?)p.codi_patio_estoque_tora == (int?)item.chaveNumerica))
+                if (entidade.dalvatec_outra_saida_tora.Any(p => p.codi_patio_estoque_tora == item.chaveNumerica))
                     lstPatios.Add(item);
 
             // Key 0 matches the Filtro rule where 0 selects every yard.

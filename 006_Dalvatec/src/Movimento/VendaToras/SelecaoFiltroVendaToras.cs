@@ -84,7 +84,7 @@ namespace Dalvatec.Movimento.VendaToras
                 return p =>
                          (p as dalvatec_venda_tora).data_venda_tora >= DataInicial &&
                          (p as dalvatec_venda_tora).data_venda_tora <= DataFinal &&
-                         (CodigoMatoExtracao == 0 || (int?)(p as dalvatec_venda_tora).codi_mato_extracao == CodigoMatoExtracao);
+                         (CodigoMatoExtracao == 0 || (p as dalvatec_venda_tora).codi_mato_extracao == CodigoMatoExtracao);
             }
         }
         public bool SelecionadoComSucesso                { get; private set; }

@@ -353,7 +353,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras.Relatorios
 
                         // Each row stands for exactly one log, so report totals can add up this
                         // quantity.
-                        item.quantidadeToras = (int)1;
+                        item.quantidadeToras = 1;
 
                         listaNaoAgrupadaToras.Add(item);
                     }
@@ -442,7 +442,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras.Relatorios
             {
                 //busca estoque de patio
 
-                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_patio_estoque_tora == (short)item.chaveNumerica);
+                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_patio_estoque_tora == item.chaveNumerica);
 
                 if (x)
                     patioComSaldo.Add(item);
@@ -462,7 +462,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras.Relatorios
 
             foreach (var item in listaMato)
             {
-                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_mato_extracao == (short)item.chaveNumerica);
+                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_mato_extracao == item.chaveNumerica);
 
                 if (x)
                     matoComSaldo.Add(item);
@@ -482,7 +482,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras.Relatorios
 
             foreach (var item in listaEspecies)
             {
-                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_especie_madeira == (short)item.chaveNumerica);
+                var x = context.dalvatec_cadastro_tora.Any(p => p.codi_especie_madeira == item.chaveNumerica);
 
                 if (x)
                     especieComSaldo.Add(item);

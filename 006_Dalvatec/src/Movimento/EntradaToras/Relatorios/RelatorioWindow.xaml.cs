@@ -88,9 +88,9 @@ namespace Dalvatec.Movimento.EntradaToras.Relatorios
     {
       var itemRelatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-      // This is null when the selected entry is not a Crystal ReportClass, or when nothing is
-      // selected.
-      var classeRelatorio = itemRelatorio == null ? null : itemRelatorio.ClasseRelatorio as CrystalDecisions.CrystalReports.Engine.ReportClass;
+      // This is null when nothing is selected, when the selected entry is not a RelatorioBase, or
+      // when it has no report class.
+      var classeRelatorio = itemRelatorio == null ? null : itemRelatorio.ClasseRelatorio;
 
       if (classeRelatorio == null)
       {

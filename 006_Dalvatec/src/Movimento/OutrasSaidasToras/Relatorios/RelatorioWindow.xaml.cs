@@ -170,7 +170,7 @@ namespace Dalvatec.Movimento.OutrasSaidasToras.Relatorios
                         p => p.data_outra_saida_tora >= dataInicialSelecionada &&
                              p.data_outra_saida_tora <= dataFinalSelecionada &&
                              (patioEstoqueSelecionado == 0 ||
-                              (int) patioEstoqueSelecionado == p.codi_patio_estoque_tora) 
+                              patioEstoqueSelecionado == p.codi_patio_estoque_tora) 
                         ).ToList();
 
                     foreach (var outraSaidaTora in outrasSaidasTora)

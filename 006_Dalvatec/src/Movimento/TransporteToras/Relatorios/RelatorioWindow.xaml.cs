@@ -278,7 +278,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
                 var item = veiculoMaquinaItem2;
                 // One existence query per candidate item, so the number of round trips grows with
                 // the number of registered vehicles, sites and yards.
-                if (os.Any(p => p.codi_veiculo_maquina == (int)item.chaveNumerica))
+                if (os.Any(p => p.codi_veiculo_maquina == item.chaveNumerica))
                     itensVeiculoMaquina.Add(item);
             }
             itensVeiculoMaquina.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -289,7 +289,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
             foreach (var it in matoExtitensMatoExtracaoracaoItem.ListaItens)
             {
                 var item = it;
-                if (os.Any(p => p.codi_mato_extracao == (int)item.chaveNumerica))
+                if (os.Any(p => p.codi_mato_extracao == item.chaveNumerica))
                     itensMatoExtracao.Add(item);
             }
             itensMatoExtracao.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -301,7 +301,7 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
             foreach (var it in patioEstoqueItem.ListaItens)
             {
                 var item = it;
-                if (os.Any(p => p.codi_patio_estoque_tora == (int)item.chaveNumerica))
+                if (os.Any(p => p.codi_patio_estoque_tora == item.chaveNumerica))
                     itensPatiosEstoque.Add(item);
             }
             itensPatiosEstoque.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
