@@ -321,7 +321,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                     comp_peca_metro = itemEstoqueMadeiraSerrada.comprimentoPeca,
                                     espe_peca_cm = itemEstoqueMadeiraSerrada.espessuraPeca,
                                     larg_peca_cm = itemEstoqueMadeiraSerrada.larguraPeca,
-                                    metr_cubico_total_peca = Math.Abs((decimal)itemEstoqueMadeiraSerrada.metroCubicoFinal),
+                                    metr_cubico_total_peca = Math.Abs(itemEstoqueMadeiraSerrada.metroCubicoFinal),
                                     qtde_pecas = Math.Abs(itemEstoqueMadeiraSerrada.quantidadePecaFinal)
                                 };
                                 operacao.dalvatec_outra_entrada_madeira_serrada_item.Add(itemOperacao);

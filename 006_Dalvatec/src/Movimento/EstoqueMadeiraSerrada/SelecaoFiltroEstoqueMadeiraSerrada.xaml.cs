@@ -520,7 +520,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) outrasEntradasMadeiraSerrada.Count;
+                    conjArrLancamentos = outrasEntradasMadeiraSerrada.Count;
                     foreach (var outraEntrada in outrasEntradasMadeiraSerrada)
                     {
                         if (OperacaoAsyncCancelada)
@@ -620,7 +620,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) producoesRefilamentoMadeiraSerrada.Count;
+                    conjArrLancamentos = producoesRefilamentoMadeiraSerrada.Count;
                     foreach (var producaoRefilamento in producoesRefilamentoMadeiraSerrada)
                     {
                         if (OperacaoAsyncCancelada)
@@ -732,7 +732,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) romaneiosAtacado.Count;
+                    conjArrLancamentos = romaneiosAtacado.Count;
                     foreach (var romaneioCargaAtacado in romaneiosAtacado)
                     {
                         if (OperacaoAsyncCancelada)
@@ -848,7 +848,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) romaneiosVarejo.Count;
+                    conjArrLancamentos = romaneiosVarejo.Count;
                     foreach (var romaneioCargaVarejo in romaneiosVarejo)
                     {
                         if (OperacaoAsyncCancelada)
@@ -959,7 +959,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) saidasRefilamentoMadeiraSerrada.Count;
+                    conjArrLancamentos = saidasRefilamentoMadeiraSerrada.Count;
                     foreach (var saidaRefilamentoMadeiraSerrada in saidasRefilamentoMadeiraSerrada)
                     {
                         if (OperacaoAsyncCancelada)
@@ -1070,7 +1070,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada
                                   madeiraSerradaSelecionada == p.codi_madeira_serrada)).ToList();
 
                     contador1 = 1;
-                    conjArrLancamentos = (decimal) outrasSaidasMadeiraSerrada.Count;
+                    conjArrLancamentos = outrasSaidasMadeiraSerrada.Count;
                     foreach (var outraSaidaMadeiraSerrada in outrasSaidasMadeiraSerrada)
                     {
                         if (OperacaoAsyncCancelada)

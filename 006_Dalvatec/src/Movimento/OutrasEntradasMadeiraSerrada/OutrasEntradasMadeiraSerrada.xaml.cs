@@ -34,7 +34,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
 		public static DalvatecEntidades Contexto;
 		public Enum PermissaoTela
 		{
-			get { return (Enum) Permissoes.Dalvatec_Movimento_Outras_Entradas_Madeira_SerradaTL; }
+			get { return Permissoes.Dalvatec_Movimento_Outras_Entradas_Madeira_SerradaTL; }
 		}
 
 		public List<string> ErrosValidacao { get; set; }

@@ -161,7 +161,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
             foreach (var item in patios)
             {
                 // Only yards with at least one entry are listed, at one query per yard.
-                if (entrada_outra.Any(p => p.codi_patio_estoque_madeira_serrada == (Int16)item.chaveNumerica)) 
+                if (entrada_outra.Any(p => p.codi_patio_estoque_madeira_serrada == item.chaveNumerica)) 
                     patiosLista.Add(item);
             }
             patiosLista.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));

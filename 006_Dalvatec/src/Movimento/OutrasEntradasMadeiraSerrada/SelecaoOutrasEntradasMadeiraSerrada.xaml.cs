@@ -130,7 +130,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
                 qtdePecasTextBox.Focus();
                 return;
             }
-            if (comprimentoPecaTextBox.IsEnabled && (comprimentoConfirmado > (decimal)18 || comprimentoConfirmado < (decimal)0.15))
+            if (comprimentoPecaTextBox.IsEnabled && (comprimentoConfirmado > 18 || comprimentoConfirmado < (decimal)0.15))
             {
                 MensagemAlerta.Exibe("Comprimento da Peça fora do padrão (15 cm até 18 m).", CorFundo.Vermelho);
                 comprimentoPecaTextBox.Focus();
@@ -319,7 +319,7 @@ namespace Dalvatec.Movimento.OutrasEntradasMadeiraSerrada
                 larguraPecaTextBox.Text = "0";
                 larguraPecaTextBox.Focus();
             }
-            else if (campoAtual == "Comprimento" && (comprimentoDaPecaTextBox > (decimal)18 || comprimentoDaPecaTextBox < (decimal)0.15))
+            else if (campoAtual == "Comprimento" && (comprimentoDaPecaTextBox > 18 || comprimentoDaPecaTextBox < (decimal)0.15))
             {
                 MensagemAlerta.Exibe("Comprimento da Peça fora do padrão (15 cm até 18 m).", CorFundo.Vermelho);
                 comprimentoPecaTextBox.Text = "0";

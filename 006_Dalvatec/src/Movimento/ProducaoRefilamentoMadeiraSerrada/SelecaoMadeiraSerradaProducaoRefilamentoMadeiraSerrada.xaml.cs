@@ -326,7 +326,7 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
                     break;
 
                 case "Comprimento":
-                    if (comprimento > (decimal)18 || comprimento < (decimal)0.15)
+                    if (comprimento > 18 || comprimento < (decimal)0.15)
                     {
                         MensagemAlerta.Exibe("Comprimento da Peça fora do padrão (15 cm até 18 m).", CorFundo.Vermelho);
                         comprimentoPecaTextBox.Text = "0";

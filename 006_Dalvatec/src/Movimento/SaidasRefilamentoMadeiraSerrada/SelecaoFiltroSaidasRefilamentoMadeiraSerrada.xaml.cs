@@ -73,7 +73,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 			{
 				return p
 					=>
-					(CodigoPatioEstoque == 0 || (int?)(p as dalvatec_saida_madeira_serrada_refilamento).codi_patio_estoque_madeira_serrada == CodigoPatioEstoque)
+					(CodigoPatioEstoque == 0 || (p as dalvatec_saida_madeira_serrada_refilamento).codi_patio_estoque_madeira_serrada == CodigoPatioEstoque)
 					&& (p as dalvatec_saida_madeira_serrada_refilamento).data_saida_refilamento >= DataInicial
 					&& (p as dalvatec_saida_madeira_serrada_refilamento).data_saida_refilamento <= DataFinal
 					;
@@ -195,7 +195,7 @@ namespace Dalvatec.Movimento.SaidasRefilamentoMadeiraSerrada
 				patiosEstoque = new List<ItemCaixaCombinacao>();
 
 			foreach (var item in itensPatioEstoque)
-				if (movimentoDb.Any(p => (int?)p.codi_patio_estoque_madeira_serrada == (int)item.chaveNumerica))
+				if (movimentoDb.Any(p => p.codi_patio_estoque_madeira_serrada == item.chaveNumerica))
 					patiosEstoque.Add(item);
 			// The key 0 ties this entry to the "all yards" check in Filtro.
 			patiosEstoque.Insert(0, new Titanium.Controles.ItemCaixaCombinacao(null, 0, "TODOS"));

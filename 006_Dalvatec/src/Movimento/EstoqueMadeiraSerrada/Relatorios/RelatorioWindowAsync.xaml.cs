@@ -278,7 +278,7 @@ namespace Dalvatec.Movimento.EstoqueMadeiraSerrada.Relatorios
                         }
                         else
                         {                          
-                            ((CrystalDecisions.CrystalReports.Engine.ReportDocument)classeRelatorio).SetDataSource(SelecaoFiltroEstoqueMadeiraSerrada.ListaTemporaria.OrderBy(p => p.nomeEspecieMadeira).ThenBy(p => p.nomeMadeiraSerrada).ThenBy(p => p.nomeComprimento).ThenBy(p => p.nomeLargura).ThenBy(p => p.nomeEspessura));
+                            classeRelatorio.SetDataSource(SelecaoFiltroEstoqueMadeiraSerrada.ListaTemporaria.OrderBy(p => p.nomeEspecieMadeira).ThenBy(p => p.nomeMadeiraSerrada).ThenBy(p => p.nomeComprimento).ThenBy(p => p.nomeLargura).ThenBy(p => p.nomeEspessura));
 
                             Relatorio.Parametros.Clear();                           
                             // When both dates are equal only one date is shown. For example,
