@@ -179,7 +179,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 {
                     // Only yards with at least one manifest are listed. This runs one query per
                     // yard.
-                    if (db.dalvatec_romaneio_carga_atacado.Any(p => p.codi_patio_estoque_madeira_serrada == (int?) item.chaveNumerica))
+                    if (db.dalvatec_romaneio_carga_atacado.Any(p => p.codi_patio_estoque_madeira_serrada == item.chaveNumerica))
                         novaLista.Add(item);
                 }
 
@@ -195,7 +195,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaAtacado
                 foreach (var item in listaClientes)
                 {
                     // Only customers with at least one manifest in turnoComboBox.
-                    if (db.dalvatec_romaneio_carga_atacado.Any(p => p.dalvatec_pedido_venda_atacado.codi_relacionamento == (int?) item.chaveNumerica))
+                    if (db.dalvatec_romaneio_carga_atacado.Any(p => p.dalvatec_pedido_venda_atacado.codi_relacionamento == item.chaveNumerica))
                         novaListaClientes.Add(item);
                 }
 

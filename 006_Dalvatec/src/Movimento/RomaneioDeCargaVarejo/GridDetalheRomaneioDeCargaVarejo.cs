@@ -184,7 +184,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
             {
                 e.Handled = true;
 
-                var celulaAtual = (DataGridCell) ListaEditavel.CelulaSelecionada(gridListaItensRomaneioDeCargaVarejo);
+                var celulaAtual = ListaEditavel.CelulaSelecionada(gridListaItensRomaneioDeCargaVarejo);
 
                 if ((celulaAtual != null) && celulaAtual.IsEditing) gridListaItensRomaneioDeCargaVarejo.CancelEdit();
                 else dataRomaneioDeCargaVarejoTextBox.Focus();

@@ -148,7 +148,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 			var patios = new Dalvatec.Utilitarios.PatioEstoqueMadeiraSerradaItem().ListaItens;
 			var itensPatios = new List<ItemCaixaCombinacao>();
 			foreach (var item in patios)
-				if (serrarias.Any(p => p.codi_patio_estoque_madeira_serrada == (Int32) item.chaveNumerica)) itensPatios.Add(item);
+				if (serrarias.Any(p => p.codi_patio_estoque_madeira_serrada == item.chaveNumerica)) itensPatios.Add(item);
 			itensPatios.Insert(0, new ItemCaixaCombinacao(null, 0,"TODOS"));
 			serrariaComboBox.ItemsSource = itensPatios;
 			serrariaComboBox.SelectedIndex = 0;
@@ -156,7 +156,7 @@ namespace Dalvatec.Movimento.RomaneioDeCargaVarejo
 			var clientes = new RelacionamentosItem(p => p.tipo_relacionamento.Contains("C"), "").ListaItens;
 			var itensClientes = new List<ItemCaixaCombinacao>();
 			foreach (var item in clientes)
-				if (serrarias.Any(p => p.ralritor_venda.codi_relacionamento_cliente == (Int32)item.chaveNumerica)) itensClientes.Add(item);
+				if (serrarias.Any(p => p.ralritor_venda.codi_relacionamento_cliente == item.chaveNumerica)) itensClientes.Add(item);
 			itensClientes.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
 			turnoComboBox.ItemsSource = itensClientes;
 			turnoComboBox.SelectedIndex = 0;

@@ -141,7 +141,7 @@ namespace Dalvatec.Movimento.RomaneioDeCarga.Relatorios
                     larguraPeca = item.larg_peca_cm.Value,
                     espessuraPeca = item.espe_peca_cm.Value,
                     quantidadePeca = item.qtde_pecas_carga.Value,
-                    totalLinearPeca = ((decimal?)item.qtde_pecas_carga * item.comp_peca_metro).Value,
+                    totalLinearPeca = (item.qtde_pecas_carga * item.comp_peca_metro).Value,
                     totalCubicoPeca = item.metr_cubico_total_peca.Value
                 };
                 
