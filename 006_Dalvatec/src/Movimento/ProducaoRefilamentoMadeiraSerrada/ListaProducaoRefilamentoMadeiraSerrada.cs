@@ -155,14 +155,14 @@ namespace Dalvatec.Movimento.ProducaoRefilamentoMadeiraSerrada
                 // Each entry gets one header line in the tooltip text. Item lines whose text is
                 // already present are skipped, so two items with identical species, type,
                 // dimensions and quantities appear only once.
-                foreach (dalvatec_producao_madeira_serrada_refilamento_item item2 in item.dalvatec_producao_madeira_serrada_refilamento_item)
+                foreach (dalvatec_producao_madeira_serrada_refilamento_item itemProducao in item.dalvatec_producao_madeira_serrada_refilamento_item)
                 {
                     // The header reads data_producao_refilamento.Value, so an entry without a date
                     // throws here.
                     string producaoRefilamento = "Produção de Refilamento Madeira Serrada nº " + item.codi_producao_madeira_serrada_refilamento.ToString() + " de " + item.data_producao_refilamento.Value.ToShortDateString();
-                    string medida = "\n         " + item2.dalvatec_especie_madeira.nome_especie_madeira + " - " + item2.dalvatec_madeira_serrada.nome_madeira_serrada;
-                    medida += " - " + item2.comp_peca_secundaria.ToString("N2")+ "m x " + item2.larg_peca_secundaria.ToString() + "mm x " + item2.espe_peca_secundaria.ToString() + "mm";
-                    medida += "    Qtde: "+ item2.qtde_pecas.ToString() + " peças   Expedidas: " + item2.qtde_pecas_expedida.ToString() + " peças";
+                    string medida = "\n         " + itemProducao.dalvatec_especie_madeira.nome_especie_madeira + " - " + itemProducao.dalvatec_madeira_serrada.nome_madeira_serrada;
+                    medida += " - " + itemProducao.comp_peca_secundaria.ToString("N2")+ "m x " + itemProducao.larg_peca_secundaria.ToString() + "mm x " + itemProducao.espe_peca_secundaria.ToString() + "mm";
+                    medida += "    Qtde: "+ itemProducao.qtde_pecas.ToString() + " peças   Expedidas: " + itemProducao.qtde_pecas_expedida.ToString() + " peças";
 
                     if (registrosTotalTooltip.Contains(producaoRefilamento))
                     {
