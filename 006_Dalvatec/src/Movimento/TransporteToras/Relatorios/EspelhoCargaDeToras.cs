@@ -179,8 +179,8 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string text1 = null;
-            return text1;
+            string key = null;
+            return key;
         }
     }
 }
