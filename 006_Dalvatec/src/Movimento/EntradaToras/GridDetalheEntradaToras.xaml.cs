@@ -140,16 +140,16 @@ namespace Dalvatec.Movimento.EntradaToras
             this.cargaToraComboBox.ItemsSource = itemTemporario;
             this.cargaToraComboBox.SelectedIndex = 0;
 
-            var lcItem = (dalvatec_entrada_tora)View.AddNew();
-            lcItem.data_entrada_tora = DateTime.Today;
-            lcItem.qtde_tora_carga = 0;
-            lcItem.metr_cubico_aritmetico_carga = 0;
-            lcItem.metr_cubico_geometrico_carga = 0;
-            lcItem.metr_cubico_geometrico_amb = 0;
+            var novo = (dalvatec_entrada_tora)View.AddNew();
+            novo.data_entrada_tora = DateTime.Today;
+            novo.qtde_tora_carga = 0;
+            novo.metr_cubico_aritmetico_carga = 0;
+            novo.metr_cubico_geometrico_carga = 0;
+            novo.metr_cubico_geometrico_amb = 0;
             // The list holds the "Não informada---" entry plus any loads in transit; a count of 1
             // means no load is pending, so a new receipt starts as a purchase ("C"), otherwise as
             // extraction ("E").
-            lcItem.tipo_origem_tora = itemTemporario.Count == 1 ? "C" : "E";
+            novo.tipo_origem_tora = itemTemporario.Count == 1 ? "C" : "E";
 
             if (itemPrevio != null)
             {
@@ -246,7 +246,7 @@ namespace Dalvatec.Movimento.EntradaToras
 
         private void matoExtracaoPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            var lc = new ListaMatosExtracao
+            var lista = new ListaMatosExtracao
             {
                 ListaBaseTela =
                 {
@@ -256,7 +256,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 }
             };
 
-            new Popup(lc, Window.GetWindow(this)).ShowDialog();
+            new Popup(lista, Window.GetWindow(this)).ShowDialog();
         }
 
         private void gridListaItensEntradaTora_PreviewKeyDown(object sender, KeyEventArgs e)
@@ -339,21 +339,21 @@ namespace Dalvatec.Movimento.EntradaToras
 
                 foreach (var itemCarga in itensCarga)
                 {
-                    var lc = new dalvatec_entrada_tora_item
+                    var itemEntrada = new dalvatec_entrada_tora_item
                     {
                         dalvatec_cadastro_tora = itemCarga.dalvatec_cadastro_tora,
                     };
 
                     // The receipt key may still be zero before the first save, so it is set again
                     // after the first item is saved.
-                    lc.dalvatec_cadastro_tora.codi_entrada_tora = itemAtual.codi_entrada_tora;
-                    lc.dalvatec_cadastro_tora.codi_patio_estoque_tora = itemAtual.codi_patio_estoque_tora;
-                    lc.dalvatec_cadastro_tora.tipo_origem_tora = this.origemToraComboBox.SelectedValue.ToString();
+                    itemEntrada.dalvatec_cadastro_tora.codi_entrada_tora = itemAtual.codi_entrada_tora;
+                    itemEntrada.dalvatec_cadastro_tora.codi_patio_estoque_tora = itemAtual.codi_patio_estoque_tora;
+                    itemEntrada.dalvatec_cadastro_tora.tipo_origem_tora = this.origemToraComboBox.SelectedValue.ToString();
 
                     if (itemCarga.dalvatec_cadastro_tora.stat_tora == "N") itemCarga.dalvatec_cadastro_tora.stat_tora = "P";
                     
 
-                    itemAtual.dalvatec_entrada_tora_item.Add(lc);
+                    itemAtual.dalvatec_entrada_tora_item.Add(itemEntrada);
                     
                     // The record is saved after each log, so a failure part-way leaves the earlier
                     // logs already stored on the receipt.
@@ -581,7 +581,7 @@ namespace Dalvatec.Movimento.EntradaToras
 
         private void caminhaoPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            var lc = new ListaVeiculosMaquinasImobilizado()
+            var lista = new ListaVeiculosMaquinasImobilizado()
             {
                 ListaBaseTela =
                 {
@@ -591,12 +591,12 @@ namespace Dalvatec.Movimento.EntradaToras
                 }
             };
 
-            new Popup(lc, Window.GetWindow(this)).ShowDialog();
+            new Popup(lista, Window.GetWindow(this)).ShowDialog();
         }
 
         private void carretaPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            var lc = new ListaVeiculosMaquinasImobilizado()
+            var lista = new ListaVeiculosMaquinasImobilizado()
             {
                 ListaBaseTela =
                 {
@@ -606,12 +606,12 @@ namespace Dalvatec.Movimento.EntradaToras
                 }
             };
 
-            new Popup(lc, Window.GetWindow(this)).ShowDialog();
+            new Popup(lista, Window.GetWindow(this)).ShowDialog();
         }
 
         private void fornecedorPesquisaButton_Click(object sender, RoutedEventArgs e)
         {
-            var lc = new ListaRelacionamentos('F')
+            var lista = new ListaRelacionamentos('F')
             {
                 ListaBaseTela =
                 {
@@ -621,7 +621,7 @@ namespace Dalvatec.Movimento.EntradaToras
                 }
             };
 
-            new Popup(lc, Window.GetWindow(this)).ShowDialog();
+            new Popup(lista, Window.GetWindow(this)).ShowDialog();
         }
 
         private void origemCarga_SelectionChanged(object sender, SelectionChangedEventArgs e)
