@@ -273,9 +273,9 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
             ObjectSet<dalvatec_transporte_tora> os = new DalvatecEntidades(Login.ConexaoStringDalvatec).dalvatec_transporte_tora;
             var veiculoMaquinaItem = new VeiculoMaquinaItem(p => p.codi_veiculo_maquina > 0);
             var itensVeiculoMaquina = new List<ItemCaixaCombinacao>();
-            foreach (var veiculoMaquinaItem2 in veiculoMaquinaItem.ListaItens)
+            foreach (var it in veiculoMaquinaItem.ListaItens)
             {
-                var item = veiculoMaquinaItem2;
+                var item = it;
                 // One existence query per candidate item, so the number of round trips grows with
                 // the number of registered vehicles, sites and yards.
                 if (os.Any(p => p.codi_veiculo_maquina == item.chaveNumerica))
@@ -284,9 +284,9 @@ namespace Dalvatec.Movimento.TransporteToras.Relatorios
             itensVeiculoMaquina.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
             veiculoMaquinaComboBox.ItemsSource = itensVeiculoMaquina;
 
-            var matoExtitensMatoExtracaoracaoItem = new MatoExtracaoItem(p => p.codi_mato_extracao > 0);
+            var matoExtracaoItem = new MatoExtracaoItem(p => p.codi_mato_extracao > 0);
             var itensMatoExtracao = new List<ItemCaixaCombinacao>();
-            foreach (var it in matoExtitensMatoExtracaoracaoItem.ListaItens)
+            foreach (var it in matoExtracaoItem.ListaItens)
             {
                 var item = it;
                 if (os.Any(p => p.codi_mato_extracao == item.chaveNumerica))
