@@ -243,7 +243,7 @@ namespace Titanium.Ambiente.Empresa
         {
             // Mask characters are stripped so the text compares with the stored digits-only CNPJ.
             // Example: "12.345.678/0001-90" becomes "12345678000190".
-            var cnpjAtual = ((System.Windows.Controls.TextBox) cnpjTextBox).Text.Replace(".", "").Replace("-", "").Replace("/", "").Replace("_", "");
+            var cnpjAtual = cnpjTextBox.Text.Replace(".", "").Replace("-", "").Replace("/", "").Replace("_", "");
             if (string.IsNullOrEmpty(cnpjAtual)) return false;
             var codigoEmpresaAtual = (View.CurrentItem as sistema_empresa).codi_empresa;
             // The current record is excluded so that editing a company does not flag its own CNPJ.
@@ -332,11 +332,11 @@ namespace Titanium.Ambiente.Empresa
             municipioComboBox.IsEnabled = ufComboBox.IsEnabled = true;
             // The online lookup runs only when the CNPJ has digits and the company name is empty
             // or the record is new. This avoids overwriting an edited existing record.
-            if (!string.IsNullOrEmpty(TrataString.RemoveNaoNumeros(((System.Windows.Controls.TextBox) cnpjTextBox).Text)) &&
+            if (!string.IsNullOrEmpty(TrataString.RemoveNaoNumeros(cnpjTextBox.Text)) &&
                 (string.IsNullOrEmpty(razaoSocialTextBox.Text) || View.IsAddingNew))
             {
                 var empresaSelecionada = View.CurrentItem as sistema_empresa;
-                var pesquisaCnpj = PesquisaWeb.CNPJ(((System.Windows.Controls.TextBox) cnpjTextBox).Text);
+                var pesquisaCnpj = PesquisaWeb.CNPJ(cnpjTextBox.Text);
                 if (pesquisaCnpj != null)
                 {
                     if (!string.IsNullOrEmpty(pesquisaCnpj.StatusErro))
@@ -354,13 +354,13 @@ namespace Titanium.Ambiente.Empresa
                                 // Simulates Return and refocuses the CNPJ field so that leaving it
                                 // again repeats the lookup.
                                 KeyboardSimulator.KeyPress(Keys.Return);
-                                ((System.Windows.Controls.TextBox) cnpjTextBox).Focus();
+                                cnpjTextBox.Focus();
                             }
                             return;
                         }
                         MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", " + pesquisaCnpj.StatusErro, CorFundo.VERMELHO);
                         razaoSocialTextBox.Text = "";
-                        ((System.Windows.Controls.TextBox) cnpjTextBox).Focus();
+                        cnpjTextBox.Focus();
                         return;
                     }
 

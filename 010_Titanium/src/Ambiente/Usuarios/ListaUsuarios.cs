@@ -115,7 +115,7 @@ namespace Titanium.Ambiente.Usuarios
 
         private void exibeFiltrosAtivos()
         {
-            ((Label) ListaBaseTela.ObterTituloFiltro(1)).Content = SelecaoFiltroUsuario.StatusAtual == "A"
+            ListaBaseTela.ObterTituloFiltro(1).Content = SelecaoFiltroUsuario.StatusAtual == "A"
                 ? "ATIVOS"
                 : SelecaoFiltroUsuario.StatusAtual == "D"
                     ? "DESLIGADOS"

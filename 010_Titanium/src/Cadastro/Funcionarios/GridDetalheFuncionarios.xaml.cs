@@ -527,7 +527,7 @@ namespace Titanium.Cadastro.Funcionarios
             // assigned, so the combo already holds the item being selected.
             ufComboBox.SelectedValue = resultado.Municipio.esta_municipio;
             UfComboBox_OnLostFocus(null, null);
-            itemAtual.codi_municipio = (Int16?)resultado.Municipio.codi_municipio;
+            itemAtual.codi_municipio = resultado.Municipio.codi_municipio;
             municipioComboBox.SelectedValue = resultado.Municipio.codi_municipio;
         }
 

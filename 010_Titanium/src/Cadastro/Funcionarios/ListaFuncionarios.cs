@@ -38,11 +38,11 @@ namespace Titanium.Cadastro.Funcionarios
 
                 // Status "T" keeps every status and "N" keeps all but "D"; any other code must
                 // match exactly. A cost centre of 0 means no cost-centre filter.
-                return result = Contexto.geral_funcionario.Where(p => (!separaPorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa) &&
-                    ((SelecaoFiltroFuncionario.StatusAtual == "N" && ((geral_funcionario)p).stat_funcionario != "D") ||
+                return result = Contexto.geral_funcionario.Where(p => (!separaPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa) &&
+                    ((SelecaoFiltroFuncionario.StatusAtual == "N" && p.stat_funcionario != "D") ||
                     (SelecaoFiltroFuncionario.StatusAtual == "T") ||
-                    (((geral_funcionario)p).stat_funcionario == SelecaoFiltroFuncionario.StatusAtual)) &&
-                        ((SelecaoFiltroFuncionario.CentroDeCustosAtual == 0) || ((int?)(SelecaoFiltroFuncionario.CentroDeCustosAtual) == ((geral_funcionario)p).geral_departamento_setor.codi_centro_custo)))
+                    (p.stat_funcionario == SelecaoFiltroFuncionario.StatusAtual)) &&
+                        ((SelecaoFiltroFuncionario.CentroDeCustosAtual == 0) || (SelecaoFiltroFuncionario.CentroDeCustosAtual == p.geral_departamento_setor.codi_centro_custo)))
                     .OrderBy(p => p.nome_funcionario)
                     .ToList();
             }

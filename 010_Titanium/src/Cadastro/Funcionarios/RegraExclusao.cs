@@ -26,7 +26,7 @@ namespace Titanium.Cadastro.Funcionarios
             if (!(itemAVerificar is geral_cargo)) return "";
             geral_cargo Cargo = itemAVerificar as geral_cargo;
             string mensagem = "";
-            foreach (geral_funcionario geralFuncionario in new TitaniumEntidades(Login.ConexaoStringTitanium).geral_funcionario.Where(p => p.codi_cargo == (int?)Cargo.codi_cargo))
+            foreach (geral_funcionario geralFuncionario in new TitaniumEntidades(Login.ConexaoStringTitanium).geral_funcionario.Where(p => p.codi_cargo == Cargo.codi_cargo))
                 mensagem = "Cargo usado no Cadastro do Funcionário nº " + geralFuncionario.codi_funcionario;
             return mensagem;
         }

@@ -79,7 +79,7 @@ namespace Titanium.Cadastro.MarcasFabricantes
             var itemAtual = View.CurrentItem as geral_marca_fabricante;
             // Duplicate check by exact name, excluding the row itself so saving an unchanged
             // record passes. A new row compares against its unsaved code.
-            if (Contexto.geral_marca_fabricante.Any(p => p.nome_marca_fabricante == itemAtual.nome_marca_fabricante && p.codi_marca_fabricante != (int)itemAtual.codi_marca_fabricante))
+            if (Contexto.geral_marca_fabricante.Any(p => p.nome_marca_fabricante == itemAtual.nome_marca_fabricante && p.codi_marca_fabricante != itemAtual.codi_marca_fabricante))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", esta MARCA já está cadastrada.", Controles.CorFundo.CINZA);
                 // Returning false stops the save and keeps the form open for correction.

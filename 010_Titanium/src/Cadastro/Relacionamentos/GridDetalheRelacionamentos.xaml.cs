@@ -489,8 +489,8 @@ namespace Titanium.Cadastro.Relacionamentos
                     var relacionamento = item as geral_relacionamento;
                     // The mirror contact is found by tipo_pessoa "R" together with the
                     // relationship's key.
-                    if (Contexto.geral_contato.ToList().Exists(p => p.tipo_pessoa == "R" && p.codi_pessoa == (int?)relacionamento.codi_relacionamento))
-                         geralContato = Contexto.geral_contato.First(p => p.tipo_pessoa == "R" && p.codi_pessoa == (int?)relacionamento.codi_relacionamento);
+                    if (Contexto.geral_contato.ToList().Exists(p => p.tipo_pessoa == "R" && p.codi_pessoa == relacionamento.codi_relacionamento))
+                         geralContato = Contexto.geral_contato.First(p => p.tipo_pessoa == "R" && p.codi_pessoa == relacionamento.codi_relacionamento);
                     else
                          geralContato = new geral_contato();
 

@@ -34,7 +34,7 @@ namespace Titanium.Cadastro.SafraEspecieSemente
             // window stays open.
             if (safraComboBox.SelectedValue == null)
             {
-                safraComboBox.SelectedValue = ListaSafras.SafraAtual != null ? (object)ListaSafras.SafraAtual.codi_safra : null;
+                safraComboBox.SelectedValue = ListaSafras.SafraAtual != null ? ListaSafras.SafraAtual.codi_safra : null;
                 safraComboBox.Focus();
             }
             else

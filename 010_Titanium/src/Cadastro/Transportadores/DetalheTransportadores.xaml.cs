@@ -93,7 +93,7 @@ namespace Titanium.Cadastro.Transportadores
             var colecao = from p in Contexto.geral_transportador orderby p.nome_transportador select p;
             // Without a filter the query runs now and is copied to a list. With a filter, Where
             // takes a Func, so the predicate runs in memory over all rows as they are enumerated.
-            return this.Filtro == null ? (IEnumerable<Object>)colecao.ToList() : colecao.Where(Filtro);
+            return this.Filtro == null ? colecao.ToList() : colecao.Where(Filtro);
          }
       }
 

@@ -66,7 +66,7 @@ namespace Titanium.Cadastro.Transportadores
             };
             if (!string.IsNullOrEmpty(nomeProprietarioTextBox.Text)) return;
             nomeProprietarioTextBox.Text = nomeMotoristaTextBox.Text;
-            ((System.Windows.Controls.TextBox)numeroCpfProprietarioTextBox).Text = ((System.Windows.Controls.TextBox)numeroCpfMotoristaTextBox).Text;
+            numeroCpfProprietarioTextBox.Text = numeroCpfMotoristaTextBox.Text;
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
@@ -108,7 +108,7 @@ namespace Titanium.Cadastro.Transportadores
             }
             if (string.IsNullOrEmpty(itemAtual.plac_veiculo) && MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você quer realmente cadastrar o Veículo sem placa ?", CorFundo.LARANJA) == BotaoSelecao.NAO)
             {
-                ((UIElement)placaVeiculoTextBox).Focus();
+                placaVeiculoTextBox.Focus();
                 return false;
             }
             geral_transportador item = null;
@@ -117,14 +117,14 @@ namespace Titanium.Cadastro.Transportadores
                 if (itemAtual.plac_veiculo.Length < 6)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Placa do Veículo Transportador está incorreta.", CorFundo.LARANJA);
-                    ((UIElement)placaVeiculoTextBox).Focus();
+                    placaVeiculoTextBox.Focus();
                     return false;
                 }
                 if (itemAtual.plac_veiculo.Length == 6)
                 {
                     if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", a Placa do Veículo Transportador está com 6 Posições apenas. Você quer mesmo gravar esta Placa ?", CorFundo.AMARELO) != BotaoSelecao.SIM)
                     {
-                        ((UIElement)placaVeiculoTextBox).Focus();
+                        placaVeiculoTextBox.Focus();
                         return false;
                     }
                 }
@@ -162,14 +162,14 @@ namespace Titanium.Cadastro.Transportadores
                 if (itemAtual.plac_carreta1.Length < 6)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 1 está incorreta.", CorFundo.LARANJA);
-                    ((UIElement)placaCarreta1TextBox).Focus();
+                    placaCarreta1TextBox.Focus();
                     return false;
                 }
                 if (itemAtual.plac_carreta1.Length == 6)
                 {
                     if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 1 está com 6 Posições apenas. Você quer mesmo gravar esta Placa ?", CorFundo.AMARELO) != BotaoSelecao.SIM)
                     {
-                        ((UIElement)placaCarreta1TextBox).Focus();
+                        placaCarreta1TextBox.Focus();
                         return false;
                     }
                 }
@@ -191,14 +191,14 @@ namespace Titanium.Cadastro.Transportadores
                 if (itemAtual.plac_carreta2.Length < 6)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 2 está incorreta.", CorFundo.LARANJA);
-                    ((UIElement)placaCarreta2TextBox).Focus();
+                    placaCarreta2TextBox.Focus();
                     return false;
                 }
                 if (itemAtual.plac_carreta2.Length == 6)
                 {
                     if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 2 está com 6 Posições apenas. Você quer mesmo gravar esta Placa ?", CorFundo.AMARELO) != BotaoSelecao.SIM)
                     {
-                        ((UIElement)placaCarreta2TextBox).Focus();
+                        placaCarreta2TextBox.Focus();
                         return false;
                     }
                 }
@@ -220,14 +220,14 @@ namespace Titanium.Cadastro.Transportadores
                 if (itemAtual.plac_carreta3.Length < 6)
                 {
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 3 está incorreta.", CorFundo.LARANJA);
-                    ((UIElement)placaCarreta3TextBox).Focus();
+                    placaCarreta3TextBox.Focus();
                     return false;
                 }
                 if (itemAtual.plac_carreta3.Length == 6)
                 {
                     if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", a Placa da Carreta 3 está com 6 Posições apenas. Você quer mesmo gravar esta Placa ?", CorFundo.AMARELO) != BotaoSelecao.SIM)
                     {
-                        ((UIElement)placaCarreta3TextBox).Focus();
+                        placaCarreta3TextBox.Focus();
                         return false;
                     }
                 }
@@ -370,13 +370,13 @@ namespace Titanium.Cadastro.Transportadores
         {
             if (!string.IsNullOrEmpty(nomeProprietarioTextBox.Text)) return;
             nomeProprietarioTextBox.Text = nomeMotoristaTextBox.Text;
-            ((System.Windows.Controls.TextBox)numeroCpfProprietarioTextBox).Text = ((System.Windows.Controls.TextBox)numeroCpfMotoristaTextBox).Text;
+            numeroCpfProprietarioTextBox.Text = numeroCpfMotoristaTextBox.Text;
         }
 
         private void numeroCpfMotoristaTextBox_LostFocus(object sender, RoutedEventArgs e)
         {
             if (string.IsNullOrEmpty((View.CurrentItem as geral_transportador).nume_cpf_proprietario))
-                ((System.Windows.Controls.TextBox)numeroCpfProprietarioTextBox).Text = ((System.Windows.Controls.TextBox)numeroCpfMotoristaTextBox).Text;
+                numeroCpfProprietarioTextBox.Text = numeroCpfMotoristaTextBox.Text;
         }
 
         private void placaVeiculoTextBox_TextChanged(object sender, TextChangedEventArgs e)

@@ -76,8 +76,8 @@ namespace Titanium.Cadastro.Funcionarios.Relatorios
                 // Status filter: "T" keeps all rows, "N" keeps every row whose status is not "D",
                 // any other code keeps exact matches only. Rows are sorted by name for the
                 // alphabetical listing.
-                var Funcionarios = db.geral_funcionario.AsNoTracking().Where(p => p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa)
-                    .Where(p => (centroDeCustosSelecionado == 0 || (int?)centroDeCustosSelecionado == p.geral_departamento_setor.codi_centro_custo) && (statusSelecionado == "T" || (statusSelecionado == "N" && p.stat_funcionario != "D") || p.stat_funcionario == statusSelecionado)).OrderBy(q => q.nome_funcionario).ToList();
+                var Funcionarios = db.geral_funcionario.AsNoTracking().Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa)
+                    .Where(p => (centroDeCustosSelecionado == 0 || centroDeCustosSelecionado == p.geral_departamento_setor.codi_centro_custo) && (statusSelecionado == "T" || (statusSelecionado == "N" && p.stat_funcionario != "D") || p.stat_funcionario == statusSelecionado)).OrderBy(q => q.nome_funcionario).ToList();
 
                 if (rpt is ListagemFuncionarios)
                 {
