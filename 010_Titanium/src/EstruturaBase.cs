@@ -136,7 +136,7 @@ namespace Titanium
 
                 foreach (Tabela tabela in BancoDeDados)
                 {
-                    PercentualProgresso = (int)Math.Round(progresso / (decimal)BancoDeDados.Count * 100, 0);
+                    PercentualProgresso = (int)Math.Round(progresso / BancoDeDados.Count * 100, 0);
                     TabelaAtual = " (" + progresso.ToString().PadLeft(3, '0') + "/" + BancoDeDados.Count + ")       " + string.Format("{0:n0}", PercentualProgresso) + "%  " + GerenciadorTempo.TempoDecorridoHhMmSs(HoraInicio, DateTime.Now) + "\n\n";
                     if (Login.UsuarioRegistrado != null && Login.UsuarioRegistrado.logi_usuario == "TPS")
                         TabelaAtual = TabelaAtual + tabela.Nome.Insert(tabela.Nome.IndexOf("_"), "__");

@@ -137,7 +137,7 @@ namespace Titanium
                         string arqLocalRar = Path.Combine(PastaTempLocal, NomeArquivoRar);
 
                         FileInfo infoRarLocal = new FileInfo(PastaTempLocal + "\\" + NomeArquivoRar);
-                        var tamLocal = (long)(infoRarLocal.Exists ? infoRarLocal.Length : 0);
+                        var tamLocal = infoRarLocal.Exists ? infoRarLocal.Length : 0;
                         if (versaoRar == tamLocal)
                         {
                             Titanium.Utilitarios.GerenciadorArquivos.CopiarArquivo(Path.Combine(PastaServidorLocal, NomeArquivoRar), Path.Combine(PastaServidorLocal, ProgramaAtual + ".old"), true);

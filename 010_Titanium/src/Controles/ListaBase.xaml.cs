@@ -366,7 +366,7 @@ namespace Titanium.Controles
             // before the detail closes, so focus returns there.
             if (sender != null)
                 if (System.Windows.Window.GetWindow((UIElement)sender).Owner == App.TelaPrincipal)
-                    ((System.Windows.Window)App.TelaPrincipal).Activate();
+                    App.TelaPrincipal.Activate();
 
             if (sender != null)
                 System.Windows.Window.GetWindow((UIElement)sender).Close();
@@ -933,7 +933,7 @@ namespace Titanium.Controles
 
                 win.Owner = Window.GetWindow(this);
                               
-                win.Closed += new EventHandler((object o, EventArgs args) => ((System.Windows.Window)App.TelaPrincipal).Activate());
+                win.Closed += new EventHandler((object o, EventArgs args) => App.TelaPrincipal.Activate());
                 win.ShowDialog();
             }
             catch (Exception ex)

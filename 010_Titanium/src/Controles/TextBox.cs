@@ -201,7 +201,7 @@ namespace Titanium.Controles {
                         var text = (Parent as Panel).Children[indice + 2];
                         text.Focus();
                         var button = (Parent as Panel).Children[indice + 3];
-                        (new ButtonAutomationPeer((System.Windows.Controls.Button)(button as PesquisaButton)).GetPattern(PatternInterface.Invoke) as IInvokeProvider).Invoke();
+                        (new ButtonAutomationPeer(button as PesquisaButton).GetPattern(PatternInterface.Invoke) as IInvokeProvider).Invoke();
                         e.Handled = true;
                     }
 				} catch {
@@ -475,7 +475,7 @@ namespace Titanium.Controles {
 					var indice = (Parent as Panel).Children.IndexOf(this);
                     var controle = (Parent as Panel).Children[indice + 1];
                     if (controle.IsVisible && controle is PesquisaButton)
-                        (new ButtonAutomationPeer((System.Windows.Controls.Button)(controle as PesquisaButton)).GetPattern(PatternInterface.Invoke) as IInvokeProvider).Invoke();
+                        (new ButtonAutomationPeer(controle as PesquisaButton).GetPattern(PatternInterface.Invoke) as IInvokeProvider).Invoke();
 				} catch {
 				}			
 			}

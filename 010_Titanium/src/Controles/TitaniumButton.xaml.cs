@@ -243,7 +243,7 @@ namespace Titanium.Controles
             Fundo = CorDeFundo;
             esquerdaLabel.Foreground = direitaLabel.Foreground = Frente ?? Brushes.White; ;
             textoLabel.Foreground = Frente ?? GerenciadorCores.ForegroundInversa(this.Background);
-            letraAtalhoLabel.Foreground = (System.Windows.Media.Brush)GerenciadorCores.ForegroundInversa(this.Foreground);
+            letraAtalhoLabel.Foreground = GerenciadorCores.ForegroundInversa(this.Foreground);
             bordaSelecaoBorder.BorderBrush = System.Windows.Media.Brushes.Transparent;
             bordaSelecaoBorder.BorderThickness = new Thickness(1);
             bordaInterna.Margin = new Thickness(2, 0, 2, 0);

@@ -35,7 +35,7 @@ namespace Titanium.Utilitarios
                 if (filtro != null) query = query.Where(filtro);
                 // Drops the account given as excetoConta, for example when choosing the other side
                 // of a transfer.
-                if (excetoConta != null) query = query.Where(p => (int)p.codi_banco_caixa != (int)excetoConta.Value);
+                if (excetoConta != null) query = query.Where(p => p.codi_banco_caixa != excetoConta.Value);
 
                 ListaItens = query.OrderBy(p => p.nume_codigo_reduzido)
                                   .Select(k => new ItemCaixaCombinacao()

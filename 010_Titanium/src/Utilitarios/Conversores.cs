@@ -71,7 +71,7 @@ namespace Titanium.Utilitarios
             using (TitaniumEntidades tites = new TitaniumEntidades(Login.ConexaoStringTitanium))
             {
                 geral_relacionamento pessoa = tites.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == codigo);
-                return pessoa != null ? pessoa.nume_codigo_reduzido : (short)0;
+                return pessoa != null ? pessoa.nume_codigo_reduzido : 0;
             }
         }
 

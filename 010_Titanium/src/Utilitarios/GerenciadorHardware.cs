@@ -103,7 +103,7 @@ namespace Titanium.Utilitarios
             // FirstOrDefault on a dictionary yields a default pair with a null Key when nothing
             // matches, which is what selects the fallback 20.
             heightAltura = heightPreset.Key != null ? heightPreset.Value : (short)20;
-            heightAltura3 = (short)(heightAltura);
+            heightAltura3 = heightAltura;
 
             return heightAltura3;
         }

@@ -168,7 +168,7 @@ namespace Titanium.Movimento.CartaFrete
                 {
                     // FirstOrDefault gives null when no carrier has this code, and the plates are
                     // then left as they are.
-                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => (int)p.codi_transportador == itemAtual.codi_transportador);
+                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => p.codi_transportador == itemAtual.codi_transportador);
                     if (transportador != null)
                     {
                         itemAtual.plac_veiculo = transportador.plac_veiculo;
