@@ -94,14 +94,14 @@ namespace Titanium.Tests.Database
         {
             var m = Regex.Match(atributos.Trim().ToLowerInvariant(), @"^(\w+)\s*(?:\(\s*(\d+)\s*(?:,\s*(\d+)\s*)?\))?(\s+unsigned)?");
             string tipo = m.Groups[1].Value;
-            int? a = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : (int?)null;
-            int? b = m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : (int?)null;
+            int? a = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : null;
+            int? b = m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : null;
             if (tipo == "integer" || tipo == "mediumint") tipo = "int";
             if (tipo == "boolean") tipo = "bool";
             if (tipo == "tinyint" && a == 1) tipo = "bool";
             else if (tipo == "tinyint" && m.Groups[4].Success) tipo = "utinyint";
             bool texto = tipo == "varchar" || tipo == "char";
-            return (tipo, texto ? a ?? 1 : (int?)null, tipo == "decimal" ? a ?? 10 : (int?)null, tipo == "decimal" ? b ?? 0 : (int?)null,
+            return (tipo, texto ? a ?? 1 : null, tipo == "decimal" ? a ?? 10 : null, tipo == "decimal" ? b ?? 0 : null,
                 Regex.IsMatch(atributos, @"not\s+null", RegexOptions.IgnoreCase), Regex.IsMatch(atributos, "auto_increment", RegexOptions.IgnoreCase));
         }
 
