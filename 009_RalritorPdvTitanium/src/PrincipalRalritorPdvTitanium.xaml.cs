@@ -380,8 +380,8 @@ namespace RalritorPdvTitanium
                 MensagemStatus.ExibeStatus("Carregando os Filtros disponíveis...", CorFundo.MaterialBlue);
                 var filtroSelecionadoComSucesso = false;
                 (((conteudo as ILista).ListaBaseTela.JanelaPesquisaComposta) as Window).Owner = GetWindow(this);
-                (conteudo as ILista).ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0,
-                                                                                             param1) =>
+                (conteudo as ILista).ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o,
+                                                                                             args) =>
                                                                                              {
                                                                                                  filtroSelecionadoComSucesso = true;
                                                                                                  MensagemStatus.ExibeStatus("Aplicando os Filtros selecionados ...",
@@ -483,8 +483,8 @@ namespace RalritorPdvTitanium
             // Saved before the exit popup opens, so the last tab index is stored even if the user
             // cancels.
             GerenciadorParametros.DefineParametro(UsuarioRegistrado, Titanium.Parametros.IndiceAbaAtiva, panoramaTabControl.SelectedIndex.ToString());
-            popupSair.NotificaSaidaSistema += (param0,
-                                               param1) =>
+            popupSair.NotificaSaidaSistema += (o,
+                                               args) =>
             {
                 var tela = new LoginRalritorPdvTitanium(false);
                 tela.Show();
@@ -616,8 +616,8 @@ namespace RalritorPdvTitanium
             {
                 Owner = this
             };
-            selecaoTrocaEmpresa.SelecaoSucesso += (param0,
-                                                   param1) =>
+            selecaoTrocaEmpresa.SelecaoSucesso += (o,
+                                                   args) =>
             {
                 selecaoTrocaEmpresa.Close();
                 trocarEmpresaButton.Focus();

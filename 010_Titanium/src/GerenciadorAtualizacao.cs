@@ -124,7 +124,7 @@ namespace Titanium
             backgroundWorkerPribenix.ProgressChanged += delegate
             {
             };
-            backgroundWorkerPribenix.RunWorkerCompleted += delegate (object param0, RunWorkerCompletedEventArgs param1)
+            backgroundWorkerPribenix.RunWorkerCompleted += delegate (object sender, RunWorkerCompletedEventArgs e)
             {
                 if (resultado.Contains("Atualização disponível"))
                 {

@@ -233,7 +233,7 @@ namespace Titanium.Controles
             // typed search reuses this same timer with a 500 ms interval, and each handler acts
             // only when the interval matches its own value.
             Temporizador = new Timer { Interval = 60000, Enabled = true, AutoReset = true };
-            Temporizador.Elapsed += (param0, param1) =>
+            Temporizador.Elapsed += (o, args) =>
             {
                 if (Temporizador.Interval == 60000)
                     Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
@@ -420,7 +420,7 @@ namespace Titanium.Controles
             // Setting the interval to 500 restarts the countdown, so the filter runs only after
             // half a second without typing. Resetting the interval to 60000 inside the handler
             // stops the repeats.
-            Temporizador.Elapsed += (param0, param1) =>
+            Temporizador.Elapsed += (o, args) =>
             {
                 if (Temporizador.Interval == 500)
                     Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>

@@ -48,7 +48,7 @@ namespace Titanium.Controles
             this.Focusable = false;
             this.Margin = new Thickness(0, 0, 0, 0);
             this.VerticalAlignment = VerticalAlignment.Center;
-            this.Click += (param0, param1) =>
+            this.Click += (o, args) =>
             {
                 try
                 {

@@ -191,7 +191,7 @@ namespace Titanium.Controles
             tituloBotao.Foreground =
                 GerenciadorCores.ForegroundInversa(Background);
 
-            Click += (param, param1) =>
+            Click += (o, args) =>
             {
             };
         }

@@ -93,7 +93,7 @@ namespace Titanium.Controles
             // Runs on load, when a binding set in markup already exists. A bound source yielding
             // null would leave the button indeterminate, so the binding is rebuilt on the same
             // path with target notifications, letting TargetUpdated turn a null back into false.
-            Loaded += (param0, param1) =>
+            Loaded += (o, args) =>
             {
                 {
                     if (!this.IsChecked.HasValue)

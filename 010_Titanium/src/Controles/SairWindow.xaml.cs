@@ -83,7 +83,7 @@ namespace Titanium.Controles
 			{
 				// Progress is relayed through ReportProgress so StatusAtual is updated on the UI
 				// thread.
-				gerenciadorBackup.TarefaAtualModificada += (param0, param1) => { backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual); };
+				gerenciadorBackup.TarefaAtualModificada += (s, a) => { backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual); };
 				var sucesso = gerenciadorBackup.ExecutaBackupFTP(null, true);
 				if (sucesso) args.Result = true;
 				else args.Result = gerenciadorBackup.ErroOcorrido;

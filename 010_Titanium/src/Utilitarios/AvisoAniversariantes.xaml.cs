@@ -48,7 +48,7 @@ namespace Titanium.Utilitarios
                 {
                     // Each status change is forwarded through ReportProgress so the owner's status
                     // bar is updated from the UI thread, not the worker.
-                    TarefaAtualModificada += (param0, param1) => bKWorker.ReportProgress(0, TarefaAtual);
+                    TarefaAtualModificada += (s, e) => bKWorker.ReportProgress(0, TarefaAtual);
                     TarefaAtual = "Aguarde...Carregando mensagens.";
                     using (TitaniumEntidades tempEntities = new TitaniumEntidades(Login.ConexaoStringTitanium))
                     {

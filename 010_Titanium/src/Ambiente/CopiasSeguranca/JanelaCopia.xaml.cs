@@ -71,7 +71,7 @@ namespace Titanium.Ambiente.CopiasSeguranca
           {
             // ReportProgress runs on the worker thread. ProgressChanged is raised on the UI
             // thread, where StatusAtual is set, and the percentage argument is unused.
-            gerenciadorBackup.TarefaAtualModificada += (param0, param1) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);              
+            gerenciadorBackup.TarefaAtualModificada += (s, e) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);              
             var resultado = gerenciadorBackup.ExecutaBackupSistemaArquivosLocal(local, true);
             // Success is stored as the boolean true and failure as the error object. The
             // completion handler distinguishes them with "is bool".
@@ -121,7 +121,7 @@ namespace Titanium.Ambiente.CopiasSeguranca
         backupWorker.WorkerReportsProgress = true;
         backupWorker.DoWork += (o, args) =>
         {
-          gerenciadorBackup.TarefaAtualModificada += (param0, param1) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);
+          gerenciadorBackup.TarefaAtualModificada += (s, e) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);
           var resultado = gerenciadorBackup.ExecutaBackupFTP(null, true);
           if (resultado)
             args.Result = true;

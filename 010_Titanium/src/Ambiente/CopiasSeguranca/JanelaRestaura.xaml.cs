@@ -81,7 +81,7 @@ namespace Titanium.Ambiente.CopiasSeguranca
             // The handler is attached inside DoWork, so ReportProgress is called from the worker
             // thread. BackgroundWorker raises ProgressChanged on the UI thread, where the status
             // text is set.
-            gerenciadorBackup.TarefaAtualModificada += (param0, param1) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);
+            gerenciadorBackup.TarefaAtualModificada += (s, e) => backupWorker.ReportProgress(0, gerenciadorBackup.TarefaAtual);
             var resultado = gerenciadorBackup.RestauraBackupSistemaArquivosLocal(caminhoArquvo, true);
             // Result is the boolean true on success, otherwise the error object. The completion
             // handler tells the two apart by type.

@@ -86,7 +86,7 @@ namespace Titanium.Ambiente.Usuarios
             };
             // Once a filter is confirmed, store it, refresh the rows and update the status label,
             // in that order.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

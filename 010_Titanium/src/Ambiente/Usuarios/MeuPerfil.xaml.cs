@@ -126,7 +126,7 @@ namespace Titanium.Ambiente.Usuarios
 
             var popupSenha = new PopupAlteraSenha(Window.GetWindow(this), senhaAtual);
 
-            popupSenha.SelecaoSucesso += (param0, param1) =>
+            popupSenha.SelecaoSucesso += (o, args) =>
             {
                 itemAtual.senh_usuario = popupSenha.NovaSenha;
                 Contexto.SaveChanges();

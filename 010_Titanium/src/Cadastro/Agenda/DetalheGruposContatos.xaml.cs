@@ -31,7 +31,7 @@ namespace Titanium.Cadastro.Agenda
 
             detalheBase.GridDetalheDados.Children.Add(detalhe);
 
-            this.Loaded += (param0, param1) => { if (detalheBase.EstaEditando) detalhe.PrimeiroCampo.Focus(); else detalheBase.alterarButton.Focus(); };
+            this.Loaded += (o, args) => { if (detalheBase.EstaEditando) detalhe.PrimeiroCampo.Focus(); else detalheBase.alterarButton.Focus(); };
 
             detalheBase.Titulo = Titulo;
             detalheBase.inicializaBanco(contexto, View);
@@ -51,7 +51,7 @@ namespace Titanium.Cadastro.Agenda
 
             // Focus is chosen again after loading, since an element not yet in the visual tree
             // cannot take keyboard focus.
-            this.Loaded += (param0, param1) => { if (ItemEdicao == null) detalhe.PrimeiroCampo.Focus(); else detalheBase.alterarButton.Focus(); };
+            this.Loaded += (o, args) => { if (ItemEdicao == null) detalhe.PrimeiroCampo.Focus(); else detalheBase.alterarButton.Focus(); };
         }
 
     }

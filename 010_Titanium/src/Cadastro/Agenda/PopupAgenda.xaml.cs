@@ -40,13 +40,13 @@ namespace Titanium.Cadastro.Agenda
 
             // Fades this window to 30% while another window has focus. Activated restores full
             // opacity.
-            this.Deactivated += (param0, param1) =>
+            this.Deactivated += (o, args) =>
             {
                 OpacityMask = Brushes.Black;
                 Opacity = 0.3;
             };
 
-            this.Activated += (param0, param1) =>
+            this.Activated += (o, args) =>
             {
                 Opacity = 1;
             };
@@ -268,13 +268,13 @@ namespace Titanium.Cadastro.Agenda
                 WindowStartupLocation = WindowStartupLocation.CenterScreen
             };
 
-            janela.Deactivated += (param0, param1) =>
+            janela.Deactivated += (o, args) =>
             {
                 janela.OpacityMask = Brushes.Black;
                 janela.Opacity = 0.6;
             };
 
-            janela.Activated += (param0, param1) =>
+            janela.Activated += (o, args) =>
             {
                 janela.Opacity = 1;
                 TextoPesquisaTextBox.Focus();

@@ -40,7 +40,7 @@ namespace Titanium.Cadastro.Transportadoras {
 
             View = (BindingListCollectionView) CollectionViewSource.GetDefaultView(DataContext);
 
-            Loaded += (param0, param1) => {
+            Loaded += (o, args) => {
                 // When editing, the UF is derived from the current item's municipality, with -1
                 // mapped to the "EXTERIOR" entry, and the UF handler then rebuilds the
                 // municipality list for it.

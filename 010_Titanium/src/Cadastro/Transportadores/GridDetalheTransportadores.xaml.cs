@@ -49,7 +49,7 @@ namespace Titanium.Cadastro.Transportadores
             InitializeComponent();
             ErrosValidacao = new List<string>();
             View = (BindingListCollectionView) CollectionViewSource.GetDefaultView(DataContext);
-            Loaded += (param0, param1) =>
+            Loaded += (o, args) =>
             {
                 if (!View.IsAddingNew)
                 {

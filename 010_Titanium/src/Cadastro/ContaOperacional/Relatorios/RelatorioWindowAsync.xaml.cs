@@ -130,7 +130,7 @@ namespace Titanium.Cadastro.ContaOperacional.Relatorios
                 // This handler runs on the worker thread every time TarefaAtual is assigned.
                 // Cancellation is only noticed here, so the loop stops at its next
                 // OperacaoAsyncCancelada check after a progress update.
-                geradorRelatorio.TarefaAtualModificada += (param0, param1) =>
+                geradorRelatorio.TarefaAtualModificada += (s, a) =>
                 {
                     RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
 

@@ -35,7 +35,7 @@ namespace Titanium.Cadastro.TabelasBase.Cnae
             
             this.AddChild(detalheBase);
             detalheBase.GridDetalheDados.Children.Add(detalhe);
-            this.Loaded += (param0, param1) =>
+            this.Loaded += (o, args) =>
             {
                 // Focus is decided at load time because focus calls made during construction can
                 // be lost before the control is shown.
