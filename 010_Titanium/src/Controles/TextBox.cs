@@ -238,10 +238,10 @@ namespace Titanium.Controles {
                     else {
 						if (SobrescreveTabulacao) {
 							if(CaretIndex < Text.Length) {
-								var temp1 = Text.Substring(0, CaretIndex);
-								var temp2 = Text.Substring(CaretIndex, Text.Length - CaretIndex);
-								Text = temp1 + '\n' + temp2;
-								CaretIndex = temp1.Length + 1;
+								var textoAntesCursor = Text.Substring(0, CaretIndex);
+								var textoAposCursor = Text.Substring(CaretIndex, Text.Length - CaretIndex);
+								Text = textoAntesCursor + '\n' + textoAposCursor;
+								CaretIndex = textoAntesCursor.Length + 1;
 							} else {
 								Text = Text + '\n';
 								CaretIndex = Text.Length;

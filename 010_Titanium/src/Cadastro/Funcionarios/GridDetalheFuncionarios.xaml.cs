@@ -96,15 +96,15 @@ namespace Titanium.Cadastro.Funcionarios
             if (Login.AtividadePostoCombustivel)
                 vendedorFrentistaLabel.Content = "Operador de Caixa/Frentista?";
 
-            var itemAtual2 = View.CurrentItem as geral_funcionario;
+            var funcionarioAtual = View.CurrentItem as geral_funcionario;
 
             // Rebuilds the UF and municipality combos from the stored municipality so the
             // municipality list is filtered by the right state when an existing record opens.
             if (fichaCadastralStackPanel.Visibility == Visibility.Visible &&
-                !GerenciadorObjetos.EstaNuloOuZero(itemAtual2.codi_municipio))
+                !GerenciadorObjetos.EstaNuloOuZero(funcionarioAtual.codi_municipio))
             {
 
-                var municipio = Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == itemAtual2.codi_municipio);
+                var municipio = Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == funcionarioAtual.codi_municipio);
 
                 if (municipio != null)
                 {
@@ -797,11 +797,11 @@ namespace Titanium.Cadastro.Funcionarios
 
             // The account is taken from the department, so changing the department replaces the
             // expense account with the department's default.
-            var itemAtual2 = departamentoExistente.codi_conta_operacional;
+            var contaOperacionalDepartamento = departamentoExistente.codi_conta_operacional;
             contaOperacionalComboBox.ItemsSource =
                      new ContaOperacionalItem(p => (p.nume_nivel_quarto != 0 && p.tipo_natureza_conta == "D") &&
                      (p.codi_centro_custo_padrao != 0 ? p.codi_centro_custo_padrao == departamentoExistente.codi_centro_custo : true), "").ListaItens;
-            contaOperacionalComboBox.SelectedValue = itemAtual2;
+            contaOperacionalComboBox.SelectedValue = contaOperacionalDepartamento;
         }
     }
 }

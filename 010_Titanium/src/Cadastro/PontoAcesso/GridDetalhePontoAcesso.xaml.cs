@@ -76,9 +76,9 @@ namespace Titanium.Cadastro.PontoAcesso
             empresaComboBox.SelectedValue = itemSelecionado;
 
             // Caixa Diario
-            var itemSelecionado2 = caixaDiarioComboBox.SelectedValue;
+            var caixaDiarioSelecionado = caixaDiarioComboBox.SelectedValue;
             caixaDiarioComboBox.ItemsSource = new BancoCaixaItem(p => p.stat_caixa_diario, "NENHUM").ListaItens;
-            caixaDiarioComboBox.SelectedValue = itemSelecionado2;
+            caixaDiarioComboBox.SelectedValue = caixaDiarioSelecionado;
             // When the saved cash box is not in the list, the first entry is selected.
             if (caixaDiarioComboBox.SelectedValue == null)
             {
@@ -86,19 +86,19 @@ namespace Titanium.Cadastro.PontoAcesso
             }
 
             // Conta Bancária
-            var itemSelecionado3 = bancoCaixaContaComboBox.SelectedValue;
+            var contaBancariaSelecionada = bancoCaixaContaComboBox.SelectedValue;
             bancoCaixaContaComboBox.ItemsSource = new BancoCaixaItem(p => !p.stat_caixa_diario, "NENHUM").ListaItens;
-            bancoCaixaContaComboBox.SelectedValue = itemSelecionado3;
+            bancoCaixaContaComboBox.SelectedValue = contaBancariaSelecionada;
 
             // Checkout
-            var itemSelecionado4 = View.CurrentItem as sistema_ponto_de_acesso;
-            if (string.IsNullOrEmpty(itemSelecionado4.mode_balanca_checkout))
+            var pontoAcessoAtual = View.CurrentItem as sistema_ponto_de_acesso;
+            if (string.IsNullOrEmpty(pontoAcessoAtual.mode_balanca_checkout))
             {
-                itemSelecionado4.mode_balanca_checkout = "NENHUMA";
+                pontoAcessoAtual.mode_balanca_checkout = "NENHUMA";
             }
-            if (string.IsNullOrEmpty(itemSelecionado4.port_balanca_checkout))
+            if (string.IsNullOrEmpty(pontoAcessoAtual.port_balanca_checkout))
             {
-                itemSelecionado4.port_balanca_checkout = "NENHUMA";
+                pontoAcessoAtual.port_balanca_checkout = "NENHUMA";
             }
 
             // Multibanco

@@ -118,33 +118,33 @@ namespace Titanium.Cadastro.Transportadoras {
                 Contexto.SaveChanges();
             }
 
-            geral_contato item2 = new geral_contato();
+            geral_contato contato = new geral_contato();
             var transportadora = item as geral_transportadora;
 
             // Reuses the contact already linked to this carrier code, so saving again updates the
             // same contact instead of adding another.
             if (Contexto.geral_contato.ToList().Exists(
                 p => p.tipo_pessoa == "R" && p.codi_pessoa == transportadora.codi_transportadora)) {
-                item2 = Contexto.geral_contato.First(
+                contato = Contexto.geral_contato.First(
                     p => p.tipo_pessoa == "R" && p.codi_pessoa == transportadora.codi_transportadora);
             }
 
-            item2.tipo_pessoa = "R";
-            item2.codi_pessoa = transportadora.codi_transportadora;
-            item2.sistema_municipio = transportadora.sistema_municipio;
-            item2.obse_contato = transportadora.obse_transportadora;
-            item2.fone_primario = transportadora.fone_primario;
-            item2.fone_secundario = transportadora.fone_secundario;
-            item2.fone_celular = transportadora.fone_celular;
-            item2.ende_contato = transportadora.ende_transportadora;
+            contato.tipo_pessoa = "R";
+            contato.codi_pessoa = transportadora.codi_transportadora;
+            contato.sistema_municipio = transportadora.sistema_municipio;
+            contato.obse_contato = transportadora.obse_transportadora;
+            contato.fone_primario = transportadora.fone_primario;
+            contato.fone_secundario = transportadora.fone_secundario;
+            contato.fone_celular = transportadora.fone_celular;
+            contato.ende_contato = transportadora.ende_transportadora;
             // The contact name holds only 45 characters, so longer carrier names are cut.
-            item2.nome_contato = transportadora.nome_transportadora.Trunca(45);
-            item2.geral_contato_grupo =
+            contato.nome_contato = transportadora.nome_transportadora.Trunca(45);
+            contato.geral_contato_grupo =
                 Contexto.geral_contato_grupo.First(p => p.nome_contato_grupo == "TRANSPORTADORAS");
 
             // A codi_contato of 0 means the contact was built here and is not yet in the context.
-            if (item2.codi_contato == 0)
-                Contexto.geral_contato.AddObject(item2);
+            if (contato.codi_contato == 0)
+                Contexto.geral_contato.AddObject(contato);
 
             Contexto.SaveChanges();
 

@@ -180,11 +180,11 @@ namespace Titanium.Movimento.CartaFrete
 
                 // The trailer plates are joined with no separator, e.g. "ABC1234" and "DEF5678"
                 // become "ABC1234DEF5678"; a null first plate also adds nothing.
-                string placa1 = "";
-                placa1 = itemAtual.plac_carreta1;
-                placa1 += itemAtual.plac_carreta2 ?? "";
-                placa1 += itemAtual.plac_carreta3 ?? "";
-                placaCarretaTextBox.Text = placa1;
+                string placasCarretas = "";
+                placasCarretas = itemAtual.plac_carreta1;
+                placasCarretas += itemAtual.plac_carreta2 ?? "";
+                placasCarretas += itemAtual.plac_carreta3 ?? "";
+                placaCarretaTextBox.Text = placasCarretas;
             }
         }
     }
