@@ -328,10 +328,10 @@ namespace Titanium
             if (Login.ClienteValrazo != null)
             {
                 versaoValrazo = Login.ClienteValrazo.nume_versao_instalada ?? "";
-                if (Login.CodigoSoftware == 16) versaoValrazo = Login.ClienteValrazo.nume_versao_contacerta ?? "";
-                else if (Login.CodigoSoftware == 8) versaoValrazo = Login.ClienteValrazo.nume_versao_personal ?? "";
-                else if (Login.CodigoSoftware == 4) versaoValrazo = Login.ClienteValrazo.nume_versao_gdoc ?? "";
-                else if (Login.CodigoSoftware == 6) versaoValrazo = Login.ClienteValrazo.nume_versao_gourmet ?? "";
+                if (Login.CodigoSoftware == (int)TipoSistema.ContaCerta) versaoValrazo = Login.ClienteValrazo.nume_versao_contacerta ?? "";
+                else if (Login.CodigoSoftware == (int)TipoSistema.Personal) versaoValrazo = Login.ClienteValrazo.nume_versao_personal ?? "";
+                else if (Login.CodigoSoftware == (int)TipoSistema.GDoc) versaoValrazo = Login.ClienteValrazo.nume_versao_gdoc ?? "";
+                else if (Login.CodigoSoftware == (int)TipoSistema.Gourmet) versaoValrazo = Login.ClienteValrazo.nume_versao_gourmet ?? "";
             }
             double numeroVersao = 0;
             if (versaoValrazo.Contains('.')) double.TryParse(versaoValrazo.Replace(".", ""), out numeroVersao);

@@ -58,9 +58,9 @@ namespace Titanium.Controles
 				Login.ContextoTitanium.SaveChanges();
 			}
 			catch { }
-			// Backup is offered only after 16:00, not for software code 2 and not for user "TPS";
+			// Backup is offered only after 16:00, not for the PDV and not for user "TPS";
 			// if declined, the application shuts down.
-			var fazerBackup = (Login.CodigoSoftware != 2 && Login.UsuarioRegistrado.logi_usuario != "TPS" && DateTime.Now.TimeOfDay > new TimeSpan(16, 00, 00) // Após as 16h...
+			var fazerBackup = (Login.CodigoSoftware != (int)TipoSistema.RalritorPDV && Login.UsuarioRegistrado.logi_usuario != "TPS" && DateTime.Now.TimeOfDay > new TimeSpan(16, 00, 00) // Após as 16h...
 				? MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", posso fazer o Backup dos Dados agora ?", CorFundo.AZUL, BotoesVisiveis.SIM_NAO) == BotaoSelecao.SIM
 				: false);
 			if (fazerBackup) fimDoDiaButton_OnClick(null, null);
