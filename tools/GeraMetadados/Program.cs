@@ -2,7 +2,7 @@
 // MySql.Data.MySqlClient, mapping .msl) and of the Estrutura classes (the tables that
 // EstruturaBase.VerificaEstrutura creates). It reflects over the built part assemblies (the entity
 // classes' EdmEntityType/EdmScalarProperty/EdmRelationship attributes and the contexts' ObjectSets)
-// and reads the Estrutura classes that the first commit holds (Frota, Dalvatec, Gourmet) for the
+// and reads the Estrutura classes not generated whole (Frota, Dalvatec, Gourmet) for the
 // column types. Run by tools/gera-metadados.sh (under Mono), after the parts are built.
 using System;
 using System.Collections.Generic;
@@ -132,7 +132,7 @@ namespace GeraMetadados
             foreach (var m in modelos)
                 LeModelo(m);
 
-            // As tabelas que as Estruturas do primeiro commit descrevem (fora do bloco gerado).
+            // As tabelas que as Estruturas escritas à mão descrevem (fora do bloco gerado).
             var existentes = new Dictionary<string, Tabela>();
             var ordemExistentes = new Dictionary<string, List<Tabela>>();
             foreach (var m in modelos.Where(x => !x.EstruturaGerada))
@@ -217,7 +217,7 @@ namespace GeraMetadados
                 else t.Dono = DonoPorPrefixo(nome, modelos.Where(m => m.Entidades.Any(e => e.Nome == nome && e.Conjunto != null)).Select(m => m.Nome).ToList());
             }
 
-            // A definição final de uma tabela que uma Estrutura do primeiro commit descreve: a dela, mais as
+            // A definição final de uma tabela que uma Estrutura escrita à mão descreve: a dela, mais as
             // colunas que os modelos usam e ela não tem (acrescentadas ao seu bloco).
             var acrescimos = new Dictionary<string, List<Coluna>>();
             foreach (var nome in ordem)
