@@ -357,10 +357,10 @@ namespace Ralritor.Cadastro.ComissaoProduto
         }
         public static bool ValidaDataHora(string dataHora, string formato)
         {
-            DateTime teste;
+            DateTime dataHoraLida;
             // ParseExact with an exact format: "1/2/2024" fails, and only "01/02/2024" passes.
             bool sucesso = DateTime.TryParseExact(dataHora, formato, System.Globalization.CultureInfo.InvariantCulture,
-                                         System.Globalization.DateTimeStyles.AssumeLocal, out teste);
+                                         System.Globalization.DateTimeStyles.AssumeLocal, out dataHoraLida);
             return sucesso;
         }
         private void produtoTextBox_GotFocus(object sender, RoutedEventArgs e)

@@ -177,12 +177,12 @@ namespace Ralritor.Cadastro.Contabilista
             var consOra = new TitaniumEntidades(Login.ConexaoStringTitanium);
             // AsEnumerable loads the whole sistema_municipio table and filters in memory. Equals
             // compares against the boxed SelectedValue, so both must have the same type to match.
-            var query3 = from c in consOra.sistema_municipio.AsEnumerable()
+            var consultaCodigoIbge = from c in consOra.sistema_municipio.AsEnumerable()
                          where c.codi_municipio.Equals(municipioComboBox.SelectedValue)
                          select c.codi_ibge;
-            var teste = query3 as string[] ?? query3.ToArray();
+            var codigosIbge = consultaCodigoIbge as string[] ?? consultaCodigoIbge.ToArray();
             // When no municipality matches, the IBGE field keeps its previous text.
-            if (teste.ToList().Any()) codigoIbgeTextBox.Text = teste.ToArray()[0];
+            if (codigosIbge.ToList().Any()) codigoIbgeTextBox.Text = codigosIbge.ToArray()[0];
 
             contatoTextBox.Focus();
         }

@@ -377,10 +377,10 @@ namespace Ralritor.Cadastro.VeiculosClientes
             // Plate, model, manufacturer and formatted plate are joined with "_", so a search
             // matches the raw or the formatted plate. A vehicle with no model or no manufacturer
             // would throw here.
-            string temp = item.plac_veiculo + "_" + item.ralritor_veiculo_modelo.mode_veiculo + "_" +
+            string textoVeiculo = item.plac_veiculo + "_" + item.ralritor_veiculo_modelo.mode_veiculo + "_" +
             item.ralritor_veiculo_fabricante.nome_fabricante+"_"+Titanium.Utilitarios.TrataString.FormataPlacaVeiculo(item.plac_veiculo);
 
-            string parametro = TrataString.RemoveAcentos(temp, null);
+            string parametro = TrataString.RemoveAcentos(textoVeiculo, null);
             // Accents are removed from both sides, but Contains is case-sensitive: "gol" does not
             // match "GOL".
             return parametro.Contains(textoParaPesquisa);

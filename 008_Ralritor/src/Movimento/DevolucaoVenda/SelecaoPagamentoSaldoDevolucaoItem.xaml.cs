@@ -438,8 +438,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
             }
 
             // The installment is fetched again from Contexto by key before it is deleted.
-            var temp = Contexto.ralritor_devolucao_venda_parcela.First(p => p.codi_devolucao_venda_parcela == Parcela.codi_devolucao_venda_parcela);
-            Contexto.ralritor_devolucao_venda_parcela.DeleteObject(temp);
+            var parcelaExcluir = Contexto.ralritor_devolucao_venda_parcela.First(p => p.codi_devolucao_venda_parcela == Parcela.codi_devolucao_venda_parcela);
+            Contexto.ralritor_devolucao_venda_parcela.DeleteObject(parcelaExcluir);
             Contexto.SaveChanges();
 
             // Exceptions from subscribers are swallowed so that the totals still update and the

@@ -29,8 +29,8 @@ namespace Ralritor.Movimento.MDFe
             if (mdfe.situ_mdfe != "TRANSMITIDO")
             {
                 this.confirmarButton.Visibility = Visibility.Hidden;
-                foreach (var obj in TreeHelper.FindChildren<Titanium.Controles.TextBox>(this))
-                    obj.defineEditavel(false);
+                foreach (var caixaTexto in TreeHelper.FindChildren<Titanium.Controles.TextBox>(this))
+                    caixaTexto.defineEditavel(false);
             }
 
             this.justificativaTextBox.Focus();

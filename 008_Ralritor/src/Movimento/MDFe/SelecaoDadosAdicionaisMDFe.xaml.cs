@@ -31,8 +31,8 @@ namespace Ralritor.Movimento.MDFe
             if (mdfe.situ_mdfe == "TRANSMITIDO" || mdfe.situ_mdfe == "CANCELADO")
             {
                 this.confirmarButton.Visibility = Visibility.Hidden;
-                foreach (var obj in TreeHelper.FindChildren<Titanium.Controles.TextBox>(this))
-                    obj.defineEditavel(false);
+                foreach (var caixaTexto in TreeHelper.FindChildren<Titanium.Controles.TextBox>(this))
+                    caixaTexto.defineEditavel(false);
             }
             infAdicCplTextBox.Focus();
         }

@@ -476,7 +476,7 @@ namespace Ralritor.Movimento.Orcamento
                 this.produtoTextBox.Text = codiBarrasSemZero == 0 ? "" : codiBarrasSemZero.ToString();
             }
 
-            var teste2 = this.ItemAtual.codi_combinacao_grade;
+            var combinacaoGrade = this.ItemAtual.codi_combinacao_grade;
             var codigoBusca = codiBarrasSemZero;
             // A 13-digit code starting with "300" holds two parts. Digits 3 to 6 are the grade
             // combination, and digits 7 to 12 are the product code that replaces the text.
@@ -484,7 +484,7 @@ namespace Ralritor.Movimento.Orcamento
             if (this.produtoTextBox.Text.Length == 13 && this.produtoTextBox.Text.Substring(0, 3) == "300")
             {
                 var codigoProduto = int.Parse(this.produtoTextBox.Text.Substring(7, 6));
-                teste2 = (short)int.Parse(this.produtoTextBox.Text.Substring(3, 4));
+                combinacaoGrade = (short)int.Parse(this.produtoTextBox.Text.Substring(3, 4));
                 this.produtoTextBox.Text = codigoDeBarras = codigoProduto.ToString();
                 codigoBusca = codigoProduto;
             }
@@ -619,10 +619,10 @@ namespace Ralritor.Movimento.Orcamento
                             (new CombinacaoGradeItem(p => p.codi_combinacao_grade > 0, "")).ListaItens;
                     else
                     {
-                        // teste2 holds either the combination read from a "300" barcode or the
+                        // combinacaoGrade holds either the combination read from a "300" barcode or the
                         // item's previous combination. It is written back to the item after the
                         // grade handling, so it is kept even when the product has no grade.
-                        this.combinacaoGradeComboBox.SelectedValue = teste2;
+                        this.combinacaoGradeComboBox.SelectedValue = combinacaoGrade;
                         // Focusable here depends on the text of the parsed number, not on the
                         // typed text. A number of fewer than 4 digits, or one whose first three
                         // digits do not contain "300", leaves the combo focusable.
@@ -635,7 +635,7 @@ namespace Ralritor.Movimento.Orcamento
                     this.ItemAtual.codi_combinacao_grade = 0;
                     this.painelCombinacaoGrade.Visibility = Visibility.Hidden;
                 }
-                this.ItemAtual.codi_combinacao_grade = teste2;
+                this.ItemAtual.codi_combinacao_grade = combinacaoGrade;
             }
 
             if (produto.stat_venda_por_metro_linear.EhVerdadeiro())

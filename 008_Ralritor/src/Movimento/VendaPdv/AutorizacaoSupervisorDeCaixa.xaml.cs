@@ -104,16 +104,16 @@ namespace Ralritor.Movimento.VendaPdv
 
         private void senhaPassword_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            var obj = e.OriginalSource as UIElement;
+            var elementoOrigem = e.OriginalSource as UIElement;
 
             if (e.Key == Key.Up)
             {
-                obj.MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
+                elementoOrigem.MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
                 e.Handled = true;
             }
             else if (e.Key == Key.Down)
             {
-                obj.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+                elementoOrigem.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
                 e.Handled = true;
             }
             else if (e.Key == Key.Return)

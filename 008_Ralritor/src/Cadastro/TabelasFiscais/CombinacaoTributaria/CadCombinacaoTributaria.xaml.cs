@@ -249,18 +249,18 @@ namespace Ralritor.Cadastro.TabelasFiscais.CombinacaoTributaria
 
             InicializaPropriedadesGerais(contexto, ItemEdicao);
 
-            System.Windows.RoutedEventHandler aux = null;
+            System.Windows.RoutedEventHandler focaAoCarregar = null;
             // Focus is deferred to Loaded because the controls cannot take focus before they are
             // in the visual tree. A new record goes to the first field, an existing one to the
             // edit button.
-            aux = (o, e) =>
+            focaAoCarregar = (o, e) =>
             {
                 if (ItemEdicao == null)
                     detalhe.PrimeiroCampo.Focus();
                 else
                     detalheBase.alterarButton.Focus();
             };
-            Loaded += aux;
+            Loaded += focaAoCarregar;
         }
         private void InicializaPropriedadesGerais(RalritorEntidades contexto, object ItemEdicao)
         {

@@ -348,9 +348,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
         /// </summary>
         public static bool ValidaDataHora(string dataHora, string formato)
         {
-            DateTime teste;
+            DateTime dataHoraLida;
             bool dateValida = System.DateTime.TryParseExact(dataHora, formato, System.Globalization.CultureInfo.InvariantCulture,
-                     System.Globalization.DateTimeStyles.AssumeLocal, out teste);
+                     System.Globalization.DateTimeStyles.AssumeLocal, out dataHoraLida);
             return dateValida;
         }
 
