@@ -31,7 +31,7 @@ public class CfopSaidaExteriorItem
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = cfop.codi_cfop,
-          texto = string.Format("{0}-{1}", (object) cfop.cfop_internacional, (object) cfop.desc_cfop)
+          texto = string.Format("{0}-{1}", cfop.cfop_internacional, cfop.desc_cfop)
         });
     }
   }

@@ -26,7 +26,7 @@ public class CfopTransporteEstadualItem
     {
       // Contains("535") matches any code holding that substring, so 5350 to 5359 come back along
       // with 5360, 5931 and 5932.
-      List<fiscal_cfop> list = ((IQueryable<fiscal_cfop>) ralritorEntidades.fiscal_cfop).Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_estadual.Contains("535") || q.cfop_estadual == "5360" || q.cfop_estadual == "5931" || q.cfop_estadual == "5932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_estadual.Contains("535") || q.cfop_estadual == "5360" || q.cfop_estadual == "5931" || q.cfop_estadual == "5932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
       foreach (fiscal_cfop fiscalCfop in list)
       {
         // 5350 and 5358 match the substring filter above but are left out of the list; keep this
@@ -37,7 +37,7 @@ public class CfopTransporteEstadualItem
         {
           chaveNumerica = fiscalCfop.codi_cfop,
           chaveCaractere = fiscalCfop.cfop_estadual,
-          texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_estadual, (object) fiscalCfop.desc_cfop)
+          texto = string.Format("{0}. {1}", fiscalCfop.cfop_estadual, fiscalCfop.desc_cfop)
         });
       }
     }

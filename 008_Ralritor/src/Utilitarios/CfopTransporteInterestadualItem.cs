@@ -26,7 +26,7 @@ public class CfopTransporteInterestadualItem
     {
       // Contains("635") matches any code holding that substring, so 6350 to 6359 come back along
       // with 6360, 6931 and 6932.
-      List<fiscal_cfop> list = ((IQueryable<fiscal_cfop>) ralritorEntidades.fiscal_cfop).Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_interestadual.Contains("635") || q.cfop_interestadual == "6360" || q.cfop_interestadual == "6931" || q.cfop_interestadual == "6932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_interestadual.Contains("635") || q.cfop_interestadual == "6360" || q.cfop_interestadual == "6931" || q.cfop_interestadual == "6932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
       foreach (fiscal_cfop fiscalCfop in list)
       {
         // 6350 and 6358 match the substring filter above but are left out of the list.
@@ -36,7 +36,7 @@ public class CfopTransporteInterestadualItem
         {
           chaveNumerica = fiscalCfop.codi_cfop,
           chaveCaractere = fiscalCfop.cfop_interestadual,
-          texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_interestadual, (object) fiscalCfop.desc_cfop)
+          texto = string.Format("{0}. {1}", fiscalCfop.cfop_interestadual, fiscalCfop.desc_cfop)
         });
       }
     }

@@ -25,13 +25,13 @@ public class CfopTransporteInternacionalItem
     {
       // Only rows whose international code is exactly 7358 are read, so the list may hold several
       // rows with the same label.
-      List<fiscal_cfop> list = ((IQueryable<fiscal_cfop>) ralritorEntidades.fiscal_cfop).Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_internacional == "7358")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_internacional == "7358")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
       foreach (fiscal_cfop fiscalCfop in list)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalCfop.codi_cfop,
           chaveCaractere = fiscalCfop.cfop_internacional,
-          texto = string.Format("{0}. {1}", (object) fiscalCfop.cfop_internacional, (object) fiscalCfop.desc_cfop)
+          texto = string.Format("{0}. {1}", fiscalCfop.cfop_internacional, fiscalCfop.desc_cfop)
         });
     }
   }

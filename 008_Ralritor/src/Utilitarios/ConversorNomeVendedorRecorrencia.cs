@@ -31,9 +31,7 @@ namespace Ralritor.Utilitarios
                 {
                     if (itemRecorrencia.codi_funcionario > 0)
                     {
-                        // The cast to int lets the key be compared with the contract's employee
-                        // code.
-                        geral_funcionario vendedor = contexto.geral_funcionario.FirstOrDefault(p => (int)p.codi_funcionario == itemRecorrencia.codi_funcionario);
+                        geral_funcionario vendedor = contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == itemRecorrencia.codi_funcionario);
 
                         if (vendedor != null) return vendedor.nome_funcionario;
                     }

@@ -24,7 +24,7 @@ public class EspecieAnimalPetVetItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<ralritor_animal_especie> list = ((IQueryable<ralritor_animal_especie>) ralritorEntidades.ralritor_animal_especie).AsNoTracking<ralritor_animal_especie>().ToList<ralritor_animal_especie>();
+      List<ralritor_animal_especie> list = ralritorEntidades.ralritor_animal_especie.AsNoTracking<ralritor_animal_especie>().ToList<ralritor_animal_especie>();
       foreach (ralritor_animal_especie ralritorAnimalEspecie in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();

@@ -93,7 +93,7 @@ namespace Ralritor.Utilitarios
             // The optional first entry goes in at index 0 with key 0, after sorting, so it stays
             // on top.
             if(!string.IsNullOrEmpty(primeiroItem))
-            ListaItens.Insert(0, new ItemCaixaCombinacao((string)null, (short)0, primeiroItem));
+            ListaItens.Insert(0, new ItemCaixaCombinacao(null, 0, primeiroItem));
         }
     }
 }

@@ -26,7 +26,7 @@ public class RacaAnimalPetVetItem
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
       // No filter and no order here; items come in whatever order the database returns.
-      List<ralritor_animal_raca> list = ((IQueryable<ralritor_animal_raca>) ralritorEntidades.ralritor_animal_raca).AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
+      List<ralritor_animal_raca> list = ralritorEntidades.ralritor_animal_raca.AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
       foreach (ralritor_animal_raca ralritorAnimalRaca in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
@@ -48,7 +48,7 @@ public class RacaAnimalPetVetItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<ralritor_animal_raca> list = ((IQueryable<ralritor_animal_raca>) ((IQueryable<ralritor_animal_raca>) ralritorEntidades.ralritor_animal_raca).Where<ralritor_animal_raca>(filtro).OrderBy<ralritor_animal_raca, string>((System.Linq.Expressions.Expression<Func<ralritor_animal_raca, string>>) (p => p.nome_raca))).AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
+      List<ralritor_animal_raca> list = ralritorEntidades.ralritor_animal_raca.Where<ralritor_animal_raca>(filtro).OrderBy<ralritor_animal_raca, string>((System.Linq.Expressions.Expression<Func<ralritor_animal_raca, string>>) (p => p.nome_raca)).AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
       foreach (ralritor_animal_raca ralritorAnimalRaca in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
@@ -62,7 +62,7 @@ public class RacaAnimalPetVetItem
       return;
     // The leading entry goes in after sorting so it stays at the top, with a null character key
     // and numeric key 0.
-    ListaItens.Insert(0, new ItemCaixaCombinacao((string) null, (short) 0, primeiroItem));
+    ListaItens.Insert(0, new ItemCaixaCombinacao(null, 0, primeiroItem));
   }
 }
 }

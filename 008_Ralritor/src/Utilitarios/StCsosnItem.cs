@@ -23,13 +23,13 @@ public class StCsosnItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_csosn> list = ((IQueryable<fiscal_st_csosn>) ralritorEntidades.fiscal_st_csosn).AsNoTracking<fiscal_st_csosn>().ToList<fiscal_st_csosn>();
+      List<fiscal_st_csosn> list = ralritorEntidades.fiscal_st_csosn.AsNoTracking<fiscal_st_csosn>().ToList<fiscal_st_csosn>();
       foreach (fiscal_st_csosn fiscalStCsosn in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id codi_st_csosn; the label shows the situation code and description.
         caixaCombinacao.chaveNumerica = fiscalStCsosn.codi_st_csosn;
-        caixaCombinacao.texto = string.Format("{0}. {1}", (object) fiscalStCsosn.codi_situacao_tributaria, (object) fiscalStCsosn.desc_situacao_tributaria);
+        caixaCombinacao.texto = string.Format("{0}. {1}", fiscalStCsosn.codi_situacao_tributaria, fiscalStCsosn.desc_situacao_tributaria);
         ListaItens.Add(caixaCombinacao);
       }
     }

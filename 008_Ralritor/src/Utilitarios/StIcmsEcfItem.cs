@@ -24,14 +24,14 @@ public class StIcmsEcfItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_icms_ecf> list = ((IQueryable<fiscal_st_icms_ecf>) ralritorEntidades.fiscal_st_icms_ecf).AsNoTracking<fiscal_st_icms_ecf>().ToList<fiscal_st_icms_ecf>();
+      List<fiscal_st_icms_ecf> list = ralritorEntidades.fiscal_st_icms_ecf.AsNoTracking<fiscal_st_icms_ecf>().ToList<fiscal_st_icms_ecf>();
       foreach (fiscal_st_icms_ecf fiscalStIcmsEcf in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id codi_st_icms_ecf, while the label shows the situation code, as in
         // "code. description".
         caixaCombinacao.chaveNumerica = fiscalStIcmsEcf.codi_st_icms_ecf;
-        caixaCombinacao.texto = string.Format("{0}. {1}", (object) fiscalStIcmsEcf.codi_situacao_tributaria, (object) fiscalStIcmsEcf.desc_situacao_tributaria);
+        caixaCombinacao.texto = string.Format("{0}. {1}", fiscalStIcmsEcf.codi_situacao_tributaria, fiscalStIcmsEcf.desc_situacao_tributaria);
         ListaItens.Add(caixaCombinacao);
       }
     }

@@ -23,14 +23,14 @@ public class StIcmsNfItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_icms_nf> list = ((IQueryable<fiscal_st_icms_nf>) ralritorEntidades.fiscal_st_icms_nf).AsNoTracking<fiscal_st_icms_nf>().ToList<fiscal_st_icms_nf>();
+      List<fiscal_st_icms_nf> list = ralritorEntidades.fiscal_st_icms_nf.AsNoTracking<fiscal_st_icms_nf>().ToList<fiscal_st_icms_nf>();
       foreach (fiscal_st_icms_nf fiscalStIcmsNf in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id, not the displayed situation code; a stored selection refers to
         // codi_st_icms_nf.
         caixaCombinacao.chaveNumerica = fiscalStIcmsNf.codi_st_icms_nf;
-        caixaCombinacao.texto = string.Format("{0}. {1}", (object) fiscalStIcmsNf.codi_situacao_tributaria, (object) fiscalStIcmsNf.desc_situacao_tributaria);
+        caixaCombinacao.texto = string.Format("{0}. {1}", fiscalStIcmsNf.codi_situacao_tributaria, fiscalStIcmsNf.desc_situacao_tributaria);
         ListaItens.Add(caixaCombinacao);
       }
     }

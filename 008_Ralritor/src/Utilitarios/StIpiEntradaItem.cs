@@ -25,12 +25,12 @@ public class StIpiEntradaItem
     {
       // Ids up to and including 7 count as entry; the exit list takes ids above 7, so the two
       // lists never overlap and every row is in one of them.
-      List<fiscal_st_ipi> list = ((IQueryable<fiscal_st_ipi>) ((IQueryable<fiscal_st_ipi>) ralritorEntidades.fiscal_st_ipi).Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi <= (short) 7))).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
+      List<fiscal_st_ipi> list = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi <= 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
       foreach (fiscal_st_ipi fiscalStIpi in list)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStIpi.codi_st_ipi,
-          texto = string.Format("{0}. {1}", (object) fiscalStIpi.codi_situacao_tributaria, (object) fiscalStIpi.desc_situacao_tributaria)
+          texto = string.Format("{0}. {1}", fiscalStIpi.codi_situacao_tributaria, fiscalStIpi.desc_situacao_tributaria)
         });
     }
   }

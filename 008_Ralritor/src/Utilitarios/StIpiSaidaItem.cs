@@ -25,12 +25,12 @@ public class StIpiSaidaItem
     {
       // Ids above 7 count as exit; this boundary must match the entry list's "<= 7" or rows would
       // be lost or shown twice.
-      List<fiscal_st_ipi> list = ((IQueryable<fiscal_st_ipi>) ((IQueryable<fiscal_st_ipi>) ralritorEntidades.fiscal_st_ipi).Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi > (short) 7))).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
+      List<fiscal_st_ipi> list = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi > 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
       foreach (fiscal_st_ipi fiscalStIpi in list)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStIpi.codi_st_ipi,
-          texto = string.Format("{0}. {1}", (object) fiscalStIpi.codi_situacao_tributaria, (object) fiscalStIpi.desc_situacao_tributaria)
+          texto = string.Format("{0}. {1}", fiscalStIpi.codi_situacao_tributaria, fiscalStIpi.desc_situacao_tributaria)
         });
     }
   }

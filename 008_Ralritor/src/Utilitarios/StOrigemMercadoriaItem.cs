@@ -23,14 +23,14 @@ public class StOrigemMercadoriaItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_origem_mercadoria> list = ((IQueryable<fiscal_st_origem_mercadoria>) ralritorEntidades.fiscal_st_origem_mercadoria).AsNoTracking<fiscal_st_origem_mercadoria>().ToList<fiscal_st_origem_mercadoria>();
+      List<fiscal_st_origem_mercadoria> list = ralritorEntidades.fiscal_st_origem_mercadoria.AsNoTracking<fiscal_st_origem_mercadoria>().ToList<fiscal_st_origem_mercadoria>();
       foreach (fiscal_st_origem_mercadoria origemMercadoria in list)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         caixaCombinacao.chaveNumerica = origemMercadoria.codi_st_origem_mercadoria;
         // No space follows the dot here, unlike the other lists, so a label reads like
         // "0.description".
-        caixaCombinacao.texto = string.Format("{0}.{1}", (object) origemMercadoria.codi_origem_mercadoria, (object) origemMercadoria.desc_origem_mercadoria);
+        caixaCombinacao.texto = string.Format("{0}.{1}", origemMercadoria.codi_origem_mercadoria, origemMercadoria.desc_origem_mercadoria);
         ListaItens.Add(caixaCombinacao);
       }
     }

@@ -25,12 +25,12 @@ public class StPisCofinsEntradaItem
     {
       // Entries use ids above 10 and exits use ids up to 10, the reverse of the IPI split; the
       // boundary must match StPisCofinsSaidaItem.
-      List<fiscal_st_pis_cofins> list = ((IQueryable<fiscal_st_pis_cofins>) ((IQueryable<fiscal_st_pis_cofins>) ralritorEntidades.fiscal_st_pis_cofins).Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins > (short) 10))).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
+      List<fiscal_st_pis_cofins> list = ralritorEntidades.fiscal_st_pis_cofins.Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins > 10)).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
       foreach (fiscal_st_pis_cofins fiscalStPisCofins in list)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStPisCofins.codi_st_pis_cofins,
-          texto = string.Format("{0}. {1}", (object) fiscalStPisCofins.codi_situacao_tributaria, (object) fiscalStPisCofins.desc_situacao_tributaria)
+          texto = string.Format("{0}. {1}", fiscalStPisCofins.codi_situacao_tributaria, fiscalStPisCofins.desc_situacao_tributaria)
         });
     }
   }
