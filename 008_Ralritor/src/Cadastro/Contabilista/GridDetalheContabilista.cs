@@ -197,7 +197,7 @@ namespace Ralritor.Cadastro.Contabilista
             if (codiEmpresa == null) return;
             {
                 // First throws InvalidOperationException when no sistema_empresa has this code.
-                uf = Contexto.sistema_empresa.First(p => (int?) p.codi_empresa == codiEmpresa);
+                uf = Contexto.sistema_empresa.First(p => p.codi_empresa == codiEmpresa);
 
                 if (ufComboBox != null) ufComboBox.SelectedValue = uf.sistema_municipio?.esta_municipio;
             }

@@ -109,7 +109,7 @@ namespace Ralritor.Cadastro.Imovel
                 args.Row.Background = (itemSelecionado.stat_atual_imovel == "V") ? System.Windows.Media.Brushes.Tomato :
                     (itemSelecionado.stat_atual_imovel == "R") ? System.Windows.Media.Brushes.Yellow : System.Windows.Media.Brushes.White;
             };
-            ((System.Windows.Controls.Control)ListaBaseTela.TextoPesquisaTextBox).ToolTip = "Utilize texto+texto para busca COMPOSTA, ou *texto para buscar apenas 'iniciando com...' ou texto* para 'terminando com...'";
+            ListaBaseTela.TextoPesquisaTextBox.ToolTip = "Utilize texto+texto para busca COMPOSTA, ou *texto para buscar apenas 'iniciando com...' ou texto* para 'terminando com...'";
             exibeFiltrosAtivos();
             AddChild(ListaBaseTela);
             // On every opening, each lot's status is brought into line with its pre-sales and

@@ -25,7 +25,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
 					ralritor_grade_produto_tamanho itemDoCadastro = itemAVerificar as ralritor_grade_produto_tamanho;
 					// A fresh context reads the committed rows, so the check ignores unsaved
 					// changes in the screen's own context.
-					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_tamanho == (int?)itemDoCadastro.codi_grade_produto_tamanho);
+					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_tamanho == itemDoCadastro.codi_grade_produto_tamanho);
 
 					// One line per combination that uses the size; several combinations give
 					// several lines, and any text blocks the deletion.
@@ -49,7 +49,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
 					ralritor_grade_produto_cor itemDoCadastro = itemAVerificar as ralritor_grade_produto_cor;
 					// The same check for colors; the codes are compared as nullable ints so they
 					// match the nullable foreign key column.
-					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_cor == (int?)itemDoCadastro.codi_grade_produto_cor);
+					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_cor == itemDoCadastro.codi_grade_produto_cor);
 
 					foreach (ralritor_combinacao_grade localItem in localSource)
 						retorno += "Cor usada na Combinação de Grades " + localItem.nome_combinacao_grade + ".\n";
@@ -70,7 +70,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
 
 					ralritor_grade_produto_lote itemDoCadastro = itemAVerificar as ralritor_grade_produto_lote;
 					// The same check for lots.
-					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_lote == (int?)itemDoCadastro.codi_grade_produto_lote);
+					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_lote == itemDoCadastro.codi_grade_produto_lote);
 
 					foreach (ralritor_combinacao_grade localItem in localSource)
 						retorno += "Lote usado na Combinação de Grades " + localItem.nome_combinacao_grade + ".\n";
@@ -91,7 +91,7 @@ namespace Ralritor.Cadastro.Grades.CombinacaoDeGrades
 
 					ralritor_grade_produto_vencimento itemDoCadastro = itemAVerificar as ralritor_grade_produto_vencimento;
 					// The same check for expiry values.
-					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_vencimento == (int?)itemDoCadastro.codi_grade_produto_vencimento);
+					var localSource = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor).ralritor_combinacao_grade.Where(p => p.codi_grade_produto_vencimento == itemDoCadastro.codi_grade_produto_vencimento);
 
 					foreach (ralritor_combinacao_grade localItem in localSource)
 						retorno += "Vencimento usado na Combinação de Grades " + localItem.nome_combinacao_grade + ".\n";

@@ -33,7 +33,7 @@ namespace Ralritor.Cadastro.Grades.GradeCor
 
 			// Handing over the context and view lets DetalheBase save through the same context the
 			// grid uses.
-			detalheBase.inicializaBanco((ObjectContext)contexto, View);
+			detalheBase.inicializaBanco(contexto, View);
 
 			if (ItemEdicao == null)
 				detalheBase.iniciaInsercao(null);

@@ -18,7 +18,7 @@ namespace Ralritor.Cadastro.Grades.GradeTamanho
         public RalritorEntidades Contexto;
         private ListaBase listaBase;
         public ListaBase ListaBaseTela { get => listaBase; private set => listaBase = value; }
-        public Enum PermissaoTela { get { return (Enum)Permissoes.Ralritor_Cadastro_Grades_GradeTamanhoTL; } }
+        public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_Grades_GradeTamanhoTL; } }
         public IEnumerable<object> Colecao
         {
             get

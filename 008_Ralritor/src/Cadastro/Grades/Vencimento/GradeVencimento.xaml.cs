@@ -24,7 +24,7 @@ namespace Ralritor.Cadastro.Grades.Vencimento
         /// </summary>
         private BindingListCollectionView View;
         private RalritorEntidades Contexto;
-        public Enum PermissaoTela { get { return (Enum)Permissoes.Ralritor_Cadastro_Grades_GradeVencimentoTL; } }
+        public Enum PermissaoTela { get { return Permissoes.Ralritor_Cadastro_Grades_GradeVencimentoTL; } }
         public List<string> ErrosValidacao { get; set; }
         public BindingListCollectionView ViewAtual { get { return View; } }
         public UIElement PrimeiroCampo { get { return dataVencimentoTextBox; } }

@@ -79,10 +79,10 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
         {
             var hoje = DateTime.Now;
             var novo = (ralritor_promocao_produto)View.AddNew();
-            novo.codi_empresa = (short)EmpresaRegistrada.codi_empresa;
+            novo.codi_empresa = EmpresaRegistrada.codi_empresa;
             novo.tipo_promocao = "F";
             novo.tipo_preco_padrao = 0;
-            novo.qtde_inicial = novo.qtde_final = (short)1;
+            novo.qtde_inicial = novo.qtde_final = 1;
             novo.prec_unitario_promocao = 0;
             novo.perc_acrescimo = 0;
             novo.perc_desconto = 0;
@@ -164,9 +164,9 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
             else
             {
                 var itemAtual = View.CurrentItem as ralritor_promocao_produto;
-                // This cast is safe only because VerificaCamposAntesInserir has already rejected a
+                // Reading chaveInteira is safe only because VerificaCamposAntesInserir has already rejected a
                 // null selection.
-                int codigoProduto = (int)(produtoComboBox.SelectedItem as ItemCaixaCombinacao).chaveInteira;
+                int codigoProduto = (produtoComboBox.SelectedItem as ItemCaixaCombinacao).chaveInteira;
 
                 // This catches an exact duplicate inside the current promotion before the overlap
                 // checks run.

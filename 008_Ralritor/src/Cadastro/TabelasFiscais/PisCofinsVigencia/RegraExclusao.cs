@@ -27,7 +27,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                     var relacionamento = itemAVerificar as geral_relacionamento;
                     var Erro = "";
 
-                    foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.codi_relacionamento == (int?)relacionamento.codi_relacionamento select x)
+                    foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.codi_relacionamento == relacionamento.codi_relacionamento select x)
                         Erro += "Relacionamento vinculado a Regra de Preço / Promoção nº " + promocao.codi_ralritor_promocao_produto.ToString() + ".";
 
                     return Erro;
@@ -47,8 +47,8 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                     {
                         // The Any check only guards the loop; the loop runs the same association
                         // filter again.
-                        if (Contexto.ralritor_promocao_produto.Any(p => p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == (int?)produto.codi_produto)))
-                            foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == (int?)produto.codi_produto) select x)
+                        if (Contexto.ralritor_promocao_produto.Any(p => p.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == produto.codi_produto)))
+                            foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.ralritor_promocao_produto_associacao.Any(q => q.codi_produto == produto.codi_produto) select x)
                                 Erro += "Produto vinculado a Regra de Preço / Promoção nº " + promocao.codi_ralritor_promocao_produto.ToString() + ".";
                     }
                     catch
@@ -69,7 +69,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofinsVigencia
                     var departamento = itemAVerificar as ralritor_departamento_produto;
                     var Erro = "";
 
-                    foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.codi_departamento == (int?)departamento.codi_departamento_produto select x)
+                    foreach (var promocao in from x in Contexto.ralritor_promocao_produto where x.codi_departamento == departamento.codi_departamento_produto select x)
                         Erro += "Departamento vinculado a Regra de Preço / Promoção nº " + promocao.codi_ralritor_promocao_produto.ToString() + ".";
 
                     return Erro;
