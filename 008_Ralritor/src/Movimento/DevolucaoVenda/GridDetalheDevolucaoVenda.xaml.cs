@@ -150,7 +150,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 }
                 // For returned items the product is looked up again even when nothing was
                 // reactivated. For exchanged items (below) this happens only after a reactivation.
-                itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == itemAusente.codi_produto);
+                itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemAusente.codi_produto);
             }
 
             var itensTrocaDevolvidos = devolucaoVenda.ralritor_devolucao_troca_item.Where(p => p.ralritor_produto == null).ToList();
@@ -160,7 +160,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 if (produtoEmAusencia != null)
                 {
                     GerenciadorProdutoInativo.ReativarProduto(Contexto, produtoEmAusencia);
-                    itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == itemAusente.codi_produto);
+                    itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemAusente.codi_produto);
                 }
             }
         }
@@ -394,7 +394,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                                itemAtual.ralritor_devolucao_venda_item.Add(selecao.ItemAtual);
 
                                                var codigoUnidadeMedida = selecao.ItemAtual.codi_unidade_medida;
-                                               var produtoUtilizado = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == selecao.ItemAtual.codi_produto);
+                                               var produtoUtilizado = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == selecao.ItemAtual.codi_produto);
 
                                                decimal quantidadeDevolucaoTotal = selecao.ItemAtual.qtde_devolucao_produto;
                                                // When the item was returned in the packaging unit,
@@ -407,7 +407,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                                GerenciadorEstoqueProdutos.AtualizaEstoque(
                                                            produtoUtilizado, selecao.ItemAtual.codi_combinacao_grade.GetValueOrDefault(), DateTime.Now,
                                                            quantidadeDevolucaoTotal, selecao.ItemAtual.valo_total, "DEVOLUCAO",
-                                                           (Login.SeparaEstoquePorEmpresa ?itemAtual.codi_empresa:(short)0).Value);
+                                                           (Login.SeparaEstoquePorEmpresa ?itemAtual.codi_empresa:0).Value);
 
                                                itemAtual.situ_devolucao = "A"; //Em Aberto
 
@@ -474,7 +474,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 GerenciadorEstoqueProdutos.AtualizaEstoque(
                             itemDevolucaoAtual.ralritor_produto, itemDevolucaoAtual.codi_combinacao_grade.GetValueOrDefault(), itemDevolucaoAtual.ralritor_devolucao_venda.data_devolucao.Value,
                             -quantidadeDevolucaoTotal, itemDevolucaoAtual.valo_total, "DEVOLUCAO",
-                            (Login.SeparaEstoquePorEmpresa ? itemDevolucaoAtual.ralritor_devolucao_venda.codi_empresa : (short)0).Value);
+                            (Login.SeparaEstoquePorEmpresa ? itemDevolucaoAtual.ralritor_devolucao_venda.codi_empresa : 0).Value);
 
                 Contexto.ralritor_devolucao_venda_item.DeleteObject(itemDevolucaoAtual);
                 AtualizaTotais();
@@ -594,7 +594,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                 // 0.1. An item totalling 33.33 gets 3.333, rounded to 3.33.
                                 proporcao = (decimal)(venda.valo_desconto / venda.valo_bruto); //regra de 3...
                                 descontoCalculado = proporcao * (decimal)itemVendido.valo_total;
-                                precoRateado = Math.Round((decimal)descontoCalculado, 2);
+                                precoRateado = Math.Round(descontoCalculado, 2);
                                 // The last item absorbs the rounding remainder, so the spread
                                 // pieces add up to exactly the header discount. Example: 3.33 +
                                 // 3.33 + 3.34 = 10.00.
@@ -612,11 +612,11 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                 itemVendido.qtde_produto =1;
                             // Net value per unit, rounded to 3 places. Example: total 50.00 with
                             // 5.00 spread discount and quantity 3 gives 45/3 = 15.000.
-                            quantidadeCalculada = (decimal)Math.Round(valorLiquido / (decimal)itemVendido.qtde_produto, 3);
+                            quantidadeCalculada = Math.Round(valorLiquido / (decimal)itemVendido.qtde_produto, 3);
 
                             // The sale is accepted as soon as one item still has something left to
                             // return; it is rejected only when every item has none left.
-                            if (selecao.TotalDisponivelDevolver(itemVendido.codi_produto, itemVendido.codi_combinacao_grade, (decimal)quantidadeCalculada) > 0)
+                            if (selecao.TotalDisponivelDevolver(itemVendido.codi_produto, itemVendido.codi_combinacao_grade, quantidadeCalculada) > 0)
                             {
                                 produtoDefinitivo = true;
                                 break;
@@ -887,7 +887,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                               itemAtual.ralritor_devolucao_troca_item.Add(selecao.ItemAtual);
 
                                               var codigoUnidadeMedida = selecao.ItemAtual.codi_unidade_medida;
-                                              var produtoUtilizado = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == selecao.ItemAtual.codi_produto);
+                                              var produtoUtilizado = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == selecao.ItemAtual.codi_produto);
 
                                               decimal quantidadeTrocaTotal = selecao.ItemAtual.qtde_trocada_produto;
                                               if (codigoUnidadeMedida == produtoUtilizado.codi_unidade_medida_embalagem)
@@ -898,7 +898,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                                                           produtoUtilizado, selecao.ItemAtual.codi_combinacao_grade.GetValueOrDefault(),
                                                           (DateTime)itemAtual.data_devolucao,
                                                           -quantidadeTrocaTotal, selecao.ItemAtual.valo_total, "SAIDATROCA",
-                                                          (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value);
+                                                          (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value);
 
                                               ItemAlterado = View.CurrentItem as ralritor_devolucao_venda;
                                               TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
@@ -948,10 +948,10 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                     foreach (var itemPromocionavel in itemAtivo.ralritor_devolucao_troca_item.Where(p => p.codi_produto == novoItem.codigoProduto))
                     {
-                        itemPromocionavel.valo_unitario = (decimal)itemPromocionavel.ralritor_produto.prec_unitario1; //Volta ao valor padrao.
+                        itemPromocionavel.valo_unitario = itemPromocionavel.ralritor_produto.prec_unitario1; //Volta ao valor padrao.
                         itemPromocionavel.perc_desconto = 0; //Zera o desconto
                         itemPromocionavel.valo_desconto = 0; //Zera o desconto
-                        itemPromocionavel.valo_total = itemPromocionavel.qtde_trocada_produto * (decimal)itemPromocionavel.valo_unitario;
+                        itemPromocionavel.valo_total = itemPromocionavel.qtde_trocada_produto * itemPromocionavel.valo_unitario;
                     }    
                 }
             }
@@ -986,7 +986,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                         if (quantidadeAgrupadaPromocao >= promocaoAtual.qtdeFinal)
                         {
                             int modulo;
-                            int divisao = Math.DivRem(quantidadeAgrupadaPromocao, (int)promocaoAtual.qtdeFinal, out modulo);
+                            int divisao = Math.DivRem(quantidadeAgrupadaPromocao, promocaoAtual.qtdeFinal, out modulo);
                             int totalEncontradoComDesconto = quantidadeAgrupadaPromocao - modulo;
                             int quantidadeParaPromover = totalEncontradoComDesconto;
                             decimal preco = promocaoAtual.precoUnitarioPromocao;
@@ -1084,7 +1084,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 GerenciadorEstoqueProdutos.AtualizaEstoque(
                             itemTrocaAtual.ralritor_produto, itemTrocaAtual.codi_combinacao_grade.GetValueOrDefault(), (DateTime)itemTrocaAtual.ralritor_devolucao_venda.data_devolucao,
                             quantidadeDevolucaoTotal, itemTrocaAtual.valo_total, "SAIDATROCA",
-                            (Login.SeparaEstoquePorEmpresa ? itemTrocaAtual.ralritor_devolucao_venda.codi_empresa : (short)0).Value);
+                            (Login.SeparaEstoquePorEmpresa ? itemTrocaAtual.ralritor_devolucao_venda.codi_empresa : 0).Value);
 
                 Contexto.ralritor_devolucao_troca_item.DeleteObject(itemTrocaAtual);
                 AtualizaTotais();

@@ -235,7 +235,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 // positive code are offered.
                 if (combinacaoGradeComboBox.Items.Count == 0)
                     combinacaoGradeComboBox.ItemsSource =
-                        new CombinacaoGradeItem(p => (int) p.codi_combinacao_grade > 0, "").ListaItens;
+                        new CombinacaoGradeItem(p => p.codi_combinacao_grade > 0, "").ListaItens;
                 else
                 {
                     var valorSelecionado = combinacaoGradeComboBox.SelectedValue;
@@ -552,7 +552,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                         if (combinacaoGradeComboBox.Items.Count == 0)
                             combinacaoGradeComboBox.ItemsSource =
-                                new CombinacaoGradeItem(p => (int) p.codi_combinacao_grade > 0, "").ListaItens;
+                                new CombinacaoGradeItem(p => p.codi_combinacao_grade > 0, "").ListaItens;
                         else
                         {
                             // A combination from a "300" barcode is preset. The combo is then
@@ -718,7 +718,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
             // package before it is compared. Example: 2 boxes of 12 is 24 units.
             if (codigoUnidadeMedida == produtoAtual.codi_unidade_medida_embalagem)
                 quantidadeNaUnidadeDeMedidaBase =
-                    ItemAtual.qtde_trocada_produto * (decimal) produtoAtual.qtde_unidade_embalagem;
+                    ItemAtual.qtde_trocada_produto * produtoAtual.qtde_unidade_embalagem;
 
 
             //Caso pergunte permissao para vender sem estoque pode-se caso tambem seja lancado a Devolucao abaixo do estoque

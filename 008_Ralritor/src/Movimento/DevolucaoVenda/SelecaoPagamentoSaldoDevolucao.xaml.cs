@@ -114,8 +114,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 var diffVPT = Math.Abs(DevolucaoAtual.valo_saldo_devolucao_troca.Value) - totalValorParcelas;
                 var itemModel = parcelasStackPanel.FindChildren<SelecaoPagamentoSaldoDevolucaoItem>().First()
                                                   .Parcela.valo_parcela + diffVPT;
-                ((TextBox) parcelasStackPanel.FindChildren<SelecaoPagamentoSaldoDevolucaoItem>().First()
-                                             .valorParcelaTextBox).Text =
+                parcelasStackPanel.FindChildren<SelecaoPagamentoSaldoDevolucaoItem>().First()
+                                             .valorParcelaTextBox.Text =
                     string.Format("{0:###,###,##0.00}", itemModel);
             }
             else

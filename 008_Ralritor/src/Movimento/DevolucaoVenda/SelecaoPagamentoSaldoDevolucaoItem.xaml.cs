@@ -257,7 +257,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                         if (cashCaixaDiario.cash_caixa_diario_rateio.Any())
                         {
                             var sumRateio = cashCaixaDiario.cash_caixa_diario_rateio.Sum(p => p.valo_rateio);
-                            var diferenca = sumRateio - (decimal) valorGravarCaixa;
+                            var diferenca = sumRateio - valorGravarCaixa;
                             // Rounding can leave the splits off by a cent, so the difference is
                             // pushed onto the first line and the splits add up exactly to the
                             // posted value. For example, 100.00 split into three shares of 1/3

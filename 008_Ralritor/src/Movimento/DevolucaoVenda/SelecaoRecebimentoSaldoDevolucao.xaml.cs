@@ -209,7 +209,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 nume_parcela = (short)(DevolucaoAtual.ralritor_devolucao_troca_parcela.Count() + 1),
                 nume_modalidade = 1,
                 valo_parcela = valor,
-                data_vencimento = (DateTime?)null
+                data_vencimento = null
             };
 
             var itemParcela = new SelecaoRecebimentoSaldoDevolucaoItem( parcela, Contexto);
