@@ -316,8 +316,8 @@ namespace Ralritor.Movimento.Orcamento
 
 			var codigoFormaPagamento = itemAtual.codi_forma_pagamento;
 			var codigoCliente = itemAtual.codi_relacionamento_cliente;
-			var formaPagamento = Contexto.cash_forma_pagamento.First(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento);
-			var cliente = Contexto.geral_relacionamento.First(p => (int?)p.codi_relacionamento == codigoCliente);
+			var formaPagamento = Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
+			var cliente = Contexto.geral_relacionamento.First(p => p.codi_relacionamento == codigoCliente);
 
 			// Customers whose reduced code is below 11 are the default customers. Payment methods
 			// flagged to require a registered customer refuse them.
@@ -591,14 +591,14 @@ namespace Ralritor.Movimento.Orcamento
 					Contexto.ralritor_orcamento_parcela.DeleteObject(parcelaApagar);
 			}
 
-			if (!Contexto.cash_forma_pagamento.Any(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento))
+			if (!Contexto.cash_forma_pagamento.Any(p => p.codi_forma_pagamento == codigoFormaPagamento))
 			{
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione corretamente a FORMA DE PAGAMENTO.", CorFundo.Vermelho);
 				formaPagamentoTextBox.Focus();
 			}
 			else
 			{
-				var formaPagamento = Contexto.cash_forma_pagamento.First(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento);
+				var formaPagamento = Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
 
 				if (GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_relacionamento_cliente))
 				{
@@ -681,7 +681,7 @@ namespace Ralritor.Movimento.Orcamento
 			}
 
 			// The item removed is the one in the first selected cell.
-			var itemEditado = ((DataGridCellInfo)itensOrcamentoDataGrid.SelectedCells.First()).Item as ralritor_orcamento_item;
+			var itemEditado = itensOrcamentoDataGrid.SelectedCells.First().Item as ralritor_orcamento_item;
 
 			try
 			{
@@ -770,7 +770,7 @@ namespace Ralritor.Movimento.Orcamento
 		{
 			var itemAtual = View.CurrentItem as ralritor_orcamento;
 
-			var itemEditado = ((DataGridCellInfo)itensOrcamentoDataGrid.SelectedCells.First()).Item as ralritor_orcamento_item;
+			var itemEditado = itensOrcamentoDataGrid.SelectedCells.First().Item as ralritor_orcamento_item;
 
 			// An item can't be changed once the quote has a sale linked to it. The row is also
 			// refused when the selected cell is not an item.
@@ -1015,7 +1015,7 @@ namespace Ralritor.Movimento.Orcamento
 
 			if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_relacionamento_cliente))
 			{
-				var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => (int?)p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
+				var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
 
 				// Se nas configurações das formas de pagamento estiver selecionado o cliente
 				// a vista padrão (cliente com o número reduzido abaixo de 11), não preenche
@@ -1091,7 +1091,7 @@ namespace Ralritor.Movimento.Orcamento
 				var valoDesconto = (decimal)0;
 				var itemAtual = View.CurrentItem as ralritor_orcamento;
 
-				var formaPagamento = Contexto.cash_forma_pagamento.FirstOrDefault(p => (int?)p.codi_forma_pagamento == itemAtual.codi_forma_pagamento);
+				var formaPagamento = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == itemAtual.codi_forma_pagamento);
 
 				foreach (var itemOrcamento in itemAtual.ralritor_orcamento_item)
 				{
@@ -1171,12 +1171,12 @@ namespace Ralritor.Movimento.Orcamento
 			if ((int?)codigoFormaPagamento == null)
 				return;
 
-			var formaPagamento = Contexto.cash_forma_pagamento.First(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento);
+			var formaPagamento = Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
 
 			// Customer codes below 5 are treated as defaults and replaced by the payment method's
 			// default customer. Without one, modality 1 gives customer 1 and any other modality
 			// gives 0.
-			if ((int?)itemAtual.codi_relacionamento_cliente < 5)
+			if (itemAtual.codi_relacionamento_cliente < 5)
 			{
 				if (GerenciadorObjetos.EstaNuloOuZero(formaPagamento.codi_cliente_padrao))
 					itemAtual.codi_relacionamento_cliente = formaPagamento.codi_modalidade_venda == 1 ? (short)1 : (short)0;
@@ -1259,7 +1259,7 @@ namespace Ralritor.Movimento.Orcamento
 
 		private void ItensNaoCadDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
 		{
-			var itemEditado = ((DataGridCellInfo)itensNaoCadDataGrid.SelectedCells.First()).Item as ralritor_orcamento_item_nao_cad;
+			var itemEditado = itensNaoCadDataGrid.SelectedCells.First().Item as ralritor_orcamento_item_nao_cad;
 			var itemAtual = View.CurrentItem as ralritor_orcamento;
 
 			if (itemEditado == null || ((ralritor_orcamento)View.CurrentItem).ralritor_venda.Any())
@@ -1301,7 +1301,7 @@ namespace Ralritor.Movimento.Orcamento
 					itemEditado.perc_desconto = valor_desconto == 0 ? 0 : ((valor_desconto * 100) / (valorUnitario * qtde_produto));
 					// Unlike the catalogue grid, the gross line value here is rounded to 2 places
 					// before the discount is subtracted.
-					itemEditado.valo_total = (Math.Round(valorUnitario *(decimal)qtde_produto,2) - valor_desconto);
+					itemEditado.valo_total = (Math.Round(valorUnitario *qtde_produto,2) - valor_desconto);
 					break;
 
 				case "Valor Unitário":
@@ -1407,7 +1407,7 @@ namespace Ralritor.Movimento.Orcamento
 				this.TryFindParent<DetalheBase>().EstaEditando = true;
 			}
 
-			var itemEditado = ((DataGridCellInfo)itensNaoCadDataGrid.SelectedCells.First()).Item as ralritor_orcamento_item_nao_cad;
+			var itemEditado = itensNaoCadDataGrid.SelectedCells.First().Item as ralritor_orcamento_item_nao_cad;
 
 			try
 			{
@@ -1449,14 +1449,14 @@ namespace Ralritor.Movimento.Orcamento
 					Contexto.ralritor_orcamento_parcela.DeleteObject(parcelaApagar);
 			}
 
-			if (!Contexto.cash_forma_pagamento.Any(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento))
+			if (!Contexto.cash_forma_pagamento.Any(p => p.codi_forma_pagamento == codigoFormaPagamento))
 			{
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", selecione corretamente a FORMA DE PAGAMENTO.", CorFundo.Vermelho);
 				formaPagamentoComboBox.Focus();
 			}
 			else
 			{
-				var formaPagamento = Contexto.cash_forma_pagamento.First(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento);
+				var formaPagamento = Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
 
 				if (GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_relacionamento_cliente))
 				{
@@ -1525,7 +1525,7 @@ namespace Ralritor.Movimento.Orcamento
 			// Columns 3 to 6 (quantity, %, length, unit price) are locked while an overall
 			// discount exists.
 			for (int i = 3; i < 7; i++)
-				itensOrcamentoDataGrid.Columns[i].IsReadOnly = (bool)(itemAtual.valo_desconto > 0);
+				itensOrcamentoDataGrid.Columns[i].IsReadOnly = itemAtual.valo_desconto > 0;
 
 			percDescontoOrcamentoTextBox.defineEditavel(valorDigitadoDesconto == 0);
 		}
@@ -1543,7 +1543,7 @@ namespace Ralritor.Movimento.Orcamento
 			{
 				decimal.TryParse(valorDescontoOrcamentoTextBox.Text, out valorDigitadoDesconto);
 				// Example: a discount of 20.00 on a gross value of 400.00 stores 5.00%.
-				itemAtual.perc_desconto = Math.Round((decimal)((valorDigitadoDesconto / (decimal)itemAtual.valo_bruto) * 100), 2);
+				itemAtual.perc_desconto = Math.Round((valorDigitadoDesconto / (decimal)itemAtual.valo_bruto) * 100, 2);
 			}
 		}
 
@@ -1563,7 +1563,7 @@ namespace Ralritor.Movimento.Orcamento
 				itemAtual.valo_liquido = itemAtual.valo_bruto - itemAtual.valo_desconto;
 
 				for (int i = 3; i < 7; i++)
-					itensOrcamentoDataGrid.Columns[i].IsReadOnly = (bool)(itemAtual.valo_desconto > 0);
+					itensOrcamentoDataGrid.Columns[i].IsReadOnly = itemAtual.valo_desconto > 0;
 
 				valorLiquidoLabel.Content = string.Format("{0:###,###,##0.00}", itemAtual.valo_liquido);
 			}

@@ -147,7 +147,7 @@ namespace Ralritor.Movimento.Orcamento
 
                 // Without a filter the query runs once into a list; with a filter the query is
                 // enumerated and Filtro runs in memory on each entity.
-                var retorno = Filtro == null ? orcamentos.ToList() as IEnumerable<object> : orcamentos.Where(Filtro);
+                var retorno = Filtro == null ? orcamentos.ToList() : orcamentos.Where(Filtro);
 
                 return retorno;
             }

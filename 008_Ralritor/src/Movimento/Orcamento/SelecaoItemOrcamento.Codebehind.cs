@@ -341,7 +341,7 @@ namespace Ralritor.Movimento.Orcamento
 
             // If the chosen code has no unit record, the product's first price is used and the
             // payment form is not applied.
-            var unidadeMedida = this.Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32)p.codi_unidade_medida == this.ItemAtual.codi_unidade_medida);
+            var unidadeMedida = this.Contexto.geral_unidade_medida.FirstOrDefault(p => p.codi_unidade_medida == this.ItemAtual.codi_unidade_medida);
             if (unidadeMedida == null)
                 this.ItemAtual.valo_unitario = produto.prec_unitario1;
             else
@@ -540,7 +540,7 @@ namespace Ralritor.Movimento.Orcamento
                 var qtdeTexto = codigoBarraDigitadoCaixa.Substring(7, 5);
                 var qtde = 0.0M;
                 decimal.TryParse(qtdeTexto, out qtde);
-                this.ItemAtual.qtde_produto = Math.Round((decimal)(qtde / 1000), 3);
+                this.ItemAtual.qtde_produto = Math.Round(qtde / 1000, 3);
                 this.ItemAtual.valo_total = this.ItemAtual.valo_unitario * this.ItemAtual.qtde_produto;
 
                 if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_VALOR_CODIGO_BARRAS_BALANCA_SN) == "S")
@@ -813,14 +813,14 @@ namespace Ralritor.Movimento.Orcamento
                 var produtoEmbalagem = this.Contexto.ralritor_produto.First(p => p.codi_produto == this.ItemAtual.codi_produto);
                 var codigoUnidadeMedidaSelecionada = this.ItemAtual.codi_unidade_medida;
 
-                var unidadeMedidaSelecionada = this.Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32)p.codi_unidade_medida == codigoUnidadeMedidaSelecionada);
+                var unidadeMedidaSelecionada = this.Contexto.geral_unidade_medida.FirstOrDefault(p => p.codi_unidade_medida == codigoUnidadeMedidaSelecionada);
                 var unidadeMedida = unidadeMedidaSelecionada == null ? "" : unidadeMedidaSelecionada.unid_medida;
 
                 var qtdeParaRetirarNoEstoque = this.ItemAtual.qtde_produto;
                 // Stock is checked in unitary units. A package quantity is multiplied by the
                 // package size, so 3 packages of 12 take 36 units from stock.
                 if (codigoUnidadeMedidaSelecionada == produtoEmbalagem.codi_unidade_medida_embalagem)
-                    qtdeParaRetirarNoEstoque = this.ItemAtual.qtde_produto * (decimal)produtoEmbalagem.qtde_unidade_embalagem;
+                    qtdeParaRetirarNoEstoque = this.ItemAtual.qtde_produto * produtoEmbalagem.qtde_unidade_embalagem;
 
                 // Services (type "S") are never checked for stock. The check also needs both stock
                 // control and the stock warning to be enabled.

@@ -139,10 +139,10 @@ namespace Ralritor.Movimento.Orcamento.Relatorios
                     NomeProdutoCampo = Produto.desc_produto_servico,
                     UnidadeMedidaCampo = Produto.geral_unidade_medida == null ? "" : Produto.geral_unidade_medida.unid_medida,
                     QuantidadeCampo = Produto.qtde_produto
-                          - System.Math.Round((decimal)Produto.qtde_produto, 3) != 0 ? string.Format("{0:n4}", Produto.qtde_produto) :
-                          Produto.qtde_produto - System.Math.Round((decimal)Produto.qtde_produto, 2) != 0 ? string.Format("{0:n3}", Produto.qtde_produto) :
-                          Produto.qtde_produto - System.Math.Round((decimal)Produto.qtde_produto, 1) != 0 ? string.Format("{0:n2}", Produto.qtde_produto) :
-                          Produto.qtde_produto - System.Math.Round((decimal)Produto.qtde_produto, 0) != 0 ? string.Format("{0:n1}", Produto.qtde_produto) :
+                          - System.Math.Round(Produto.qtde_produto, 3) != 0 ? string.Format("{0:n4}", Produto.qtde_produto) :
+                          Produto.qtde_produto - System.Math.Round(Produto.qtde_produto, 2) != 0 ? string.Format("{0:n3}", Produto.qtde_produto) :
+                          Produto.qtde_produto - System.Math.Round(Produto.qtde_produto, 1) != 0 ? string.Format("{0:n2}", Produto.qtde_produto) :
+                          Produto.qtde_produto - System.Math.Round(Produto.qtde_produto, 0) != 0 ? string.Format("{0:n1}", Produto.qtde_produto) :
                                                                                                             string.Format("{0:n0}", Produto.qtde_produto),
                     PercDescontoCampo = string.Format("{0:###,###,##0.00%}", Produto.perc_desconto),
                     ValorUnitarioCampo = string.Format("{0:###,###,##0.00}", Produto.valo_unitario),
