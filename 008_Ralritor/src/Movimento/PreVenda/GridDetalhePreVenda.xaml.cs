@@ -175,7 +175,7 @@ namespace Ralritor.Movimento.PreVenda
             // The list holds active sellers, plus the seller already on the pre-sale even when
             // that seller is inactive. The last argument turns off filtering by business unit
             // unless the parameter is "S".
-            vendedorComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && (p.codi_funcionario == (int?) itemAtual.codi_funcionario_vendedor || p.stat_funcionario=="A"), "", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_GERENCIAR_VENDEDORES_POR_UNIDADE_DE_NEGOCIO_SN) != "S").ListaItens;
+            vendedorComboBox.ItemsSource = new FuncionariosItem(p => p.stat_vendedor == true && (p.codi_funcionario == itemAtual.codi_funcionario_vendedor || p.stat_funcionario=="A"), "", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_GERENCIAR_VENDEDORES_POR_UNIDADE_DE_NEGOCIO_SN) != "S").ListaItens;
             vendedorComboBox.SelectedValue = currentSelectedValue;
 
             // For real-estate activity, delivery orders do not apply and the cancellation button
@@ -923,7 +923,7 @@ namespace Ralritor.Movimento.PreVenda
                             }
                             else itemAtual.ralritor_prevenda_item.Add(selecao.ItemAtual);                            
 
-                            var ralritorProduto = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == (int?)selecao.ItemAtual.codi_produto);
+                            var ralritorProduto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == (int?)selecao.ItemAtual.codi_produto);
 
                             var unidadeUtilizada = selecao.ItemAtual.codi_unidade_medida;
                             // Only the newly selected quantity leaves stock, converted to base
@@ -1162,7 +1162,7 @@ namespace Ralritor.Movimento.PreVenda
 
                     itemEditado.valo_total = result = valorTotal;
 
-                    valorTotalAtual = (decimal)result;
+                    valorTotalAtual = result;
 
                     // A higher total raises the unit price by the difference per unit. A lower
                     // total adds the difference as discount and resets the unit price to the

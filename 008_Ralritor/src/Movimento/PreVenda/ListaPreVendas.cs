@@ -190,14 +190,14 @@ namespace Ralritor.Movimento.PreVenda
                 // An item sold by the package is converted to base units. For example, 2 packages
                 // of 12 return 24 units to stock.
                 if (_item.codi_unidade_medida == _item.ralritor_produto.codi_unidade_medida_embalagem)
-                    quantidade = _item.qtde_produto * (decimal)_item.ralritor_produto.qtde_unidade_embalagem;
+                    quantidade = _item.qtde_produto * _item.ralritor_produto.qtde_unidade_embalagem;
 
                 // A missing unit cost counts as 0. The cost is rounded to 2 places and posted as a
                 // negative value along with the stock entry.
                 var custo = Math.Round(((_item.cust_unitario ?? 0) * quantidade).Value, 2);
 
                 //atualiza estoque
-                GerenciadorEstoqueProdutos.AtualizaEstoque(_item.ralritor_produto, _item.codi_combinacao_grade ?? 0, dataUtilizacao.Value, quantidade.Value, -custo, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? item.codi_empresa : (short)0).Value, false, "B");
+                GerenciadorEstoqueProdutos.AtualizaEstoque(_item.ralritor_produto, _item.codi_combinacao_grade ?? 0, dataUtilizacao.Value, quantidade.Value, -custo, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? item.codi_empresa : 0).Value, false, "B");
 
                 // In real-estate mode each product is a property unit. Here it is set back to
                 // status "D" and its sale fields are cleared, so the unit can be offered again.

@@ -68,7 +68,7 @@ namespace Ralritor.Movimento.PreVenda
                         var totalItens = PreVendaAtual.ralritor_prevenda_item.Count;
                         // A null quantity adds zero instead of throwing.
                         var totalUnidades = PreVendaAtual.ralritor_prevenda_item.Sum(p => p.qtde_produto ?? 0);
-                        var descUnidadeEspelho = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, (Enum)Parametros.E_DESCRICAO_VOLUMES_TICKET_NFE);
+                        var descUnidadeEspelho = Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_DESCRICAO_VOLUMES_TICKET_NFE);
                         // Falls back to "Unidades" when the volume description setting is null or
                         // empty.
                         if (string.IsNullOrEmpty(descUnidadeEspelho)) descUnidadeEspelho = "Unidades";
@@ -77,10 +77,10 @@ namespace Ralritor.Movimento.PreVenda
                         relatorioEspelho.DefineParametro("totalUnidades", Titanium.Utilitarios.TrataString.FormataDecimais(totalUnidades, 9, 9));
                         relatorioEspelho.DefineParametro("descUnidade", descUnidadeEspelho);
                         relatorioEspelho.DefineParametro("UtilizaReferencia", GridDetalhePreVenda.UtilizaBuscaPorReferencia);
-                        relatorioEspelho.DefineParametro("msgRodape", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, (Enum)Parametros.E_MENSAGEM_RODAPE_TICKET_VENDA));
+                        relatorioEspelho.DefineParametro("msgRodape", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_MENSAGEM_RODAPE_TICKET_VENDA));
                         // Only the exact value "S" hides the brand; any other value, including
                         // lowercase, shows it.
-                        relatorioEspelho.DefineParametro("OcultaMarcaFabricante", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, (Enum)Parametros.E_OCULTA_MARCA_FABRICANTE_NO_ESPELHO_DE_VENDA_E_PREVENDA_SN) == "S");
+                        relatorioEspelho.DefineParametro("OcultaMarcaFabricante", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_OCULTA_MARCA_FABRICANTE_NO_ESPELHO_DE_VENDA_E_PREVENDA_SN) == "S");
                         new Report(relatorioEspelho, true,false,"",false,"",1);
                     }
                     else if (layoutTicket == 1)
@@ -100,7 +100,7 @@ namespace Ralritor.Movimento.PreVenda
                     relatorioOrdemEntregaPreVenda.ClasseRelatorio.Database.Tables[1].SetDataSource(dadosCrystalOeV[0].EspelhoPreVendaItemLista);
 
                     relatorioOrdemEntregaPreVenda.DefineParametro("msgRodape", Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada,
-                        (Enum)Parametros.E_MENSAGEM_RODAPE_TICKET_VENDA));
+                        Parametros.E_MENSAGEM_RODAPE_TICKET_VENDA));
 
 
                     new Titanium.Controles.Report(relatorioOrdemEntregaPreVenda, true, false, "", false, "", 1);

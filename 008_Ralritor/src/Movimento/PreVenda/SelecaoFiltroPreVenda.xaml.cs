@@ -232,7 +232,7 @@ namespace Ralritor.Movimento.PreVenda
                     var descFormaPagto = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == item);
                     itemsFormaPagtoCB.Add(new ItemCaixaCombinacao { chaveNumerica = item.Value, texto = (descFormaPagto == null ? "NÃO CADASTRADA" : descFormaPagto.desc_forma_pagamento) });
                 }
-                itemsFormaPagtoCB.Insert(0, new ItemCaixaCombinacao(null, (short)0, "TODAS"));
+                itemsFormaPagtoCB.Insert(0, new ItemCaixaCombinacao(null, 0, "TODAS"));
                 formaPagamentoComboBox.ItemsSource = itemsFormaPagtoCB;
                 formaPagamentoComboBox.SelectedValue = CodigoFormaPagamento;
             }

@@ -100,7 +100,7 @@ namespace Ralritor.Movimento.PreVenda
                 codi_produto = 0,
                 info_adicionais = "",
                 valo_desconto = 0, perc_desconto = 0,
-                qtde_produto = 1, valo_unitario = 0, valo_total = 0, cust_unitario = 0, codi_unidade_medida = (short)0,
+                qtde_produto = 1, valo_unitario = 0, valo_total = 0, cust_unitario = 0, codi_unidade_medida = 0,
                 comp_peca_metro = 0,
                 codi_combinacao_grade = 0
             };
@@ -444,7 +444,7 @@ namespace Ralritor.Movimento.PreVenda
                 }
             }
             bool etiquetaBalanca = false;
-            int auxiliarGrade = (int)(ItemAtual.codi_combinacao_grade ?? 0);
+            int auxiliarGrade = ItemAtual.codi_combinacao_grade ?? 0;
 
             if (Produto == null)
             {
@@ -474,7 +474,7 @@ namespace Ralritor.Movimento.PreVenda
                     long.TryParse(produtoTextBox.Text.Substring(1, qdeDigitosProdutoInt), out codigoBarrasBusca);
                     produtoTextBox.Text = codigoBarrasBusca == 0 ? "" : codigoBarrasBusca.ToString();
                 }
-                auxiliarGrade = (int)(ItemAtual.codi_combinacao_grade ?? 0);
+                auxiliarGrade = ItemAtual.codi_combinacao_grade ?? 0;
 
                 // A 13-digit code starting with "300" carries a grade combination in digits 3 to 6
                 // and the product barcode in the last six digits. For example, "3000042123456"

@@ -52,7 +52,7 @@ namespace Ralritor.Movimento.PreVenda
 
 				// A null or zero instalment count from the payment terms is treated as a single
 				// instalment, so the loop below always creates at least one item.
-				short? numeroParcelas = FormaPagamento.nume_parcelas == null || FormaPagamento.nume_parcelas == 0 ? (short?)1 : FormaPagamento.nume_parcelas;
+				short? numeroParcelas = FormaPagamento.nume_parcelas == null || FormaPagamento.nume_parcelas == 0 ? 1 : FormaPagamento.nume_parcelas;
 
                 if (FormaPagamento.exig_entrada.EhVerdadeiro()) CriaParcelaEntrada();
 
@@ -120,7 +120,7 @@ namespace Ralritor.Movimento.PreVenda
                         }
                         else
                         {
-                            ((parcelasStackPanel.Children[0] as ParcelaItem).valorParcelaTextBox as System.Windows.Controls.TextBox).Foreground = Brushes.Blue;
+                            (parcelasStackPanel.Children[0] as ParcelaItem).valorParcelaTextBox.Foreground = Brushes.Blue;
                             (parcelasStackPanel.Children[parcelasStackPanel.Children.IndexOf(itemParcela) + 1] as ParcelaItem).valorParcelaTextBox.Focus();
                         }
                     };
