@@ -57,9 +57,9 @@ namespace Ralritor.Movimento.SpedFiscal.ConsumoEnergia
             novoItem.codi_situacao_documento = "00";
             // Money fields start at zero so the total formula and the zero-consumption check never
             // see null here.
-            novoItem.valo_consumo = novoItem.valo_desconto = novoItem.valo_desp_acessorias = (decimal)0;
-            novoItem.valo_consumo = novoItem.valo_terceiros = (decimal)0;
-            novoItem.valo_total_documento = (decimal)0;
+            novoItem.valo_consumo = novoItem.valo_desconto = novoItem.valo_desp_acessorias = 0;
+            novoItem.valo_consumo = novoItem.valo_terceiros = 0;
+            novoItem.valo_total_documento = 0;
             TipoLigacaoComboBox.SelectedIndex = 0;
             tipoConsumoComboBox.SelectedIndex = 0;
             tipoTensaoComboBox.SelectedIndex = 0;
@@ -146,8 +146,8 @@ namespace Ralritor.Movimento.SpedFiscal.ConsumoEnergia
             decimal aliquotaCofins = (decimal)(Login.EmpresaRegistrada.tipo_tributacao_lucro == "1" ? 3 : 7.6);
 
             // A missing base counts as zero. Example: base 1000.00 at 1.65% gives PIS 16.50.
-            ConsumoEnergia.valo_pis = Math.Round((decimal)(ConsumoEnergia.valo_bc_pis ?? 0)*(aliquotaPis/100), 2);
-            ConsumoEnergia.valo_cofins = Math.Round((decimal)(ConsumoEnergia.valo_bc_cofins ?? 0) * (aliquotaCofins / 100), 2);
+            ConsumoEnergia.valo_pis = Math.Round((ConsumoEnergia.valo_bc_pis ?? 0)*(aliquotaPis/100), 2);
+            ConsumoEnergia.valo_cofins = Math.Round((ConsumoEnergia.valo_bc_cofins ?? 0) * (aliquotaCofins / 100), 2);
 
             // Total is consumption plus third-party and accessory amounts minus discount, e.g. 500
             // + 20 + 10 − 30 = 500; ICMS, PIS and COFINS are not added.

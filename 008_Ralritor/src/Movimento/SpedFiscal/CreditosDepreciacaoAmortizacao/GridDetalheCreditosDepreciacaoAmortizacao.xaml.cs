@@ -40,7 +40,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
        {
          // Cria novo Registro
          fiscal_cred_depreciacao_amortizacao item = (fiscal_cred_depreciacao_amortizacao)View.AddNew();
-         item.codi_empresa = (Int16) Login.EmpresaRegistrada.codi_empresa; 
+         item.codi_empresa = Login.EmpresaRegistrada.codi_empresa; 
          item.orig_credito="0";
          // Rates are percentages divided by 100 in the recalculation. When the profit regime code
          // is "1" the rates are 0.65 and 3.0, otherwise 1.65 and 7.6.

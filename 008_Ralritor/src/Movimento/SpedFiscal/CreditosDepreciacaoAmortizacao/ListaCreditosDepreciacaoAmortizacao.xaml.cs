@@ -76,7 +76,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosDepreciacaoAmortizacao
           if (!MensagemAlerta.ConfirmaExclusao("o lançamento selecionado"))
              return;
                
-          (this.listaBaseTela.Contexto as RalritorEntidades).fiscal_cred_depreciacao_amortizacao.DeleteObject((fiscal_cred_depreciacao_amortizacao)(object)this.ListaBaseTela.ItemSelecionado);
+          (this.listaBaseTela.Contexto as RalritorEntidades).fiscal_cred_depreciacao_amortizacao.DeleteObject((fiscal_cred_depreciacao_amortizacao)this.ListaBaseTela.ItemSelecionado);
           this.ListaBaseTela.Contexto.SaveChanges();
           MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Item excluído com sucesso");
       }

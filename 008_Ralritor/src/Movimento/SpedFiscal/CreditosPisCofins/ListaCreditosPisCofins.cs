@@ -112,7 +112,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosPisCofins
             {
                 var retorno = (from a in Contexto.fiscal_credito_pis_cofins
                                where a.tipo_tributo == TipoTributo &&
-                                     a.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa
+                                     a.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                                orderby a.data_utilizacao_credito, a.codi_credito_pis_cofins
                                select a);
 

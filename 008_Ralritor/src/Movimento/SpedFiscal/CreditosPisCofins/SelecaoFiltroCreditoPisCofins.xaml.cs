@@ -107,7 +107,7 @@ namespace Ralritor.Movimento.SpedFiscal.CreditosPisCofins
             // Offers only credit types that the current company actually has, each checked with
             // its own query.
             var lstItens = (from p in new TipoCreditoPisCofinsItem().ListaItens
-                            where Contexto.fiscal_credito_pis_cofins.Where(q => q.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa)
+                            where Contexto.fiscal_credito_pis_cofins.Where(q => q.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                                 .Any(r=>r.tipo_credito == p.chaveCaractere)
                             select p).ToList();
 

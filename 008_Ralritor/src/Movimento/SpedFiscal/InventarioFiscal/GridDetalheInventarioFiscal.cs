@@ -114,7 +114,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
             this.DataContext = registro;
             View.MoveCurrentTo(registro);
             registro.data_inventario = SelecaoFiltroInventarioFiscal.DataFinalAtual;
-            registro.codi_empresa = (short) EmpresaRegistrada.codi_empresa;
+            registro.codi_empresa = EmpresaRegistrada.codi_empresa;
             registro.tipo_produto = SelecaoFiltroInventarioFiscal.CategoriaProdutoAtual;
         }
 

@@ -70,7 +70,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
          // date. With no inventory, it starts on the company start date, or on DateTime.MinValue
          // when that is also empty.
          DateTime dataInventarioAnterior = Contexto.fiscal_inventario
-                .Where(p => p.data_inventario < dataFinal && p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
+                .Where(p => p.data_inventario < dataFinal && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                 .Max(q => q.data_inventario) ?? DateTime.MinValue;
 
          // The day is subtracted so that the later AddDays(1) lands exactly on the company start
@@ -130,7 +130,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                         && p.fiscal_nfe.ide_dEmi <= dataFinal
                         && p.fiscal_nfe != null
                         && p.fiscal_nfe.situ_nfe != "CANCELADA"
-                        && p.fiscal_nfe.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
+                        && p.fiscal_nfe.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                .OrderBy(q => q.codi_nfe)
                .AsNoTracking()
                .ToList();
@@ -144,7 +144,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                         && p.fiscal_nfe_arquivo.ide_dEmi <= dataFinal
                         && p.fiscal_nfe_arquivo != null
                         && p.fiscal_nfe_arquivo.situ_nfe != "CANCELADA"
-                        && p.fiscal_nfe_arquivo.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
+                        && p.fiscal_nfe_arquivo.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                .OrderBy(q => q.codi_nfe)
                .AsNoTracking()
                .ToList();
@@ -420,7 +420,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
                var inventarioAnterior = Contexto.fiscal_inventario
                   .Where(p => p.codi_produto == codigoProdutoAtual
                            && p.data_inventario < dataFinalFicha
-                           && p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
+                           && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                   .OrderByDescending(q => q.data_inventario)
                   .FirstOrDefault();
 

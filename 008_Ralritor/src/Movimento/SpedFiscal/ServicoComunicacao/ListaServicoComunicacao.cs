@@ -132,7 +132,7 @@ namespace Ralritor.Movimento.SpedFiscal.ServicoComunicacao
                 // pending changes.
                 var banco = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor);
                 // Each match overwrites the message, so only the last invoice found is named.
-                foreach (var nf in banco.fiscal_nf_comunicacao.Where(p => (int?)p.codi_relacionamento == relacionamento.codi_relacionamento))
+                foreach (var nf in banco.fiscal_nf_comunicacao.Where(p => p.codi_relacionamento == relacionamento.codi_relacionamento))
                     erro = "Este Relacionamento é Fornecedor na NF de Comunicação nº " + nf.nume_documento;
                 return erro;
             }

@@ -37,11 +37,11 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
         /// </summary>
         public IEnumerable<Object> Colecao =>
             Filtro != null
-                ? ((from p in Contexto.fiscal_venda_cartao
+                ? (from p in Contexto.fiscal_venda_cartao
                    where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                    orderby p.data_movimento descending
-                   select p) as IEnumerable<object>)  //adiciono esse Cast para que o Filtro possa ser realizado
-                .Where((Func<object, bool>)Filtro)
+                   select p)
+                .Where(Filtro)
                 : (from p in Contexto.fiscal_venda_cartao
                    where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                    orderby p.data_movimento descending

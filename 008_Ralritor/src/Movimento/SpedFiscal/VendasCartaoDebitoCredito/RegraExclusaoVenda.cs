@@ -19,7 +19,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
 
                 string mensagemPonto = "";
 
-                foreach (fiscal_venda_cartao ponto in new RalritorEntidades(Login.ConexaoStringRalritor).fiscal_venda_cartao.Where(p => p.codi_bandeira_cartao == (int?)operadoraCartao.codi_bandeira_cartao))
+                foreach (fiscal_venda_cartao ponto in new RalritorEntidades(Login.ConexaoStringRalritor).fiscal_venda_cartao.Where(p => p.codi_bandeira_cartao == operadoraCartao.codi_bandeira_cartao))
                     mensagemPonto += "Essa operadora faz parte da Venda Cartão" + (ponto.data_movimento.HasValue ? "  do dia " + ponto.data_movimento.Value.ToShortDateString() : "") + ".\n";
 
                 return mensagemPonto;

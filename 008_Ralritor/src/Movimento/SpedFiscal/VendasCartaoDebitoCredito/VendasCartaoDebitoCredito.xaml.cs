@@ -47,7 +47,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             if (d.data_movimento > new DateTime(2022, 12, 31) || d.data_movimento < new DateTime(2014, 8, 1))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Data do movimento RECUSADA !", CorFundo.Preenchimento, 0);
-                ((FrameworkElement)this.dataMovimentoTextBox).Focus();
+                this.dataMovimentoTextBox.Focus();
                 return false;
             }
              
@@ -70,7 +70,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
         public void AlteracaoEncerrada() {
         }
         
-        public Enum PermissaoTela { get { return (Enum)Permissoes.Ralritor_Movimento_SpedFiscalTL; } }
+        public Enum PermissaoTela { get { return Permissoes.Ralritor_Movimento_SpedFiscalTL; } }
                         
         //-------------------------------------
         public List<string> ErrosValidacao
@@ -122,7 +122,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             // Modal: focus returns to the date field only after the lookup closes.
             Popup popup = new Popup(listaBandeiraCartao, Window.GetWindow(this));
             popup.ShowDialog();
-            ((FrameworkElement)this.dataMovimentoTextBox).Focus();
+            this.dataMovimentoTextBox.Focus();
         }
 
         /// <summary>

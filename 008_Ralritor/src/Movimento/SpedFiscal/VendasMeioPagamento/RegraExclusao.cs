@@ -21,7 +21,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                cash_instituicao_financeira instituicao = itemAVerificar as cash_instituicao_financeira;
                string retorno="";
                RalritorEntidades contexto= new RalritorEntidades(Login.ConexaoStringRalritor);      
-               foreach (fiscal_venda_meio_pagamento card in contexto.fiscal_venda_meio_pagamento.Where(p => p.codi_instituicao_financeira == (int?)instituicao.codi_instituicao_financeira))
+               foreach (fiscal_venda_meio_pagamento card in contexto.fiscal_venda_meio_pagamento.Where(p => p.codi_instituicao_financeira == instituicao.codi_instituicao_financeira))
                {
                   // Adds one line per payment-method sale that uses this institution, so a
                   // non-empty result blocks deletion and lists every sale date.

@@ -533,13 +533,13 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
               {
                 // The nozzle number comes from the pump table, one query per nozzle row. A null
                 // number prints as 0.
-                var numeroBico = contexto.ralritor_bomba_combustivel.FirstOrDefault(p => (int)p.codi_bomba_combustivel == (int)itemVendaBico.codi_bomba_combustivel).nume_bico;
+                var numeroBico = contexto.ralritor_bomba_combustivel.FirstOrDefault(p => p.codi_bomba_combustivel == (int)itemVendaBico.codi_bomba_combustivel).nume_bico;
 
                 // Only the first eight nozzles get columns. Every nozzle still adds to
                 // qtdeVendaTotal.
                 if (numeroLista == 1)
                 {
-                  itemLmc.numeroBico1 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico1 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico1 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico1 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico1 = itemVendaBico.qtde_fechamento;
@@ -548,7 +548,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 2)
                 {
-                  itemLmc.numeroBico2 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico2 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico2 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico2 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico2 = itemVendaBico.qtde_fechamento;
@@ -557,7 +557,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 3)
                 {
-                  itemLmc.numeroBico3 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico3 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico3 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico3 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico3 = itemVendaBico.qtde_fechamento;
@@ -566,7 +566,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 4)
                 {
-                  itemLmc.numeroBico4 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico4 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico4 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico4 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico4 = itemVendaBico.qtde_fechamento;
@@ -575,7 +575,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 5)
                 {
-                  itemLmc.numeroBico5 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico5 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico5 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico5 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico5 = itemVendaBico.qtde_fechamento;
@@ -584,7 +584,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 6)
                 {
-                  itemLmc.numeroBico6 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico6 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico6 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico6 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico6 = itemVendaBico.qtde_fechamento;
@@ -593,7 +593,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 7)
                 {
-                  itemLmc.numeroBico7 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico7 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico7 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico7 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico7 = itemVendaBico.qtde_fechamento;
@@ -602,7 +602,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
                 }
                 else if (numeroLista == 8)
                 {
-                  itemLmc.numeroBico8 = (short)(numeroBico ?? 0);
+                  itemLmc.numeroBico8 = numeroBico ?? 0;
                   itemLmc.numeroTanqueBico8 = itemVendaBico.tanq_usado;
                   itemLmc.aberturaBico8 = itemVendaBico.qtde_abertura;
                   itemLmc.fechamentoBico8 = itemVendaBico.qtde_fechamento;

@@ -429,7 +429,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
                {
                   // The date range is inclusive at both ends. A data_lmp value with a time part
                   // later than dataFinal at midnight is left out.
-                  var lmp = dbxConsulta.fiscal_lmp.Where(p => p.codi_produto == codigoProdutoSelecionado && p.data_lmp >= dataInicial && p.data_lmp <= dataFinal && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa).ToList();
+                  var lmp = dbxConsulta.fiscal_lmp.Where(p => p.codi_produto == codigoProdutoSelecionado && p.data_lmp >= dataInicial && p.data_lmp <= dataFinal && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).ToList();
                   // lista todos os itens de lmp que estão entre as datas informadas
                   decimal contadorLoopExterno = 1, totalLooping = lmp.Count;
                   var itemProdutoLmp = dbxConsulta.ralritor_produto.FirstOrDefault(p => p.codi_produto == codigoProdutoSelecionado);
