@@ -417,7 +417,7 @@ namespace Ralritor.Movimento.VendaPdv
                         quantidadeVenda = itemPESQ1.qtde_produto * itemPESQ1.ralritor_produto.qtde_unidade_embalagem;
                     decimal custoUnitario = (itemPESQ1.cust_unitario ?? 0);
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, (DateTime)ItemAlterado.data_venda.Value.Date,
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, ItemAlterado.data_venda.Value.Date,
                                                                                                                      quantidadeVenda ?? 0, -valorTotalItemVenda, "VENDA",
                                                                                                                      Login.SeparaEstoquePorEmpresa ? (int)ItemAlterado.codi_empresa : 0, false, "B");
                     // Adicionar nova baixa e credito de estoque
@@ -426,7 +426,7 @@ namespace Ralritor.Movimento.VendaPdv
                         foreach (ralritor_produto_composicao_item itemIngrediente in itemPESQ1.ralritor_produto.ralritor_produto_composicao_item)
                         {
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
-                            GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)ItemAlterado.data_venda.Value.Date,
+                            GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, ItemAlterado.data_venda.Value.Date,
                                                                        ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        "VENDA", Login.SeparaEstoquePorEmpresa ? (int)ItemAlterado.codi_empresa : 0, false, "B");
@@ -687,11 +687,11 @@ namespace Ralritor.Movimento.VendaPdv
             // discount. For example, items of 27.00 with 3.00 off and 10.00 with none give 40.00.
             itemAtual.valo_bruto = Math.Round(itemAtual.ralritor_venda_base_item.Sum(
                                                                                  p =>
-                                                                                 (decimal) (p.valo_total ?? 0) +
-                                                                                 (decimal) (p.valo_desconto ?? 0)), 2);
+                                                                                 (p.valo_total ?? 0) +
+                                                                                 (p.valo_desconto ?? 0)), 2);
             this.valorBrutoLabel.Content = String.Format("{0:###,###,##0.00}", itemAtual.valo_bruto);
-            itemAtual.qtde_unidades_vendidas = itemAtual.ralritor_venda_base_item.Sum(p => (decimal) (p.qtde_produto ?? 0));
-            decimal totalDescontoPromocaoItens = itemAtual.ralritor_venda_base_item.Sum(p => (decimal) (p.valo_desconto ?? 0));
+            itemAtual.qtde_unidades_vendidas = itemAtual.ralritor_venda_base_item.Sum(p => p.qtde_produto ?? 0);
+            decimal totalDescontoPromocaoItens = itemAtual.ralritor_venda_base_item.Sum(p => p.valo_desconto ?? 0);
             // Once any item carries a discount, the sale-level discount becomes the sum of the
             // item discounts. Both discount boxes are then locked, so header and item discounts
             // are never combined.
@@ -846,7 +846,7 @@ namespace Ralritor.Movimento.VendaPdv
                 }
             }
 
-            ralritor_venda_base_item itemCorrente = (ralritor_venda_base_item) ((DataGridCellInfo) this.itensVendaPdvDataGrid.SelectedCells.First()).Item;
+            ralritor_venda_base_item itemCorrente = (ralritor_venda_base_item) this.itensVendaPdvDataGrid.SelectedCells.First().Item;
             try
             {
                 short? codigoUnidadeVenda = itemCorrente.codi_unidade_medida;
@@ -857,7 +857,7 @@ namespace Ralritor.Movimento.VendaPdv
                 decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
                 // A positive quantity puts the item back into stock, which mirrors the negative
                 // quantity posted when it was added.
-                GerenciadorEstoqueProdutos.AtualizaEstoque(itemCorrente.ralritor_produto, itemCorrente.codi_combinacao_grade ?? 0, (DateTime) venda.data_venda.Value.Date,
+                GerenciadorEstoqueProdutos.AtualizaEstoque(itemCorrente.ralritor_produto, itemCorrente.codi_combinacao_grade ?? 0, venda.data_venda.Value.Date,
                                                                                                                  quantidadeVenda ?? 0, -valorTotalItemVenda, "VENDA",
                                                                                                                  Login.SeparaEstoquePorEmpresa ? (int)venda.codi_empresa : 0, false, "B");
                 if (UtilizaBaixaDeInsumosIngredientes && itemCorrente.ralritor_produto.ralritor_produto_composicao_item.Any())
@@ -865,7 +865,7 @@ namespace Ralritor.Movimento.VendaPdv
                     foreach (ralritor_produto_composicao_item itemIngrediente in itemCorrente.ralritor_produto.ralritor_produto_composicao_item)
                     {
                         ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
-                        GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)venda.data_venda.Value.Date,
+                        GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, venda.data_venda.Value.Date,
                                                                    ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                    itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                    "VENDA", Login.SeparaEstoquePorEmpresa ? (int)venda.codi_empresa : 0, false, "B");
@@ -1019,7 +1019,7 @@ namespace Ralritor.Movimento.VendaPdv
                     decimal custoUnitario = (selecao.ItemAtual.cust_unitario ?? 0);
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
             
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(prod, selecao.ItemAtual.codi_combinacao_grade ?? 0, (DateTime) itemAtual.data_venda.Value.Date,
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(prod, selecao.ItemAtual.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date,
                                                                                                     -quantidadeVenda ?? 0, -valorTotalItemVenda,
                                                                                                     "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                     // Each ingredient goes out by quantity sold × composition quantity, valued at
@@ -1029,7 +1029,7 @@ namespace Ralritor.Movimento.VendaPdv
                         foreach (ralritor_produto_composicao_item itemIngrediente in prod.ralritor_produto_composicao_item)
                         {
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
-                            GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, (DateTime)itemAtual.data_venda.Value.Date,
+                            GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, itemAtual.data_venda.Value.Date,
                                                                        -((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * ((decimal)quantidadeVenda * itemIngrediente.qtde_produto),
                                                                        "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
@@ -1138,7 +1138,7 @@ namespace Ralritor.Movimento.VendaPdv
                     if (itemEmAndamento.tipoPromocao == "A" && totalAdicionado >= itemEmAndamento.qtdeInicial)
                     {
                         int intRestoDivisao = 0;
-                        Math.DivRem(totalAdicionado, (int) itemEmAndamento.qtdeInicial, out intRestoDivisao);
+                        Math.DivRem(totalAdicionado, itemEmAndamento.qtdeInicial, out intRestoDivisao);
                         int totalAdicionadoPromocao = totalAdicionado - intRestoDivisao;
                         int promocionados = totalAdicionadoPromocao;
                         decimal precoUnitarioPromocao = itemEmAndamento.precoUnitarioPromocao;
@@ -1272,7 +1272,7 @@ namespace Ralritor.Movimento.VendaPdv
         private void ItensVendaDataGrid_OnFinalizandoEdicao(object sender, DataGridCellEditEndingEventArgs e)
         {
             ralritor_venda_base itemAtual = (ralritor_venda_base) View.CurrentItem;
-            ralritor_venda_base_item itemEditado = ((DataGridCellInfo) ((DataGrid) this.itensVendaPdvDataGrid).SelectedCells.First()).Item as ralritor_venda_base_item;
+            ralritor_venda_base_item itemEditado = this.itensVendaPdvDataGrid.SelectedCells.First().Item as ralritor_venda_base_item;
 
             // A finalized sale ("F") can no longer be edited. A null row means the selected cell
             // is not a sale item, so nothing here could be recalculated.
@@ -1570,7 +1570,7 @@ namespace Ralritor.Movimento.VendaPdv
             }
 
             for (int c = 3; c <= 6; c++)
-                ((DataGrid) this.itensVendaPdvDataGrid).Columns[c].IsReadOnly = itemAtual.valo_desconto > 0;
+                this.itensVendaPdvDataGrid.Columns[c].IsReadOnly = itemAtual.valo_desconto > 0;
             this.AtualizaTotaisVenda();
         }
 
@@ -1712,7 +1712,7 @@ namespace Ralritor.Movimento.VendaPdv
             else
             {
                 short codigoEmpresaAnterior = Titanium.Login.EmpresaRegistrada.codi_empresa;
-                SelecaoTrocaEmpresa selecaoTrocaEmpresa = new SelecaoTrocaEmpresa((short)Titanium.Login.EmpresaRegistrada.codi_empresa);
+                SelecaoTrocaEmpresa selecaoTrocaEmpresa = new SelecaoTrocaEmpresa(Titanium.Login.EmpresaRegistrada.codi_empresa);
                 selecaoTrocaEmpresa.Owner = null;
 
                 selecaoTrocaEmpresa.SelecaoSucesso += (o, closedEventArgs) =>

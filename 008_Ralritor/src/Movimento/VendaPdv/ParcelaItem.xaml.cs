@@ -154,7 +154,7 @@ namespace Ralritor.Movimento.VendaPdv
                     valo_liquido = valor,
                     valo_aberto = valor,
                     situ_conta = "A RECEBER",
-                    codi_bandeira_cartao = codigoBandeiraCartao == 0 ? (short?)null : codigoBandeiraCartao
+                    codi_bandeira_cartao = codigoBandeiraCartao == 0 ? null : codigoBandeiraCartao
                 };
             }
 

@@ -536,7 +536,7 @@ namespace Ralritor.Movimento.VendaPdv
                             break;
                         }
 
-                        i = (int)(DateTime.Now - InicioDoProcesso).Seconds;
+                        i = (DateTime.Now - InicioDoProcesso).Seconds;
                     }
                     ItemAtual.qtde_produto = pesoLido;
                     if (pesoLido == 0)
@@ -720,7 +720,7 @@ namespace Ralritor.Movimento.VendaPdv
 
             // ReSharper disable once PossibleNullReferenceException
             if (codigoUnidadeMedida == Produto.codi_unidade_medida_embalagem)
-                qtdeRealConsiderarProdutoEmbalagem = ItemAtual.qtde_produto * (decimal)Produto.qtde_unidade_embalagem;
+                qtdeRealConsiderarProdutoEmbalagem = ItemAtual.qtde_produto * Produto.qtde_unidade_embalagem;
 
             //  -------------Verificar e exibir ESTOQUE--------------- inicio
             if (Produto.tipo_produto != "S" && GridDetalheVendaPdv.UtilizaControleDeEstoque && GridDetalheVendaPdv.UtilizaAvisoEstoqueNaoDisponivelNaVenda)
