@@ -119,7 +119,7 @@ namespace Ralritor
                     // with reduced code above 10 can be inactivated.
                     var saoClientes = Contexto.geral_relacionamento.Where(p => !p.tipo_relacionamento.Contains("F")
                         && p.stat_ativo && p.data_cadastro < dataInativar
-                        && ((int?)p.nume_codigo_reduzido > 10)).ToList();
+                        && (p.nume_codigo_reduzido > 10)).ToList();
 
                     foreach (var itemCliente in saoClientes)
                     {

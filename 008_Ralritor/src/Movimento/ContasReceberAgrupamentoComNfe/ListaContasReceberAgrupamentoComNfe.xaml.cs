@@ -258,10 +258,10 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
                     //*************Criei essa Rotina para buscar a vencimento final para carregar a tela******************
                     var query1 =
                         Contexto.cash_agrupamento_conta_receber.Where(p => p.valo_aberto > 0);
-                    // The range ends at the latest due date among groups still open, or today if
-                    // there are none. Max on the nullable date returns null when no row matches.
+                    // The range ends at the latest due date among groups still open. The due date is
+                    // not nullable, so the null check always passes, and with no open group Max throws.
                     var vecto = query1.Max(p => p.data_vencimento);
-                    if (vecto != null) SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = (DateTime)vecto;
+                    if (vecto != null) SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = vecto;
                     //*********************************************************************
                     SelecaoFiltroContasReceberAgrupamento.SituacaoAtual = "TODAS";
                     // Every open group is listed whatever its due date. Settled groups are listed

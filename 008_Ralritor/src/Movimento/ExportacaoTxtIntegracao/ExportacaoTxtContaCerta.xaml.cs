@@ -257,8 +257,8 @@ namespace Ralritor.Movimento.ExportacaoTxtIntegracao
                 // The result is true on success, otherwise the generator's exception if it
                 // recorded one, else the returned message text. RunWorkerCompleted branches on
                 // exactly these three types.
-                args.Result = resultado == "Sucesso" ? (object) true :
-                    (geradorTxt.ErroOcorrido != null ? geradorTxt.ErroOcorrido : (object) resultado);
+                args.Result = resultado == "Sucesso" ? true :
+                    (geradorTxt.ErroOcorrido != null ? geradorTxt.ErroOcorrido : resultado);
 
                 if (resultado != "Sucesso") GeradorTxtIntegracao.ProcessoEmAndamento = false;
             };

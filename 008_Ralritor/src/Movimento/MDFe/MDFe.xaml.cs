@@ -569,7 +569,7 @@ namespace Ralritor.Movimento.MDFe
 					MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", o Cep do Município de Carga está incorreto.", CorFundo.Default);
 					return;
 				}
-				itemAtual.fiscal_mdfe_municipio_carga.Add(new fiscal_mdfe_municipio_carga() { codi_municipio = (short)codigoMunicipio, ncep_municipio = TrataString.RemoveNaoNumeros(cepCargaComboBox.Text) });
+				itemAtual.fiscal_mdfe_municipio_carga.Add(new fiscal_mdfe_municipio_carga() { codi_municipio = codigoMunicipio, ncep_municipio = TrataString.RemoveNaoNumeros(cepCargaComboBox.Text) });
 			}
 			else if (sender == incluirMunicipioDescargaButton)
 			{
@@ -599,7 +599,7 @@ namespace Ralritor.Movimento.MDFe
 				}
 				itemAtual.fiscal_mdfe_municipio_descarga.Add(new fiscal_mdfe_municipio_descarga()
 					                                             {
-																	 codi_municipio = (short)codigoMunicipio, 
+																	 codi_municipio = codigoMunicipio, 
 																	 ncep_municipio = codigoMunicipio == -1 ? "Exterior" : TrataString.RemoveNaoNumeros(cepDescargaComboBox.Text)
 				});
 

@@ -858,7 +858,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
                 frotaNfe.protNFe_infProt_chNFe = chaveNFe;
                 frotaNfe.protNFe_infProt_nProt = GerenciadorXml.TryGetElementValue("infProt", "nProt", xmlDocument);
                 var dataRecebto = GerenciadorXml.TryGetElementValue("infProt", "dhRecbto", xmlDocument);
-                frotaNfe.protNFe_infProt_dhRecbto = !string.IsNullOrWhiteSpace(dataRecebto) ? DateTime.Parse(dataRecebto) : (DateTime?)null;
+                frotaNfe.protNFe_infProt_dhRecbto = !string.IsNullOrWhiteSpace(dataRecebto) ? DateTime.Parse(dataRecebto) : null;
                 frotaNfe.protNFe_infProt_digVal = GerenciadorXml.TryGetElementValue("infProt", "digVal", xmlDocument);
 
                 frotaNfe.infAdic_infAdFisco = TrataString.Trunca(GerenciadorXml.TryGetElementValue("infAdic", "infAdFisco",

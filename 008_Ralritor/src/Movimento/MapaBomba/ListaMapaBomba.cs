@@ -50,7 +50,7 @@ namespace Ralritor.Movimento.MapaBomba
 
                 // With a filter, the result is filtered lazily in memory; without one, it is
                 // materialized into a list.
-                return Filtro != null ? ((IEnumerable<object>)Mapa_Bombas).Where(Filtro) : ((IEnumerable<object>)Mapa_Bombas).ToList();
+                return Filtro != null ? Mapa_Bombas.Where(Filtro) : ((IEnumerable<object>)Mapa_Bombas).ToList();
             }
         }
 

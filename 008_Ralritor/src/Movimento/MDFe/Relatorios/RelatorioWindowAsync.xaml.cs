@@ -135,7 +135,7 @@ namespace Ralritor.Movimento.MDFe.Relatorios
 
             relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
 
-            var classeRelatorio = relatorio?.ClasseRelatorio as ReportClass;
+            var classeRelatorio = relatorio?.ClasseRelatorio;
             if (classeRelatorio == null)
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.");

@@ -317,8 +317,8 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento.Relatorios
                     List<ralritor_o_s_equipamento> listaRalritorOsEquipamento = db.ralritor_o_s_equipamento.AsNoTracking().Where(p=>
                         p.data_ordem_servico >= dataInicial && p.data_ordem_servico <= dataFinal &&
                         (situacaoSelecionada == "T" || (situacaoSelecionada == p.situ_entrega)) &&
-                        (clienteSelecionado == 0 || (clienteSelecionado == (int?)p.codi_relacionamento_cliente)) &&
-                        (p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa)).ToList();
+                        (clienteSelecionado == 0 || (clienteSelecionado == p.codi_relacionamento_cliente)) &&
+                        (p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa)).ToList();
 
                     // These are decimal so the ratio is not integer division. For record 3 of 8,
                     // 3/8*100 = 37.5, and Math.Round's default to-even rounding gives 38. With an

@@ -31,7 +31,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 
         public Enum PermissaoTela
         {
-            get { return (Enum)Permissoes.Ralritor_Movimento_AtendimentoPetVetTL; }
+            get { return Permissoes.Ralritor_Movimento_AtendimentoPetVetTL; }
         }
 
         public List<string> ErrosValidacao { get; set; }
@@ -54,7 +54,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
         public GridDetalheAtendimentoAnimal(RalritorEntidades contexto)
         {
             Contexto = contexto;
-            DataContext = (Contexto as RalritorEntidades).ralritor_animal_atendimento;
+            DataContext = Contexto.ralritor_animal_atendimento;
             ErrosValidacao = new List<string>();
             InitializeComponent();
             View = DetalheAtendimentoAnimal.View;
@@ -66,7 +66,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
 
             if (itemAtual != null)
             {
-                var animalEncontrado = (Contexto as RalritorEntidades).ralritor_animal.FirstOrDefault(p => p.codi_animal == itemAtual.codi_animal);
+                var animalEncontrado = Contexto.ralritor_animal.FirstOrDefault(p => p.codi_animal == itemAtual.codi_animal);
 
                 if (relacionamentoComboBox != null && animalEncontrado != null)
                 {

@@ -172,7 +172,7 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
                (SelecaoFiltroAtendimentoAnimal.TipoAtendimentoAtual == "T" || SelecaoFiltroAtendimentoAnimal.TipoAtendimentoAtual == p.tipo_atendimento)).OrderBy(q => q.codi_animal_atendimento);
                 // With a filter, Where runs in memory on the ordered query; without one, the list
                 // is loaded now.
-                return Filtro == null ? (IEnumerable<object>)tItensLctos.ToList() : tItensLctos.Where(Filtro);
+                return Filtro == null ? tItensLctos.ToList() : tItensLctos.Where(Filtro);
             }
 
         }

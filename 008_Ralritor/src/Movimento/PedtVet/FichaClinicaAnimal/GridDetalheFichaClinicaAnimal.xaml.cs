@@ -184,8 +184,8 @@ namespace Ralritor.Movimento.PedtVet.FichaClinicaAnimal
 
                 var corPelagem = "";
 
-                var cor = Contexto.ralritor_animal_cor.FirstOrDefault(p => (int)p.codi_animal_cor == AnimalAtual.codi_animal_cor);
-                var pelagem = Contexto.ralritor_animal_pelagem.FirstOrDefault(p => (int)p.codi_animal_pelagem == AnimalAtual.codi_animal_pelagem);
+                var cor = Contexto.ralritor_animal_cor.FirstOrDefault(p => p.codi_animal_cor == AnimalAtual.codi_animal_cor);
+                var pelagem = Contexto.ralritor_animal_pelagem.FirstOrDefault(p => p.codi_animal_pelagem == AnimalAtual.codi_animal_pelagem);
                 if (cor != null) corPelagem += cor.nome_cor + " / ";
                 if (pelagem != null) corPelagem += pelagem.nome_pelagem;
 

@@ -258,7 +258,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
                         args.Result = true;
                     else
                     {
-                        args.Result = geradorRelatorio.ErroOcorrido ?? (object)resultado;
+                        args.Result = geradorRelatorio.ErroOcorrido ?? resultado;
                         geradorRelatorio.GeracaoRptEmAndamento = false;
                     }
                 };
@@ -426,18 +426,16 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
                             // for the product. The cost grows with the number of appointments in
                             // the period.
                             var funcionario = contexto.geral_funcionario.FirstOrDefault(p =>
-                               (int?)p.codi_funcionario == (int?)itemAtendimento.codi_funcionario);
+                               p.codi_funcionario == itemAtendimento.codi_funcionario);
                             // When no employee or product is found, the item is labelled "???"
                             // rather than failing.
                             item.nomeFuncionario = funcionario?.nome_funcionario ?? "???";
-                            // Both quantity casts throw if the column is null, and then the whole
-                            // load fails.
-                            item.qtdeCreditoProduto = (decimal) itemAtendimento.qtde_credito_produto;
-                            item.qtdeProdutoUsado = (decimal) itemAtendimento.qtde_produto_usado;
+                            item.qtdeCreditoProduto = itemAtendimento.qtde_credito_produto;
+                            item.qtdeProdutoUsado = itemAtendimento.qtde_produto_usado;
 
                             item.codigoProduto = itemAtendimento.codi_produto ?? 0;
                             var produto = contexto.ralritor_produto.FirstOrDefault(p =>
-                                (int?)p.codi_produto == (int?)itemAtendimento.codi_produto);
+                                p.codi_produto == itemAtendimento.codi_produto);
                             item.nomeProduto = produto?.nome_produto ?? "???";
 
                             item.codiVenda = itemAtendimento.codi_venda ?? 0;

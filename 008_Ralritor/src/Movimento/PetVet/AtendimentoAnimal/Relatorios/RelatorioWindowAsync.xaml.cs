@@ -484,7 +484,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
                     // Consulta o link e cria um Iqueryable para fazer o select de acordo com os filtros.
                     consultaAtendimentoAnimal = entidadesEstoque.ralritor_animal_atendimento.Where(p => p.data_atendimento >= dataInicial && p.data_atendimento <= dataFinal &&
                      (animalSelecionado == 0 || animalSelecionado == p.codi_animal) && (clienteSelecionado == 0 || clienteSelecionado == p.ralritor_animal.codi_relacionamento) &&
-                     (produtoSelecionado == 0 || produtoSelecionado == p.codi_produto) && p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa && (vendedorSelecionado == 0 || vendedorSelecionado == p.codi_funcionario)).AsNoTracking().ToList();
+                     (produtoSelecionado == 0 || produtoSelecionado == p.codi_produto) && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && (vendedorSelecionado == 0 || vendedorSelecionado == p.codi_funcionario)).AsNoTracking().ToList();
 
                     totalTarefas = consultaAtendimentoAnimal.Count;
                     
@@ -525,7 +525,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
 
                             // One database lookup per record for the employee and one for the
                             // product. The "???" text marks records whose key has no match.
-                            var funcionario = entidadesEstoque.geral_funcionario.FirstOrDefault(p => (int?)p.codi_funcionario == itemAtendimento.codi_funcionario);
+                            var funcionario = entidadesEstoque.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == itemAtendimento.codi_funcionario);
 
                             item.nomeFuncionario = funcionario != null ? funcionario.nome_funcionario : "???";
 
@@ -548,7 +548,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
                             item.codigoProduto = itemAtendimento.codi_produto ?? 0;
 
                                 
-                            var modelo = entidadesEstoque.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == itemAtendimento.codi_produto);
+                            var modelo = entidadesEstoque.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemAtendimento.codi_produto);
 
                             item.nomeProduto  = modelo != null ? modelo.nome_produto : "???";
 
