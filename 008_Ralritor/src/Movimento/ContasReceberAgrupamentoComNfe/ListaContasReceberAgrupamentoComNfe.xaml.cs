@@ -256,11 +256,11 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
                     SelecaoFiltroContasReceberAgrupamento.DataInicialAtual = DateTime.Today.AddDays(-30);
                     SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = DateTime.Today;
                     //*************Criei essa Rotina para buscar a vencimento final para carregar a tela******************
-                    var query1 =
+                    var gruposEmAberto =
                         Contexto.cash_agrupamento_conta_receber.Where(p => p.valo_aberto > 0);
                     // The range ends at the latest due date among groups still open. The due date is
                     // not nullable, so the null check always passes, and with no open group Max throws.
-                    var vecto = query1.Max(p => p.data_vencimento);
+                    var vecto = gruposEmAberto.Max(p => p.data_vencimento);
                     if (vecto != null) SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = vecto;
                     //*********************************************************************
                     SelecaoFiltroContasReceberAgrupamento.SituacaoAtual = "TODAS";

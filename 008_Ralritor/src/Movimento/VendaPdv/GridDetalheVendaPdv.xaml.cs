@@ -410,20 +410,20 @@ namespace Ralritor.Movimento.VendaPdv
                 List<ralritor_venda_base_item> listaItens = itemAtual.ralritor_venda_base_item.ToList();
                 foreach (ralritor_venda_base_item itemPESQ in listaItens)
                 {
-                    ralritor_venda_base_item itemPESQ1 = itemPESQ;
-                    short? codigoUnidadeVenda = itemPESQ1.codi_unidade_medida;
-                    decimal? quantidadeVenda = itemPESQ1.qtde_produto;
-                    if (codigoUnidadeVenda == itemPESQ1.ralritor_produto.codi_unidade_medida_embalagem)
-                        quantidadeVenda = itemPESQ1.qtde_produto * itemPESQ1.ralritor_produto.qtde_unidade_embalagem;
-                    decimal custoUnitario = (itemPESQ1.cust_unitario ?? 0);
+                    ralritor_venda_base_item itemVenda = itemPESQ;
+                    short? codigoUnidadeVenda = itemVenda.codi_unidade_medida;
+                    decimal? quantidadeVenda = itemVenda.qtde_produto;
+                    if (codigoUnidadeVenda == itemVenda.ralritor_produto.codi_unidade_medida_embalagem)
+                        quantidadeVenda = itemVenda.qtde_produto * itemVenda.ralritor_produto.qtde_unidade_embalagem;
+                    decimal custoUnitario = (itemVenda.cust_unitario ?? 0);
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, ItemAlterado.data_venda.Value.Date,
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, ItemAlterado.data_venda.Value.Date,
                                                                                                                      quantidadeVenda ?? 0, -valorTotalItemVenda, "VENDA",
                                                                                                                      Login.SeparaEstoquePorEmpresa ? (int)ItemAlterado.codi_empresa : 0, false, "B");
                     // Adicionar nova baixa e credito de estoque
-                    if (UtilizaBaixaDeInsumosIngredientes && itemPESQ1.ralritor_produto.ralritor_produto_composicao_item.Any())
+                    if (UtilizaBaixaDeInsumosIngredientes && itemVenda.ralritor_produto.ralritor_produto_composicao_item.Any())
                     {
-                        foreach (ralritor_produto_composicao_item itemIngrediente in itemPESQ1.ralritor_produto.ralritor_produto_composicao_item)
+                        foreach (ralritor_produto_composicao_item itemIngrediente in itemVenda.ralritor_produto.ralritor_produto_composicao_item)
                         {
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
                             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, ItemAlterado.data_venda.Value.Date,
@@ -438,19 +438,19 @@ namespace Ralritor.Movimento.VendaPdv
                 // Acrescentar pois esta trocando de data e estava somando o estoque anterior
                 foreach (ralritor_venda_base_item itemPESQ in listaItens)
                 {
-                    ralritor_venda_base_item itemPESQ1 = itemPESQ;
-                    short? codigoUnidadeVenda = itemPESQ1.codi_unidade_medida;
-                    decimal? quantidadeVenda = itemPESQ1.qtde_produto;
-                    if (codigoUnidadeVenda == itemPESQ1.ralritor_produto.codi_unidade_medida_embalagem)
-                        quantidadeVenda = (itemPESQ1.qtde_produto ?? 0) * itemPESQ1.ralritor_produto.qtde_unidade_embalagem;
-                    decimal custoUnitario = (itemPESQ1.cust_unitario ?? 0);
+                    ralritor_venda_base_item itemVenda = itemPESQ;
+                    short? codigoUnidadeVenda = itemVenda.codi_unidade_medida;
+                    decimal? quantidadeVenda = itemVenda.qtde_produto;
+                    if (codigoUnidadeVenda == itemVenda.ralritor_produto.codi_unidade_medida_embalagem)
+                        quantidadeVenda = (itemVenda.qtde_produto ?? 0) * itemVenda.ralritor_produto.qtde_unidade_embalagem;
+                    decimal custoUnitario = (itemVenda.cust_unitario ?? 0);
                     decimal valorTotalItemVenda = Math.Round((decimal)(custoUnitario * quantidadeVenda), 2);
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemPESQ1.ralritor_produto, itemPESQ1.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, -(quantidadeVenda ?? 0),
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, -(quantidadeVenda ?? 0),
                                                                                                                      -valorTotalItemVenda, "VENDA", Login.SeparaEstoquePorEmpresa ? (int)itemAtual.codi_empresa : 0, false, "B");
                     // Adicionar nova baixa e credito de estoque
-                    if (UtilizaBaixaDeInsumosIngredientes && itemPESQ1.ralritor_produto.ralritor_produto_composicao_item.Any())
+                    if (UtilizaBaixaDeInsumosIngredientes && itemVenda.ralritor_produto.ralritor_produto_composicao_item.Any())
                     {
-                        foreach (ralritor_produto_composicao_item itemIngrediente in itemPESQ1.ralritor_produto.ralritor_produto_composicao_item)
+                        foreach (ralritor_produto_composicao_item itemIngrediente in itemVenda.ralritor_produto.ralritor_produto_composicao_item)
                         {
                             ralritor_produto itemProduto = this.Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
                             decimal valorTotalItemIngrediente = Math.Round(itemProduto.prec_custo_atual_unitario * ((quantidadeVenda ?? 0) * itemIngrediente.qtde_produto), 2);
