@@ -23,14 +23,14 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
 
                 // The int? cast matches the nullable foreign key, so withdrawals with no
                 // destination never match.
-                var x = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado
+                var outrasSaidas = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado
                         .Where(p => p.codi_destinacao_outra_saida == (int?)itemDoCadastro.codi_destinacao_outra_saida);
 
                 // Adds one line per withdrawal. When there are no matches the message stays empty
                 // and deletion is allowed.
-                foreach (var i in x)
-                    mensagemErros += "DESTINAÇÃO usada em Outra Saída do Almoxarifado nº " + i.codi_outra_saida_almoxarifado
-                                                                            + (i.data_outra_saida_almoxarifado.HasValue ? " de " + i.data_outra_saida_almoxarifado.Value.ToShortDateString() : "") + ".\n";
+                foreach (var outraSaida in outrasSaidas)
+                    mensagemErros += "DESTINAÇÃO usada em Outra Saída do Almoxarifado nº " + outraSaida.codi_outra_saida_almoxarifado
+                                                                            + (outraSaida.data_outra_saida_almoxarifado.HasValue ? " de " + outraSaida.data_outra_saida_almoxarifado.Value.ToShortDateString() : "") + ".\n";
 
                 return mensagemErros;
 
@@ -53,11 +53,11 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
 
                 // Filters items, not withdrawals, so a withdrawal using this part on several items
                 // is listed once per item.
-                var x = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado_item
+                var itensOutraSaida = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado_item
                         .Where(p => p.codi_peca_reposicao == (int?)pecaReposicao.codi_peca_reposicao);
 
-                foreach (var i in x)
-                    mensagemErros += "PEÇA usada em Outra Saída do Almoxarifado nº " + i.codi_outra_saida_almoxarifado + ".\n";
+                foreach (var itemOutraSaida in itensOutraSaida)
+                    mensagemErros += "PEÇA usada em Outra Saída do Almoxarifado nº " + itemOutraSaida.codi_outra_saida_almoxarifado + ".\n";
 
                 return mensagemErros;
 

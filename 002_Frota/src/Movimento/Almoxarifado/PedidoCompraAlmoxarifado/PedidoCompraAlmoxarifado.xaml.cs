@@ -575,34 +575,34 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
             // leaving the block. A user code with no match leaves the name empty.
             using (FrotaEntidades Contexto = new FrotaEntidades(Login.ConexaoStringFrota))
             {
-                var selecionado2 = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_comprador);
-                if (selecionado2 != null) nomeComprador = selecionado2.nome_usuario_almoxarifado;
+                var comprador = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_comprador);
+                if (comprador != null) nomeComprador = comprador.nome_usuario_almoxarifado;
 
-                var selecionado3 = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_solicitante);
-                if (selecionado3 != null) nomeSolicitante = selecionado3.nome_usuario_almoxarifado;
+                var solicitante = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_solicitante);
+                if (solicitante != null) nomeSolicitante = solicitante.nome_usuario_almoxarifado;
 
-                var selecionado4 = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_recebedor);
-                if (selecionado4 != null) nomeRecebedor = selecionado4.nome_usuario_almoxarifado;
+                var recebedor = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_recebedor);
+                if (recebedor != null) nomeRecebedor = recebedor.nome_usuario_almoxarifado;
 
-                var selecionado5 = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_conferente);
-                if (selecionado5 != null) nomeConferente = selecionado5.nome_usuario_almoxarifado;
+                var conferente = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_conferente);
+                if (conferente != null) nomeConferente = conferente.nome_usuario_almoxarifado;
 
-                var selecionado6 = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_montador);
-                if (selecionado6 != null) nomeMontador = selecionado6.nome_usuario_almoxarifado;
+                var montador = Contexto.frota_usuario_almoxarifado.FirstOrDefault(p => p.codi_usuario_almoxarifado == itemAtual.codi_usuario_montador);
+                if (montador != null) nomeMontador = montador.nome_usuario_almoxarifado;
             }
 
-            var itemVuf = new ItemPedidoCompraAlmoxarifado();
-            itemVuf.codigoPedidoCompra = itemAtual.codi_pedido_compra_almoxarifado;
-            itemVuf.dataPedidoCompra = itemAtual.data_pedido_compra.Value;
+            var itemAutorizacao = new ItemPedidoCompraAlmoxarifado();
+            itemAutorizacao.codigoPedidoCompra = itemAtual.codi_pedido_compra_almoxarifado;
+            itemAutorizacao.dataPedidoCompra = itemAtual.data_pedido_compra.Value;
 
             // First throws if the vehicle code has no matching row.
-            itemVuf.nomeVeiculoMaquina = Contexto.geral_veiculo_maquina.First(p => p.codi_veiculo_maquina == itemAtual.codi_veiculo_maquina).desc_veiculo_maquina;
-            itemVuf.numeroDocumento = itemAtual.nota_fiscal.ToString();
-            itemVuf.observacaoLancamento = itemAtual.obse_pedido_compra;
-            itemVuf.nomeFornecedor = itemAtual.geral_relacionamento.nome_fantasia;
-            itemVuf.nomeVendedor = itemAtual.nome_vendedor;
-            itemVuf.justificaCompra = itemAtual.just_motivo_compra;
-            itemVuf.condicaoPagamento = itemAtual.cond_pagamento;
+            itemAutorizacao.nomeVeiculoMaquina = Contexto.geral_veiculo_maquina.First(p => p.codi_veiculo_maquina == itemAtual.codi_veiculo_maquina).desc_veiculo_maquina;
+            itemAutorizacao.numeroDocumento = itemAtual.nota_fiscal.ToString();
+            itemAutorizacao.observacaoLancamento = itemAtual.obse_pedido_compra;
+            itemAutorizacao.nomeFornecedor = itemAtual.geral_relacionamento.nome_fantasia;
+            itemAutorizacao.nomeVendedor = itemAtual.nome_vendedor;
+            itemAutorizacao.justificaCompra = itemAtual.just_motivo_compra;
+            itemAutorizacao.condicaoPagamento = itemAtual.cond_pagamento;
 
             // The order code is padded to four digits: for example, 7 becomes "0007".
             var autorb_string = "Pedido de Compra do Almoxarifado Nº " + itemAtual.codi_pedido_compra_almoxarifado.ToString().PadLeft(4, '0') + Environment.NewLine;
@@ -614,33 +614,33 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
                 // The first row reuses the object that holds the order header fields. Later rows
                 // are new objects, so those header fields are set only on the first row.
                 if (cont > 1)
-                    itemVuf = new ItemPedidoCompraAlmoxarifado();
+                    itemAutorizacao = new ItemPedidoCompraAlmoxarifado();
 
-                itemVuf.nomeComprador = nomeComprador;
-                itemVuf.nomeSolicitante = nomeSolicitante;
-                itemVuf.nomeRecebedor = nomeRecebedor;
-                itemVuf.nomeConferente = nomeConferente;
-                itemVuf.nomeMontador = nomeMontador;
-                itemVuf.chaveAutorizacao = itemAtual.chav_autorizacao;
-                itemVuf.dataAutorizacao = itemAtual.data_autorizacao.EstaNullOuMinValue() ? "" : itemAtual.data_autorizacao.Value.ToShortDateString();
-                itemVuf.dataEntrega = itemAtual.data_entrega.EstaNullOuMinValue() ? "" : itemAtual.data_entrega.Value.ToShortDateString();
-                itemVuf.dataMontagem = itemAtual.data_montagem.EstaNullOuMinValue() ? "" : itemAtual.data_montagem.Value.ToShortDateString();
-                itemVuf.valorBrutoPredidoCompra = itemAtual.valo_total_produto;
-                itemVuf.valorFretePedidoCompra = itemAtual.valo_total_frete;
-                itemVuf.valorDescontoPedidoCompra = itemAtual.valo_total_desconto;
-                itemVuf.valorLiquidoPedidoCompra = itemAtual.valo_total_liquido;
-                itemVuf.observacaoLancamento = itemAtual.obse_pedido_compra;
-                itemVuf.codigoBarrasPecaReposicao = p.frota_peca_reposicao.codi_peca_reposicao.ToString();
-                itemVuf.nomePecaReposicao = p.frota_peca_reposicao.nome_peca_reposicao;
-                itemVuf.quantidadePeca = p.qtde_peca;
-                itemVuf.unidadeMedida = p.frota_peca_reposicao.geral_unidade_medida.unid_medida;
-                itemVuf.valorUnitario = p.valo_unitario;
-                itemVuf.valorTotal = p.valo_total;
-                listaItens.Add(itemVuf);
+                itemAutorizacao.nomeComprador = nomeComprador;
+                itemAutorizacao.nomeSolicitante = nomeSolicitante;
+                itemAutorizacao.nomeRecebedor = nomeRecebedor;
+                itemAutorizacao.nomeConferente = nomeConferente;
+                itemAutorizacao.nomeMontador = nomeMontador;
+                itemAutorizacao.chaveAutorizacao = itemAtual.chav_autorizacao;
+                itemAutorizacao.dataAutorizacao = itemAtual.data_autorizacao.EstaNullOuMinValue() ? "" : itemAtual.data_autorizacao.Value.ToShortDateString();
+                itemAutorizacao.dataEntrega = itemAtual.data_entrega.EstaNullOuMinValue() ? "" : itemAtual.data_entrega.Value.ToShortDateString();
+                itemAutorizacao.dataMontagem = itemAtual.data_montagem.EstaNullOuMinValue() ? "" : itemAtual.data_montagem.Value.ToShortDateString();
+                itemAutorizacao.valorBrutoPredidoCompra = itemAtual.valo_total_produto;
+                itemAutorizacao.valorFretePedidoCompra = itemAtual.valo_total_frete;
+                itemAutorizacao.valorDescontoPedidoCompra = itemAtual.valo_total_desconto;
+                itemAutorizacao.valorLiquidoPedidoCompra = itemAtual.valo_total_liquido;
+                itemAutorizacao.observacaoLancamento = itemAtual.obse_pedido_compra;
+                itemAutorizacao.codigoBarrasPecaReposicao = p.frota_peca_reposicao.codi_peca_reposicao.ToString();
+                itemAutorizacao.nomePecaReposicao = p.frota_peca_reposicao.nome_peca_reposicao;
+                itemAutorizacao.quantidadePeca = p.qtde_peca;
+                itemAutorizacao.unidadeMedida = p.frota_peca_reposicao.geral_unidade_medida.unid_medida;
+                itemAutorizacao.valorUnitario = p.valo_unitario;
+                itemAutorizacao.valorTotal = p.valo_total;
+                listaItens.Add(itemAutorizacao);
 
                 // Builds one text line per item, numbered from 1.
-                autorb_string += string.Format("Item {0}.{1} : {2} {3} x  R$ {4} = R$ {5}{6}", cont, itemVuf.nomePecaReposicao, TrataString.FormataDecimais(itemVuf.quantidadePeca, 9, 9),
-                    itemVuf.unidadeMedida, TrataString.FormataDecimais(itemVuf.valorUnitario, 2, 2), TrataString.FormataDecimais(itemVuf.valorTotal, 2, 2), Environment.NewLine);
+                autorb_string += string.Format("Item {0}.{1} : {2} {3} x  R$ {4} = R$ {5}{6}", cont, itemAutorizacao.nomePecaReposicao, TrataString.FormataDecimais(itemAutorizacao.quantidadePeca, 9, 9),
+                    itemAutorizacao.unidadeMedida, TrataString.FormataDecimais(itemAutorizacao.valorUnitario, 2, 2), TrataString.FormataDecimais(itemAutorizacao.valorTotal, 2, 2), Environment.NewLine);
 
                 cont++;
             }

@@ -548,10 +548,10 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                                 // Dividing by a zero quantity gives null, which cancels the edit
                                 // as the limit does. For example, a total of 300 over quantity 2
                                 // gives a unit cost of 150.
-                                var resultado1 = valorUnitario / (item.qtde_peca_servico == 0
+                                var custoUnitario = valorUnitario / (item.qtde_peca_servico == 0
                                                      ? null
                                                      : item.qtde_peca_servico);
-                                if (resultado1 == null || resultado1 > 100000)
+                                if (custoUnitario == null || custoUnitario > 100000)
                                 {
                                     e.Cancel = true;
                                     return;
@@ -812,19 +812,19 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 // by one.
                 foreach (var item in entradaAtual.frota_entrada_peca_reposicao_item.ToList())
                 {
-                    var item1 = new frota_manutencao_item();
-                    item1.codi_peca_reposicao = item.codi_peca_reposicao;
-                    item1.qtde_peca_servico = item.qtde_entrada;
-                    item1.valo_unitario = item.valo_unitario;
-                    item1.valo_total_manutencao_item = item.valo_total;
-                    itemAtual.frota_manutencao_item.Add(item1);
+                    var itemManutencao = new frota_manutencao_item();
+                    itemManutencao.codi_peca_reposicao = item.codi_peca_reposicao;
+                    itemManutencao.qtde_peca_servico = item.qtde_entrada;
+                    itemManutencao.valo_unitario = item.valo_unitario;
+                    itemManutencao.valo_total_manutencao_item = item.valo_total;
+                    itemAtual.frota_manutencao_item.Add(itemManutencao);
                     if (itemAtual.tipo_interno_externo == "I")
                     GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto,
                         (short) itemAtual.codi_almoxarifado,
-                        (short) item1.codi_peca_reposicao,
+                        (short) itemManutencao.codi_peca_reposicao,
                         (DateTime) itemAtual.data_manutencao,
-                        (decimal) (item1.qtde_peca_servico == null ? null : -item1.qtde_peca_servico),
-                        (decimal) (item1.valo_total_manutencao_item == null ? null : -item1.valo_total_manutencao_item),
+                        (decimal) (itemManutencao.qtde_peca_servico == null ? null : -itemManutencao.qtde_peca_servico),
+                        (decimal) (itemManutencao.valo_total_manutencao_item == null ? null : -itemManutencao.valo_total_manutencao_item),
                         "SAIDAMANUTENCAO");
 
                     AtualizaTotaisManutencaoVeiculoMaquina();

@@ -126,26 +126,26 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina
 
         private void exibeFiltrosAtivos()
         {
-            string s;
+            string nomeVeiculoMaquina;
             if (SelecaoFiltroAbastecimentoVeiculoMaquina.VeiculoMaquinaAtual == 0)
-                s = "TODOS";
+                nomeVeiculoMaquina = "TODOS";
             else
-                s = Contexto.geral_veiculo_maquina.First(p => p.codi_veiculo_maquina == SelecaoFiltroAbastecimentoVeiculoMaquina.VeiculoMaquinaAtual).desc_veiculo_maquina;
+                nomeVeiculoMaquina = Contexto.geral_veiculo_maquina.First(p => p.codi_veiculo_maquina == SelecaoFiltroAbastecimentoVeiculoMaquina.VeiculoMaquinaAtual).desc_veiculo_maquina;
 
-            string s1;
+            string nomeBombaCombustivel;
             if (SelecaoFiltroAbastecimentoVeiculoMaquina.BombaCombustivelAtual == 0)
-                s1 = "TODAS";
+                nomeBombaCombustivel = "TODAS";
             else
-                s1 = Contexto.frota_bomba_combustivel.First(p => p.codi_bomba_combustivel == SelecaoFiltroAbastecimentoVeiculoMaquina.BombaCombustivelAtual).nome_bomba_combustivel;
+                nomeBombaCombustivel = Contexto.frota_bomba_combustivel.First(p => p.codi_bomba_combustivel == SelecaoFiltroAbastecimentoVeiculoMaquina.BombaCombustivelAtual).nome_bomba_combustivel;
 
             // Title indexes 1, 3 and 5 are the coloured value labels added after each black
             // caption in the constructor, so they depend on the order of those six calls.
             ListaBaseTela.ObterTituloFiltro(1).Content = SelecaoFiltroAbastecimentoVeiculoMaquina.DataInicialAtual.ToShortDateString();
             // A single-day period shows one date. Otherwise it shows "start a end".
             ListaBaseTela.ObterTituloFiltro(1).Content += SelecaoFiltroAbastecimentoVeiculoMaquina.DataInicialAtual == SelecaoFiltroAbastecimentoVeiculoMaquina.DataFinalAtual ? "" : " a " + SelecaoFiltroAbastecimentoVeiculoMaquina.DataFinalAtual.ToShortDateString();
-            ListaBaseTela.ObterTituloFiltro(3).Content = s1;
+            ListaBaseTela.ObterTituloFiltro(3).Content = nomeBombaCombustivel;
             ListaBaseTela.ObterTituloFiltro(3).Foreground = SelecaoFiltroAbastecimentoVeiculoMaquina.BombaCombustivelAtual == 0 ? Brushes.DarkGray : Brushes.Green;
-            ListaBaseTela.ObterTituloFiltro(5).Content = s;
+            ListaBaseTela.ObterTituloFiltro(5).Content = nomeVeiculoMaquina;
             ListaBaseTela.ObterTituloFiltro(5).Foreground = SelecaoFiltroAbastecimentoVeiculoMaquina.VeiculoMaquinaAtual == 0 ? Brushes.DarkGray : Brushes.Green;
         }
         private void ListaBaseExcluiSelecionado(object sender, EventArgs e)

@@ -53,8 +53,8 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
                 do
                 {
                     assumed = handler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEventHandlerProcessador, value2, assumed);
+                    PropertyChangedEventHandler novoHandler = (PropertyChangedEventHandler)Delegate.Combine(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEventHandlerProcessador, novoHandler, assumed);
                 }
                 while (handler != assumed);
             }
@@ -65,8 +65,8 @@ namespace Frota.Movimento.BombaCombustivel.EntradaCombustivel
                 do
                 {
                     assumed = handler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEventHandlerProcessador, value2, assumed);
+                    PropertyChangedEventHandler novoHandler = (PropertyChangedEventHandler)Delegate.Remove(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEventHandlerProcessador, novoHandler, assumed);
                 }
                 while (handler != assumed);
             }

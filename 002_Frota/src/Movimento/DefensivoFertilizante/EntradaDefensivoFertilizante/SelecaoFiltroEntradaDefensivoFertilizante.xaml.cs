@@ -84,43 +84,43 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
         }
         private void Window_OnLoaded(object sender, RoutedEventArgs e)
         {
-            List<short?> list = (from q in Contexto.frota_entrada_defensivo_fertilizante.Select((frota_entrada_defensivo_fertilizante q) => q.codi_relacionamento).Distinct()
+            List<short?> codigosFornecedores = (from q in Contexto.frota_entrada_defensivo_fertilizante.Select((frota_entrada_defensivo_fertilizante q) => q.codi_relacionamento).Distinct()
                                  select q).ToList();
-            List<ItemCaixaCombinacao> list2 = new List<ItemCaixaCombinacao>();
-            foreach (short? itemCodigoFornecedor in list)
+            List<ItemCaixaCombinacao> itensFornecedor = new List<ItemCaixaCombinacao>();
+            foreach (short? itemCodigoFornecedor in codigosFornecedores)
             {
                 // Runs one query per supplier; codes with no matching relationship row are left
                 // out of the list.
                 geral_relacionamento geral_relacionamento = Contexto.geral_relacionamento.FirstOrDefault((geral_relacionamento p) => (int?)p.codi_relacionamento == itemCodigoFornecedor);
                 if (geral_relacionamento != null)
                 {
-                    string text = geral_relacionamento.nome_razao_social;
+                    string nomeFornecedor = geral_relacionamento.nome_razao_social;
                     // The fantasy name is appended only when it isn't already contained in the
                     // legal name, compared without accents, e.g. "Agro Sul Ltda" with "Agro Sul"
                     // shows just the legal name.
                     if (!string.IsNullOrEmpty(geral_relacionamento.nome_fantasia) && 
                         !TrataString.RemoveAcentos(geral_relacionamento.nome_razao_social).Contains(TrataString.RemoveAcentos(geral_relacionamento.nome_fantasia)))
                     {
-                        text = text + " / " + geral_relacionamento.nome_fantasia;
+                        nomeFornecedor = nomeFornecedor + " / " + geral_relacionamento.nome_fantasia;
                     }
                     if (!string.IsNullOrWhiteSpace(geral_relacionamento.nume_ie))
                     {
-                        text = text + " " + geral_relacionamento.nume_ie;
+                        nomeFornecedor = nomeFornecedor + " " + geral_relacionamento.nume_ie;
                     }
                     if (geral_relacionamento.stat_restricao)
                     {
-                        text += "(C.R.)";
+                        nomeFornecedor += "(C.R.)";
                     }
-                    list2.Add(new ItemCaixaCombinacao
+                    itensFornecedor.Add(new ItemCaixaCombinacao
                     {
                         chaveNumerica = itemCodigoFornecedor ?? ((short)0),
-                        texto = text
+                        texto = nomeFornecedor
                     });
                 }
             }
-            list2 = new List<ItemCaixaCombinacao>(list2.OrderBy((ItemCaixaCombinacao p) => p.texto));
-            list2.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
-            fornecedorComboBox.ItemsSource = list2;
+            itensFornecedor = new List<ItemCaixaCombinacao>(itensFornecedor.OrderBy((ItemCaixaCombinacao p) => p.texto));
+            itensFornecedor.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
+            fornecedorComboBox.ItemsSource = itensFornecedor;
             fornecedorComboBox.SelectedValue = CodigoFornecedor;
             if (fornecedorComboBox.SelectedIndex < 0)
             {

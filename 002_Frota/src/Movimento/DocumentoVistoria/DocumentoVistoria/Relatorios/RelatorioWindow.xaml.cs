@@ -132,21 +132,21 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
                                                                 select p).ToList() )
                 {
                     
-                    ItemDocumentoVistoria item2 = new ItemDocumentoVistoria();
-                    item2.codigoLancamento = item.codi_movimentacao_documento;
+                    ItemDocumentoVistoria itemRelatorio = new ItemDocumentoVistoria();
+                    itemRelatorio.codigoLancamento = item.codi_movimentacao_documento;
                     // The period filter only matches rows with an occurrence date; a row with no
                     // due date recorded gets the default date instead.
-                    item2.dataLancamento = item.data_movimentacao_documento.Value;
-                    item2.dataProximoVencimento = item.data_validade_documento.GetValueOrDefault();
+                    itemRelatorio.dataLancamento = item.data_movimentacao_documento.Value;
+                    itemRelatorio.dataProximoVencimento = item.data_validade_documento.GetValueOrDefault();
                     // The navigation properties are loaded lazily per row from the same context,
                     // so each matched row may cost extra queries for its vehicle and document
                     // type.
-                    item2.codigoVeiculoMaquina = item.geral_veiculo_maquina.codi_veiculo_maquina;
-                    item2.nomeVeiculoMaquina = item.geral_veiculo_maquina.desc_veiculo_maquina;
-                    item2.codigoDocumentoVitoria = item.frota_documento_vistoria.codi_documento_vistoria;
-                    item2.nomeDocumentoVistoria = item.frota_documento_vistoria.desc_documento_vistoria;
-                    item2.observacaoDocumentoVistoria = item.hist_movimentacao_documento;
-                    lista.Add(item2);
+                    itemRelatorio.codigoVeiculoMaquina = item.geral_veiculo_maquina.codi_veiculo_maquina;
+                    itemRelatorio.nomeVeiculoMaquina = item.geral_veiculo_maquina.desc_veiculo_maquina;
+                    itemRelatorio.codigoDocumentoVitoria = item.frota_documento_vistoria.codi_documento_vistoria;
+                    itemRelatorio.nomeDocumentoVistoria = item.frota_documento_vistoria.desc_documento_vistoria;
+                    itemRelatorio.observacaoDocumentoVistoria = item.hist_movimentacao_documento;
+                    lista.Add(itemRelatorio);
                 }
                 
                 if ( !lista.Any() )
@@ -184,18 +184,18 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
                                                                 select p).ToList() )
                 {
                     
-                    ItemDocumentoVistoria item2 = new ItemDocumentoVistoria();
-                    item2.codigoLancamento = item.codi_movimentacao_documento;
+                    ItemDocumentoVistoria itemRelatorio = new ItemDocumentoVistoria();
+                    itemRelatorio.codigoLancamento = item.codi_movimentacao_documento;
                     // The due-date filter only matches rows with a due date; a row with no
                     // occurrence date recorded gets the default date instead.
-                    item2.dataLancamento = item.data_movimentacao_documento.GetValueOrDefault();
-                    item2.dataProximoVencimento = item.data_validade_documento.Value;
-                    item2.codigoVeiculoMaquina = item.geral_veiculo_maquina.codi_veiculo_maquina;
-                    item2.nomeVeiculoMaquina = item.geral_veiculo_maquina.desc_veiculo_maquina;
-                    item2.codigoDocumentoVitoria = item.frota_documento_vistoria.codi_documento_vistoria;
-                    item2.nomeDocumentoVistoria = item.frota_documento_vistoria.desc_documento_vistoria;
-                    item2.observacaoDocumentoVistoria = item.hist_movimentacao_documento;
-                    lista.Add(item2);
+                    itemRelatorio.dataLancamento = item.data_movimentacao_documento.GetValueOrDefault();
+                    itemRelatorio.dataProximoVencimento = item.data_validade_documento.Value;
+                    itemRelatorio.codigoVeiculoMaquina = item.geral_veiculo_maquina.codi_veiculo_maquina;
+                    itemRelatorio.nomeVeiculoMaquina = item.geral_veiculo_maquina.desc_veiculo_maquina;
+                    itemRelatorio.codigoDocumentoVitoria = item.frota_documento_vistoria.codi_documento_vistoria;
+                    itemRelatorio.nomeDocumentoVistoria = item.frota_documento_vistoria.desc_documento_vistoria;
+                    itemRelatorio.observacaoDocumentoVistoria = item.hist_movimentacao_documento;
+                    lista.Add(itemRelatorio);
                 }
 
 
