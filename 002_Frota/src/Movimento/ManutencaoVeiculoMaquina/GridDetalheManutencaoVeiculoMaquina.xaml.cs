@@ -185,7 +185,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
 
             // This runs only when the selection window reports success. Cancelling the window adds
             // nothing and saves nothing.
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (_, __) =>
             {
                 (View.CurrentItem as frota_manutencao).frota_manutencao_item.Add(selecao.ItemAtual);
                 AtualizaTotaisManutencaoVeiculoMaquina();

@@ -78,7 +78,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
 
             // On confirmation the filter is copied from the window, the list reloaded and the
             // header labels refreshed, in that order, so the labels match the rows shown.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

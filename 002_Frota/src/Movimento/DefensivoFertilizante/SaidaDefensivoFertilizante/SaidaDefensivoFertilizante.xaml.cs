@@ -283,7 +283,7 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
                         {
                             Owner = Window.GetWindow(this)
                         };
-                        selecao.SelecaoSucesso += (param0, param1) =>
+                        selecao.SelecaoSucesso += (_, __) =>
                         {
                             // A selection with the same product and the same unit cost is merged
                             // into the existing line. A different unit cost becomes a separate

@@ -349,7 +349,7 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.FichaIndividualEstoqueDe
             ListaBaseTela.AbrePrimeiroJanelaPesquisaComposta = true;
 
             //INFORMA AS AÇÕES DOS BOTOES DE RELATORIO E PESQUISA
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += delegate (object param0, EventArgs param1)
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += delegate (object _, EventArgs __)
             {
                 // The filter is stored before the list refreshes, so that the refresh reads
                 // Colecao with the filter set and runs the full calculation.

@@ -231,7 +231,7 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.EstoqueGeralDefensivoFer
                     // The handler runs on whichever thread changes TarefaAtual. ReportProgress
                     // moves the percentage and text back to the UI thread for ProgressChanged.
                     geradorRelatorio.TarefaAtualModificada +=
-                        delegate(object param0, EventArgs param1)
+                        delegate(object _, EventArgs __)
                         {
                             RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
                         };
