@@ -41,7 +41,7 @@ namespace Frota.Cadastro.BombasCombustivel
 
             PrimeiroCampo.IsVisibleChanged += (object sender, DependencyPropertyChangedEventArgs args) => PrimeiroCampo.Focus();
 
-            codigoBombaCombustivelLabel.Content = (Contexto.frota_bomba_combustivel.Select(p => p.codi_bomba_combustivel).DefaultIfEmpty<Int16>((Int16)0).Max() + 1);
+            codigoBombaCombustivelLabel.Content = (Contexto.frota_bomba_combustivel.Select(p => p.codi_bomba_combustivel).DefaultIfEmpty<Int16>(0).Max() + 1);
         }
 
         public bool AntesDeGravar()

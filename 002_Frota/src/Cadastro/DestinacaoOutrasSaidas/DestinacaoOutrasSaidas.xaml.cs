@@ -57,7 +57,7 @@ namespace Frota.Cadastro.DestinacaoOutrasSaidas
             #region Gera Código
             // Next code is the highest code plus 1, e.g. codes 1, 2, 5 give 6. An empty table
             // gives 1. Int16 limits the range.
-            codigoDestinacaoOutrasSaidasLabel.Content = (Contexto.frota_destinacao_outra_saida.Select(p => p.codi_destinacao_outra_saida).DefaultIfEmpty<Int16>((Int16)0).Max() + 1);
+            codigoDestinacaoOutrasSaidasLabel.Content = (Contexto.frota_destinacao_outra_saida.Select(p => p.codi_destinacao_outra_saida).DefaultIfEmpty<Int16>(0).Max() + 1);
 
             #endregion
         }

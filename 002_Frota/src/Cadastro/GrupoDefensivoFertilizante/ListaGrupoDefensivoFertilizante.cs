@@ -70,7 +70,7 @@ namespace Frota.Cadastro.GrupoDefensivoFertilizante
         public Func<object, bool> Filtro
         {
             get { return _predicate; }
-            set { _predicate = (Func<object, bool>)value; }
+            set { _predicate = value; }
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace Frota.Cadastro.GruposMadeiraSerrada
         public Func<object, bool> Filtro
         {
             get { return _predicate; }
-            set { _predicate = (Func<object, bool>)value; }
+            set { _predicate = value; }
         }
 
         #endregion

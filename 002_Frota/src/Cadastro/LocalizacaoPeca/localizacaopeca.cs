@@ -18,7 +18,7 @@ namespace Frota.Cadastro.LocalizacaoPeca
         BindingListCollectionView View;
         FrotaEntidades Contexto;
 
-        public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_LocalizacaoPecaTL; } }
+        public System.Enum PermissaoTela { get { return Permissoes.Frota_Cadastro_LocalizacaoPecaTL; } }
         public List<string> ErrosValidacao { get; set; }
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
@@ -113,7 +113,7 @@ namespace Frota.Cadastro.LocalizacaoPeca
         const string Titulo = "Seção da Peça";
         public FrotaEntidades Contexto;
 
-        public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_LocalizacaoPecaTL; } }
+        public System.Enum PermissaoTela { get { return Permissoes.Frota_Cadastro_LocalizacaoPecaTL; } }
         public ListaBase ListaBaseTela { get; private set; }
         public IEnumerable<object> Colecao
         {

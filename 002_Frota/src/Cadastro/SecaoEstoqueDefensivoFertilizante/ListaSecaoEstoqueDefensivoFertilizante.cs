@@ -71,7 +71,7 @@ namespace Frota.Cadastro.SecaoEstoqueDefensivoFertilizante
         public Func<object, bool> Filtro
         {
             get { return _predicate; }
-            set { _predicate = (Func<object, bool>)value; }
+            set { _predicate = value; }
         }
 
         #endregion

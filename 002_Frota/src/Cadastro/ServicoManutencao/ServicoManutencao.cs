@@ -16,7 +16,7 @@ namespace Frota.Cadastro.ServicoManutencao
         BindingListCollectionView View;
         FrotaEntidades Contexto;
 
-        public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_Servico_ManutencaoTL; } }
+        public System.Enum PermissaoTela { get { return Permissoes.Frota_Cadastro_Servico_ManutencaoTL; } }
         public List<string> ErrosValidacao { get; set; }
         public BindingListCollectionView ViewAtual { get { return View; } }
         public Panel ContainerCampos { get { return camposGrid; } }
@@ -126,7 +126,7 @@ namespace Frota.Cadastro.ServicoManutencao
         const string Titulo = "Servico e Manutenção";
         public FrotaEntidades Contexto;
 
-        public System.Enum PermissaoTela { get { return (System.Enum)Permissoes.Frota_Cadastro_Servico_ManutencaoTL; } }
+        public System.Enum PermissaoTela { get { return Permissoes.Frota_Cadastro_Servico_ManutencaoTL; } }
         public ListaBase ListaBaseTela { get; private set; }
         public IEnumerable<object> Colecao
         {
