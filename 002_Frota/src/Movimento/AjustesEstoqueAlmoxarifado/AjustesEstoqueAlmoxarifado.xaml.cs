@@ -78,7 +78,7 @@ namespace Frota.Movimento.AjustesEstoqueAlmoxarifado
         public void InicializaNovo(Object itemPrevio)
         {
             var item = (View.AddNew() as frota_ajuste_estoque_peca);
-            item.codi_almoxarifado = (short)Movimento.Almoxarifado.AjustesEstoqueAlmoxarifado.SelecaoFiltroAjustesEstoqueAlmoxarifado.AlmoxarifadoAtual;
+            item.codi_almoxarifado = Movimento.Almoxarifado.AjustesEstoqueAlmoxarifado.SelecaoFiltroAjustesEstoqueAlmoxarifado.AlmoxarifadoAtual;
             item.data_ajuste = DateTime.Today;
             valorTotalLabel.Content = "0,00";
             item.valo_ajuste = 0;

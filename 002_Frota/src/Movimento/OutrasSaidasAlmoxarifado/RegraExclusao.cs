@@ -21,10 +21,9 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
 
                 string mensagemErros = "";
 
-                // The int? cast matches the nullable foreign key, so withdrawals with no
-                // destination never match.
+                // The foreign key is nullable, so withdrawals with no destination never match.
                 var outrasSaidas = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado
-                        .Where(p => p.codi_destinacao_outra_saida == (int?)itemDoCadastro.codi_destinacao_outra_saida);
+                        .Where(p => p.codi_destinacao_outra_saida == itemDoCadastro.codi_destinacao_outra_saida);
 
                 // Adds one line per withdrawal. When there are no matches the message stays empty
                 // and deletion is allowed.
@@ -54,7 +53,7 @@ namespace Frota.Movimento.OutrasSaidasAlmoxarifado
                 // Filters items, not withdrawals, so a withdrawal using this part on several items
                 // is listed once per item.
                 var itensOutraSaida = new FrotaEntidades(Titanium.Login.ConexaoStringFrota).frota_outra_saida_almoxarifado_item
-                        .Where(p => p.codi_peca_reposicao == (int?)pecaReposicao.codi_peca_reposicao);
+                        .Where(p => p.codi_peca_reposicao == pecaReposicao.codi_peca_reposicao);
 
                 foreach (var itemOutraSaida in itensOutraSaida)
                     mensagemErros += "PEÇA usada em Outra Saída do Almoxarifado nº " + itemOutraSaida.codi_outra_saida_almoxarifado + ".\n";

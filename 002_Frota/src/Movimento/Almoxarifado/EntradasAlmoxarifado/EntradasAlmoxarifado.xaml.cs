@@ -231,15 +231,15 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                     decimal valoTotalAtualizado = itemNotaEntrada.valo_total ?? 0, quantidade = itemNotaEntrada.valo_unitario ?? 0; 
                     // The item's share is based on quantity × unit price rounded to cents, not on
                     // valo_total, which already includes earlier freight, ICMS and discount.
-                    var valorAtualizado =  Math.Round((decimal) (itemNotaEntrada.qtde_entrada*itemNotaEntrada.valo_unitario ?? 0), 2) ;
+                    var valorAtualizado =  Math.Round(itemNotaEntrada.qtde_entrada*itemNotaEntrada.valo_unitario ?? 0, 2) ;
                     // Freight and ICMS are spread in proportion to the item's share of the
                     // products total, and the discount is taken off the same way. Example: 2 ×
                     // 10.00 = 20.00 in a products total of 100.00, with freight 10.00, ICMS 5.00
                     // and discount 5.00, gives 20.00 + 2.00 + 1.00 − 1.00 = 22.00.
                     decimal valorAtualizarTotal = valorAtualizado +
-                        decimal.Divide((decimal) valorAtualizado, (decimal) itemAtual.valo_total_produto)*(itemAtual.valo_total_frete ??  0) +
-                        decimal.Divide((decimal) valorAtualizado, (decimal) itemAtual.valo_total_produto)*((decimal) itemAtual.valo_total_icms) -
-                        decimal.Divide((decimal) valorAtualizado, (decimal) itemAtual.valo_total_produto)*((decimal) itemAtual.valo_total_desconto);
+                        decimal.Divide(valorAtualizado, (decimal) itemAtual.valo_total_produto)*(itemAtual.valo_total_frete ??  0) +
+                        decimal.Divide(valorAtualizado, (decimal) itemAtual.valo_total_produto)*itemAtual.valo_total_icms -
+                        decimal.Divide(valorAtualizado, (decimal) itemAtual.valo_total_produto)*itemAtual.valo_total_desconto;
 
                     // Rounding per item means the items can differ from the header by a few cents
                     // in total.
@@ -542,8 +542,8 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                     // With zero quantity there is no unit price to derive, so the limit check is
                     // skipped.
                     decimal? valorUnitario = itemEntrada.qtde_entrada==0
-                                                 ? (decimal?) null
-                                                 : (decimal) (valorTotal/((decimal) itemEntrada.qtde_entrada));
+                                                 ? null
+                                                 : valorTotal/((decimal) itemEntrada.qtde_entrada);
                     if (valorUnitario > 100000 && valorUnitario !=null) {
                         e.Cancel = true;
                         return;
@@ -553,7 +553,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
                     valoTotalNovo = result;
 
                     // Example: a total of 50.00 typed for quantity 4 sets the unit price to 12.50.
-                    itemEntrada.valo_unitario = (decimal) valorTotal / (decimal) itemEntrada.qtde_entrada;
+                    itemEntrada.valo_unitario = valorTotal / (decimal) itemEntrada.qtde_entrada;
                         
                     break;
             }
@@ -562,7 +562,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
             // +10.00. An edit that changes nothing posts nothing.
             if (qtdeAntiga != qtdeNova || valoTotalAntigo != valoTotalNovo) {
                 // Atualizar Estoques Físico, Financeiro e Média de Custo.
-                GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, (short) itemAtual.codi_almoxarifado, (short) codigoItemAlterado, (DateTime) data_entrada, (decimal) (qtdeNova - qtdeAntiga), (decimal) (valoTotalNovo - valoTotalAntigo), "ENTRADA");
+                GerenciadorEstoqueAlmoxarifado.AtualizaEstoque(Contexto, (short) itemAtual.codi_almoxarifado, (short) codigoItemAlterado, (DateTime) data_entrada, qtdeNova - qtdeAntiga, valoTotalNovo - valoTotalAntigo, "ENTRADA");
             }
 
             // Atualizar totais da Entrada

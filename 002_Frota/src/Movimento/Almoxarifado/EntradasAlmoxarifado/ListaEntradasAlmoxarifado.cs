@@ -22,7 +22,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado
 		public static FrotaEntidades Contexto;
 		public System.Enum PermissaoTela
 		{
-			get { return (System.Enum)Frota.Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL; }
+			get { return Frota.Permissoes.Frota_Movimento_Entrada_Peca_ReposicaoTL; }
 		}
 		public ListaEntradasAlmoxarifado()
 		{

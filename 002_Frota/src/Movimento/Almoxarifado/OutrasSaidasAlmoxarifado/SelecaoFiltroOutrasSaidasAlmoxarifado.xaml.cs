@@ -69,7 +69,7 @@ namespace Frota.Movimento.Almoxarifado.OutrasSaidasAlmoxarifado {
       ListaDestinacaoAtual = new List<ItemCaixaCombinacao>();
       foreach (short? itemCodigoDestinacao in destinacoes) {
                 // Destination codes with no matching name row are left out of the list.
-                frota_destinacao_outra_saida contexto = ListaOutrasSaidasAlmoxarifado.Contexto.frota_destinacao_outra_saida.FirstOrDefault(p => p.codi_destinacao_outra_saida == (int?)itemCodigoDestinacao);
+                frota_destinacao_outra_saida contexto = ListaOutrasSaidasAlmoxarifado.Contexto.frota_destinacao_outra_saida.FirstOrDefault(p => p.codi_destinacao_outra_saida == itemCodigoDestinacao);
                 if (contexto == null)
                     continue;
                 string nomeDestinacao = contexto.nome_destinacao_outra_saida;

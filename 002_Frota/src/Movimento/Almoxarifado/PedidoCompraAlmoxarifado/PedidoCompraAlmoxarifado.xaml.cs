@@ -647,7 +647,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado
 
             autorb_string += "==> VALOR TOTAL R$ " + itemAtual.valo_total_liquido;
 
-            ((ReportDocument)relatorio.ClasseRelatorio).SetDataSource(listaItens);
+            relatorio.ClasseRelatorio.SetDataSource(listaItens);
             var relatorioNovo = new Report(relatorio, true, false,"", false, "", 1);
 
             var telEnvio = "5500000000000";

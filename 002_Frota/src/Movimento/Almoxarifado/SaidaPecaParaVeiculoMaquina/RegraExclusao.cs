@@ -28,7 +28,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 var entities = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
 
                 //Consulta os cadastros que usam esse item do cadastro
-                foreach (frota_manutencao item in entities.frota_manutencao.Where(p => (int?)p.codi_motorista == (int?)itemDoCadastro.codi_motorista_operador))
+                foreach (frota_manutencao item in entities.frota_manutencao.Where(p => p.codi_motorista == itemDoCadastro.codi_motorista_operador))
 
                     menssagem +=
 
@@ -58,7 +58,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 var entities = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
 
                 //Consulta os cadastros que usam esse item do cadastro
-                foreach (var item in entities.frota_manutencao.Where(p => (int?)p.codi_veiculo_maquina == (int?)itemDoCadastro.codi_veiculo_maquina))
+                foreach (var item in entities.frota_manutencao.Where(p => p.codi_veiculo_maquina == itemDoCadastro.codi_veiculo_maquina))
 
                     menssagem +=
 
@@ -121,7 +121,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
                 //Consulta os cadastros que usam esse item do cadastro
                 foreach (var item in entities.frota_manutencao
                     .Where(p =>
-                           (int?)p.codi_almoxarifado == (int?)cadastroVerificar.codi_almoxarifado
+                           p.codi_almoxarifado == cadastroVerificar.codi_almoxarifado
                         && p.tipo_interno_externo == "I"
                         ))
 

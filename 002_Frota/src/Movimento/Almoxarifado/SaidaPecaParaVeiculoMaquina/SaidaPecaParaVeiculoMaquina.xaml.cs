@@ -272,8 +272,8 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
         private void excluirItemButton_OnClick(object sender, RoutedEventArgs e)
         {
             var itemAtual = View.CurrentItem as frota_manutencao;
-            // The grid is cast to the WPF DataGrid to read SelectedCells.
-            if (!((DataGrid) itensManutencaoDataGrid).SelectedCells.Any())
+            // SelectedCells is the one DataGridEditavel takes from the WPF DataGrid.
+            if (!itensManutencaoDataGrid.SelectedCells.Any())
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, é Necessario Selecionar um Item da Lista.",
                     CorFundo.Vermelho_Claro);
@@ -294,7 +294,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
             }
             else
             {
-                var itemSelecionado = ((DataGrid) itensManutencaoDataGrid).SelectedCells.First().Item as
+                var itemSelecionado = itensManutencaoDataGrid.SelectedCells.First().Item as
                     frota_manutencao_item;
                 if (!MensagemAlerta.ConfirmaExclusao($"o Item {itemSelecionado.frota_peca_reposicao.nome_peca_reposicao}")
                 ) return;
@@ -479,7 +479,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
         {
             var column = e.Column.Header.ToString();
 
-            var item = ((DataGrid) itensManutencaoDataGrid).SelectedCells.First().Item as frota_manutencao_item;
+            var item = itensManutencaoDataGrid.SelectedCells.First().Item as frota_manutencao_item;
 
             if (item == null) return;
             var codigoItemAtual = item.codi_peca_reposicao;
@@ -854,8 +854,8 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina
         private void VeiculoComboBox_OnSourceUpdated(object sender, DataTransferEventArgs e)
         {
             if (veiculoComboBox == null) return;
-            if (((ComboBox) veiculoComboBox).SelectedItem == null) return;
-            var codigoVeiculo = (((ComboBox) veiculoComboBox).SelectedItem as ItemCaixaCombinacao).chaveNumerica;
+            if (veiculoComboBox.SelectedItem == null) return;
+            var codigoVeiculo = (veiculoComboBox.SelectedItem as ItemCaixaCombinacao).chaveNumerica;
             if (codigoVeiculo <= 0) return;
             var itemAtual = View.CurrentItem as frota_manutencao;
             var veiculoAtual = Contexto.geral_veiculo_maquina.FirstOrDefault(p => p.codi_veiculo_maquina == codigoVeiculo);

@@ -369,7 +369,7 @@ namespace Frota.Movimento.Almoxarifado.VendasAlmoxarifado
                 fonteDados.Add(itemRel);
                 numeroItem++;
             }
-            ((CrystalDecisions.CrystalReports.Engine.ReportDocument)relatorio.ClasseRelatorio).SetDataSource(fonteDados);
+            relatorio.ClasseRelatorio.SetDataSource(fonteDados);
             var rel = new Report(relatorio, true, false, "", false, "", 1);
         }
     }

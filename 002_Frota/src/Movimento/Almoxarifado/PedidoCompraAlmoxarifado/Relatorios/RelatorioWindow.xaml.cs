@@ -79,11 +79,11 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado.Relatorios
                     // when one is picked (0 means all suppliers).
                     List<frota_pedido_compra_almoxarifado> listaPedidoCompra = ListaPedidoCompraAlmoxarifado.Contexto.frota_pedido_compra_almoxarifado
                         .Where(p =>
-                                p.codi_almoxarifado == (int?)(int)SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual
+                                p.codi_almoxarifado == (int)SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual
                                 && p.data_pedido_compra >= (DateTime?)dataInicial
                                 && p.data_pedido_compra <= (DateTime?)dataFinal
-                                && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)(int)Login.EmpresaRegistrada.codi_empresa)
-                                && (fornecedorSelecionado == 0 || fornecedorSelecionado == (int?)p.codi_relacionamento)
+                                && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa)
+                                && (fornecedorSelecionado == 0 || fornecedorSelecionado == p.codi_relacionamento)
                         ).ToList();
 
                     // The report gets one row per order line, not one per order. Order-level
@@ -135,7 +135,7 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado.Relatorios
                         modeloRelatorioSelecionado.Parametros.Clear();
                         // FirstOrDefault returns null when no warehouse matches the current code,
                         // and then reading nome_almoxarifado throws.
-                        string filtroRelatorio = "Almoxarido: " + ListaPedidoCompraAlmoxarifado.Contexto.frota_almoxarifado.FirstOrDefault(p => (int)p.codi_almoxarifado == (int)SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual).nome_almoxarifado;
+                        string filtroRelatorio = "Almoxarido: " + ListaPedidoCompraAlmoxarifado.Contexto.frota_almoxarifado.FirstOrDefault(p => p.codi_almoxarifado == SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual).nome_almoxarifado;
                         filtroRelatorio += "  -  Periodo: " + dataInicial.ToShortDateString();
                         // A one-day period shows a single date, for example "Periodo: 05/03/2024"
                         // rather than "05/03/2024 a 05/03/2024".

@@ -78,10 +78,10 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina.Relatorios
             // The period compares whole DateTime values, so an issue stamped later than midnight
             // on the end date falls outside the range.
             var listaSaida = ListaSaidaPecaParaVeiculoMaquina.Contexto.frota_manutencao.Where(p =>
-                p.codi_almoxarifado == (int?)SelecaoFiltroSaidaPecaVeiculoMaquina.AlmoxarifadoAtual &&
+                p.codi_almoxarifado == SelecaoFiltroSaidaPecaVeiculoMaquina.AlmoxarifadoAtual &&
                 p.data_manutencao >= dataInicial && p.data_manutencao <= dataFinal && (veiculoSelecionado == 0 ||
                                                                                        p.codi_veiculo_maquina ==
-                                                                                       (int?)veiculoSelecionado)).AsNoTracking().ToList();
+                                                                                       veiculoSelecionado)).AsNoTracking().ToList();
 
             foreach (var saida in listaSaida)
             {
@@ -133,7 +133,7 @@ namespace Frota.Movimento.Almoxarifado.SaidaPecaParaVeiculoMaquina.Relatorios
             relatorio.Parametros.Clear();
 
             var tituloFiltro = "Almoxarifado: ";
-            tituloFiltro += ListaSaidaPecaParaVeiculoMaquina.Contexto.frota_almoxarifado.FirstOrDefault(p => p.codi_almoxarifado == (int)SelecaoFiltroSaidaPecaVeiculoMaquina.AlmoxarifadoAtual).nome_almoxarifado;
+            tituloFiltro += ListaSaidaPecaParaVeiculoMaquina.Contexto.frota_almoxarifado.FirstOrDefault(p => p.codi_almoxarifado == SelecaoFiltroSaidaPecaVeiculoMaquina.AlmoxarifadoAtual).nome_almoxarifado;
 
             tituloFiltro += "  -  Período:" + dataInicial.ToShortDateString();
             // Example: 01/03 to 01/03 gives "Período:01/03", while 01/03 to 31/03 gives
