@@ -94,7 +94,7 @@ namespace Frota.Movimento.BombaCombustivel
                         // worth 500.00 with -20 L gives 80 L worth 400.00.
                         var atualValorUnitario = itemEstoque.qtde_estoque > 0 ? itemEstoque.valo_estoque / itemEstoque.qtde_estoque : 0;
                         itemEstoque.qtde_estoque = itemEstoque.qtde_estoque + quantidade;
-                        itemEstoque.valo_estoque = itemEstoque.valo_estoque + Math.Round(((Decimal)quantidade * atualValorUnitario).Value, 2);
+                        itemEstoque.valo_estoque = itemEstoque.valo_estoque + Math.Round((quantidade * atualValorUnitario).Value, 2);
                     }
                     // Despite their names, these two hold the running quantity and value of stock.
                     // Later days in the loop start from them.
@@ -337,7 +337,7 @@ namespace Frota.Movimento.BombaCombustivel
                             if (saidaCombustivel.cust_unitario == null)
                             {
                                 saidaCombustivel.cust_unitario = ObterCustoMedio(Contexto, (Int16)item.codigoBombaCombustivel, item.dataLancamento);
-                                saidaCombustivel.cust_total = Math.Round((Decimal)(saidaCombustivel.qtde_venda_combustivel * (Decimal)Math.Round((Decimal)saidaCombustivel.cust_unitario, 3)), 2);
+                                saidaCombustivel.cust_total = Math.Round((Decimal)(saidaCombustivel.qtde_venda_combustivel * Math.Round((Decimal)saidaCombustivel.cust_unitario, 3)), 2);
                                 salvarContexto = true;
                             }
 

@@ -63,7 +63,7 @@ namespace Frota.Movimento.ControlePneu
             // The label shows the next code as the highest stored code plus one; with no rows,
             // DefaultIfEmpty gives 0, so it shows 1. The value is only displayed and is never
             // assigned to the model.
-            codigoControleLabel.Content = contextoAtual.frota_movimentacao_pneu.Select(p => p.codi_movimentacao_pneu).DefaultIfEmpty((short)0).Max() + 1;
+            codigoControleLabel.Content = contextoAtual.frota_movimentacao_pneu.Select(p => p.codi_movimentacao_pneu).DefaultIfEmpty(0).Max() + 1;
             model.codi_veiculo_maquina = 0;
             veiculoMaquinaComboBox.SelectedIndex = 0;
             motoristaComboBox.SelectedIndex = 0;

@@ -23,7 +23,7 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 			AddChild(detalheBase);
 			detalheBase.GridDetalheDados.Children.Add(detalhe);
 			detalheBase.Titulo = Titulo;
-			detalheBase.inicializaBanco((ObjectContext)contexto, View);
+			detalheBase.inicializaBanco(contexto, View);
 
 			// A null item opens the screen in insert mode; otherwise it opens in view mode.
 			if (itemEdicao == null)

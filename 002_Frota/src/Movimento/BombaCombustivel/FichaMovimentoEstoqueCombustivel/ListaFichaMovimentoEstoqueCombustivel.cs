@@ -198,7 +198,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel
                     // MONTA ITEM DO ESTOQUE ANTERIOR
                     if (item.dataLancamento < dataInicial)
                     {
-                        itemEstoqueAnterior.dataLancamento = (DateTime)dataInicial;
+                        itemEstoqueAnterior.dataLancamento = dataInicial;
                         itemEstoqueAnterior.codigoBombaCombustivel  = item.codigoBombaCombustivel;
                         itemEstoqueAnterior.nomeBombaCombustivel = item.nomeBombaCombustivel;
 
@@ -335,9 +335,9 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel
 
                 // Each of these lines reads Colecao again, which rebuilds the whole ledger from
                 // the database every time.
-                decimal totalEstoqueAnterior = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "A").Sum(p => (decimal)(p.estoqueLitros));
-                decimal totalLancamentosEntradas = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "E").Sum(p => (decimal)(p.qtdeLitros));
-                decimal totalLancamentosSaidas = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "S").Sum(p => (decimal)(p.qtdeLitros));
+                decimal totalEstoqueAnterior = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "A").Sum(p => p.estoqueLitros);
+                decimal totalLancamentosEntradas = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "E").Sum(p => p.qtdeLitros);
+                decimal totalLancamentosSaidas = Colecao.Cast<ItemEstoqueCombustivel>().Where(p => p.tipoLancamento == "S").Sum(p => p.qtdeLitros);
                 // Closing stock is the opening balance plus entries minus withdrawals within the
                 // period.
                 decimal totalEstoque = totalEstoqueAnterior + totalLancamentosEntradas - totalLancamentosSaidas;

@@ -145,7 +145,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel
 
                 clienteList.Add(new ItemCaixaCombinacao
                 {
-                    chaveNumerica = (short)cliente.codi_relacionamento,
+                    chaveNumerica = cliente.codi_relacionamento,
                     texto = apelido
                 });
             }

@@ -224,7 +224,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel.Relatorios
             {
                 // One database query per candidate customer, so load time grows with the number of
                 // customers.
-                if (bibFrota.frota_venda_combustivel.Any(p => p.codi_relacionamento == (int)item.chaveNumerica))
+                if (bibFrota.frota_venda_combustivel.Any(p => p.codi_relacionamento == item.chaveNumerica))
                     consulta.Add(item);
             }
 
@@ -236,7 +236,7 @@ namespace Frota.Movimento.BombaCombustivel.VendaCombustivel.Relatorios
             var consultaBomba = new List<ItemCaixaCombinacao>();
             foreach (var item in itensBomba)
             {
-                if (bibFrota.frota_venda_combustivel.Any(p => p.codi_bomba_combustivel == (int)item.chaveNumerica))
+                if (bibFrota.frota_venda_combustivel.Any(p => p.codi_bomba_combustivel == item.chaveNumerica))
                     consultaBomba.Add(item);
             }
 
