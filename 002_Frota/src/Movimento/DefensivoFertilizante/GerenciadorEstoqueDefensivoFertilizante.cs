@@ -33,7 +33,7 @@ namespace Frota.Movimento.DefensivoFertilizante
                 //Desloca
                 frota_estoque_defensivo_fertilizante novoItem = new frota_estoque_defensivo_fertilizante();
                 novoItem.data_estoque = dataMovimento;
-                novoItem.codi_defensivo_fertilizante = (int)(short)codigoDefensivoFertilizante;
+                novoItem.codi_defensivo_fertilizante = (short)codigoDefensivoFertilizante;
                 novoItem.qtde_estoque = 0;
                 novoItem.valo_estoque = 0;
 

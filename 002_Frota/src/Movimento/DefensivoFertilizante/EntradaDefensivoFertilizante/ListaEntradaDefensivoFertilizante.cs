@@ -196,7 +196,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 				// quantity.
 				if (!itemEntrada.codi_pedido_compra_defensivo_fertilizante_item.EstaNuloOuZero())
 				{
-					frota_pedido_compra_defensivo_fertilizante_item itemPedido = Contexto.frota_pedido_compra_defensivo_fertilizante_item.FirstOrDefault((frota_pedido_compra_defensivo_fertilizante_item p) => p.codi_pedido_compra_defensivo_fertilizante_item == (int?)itemEntrada.codi_pedido_compra_defensivo_fertilizante_item);
+					frota_pedido_compra_defensivo_fertilizante_item itemPedido = Contexto.frota_pedido_compra_defensivo_fertilizante_item.FirstOrDefault((frota_pedido_compra_defensivo_fertilizante_item p) => p.codi_pedido_compra_defensivo_fertilizante_item == itemEntrada.codi_pedido_compra_defensivo_fertilizante_item);
 					if (itemPedido != null)
 					{
 						itemPedido.qtde_entregue -= (itemEntrada.qtde_entrada ?? 0m);

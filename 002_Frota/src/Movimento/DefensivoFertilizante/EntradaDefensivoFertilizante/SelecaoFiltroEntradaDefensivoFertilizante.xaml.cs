@@ -91,7 +91,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
             {
                 // Runs one query per supplier; codes with no matching relationship row are left
                 // out of the list.
-                geral_relacionamento geral_relacionamento = Contexto.geral_relacionamento.FirstOrDefault((geral_relacionamento p) => (int?)p.codi_relacionamento == itemCodigoFornecedor);
+                geral_relacionamento geral_relacionamento = Contexto.geral_relacionamento.FirstOrDefault((geral_relacionamento p) => p.codi_relacionamento == itemCodigoFornecedor);
                 if (geral_relacionamento != null)
                 {
                     string nomeFornecedor = geral_relacionamento.nome_razao_social;
@@ -113,7 +113,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
                     }
                     itensFornecedor.Add(new ItemCaixaCombinacao
                     {
-                        chaveNumerica = itemCodigoFornecedor ?? ((short)0),
+                        chaveNumerica = itemCodigoFornecedor ?? 0,
                         texto = nomeFornecedor
                     });
                 }

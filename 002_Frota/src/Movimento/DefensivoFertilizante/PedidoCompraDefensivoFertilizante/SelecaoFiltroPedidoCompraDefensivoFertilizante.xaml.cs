@@ -101,7 +101,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
 			{
 				// One query per distinct supplier code; codes with no matching
 				// geral_relacionamento row are left out of the list.
-				var fornecedores = Contexto.geral_relacionamento.FirstOrDefault(p => (Int32?)p.codi_relacionamento == itemCodigoFornecedor);
+				var fornecedores = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemCodigoFornecedor);
 
 				if (fornecedores != null)
 				{

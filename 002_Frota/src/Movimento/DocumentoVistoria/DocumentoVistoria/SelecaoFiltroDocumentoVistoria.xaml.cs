@@ -256,7 +256,7 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria
             var itens = new DocumentoVistoriaItem(p => p.codi_documento_vistoria > 0, "").ListaItens;
             // Only types used by at least one record are offered. Each item triggers its own query
             // through entidadesFrota.
-            var itensFiltrados = itens.Where(item => entidadesFrota.frota_movimentacao_documento.Any(p => p.codi_documento_vistoria == (int)item.chaveNumerica)).ToList();
+            var itensFiltrados = itens.Where(item => entidadesFrota.frota_movimentacao_documento.Any(p => p.codi_documento_vistoria == item.chaveNumerica)).ToList();
 
             if (itensFiltrados.Count > 1)
             {
@@ -272,7 +272,7 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria
 
             // Setando a lista de Veículos
             var itensVeiculoMaquina = new VeiculoMaquinaItem(p => p.codi_veiculo_maquina > 0, "").ListaItens;
-            var itensVeiculoMaquinaFiltrados = itensVeiculoMaquina.Where(item => entidadesFrota.frota_movimentacao_documento.Any(p => p.codi_veiculo_maquina == (int)item.chaveNumerica)).ToList();
+            var itensVeiculoMaquinaFiltrados = itensVeiculoMaquina.Where(item => entidadesFrota.frota_movimentacao_documento.Any(p => p.codi_veiculo_maquina == item.chaveNumerica)).ToList();
 
             if (itensVeiculoMaquinaFiltrados.Count > 1)
             {

@@ -187,7 +187,7 @@ namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante.Rel
 
             // Marks the data as already supplied through SetDataSource above.
             relatorioSelecionado.FonteDeDadosLocal = true;
-            new Report(relatorioSelecionado, true, numeroCopias: (short) 1);
+            new Report(relatorioSelecionado, true, numeroCopias: 1);
 
             carregandoOperacaoParalelaImage.Visibility = Visibility.Hidden;
         }

@@ -202,7 +202,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
                 {
                     // This runs one Any query per supplier, so the combo keeps only suppliers that
                     // have at least one order.
-                    if (conexao.frota_pedido_compra_defensivo_fertilizante.Any(p => p.codi_relacionamento == (int?)(i.chaveNumerica)))
+                    if (conexao.frota_pedido_compra_defensivo_fertilizante.Any(p => p.codi_relacionamento == i.chaveNumerica))
                         listaItensComVendas.Add(i);
                 }
 

@@ -107,7 +107,7 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante.Relat
                     var lancamentos =
                         contexto.frota_saida_defensivo_fertilizante.Where(
                             p => (p.data_saida >= dataInicialSelecionada && p.data_saida <= dataFinalSelecionada) &&
-                                 (destinacaoSelecionada == 0 || (int?)destinacaoSelecionada == p.codi_destinacao_saida))
+                                 (destinacaoSelecionada == 0 || destinacaoSelecionada == p.codi_destinacao_saida))
                             .ToList();
 
                     foreach (var lancamento in lancamentos)

@@ -79,9 +79,9 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
         {
             carregandoOperacaoParalelaImage.Visibility = Visibility.Visible;
             RelatorioBase relatorio = selecaoRelatorioListBox.SelectedItem as RelatorioBase;
-            ReportClass classeRelatorio = relatorio?.ClasseRelatorio as ReportClass;
+            ReportClass classeRelatorio = relatorio?.ClasseRelatorio;
 
-            // Guards against a selected entry whose report object is not a Crystal ReportClass.
+            // Guards against no selection and against a selected entry with no report class.
             if ( classeRelatorio == null )
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nenhum relatório válido foi selecionado.", CorFundo.Amarelo);
@@ -303,7 +303,7 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
             {
                 // Each item runs its own Any query, so this costs one database round trip per
                 // document type.
-                if ( objectSet.Any(p => p.codi_documento_vistoria == (int)item.chaveNumerica) )
+                if ( objectSet.Any(p => p.codi_documento_vistoria == item.chaveNumerica) )
                 {
                     novaLista.Add(item);
                 }
@@ -328,7 +328,7 @@ namespace Frota.Movimento.DocumentoVistoria.DocumentoVistoria.Relatorios
              novaLista = new List<ItemCaixaCombinacao>();
             foreach ( ItemCaixaCombinacao item in listagem )
             {
-                if ( objectSet2.Any(p => p.codi_veiculo_maquina == (int)item.chaveNumerica) )
+                if ( objectSet2.Any(p => p.codi_veiculo_maquina == item.chaveNumerica) )
                 {
                     novaLista.Add(item);
                 }
