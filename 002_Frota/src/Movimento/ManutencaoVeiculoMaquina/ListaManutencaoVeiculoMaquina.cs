@@ -69,8 +69,8 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
                                 where (p.tipo_interno_externo == "E") &&
                                       (p.data_manutencao >= SelecaoFiltroManutencao.DataInicialAtual) &&
                                       (p.data_manutencao <= SelecaoFiltroManutencao.DataFinalAtual) &&
-                                      ((Int32)SelecaoFiltroManutencao.FornecedorAtual == 0 || p.codi_fornecedor == (Int32?)SelecaoFiltroManutencao.FornecedorAtual) &&
-                                      ((Int32)SelecaoFiltroManutencao.VeiculoMaquinaAtual == 0 || p.codi_veiculo_maquina == (Int32?)SelecaoFiltroManutencao.VeiculoMaquinaAtual)
+                                      (SelecaoFiltroManutencao.FornecedorAtual == 0 || p.codi_fornecedor == SelecaoFiltroManutencao.FornecedorAtual) &&
+                                      (SelecaoFiltroManutencao.VeiculoMaquinaAtual == 0 || p.codi_veiculo_maquina == SelecaoFiltroManutencao.VeiculoMaquinaAtual)
 
                                 orderby p.data_manutencao descending
                                 select p;

@@ -67,7 +67,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             // The next number is the highest numeric order number of the logged company, plus one.
             // Non-numeric numbers count as 0, so with none the new order gets "1". The short cast
             // means a result above 32767 wraps.
-            var numerosPedidosExistentes = Contexto.frota_pedido_venda_madeira.Where(p => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa).ToList();
+            var numerosPedidosExistentes = Contexto.frota_pedido_venda_madeira.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).ToList();
             NovoRegistro.valo_desconto = NovoRegistro.perc_desconto = NovoRegistro.valo_liquido = 0;
             int maiorNumPedido = 0;
             if (numerosPedidosExistentes.Any()) {
@@ -350,7 +350,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
         {
             var percDesconto = 0.0M;
             decimal.TryParse(percDescontoVendaTextBox.Text, out percDesconto);
-            (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = Math.Round((decimal)((percDesconto * ((View.CurrentItem as frota_pedido_venda_madeira).valo_bruto ?? 0)) / 100), 2);
+            (View.CurrentItem as frota_pedido_venda_madeira).valo_desconto = Math.Round((percDesconto * ((View.CurrentItem as frota_pedido_venda_madeira).valo_bruto ?? 0)) / 100, 2);
             (View.CurrentItem as frota_pedido_venda_madeira).perc_desconto = percDesconto;
             AtualizaTotaisPedidoVendaMadeira();
         }

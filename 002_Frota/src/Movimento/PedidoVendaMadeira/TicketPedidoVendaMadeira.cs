@@ -89,7 +89,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             {
                 var municipio =
                     Login.ContextoTitanium.sistema_municipio.FirstOrDefault(
-                        p => p.codi_municipio == (int?) codigoMunicipio);
+                        p => p.codi_municipio == codigoMunicipio);
                 if (municipio != null)
                     CidadeUfCliente = municipio.nome_municipio.Trim().ToUpper() + " / " + municipio.esta_municipio;
             }

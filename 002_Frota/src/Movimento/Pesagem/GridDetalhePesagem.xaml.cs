@@ -210,7 +210,7 @@ namespace Frota.Movimento.Pesagem
                 if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_transportador))
                 {
                     // A transporter no longer in the table leaves the plate as it is.
-                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => (Int32?)p.codi_transportador == itemAtual.codi_transportador);
+                    geral_transportador transportador = Contexto.geral_transportador.FirstOrDefault(p => p.codi_transportador == itemAtual.codi_transportador);
                     if (transportador != null) this.placaCaminhaoTextBox.Text = TrataString.FormataPlacaVeiculo(transportador.plac_veiculo);
                 }
             }

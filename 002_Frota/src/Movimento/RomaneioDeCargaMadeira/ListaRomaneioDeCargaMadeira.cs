@@ -42,7 +42,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
                 // Newest first; manifests sharing a date are ordered by descending code, so the
                 // order is stable.
                 var colecao = from p in Contexto.frota_romaneio_carga_madeira
-                              where p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa
+                              where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                               orderby p.data_romaneio_carga_madeira descending, p.codi_romaneio_carga_madeira descending
                               select p;
                 // With a filter the result is a lazy sequence evaluated in memory on each

@@ -62,16 +62,16 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
             switch (GridDetalheRomaneioDeCargaMadeira.OrdemCor)
             {
                 case 0:
-                    painelGeral.Background = (Brush)(Resources["FundoAzul"] as LinearGradientBrush);
+                    painelGeral.Background = Resources["FundoAzul"] as LinearGradientBrush;
                     break;
                 case 1:
-                    painelGeral.Background = (Brush)(Resources["FundoVerde"] as LinearGradientBrush);
+                    painelGeral.Background = Resources["FundoVerde"] as LinearGradientBrush;
                     break;
                 case 2:
-                    painelGeral.Background = (Brush)(Resources["FundoVermelho"] as LinearGradientBrush);
+                    painelGeral.Background = Resources["FundoVermelho"] as LinearGradientBrush;
                     break;
                 case 3:
-                    painelGeral.Background = (Brush)(Resources["FundoLaranja"] as LinearGradientBrush);
+                    painelGeral.Background = Resources["FundoLaranja"] as LinearGradientBrush;
                     break;
             }
 

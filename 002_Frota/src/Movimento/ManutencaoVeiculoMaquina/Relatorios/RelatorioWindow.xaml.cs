@@ -147,9 +147,9 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
             foreach (var itemManutencao in entidades.frota_manutencao.Where(
                             p => p.data_manutencao >= dataInicialSelecionada && p.data_manutencao <= dataFinalSelecionada
-                                 && (veiculoSelecionado == 0 || (int?)p.codi_veiculo_maquina == (int?)veiculoSelecionado)
-                                 && (fornecedorSelecionado == 0 || (int?)p.codi_fornecedor == (int?)fornecedorSelecionado)
-                                 && (servicoSelecionado == 0 || p.frota_manutencao_item.Any(q => (int?)q.codi_servico_manutencao == (int?)servicoSelecionado))
+                                 && (veiculoSelecionado == 0 || p.codi_veiculo_maquina == veiculoSelecionado)
+                                 && (fornecedorSelecionado == 0 || p.codi_fornecedor == fornecedorSelecionado)
+                                 && (servicoSelecionado == 0 || p.frota_manutencao_item.Any(q => q.codi_servico_manutencao == servicoSelecionado))
                             ).ToList())
             {
                 // Items with no service, or with service zero, never reach the report. An entry
@@ -191,13 +191,13 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
             {
                 foreach (var itemTransporteTora in entidades.dalvatec_entrada_tora.Where(
                             p => p.data_entrada_tora >= dataInicialSelecionada && p.data_entrada_tora <= dataFinalSelecionada
-                                 && (veiculoSelecionado == 0 || (int?)p.codi_veiculo_maquina == (int?)veiculoSelecionado)
+                                 && (veiculoSelecionado == 0 || p.codi_veiculo_maquina == veiculoSelecionado)
                             ).ToList())
                 {
                     var item = new ItemManutencaoVeiculoMaquina();
                     // This runs one vehicle lookup per haulage row; a missing vehicle shows as "?
                     // ?".
-                    var veiculo = entidades.geral_veiculo_maquina.FirstOrDefault(p => (int?)p.codi_veiculo_maquina == (int?)itemTransporteTora.codi_veiculo_maquina);
+                    var veiculo = entidades.geral_veiculo_maquina.FirstOrDefault(p => p.codi_veiculo_maquina == itemTransporteTora.codi_veiculo_maquina);
                     item.nomeVeiculoMaquina = veiculo == null ? "? ?" : veiculo.desc_veiculo_maquina;
                     // The leading space in these service names is kept as written; it likely
                     // affects where these rows sort against maintenance services in the report, so
@@ -216,7 +216,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
                     // stays zero.
                     if (item.valorReceita == 0)
                     {
-                        var itemMato = entidades.dalvatec_mato_extracao.FirstOrDefault(p => (int?)p.codi_mato_extracao == (int?)itemTransporteTora.codi_mato_extracao);
+                        var itemMato = entidades.dalvatec_mato_extracao.FirstOrDefault(p => p.codi_mato_extracao == itemTransporteTora.codi_mato_extracao);
                         if (itemMato != null)
                         {
                             item.valorReceita = System.Math.Round((item.qtdeMetrosCubicos * (itemMato.valo_frete_metro_cubico ?? 0)), 2);
@@ -229,11 +229,11 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
                 foreach (var itemReceitaFrete in entidades.frota_receita_frete_servico.Where(
                             p => p.data_receita >= dataInicialSelecionada && p.data_receita <= dataFinalSelecionada
-                                 && (veiculoSelecionado == 0 || (int?)p.codi_veiculo_maquina == (int?)veiculoSelecionado)
+                                 && (veiculoSelecionado == 0 || p.codi_veiculo_maquina == veiculoSelecionado)
                             ).ToList())
                 {
                     var item = new ItemManutencaoVeiculoMaquina();
-                    var veiculo = entidades.geral_veiculo_maquina.FirstOrDefault(p => (int?)p.codi_veiculo_maquina == (int?)itemReceitaFrete.codi_veiculo_maquina);
+                    var veiculo = entidades.geral_veiculo_maquina.FirstOrDefault(p => p.codi_veiculo_maquina == itemReceitaFrete.codi_veiculo_maquina);
                     item.nomeVeiculoMaquina = veiculo == null ? "? ?" : veiculo.desc_veiculo_maquina;
                     item.nomeServico = " RECEITA DE FRETES E SERVIÇOS";
                     item.descricaoServico = "Frete";
@@ -330,7 +330,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
             
             foreach (var item in fornecedor)
             {
-                if (listaFornecedores.Any(p => (int?)p.codi_fornecedor == (int?)item.chaveNumerica)) listaFornecedoresCombo.Add(item);
+                if (listaFornecedores.Any(p => p.codi_fornecedor == item.chaveNumerica)) listaFornecedoresCombo.Add(item);
             }
 
             listaFornecedoresCombo.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -343,7 +343,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
             foreach (var item in veiculos)
             {
-                if (listaFornecedores.Any(p => (int?)p.codi_veiculo_maquina == (int?)item.chaveNumerica)) listaVeiculos.Add(item);
+                if (listaFornecedores.Any(p => p.codi_veiculo_maquina == item.chaveNumerica)) listaVeiculos.Add(item);
             }
 
             listaVeiculos.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -356,7 +356,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
             foreach (var servico in new ServicoManutencaoItem(p => p.codi_servico_manutencao > 0).ListaItens)
             {
-                if (listaFornecedores.Any(p => p.frota_manutencao_item.Any(q => (int?)q.codi_servico_manutencao == (int?)servico.chaveNumerica))) listaFinal.Add(servico);
+                if (listaFornecedores.Any(p => p.frota_manutencao_item.Any(q => q.codi_servico_manutencao == servico.chaveNumerica))) listaFinal.Add(servico);
             }
 
             listaFinal.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));

@@ -44,7 +44,7 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
             if (string.IsNullOrEmpty(layout_romaneio)) layout_romaneio = "0";
             this.CodigoRomaneioCampo = romaneioDeCarga.nume_romaneio_carga_madeira;
             this.NotaFiscal = romaneioDeCarga.nume_nota_fiscal.ToString();
-            var cliente = romaneioDeCarga.geral_relacionamento as Frota.geral_relacionamento;
+            var cliente = romaneioDeCarga.geral_relacionamento;
             this.NomeClienteCampo = cliente.nome_razao_social;
             // Whether CPF/RG or CNPJ/IE is shown depends only on the person type "F" or "J". Any
             // other type leaves both fields null.
@@ -90,7 +90,7 @@ namespace Frota.Movimento.RomaneioDeCarga.Relatorios
                 }
                 else
                 {
-                    var transportadora = romaneioDeCarga.geral_transportador.geral_transportadora as Frota.geral_transportadora;
+                    var transportadora = romaneioDeCarga.geral_transportador.geral_transportadora;
                     this.ProprietarioCaminhao = transportadora.nome_transportadora;
                     // The company's CNPJ is used when present. Otherwise the carrier's CPF is
                     // shown in the same field.
