@@ -79,10 +79,10 @@ namespace Frota.Movimento.Almoxarifado.PedidoCompraAlmoxarifado.Relatorios
                     // when one is picked (0 means all suppliers).
                     List<frota_pedido_compra_almoxarifado> listaPedidoCompra = ListaPedidoCompraAlmoxarifado.Contexto.frota_pedido_compra_almoxarifado
                         .Where(p =>
-                                p.codi_almoxarifado == (int)SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual
+                                p.codi_almoxarifado == SelecaoFiltroPedidoCompraAlmoxarifado.AlmoxarifadoAtual
                                 && p.data_pedido_compra >= (DateTime?)dataInicial
                                 && p.data_pedido_compra <= (DateTime?)dataFinal
-                                && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa)
+                                && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                                 && (fornecedorSelecionado == 0 || fornecedorSelecionado == p.codi_relacionamento)
                         ).ToList();
 
