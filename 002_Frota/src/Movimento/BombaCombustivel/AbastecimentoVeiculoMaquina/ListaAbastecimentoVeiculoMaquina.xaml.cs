@@ -150,16 +150,16 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina
         }
         private void ListaBaseExcluiSelecionado(object sender, EventArgs e)
         {
-            var dd = (frota_abastecimento_veiculo_maquina)ListaBaseTela.ItemSelecionado;
-            if (!MensagemAlerta.ConfirmaExclusao("o Abastecimento nº " + dd.codi_abastecimento_veiculo_maquina)) return;
+            var abastecimento = (frota_abastecimento_veiculo_maquina)ListaBaseTela.ItemSelecionado;
+            if (!MensagemAlerta.ConfirmaExclusao("o Abastecimento nº " + abastecimento.codi_abastecimento_veiculo_maquina)) return;
             // Stock is updated before the record is deleted and saved, using the record's own
             // pump, date and litres, so the litres go back into that pump's balance as of the
             // dispensing date. Both changes go through the same context and are written by the
             // single SaveChanges call below.
-            Movimento.BombaCombustivel.GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto, dd.codi_bomba_combustivel.Value, dd.data_abastecimento.Value, dd.qtde_litros.Value, 0, "SAIDA");
+            Movimento.BombaCombustivel.GerenciadorEstoqueCombustivel.AtualizaEstoque(Contexto, abastecimento.codi_bomba_combustivel.Value, abastecimento.data_abastecimento.Value, abastecimento.qtde_litros.Value, 0, "SAIDA");
             (ListaBaseTela.Contexto as FrotaEntidades).frota_abastecimento_veiculo_maquina.DeleteObject((frota_abastecimento_veiculo_maquina)ListaBaseTela.ItemSelecionado);
             ListaBaseTela.Contexto.SaveChanges();
-            MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Ok. Abastecimento nº " + dd.codi_abastecimento_veiculo_maquina + " excluído com sucesso");
+            MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", Ok. Abastecimento nº " + abastecimento.codi_abastecimento_veiculo_maquina + " excluído com sucesso");
         }
 
         public bool AplicaPesquisa(object o)
@@ -167,45 +167,45 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina
             if (string.IsNullOrWhiteSpace(ListaBaseTela.TextoPesquisa))
                 return true;
 
-            var t = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
-            var dv = o as frota_abastecimento_veiculo_maquina;
-            var textoPesquisa = dv.nume_documento + "_" + dv.codi_abastecimento_veiculo_maquina;
-            int c;
+            var textoDigitado = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa, null);
+            var abastecimento = o as frota_abastecimento_veiculo_maquina;
+            var textoPesquisa = abastecimento.nume_documento + "_" + abastecimento.codi_abastecimento_veiculo_maquina;
+            int numeroDigitado;
             switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
             {
                 // Index 0 with non-numeric text, or text that parses to 0, searches across date,
                 // pump, vehicle, document and driver. A nonzero number keeps only document and
                 // launch number.
                 case 0:
-                    int.TryParse(t, out c);
-                    if (c == 0)
+                    int.TryParse(textoDigitado, out numeroDigitado);
+                    if (numeroDigitado == 0)
                     {
-                        textoPesquisa = dv.data_abastecimento + "_" + dv.frota_bomba_combustivel.nome_bomba_combustivel + "_"+
-                                        dv.geral_veiculo_maquina.desc_veiculo_maquina + "_" + dv.nume_documento + "_" + dv.geral_motorista_operador.nome_motorista_operador;
+                        textoPesquisa = abastecimento.data_abastecimento + "_" + abastecimento.frota_bomba_combustivel.nome_bomba_combustivel + "_"+
+                                        abastecimento.geral_veiculo_maquina.desc_veiculo_maquina + "_" + abastecimento.nume_documento + "_" + abastecimento.geral_motorista_operador.nome_motorista_operador;
                     }
                     break;
                 case 1:
-                    textoPesquisa = textoPesquisa + "_" + dv.data_abastecimento;
+                    textoPesquisa = textoPesquisa + "_" + abastecimento.data_abastecimento;
                     break;
                 case 2:
-                    textoPesquisa = textoPesquisa + "_" + dv.frota_bomba_combustivel.nome_bomba_combustivel;
+                    textoPesquisa = textoPesquisa + "_" + abastecimento.frota_bomba_combustivel.nome_bomba_combustivel;
                     break;
                 case 3:
-                    textoPesquisa = textoPesquisa + "_" + dv.geral_veiculo_maquina.desc_veiculo_maquina;
+                    textoPesquisa = textoPesquisa + "_" + abastecimento.geral_veiculo_maquina.desc_veiculo_maquina;
                     break;
                 case 4:
                     // Document search matches only the document number and drops the launch
                     // number.
-                    textoPesquisa = dv.nume_documento;
+                    textoPesquisa = abastecimento.nume_documento;
                     break;
                 case 5:
-                    textoPesquisa = textoPesquisa + "_" + dv.geral_motorista_operador.nome_motorista_operador;
+                    textoPesquisa = textoPesquisa + "_" + abastecimento.geral_motorista_operador.nome_motorista_operador;
                     break;
             }
 
             // Accents are stripped on both sides, so "Maquina" matches "Máquina". Contains is
             // case-sensitive.
-            return TrataString.RemoveAcentos(textoPesquisa, null).Contains(t);
+            return TrataString.RemoveAcentos(textoPesquisa, null).Contains(textoDigitado);
         }
     }
 }

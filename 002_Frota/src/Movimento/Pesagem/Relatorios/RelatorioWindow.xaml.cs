@@ -45,11 +45,11 @@ namespace Frota.Movimento.Pesagem.Relatorios
             // ClasseRelatorio.
             var relatorio = (selecaoRelatorioListBox.SelectedItem as RelatorioBase);
 
-            object o = relatorio == null ? null : relatorio.ClasseRelatorio;
+            object classeRelatorio = relatorio == null ? null : relatorio.ClasseRelatorio;
 
             //Respondendo a verificação do ponteiro para Relatorio
 
-            if (o == null)
+            if (classeRelatorio == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario +
                     ", nenhum relatório válido foi selecionado.",

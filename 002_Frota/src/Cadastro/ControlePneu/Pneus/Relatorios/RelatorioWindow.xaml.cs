@@ -90,7 +90,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus.Relatorios
                             (tipoPneuSelecionado == 0 || (tipoPneuSelecionado == p.codi_tipo_pneu))
                         ).ToList())
                     {
-                        var s = new ItemControlePneus
+                        var itemPneu = new ItemControlePneus
                         {
                             codigoLancamento = p.codi_pneu,
                             codigoMarcaFabricante = p.geral_marca_fabricante.codi_marca_fabricante,
@@ -101,7 +101,7 @@ namespace Frota.Cadastro.ControlePneu.Pneus.Relatorios
                             statusPneu = p.stat_pneu,
                             numeroPneu = p.nume_pneu,
                         };
-                        itensPneus.Add(s);
+                        itensPneus.Add(itemPneu);
                     }
                     
 

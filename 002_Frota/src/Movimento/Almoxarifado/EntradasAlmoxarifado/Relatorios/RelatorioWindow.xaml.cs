@@ -153,12 +153,12 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado.Relatorios
             // Parameters are cleared before each run because the same RelatorioBase is reused
             // every time the dialog generates a report.
             _relatorioSelecionado.Parametros.Clear();
-            var s = almoxarifado + " -  Periodo: " + dataInicial.ToShortDateString();
+            var filtroRelatorio = almoxarifado + " -  Periodo: " + dataInicial.ToShortDateString();
             // Example: 01/03 to 31/03 gives "Periodo: 01/03 a 31/03"; 05/03 to 05/03 gives
             // "Periodo: 05/03".
-            s += dataInicial == dataFinal ? "" : " a " + dataFinal.ToShortDateString();
-            s += fornecedorSelecionado == 0 ? "" : "  -  " + fornecedorComboBox.Text;
-            _relatorioSelecionado.DefineParametro("filtroRelatorio", s);
+            filtroRelatorio += dataInicial == dataFinal ? "" : " a " + dataFinal.ToShortDateString();
+            filtroRelatorio += fornecedorSelecionado == 0 ? "" : "  -  " + fornecedorComboBox.Text;
+            _relatorioSelecionado.DefineParametro("filtroRelatorio", filtroRelatorio);
             _relatorioSelecionado.FonteDeDadosLocal = true;
 
             new Titanium.Controles.Report(_relatorioSelecionado, true, false, "", false, "", 1);
