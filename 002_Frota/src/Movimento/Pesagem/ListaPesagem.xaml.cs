@@ -241,37 +241,37 @@ namespace Frota.Movimento.Pesagem
             if (String.IsNullOrEmpty(ListaBaseTela.TextoPesquisa))
                 return true;
             #endregion
-            string textoPesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
+            string textoDigitado = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
             frota_pesagem pesagem = o as frota_pesagem;
 
-            var transportador = "";
+            var campoPesquisado = "";
             switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
             {
                 case 0:
                     int codigoPesagem;
                     // When TryParse fails, codigoPesagem is 0, so text that is not a number, and also "0",
                     // falls through to the text search instead of matching a ticket number.
-                    int.TryParse(textoPesquisa, out codigoPesagem);
+                    int.TryParse(textoDigitado, out codigoPesagem);
 
                     if (codigoPesagem == 0)
                     {
                         // The searched text joins entry date, origin, destination, driver and
                         // plate with "_", so one term can match any of these fields.
-                        transportador = pesagem.data_hora_entrada + "_" + pesagem.orig_carga + "_" + pesagem.dest_carga + "_" + pesagem.geral_transportador.nome_transportador + "_" + pesagem.geral_transportador.plac_veiculo;
+                        campoPesquisado = pesagem.data_hora_entrada + "_" + pesagem.orig_carga + "_" + pesagem.dest_carga + "_" + pesagem.geral_transportador.nome_transportador + "_" + pesagem.geral_transportador.plac_veiculo;
                     }
                     else
                         return pesagem.codi_pesagem == codigoPesagem;
                     break;
 
                 default:
-                    transportador = pesagem.data_hora_entrada + "_" + pesagem.orig_carga + "_" + pesagem.dest_carga + "_" + pesagem.geral_transportador.nome_transportador + "_" + pesagem.geral_transportador.plac_veiculo;
+                    campoPesquisado = pesagem.data_hora_entrada + "_" + pesagem.orig_carga + "_" + pesagem.dest_carga + "_" + pesagem.geral_transportador.nome_transportador + "_" + pesagem.geral_transportador.plac_veiculo;
                     break;
             }
 
             // The stored text and the typed text both have their accents removed, so "Sao" and
             // "São" match. The comparison is still case-sensitive.
-            return TrataString.RemoveAcentos(transportador).Contains(textoPesquisa);
+            return TrataString.RemoveAcentos(campoPesquisado).Contains(textoDigitado);
         }
 
         #endregion

@@ -101,19 +101,19 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
 			{
 				// One query per distinct supplier code; codes with no matching
 				// geral_relacionamento row are left out of the list.
-				var fornecedores = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemCodigoFornecedor);
+				var fornecedor = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemCodigoFornecedor);
 
-				if (fornecedores != null)
+				if (fornecedor != null)
 				{
-					var item = fornecedores.nome_razao_social;
+					var nomeFornecedor = fornecedor.nome_razao_social;
 
 					// The trade name is appended only when the accent-stripped legal name does not
 					// already contain it.
-					if (!string.IsNullOrEmpty(fornecedores.nome_fantasia) && !fornecedores.nome_razao_social.RemoveAcentos().Contains(fornecedores.nome_fantasia.RemoveAcentos())) item += " / " + fornecedores.nome_fantasia;
-					if (!string.IsNullOrWhiteSpace(fornecedores.nume_ie)) item += " " + fornecedores.nume_ie;
-					if (fornecedores.stat_restricao) item += "(C.R.)";
+					if (!string.IsNullOrEmpty(fornecedor.nome_fantasia) && !fornecedor.nome_razao_social.RemoveAcentos().Contains(fornecedor.nome_fantasia.RemoveAcentos())) nomeFornecedor += " / " + fornecedor.nome_fantasia;
+					if (!string.IsNullOrWhiteSpace(fornecedor.nume_ie)) nomeFornecedor += " " + fornecedor.nume_ie;
+					if (fornecedor.stat_restricao) nomeFornecedor += "(C.R.)";
 
-					lista.Add(new ItemCaixaCombinacao { chaveNumerica = itemCodigoFornecedor ?? 0, texto = item });
+					lista.Add(new ItemCaixaCombinacao { chaveNumerica = itemCodigoFornecedor ?? 0, texto = nomeFornecedor });
 				}
 			}
 

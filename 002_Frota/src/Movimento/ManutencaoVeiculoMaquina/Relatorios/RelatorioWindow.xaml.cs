@@ -322,7 +322,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
             // The query covers only external maintenance entries. It is not run here; it is
             // queried again for each candidate in the loops below, so supplier, vehicle and
             // service choices are limited to values that occur on external entries.
-            var listaFornecedores =
+            var manutencoesExternas =
                 (from itemNota in entidades.frota_manutencao where (itemNota.tipo_interno_externo == "E") select itemNota);
 
             var fornecedor = new RelacionamentosItem(p => p.tipo_relacionamento == "F", "").ListaItens;
@@ -330,7 +330,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
             
             foreach (var item in fornecedor)
             {
-                if (listaFornecedores.Any(p => p.codi_fornecedor == item.chaveNumerica)) listaFornecedoresCombo.Add(item);
+                if (manutencoesExternas.Any(p => p.codi_fornecedor == item.chaveNumerica)) listaFornecedoresCombo.Add(item);
             }
 
             listaFornecedoresCombo.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -343,7 +343,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
             foreach (var item in veiculos)
             {
-                if (listaFornecedores.Any(p => p.codi_veiculo_maquina == item.chaveNumerica)) listaVeiculos.Add(item);
+                if (manutencoesExternas.Any(p => p.codi_veiculo_maquina == item.chaveNumerica)) listaVeiculos.Add(item);
             }
 
             listaVeiculos.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -356,7 +356,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina.Relatorios
 
             foreach (var servico in new ServicoManutencaoItem(p => p.codi_servico_manutencao > 0).ListaItens)
             {
-                if (listaFornecedores.Any(p => p.frota_manutencao_item.Any(q => q.codi_servico_manutencao == servico.chaveNumerica))) listaFinal.Add(servico);
+                if (manutencoesExternas.Any(p => p.frota_manutencao_item.Any(q => q.codi_servico_manutencao == servico.chaveNumerica))) listaFinal.Add(servico);
             }
 
             listaFinal.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
