@@ -68,7 +68,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     /// Folds every allocation row of one operational account into a single total; valo_rateio.Value
     /// throws if any row in the group has a null amount.
     /// </summary>
-    private static ly<cash_conta_operacional, decimal> TotalRateioCorrentePorConta(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new ly<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
     private static bool TotalNivel1Raiz(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;
       // A root total is a first-level-1 account whose second level is null or zero; the Raiz
@@ -118,7 +118,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     }
     private static string CodigoExtendido2(cash_conta_operacional p) => p.nume_codigo_extendido;
     private static cash_conta_operacional ContaOperacionalRateioCorrente2(cash_conta_corrente_rateio p) => p.cash_conta_operacional;
-    private static ly<cash_conta_operacional, decimal> TotalRateioCorrentePorConta2(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new ly<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta2(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
     private static bool TotalNivel1Raiz2(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;
       return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
@@ -167,7 +167,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     private static DateTime DataMovimentoLancto2(LanctosRateio P) => P.dataMovimento;
     private static decimal? ValorMovimentoCaixa(cash_caixa_diario p) => p.valo_movimento;
     private static cash_conta_operacional ContaOperacionalRateioCorrente3(cash_conta_corrente_rateio p) => p.cash_conta_operacional;
-    private static ly<cash_conta_operacional, decimal> TotalRateioCorrentePorConta3(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> p) => new ly<cash_conta_operacional, decimal>(p.Key, ((IEnumerable<cash_conta_corrente_rateio>)p).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta3(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> p) => new TotalPorConta<cash_conta_operacional, decimal>(p.Key, ((IEnumerable<cash_conta_corrente_rateio>)p).Sum(n => n.valo_rateio.Value));
     private static bool TotalNivel1Raiz3(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;
       return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
@@ -216,7 +216,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     private static DateTime DataMovimentoLancto4(LanctosRateio P) => P.dataMovimento;
     private static decimal? ValorLiquidoVenda(ralritor_venda p) => p.valo_liquido;
     private static cash_conta_operacional ContaOperacionalRateioPagar(cash_conta_pagar_rateio p) => p.cash_conta_operacional;
-    private static ly<cash_conta_operacional, decimal> TotalRateioPagarPorConta(IGrouping<cash_conta_operacional, cash_conta_pagar_rateio> y) => new ly<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_pagar_rateio>)y).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioPagarPorConta(IGrouping<cash_conta_operacional, cash_conta_pagar_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_pagar_rateio>)y).Sum(n => n.valo_rateio.Value));
     private static bool TotalNivel1Raiz4(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;
       return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
@@ -242,7 +242,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     /// Sums allocations per launch code, e.g. three rows of 100, 50 and 25 for one launch give a
     /// single total of 175.
     /// </summary>
-    private static mo<int, decimal> TotalRateioPorLancamento(IGrouping<int, LanctosRateio> y) => new mo<int, decimal>(y.Key, ((IEnumerable<LanctosRateio>)y).Sum(n => n.valorRateio));
+    private static TotalPorLancamento<int, decimal> TotalRateioPorLancamento(IGrouping<int, LanctosRateio> y) => new TotalPorLancamento<int, decimal>(y.Key, ((IEnumerable<LanctosRateio>)y).Sum(n => n.valorRateio));
     private static DateTime DataMovimentoLancto5(LanctosRateio P) => P.dataMovimento;
     private static bool TotalNivel2Raiz4(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;

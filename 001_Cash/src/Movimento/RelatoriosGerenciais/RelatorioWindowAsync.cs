@@ -357,9 +357,9 @@ namespace Cash.Movimento.RelatoriosGerenciais
         }
 
         /// <summary>An operational account with its summed allocations.</summary>
-        private sealed class ly<TConta, TValor>
+        private sealed class TotalPorConta<TConta, TValor>
         {
-            public ly(TConta conta, TValor valor)
+            public TotalPorConta(TConta conta, TValor valor)
             {
                 Conta = conta;
                 Valor = valor;
@@ -370,9 +370,9 @@ namespace Cash.Movimento.RelatoriosGerenciais
         }
 
         /// <summary>A launch code with its summed allocations.</summary>
-        private sealed class mo<TCodigo, TValor>
+        private sealed class TotalPorLancamento<TCodigo, TValor>
         {
-            public mo(TCodigo codigo, TValor valor)
+            public TotalPorLancamento(TCodigo codigo, TValor valor)
             {
                 Codigo = codigo;
                 Valor = valor;
