@@ -293,12 +293,12 @@ namespace Cash.Movimento.RelatoriosGerenciais {
         public void ProcessarGeracao(object o
                                                                   , DoWorkEventArgs   args) {
       Object resposta                                                      = null;
-      var tarefa = new lc();
-      tarefa.edv = this;
+      var tarefa = new NotificadorProgresso();
+      tarefa.contexto = this;
       tarefa.args = args;
       // Hooks task-change notifications through tarefa so progress can be reported while the data
       // loads.
-      geradorRelatorio.TarefaAtualModificada += tarefa.edw;
+      geradorRelatorio.TarefaAtualModificada += tarefa.RepassaProgresso;
       // Marks the window busy before loading starts; the failure branch below and FinalizarGeracao
       // both clear it again.
       janela.GeracaoRptEmAndamento              =  true;

@@ -5,7 +5,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 {
     public partial class RelatorioWindowAsync : Window, INotifyPropertyChanged
     {
-        private sealed partial class ne
+        private sealed partial class FiltroRateioConta
         {
             /// <summary>
             /// True only when the row's cost centre and operational account match, and its harvest
@@ -13,8 +13,8 @@ namespace Cash.Movimento.RelatoriosGerenciais
             /// </summary>
             public bool PertenceAoRateio(cash_conta_corrente_rateio q)
             {
-                return q.codi_centro_custo == this.ejw.codigoCentroDeCustos
-                       && (this.ejw.codigoSafra == 0 || q.codi_safra == this.ejw.codigoSafra)
+                return q.codi_centro_custo == this.contexto.codigoCentroDeCustos
+                       && (this.contexto.codigoSafra == 0 || q.codi_safra == this.contexto.codigoSafra)
                        && q.codi_conta_operacional == this.codigoConta;
             }
         }

@@ -331,28 +331,28 @@ namespace Cash.Movimento.RelatoriosGerenciais
         /// change on to the worker as progress, and on a cancel request marks the run cancelled so
         /// the loader stops at its next check.
         /// </summary>
-        private sealed class lc
+        private sealed class NotificadorProgresso
         {
-            public ContextoGeracaoRelatorio edv;
+            public ContextoGeracaoRelatorio contexto;
             public DoWorkEventArgs args;
 
-            public void edw(object sender, EventArgs e)
+            public void RepassaProgresso(object sender, EventArgs e)
             {
-                var worker = edv.janela.RelatorioWorker;
+                var worker = contexto.janela.RelatorioWorker;
                 if (worker.CancellationPending)
                 {
                     OperacaoAsyncCancelada = true;
                     args.Cancel = true;
                     return;
                 }
-                worker.ReportProgress(edv.geradorRelatorio.PercentualProgresso, edv.geradorRelatorio.TarefaAtual);
+                worker.ReportProgress(contexto.geradorRelatorio.PercentualProgresso, contexto.geradorRelatorio.TarefaAtual);
             }
         }
 
         /// <summary>The allocation filter of one operational account within a run's choices.</summary>
-        private sealed partial class ne
+        private sealed partial class FiltroRateioConta
         {
-            public ContextoGeracaoRelatorio ejw;
+            public ContextoGeracaoRelatorio contexto;
             public short codigoConta;
         }
 
