@@ -29,13 +29,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     }
 
     private static decimal ValorLiquidoContaReceber(cash_conta_receber q) => q.valo_liquido.Value;
-    private static decimal ValorLiquidoContaReceber2(cash_conta_receber q) => q.valo_liquido.Value;
-    private static decimal ValorLiquidoContaReceber3(cash_conta_receber q) => q.valo_liquido.Value;
-    private static decimal ValorLiquidoContaReceber4(cash_conta_receber q) => q.valo_liquido.Value;
-    private static decimal ValorLiquidoContaReceber5(cash_conta_receber p) => p.valo_liquido.Value;
     private static decimal ValorAbertoContaReceber(cash_conta_receber q) => q.valo_aberto.Value;
-    private static decimal ValorAbertoContaReceber2(cash_conta_receber q) => q.valo_aberto.Value;
-    private static decimal ValorAbertoContaReceber3(cash_conta_receber q) => q.valo_aberto.Value;
     private static bool ParcelaModalidade1(ralritor_venda_parcela p) {
       var c = p.nume_modalidade;
       // Both the GetValueOrDefault test and HasValue must hold, so a null modality never matches
@@ -116,158 +110,20 @@ namespace Cash.Movimento.RelatoriosGerenciais {
       } else o = false;
       return o;
     }
-    private static string CodigoExtendido2(cash_conta_operacional p) => p.nume_codigo_extendido;
-    private static cash_conta_operacional ContaOperacionalRateioCorrente2(cash_conta_corrente_rateio p) => p.cash_conta_operacional;
-    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta2(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
-    private static bool TotalNivel1Raiz2(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel1ComSubnivel2(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 1 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido3(cash_conta_operacional p) => p.nume_codigo_extendido;
     private static decimal? ValorRateioCaixa(cash_caixa_diario_rateio p) => p.valo_rateio;
     private static decimal? ValorRateioCorrente(cash_conta_corrente_rateio p) => p.valo_rateio;
     private static DateTime DataMovimentoLancto(LanctosRateio P) => P.dataMovimento;
-    private static bool TotalNivel2Raiz2(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 2 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel2ComSubnivel2(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 2 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido4(cash_conta_operacional p) => p.nume_codigo_extendido;
-    private static decimal? ValorRateioCaixa2(cash_caixa_diario_rateio p) => p.valo_rateio;
-    private static decimal? ValorRateioCorrente2(cash_conta_corrente_rateio p) => p.valo_rateio;
-    private static DateTime DataMovimentoLancto2(LanctosRateio P) => P.dataMovimento;
     private static decimal? ValorMovimentoCaixa(cash_caixa_diario p) => p.valo_movimento;
-    private static cash_conta_operacional ContaOperacionalRateioCorrente3(cash_conta_corrente_rateio p) => p.cash_conta_operacional;
-    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta3(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> p) => new TotalPorConta<cash_conta_operacional, decimal>(p.Key, ((IEnumerable<cash_conta_corrente_rateio>)p).Sum(n => n.valo_rateio.Value));
-    private static bool TotalNivel1Raiz3(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel1ComSubnivel3(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 1 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido5(cash_conta_operacional p) => p.nume_codigo_extendido;
-    private static decimal? ValorRateioCaixa3(cash_caixa_diario_rateio p) => p.valo_rateio;
-    private static decimal? ValorRateioCorrente3(cash_conta_corrente_rateio p) => p.valo_rateio;
-    private static DateTime DataMovimentoLancto3(LanctosRateio P) => P.dataMovimento;
-    private static bool TotalNivel2Raiz3(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 2 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel2ComSubnivel3(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 2 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido6(cash_conta_operacional p) => p.nume_codigo_extendido;
-    private static decimal? ValorRateioCaixa4(cash_caixa_diario_rateio p) => p.valo_rateio;
-    private static decimal? ValorRateioCorrente4(cash_conta_corrente_rateio p) => p.valo_rateio;
-    private static DateTime DataMovimentoLancto4(LanctosRateio P) => P.dataMovimento;
     private static decimal? ValorLiquidoVenda(ralritor_venda p) => p.valo_liquido;
     private static cash_conta_operacional ContaOperacionalRateioPagar(cash_conta_pagar_rateio p) => p.cash_conta_operacional;
     private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioPagarPorConta(IGrouping<cash_conta_operacional, cash_conta_pagar_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_pagar_rateio>)y).Sum(n => n.valo_rateio.Value));
-    private static bool TotalNivel1Raiz4(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 1 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel1ComSubnivel4(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 1 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido7(cash_conta_operacional p) => p.nume_codigo_extendido;
     private static int CodigoLancamentoRateio(LanctosRateio q) => q.codigoLancamento;
     /// <summary>
     /// Sums allocations per launch code, e.g. three rows of 100, 50 and 25 for one launch give a
     /// single total of 175.
     /// </summary>
     private static TotalPorLancamento<int, decimal> TotalRateioPorLancamento(IGrouping<int, LanctosRateio> y) => new TotalPorLancamento<int, decimal>(y.Key, ((IEnumerable<LanctosRateio>)y).Sum(n => n.valorRateio));
-    private static DateTime DataMovimentoLancto5(LanctosRateio P) => P.dataMovimento;
-    private static bool TotalNivel2Raiz4(KeyValuePair<cash_conta_operacional, decimal> p) {
-      var c = p.Key.nume_nivel_primeiro;
-      return c.GetValueOrDefault() == 2 && c.HasValue && p.Key.nume_nivel_segundo.EstaNuloOuZero();
-    }
-    private static bool ContaNivel2ComSubnivel4(cash_conta_operacional p) {
-      var c = p.nume_nivel_segundo;
-      int? e, n;
-      if (!c.HasValue) {
-        e = new int?();
-        n = e;
-      } else n = c.GetValueOrDefault();
-      e = n;
-      bool o;
-      if (e.HasValue) {
-        c = p.nume_nivel_primeiro;
-        o = c.GetValueOrDefault() == 2 && c.HasValue;
-      } else o = false;
-      return o;
-    }
-    private static string CodigoExtendido8(cash_conta_operacional p) => p.nume_codigo_extendido;
     private static decimal? ValorRateioPagar(cash_conta_pagar_rateio p) => p.valo_rateio;
-    private static decimal? ValorRateioCaixa5(cash_caixa_diario_rateio p) => p.valo_rateio;
-    private static decimal? ValorRateioCorrente5(cash_conta_corrente_rateio p) => p.valo_rateio;
-    private static DateTime DataMovimentoLancto6(LanctosRateio P) => P.dataMovimento;
 
     private sealed partial class ContextoGeracaoRelatorio
     {
