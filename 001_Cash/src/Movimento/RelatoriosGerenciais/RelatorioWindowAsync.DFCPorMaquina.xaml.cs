@@ -48,7 +48,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 																					 p.cash_conta_corrente.data_movimento >= diaInicial &&
 																					 p.cash_conta_corrente.data_movimento <= diaFinal)
 																														.ToList();
-				var colecaoRateio2 = ContextoCash.cash_caixa_diario.Where(p => p.data_movimento >= diaInicial
+				var colecaoCaixaDiario = ContextoCash.cash_caixa_diario.Where(p => p.data_movimento >= diaInicial
 																			&& p.data_movimento <= diaFinal
 																			&& p.cash_caixa_diario_rateio
 																				 .Any(q => ((q.codi_veiculo_maquina == codigoMaquina) &&
@@ -57,7 +57,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 																			p.codi_caixa_diario_estorno == 0)
 																				.ToList();
 
-				var colecaoRateio3 = ContextoCash.cash_caixa_diario_rateio.Where(p => p.cash_caixa_diario != null &&
+				var colecaoRateioCaixaDiario = ContextoCash.cash_caixa_diario_rateio.Where(p => p.cash_caixa_diario != null &&
 																					 p.codi_veiculo_maquina == codigoMaquina &&
 																					 (codigoSafra == 0 || p.codi_safra == codigoSafra) &&
 																					 p.cash_caixa_diario.codi_caixa_diario_estornado == 0 &&
@@ -86,7 +86,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 				// Does the same clamping as the loop above, for daily cash allocations checked
 				// against their cash entry's amount. Both sources are merged into one list of
 				// cash_conta_corrente_rateio so they can be totalled together.
-				foreach (var conta in colecaoRateio3)
+				foreach (var conta in colecaoRateioCaixaDiario)
 				{
 					cash_conta_corrente_rateio novo = new cash_conta_corrente_rateio();
 					novo.cash_conta_operacional = conta.cash_conta_operacional;
@@ -187,7 +187,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					if (relatorioAnalitico && conta.nume_nivel_quarto != 0)
 					{
 						List<LanctosRateio> listaLanctosRateio = new List<LanctosRateio>();
-						foreach (var registro in colecaoRateio2.Where(p => p.cash_caixa_diario_rateio
+						foreach (var registro in colecaoCaixaDiario.Where(p => p.cash_caixa_diario_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
 (codigoSafra == 0 || q.codi_safra == codigoSafra)))
@@ -275,7 +275,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 					if (relatorioAnalitico && conta.nume_nivel_quarto != 0)
 					{
 						List<LanctosRateio> listaLanctosRateio = new List<LanctosRateio>();
-						foreach (var registro in colecaoRateio2.Where(p => p.cash_caixa_diario_rateio
+						foreach (var registro in colecaoCaixaDiario.Where(p => p.cash_caixa_diario_rateio
 															 .Where(q => q.cash_conta_operacional.codi_conta_operacional == conta.codi_conta_operacional
 															 && ((q.codi_veiculo_maquina == codigoMaquina) &&
 (codigoSafra == 0 || q.codi_safra == codigoSafra)))

@@ -109,23 +109,23 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                                 && p.cash_caixa_diario.data_movimento <= diaFinal
                                                 select p
                                                 ).ToList();
-                // Decimal keeps cont/cont2 from doing integer division. If both lists are empty,
+                // Decimal keeps cont/totalItens from doing integer division. If both lists are empty,
                 // the loops never run, so the division by zero is never reached.
                 decimal cont = 0;
 
                 // The total count for the progress bar covers both allocation lists. The manual
                 // petty-cash pass is not counted.
-                decimal cont2 = rateiosContaCorrente.Count + cash_caixa_diario_rateio.Count;
+                decimal totalItens = rateiosContaCorrente.Count + cash_caixa_diario_rateio.Count;
                 foreach (cash_conta_corrente_rateio rateio in rateiosContaCorrente)
                 {
                     var tempoDecorrido = GerenciadorTempo.TempoDecorridoHhMmSs(inicio, DateTime.Now);
-                    PercentualProgresso = (int)Math.Round((cont / cont2) * 100, 0);
-                    TarefaAtual = "Totalizando Rateio da Conta Corrente...|" + tempoDecorrido + "  Processando " + cont + " de " + cont2 + " itens";
+                    PercentualProgresso = (int)Math.Round((cont / totalItens) * 100, 0);
+                    TarefaAtual = "Totalizando Rateio da Conta Corrente...|" + tempoDecorrido + "  Processando " + cont + " de " + totalItens + " itens";
                    
                     
                     cont++;
-                    var rateio2 = new cash_conta_corrente_rateio();
-                    rateio2.cash_conta_operacional = rateio.cash_conta_operacional;
+                    var copiaRateio = new cash_conta_corrente_rateio();
+                    copiaRateio.cash_conta_operacional = rateio.cash_conta_operacional;
 
                     // An allocation larger than its entry's movement value is cut down to that
                     // value in memory only, so the detail lines show it too; nothing is saved. The
@@ -135,8 +135,8 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         rateio.valo_rateio = rateio.cash_conta_corrente.valo_movimento;
                     }
 
-                    rateio2.valo_rateio = rateio.valo_rateio;
-                    cash_conta_corrente_rateios.Add(rateio2);
+                    copiaRateio.valo_rateio = rateio.valo_rateio;
+                    cash_conta_corrente_rateios.Add(copiaRateio);
                     if (rateio.cash_conta_operacional == null || rateio.cash_centro_custo == null)
                     {
                         // The header is added once and then each faulty entry is appended after
@@ -151,8 +151,8 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 foreach (var rateio in cash_caixa_diario_rateio)
                 {
                     var tempoDecorrido = GerenciadorTempo.TempoDecorridoHhMmSs(inicio, DateTime.Now);
-                    PercentualProgresso = (int)Math.Round((cont / cont2) * 100, 0);
-                    TarefaAtual = "Totalizando Rateio do Caixa Diário...|" + tempoDecorrido + "  Processando " + cont + " de " + cont2 + " itens";
+                    PercentualProgresso = (int)Math.Round((cont / totalItens) * 100, 0);
+                    TarefaAtual = "Totalizando Rateio do Caixa Diário...|" + tempoDecorrido + "  Processando " + cont + " de " + totalItens + " itens";
                     cont++;
 
                     // Allocations from reversed entries were already excluded by the query, so
@@ -160,20 +160,20 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     if ((rateio.cash_caixa_diario.codi_caixa_diario_estorno > 0 || rateio.cash_caixa_diario.codi_caixa_diario_estornado > 0))
                         continue;
 
-                    var rateio2 = new cash_conta_corrente_rateio();
-                    rateio2.cash_conta_operacional = rateio.cash_conta_operacional;
+                    var copiaRateio = new cash_conta_corrente_rateio();
+                    copiaRateio.cash_conta_operacional = rateio.cash_conta_operacional;
                     // Here the copy first takes the value before the cap on line 147 and is set
                     // again after it, so the petty-cash totals use the capped amount, as in the
                     // bank loop. Keep the order in mind if these steps are moved.
-                    rateio2.valo_rateio = rateio.valo_rateio;
+                    copiaRateio.valo_rateio = rateio.valo_rateio;
 
                     if (rateio.valo_rateio > rateio.cash_caixa_diario.valo_movimento)
                     {
                         rateio.valo_rateio = rateio.cash_caixa_diario.valo_movimento;
                     }
-                    rateio2.valo_rateio = rateio.valo_rateio;
+                    copiaRateio.valo_rateio = rateio.valo_rateio;
                     
-                    cash_conta_corrente_rateios.Add(rateio2);
+                    cash_conta_corrente_rateios.Add(copiaRateio);
                     if (rateio.cash_conta_operacional == null)
                     {
                         if (!TextoInconsistencia.Contains("Rateio Inconsistente no Caixa Diário :"))
@@ -237,7 +237,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 
                 var gerenciadorContaOperacional = new GerenciadorContaOperacional();
                 var listaFinal = new List<cash_conta_operacional>();
-                var listaFinal2 = new List<decimal>();
+                var valoresListaFinal = new List<decimal>();
 
                 foreach (var registro in contas)
                 {
@@ -250,7 +250,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     // Login.ContextoTitanium. ObterPai needs an account from that context.
                     var contaTitanium = Login.ContextoTitanium.cash_conta_operacional.First(p => p.codi_conta_operacional == registro.Conta.codi_conta_operacional);
                     listaFinal.Add(registro.Conta);
-                    listaFinal2.Add(registro.Valor);
+                    valoresListaFinal.Add(registro.Valor);
 
                     // Walks from level 3 up to level 1 and adds this account's value to each
                     // ancestor. Example: a leaf with 500 adds 500 to its level-3, level-2 and
@@ -266,11 +266,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         pai.nume_nivel_quarto = contaPai.nume_nivel_quarto;
 
                         if (listaFinal.Any(p => p.codi_conta_operacional == pai.codi_conta_operacional))
-                            listaFinal2[listaFinal.IndexOf(pai)] = listaFinal2[listaFinal.IndexOf(pai)] + registro.Valor;
+                            valoresListaFinal[listaFinal.IndexOf(pai)] = valoresListaFinal[listaFinal.IndexOf(pai)] + registro.Valor;
                         else if(pai != null)
                         {
                             listaFinal.Add(pai);
-                            listaFinal2.Add(registro.Valor);
+                            valoresListaFinal.Add(registro.Valor);
                         }
                     }
                 }
@@ -280,7 +280,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 var Contas = new Dictionary<cash_conta_operacional, decimal>();
                 for (var i = 0; i < listaFinal.Count; i++)
                 {
-                    Contas.Add(listaFinal[i], listaFinal2[i]);
+                    Contas.Add(listaFinal[i], valoresListaFinal[i]);
                 }
 
                 // The income subtotal is the level-1 account of group 1, the one with no second
@@ -552,11 +552,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 var gerenciadorContaOperacional = new GerenciadorContaOperacional();
                 var Contas = new Dictionary<cash_conta_operacional, decimal>();
                 decimal cont = 0;
-                decimal cont2 = lancamentos.Select(p => p.codigoContaOperacional).Distinct().Count();
+                decimal totalContas = lancamentos.Select(p => p.codigoContaOperacional).Distinct().Count();
                 foreach (var grupo in lancamentos.GroupBy(p => p.codigoContaOperacional))
                 {
-                    PercentualProgresso = (int)Math.Round((cont / cont2) * 100, 0);
-                    TarefaAtual = "Totalizando as Contas Operacionais...|" + GerenciadorTempo.TempoDecorridoHhMmSs(inicio, DateTime.Now) + "  Processando " + cont + " de " + cont2 + " contas";
+                    PercentualProgresso = (int)Math.Round((cont / totalContas) * 100, 0);
+                    TarefaAtual = "Totalizando as Contas Operacionais...|" + GerenciadorTempo.TempoDecorridoHhMmSs(inicio, DateTime.Now) + "  Processando " + cont + " de " + totalContas + " contas";
                     cont++;
                     var valor = grupo.Sum(p => p.valorRateio);
                     var conta = entidade.cash_conta_operacional.FirstOrDefault(p => p.codi_conta_operacional == grupo.Key);

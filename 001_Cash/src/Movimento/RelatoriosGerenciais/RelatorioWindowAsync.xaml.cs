@@ -472,11 +472,11 @@ namespace Cash.Movimento.RelatoriosGerenciais
                             // clientesVendasDetalhadas is set.
                             if (relatorioAnalitico)
                             {
-                                foreach (var item2 in consulta.ralritor_venda_parcela.ToList())
+                                foreach (var parcela in consulta.ralritor_venda_parcela.ToList())
                                 {
                                     var itemVenda = consulta;
-                                    var codigoFormaPagamento = item2.codi_forma_pagamento != null ? (short)item2.codi_forma_pagamento : (short)0;
-                                    var valor = item2.valo_parcela != null ? (decimal)item2.valo_parcela : (decimal)0;
+                                    var codigoFormaPagamento = parcela.codi_forma_pagamento != null ? (short)parcela.codi_forma_pagamento : (short)0;
+                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : (decimal)0;
 
                                     var formaPagamento = contextoCash.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == codigoFormaPagamento);
                                     var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + formaPagamento.desc_forma_pagamento);
@@ -523,10 +523,10 @@ namespace Cash.Movimento.RelatoriosGerenciais
                             }
                             else
                             {
-                                foreach (var consulta2 in consulta.ralritor_venda_parcela.ToList())
+                                foreach (var parcela in consulta.ralritor_venda_parcela.ToList())
                                 {
-                                    var codigoFormaPagamento = consulta2.codi_forma_pagamento != null ? (short)consulta2.codi_forma_pagamento : (short)0;
-                                    var valor = consulta2.valo_parcela != null ? (decimal)consulta2.valo_parcela : (decimal)0;
+                                    var codigoFormaPagamento = parcela.codi_forma_pagamento != null ? (short)parcela.codi_forma_pagamento : (short)0;
+                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : (decimal)0;
 
                                     var formaPagamento = contextoCash.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == codigoFormaPagamento);
                                     var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + formaPagamento.desc_forma_pagamento);
