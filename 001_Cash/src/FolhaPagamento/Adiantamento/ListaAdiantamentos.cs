@@ -200,7 +200,7 @@ namespace Cash.FolhaPagamento.Adiantamento
             if (SelecaoFiltroAdiantamentos.CodigoFuncionarioAtual == 0 || !exibir)
             {
                 // The grid height is changed only when visibility actually switches. This keeps
-                // the 60-unit adjustment paired with line 206 and stops it from accumulating.
+                // the 60-unit adjustment paired with the else branch and stops it from accumulating.
                 if (sp.Visibility == Visibility.Visible) ListaBaseTela.GridPesquisa.Height += 60;
                 sp.Visibility = Visibility.Collapsed;
             }

@@ -162,7 +162,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 
                     var copiaRateio = new cash_conta_corrente_rateio();
                     copiaRateio.cash_conta_operacional = rateio.cash_conta_operacional;
-                    // Here the copy first takes the value before the cap on line 147 and is set
+                    // Here the copy first takes the value before the cap below and is set
                     // again after it, so the petty-cash totals use the capped amount, as in the
                     // bank loop. Keep the order in mind if these steps are moved.
                     copiaRateio.valo_rateio = rateio.valo_rateio;
