@@ -325,7 +325,7 @@ namespace Cash.Cadastro.BancosCaixa
 
         private void MunicipioPesquisaButton_OnClick(object sender, RoutedEventArgs e)
         {
-            var uf = (string) ufComboBox.Text;
+            var uf = ufComboBox.Text;
 
             // Only UF names that are in the UF list are accepted, so "EXTERIOR" and typed text
             // never open the search.
@@ -337,7 +337,7 @@ namespace Cash.Cadastro.BancosCaixa
                 ListaBaseTela =
                 {
                     AbertaComoPopup = true,
-                    ComboBoxRetornoPesquisa = (ComboBox) municipioComboBox,
+                    ComboBoxRetornoPesquisa = municipioComboBox,
                     TipoComboBoxItem = typeof (MunicipiosItem),
                     FiltroComboBoxItem = p => (p as sistema_municipio).esta_municipio == uf
                 }
@@ -440,7 +440,7 @@ namespace Cash.Cadastro.BancosCaixa
                 ListaBaseTela =
                 {
                     AbertaComoPopup = true,
-                    ComboBoxRetornoPesquisa = (ComboBox)contaOperacionalDespCobrancaComboBox,
+                    ComboBoxRetornoPesquisa = contaOperacionalDespCobrancaComboBox,
                     TipoComboBoxItem = typeof(ContaOperacionalItem),
                     FiltroComboBoxItem = p => (p as cash_conta_operacional).tipo_natureza_conta == "D" && (p as cash_conta_operacional).nume_nivel_quarto != 0
                 }
@@ -506,7 +506,7 @@ namespace Cash.Cadastro.BancosCaixa
                 ListaBaseTela =
                 {
                     AbertaComoPopup = true,
-                    ComboBoxRetornoPesquisa = (ComboBox) instituicaoFinanceiraComboBox,
+                    ComboBoxRetornoPesquisa = instituicaoFinanceiraComboBox,
                     TipoComboBoxItem = typeof (InstituicaoFinanceiraItem)
                 }
             };

@@ -92,7 +92,7 @@ namespace Cash.Cadastro.CarteiraCobranca
 
             // The search popup is modal and writes its choice back into centroCustoComboBox
             // through ComboBoxRetornoPesquisa.
-            Popup popup = new Popup((UIElement)item, Window.GetWindow(this));
+            Popup popup = new Popup(item, Window.GetWindow(this));
             popup.ShowDialog();
         }
 

@@ -92,7 +92,7 @@ namespace Cash.Cadastro.FormaPagamento
             // switch to daily cash boxes only, and the bank-based types to accounts of type "B"
             // only.
             List<ItemCaixaCombinacao> contaBanco = new BancoCaixaItem(p => p.stat_caixa_diario == false, "").ListaItens;
-            switch (itemAtual == null ? (short?)null : itemAtual.codi_modalidade_venda)
+            switch (itemAtual == null ? null : itemAtual.codi_modalidade_venda)
             {
                 case (short)ModalidadeVenda.Dinheiro:
                     contaBanco = new BancoCaixaItem(p => p.stat_caixa_diario, "").ListaItens;
