@@ -33,7 +33,7 @@ namespace Cash.FolhaPagamento.Adiantamento
             {
                 IOrderedQueryable<cash_folha_adiantamento> consulta =
                     Contexto.cash_folha_adiantamento.Where(
-                        p => p.tipo_adiantamento == TipoAdiantamento && (!separaPorEmpresa || p.codi_empresa == (int?) Login.EmpresaRegistrada.codi_empresa))
+                        p => p.tipo_adiantamento == TipoAdiantamento && (!separaPorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
                         .OrderBy(q => q.geral_funcionario.nome_funcionario).ThenBy(r => r.data_lancamento);
                 // Filtro is a Func rather than an Expression, so when it is set the query runs in
                 // full and the filter is applied in memory; with no filter the list is loaded
@@ -163,8 +163,8 @@ namespace Cash.FolhaPagamento.Adiantamento
                         adiantamentoFuncionario = new cash_folha_adiantamento
                         {
                             codi_empresa = itemFuncionario.codi_empresa,
-                            codi_funcionario = (short?)itemFuncionario.codi_funcionario,
-                            codi_evento = (short?)eventoQuinzena.codi_evento,
+                            codi_funcionario = itemFuncionario.codi_funcionario,
+                            codi_evento = eventoQuinzena.codi_evento,
                             data_lancamento = DateTime.Today,
                             data_documento = DateTime.Today,
                             nume_documento = ultimoDiaPeriodo.Month.ToString().PadLeft(2, '0') + "/" + ultimoDiaPeriodo.Year,

@@ -52,7 +52,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             var codigofuncionario = (View.CurrentItem as cash_folha_decimo_terceiro)?.codi_funcionario ?? 0;
             var valor = funcionarioComboBox.SelectedValue;
             funcionarioComboBox.ItemsSource = new FuncionariosItem(p => 
-                    ((int?)p.codi_funcionario == (int?)codigofuncionario) || p.stat_funcionario != "D", "",
+                    (p.codi_funcionario == codigofuncionario) || p.stat_funcionario != "D", "",
                     GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
                         Parametros.GarneDorPermiteSalarioFuncionarioDemitido) != "S").ListaItens;
             funcionarioComboBox.SelectedValue = valor;

@@ -64,7 +64,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
         {
             // When there is no current item, 0 is the filter value, so the list falls back to the
             // status rule alone.
-            short? codigofuncionario = View.CurrentItem is cash_folha_pagamento itemAtual ? itemAtual.codi_funcionario : (short)0;
+            short? codigofuncionario = View.CurrentItem is cash_folha_pagamento itemAtual ? itemAtual.codi_funcionario : 0;
 
             // Replacing ItemsSource can clear the selection, so the bound value is saved here and
             // put back afterwards.
@@ -75,7 +75,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             // The last argument depends on the setting for dismissed employees in entries; any
             // value other than "S" passes true.
             funcionarioComboBox.ItemsSource = new FuncionariosItem(
-                p => (int?)p.codi_funcionario == codigofuncionario || "AE".Contains(p.stat_funcionario),
+                p => p.codi_funcionario == codigofuncionario || "AE".Contains(p.stat_funcionario),
                 "",
                 GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada,
                                                      Parametros.Cash_Folha_DemitidosMovimentos) != "S").ListaItens;
