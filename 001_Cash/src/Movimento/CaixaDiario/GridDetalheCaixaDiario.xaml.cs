@@ -211,7 +211,7 @@ namespace Cash.Movimento.CaixaDiario
                 fichaFuncionario.valo_lancamento = itemAtual.valo_movimento;
                 fichaFuncionario.data_documento = itemAtual.data_movimento;
                 fichaFuncionario.nume_documento = itemAtual.nume_documento;
-                fichaFuncionario.codi_evento = (short?)(eventoDebitoFunc?.codi_evento ?? 0);
+                fichaFuncionario.codi_evento = eventoDebitoFunc?.codi_evento ?? 0;
                 if (novoFicha) itemAtual.cash_folha_pagamento.Add(fichaFuncionario);
             }
             else

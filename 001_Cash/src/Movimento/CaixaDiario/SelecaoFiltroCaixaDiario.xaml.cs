@@ -395,7 +395,7 @@ namespace Cash.Movimento.CaixaDiario
             // Transfer-origin entries of this session that are neither reversal nor reversed and
             // are not closing documents ("FECH."). Each is later kept only if a transfer links it
             // as origin or destination.
-            var movimentos = contexto.cash_caixa_diario.Where(p => p.tipo_origem_movimento == (int?) tipoOrigemTransferencia &&
+            var movimentos = contexto.cash_caixa_diario.Where(p => p.tipo_origem_movimento == tipoOrigemTransferencia &&
                                                                           p.codi_caixa_diario_estornado == 0 &&
                                                                           p.codi_caixa_diario_estorno == 0 &&
                                                                           p.codi_caixa_diario_controle ==

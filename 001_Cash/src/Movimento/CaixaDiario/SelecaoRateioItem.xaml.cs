@@ -60,16 +60,16 @@ namespace Cash.Movimento.CaixaDiario
             if (Rateio.codi_caixa_diario_rateio == 0)
             {
                 if (centroCustoComboBox.SelectedIndex == -1 && centroCustoComboBox.Items.Count > 0)
-                    Rateio.codi_centro_custo = (short)(centroCustoComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_centro_custo = (centroCustoComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
                 // Passing null sender and args is fine because the handler reads neither. It
                 // rebuilds the account and vehicle lists for the cost centre just seeded.
                 CentroDeCustosComboBox_OnSelectionChanged(null,null);
                 if (contaOperacionalComboBox.SelectedIndex == -1 && contaOperacionalComboBox.Items.Count > 0)
-                    Rateio.codi_conta_operacional = (short)(contaOperacionalComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_conta_operacional = (contaOperacionalComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
                 if (veiculoMaquinaComboBox.SelectedIndex == -1 && veiculoMaquinaComboBox.Items.Count > 0)
-                    Rateio.codi_veiculo_maquina = (short)(veiculoMaquinaComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_veiculo_maquina = (veiculoMaquinaComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
                 if (safraComboBox.SelectedIndex == -1 && safraComboBox.Items.Count > 0)
-                    Rateio.codi_safra = (short)(safraComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_safra = (safraComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
             }
 
         }
@@ -204,11 +204,10 @@ namespace Cash.Movimento.CaixaDiario
 
             var veiculoMaquina = veiculoMaquinaComboBox.SelectedValue;
             // Vehicles marked "B" are left out. A vehicle is kept when its default cost centre is
-            // 0 or equals the chosen one. The nullable casts let the comparison compile even when
-            // either side is short or nullable.
+            // 0 or equals the chosen one.
             veiculoMaquinaComboBox.ItemsSource = new VeiculoMaquinaItem(p => (p.stat_veiculo_maquina != "B") &&
                                                                                 ((p.codi_centro_custo_padrao == 0) ||
-                                                                                 ((int?)p.codi_centro_custo_padrao == (int?)codigoCentroDeCustos)),
+                                                                                 (p.codi_centro_custo_padrao == codigoCentroDeCustos)),
                                                                         "Não informado--------").ListaItens;
             veiculoMaquinaComboBox.SelectedValue = veiculoMaquina;
         }

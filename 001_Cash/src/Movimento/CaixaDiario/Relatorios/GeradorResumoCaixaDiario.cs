@@ -85,8 +85,8 @@ namespace Cash.Movimento.CaixaDiario.Relatorios
                             NumeroMovimento = listaResumo[0].NumeroMovimento
                         });
 
-                    ((ReportDocument)relatorio.ClasseRelatorio).Database.Tables[0].SetDataSource(listaResumo);
-                    ((ReportDocument)relatorio.ClasseRelatorio).Database.Tables[1].SetDataSource(listaResumo[0].TicketVendaItemLista);
+                    relatorio.ClasseRelatorio.Database.Tables[0].SetDataSource(listaResumo);
+                    relatorio.ClasseRelatorio.Database.Tables[1].SetDataSource(listaResumo[0].TicketVendaItemLista);
 
                     // Builds the report header, for example: "Caixa Diario <name>  Nº <number> de
                     // <date>  -   Aberto em ...  Fechado em ...".
