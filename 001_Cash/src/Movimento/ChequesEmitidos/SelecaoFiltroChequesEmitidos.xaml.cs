@@ -145,7 +145,7 @@ namespace Cash.Movimento.ChequesEmitidos
                         // Preselects the account with the most recorded cheques. First throws when
                         // there are no cheques, and the empty catch leaves the selection unchanged
                         // in that case.
-                        var cnab = (short?)new CashEntidades(Login.ConexaoStringCash)
+                        var cnab = new CashEntidades(Login.ConexaoStringCash)
                         .cash_cheque_proprio
                         .GroupBy(p => p.codi_banco_caixa)
                         .OrderByDescending(p => p.Count())

@@ -316,7 +316,7 @@ namespace Cash.Movimento.ChequesEmitidos
                 var novoRateio = new cash_cheque_proprio_rateio
                 {
                     valo_rateio = Math.Round(valorTotal.Value / listaVeiculoMaquinas.Count, 2, MidpointRounding.AwayFromZero),
-                    codi_veiculo_maquina = (short)itemListaVeiculoMaquina.chaveNumerica,
+                    codi_veiculo_maquina = itemListaVeiculoMaquina.chaveNumerica,
                     codi_centro_custo = centroCusto,
                     codi_conta_operacional = contaOperacional
                 };

@@ -301,7 +301,7 @@ namespace Cash.Movimento.ChequesRecebidos
                 {
                     valo_rateio = Math.Round((decimal) (valorTotal / listaVeiculos.Count), 2,
                         MidpointRounding.AwayFromZero),
-                    codi_veiculo_maquina = (short?) item.chaveNumerica,
+                    codi_veiculo_maquina = item.chaveNumerica,
                     codi_centro_custo = codigoCentroCusto,
                     codi_conta_operacional = codigoContaOperacional
                 };

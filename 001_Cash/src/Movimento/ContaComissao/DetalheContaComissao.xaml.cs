@@ -95,7 +95,7 @@ namespace Cash.Movimento.ContaComissao
             item.codi_vendedor_representante = SelecaoFiltroContaComissao.CodigoVendedorRepresentanteAtual;
             // A new entry takes the previous entry's date to speed up data entry in a row; with no
             // previous entry it uses today.
-            item.data_movimento = previo == null ? (DateTime?)DateTime.Today : previo.data_movimento;
+            item.data_movimento = previo == null ? DateTime.Today : previo.data_movimento;
             item.tipo_movimento = "C";
             item.valo_movimento = 0;
             item.codi_safra = SelecaoFiltroContaComissao.CodigoSafraAtual;

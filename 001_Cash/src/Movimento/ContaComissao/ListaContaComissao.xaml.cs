@@ -201,7 +201,7 @@ namespace Cash.Movimento.ContaComissao
 			// trips.
 			var totalCreditos = Colecao.Where(p => (p as cash_conta_comissao).tipo_movimento == "C").Sum(q => (q as cash_conta_comissao).valo_movimento);
 			var totalDebitos = Colecao.Where(p => (p as cash_conta_comissao).tipo_movimento == "D").Sum(q => (q as cash_conta_comissao).valo_movimento);
-			((SaldoContaStackPanel)saldoStack).DataFinal = (Colecao.Any() ? Colecao.Max(p => (p as cash_conta_comissao).data_movimento) : DateTime.Today).Value;
+			saldoStack.DataFinal = (Colecao.Any() ? Colecao.Max(p => (p as cash_conta_comissao).data_movimento) : DateTime.Today).Value;
 			var saldoConta = saldoAnterior + totalCreditos - totalDebitos;
 			var saldoCalculado = saldoConta;
 			saldoStack.saldoAnteriorLabel.Foreground = saldoAnterior < 0 ? Brushes.Red : Brushes.ForestGreen;

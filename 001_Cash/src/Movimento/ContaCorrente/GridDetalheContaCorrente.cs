@@ -275,7 +275,7 @@ namespace Cash.Movimento.ContaCorrente
             {
                 var codigoRelacionamento = itemAtual.codi_relacionamento;
                 itemAtual.nome_origem_favorecido =
-                    Contexto.geral_relacionamento.First(p => (short?)p.codi_relacionamento == codigoRelacionamento)
+                    Contexto.geral_relacionamento.First(p => p.codi_relacionamento == codigoRelacionamento)
                         .nome_razao_social.Trunca(45);
 
             }
@@ -285,7 +285,7 @@ namespace Cash.Movimento.ContaCorrente
             {
                 var codigoFuncionario = itemAtual.codi_funcionario;
                 itemAtual.nome_origem_favorecido =
-                    Contexto.geral_funcionario.First(p => (short?)p.codi_funcionario == codigoFuncionario)
+                    Contexto.geral_funcionario.First(p => p.codi_funcionario == codigoFuncionario)
                         .nome_funcionario;
             }
 

@@ -322,7 +322,7 @@ namespace Cash.Movimento.ContaCorrente
                 new VeiculoMaquinaItem(
                         p =>
                             p.stat_veiculo_maquina != "B" &&
-                            (p.codi_centro_custo_padrao == 0 || (int)p.codi_centro_custo_padrao ==
+                            (p.codi_centro_custo_padrao == 0 || p.codi_centro_custo_padrao ==
                              codigoCentroDeCustos), "Não informado--------")
                     .ListaItens;
 

@@ -149,7 +149,7 @@ namespace Cash.Movimento.Contabilidade.ListaPlanoDeContasCentralizado
 
             // Both sides are compared uppercase, so the match ignores the case of the search
             // text.
-            return (curr as string).RemoveAcentos().ToUpper().Contains(value);
+            return curr.RemoveAcentos().ToUpper().Contains(value);
         }
 
         #endregion
