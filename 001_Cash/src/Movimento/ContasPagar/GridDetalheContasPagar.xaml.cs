@@ -268,7 +268,7 @@ namespace Cash.Movimento.ContasPagar
                 folhaPagamento.data_lancamento = dataDebito;
                 folhaPagamento.hist_lancamento = itemAtual.obse_documento;
                 // When event 10 is not registered, the payroll entry is saved with event 0.
-                folhaPagamento.codi_evento = (short?)(eventoFolhaPagamento?.codi_evento ?? 0);
+                folhaPagamento.codi_evento = eventoFolhaPagamento?.codi_evento ?? 0;
                 folhaPagamento.tipo_provento_desconto = "D";
                 // The payroll debit carries the net value, after surcharges and deductions.
                 folhaPagamento.valo_lancamento = itemAtual.valo_liquido;

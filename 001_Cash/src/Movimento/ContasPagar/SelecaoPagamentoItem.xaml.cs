@@ -105,7 +105,7 @@ namespace Cash.Movimento.ContasPagar
                 return;
             // Keeps the payment's stored account when it has one; otherwise it keeps the current
             // selection, so changing the source does not discard the user's choice.
-            object codiCaixa = GerenciadorObjetos.EstaNuloOuZero(Pagamento.codi_banco_caixa) ? contaCaixaBancoComboBox.SelectedValue : (object)Pagamento.codi_banco_caixa;
+            object codiCaixa = GerenciadorObjetos.EstaNuloOuZero(Pagamento.codi_banco_caixa) ? contaCaixaBancoComboBox.SelectedValue : Pagamento.codi_banco_caixa;
             switch (origemPagamentoComboBox.SelectedValue.ToString())
             {
                 case "D":

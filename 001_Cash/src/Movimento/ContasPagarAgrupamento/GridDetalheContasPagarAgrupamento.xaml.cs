@@ -800,7 +800,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             valorLiquidoLabel.Content = $"{agrupamento.valo_liquido:###,###,##0.00}";
             valorPagoLabel.Content = $"{agrupamento.valo_liquidado:###,###,##0.00}";
             tipoPagarTrocoLabel.Content = agrupamento.valo_liquidado >= agrupamento.valo_liquido ? "Troco" : "Valor a Pagar";
-            valorPagarTrocoLabel.Content = $"{Math.Abs((Decimal)(agrupamento.valo_liquido - agrupamento.valo_liquidado)):###,###,##0.00}";
+            valorPagarTrocoLabel.Content = $"{Math.Abs(agrupamento.valo_liquido - agrupamento.valo_liquidado):###,###,##0.00}";
 
             // The grouping only becomes LIQUIDADA when nothing is left open, a payment exists and
             // no payment date is set yet. It takes the date of the last payment.

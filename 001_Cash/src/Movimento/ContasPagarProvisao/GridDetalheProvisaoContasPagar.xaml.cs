@@ -239,7 +239,7 @@ namespace Cash.Movimento.ContasPagarProvisao
                     debitoFolha.hist_lancamento = descricao;
                     // Payroll event number 10 is looked up here. If it does not exist, code 0 is
                     // stored.
-                    debitoFolha.codi_evento = (short)(evento?.codi_evento ?? 0);
+                    debitoFolha.codi_evento = evento?.codi_evento ?? 0;
                     debitoFolha.tipo_provento_desconto = "D";
                     debitoFolha.valo_lancamento = parcela.valo_liquido;
                     debitoFolha.data_documento = itemAtual.data_emissao;
@@ -1095,7 +1095,7 @@ namespace Cash.Movimento.ContasPagarProvisao
             {
                 int codigoRelacionamento = (int)itemAtual.codi_relacionamento;
                 // The supplier name is truncated to 50 characters.
-                itemAtual.nome_favorecido = Contexto.geral_relacionamento.First(p => (int)p.codi_relacionamento == codigoRelacionamento).nome_razao_social.Trunca(50);
+                itemAtual.nome_favorecido = Contexto.geral_relacionamento.First(p => p.codi_relacionamento == codigoRelacionamento).nome_razao_social.Trunca(50);
             }
         }
 

@@ -298,7 +298,7 @@ namespace Cash.Movimento.ContasPagarProvisao
                 var rateio = new cash_conta_pagar_provisao_rateio
                 {
                     valo_rateio = item.Equals(listaVeiculos.Last()) ? valorTotal - parcela * (listaVeiculos.Count - 1) : parcela,
-                    codi_veiculo_maquina = (short?) item.chaveNumerica,
+                    codi_veiculo_maquina = item.chaveNumerica,
                     codi_centro_custo = codigoCentroCusto,
                     codi_conta_operacional = codigoContaOperacional
                 };

@@ -99,11 +99,11 @@ namespace Cash.Movimento.ContasPagarProvisao
                 // could come from the unfiltered list.
                 CentroDeCustosComboBox_OnSelectionChanged(null, null);
                 if (contaOperacionalComboBox.SelectedIndex == -1 && contaOperacionalComboBox.Items.Count > 0)
-                    Rateio.codi_conta_operacional = (short)(contaOperacionalComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_conta_operacional = (contaOperacionalComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
                 if (veiculoMaquinaComboBox.SelectedIndex == -1 && veiculoMaquinaComboBox.Items.Count > 0)
-                        Rateio.codi_veiculo_maquina = (short)(veiculoMaquinaComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                        Rateio.codi_veiculo_maquina = (veiculoMaquinaComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
                 if (safraComboBox.SelectedIndex == -1 && safraComboBox.Items.Count > 0)
-                    Rateio.codi_safra = (short)(safraComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
+                    Rateio.codi_safra = (safraComboBox.Items[0] as ItemCaixaCombinacao).chaveNumerica;
             }
 
             // Runs for saved rows too. A wallet with a fixed cost center always overrides the
