@@ -68,7 +68,7 @@ namespace Cash.Movimento.ContasReceber
                                           p.data_vencimento < DateTime.Today && (SelecaoFiltroContasReceber.ContaPerdidaSimAtual ||
                                                                               p.stat_perdida == false))) &&
                                         (SelecaoFiltroContasReceber.ClienteAtual == 0 ||
-                                         p.codi_relacionamento == (short)SelecaoFiltroContasReceber.ClienteAtual)
+                                         p.codi_relacionamento == SelecaoFiltroContasReceber.ClienteAtual)
                                   orderby p.data_vencimento, p.codi_conta_receber
                                   select p).ToList();
                 return (lstRetorno);
@@ -228,7 +228,7 @@ namespace Cash.Movimento.ContasReceber
 
             // With no row selected, the current filter's client is used (0 means all clients). A
             // selected entry with no client also gives 0.
-            short codiCliente = conta == null ? SelecaoFiltroContasReceber.ClienteAtual : conta.codi_relacionamento ?? (short)0;
+            short codiCliente = conta == null ? SelecaoFiltroContasReceber.ClienteAtual : conta.codi_relacionamento ?? 0;
             SelecaoGeraCancelaBoleto gerarBoletos = new SelecaoGeraCancelaBoleto(Contexto, codiCliente);
             gerarBoletos.Owner = Window.GetWindow(this);
             gerarBoletos.ShowDialog();
@@ -275,7 +275,7 @@ namespace Cash.Movimento.ContasReceber
             
             // The client is chosen the same way as for slips: the selected entry's client,
             // otherwise the filter's client, with 0 when there is none.
-            short codiCliente = conta == null ? SelecaoFiltroContasReceber.ClienteAtual : conta.codi_relacionamento ?? (short)0;
+            short codiCliente = conta == null ? SelecaoFiltroContasReceber.ClienteAtual : conta.codi_relacionamento ?? 0;
             var agrupaEBaixa = new SelecaoAgrupaEBaixa(Contexto, codiCliente);
             agrupaEBaixa.Owner = Window.GetWindow(this);
             agrupaEBaixa.ShowDialog();

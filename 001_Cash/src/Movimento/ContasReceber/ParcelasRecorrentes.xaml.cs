@@ -433,7 +433,7 @@ namespace Cash.Movimento.ContasReceber
             DateTime dataEmissao;
             // Nothing is calculated until both the issue date and a positive day are present.
             if (!DateTime.TryParse(dataEmissaoTextBox.Text, out dataEmissao) || diaDoVencimento <= 0) return;
-            var diaNoMes = Math.Min((int)diaDoVencimento, DateTime.DaysInMonth(dataEmissao.Year, dataEmissao.Month));
+            var diaNoMes = Math.Min(diaDoVencimento, DateTime.DaysInMonth(dataEmissao.Year, dataEmissao.Month));
             var dataVencimento = new DateTime(dataEmissao.Year, dataEmissao.Month, diaNoMes);
             // The first due date is never earlier than the issue date: it moves forward a month at
             // a time until it is on or after it.

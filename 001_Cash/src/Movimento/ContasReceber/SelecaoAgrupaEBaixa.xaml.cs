@@ -492,7 +492,7 @@ namespace Cash.Movimento.ContasReceber
                         // rounded to cents. Example: a discount of 10,00 over open values 100,00
                         // and 200,00 gives 3,33 to the first item. The last item then takes the
                         // remainder, 6,67.
-                        decimal valorItemRateada = Math.Round((decimal)conta.valo_aberto / (decimal)valoTotalGeralAberto * deducao, 2);
+                        decimal valorItemRateada = Math.Round((decimal)conta.valo_aberto / valoTotalGeralAberto * deducao, 2);
 
                         //DEDUCAO O RESIDUAL DO RATEIO. GARANTE QUE O TOTAL DO RATEIO SEJA O VALOR 'DESCONTO A CONCEDER'
                         if (ordem == ListaItensAgrupados.Count) valorItemRateada = deducao - totDeducaoDistribuida;

@@ -123,7 +123,7 @@ namespace Cash.Movimento.ContasReceber
             // brand, "COB" only those without. Null due dates are excluded, which is what lets the
             // handler below call Value.
             listaLancamentos = Contexto.cash_conta_receber
-                .Where(p => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa
+                .Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                         && p.data_vencimento != default(DateTime?)
                         && ((ListaContasReceber.TipoContaReceber == "CAR" && p.cash_bandeira_cartao != null)
                             || (ListaContasReceber.TipoContaReceber == "COB" && p.cash_bandeira_cartao == null)))

@@ -287,7 +287,7 @@ namespace Cash.Movimento.ContasReceber
                 var cash_conta_receber_rateio = new cash_conta_receber_rateio
                 {
                     valo_rateio = Math.Round(valor.Value / itensCaixas.Count, 2, MidpointRounding.AwayFromZero), 
-                    codi_veiculo_maquina = (short)itemCaixa.chaveNumerica,
+                    codi_veiculo_maquina = itemCaixa.chaveNumerica,
                     codi_centro_custo = centroCusto,
                     codi_conta_operacional = contaOperacional
                 };

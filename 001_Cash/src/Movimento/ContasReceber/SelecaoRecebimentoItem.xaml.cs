@@ -821,7 +821,7 @@ namespace Cash.Movimento.ContasReceber
                     {
                         new ReciboContaReceber(Recebimento)
                     };
-                    ((ReportDocument) relatorioBase.ClasseRelatorio).Database.Tables[0].SetDataSource(listaReciboContaReceber);
+                    relatorioBase.ClasseRelatorio.Database.Tables[0].SetDataSource(listaReciboContaReceber);
                     new Report(relatorioBase);
                     break;
             }
@@ -1114,9 +1114,9 @@ namespace Cash.Movimento.ContasReceber
                     if ((codigoModalidade == 15 || codigoModalidade == 21 || codigoModalidade == 17) && GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.E_VINCULA_MEIO_DE_PAGAMENTO_COM_INSTITUICAO_FINANCEIRA_SN) == "S")
                         foreach (var itemBancoPermitido in bancosCaixasPermitidos)
                         {
-                            var bancoExistente = Contexto.cash_banco_caixa.First(p => p.codi_banco_caixa == ((int) itemBancoPermitido.chaveNumerica));
+                            var bancoExistente = Contexto.cash_banco_caixa.First(p => p.codi_banco_caixa == itemBancoPermitido.chaveNumerica);
                             if (bancoExistente.codi_instituicao_financeira.GetValueOrDefault().Equals(0)) continue;
-                            var meioPagamento = Contexto.cash_meio_pagamento.FirstOrDefault(p => p.nume_modalidade == ((int) codigoModalidade) && p.codi_empresa == EmpresaRegistrada.codi_empresa);
+                            var meioPagamento = Contexto.cash_meio_pagamento.FirstOrDefault(p => p.nume_modalidade == codigoModalidade && p.codi_empresa == EmpresaRegistrada.codi_empresa);
                             if (meioPagamento == null) continue;
                             if (!meioPagamento.cash_meio_pagamento_item.Any(p => p.codi_instituicao_financeira == bancoExistente.codi_instituicao_financeira)) continue;
                             listaItens.Add(itemBancoPermitido);

@@ -75,7 +75,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
             // The earlier selection is put back after the list is replaced. Index 0 is "TODAS",
             // with key 0, which the filter in confirmarPeriodoButton_Click treats as "all
             // portfolios".
-            var valorAnterior = carteiraAgruparComboBox.SelectedValue ?? (object) 0;
+            var valorAnterior = carteiraAgruparComboBox.SelectedValue ?? 0;
             carteiraAgruparComboBox.ItemsSource = carteirasComboSource;
             carteiraAgruparComboBox.SelectedValue = valorAnterior;
         }

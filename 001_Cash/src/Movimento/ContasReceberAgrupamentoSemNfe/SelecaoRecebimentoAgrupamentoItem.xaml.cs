@@ -374,7 +374,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                                 // Once the amount covers everything open in the group, every
                                 // receivable is settled in full. An item is also never credited
                                 // more than its own open value.
-                                if (((decimal) saldoRecebimento >= (decimal) AgrupamentoAtual.valo_aberto) ||
+                                if ((saldoRecebimento >= AgrupamentoAtual.valo_aberto) ||
                                     (valorRecebimentoContaReceber > contaReceber.valo_aberto))
                                 {
                                     valorRecebimentoContaReceber = contaReceber.valo_aberto.Value;
@@ -393,7 +393,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                                     valo_recebimento = valorRecebimentoContaReceber,
                                     codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
                                     data_recebimento = Recebimento.data_recebimento,
-                                    nume_modalidade = (short) Recebimento.nume_modalidade,
+                                    nume_modalidade = Recebimento.nume_modalidade,
                                     codi_empresa = EmpresaRegistrada.codi_empresa,
                                     codi_banco_caixa = codigoBancoCaixa
                                 };
@@ -703,7 +703,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                             valorRecebimentoContaReceber = Math.Round(valo_recebimento * porcentagemNoRecebimento, 2);
                         }
 
-                        if (((decimal) valo_recebimento >= (decimal) AgrupamentoAtual.valo_aberto) ||
+                        if ((valo_recebimento >= AgrupamentoAtual.valo_aberto) ||
                             (valorRecebimentoContaReceber > contaReceber.valo_aberto))
                         {
                             valorRecebimentoContaReceber = contaReceber.valo_aberto.Value;
@@ -724,7 +724,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                             codi_empresa = EmpresaRegistrada.codi_empresa,
                             codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
                             data_recebimento = Recebimento.data_recebimento,
-                            nume_modalidade = (short) Recebimento.nume_modalidade
+                            nume_modalidade = Recebimento.nume_modalidade
                         };
                         contaReceber.cash_conta_receber_recebimento.Add(contaReceberRecebimento);
 
@@ -845,7 +845,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                             valorRecebimentoContaReceber = Math.Round(valo_recebimento * porcentagemNoRecebimento, 2);
                         }
 
-                        if (((decimal) valo_recebimento >= (decimal) AgrupamentoAtual.valo_aberto)
+                        if ((valo_recebimento >= AgrupamentoAtual.valo_aberto)
                             || (valorRecebimentoContaReceber > contaReceber.valo_aberto))
                         {
                             valorRecebimentoContaReceber = contaReceber.valo_aberto.Value;
@@ -866,7 +866,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                             codi_empresa = EmpresaRegistrada.codi_empresa,
                             codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
                             data_recebimento = Recebimento.data_recebimento,
-                            nume_modalidade = (short) Recebimento.nume_modalidade
+                            nume_modalidade = Recebimento.nume_modalidade
                         };
                         contaReceber.cash_conta_receber_recebimento.Add(contaReceberRecebimento);
 
@@ -1017,7 +1017,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                                 valo_recebimento = valorRecebimentoContaReceber,
                                 codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
                                 data_recebimento = Recebimento.data_recebimento,
-                                nume_modalidade = (short) Recebimento.nume_modalidade,
+                                nume_modalidade = Recebimento.nume_modalidade,
                                 codi_empresa = EmpresaRegistrada.codi_empresa,
                                 codi_banco_caixa = codigoBancoCaixa,
                                 usua_responsavel = UsuarioRegistrado.codi_usuario.ToString().PadLeft(3, '0') + "-" + TrataString.Trunca(UsuarioRegistrado.nome_usuario, 15) + " " + DateTime.Now
