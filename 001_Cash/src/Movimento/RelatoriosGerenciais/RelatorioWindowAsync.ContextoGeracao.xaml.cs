@@ -62,7 +62,7 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     /// Folds every allocation row of one operational account into a single total; valo_rateio.Value
     /// throws if any row in the group has a null amount.
     /// </summary>
-    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_corrente_rateio>)y).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioCorrentePorConta(IGrouping<cash_conta_operacional, cash_conta_corrente_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, y.Sum(n => n.valo_rateio.Value));
     private static bool TotalNivel1Raiz(KeyValuePair<cash_conta_operacional, decimal> p) {
       var c = p.Key.nume_nivel_primeiro;
       // A root total is a first-level-1 account whose second level is null or zero; the Raiz
@@ -116,13 +116,13 @@ namespace Cash.Movimento.RelatoriosGerenciais {
     private static decimal? ValorMovimentoCaixa(cash_caixa_diario p) => p.valo_movimento;
     private static decimal? ValorLiquidoVenda(ralritor_venda p) => p.valo_liquido;
     private static cash_conta_operacional ContaOperacionalRateioPagar(cash_conta_pagar_rateio p) => p.cash_conta_operacional;
-    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioPagarPorConta(IGrouping<cash_conta_operacional, cash_conta_pagar_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, ((IEnumerable<cash_conta_pagar_rateio>)y).Sum(n => n.valo_rateio.Value));
+    private static TotalPorConta<cash_conta_operacional, decimal> TotalRateioPagarPorConta(IGrouping<cash_conta_operacional, cash_conta_pagar_rateio> y) => new TotalPorConta<cash_conta_operacional, decimal>(y.Key, y.Sum(n => n.valo_rateio.Value));
     private static int CodigoLancamentoRateio(LanctosRateio q) => q.codigoLancamento;
     /// <summary>
     /// Sums allocations per launch code, e.g. three rows of 100, 50 and 25 for one launch give a
     /// single total of 175.
     /// </summary>
-    private static TotalPorLancamento<int, decimal> TotalRateioPorLancamento(IGrouping<int, LanctosRateio> y) => new TotalPorLancamento<int, decimal>(y.Key, ((IEnumerable<LanctosRateio>)y).Sum(n => n.valorRateio));
+    private static TotalPorLancamento<int, decimal> TotalRateioPorLancamento(IGrouping<int, LanctosRateio> y) => new TotalPorLancamento<int, decimal>(y.Key, y.Sum(n => n.valorRateio));
     private static decimal? ValorRateioPagar(cash_conta_pagar_rateio p) => p.valo_rateio;
 
     private sealed partial class ContextoGeracaoRelatorio

@@ -365,7 +365,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
 				if (codigoSafra > 0)
 				{
 					var colecaoSafra = ContextoCash.farms_safra;
-					var safra = colecaoSafra.First(p => p.codi_safra == (int)codigoSafra);
+					var safra = colecaoSafra.First(p => p.codi_safra == codigoSafra);
 					// A null or zero area or sack count is treated as 1, so the division cannot
 					// fail and the per-unit figure equals the total. Example: expenses of
 					// 10,000.00 over 50 ha give a cost of 200.00 per ha.

@@ -268,7 +268,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 // The closing record's account is used. A null account becomes 0,
                                 // which will not match a cash_banco_caixa row.
                                 var codigoContaSelecionada = registro.cash_caixa_diario_controle.codi_banco_caixa != null ? (short)registro.cash_caixa_diario_controle.codi_banco_caixa : (short)0;
-                                var valor = registro.valo_movimento != null ? (decimal)registro.valo_movimento : (decimal)0;
+                                var valor = registro.valo_movimento != null ? (decimal)registro.valo_movimento : 0;
 
                                 if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                                 {
@@ -313,7 +313,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     {
                         var registro = consulta;
                         var codigoContaSelecionada = registro.codi_banco_caixa != null ? (short)registro.codi_banco_caixa : (short)0;
-                        var valor = registro.valo_recebimento != null ? (decimal)registro.valo_recebimento : (decimal)0;
+                        var valor = registro.valo_recebimento != null ? (decimal)registro.valo_recebimento : 0;
 
                         if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                         {
@@ -353,7 +353,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                         }
                         else
                         {
-                            var valor = registro.valo_recebimento != null ? (decimal)registro.valo_recebimento : (decimal)0;
+                            var valor = registro.valo_recebimento != null ? (decimal)registro.valo_recebimento : 0;
 
                             var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
 
@@ -398,7 +398,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     {
                         var registro = consulta;
                         var codigoContaSelecionada = registro.codi_banco_caixa != null ? (short)registro.codi_banco_caixa : (short)0;
-                        var valor = registro.valo_pagamento != null ? (decimal)registro.valo_pagamento : (decimal)0;
+                        var valor = registro.valo_pagamento != null ? (decimal)registro.valo_pagamento : 0;
 
                         if (listaCaixa.Count > 1 && codigoContaSelecionada != 0)
                         {
@@ -427,7 +427,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                     {
                         var registro = consulta;
                         var codigoContaSelecionada = registro.codi_banco_caixa != null ? (short)registro.codi_banco_caixa : (short)0;
-                        var valor = registro.valo_pagamento != null ? (decimal)registro.valo_pagamento : (decimal)0;
+                        var valor = registro.valo_pagamento != null ? (decimal)registro.valo_pagamento : 0;
 
                         var contaSelecionada = contextoCash.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == codigoContaSelecionada);
                         // A cheque payment without its own account falls back to the account of
@@ -476,7 +476,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 {
                                     var itemVenda = consulta;
                                     var codigoFormaPagamento = parcela.codi_forma_pagamento != null ? (short)parcela.codi_forma_pagamento : (short)0;
-                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : (decimal)0;
+                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : 0;
 
                                     var formaPagamento = contextoCash.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == codigoFormaPagamento);
                                     var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + formaPagamento.desc_forma_pagamento);
@@ -526,7 +526,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 foreach (var parcela in consulta.ralritor_venda_parcela.ToList())
                                 {
                                     var codigoFormaPagamento = parcela.codi_forma_pagamento != null ? (short)parcela.codi_forma_pagamento : (short)0;
-                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : (decimal)0;
+                                    var valor = parcela.valo_parcela != null ? (decimal)parcela.valo_parcela : 0;
 
                                     var formaPagamento = contextoCash.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == codigoFormaPagamento);
                                     var pos = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + formaPagamento.desc_forma_pagamento);
@@ -591,22 +591,22 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                                 titulo = "  ---> " + nomeDepartamento,
                                                 codigoProduto = produto.codi_produto,
                                                 descricaoItem = ("\u00A0            " + produto.codi_barras.ToString() + "-" + produto.nome_produto).PadRight(200, '.'),
-                                                quantidade = itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : (decimal)0,
+                                                quantidade = itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : 0,
                                             };
                                             Colecao.Add(posicao);
                                         }
                                         else
                                         {
-                                            itemProd.quantidade += itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : (decimal)0;
+                                            itemProd.quantidade += itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : 0;
                                         }
                                     }
                                 }
 
-                                var valorDescontoRateado = itemVendido.valo_desconto != null ? (decimal)itemVendido.valo_desconto : (decimal)0;
+                                var valorDescontoRateado = itemVendido.valo_desconto != null ? (decimal)itemVendido.valo_desconto : 0;
                                 // valo_total is taken as already net of the item discount, so the
                                 // discount is added back first. Subtracting the shared or own
                                 // discount afterwards gives the net value per department.
-                                var valoTotal = (itemVendido.valo_total != null ? (decimal)itemVendido.valo_total : (decimal)0) + valorDescontoRateado;
+                                var valoTotal = (itemVendido.valo_total != null ? (decimal)itemVendido.valo_total : 0) + valorDescontoRateado;
                                 if (fatorDescontoGeral)
                                 {
                                     // Each item receives its share of the discount in proportion
@@ -633,13 +633,13 @@ namespace Cash.Movimento.RelatoriosGerenciais
                                 var vendaDep = Colecao.FirstOrDefault(p => p.titulo == "  ---> " + nomeDepartamento && p.descricaoItem == null);
                                 if (vendaDep == null)
                                 {
-                                    var posicao = new BDRItem { balancoDre = "V", grupo = 13, subGrupo = 1, titulo = "  ---> " + nomeDepartamento, valor = valoTotal, quantidade = itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : (decimal)0 };
+                                    var posicao = new BDRItem { balancoDre = "V", grupo = 13, subGrupo = 1, titulo = "  ---> " + nomeDepartamento, valor = valoTotal, quantidade = itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : 0 };
                                     Colecao.Add(posicao);
                                 }
                                 else
                                 {
                                     vendaDep.valor += valoTotal;
-                                    vendaDep.quantidade += itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : (decimal)0;
+                                    vendaDep.quantidade += itemVendido.qtde_produto != null ? (decimal)itemVendido.qtde_produto : 0;
                                 }
 
                                 i.valor += valoTotal;
@@ -700,12 +700,12 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 if (!Colecao.Any())
                     return "Sem lançamentos para Imprimir.";
 
-                ((ReportDocument)relatorio.ClasseRelatorio).SetDataSource(Colecao);
+                relatorio.ClasseRelatorio.SetDataSource(Colecao);
 
             }
             else if (relatorio.ClasseRelatorio is DFCGeral)
             {
-                ((ReportDocument)relatorio.ClasseRelatorio).SetDataSource(ColecaoDFCGeral(dataInicial, dataFinal, codigoSafra));
+                relatorio.ClasseRelatorio.SetDataSource(ColecaoDFCGeral(dataInicial, dataFinal, codigoSafra));
 
             }
             else if (relatorio.ClasseRelatorio is DFCPorMaquina)
@@ -715,7 +715,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 // print.
                 if (lista.Count() <= 7)
                     return "Sem lançamentos para Imprimir.";
-                ((ReportDocument)relatorio.ClasseRelatorio).SetDataSource(lista);
+                relatorio.ClasseRelatorio.SetDataSource(lista);
 
             }
             else if (relatorio.ClasseRelatorio is DFCPorCentroDeCustos || relatorio.ClasseRelatorio is DREPorCentroDeCustos)
@@ -728,7 +728,7 @@ namespace Cash.Movimento.RelatoriosGerenciais
                 if (codigoContaOperacional == 0 && lista.Count() <= 7)
                     return "Sem lançamentos para imprimir.";
 
-                ((ReportDocument)relatorio.ClasseRelatorio).SetDataSource(lista);
+                relatorio.ClasseRelatorio.SetDataSource(lista);
 
             }
 
