@@ -369,8 +369,7 @@ namespace Cash.Utilitarios
                                 select s;
                 foreach (ralritor_departamento_produto dep in listaTemp)
                 {
-                    // The department code is narrowed to short to fit chaveNumerica.
-                    ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = (short)dep.codi_departamento_produto, texto = dep.nome_departamento_produto });
+                    ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = dep.codi_departamento_produto, texto = dep.nome_departamento_produto });
                 }
             }
         }
@@ -392,7 +391,7 @@ namespace Cash.Utilitarios
                 {
                     texto = dep.nome_departamento_produto;
 
-                    ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = (short)dep.codi_departamento_produto, texto = texto });
+                    ListaItens.Add(new ItemCaixaCombinacao { chaveNumerica = dep.codi_departamento_produto, texto = texto });
                 }
             }
             // Inserted after loading so the placeholder stays first regardless of the name

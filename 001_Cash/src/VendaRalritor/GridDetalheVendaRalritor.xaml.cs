@@ -174,7 +174,7 @@ namespace Cash.VendaRalritor
 
                 if (!itemVendido.codi_produto.EstaNuloOuZero())
                 {
-                    var produto = Contexto.ralritor_produto.FirstOrDefault(p => (Int32?)p.codi_produto == itemVendido.codi_produto);
+                    var produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemVendido.codi_produto);
 
                     if (produto != null)
                     {
@@ -185,7 +185,7 @@ namespace Cash.VendaRalritor
 
                 // The unit of measure is assumed to exist. If the lookup returns null, the access
                 // to unid_medida below throws.
-                var unidade = Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32?)(Int32)p.codi_unidade_medida == (Int32?)itemVendido.codi_unidade_medida);
+                var unidade = Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32)p.codi_unidade_medida == itemVendido.codi_unidade_medida);
 
                 listaItensVendidos.Add(new DetalheVendaRalritor.ItemVendido()
                 {
@@ -203,7 +203,7 @@ namespace Cash.VendaRalritor
 
             foreach (var itemNCad in Contexto.ralritor_venda_item_nao_cad.Where(p => p.codi_venda == vendaAtual.codi_venda).ToList())
             {
-                var unidade = Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32?)(Int32)p.codi_unidade_medida == (Int32?)itemNCad.codi_unidade_medida);
+                var unidade = Contexto.geral_unidade_medida.FirstOrDefault(p => (Int32)p.codi_unidade_medida == itemNCad.codi_unidade_medida);
 
                 // Items not registered in the catalogue appear in the same list, marked with "NÃO
                 // CAD".
@@ -271,7 +271,7 @@ namespace Cash.VendaRalritor
 
                     if (!parcela.codi_caixa_diario.EstaNuloOuZero())
                     {
-                        var caixaDiarios = contexto.cash_caixa_diario.Where(p => (Int32?)p.codi_caixa_diario == parcela.codi_caixa_diario);
+                        var caixaDiarios = contexto.cash_caixa_diario.Where(p => p.codi_caixa_diario == parcela.codi_caixa_diario);
 
                         foreach (var caixaDiario in caixaDiarios)
                         {
@@ -292,7 +292,7 @@ namespace Cash.VendaRalritor
 
                     if (!parcela.codi_conta_receber.EstaNuloOuZero())
                     {
-                        var contasReceber = contexto.cash_conta_receber.Where(p => (Int32?)p.codi_conta_receber == parcela.codi_conta_receber).ToList();
+                        var contasReceber = contexto.cash_conta_receber.Where(p => p.codi_conta_receber == parcela.codi_conta_receber).ToList();
 
                         foreach (var itemContaReceber in contasReceber)
                         {
@@ -326,7 +326,7 @@ namespace Cash.VendaRalritor
 
                             if (!itemContaReceber.codi_agrupamento.EstaNuloOuZero())
                             {
-                                var agrupamentoContaReceber = contexto.cash_agrupamento_conta_receber.FirstOrDefault(p => (Int32?)p.codi_agrupamento_conta_receber == itemContaReceber.codi_agrupamento);
+                                var agrupamentoContaReceber = contexto.cash_agrupamento_conta_receber.FirstOrDefault(p => p.codi_agrupamento_conta_receber == itemContaReceber.codi_agrupamento);
 
                                 if (agrupamentoContaReceber != null)
                                 {

@@ -208,8 +208,8 @@ namespace Cash.Movimento.TransferenciaFinanceira
 
 			// Either lookup returns null when the code is not set (for example, destination "H");
 			// the names then fall back to an empty string.
-			cash_banco_caixa bcConta = Contexto.cash_banco_caixa.FirstOrDefault(p => (int)p.codi_banco_caixa == itemAtual.codi_banco_caixa_origem);
-			cash_banco_caixa bcContaDestino = Contexto.cash_banco_caixa.FirstOrDefault(p => (int)p.codi_banco_caixa == itemAtual.codi_banco_caixa_destino);
+			cash_banco_caixa bcConta = Contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == itemAtual.codi_banco_caixa_origem);
+			cash_banco_caixa bcContaDestino = Contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == itemAtual.codi_banco_caixa_destino);
 
 			string tipoNomeChequeTransferencia = bcConta == null ? "" : bcConta.nume_codigo_reduzido + " " + bcConta.nome_banco_caixa;
 			string tipoNomeDestTransferencia = bcContaDestino == null ? "" : bcContaDestino.nume_codigo_reduzido + " " + bcContaDestino.nome_banco_caixa;
@@ -323,7 +323,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 				// Gets the open cash session for the register on that date, or opens one. Values
 				// below 1 mean failure; only -3 (no open session) shows a message, other failures
 				// cancel silently.
-				var codigoCaixaDiario = GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(Contexto, (short)(itemAtual.codi_banco_caixa_origem ?? 0), itemAtual.data_movimento.Value);
+				var codigoCaixaDiario = GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(Contexto, itemAtual.codi_banco_caixa_origem ?? 0, itemAtual.data_movimento.Value);
 
 				if (codigoCaixaDiario < 1)
 				{
@@ -386,7 +386,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 			{
 				// Same open-or-create rule as for the origin register, applied to the destination
 				// register.
-				var codigoCaixaDiario = GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(Contexto, (short)(itemAtual.codi_banco_caixa_destino ?? 0),
+				var codigoCaixaDiario = GerenciadorCaixaDiario.ObterOuAbrirCaixaAtual(Contexto, itemAtual.codi_banco_caixa_destino ?? 0,
 					itemAtual.data_movimento.Value);
 
 				if (codigoCaixaDiario < 1)
@@ -557,7 +557,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 
 				// First throws if the bank is missing; the combo is expected to offer only
 				// existing accounts.
-				cash_banco_caixa banco = Contexto.cash_banco_caixa.First(p => (int)p.codi_banco_caixa == codigoBanco);
+				cash_banco_caixa banco = Contexto.cash_banco_caixa.First(p => p.codi_banco_caixa == codigoBanco);
 
 				// Suggests the bank's next cheque number for an issued cheque.
 				numeroChequeTextBox.Text = banco.nume_cheque_proximo.ToString();
@@ -888,7 +888,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
                 folhaPagamento.valo_lancamento = itemAtual.valo_movimento;
                 folhaPagamento.data_documento = itemAtual.data_movimento;
                 folhaPagamento.nume_documento = "TRANSF.FINANC.";
-                folhaPagamento.codi_evento = (short)(eventoFolhaPagamento?.codi_evento ?? 0);
+                folhaPagamento.codi_evento = eventoFolhaPagamento?.codi_evento ?? 0;
 
 				if (fpExist) itemAtual.cash_folha_pagamento.Add(folhaPagamento);
 			}
@@ -956,7 +956,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 			if (itemAtual is null)
 				return;
 			
-			cash_banco_caixa banco = Contexto.cash_banco_caixa.FirstOrDefault(p => (int)p.codi_banco_caixa == itemAtual.codi_banco_caixa_destino);
+			cash_banco_caixa banco = Contexto.cash_banco_caixa.FirstOrDefault(p => p.codi_banco_caixa == itemAtual.codi_banco_caixa_destino);
 
 			if (banco != null)
 			{
