@@ -43,7 +43,7 @@ namespace Cash
                         // AddObject only queues the inserts. Nothing reaches the database until
                         // the SaveChanges after the mapping loop, which sends the inserts and the
                         // code fills together.
-                        foreach (var ff1 in lstCons) c.cash_bandeira_cartao.AddObject(ff1);
+                        foreach (var novo in lstCons) c.cash_bandeira_cartao.AddObject(novo);
                     }
 
                     //para evitar perda com as bandeiras de cartão, preencher o campo que indica qual é qual bandeira para nfe
@@ -156,7 +156,7 @@ namespace Cash
                         lstCons.Add(new cash_carteira_cobranca { abre_carteira_cobranca = "CS", desc_carteira_cobranca = "COBRANCA SIMPLES" });
                         lstCons.Add(new cash_carteira_cobranca { abre_carteira_cobranca = "BOL", desc_carteira_cobranca = "BOLETO" });
 
-                        foreach (var ff1 in lstCons) c.cash_carteira_cobranca.AddObject(ff1);
+                        foreach (var novo in lstCons) c.cash_carteira_cobranca.AddObject(novo);
                         c.SaveChanges();
                     }
                 }
@@ -312,7 +312,7 @@ namespace Cash
                         // Every account is queued first and then saved once. The 118 rows reach
                         // the database in a single SaveChanges transaction, so either the whole
                         // chart is stored or none of it.
-                        foreach (var ff1 in lstCons) c.cash_conta_operacional.AddObject(ff1);
+                        foreach (var novo in lstCons) c.cash_conta_operacional.AddObject(novo);
 
                         c.SaveChanges();
                     }
@@ -359,7 +359,7 @@ namespace Cash
                         // codi_cliente_padrao is 0, where the others name a fixed customer.
                         lstCons.Add(new cash_forma_pagamento { codi_forma_pagamento = 4, desc_forma_pagamento = "PRAZO 30 DIAS", codi_cliente_padrao = 0, codi_modalidade_venda = 6, dias_intervalo_primeira = 30, nume_parcelas = 1, exig_cliente_cadastrado = true });
 
-                        foreach (var ff1 in lstCons) c.cash_forma_pagamento.AddObject(ff1);
+                        foreach (var novo in lstCons) c.cash_forma_pagamento.AddObject(novo);
 
                         c.SaveChanges();
                     }
@@ -458,24 +458,24 @@ namespace Cash
                     lstCons.Add(new cash_evento_folha_pagamento { nume_evento = 13, nome_evento = "13º SALÁRIO INTEGRAL", tipo_provento_desconto = "P" });
                     lstCons.Add(new cash_evento_folha_pagamento { nume_evento = 14, nome_evento = "13º SALÁRIO - DESCONTO DA 1ª PARCELA", tipo_provento_desconto = "D" });
 
-                    foreach (var ff1 in lstCons)
+                    foreach (var novo in lstCons)
                     {
                         // This lookup loads the existing event into the context, so the NULL flags
                         // must already be filled. The flags are plain bool (see
                         // !x.stat_desconto_inss), and Entity Framework cannot load a NULL into a
                         // bool, so the raw UPDATEs above have to run first. One query runs per
                         // listed event, 13 round trips in all.
-                        var x = c.cash_evento_folha_pagamento.FirstOrDefault(p => p.nume_evento == ff1.nume_evento);
+                        var x = c.cash_evento_folha_pagamento.FirstOrDefault(p => p.nume_evento == novo.nume_evento);
 
                         if (x == null)
                         {
-                            ff1.stat_agrupa_hollerith = ff1.stat_salario_base = ff1.stat_ocorrencia_unica_periodo = ff1.stat_evento_fixo = ff1.stat_desconto_inss = ff1.stat_ferias = ff1.stat_salario_familia = ff1.stat_pro_labore = ff1.stat_outros_proventos = ff1.stat_decimo_terceiro = ff1.stat_desconto_irrf = false;
-                            ff1.valo_fixo = 0;
+                            novo.stat_agrupa_hollerith = novo.stat_salario_base = novo.stat_ocorrencia_unica_periodo = novo.stat_evento_fixo = novo.stat_desconto_inss = novo.stat_ferias = novo.stat_salario_familia = novo.stat_pro_labore = novo.stat_outros_proventos = novo.stat_decimo_terceiro = novo.stat_desconto_irrf = false;
+                            novo.valo_fixo = 0;
                             // New default events are marked as internal to the system and belong
                             // to company 1.
-                            ff1.stat_interno_sistema = true;
-                            ff1.codi_empresa = 1;
-                            c.cash_evento_folha_pagamento.AddObject(ff1);
+                            novo.stat_interno_sistema = true;
+                            novo.codi_empresa = 1;
+                            c.cash_evento_folha_pagamento.AddObject(novo);
                         }
                         else
                         {
@@ -512,7 +512,7 @@ namespace Cash
                         lstCons.Add(new cash_cheque_recebido_status { abre_cheque_status = "CUS", desc_cheque_status = "CH.EM CUSTÓDIA" });
                         lstCons.Add(new cash_cheque_recebido_status { abre_cheque_status = "DEV", desc_cheque_status = "CH.DEVOLVIDO" });
 
-                        foreach (var ff1 in lstCons) c.cash_cheque_recebido_status.AddObject(ff1);
+                        foreach (var novo in lstCons) c.cash_cheque_recebido_status.AddObject(novo);
 
                         // The four statuses are inserted in one save. A failure reports the table
                         // and stores none of them.

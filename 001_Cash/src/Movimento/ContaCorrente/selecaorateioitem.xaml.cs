@@ -316,7 +316,7 @@ namespace Cash.Movimento.ContaCorrente
                     .ListaItens;
             contaOperacionalComboBox.SelectedValue = temp;
 
-            var temp2 = veiculoMaquinaComboBox.SelectedValue;
+            var veiculoMaquinaAnterior = veiculoMaquinaComboBox.SelectedValue;
 
             veiculoMaquinaComboBox.ItemsSource =
                 new VeiculoMaquinaItem(
@@ -326,7 +326,7 @@ namespace Cash.Movimento.ContaCorrente
                              codigoCentroDeCustos), "Não informado--------")
                     .ListaItens;
 
-            veiculoMaquinaComboBox.SelectedValue = temp2;
+            veiculoMaquinaComboBox.SelectedValue = veiculoMaquinaAnterior;
         }
 
         private void SafraPesquisaButton_OnClick(object sender, RoutedEventArgs e)

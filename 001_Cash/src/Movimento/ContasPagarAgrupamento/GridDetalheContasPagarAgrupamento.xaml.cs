@@ -110,14 +110,14 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             if (Contexto.cash_conta_pagar_agrupamento.Any())
                 contaPagarAgrupamento.codi_carteira_cobranca = Contexto.cash_conta_pagar_agrupamento.ToList().Last().codi_carteira_cobranca;
 
-            decimal numero = 0;
+            decimal taxaMulta = 0;
             // Commas replace dots so the parse works in a locale that uses a decimal comma. If the
             // parse fails, the rate stays 0.
-            decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_TAXA_DE_MULTA_POR_ATRASO_CONTAS_RECEBER).Replace(".", ","), out numero);
-            contaPagarAgrupamento.perc_multa = numero;
-            decimal numero1 = 0;
-            decimal.TryParse(Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_TAXA_DE_JUROS_DIARIOS_CONTAS_A_RECEBER).Replace(".", ","), out numero1);
-            contaPagarAgrupamento.perc_juro_diario = numero1;
+            decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_TAXA_DE_MULTA_POR_ATRASO_CONTAS_RECEBER).Replace(".", ","), out taxaMulta);
+            contaPagarAgrupamento.perc_multa = taxaMulta;
+            decimal taxaJurosDiarios = 0;
+            decimal.TryParse(Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_TAXA_DE_JUROS_DIARIOS_CONTAS_A_RECEBER).Replace(".", ","), out taxaJurosDiarios);
+            contaPagarAgrupamento.perc_juro_diario = taxaJurosDiarios;
 
             // Only suppliers that still have unpaid entries are listed. Null relationships are
             // skipped below.

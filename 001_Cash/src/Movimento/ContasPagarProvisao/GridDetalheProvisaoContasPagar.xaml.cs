@@ -368,9 +368,9 @@ namespace Cash.Movimento.ContasPagarProvisao
                                 // Old current-account allocation rows are deleted only after the
                                 // new ones are added. rrpr is a deferred query, so it runs here
                                 // against the database.
-                                foreach (var rrpr1 in rrpr)
+                                foreach (var rateioAntigo in rrpr)
                                 {
-                                    Contexto.cash_conta_corrente_rateio.DeleteObject(rrpr1);
+                                    Contexto.cash_conta_corrente_rateio.DeleteObject(rateioAntigo);
                                 }
                             }
                             else if (rbp.tipo_pagamento == "H")//Se Talão de Cheques atualizar: cheque_compensado_valor_rateio
@@ -520,9 +520,9 @@ namespace Cash.Movimento.ContasPagarProvisao
                                     eContaCorrente.cash_conta_corrente_rateio.Add(eRateioPagamento);
                                 }
 
-                                foreach (var rrpr1 in rrpr)
+                                foreach (var rateioAntigo in rrpr)
                                 {
-                                    Contexto.cash_conta_corrente_rateio.DeleteObject(rrpr1);
+                                    Contexto.cash_conta_corrente_rateio.DeleteObject(rateioAntigo);
                                 }
                             }
                             else if (rbp.tipo_pagamento == "H")//Se Talão de Cheques atualizar: cheque_compensado_valor_rateio

@@ -240,22 +240,22 @@ namespace Cash.Movimento.ContasReceber
             decimal decimalJuros = ContaReceber.cash_conta_receber_dedu_acres.Where(p => p.tipo_dedu_acres == "J").Sum(p => p.valo_dedu_acres);
             foreach (UIElement t in lancamentosPanel.Children)
             {
-                var t1 = t as SelecaoAcrescimoDescontoItem;
+                var itemLancamento = t as SelecaoAcrescimoDescontoItem;
                 // An entry whose key is not yet in the database is new and not in the account's
                 // collection, so it is added here by hand. Entries already saved were counted by
                 // the sums above and are skipped so they are not counted twice.
-                if (!Contexto.cash_conta_receber_dedu_acres.Any(p => p.codi_conta_receber_dedu_acres == t1.AcrescimoDesconto.codi_conta_receber_dedu_acres))
+                if (!Contexto.cash_conta_receber_dedu_acres.Any(p => p.codi_conta_receber_dedu_acres == itemLancamento.AcrescimoDesconto.codi_conta_receber_dedu_acres))
                 {// Soma o lancamento novo
-                    if (t1.AcrescimoDesconto.tipo_dedu_acres == "J")
-                        decimalJuros += t1.AcrescimoDesconto.valo_dedu_acres;
-                    else if (t1.AcrescimoDesconto.tipo_dedu_acres == "M")
-                        decimalMulta += t1.AcrescimoDesconto.valo_dedu_acres;
-                    else if (t1.AcrescimoDesconto.tipo_dedu_acres == "A"
-                        || t1.AcrescimoDesconto.tipo_dedu_acres == "S")
-                        decimalAcresFinan += t1.AcrescimoDesconto.valo_dedu_acres;
-                    else if (t1.AcrescimoDesconto.tipo_dedu_acres == "D"
-                         || t1.AcrescimoDesconto.tipo_dedu_acres == "U")
-                        decimalDeduFinan += t1.AcrescimoDesconto.valo_dedu_acres;
+                    if (itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "J")
+                        decimalJuros += itemLancamento.AcrescimoDesconto.valo_dedu_acres;
+                    else if (itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "M")
+                        decimalMulta += itemLancamento.AcrescimoDesconto.valo_dedu_acres;
+                    else if (itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "A"
+                        || itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "S")
+                        decimalAcresFinan += itemLancamento.AcrescimoDesconto.valo_dedu_acres;
+                    else if (itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "D"
+                         || itemLancamento.AcrescimoDesconto.tipo_dedu_acres == "U")
+                        decimalDeduFinan += itemLancamento.AcrescimoDesconto.valo_dedu_acres;
                 }// else ignora, pois já está gravado na conta
             }
             // Exibe na tela

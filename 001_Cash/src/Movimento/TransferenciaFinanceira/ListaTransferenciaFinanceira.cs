@@ -108,10 +108,10 @@ namespace Cash.Movimento.TransferenciaFinanceira
             ListaBaseTela.GridPesquisa.LoadingRow += delegate (object o, DataGridRowEventArgs args)
             {
                 if (args == null) return;
-                cash_conta_corrente_transferencia obj;
-                obj = args.Row.DataContext as cash_conta_corrente_transferencia;
+                cash_conta_corrente_transferencia transferencia;
+                transferencia = args.Row.DataContext as cash_conta_corrente_transferencia;
                 // Greyed rows are reversals or transfers that have been reversed.
-                args.Row.Foreground = (obj != null && ((obj.codi_conta_corrente_transferencia_estornado > 0 || obj.codi_conta_corrente_transferencia_estorno > 0))) ? Brushes.DarkGray : Brushes.Black;
+                args.Row.Foreground = (transferencia != null && ((transferencia.codi_conta_corrente_transferencia_estornado > 0 || transferencia.codi_conta_corrente_transferencia_estorno > 0))) ? Brushes.DarkGray : Brushes.Black;
             };
 
             ListaBaseTela.AdicionaNovoBotaoOperacao("Imprime CTF-Controle", "CTRL T", CTFButton_Click, ListaBase.AlinhamentoBotao.Right);
