@@ -54,7 +54,7 @@ namespace Cash.Movimento.CaixaDiario
             else
             {
                 if (podeAlterarDados)
-                    podeAlterarDados = !((itemEdicao as cash_caixa_diario).tipo_origem_movimento > 3 && (itemEdicao as cash_caixa_diario).tipo_origem_movimento != 15 && (itemEdicao as cash_caixa_diario).tipo_origem_movimento != 23);
+                    podeAlterarDados = !((itemEdicao as cash_caixa_diario).tipo_origem_movimento > 3 && (itemEdicao as cash_caixa_diario).tipo_origem_movimento != (short)TipoCaixaDiario.SUPRIMENTO && (itemEdicao as cash_caixa_diario).tipo_origem_movimento != (short)TipoCaixaDiario.LANCAMENTO_MANUAL);
 
                 detalhe.iniciaVisualizacao(itemEdicao);
                 if (!podeAlterarDados)

@@ -89,7 +89,7 @@ namespace Cash.Movimento.CaixaDiario
             itemAtual.data_movimento = DateTime.Today;
             itemAtual.codi_modalidade = 1;
             itemAtual.tipo_movimento = "E";
-            itemAtual.tipo_origem_movimento = 1;
+            itemAtual.tipo_origem_movimento = (short)TipoCaixaDiario.TROCO_ABERTURA_CAIXA;
             debitoFuncionarioStackPanel.Visibility = Visibility.Hidden;
             // With the single-day parameter on, the date is taken from the cash control, and a Tab
             // key press moves focus past the date field.
@@ -293,7 +293,7 @@ namespace Cash.Movimento.CaixaDiario
         {
             // An opening float cannot change its movement type or origin once editing starts;
             // AlteracaoEncerrada turns both combos back on.
-            if ((View.CurrentItem as cash_caixa_diario)?.tipo_origem_movimento==1)
+            if ((View.CurrentItem as cash_caixa_diario)?.tipo_origem_movimento==(short)TipoCaixaDiario.TROCO_ABERTURA_CAIXA)
             {
                 tipoOrigemMovimentoComboBox.IsEnabled = tipoMovimentoComboBox.IsEnabled = false;
             }

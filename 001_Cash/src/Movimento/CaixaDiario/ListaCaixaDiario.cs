@@ -244,14 +244,14 @@ namespace Cash.Movimento.CaixaDiario {
                         // Entries with origins 8, 9 and 4 count as sales and receipts; every other
                         // entry goes to other entries. On the exit side, origins 11, 12 and 3
                         // count as payments.
-                        if ((item.tipo_origem_movimento == 8) || (item.tipo_origem_movimento == 9) || (item.tipo_origem_movimento == 4)) {
-                            if (item.tipo_origem_movimento != 6) totalEntradasVendasRecebtos += valorMovto;
+                        if ((item.tipo_origem_movimento == (short)TipoCaixaDiario.RECEBIMENTO_PARCIAL_CR) || (item.tipo_origem_movimento == (short)TipoCaixaDiario.RECEBIMENTO_TOTAL_CR) || (item.tipo_origem_movimento == (short)TipoCaixaDiario.VENDA)) {
+                            if (item.tipo_origem_movimento != (short)TipoCaixaDiario.DEVOLUCAO_VENDA) totalEntradasVendasRecebtos += valorMovto;
                         } else {
                             outrasEntradas2 += valorMovto;
                         }
                         break;
                     case Titanium.Utilitarios.SiglaTipoMovimento.SAIDA:
-                        if ((item.tipo_origem_movimento == 11) || (item.tipo_origem_movimento == 12) || (item.tipo_origem_movimento == 3)) {
+                        if ((item.tipo_origem_movimento == (short)TipoCaixaDiario.PAGAMENTO_PARCIAL_CP) || (item.tipo_origem_movimento == (short)TipoCaixaDiario.PAGAMENTO_TOTAL_CP) || (item.tipo_origem_movimento == (short)TipoCaixaDiario.PAGAMENTO_SEM_PROVISAO)) {
                             totalSaidasPagtos += valorMovto;
                         } else {
                             outrasSaidas2 += valorMovto;
@@ -470,7 +470,7 @@ namespace Cash.Movimento.CaixaDiario {
             }
             // Only origins 1 to 3, 15 and 23 can be reversed, assuming origins below 1 do not
             // occur. Everything else is refused.
-            if (itemAtual.tipo_origem_movimento > 3 && itemAtual.tipo_origem_movimento != 15 && itemAtual.tipo_origem_movimento != 23) {
+            if (itemAtual.tipo_origem_movimento > 3 && itemAtual.tipo_origem_movimento != (short)TipoCaixaDiario.SUPRIMENTO && itemAtual.tipo_origem_movimento != (short)TipoCaixaDiario.LANCAMENTO_MANUAL) {
                 MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario +
                                      ", somente Troco Abertura,Suprimento de Caixa, Outras Entradas, Sangria e Pagamento de Conta Não Provisionada " +
                                      "podem ser estornados.", CorFundo.Amarelo);
@@ -498,7 +498,7 @@ namespace Cash.Movimento.CaixaDiario {
                     tipo_movimento = itemCaixaOriginal.tipo_movimento == "E" ? "S" : "E",
                     hist_movimento = itemCaixaOriginal.hist_movimento,
                     nume_documento = itemCaixaOriginal.nume_documento,
-                    tipo_origem_movimento = 14,
+                    tipo_origem_movimento = (short)TipoCaixaDiario.ESTORNO,
                     codi_modalidade = itemCaixaOriginal.codi_modalidade,
                     stat_nao_altera_saldo = itemCaixaOriginal.stat_nao_altera_saldo
                 };

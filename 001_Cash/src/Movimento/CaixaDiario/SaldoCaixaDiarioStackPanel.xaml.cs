@@ -155,7 +155,7 @@ namespace Cash.Movimento.CaixaDiario
                 List<SelecaoSaidaPagtoCaixaDiario.ItemSaidaPagto> itensSaidaPagto = new List<SelecaoSaidaPagtoCaixaDiario.ItemSaidaPagto>();
 
                 //contas pagar
-                List<cash_caixa_diario> contasPagarQueGeraramDebito = (from p in db.cash_caixa_diario where p.codi_caixa_diario_controle == CodigoCaixaDiarioControle && p.tipo_origem_movimento == 3 && p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 select p).AsNoTracking().ToList();
+                List<cash_caixa_diario> contasPagarQueGeraramDebito = (from p in db.cash_caixa_diario where p.codi_caixa_diario_controle == CodigoCaixaDiarioControle && p.tipo_origem_movimento == (short)TipoCaixaDiario.PAGAMENTO_SEM_PROVISAO && p.codi_caixa_diario_estornado == 0 && p.codi_caixa_diario_estorno == 0 select p).AsNoTracking().ToList();
                 // Every payable entry on this path is shown and totalled as modality 1, whatever
                 // modality the payment itself recorded.
                 string ModalidadeRecebimeto = new ConversorMeioDePagamentoDescricao().Convert((short)1, null, null, null).ToString();

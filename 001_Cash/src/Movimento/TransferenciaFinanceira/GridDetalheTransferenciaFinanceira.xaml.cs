@@ -337,7 +337,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 						codi_caixa_diario_controle = codigoCaixaDiario,
 						data_movimento = itemAtual.data_movimento,
 						tipo_movimento = "S",
-						tipo_origem_movimento = 13,
+						tipo_origem_movimento = (short)TipoCaixaDiario.TRANSFERENCIA,
 						valo_movimento = itemAtual.valo_movimento,
 						nume_documento = "TRANSF.",
 						hist_movimento = TrataString.Trunca(descricaoTransferencia, 150)
@@ -401,7 +401,7 @@ namespace Cash.Movimento.TransferenciaFinanceira
 					codi_caixa_diario_controle = codigoCaixaDiario,
 					data_movimento = itemAtual.data_movimento,
 					tipo_movimento = "E",
-					tipo_origem_movimento = 13,
+					tipo_origem_movimento = (short)TipoCaixaDiario.TRANSFERENCIA,
 					valo_movimento = itemAtual.valo_movimento,
 					nume_documento = "TRANSF.",
 					hist_movimento = TrataString.Trunca(descricaoTransferencia, 150)

@@ -222,7 +222,7 @@ namespace Cash.Movimento.ValeHaver
                     DinheiroRecebido = new cash_caixa_diario()
                     {
                         codi_caixa_diario_controle = codiCaixaDiarioControle, data_movimento = itemAtual.data_emissao, tipo_movimento = "E",
-                        tipo_origem_movimento = 20, valo_movimento = itemAtual.valo_vale_haver, hist_movimento = "EMISSÃO DE VALE HAVER"
+                        tipo_origem_movimento = (short)TipoCaixaDiario.TROCO_VALE_HAVER, valo_movimento = itemAtual.valo_vale_haver, hist_movimento = "EMISSÃO DE VALE HAVER"
                     };
                     Contexto.cash_caixa_diario.AddObject(DinheiroRecebido);
                     // Appended to the prefix set in InicializaNovo, giving e.g. "EMISSÃO DE VALE
@@ -593,7 +593,7 @@ namespace Cash.Movimento.ValeHaver
                     codi_caixa_diario_controle = codiCaixaDiarioControle,
                     data_movimento = itemAtual.data_baixa,
                     tipo_movimento = "S",
-                    tipo_origem_movimento = 22,
+                    tipo_origem_movimento = (short)TipoCaixaDiario.BAIXA_MANUAL_VALE_HAVER,
                     valo_movimento = itemAtual.valo_vale_haver,
                     hist_movimento = "BAIXA MANUAL DO VALE HAVER Nº " + itemAtual.codi_vale_haver
                 };
