@@ -492,7 +492,7 @@ namespace Ralritor.Movimento.Venda
             // from the last sale. The Closed handler sets pagamentoOk.
             selecaoParcela = new SelecaoParcelas(itemAtual, Contexto); selecaoParcela.Owner = Window.GetWindow(this);
             SelecaoParcelas.CodigoBandeiraCartao = 0;
-            selecaoParcela.Closed += aobNovoFormPagamento;
+            selecaoParcela.Closed += selecaoParcela_Closed;
             selecaoParcela.ShowDialog();
 
             // The sale is finalized only when payment succeeded. Otherwise it stays open ("A") and
@@ -548,7 +548,7 @@ namespace Ralritor.Movimento.Venda
         /// <summary>
         /// Ao fechar a seleção de parcelas, o pagamento vale se ela foi finalizada.
         /// </summary>
-        private void aobNovoFormPagamento(object sender, EventArgs e)
+        private void selecaoParcela_Closed(object sender, EventArgs e)
         {
             pagamentoOk = selecaoParcela.PagamentoFinalizado;
         }
