@@ -152,7 +152,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
         /// Looks for the typed text in the names of the note's items: "TodoItem" when one of them
         /// holds it, otherwise the text itself.
         /// </summary>
-        private string mudancas_Ralvavia_22_04_2021(string ocorrenciasItens, int codigoNfe)
+        private string VerificaOcorrenciaNosItens(string ocorrenciasItens, int codigoNfe)
         {
             var texto = ocorrenciasItens.ToUpper();
             var nomesItens = Contexto.fiscal_nfe_item.Where(g => g.codi_nfe == codigoNfe).Select(g => g.nome_produto).ToList();

@@ -304,7 +304,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                     // ocorrenciasItens is overwritten with the result for this
                                     // note, so the next note is checked against that result
                                     // instead of the text the user typed.
-                                    ocorrenciasItens = mudancas_Ralvavia_22_04_2021(ocorrenciasItens, nfe.codi_nfe);
+                                    ocorrenciasItens = VerificaOcorrenciaNosItens(ocorrenciasItens, nfe.codi_nfe);
                                 }
 
                                 if (ocorrenciasItens == "TodoItem" || temocorrencia)
