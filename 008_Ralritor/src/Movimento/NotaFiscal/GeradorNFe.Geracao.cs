@@ -28,7 +28,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     Login.EmpresaRegistrada, Parametros.E_PERCENTUAL_DE_CREDITO_OUTORGADO_ICMS_MT),
                 out aliquotaOutorgado);
 
-            bool slecaoAtividadeParaHistoricoSpedODigoItem = GerenciadorParametros.ObterParametro(
+            bool utilizaMVAPorSegmento = GerenciadorParametros.ObterParametro(
                     Login.EmpresaRegistrada, Parametros.E_UTILIZA_MVA_MARGEM_DE_VALOR_AGREGADO_POR_SEGMENTO_SUBST_TRIB_SN) ==
                                                               "S";
 
@@ -487,7 +487,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     // must be accumulated before this call.
                     CarregaParametrosDaCombinacao(Contexto, itemNf, combinacao,
                         pessoaFisicaJuridica, estDoc, aliquotaOutorgado,
-                        slecaoAtividadeParaHistoricoSpedODigoItem, podeGerarNfe);
+                        utilizaMVAPorSegmento, podeGerarNfe);
 
                     // Any regime other than "3" goes through the CSOSN path, with IPI, PIS and
                     // COFINS zeroed. Regime "3" uses CST and computes PIS and COFINS from the
@@ -648,7 +648,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     CarregaParametrosDaCombinacao(Contexto, novoItemNota, combinacao,
                        pessoaFisicaJuridica, estDoc, aliquotaOutorgado,
-                       slecaoAtividadeParaHistoricoSpedODigoItem,podeGerarNfe);
+                       utilizaMVAPorSegmento,podeGerarNfe);
 
                     if (nfe.ide_emit_crt != "3")
                     {                           
