@@ -583,17 +583,17 @@ namespace Ralritor.Movimento.Venda
             }
 
             bool continua = true;
-            using (Cash.CashEntidades contexto2 = new CashEntidades(Titanium.Login.ConexaoStringCash))
+            using (Cash.CashEntidades contextoCash = new CashEntidades(Titanium.Login.ConexaoStringCash))
             {
                 foreach (var parcela in itemAtual.ralritor_venda_parcela.ToList())
                 {
                     //Verificação caixa fechado
                     if (!GerenciadorObjetos.EstaNuloOuZero(parcela.codi_caixa_diario))
                     {
-                        var itemPesquisado2 = contexto2.cash_caixa_diario.FirstOrDefault(p => p.codi_caixa_diario == parcela.codi_caixa_diario);
-                        if (itemPesquisado2 != null && itemPesquisado2.cash_caixa_diario_controle != null && !GerenciadorObjetos.EstaNullOuMinValue(itemPesquisado2.cash_caixa_diario_controle.data_hora_fechamento))
+                        var caixaDiario = contextoCash.cash_caixa_diario.FirstOrDefault(p => p.codi_caixa_diario == parcela.codi_caixa_diario);
+                        if (caixaDiario != null && caixaDiario.cash_caixa_diario_controle != null && !GerenciadorObjetos.EstaNullOuMinValue(caixaDiario.cash_caixa_diario_controle.data_hora_fechamento))
                         {
-                            MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, o Caixa Diário {itemPesquisado2.cash_caixa_diario_controle.cash_banco_caixa.nume_codigo_reduzido}, movimento nº {itemPesquisado2.cash_caixa_diario_controle.nume_caixa_diario_controle} já ESTÁ FECHADO. Portanto o Lançto nº {itemPesquisado2.codi_caixa_diario} NÃO PODE ser estornado automaticamente.");
+                            MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, o Caixa Diário {caixaDiario.cash_caixa_diario_controle.cash_banco_caixa.nume_codigo_reduzido}, movimento nº {caixaDiario.cash_caixa_diario_controle.nume_caixa_diario_controle} já ESTÁ FECHADO. Portanto o Lançto nº {caixaDiario.codi_caixa_diario} NÃO PODE ser estornado automaticamente.");
                             // A closed cash movement sets continua to false without a break, so
                             // the other parcels are still checked and can show their own messages.
                             continua = false;
@@ -602,7 +602,7 @@ namespace Ralritor.Movimento.Venda
                     //Verificação Conta a Receber
                     if (!GerenciadorObjetos.EstaNuloOuZero(parcela.codi_conta_receber))
                     {
-                        var itemPesquisado = contexto2.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == parcela.codi_conta_receber);
+                        var itemPesquisado = contextoCash.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == parcela.codi_conta_receber);
                         if (itemPesquisado != null)
                         {
                             if (itemPesquisado.cash_conta_receber_recebimento.Any() || itemPesquisado.cash_conta_receber_dedu_acres.Any())
@@ -622,12 +622,12 @@ namespace Ralritor.Movimento.Venda
                     //Verificação Cheque
                     if (!GerenciadorObjetos.EstaNuloOuZero(parcela.codi_cheque_recebido))
                     {
-                        var itemPesquisado3 = contexto2.cash_cheque_recebido.FirstOrDefault(p => p.codi_cheque == parcela.codi_cheque_recebido);
-                        if (itemPesquisado3 != null)
+                        var chequeRecebido = contextoCash.cash_cheque_recebido.FirstOrDefault(p => p.codi_cheque == parcela.codi_cheque_recebido);
+                        if (chequeRecebido != null)
                         {
-                            if (itemPesquisado3.cash_conta_corrente.Any())
+                            if (chequeRecebido.cash_conta_corrente.Any())
                             {
-                                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, não é possível excluir oCHEQUE RECEBIDO " + itemPesquisado3.nume_cheque + " porque já foi baixado. Acesse o cheque, exclua sua baixa e tente novamente.");
+                                MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, não é possível excluir oCHEQUE RECEBIDO " + chequeRecebido.nume_cheque + " porque já foi baixado. Acesse o cheque, exclua sua baixa e tente novamente.");
                                 continua = false;
                                 break;
                             }
