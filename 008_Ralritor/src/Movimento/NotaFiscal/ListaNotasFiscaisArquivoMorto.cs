@@ -49,10 +49,10 @@ namespace Ralritor.Movimento.NotaFiscal
         if (!list.Any<fiscal_nfe_arquivo>() && ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Any<fiscal_nfe_arquivo>((p => p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal))))
         {
           IQueryable<fiscal_nfe_arquivo> source = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal)));
-          DateTime? nullable1 = source.Max<fiscal_nfe_arquivo, DateTime?>(p => p.ide_dSaiEnt);
+          DateTime? dataMaisRecente = source.Max<fiscal_nfe_arquivo, DateTime?>(p => p.ide_dSaiEnt);
           // This changes the shared filter start date, so the filter captions and any later query
           // use the moved date. If no invoice has a date, the start date falls back to today.
-          SelecaoFiltroNotaFiscal.DataInicialAtual = nullable1.HasValue ? nullable1.GetValueOrDefault() : DateTime.Today;
+          SelecaoFiltroNotaFiscal.DataInicialAtual = dataMaisRecente.HasValue ? dataMaisRecente.GetValueOrDefault() : DateTime.Today;
           list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
         }
         return (IEnumerable<object>) list;
@@ -80,7 +80,7 @@ namespace Ralritor.Movimento.NotaFiscal
         CommandTimeout = new int?(480)
       };
       // This flag is read but not used by the code here.
-      bool flag = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, (Enum) Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) == "S";
+      bool utilizaSpedContribuicoes = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, (Enum) Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) == "S";
       List<DataGridColumn> list = new List<DataGridColumn>()
       {
         (DataGridColumn) new ColunaTexto("Número", new Binding("ide_nNF"), 0.08, AlinhamentoColuna.Central),
@@ -216,68 +216,68 @@ namespace Ralritor.Movimento.NotaFiscal
 
     public void atualizaTotaisRodape()
     {
-      int num1 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>();
+      int quantidadeNotas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>();
       // Value is read straight from the nullable sum. Sum over decimal? skips nulls and returns 0
       // for no rows, so an empty grid gives 0.
-      decimal num2 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-      string str1 = (this.Filtro == null ? "Total Geral      :" : "Total Filtrado   :") + "       " + string.Format("{0:n0}", (object) num1) + " Notas Fiscais";
-      str1 = str1 + "      = Valor R$: " + string.Format("{0:n2}", (object) num2);
-      string str3 = "Total NF Vendas  : ";
-      string str4;
-      int num3;
-      decimal num4;
+      decimal valorNotas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
+      string rodapeTotal = (this.Filtro == null ? "Total Geral      :" : "Total Filtrado   :") + "       " + string.Format("{0:n0}", (object) quantidadeNotas) + " Notas Fiscais";
+      rodapeTotal = rodapeTotal + "      = Valor R$: " + string.Format("{0:n2}", (object) valorNotas);
+      string rodapeLiquido = "Total NF Vendas  : ";
+      string rodapeDeducoes;
+      int quantidadeCanceladas;
+      decimal valorCanceladas;
       if ("ET".Contains(ListaNotasFiscaisArquivoMorto.TipoNotaFiscal))
       {
         // For incoming types the subtracted rows are still those with CANCELADA or DENEGADA
         // status, even though the label reads "Devoluções".
-        num3 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
-        num4 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-        str4 = "(-) " + string.Format("{0:n0}", (object) num3) + " Cancelamentos/Devoluções";
-        str4 = str4 + "      = Valor R$: " + string.Format("{0:n2}", (object) num4);
-        str3 = "Total NF Compras: ";
+        quantidadeCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
+        valorCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
+        rodapeDeducoes = "(-) " + string.Format("{0:n0}", (object) quantidadeCanceladas) + " Cancelamentos/Devoluções";
+        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", (object) valorCanceladas);
+        rodapeLiquido = "Total NF Compras: ";
       }
       else
       {
-        num3 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
-        num4 = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-        str4 = "(-) " + string.Format("{0:n0}", (object) num3) + " Canceladas";
-        str4 = str4 + "      = Valor R$: " + string.Format("{0:n2}", (object) num4);
+        quantidadeCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
+        valorCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
+        rodapeDeducoes = "(-) " + string.Format("{0:n0}", (object) quantidadeCanceladas) + " Canceladas";
+        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", (object) valorCanceladas);
       }
       // Net line = total minus cancelled/denied. For example, 10 invoices worth 5,000.00 with 2
       // cancelled worth 800.00 shows 8 invoices and R$ 4,200.00.
-      str3 = str3 + "       " + string.Format("{0:n0}", (object) (num1 - num3)) + " Notas Fiscais";
-      str3 = str3 + "      = Valor R$: " + string.Format("{0:n2}", (object) (num2 - num4));
+      rodapeLiquido = rodapeLiquido + "       " + string.Format("{0:n0}", (object) (quantidadeNotas - quantidadeCanceladas)) + " Notas Fiscais";
+      rodapeLiquido = rodapeLiquido + "      = Valor R$: " + string.Format("{0:n2}", (object) (valorNotas - valorCanceladas));
       // Footer captions are addressed by the index they were added with in the constructor: 0 is
       // "Total NF", 1 is the deductions line and 2 is the net line.
-      this.ListaBaseTela.ObterTituloRodape(0).Content = (object) str1;
-      this.ListaBaseTela.ObterTituloRodape(1).Content = (object) str4;
-      this.ListaBaseTela.ObterTituloRodape(2).Content = (object) str3;
+      this.ListaBaseTela.ObterTituloRodape(0).Content = (object) rodapeTotal;
+      this.ListaBaseTela.ObterTituloRodape(1).Content = (object) rodapeDeducoes;
+      this.ListaBaseTela.ObterTituloRodape(2).Content = (object) rodapeLiquido;
     }
 
     private void ListaBaseExcluiSelecionado(object sender, EventArgs e)
     {
-      fiscal_nfe_arquivo nfe1 = (fiscal_nfe_arquivo) this.ListaBaseTela.GridPesquisa.SelectedItem;
+      fiscal_nfe_arquivo notaFiscal = (fiscal_nfe_arquivo) this.ListaBaseTela.GridPesquisa.SelectedItem;
       // This is a substring test against one joined string, not a list comparison. For example,
       // "CANCELADA" matches, and an empty situ_nfe also matches because every string contains "".
-      if ("TRANSMITIDA_CANCELADA_INUTILIZADA_DENEGADA".Contains(nfe1.situ_nfe))
+      if ("TRANSMITIDA_CANCELADA_INUTILIZADA_DENEGADA".Contains(notaFiscal.situ_nfe))
       {
-        MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", essa Nota Fiscal já foi " + nfe1.situ_nfe + " portanto, não pode ser excluída.", CorFundo.Vermelho);
+        MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", essa Nota Fiscal já foi " + notaFiscal.situ_nfe + " portanto, não pode ser excluída.", CorFundo.Vermelho);
       }
       else
       {
-        if (!MensagemAlerta.ConfirmaExclusao("a Nota Fiscal Nº " + (object) nfe1.ide_nNF))
+        if (!MensagemAlerta.ConfirmaExclusao("a Nota Fiscal Nº " + (object) notaFiscal.ide_nNF))
           return;
         // Items are copied to a list first because deleting them while iterating the live
         // navigation collection would change it mid-loop. Each item is fetched again by key and
         // deleted through the context.
-        foreach (fiscal_nfe_item_arquivo item in nfe1.fiscal_nfe_item_arquivo.ToList<fiscal_nfe_item_arquivo>())
+        foreach (fiscal_nfe_item_arquivo item in notaFiscal.fiscal_nfe_item_arquivo.ToList<fiscal_nfe_item_arquivo>())
         {
           fiscal_nfe_item_arquivo item1 = item;
           ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.DeleteObject(ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item1.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
         }
         // Payment rows are found through the archive table by codi_nfe and deleted from that
         // same archive table.
-        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == (int?) nfe1.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
+        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == (int?) notaFiscal.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
         {
           while (enumerator.MoveNext())
           {
@@ -287,7 +287,7 @@ namespace Ralritor.Movimento.NotaFiscal
         }
         // All deletions are only marked up to this point. The single SaveChanges below applies
         // items, payments and the invoice together, so it must stay after the loops.
-        ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.DeleteObject(nfe1);
+        ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.DeleteObject(notaFiscal);
         ListaNotasFiscaisArquivoMorto.Contexto.SaveChanges();
         this.ListaBaseTela.AtualizaLista(false);
         MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nota Fiscal excluída com sucesso");
@@ -299,7 +299,7 @@ namespace Ralritor.Movimento.NotaFiscal
       // An empty search text accepts every row.
       if (string.IsNullOrEmpty(this.ListaBaseTela.TextoPesquisa))
         return true;
-      string str1 = TrataString.RemoveAcentos(this.ListaBaseTela.TextoPesquisa, (string) null);
+      string textoPesquisa = TrataString.RemoveAcentos(this.ListaBaseTela.TextoPesquisa, (string) null);
       fiscal_nfe_arquivo fiscalNfeArquivo = o as fiscal_nfe_arquivo;
       // Number, sender, recipient, value and access key are joined into one string. The search
       // text and this string have accents removed and this string is upper-cased before the
@@ -309,9 +309,9 @@ namespace Ralritor.Movimento.NotaFiscal
         input += fiscalNfeArquivo.ide_emit_xNome;
       if (fiscalNfeArquivo.ide_dest_xNome != null)
         input += fiscalNfeArquivo.ide_dest_xNome;
-      string str2 = input + "_" + fiscalNfeArquivo.total_ICMSTot_vNF.ToString();
-      string str3 = str2 + "_" + fiscalNfeArquivo.protNFe_infProt_chNFe;
-      return TrataString.RemoveAcentos(str3, (string) null).ToUpper().Contains(str1);
+      string textoComValor = input + "_" + fiscalNfeArquivo.total_ICMSTot_vNF.ToString();
+      string textoCompleto = textoComValor + "_" + fiscalNfeArquivo.protNFe_infProt_chNFe;
+      return TrataString.RemoveAcentos(textoCompleto, (string) null).ToUpper().Contains(textoPesquisa);
     }
   }
 }
