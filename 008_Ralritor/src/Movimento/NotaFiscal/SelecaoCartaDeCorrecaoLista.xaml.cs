@@ -69,64 +69,64 @@ namespace Ralritor.Movimento.NotaFiscal
 			double primaryScreenHeight = SystemParameters.PrimaryScreenHeight;
 			this.Left = primaryScreenWidth / 2.0 - base.Width / 2.0;
 			this.Top = primaryScreenHeight * 0.10000000000000001;
-			fiscal_emissor_nf fiscal_emissor_nf = this.Contexto.fiscal_emissor_nf.First((fiscal_emissor_nf p) => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa);
-			string text = "";
-			if (!string.IsNullOrEmpty(fiscal_emissor_nf.sistema_empresa.nume_cnpj))
+			fiscal_emissor_nf emissor = this.Contexto.fiscal_emissor_nf.First((fiscal_emissor_nf p) => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa);
+			string documentoEmissor = "";
+			if (!string.IsNullOrEmpty(emissor.sistema_empresa.nume_cnpj))
 			{
-				text = fiscal_emissor_nf.sistema_empresa.nume_cnpj;
+				documentoEmissor = emissor.sistema_empresa.nume_cnpj;
 			}
-			else if (!string.IsNullOrEmpty(fiscal_emissor_nf.sistema_empresa.nume_inscricao_estadual))
+			else if (!string.IsNullOrEmpty(emissor.sistema_empresa.nume_inscricao_estadual))
 			{
-				text = TrataString.RemoveNaoNumeros(fiscal_emissor_nf.sistema_empresa.nume_inscricao_estadual);
+				documentoEmissor = TrataString.RemoveNaoNumeros(emissor.sistema_empresa.nume_inscricao_estadual);
 			}
-			string text2 = Path.Combine(new string[]
+			string pastaParametro = Path.Combine(new string[]
 			{
 				GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Titanium.Parametros.E_PASTA_ARQUIVOS_XML_NFE_NFCE)
 			});
-			string text3 = text2;
-			if (string.IsNullOrEmpty(text2) || text2 == Login.PastaArquivosComunsValrazo)
+			string pastaXml = pastaParametro;
+			if (string.IsNullOrEmpty(pastaParametro) || pastaParametro == Login.PastaArquivosComunsValrazo)
 			{
-				text3 = Path.Combine(Login.PastaArquivosComunsValrazo, "Nfe");
+				pastaXml = Path.Combine(Login.PastaArquivosComunsValrazo, "Nfe");
 			}
-			string sourcePath = Path.Combine(text3, text);
+			string sourcePath = Path.Combine(pastaXml, documentoEmissor);
 			foreach (fiscal_nfe_carta_correcao carta in this.NotaFiscal.fiscal_nfe_carta_correcao)
 			{
 				if (string.IsNullOrEmpty(carta.proc_retNProt))
 				{
-					string text4 = "20" + this.NotaFiscal.protNFe_infProt_chNFe.Substring(2, 4);
+					string anoMes = "20" + this.NotaFiscal.protNFe_infProt_chNFe.Substring(2, 4);
 					string path = Path.Combine(new string[]
 					{
 						sourcePath,
 						"Enviado",
 						"Autorizados",
-						text4,
+						anoMes,
 						this.NotaFiscal.protNFe_infProt_chNFe + "_" + carta.nume_carta_correcao.ToString().PadLeft(2, '0') + "-procEventoNFe.xml"
 					});
 					if (File.Exists(path))
 					{
 						XmlDocument xmlDocument = new XmlDocument();
 						xmlDocument.Load(path);
-						string empty = string.Empty;
-						DateTime value = DateTime.MinValue;
-						string empty2 = string.Empty;
+						string status = string.Empty;
+						DateTime dataRegistro = DateTime.MinValue;
+						string protocolo = string.Empty;
 						XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("cStat");
 						if (elementsByTagName.Count > 0)
 						{
-							empty = elementsByTagName[elementsByTagName.Count - 1].InnerText;
+							status = elementsByTagName[elementsByTagName.Count - 1].InnerText;
 						}
 						elementsByTagName = xmlDocument.GetElementsByTagName("dhRegEvento");
 						if (elementsByTagName.Count > 0)
 						{
-							DateTime.TryParse(elementsByTagName[elementsByTagName.Count - 1].InnerText, out value);
+							DateTime.TryParse(elementsByTagName[elementsByTagName.Count - 1].InnerText, out dataRegistro);
 						}
 						elementsByTagName = xmlDocument.GetElementsByTagName("nProt");
 						if (elementsByTagName.Count > 0)
 						{
-							empty2 = elementsByTagName[elementsByTagName.Count - 1].InnerText;
+							protocolo = elementsByTagName[elementsByTagName.Count - 1].InnerText;
 						}
-						carta.proc_retNProt = empty2;
-						carta.proc_retDhRegEvento = new DateTime?(value);
-						carta.proc_eventoStatus = empty;
+						carta.proc_retNProt = protocolo;
+						carta.proc_retDhRegEvento = new DateTime?(dataRegistro);
+						carta.proc_eventoStatus = status;
 						this.Contexto.SaveChanges();
 					}
 				}
