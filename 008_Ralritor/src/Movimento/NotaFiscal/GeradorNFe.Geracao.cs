@@ -935,14 +935,14 @@ namespace Ralritor.Movimento.NotaFiscal
                         // at once, before the invoice itself is saved. A failure after this point
                         // leaves that number used. The numbering changes are committed even if the
                         // invoice is never saved.
-                        using (var c2 = new RalritorEntidades(Login.ConexaoStringRalritor))
+                        using (var contextoNumeracao = new RalritorEntidades(Login.ConexaoStringRalritor))
                         {
                             emissor =
-                                c2.fiscal_emissor_nf.First(
+                                contextoNumeracao.fiscal_emissor_nf.First(
                                     p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                             int novoNumero = emissor.nume_proxima_nfce ?? 0;
                             emissor.nume_proxima_nfce = novoNumero + 1;
-                            c2.SaveChanges();
+                            contextoNumeracao.SaveChanges();
                             nfe.ide_nNF = novoNumero;
                         }
 
@@ -963,14 +963,14 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     if (venda.nume_nfe.EstaNuloOuZero())
                     {
-                        using (var c2 = new RalritorEntidades(Login.ConexaoStringRalritor))
+                        using (var contextoNumeracao = new RalritorEntidades(Login.ConexaoStringRalritor))
                         {
                             emissor =
-                                c2.fiscal_emissor_nf.First(
+                                contextoNumeracao.fiscal_emissor_nf.First(
                                     p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                             int novoNumero = emissor.nume_proxima_nfe ?? 0;
                             emissor.nume_proxima_nfe = novoNumero + 1;
-                            c2.SaveChanges();
+                            contextoNumeracao.SaveChanges();
                             nfe.ide_nNF = novoNumero;
                         }
 

@@ -91,15 +91,15 @@ namespace Ralritor.Movimento.NotaFiscal {
             if (e.NewFocus == null) return;
 
             if (e.NewFocus is System.Windows.Controls.TextBox) {
-                var e1 = e.NewFocus as System.Windows.Controls.TextBox;
-                if (e1.Name == "PART_EditableTextBox") {
+                var caixaTexto = e.NewFocus as System.Windows.Controls.TextBox;
+                if (caixaTexto.Name == "PART_EditableTextBox") {
                     // For model 65 with no tax-operation code yet, two simulated Tab presses move
                     // focus onward from the editable text box.
                     if (ListaNotasFiscais.ModeloNotaFiscal == "65" && ((View.CurrentItem as fiscal_nfe).codi_cfop ?? null) == null) {
                         KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
                         KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Tab);
                     }
-                } else if (e1.Name == "cpfTextBox" && !cpfTextBox.Focusable || e1.Name == "cnpjTextBox" && !cnpjTextBox.Focusable) {
+                } else if (caixaTexto.Name == "cpfTextBox" && !cpfTextBox.Focusable || caixaTexto.Name == "cnpjTextBox" && !cnpjTextBox.Focusable) {
                     cfopComboBox.Focus();
                 }
 

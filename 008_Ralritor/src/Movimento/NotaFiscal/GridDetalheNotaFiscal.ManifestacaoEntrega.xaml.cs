@@ -112,8 +112,8 @@ namespace Ralritor.Movimento.NotaFiscal
                 }
                 else
                 {
-                    var newFocus2 = e.NewFocus as TitaniumButton;
-                    if (newFocus2 != null && newFocus2.Name == "guiaDeTransitoButton")
+                    var botaoFocado = e.NewFocus as TitaniumButton;
+                    if (botaoFocado != null && botaoFocado.Name == "guiaDeTransitoButton")
                         cfopComboBox.Focus();
                 }
             }

@@ -95,7 +95,7 @@ namespace Ralritor.Movimento.Venda
             if (itemExiste)
             {
                 lista = (new OrdemServicoOficinaItem(p => p.situ_ordem_servico_oficina == "F", "")).ListaItens;
-                var lista2 = new List<ItemCaixaCombinacao>();
+                var ordensNaoUsadas = new List<ItemCaixaCombinacao>();
                 foreach (var item in lista)
                 {
                     var codigoOrdemServico = item.chaveInteira;
@@ -114,13 +114,13 @@ namespace Ralritor.Movimento.Venda
                     }
                     else
                     {
-                        lista2.Add(item);
+                        ordensNaoUsadas.Add(item);
                     }
                 }
 
                 // From here on the list holds only the finished orders not yet tied to a finished
                 // sale.
-                lista = lista2;
+                lista = ordensNaoUsadas;
 
             }
             lista.Insert(0, new ItemCaixaCombinacao((string)null, 0, "Não Informada"));
