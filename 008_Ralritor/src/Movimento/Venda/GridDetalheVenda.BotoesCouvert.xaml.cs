@@ -419,7 +419,7 @@ namespace Ralritor.Movimento.Venda
                 if (Login.AtividadePostoCombustivel && curFormaPagamento != null)
                     autorizadoComboBox.IsEnabled = curFormaPagamento.codi_modalidade_venda > 4;
 
-                if ((curFormaPagamento != null && curFormaPagamento.codi_modalidade_venda < (short)4) || !Login.AtividadeImobiliariaCompraVenda)
+                if ((curFormaPagamento != null && curFormaPagamento.codi_modalidade_venda < 4) || !Login.AtividadeImobiliariaCompraVenda)
                     nomeConsumidorTextBox.Focus();
                 else
                     clienteTextBox.Focus();

@@ -156,7 +156,7 @@ namespace Ralritor.Movimento.Venda
                             // Keeps only the remainder: qtdTotal 7 with qtdeFinal 3 gives 1, so 6
                             // units (two full groups) get the promotional price and the leftover
                             // unit stays at full price.
-                            Math.DivRem(qtdTotal, (int) itemit.qtdeFinal, out qtdTotalRateio);
+                            Math.DivRem(qtdTotal, itemit.qtdeFinal, out qtdTotalRateio);
 
                             var qtdTotalRateioNova = qtdTotal - qtdTotalRateio;
 

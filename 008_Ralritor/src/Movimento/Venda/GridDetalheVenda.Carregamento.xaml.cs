@@ -150,7 +150,7 @@ namespace Ralritor.Movimento.Venda
             if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_usuario_responsavel))
             {
                 var usuario = Contexto.sistema_usuario.FirstOrDefault(
-                    p => (int?)p.codi_usuario == (int?)itemAtual.codi_usuario_responsavel);
+                    p => p.codi_usuario == itemAtual.codi_usuario_responsavel);
                 // Falls back to the raw user code when the user row is not found.
                 usuarioLabel.Content = usuarioLabel == null || usuario == null
                     ? itemAtual.codi_usuario_responsavel.ToString()

@@ -404,7 +404,7 @@ namespace Ralritor.Movimento.Venda
             }
 
             // A "Não Informada" entry with key 0 is put first so the user can go back to no order.
-            ordensServicoRealmenteEditaveis.Insert(0, new ItemCaixaCombinacao(null, (short)0, "Não Informada"));
+            ordensServicoRealmenteEditaveis.Insert(0, new ItemCaixaCombinacao(null, 0, "Não Informada"));
             ordensServicoItens = ordensServicoRealmenteEditaveis;
 
             ordemServicoOficinaComboBox.ItemsSource = ordensServicoItens;

@@ -179,7 +179,7 @@ namespace Ralritor.Movimento.Venda
                     itemProduto.ralritor_produto.stat_atual_imovel = "D";
                     itemProduto.ralritor_produto.data_alteracao = itemProduto.ralritor_produto.data_preco = null;
                     itemProduto.ralritor_produto.info_adicionais = "";
-                    itemProduto.ralritor_produto.codi_fornecedor_exclusivo = itemProduto.ralritor_produto.codi_ncm = (short?)0;
+                    itemProduto.ralritor_produto.codi_fornecedor_exclusivo = itemProduto.ralritor_produto.codi_ncm = 0;
                 }
 
                 //Devolução Litro Abastecimento

@@ -109,7 +109,7 @@ namespace Ralritor.Movimento.Venda
                     // The stock company is the sale's company only when stock is kept separately
                     // per company; otherwise it is 0.
                     GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto, itemProduto.codi_combinacao_grade ?? 0, data.Value, quantidade.Value,
-                        -custoProduto, "VENDA", (Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : (short)0).Value);
+                        -custoProduto, "VENDA", (Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : 0).Value);
                     // Ingredients are returned here only when stock control and kit/recipe sales
                     // are on and the production map is not handling ingredient deductions.
                     // Otherwise the ingredient stock is left for that path.
@@ -122,7 +122,7 @@ namespace Ralritor.Movimento.Venda
                             // amount; for example, 36 units × 0.5 gives 18.
                             GerenciadorEstoqueProdutos.AtualizaEstoque(produtoInsumo, 0, data.Value, quantidade.Value * itemIngrediente.qtde_produto,
                                 itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (quantidade.Value * itemIngrediente.qtde_produto), "VENDA",
-                                (Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : (short)0).Value);
+                                (Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : 0).Value);
                         }
                     }
                     if (Login.AtividadeImobiliariaCompraVenda)

@@ -92,7 +92,7 @@ namespace Ralritor.Movimento.Venda
                     if (mudouAlgo) Contexto.SaveChanges();
                 }
 
-                var totalVendas = (decimal?)itemAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela);
+                var totalVendas = itemAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela);
                 // For a finished sale whose net value exceeds the sum of its installments, when
                 // that excess is not allowed, the last item is removed only if its total equals
                 // the difference exactly. Example: net 120.00, installments 100.00, last item
@@ -333,7 +333,7 @@ namespace Ralritor.Movimento.Venda
             itemAtual.valo_bruto = Math.Round(itemAtual.ralritor_venda_item.Sum(p => (p.valo_total + p.valo_desconto) ?? 0), 2);
             itemAtual.valo_bruto += Math.Round(itemAtual.ralritor_venda_item_nao_cad.Sum(p => p.valo_total + p.valo_desconto), 2);
 
-            var total = itemAtual.ralritor_venda_item.Sum(p => (decimal?)p.valo_desconto);
+            var total = itemAtual.ralritor_venda_item.Sum(p => p.valo_desconto);
             total += itemAtual.ralritor_venda_item_nao_cad.Sum(p => (decimal?)p.valo_desconto);
 
             // With any item-level discount, the sale discount is the sum of the item discounts and

@@ -147,7 +147,7 @@ namespace Ralritor.Movimento.Venda
             // usable even when everything else is locked. Without them the user could not unlink
             // the pre-sale.
             this.preVendaComboBox.defineEditavel(true);
-            ((TitaniumButton)this.preVendaPesquisaButton).defineEditavel(true);
+            this.preVendaPesquisaButton.defineEditavel(true);
             AtualizaTotais(itemAtual);
         }
 
@@ -193,7 +193,7 @@ namespace Ralritor.Movimento.Venda
                     decimal? qtde = itemProduto.qtde_produto;
                     if (itemProduto.codi_unidade_medida == itemProduto.ralritor_produto.codi_unidade_medida_embalagem)
                     {
-                        qtde = itemProduto.qtde_produto * (decimal)itemProduto.ralritor_produto.qtde_unidade_embalagem;
+                        qtde = itemProduto.qtde_produto * itemProduto.ralritor_produto.qtde_unidade_embalagem;
                     }
 
                     var valorCusto = itemProduto.cust_unitario ?? 0;
@@ -270,7 +270,7 @@ namespace Ralritor.Movimento.Venda
 
                     if (itemProdutoOrcamento.codi_unidade_medida == itemProdutoOrcamento.ralritor_produto.codi_unidade_medida_embalagem)
                     {
-                        qtdeTotal = (itemProdutoOrcamento.qtde_produto ?? 0) * (decimal)itemProdutoOrcamento.ralritor_produto.qtde_unidade_embalagem;
+                        qtdeTotal = (itemProdutoOrcamento.qtde_produto ?? 0) * itemProdutoOrcamento.ralritor_produto.qtde_unidade_embalagem;
                     }
 
                     // The cost comes from the product's current cost and not from the quote item.

@@ -319,7 +319,7 @@ namespace Ralritor.Movimento.Venda
 
             // A sale with no payment form is treated as modality 0, which skips the restriction
             // and credit checks below; a payment code with no matching row would throw here.
-            short? modalidadeVenda = itemAtual.codi_forma_pagamento == null ? (short?)0 : Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == itemAtual.codi_forma_pagamento).codi_modalidade_venda;
+            short? modalidadeVenda = itemAtual.codi_forma_pagamento == null ? 0 : Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == itemAtual.codi_forma_pagamento).codi_modalidade_venda;
 
             if (dadosCliente.nume_codigo_reduzido > 10 && GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.E_CHECAR_CONTAS_VENCIDAS_EM_ABERTO) =="S")
             {

@@ -74,13 +74,13 @@ namespace Ralritor.Movimento.Venda
             // requirement, and the overpayment rule is reached only when both earlier checks pass.
             if (totalParcelas < valorLiquido)
             {
-                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", o Valor RECEBIDO está MENOR que o Valor Líquido da Venda.", CorFundo.Erro, (short)0);
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", o Valor RECEBIDO está MENOR que o Valor Líquido da Venda.", CorFundo.Erro, 0);
                 pagamentoOk = false;
             }
             else if (TrataBooleano.EhVerdadeiro(formaPagamento.exig_cheques) &&
                      !itemAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 4 || p.nume_modalidade == 5))
             {
-                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", a Forma de Pagamento selecionada EXIGE informações de CHEQUES RECEBIDOS.", CorFundo.Erro, (short)0);
+                MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", a Forma de Pagamento selecionada EXIGE informações de CHEQUES RECEBIDOS.", CorFundo.Erro, 0);
                 pagamentoOk = false;
             }
             else if (totalParcelas > valorLiquido)
@@ -133,7 +133,7 @@ namespace Ralritor.Movimento.Venda
                 if (!TrataBooleano.EhVerdadeiro(produto.stat_unidade_fracionavel) &&
                     itemListaProdutoConfirmar.QuantidadeItem - Math.Truncate(itemListaProdutoConfirmar.QuantidadeItem) > 0)
                 {
-                    MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", " + produto.nome_produto + " não pode ser vendido FRACIONADO. Por isso NÃO LANCEI ele na venda.", CorFundo.Atencao, (short)0);
+                    MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", " + produto.nome_produto + " não pode ser vendido FRACIONADO. Por isso NÃO LANCEI ele na venda.", CorFundo.Atencao, 0);
                     continue;
                 }
 

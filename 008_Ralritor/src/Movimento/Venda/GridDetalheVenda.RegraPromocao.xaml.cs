@@ -93,21 +93,21 @@ namespace Ralritor.Movimento.Venda
 						// When the item is sold in the packaging unit, the packaged quantity
 						// replaces the length: 4.00 with 12 per pack gives 48.00.
 						if (ItemAtualVenda.codi_unidade_medida == produto.codi_unidade_medida_embalagem)
-							ItemAtualVenda.valo_unitario = promocao.prec_unitario_promocao * (decimal)produto.qtde_unidade_embalagem;
+							ItemAtualVenda.valo_unitario = promocao.prec_unitario_promocao * produto.qtde_unidade_embalagem;
 					}
 					else if (ItemAtualOrcamento != null)
 					{
 						ItemAtualOrcamento.valo_unitario = promocao.prec_unitario_promocao * (ItemAtualOrcamento.comp_peca_metro == 0 ? 1 : ItemAtualOrcamento.comp_peca_metro).GetValueOrDefault(1);
 
 						if (ItemAtualOrcamento.codi_unidade_medida == produto.codi_unidade_medida_embalagem)
-							ItemAtualOrcamento.valo_unitario = promocao.prec_unitario_promocao * (decimal)produto.qtde_unidade_embalagem;
+							ItemAtualOrcamento.valo_unitario = promocao.prec_unitario_promocao * produto.qtde_unidade_embalagem;
 					}
 					else if (ItemAtualPreVenda != null)
 					{
 						ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * (ItemAtualPreVenda.comp_peca_metro == 0 ? 1 : ItemAtualPreVenda.comp_peca_metro).GetValueOrDefault(1);
 
 						if (ItemAtualPreVenda.codi_unidade_medida == produto.codi_unidade_medida_embalagem)
-							ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * (decimal)produto.qtde_unidade_embalagem;
+							ItemAtualPreVenda.valo_unitario = promocao.prec_unitario_promocao * produto.qtde_unidade_embalagem;
 					}
 					else if (ItemAtualOsOficina != null)
 					{
@@ -116,7 +116,7 @@ namespace Ralritor.Movimento.Venda
 						ItemAtualOsOficina.valo_unitario = promocao.prec_unitario_promocao.Value;
 
 						if (ItemAtualOsOficina.codi_unidade_medida == produto.codi_unidade_medida_embalagem)
-							ItemAtualOsOficina.valo_unitario = (promocao.prec_unitario_promocao * (decimal)produto.qtde_unidade_embalagem).Value;
+							ItemAtualOsOficina.valo_unitario = (promocao.prec_unitario_promocao * produto.qtde_unidade_embalagem).Value;
 					}
 				}
 				else if (tabelaIncreDecre == 1)

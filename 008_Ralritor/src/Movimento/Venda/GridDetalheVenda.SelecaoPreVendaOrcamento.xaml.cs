@@ -42,7 +42,7 @@ namespace Ralritor.Movimento.Venda
             }
             // Code 0 with null text stands for "none selected" and is always the first entry when
             // no earlier choice is added back.
-            itens.Insert(0, new ItemCaixaCombinacao((string)null, 0, "Não Informada"));
+            itens.Insert(0, new ItemCaixaCombinacao(null, 0, "Não Informada"));
 
             //prevVenda selecionado
             var codigoPrevendaSelecionada = 0;
@@ -123,7 +123,7 @@ namespace Ralritor.Movimento.Venda
                 lista = ordensNaoUsadas;
 
             }
-            lista.Insert(0, new ItemCaixaCombinacao((string)null, 0, "Não Informada"));
+            lista.Insert(0, new ItemCaixaCombinacao(null, 0, "Não Informada"));
 
             ordemServicoOficinaComboBox.ItemsSource = lista;
             // Unlike the other two panels, the previous service order choice is not kept; the
@@ -172,7 +172,7 @@ namespace Ralritor.Movimento.Venda
                 
             }
             // Code 0 means no quote is linked to the sale.
-            itens.Insert(0, new ItemCaixaCombinacao((string)null, 0, "Não Informado"));
+            itens.Insert(0, new ItemCaixaCombinacao(null, 0, "Não Informado"));
 
             //preOrcamento selecionado
             var codigoOrcamentoSelecionado = 0;

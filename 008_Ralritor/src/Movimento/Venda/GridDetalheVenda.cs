@@ -205,7 +205,7 @@ namespace Ralritor.Movimento.Venda
                                         
                                         contaTemp.codi_relacionamento = itemAtual.codi_relacionamento_cliente;
                                         contaTemp.obse_documento = TrataString.Trunca(observacao, 150);
-                                        contaTemp.nume_nfe = (int)(itemAtual.nume_nfe ?? 0);
+                                        contaTemp.nume_nfe = itemAtual.nume_nfe ?? 0;
 
                                         // Se for Cartão de Crédito, gravo o número da fatura e o número da venda com o número da parcela.
                                         if (item.nume_modalidade == 6)
@@ -351,7 +351,7 @@ namespace Ralritor.Movimento.Venda
                     var valor = Math.Round((itemVenda.cust_unitario ?? 0) * (quantidade ?? 0), 2);
 
                     #region Estoque Principal
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, ItemAlterado.data_venda.Value.Date, quantidade.Value, valor, "VENDA", (Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa : (short)0).Value, false, "B");
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, ItemAlterado.data_venda.Value.Date, quantidade.Value, valor, "VENDA", (Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa : 0).Value, false, "B");
                     #endregion
                     #region Estoque de Ingredientes
                     if (UtilizaBaixaDeInsumosIngredientes)
@@ -365,7 +365,7 @@ namespace Ralritor.Movimento.Venda
                                 var produtoItemIngrediente = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngredienteAtual.codi_produto_item);
                                 // An ingredient moves by the sold quantity times its amount per
                                 // unit, valued at its current unit cost.
-                                GerenciadorEstoqueProdutos.AtualizaEstoque(produtoItemIngrediente, 0, ItemAlterado.data_venda.Value.Date, quantidade.Value * itemIngrediente.qtde_produto, itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (quantidade.Value * itemIngrediente.qtde_produto), "VENDA", (Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa : (short)0).Value, false, "B");
+                                GerenciadorEstoqueProdutos.AtualizaEstoque(produtoItemIngrediente, 0, ItemAlterado.data_venda.Value.Date, quantidade.Value * itemIngrediente.qtde_produto, itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (quantidade.Value * itemIngrediente.qtde_produto), "VENDA", (Login.SeparaEstoquePorEmpresa ? ItemAlterado.codi_empresa : 0).Value, false, "B");
                             }
                         }
                     }
@@ -404,7 +404,7 @@ namespace Ralritor.Movimento.Venda
 
                     #region Estoque Principal
                     // Como estamos alterando uma venda, precisa atualizar os Saldos do estoque (somar novamente a quantidade que foi baixada)
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, (quantidade * -1).Value, Math.Round(valor, 2, MidpointRounding.AwayFromZero), "VENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemVenda.ralritor_produto, itemVenda.codi_combinacao_grade ?? 0, itemAtual.data_venda.Value.Date, (quantidade * -1).Value, Math.Round(valor, 2, MidpointRounding.AwayFromZero), "VENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
                     #endregion
                     #region Estoque de Ingredientes
                     if (UtilizaBaixaDeInsumosIngredientes)
@@ -416,7 +416,7 @@ namespace Ralritor.Movimento.Venda
                             {
                                 var itemIngredienteAtual = itemIngrediente;
                                 var produtoItemIngrediente = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngredienteAtual.codi_produto_item);
-                                GerenciadorEstoqueProdutos.AtualizaEstoque(produtoItemIngrediente, 0, itemAtual.data_venda.Value.Date, (quantidade * -1).Value * itemIngrediente.qtde_produto, -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (quantidade.Value * itemIngrediente.qtde_produto), "VENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+                                GerenciadorEstoqueProdutos.AtualizaEstoque(produtoItemIngrediente, 0, itemAtual.data_venda.Value.Date, (quantidade * -1).Value * itemIngrediente.qtde_produto, -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (quantidade.Value * itemIngrediente.qtde_produto), "VENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
                             }
                         }
                     }

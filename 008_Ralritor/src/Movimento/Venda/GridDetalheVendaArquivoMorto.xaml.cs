@@ -405,7 +405,7 @@ namespace Ralritor.Movimento.Venda
             // Colouring the status only happens when a responsible user is recorded.
             if (!(itemAtual.codi_usuario_responsavel == 0 || itemAtual.codi_usuario_responsavel == null))
             {
-                var sistemaUsuario = Contexto.sistema_usuario.FirstOrDefault(p => (int?)p.codi_usuario == itemAtual.codi_usuario_responsavel);
+                var sistemaUsuario = Contexto.sistema_usuario.FirstOrDefault(p => p.codi_usuario == itemAtual.codi_usuario_responsavel);
                 usuarioLabel.Content = usuarioLabel != null && sistemaUsuario != null ? sistemaUsuario.nome_usuario : itemAtual.codi_usuario_responsavel.ToString();
                 // Cancelled ("C") sales are red; any other status is green.
                 numeroVendaLabel.Background = statusVenda.Background = itemAtual.situ_venda == "C" ? Brushes.Red : Brushes.Green;

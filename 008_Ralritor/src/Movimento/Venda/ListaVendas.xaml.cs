@@ -358,7 +358,7 @@ namespace Ralritor.Movimento.Venda
 
             // Only here is the copy bound to the open cash movement and saved; the list is then
             // refreshed and filtered to the new sale's number.
-            novaVenda.codi_caixa_diario_controle = (int)qtdeCaixaAberto;
+            novaVenda.codi_caixa_diario_controle = qtdeCaixaAberto;
             Contexto.SaveChanges();
 
             ListaBaseTela.AtualizaLista();
@@ -366,14 +366,14 @@ namespace Ralritor.Movimento.Venda
         }
         private void exibeFiltrosAtivos()
         {
-            ((Label)ListaBaseTela.ObterTituloFiltro(1)).Content = SelecaoFiltroVenda.DataInicialAtual.ToShortDateString();
-            ((Label)ListaBaseTela.ObterTituloFiltro(1)).Content += $"{(SelecaoFiltroVenda.DataInicialAtual == SelecaoFiltroVenda.DataFinalAtual ? "" : " a " + SelecaoFiltroVenda.DataFinalAtual.ToShortDateString())}";
-            ((Label)ListaBaseTela.ObterTituloFiltro(3)).Content = SelecaoFiltroVenda.ClienteAtual == 0 ? "TODOS" : Contexto.geral_relacionamento.First(p => p.codi_relacionamento == SelecaoFiltroVenda.ClienteAtual).nome_razao_social;
-            ((Label)ListaBaseTela.ObterTituloFiltro(3)).Foreground = SelecaoFiltroVenda.ClienteAtual == 0 ? Brushes.DarkGray : Brushes.Green;
-            ((Label)ListaBaseTela.ObterTituloFiltro(5)).Content = SelecaoFiltroVenda.VendedorAtual == 0 ? "TODOS" : Contexto.geral_funcionario.First(p => p.codi_funcionario == SelecaoFiltroVenda.VendedorAtual).nome_funcionario;
-            ((Label)ListaBaseTela.ObterTituloFiltro(5)).Foreground = SelecaoFiltroVenda.VendedorAtual == 0 ? Brushes.DarkGray : Brushes.Green;
-            ((Label)ListaBaseTela.ObterTituloFiltro(7)).Content = SelecaoFiltroVenda.FormaPagamentoAtual == 0 ? "TODAS" : Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == SelecaoFiltroVenda.FormaPagamentoAtual).desc_forma_pagamento;
-            ((Label)ListaBaseTela.ObterTituloFiltro(7)).Foreground = SelecaoFiltroVenda.FormaPagamentoAtual == 0 ? Brushes.DarkGray : Brushes.Green;
+            ListaBaseTela.ObterTituloFiltro(1).Content = SelecaoFiltroVenda.DataInicialAtual.ToShortDateString();
+            ListaBaseTela.ObterTituloFiltro(1).Content += $"{(SelecaoFiltroVenda.DataInicialAtual == SelecaoFiltroVenda.DataFinalAtual ? "" : " a " + SelecaoFiltroVenda.DataFinalAtual.ToShortDateString())}";
+            ListaBaseTela.ObterTituloFiltro(3).Content = SelecaoFiltroVenda.ClienteAtual == 0 ? "TODOS" : Contexto.geral_relacionamento.First(p => p.codi_relacionamento == SelecaoFiltroVenda.ClienteAtual).nome_razao_social;
+            ListaBaseTela.ObterTituloFiltro(3).Foreground = SelecaoFiltroVenda.ClienteAtual == 0 ? Brushes.DarkGray : Brushes.Green;
+            ListaBaseTela.ObterTituloFiltro(5).Content = SelecaoFiltroVenda.VendedorAtual == 0 ? "TODOS" : Contexto.geral_funcionario.First(p => p.codi_funcionario == SelecaoFiltroVenda.VendedorAtual).nome_funcionario;
+            ListaBaseTela.ObterTituloFiltro(5).Foreground = SelecaoFiltroVenda.VendedorAtual == 0 ? Brushes.DarkGray : Brushes.Green;
+            ListaBaseTela.ObterTituloFiltro(7).Content = SelecaoFiltroVenda.FormaPagamentoAtual == 0 ? "TODAS" : Contexto.cash_forma_pagamento.First(p => p.codi_forma_pagamento == SelecaoFiltroVenda.FormaPagamentoAtual).desc_forma_pagamento;
+            ListaBaseTela.ObterTituloFiltro(7).Foreground = SelecaoFiltroVenda.FormaPagamentoAtual == 0 ? Brushes.DarkGray : Brushes.Green;
         }
         /// <summary>
         /// Cancels the selected sale. Steps, in order: checks, a justification, reversal of
@@ -508,7 +508,7 @@ namespace Ralritor.Movimento.Venda
 
                     // A positive quantity puts stock back. Example: 2 boxes of 12 units return 24
                     // units.
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto, itemProduto.codi_combinacao_grade ?? 0, dataVenda.Value, qtde.Value, -(decimal)precoCustoTotal, "VENDA", Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short)0, false, "B");
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto, itemProduto.codi_combinacao_grade ?? 0, dataVenda.Value, qtde.Value, -precoCustoTotal, "VENDA", Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa.Value : (short)0, false, "B");
 
                     #region Atualizar Estoque Parcela de Combo/Kit/Receita (SE HOUVER)
                     if (GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONTROLE_DE_ESTOQUE_SN) == "S"
@@ -703,7 +703,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     var pesquisaAtendimentoPetVet = Contexto.ralritor_animal_atendimento.FirstOrDefault(p => p.codi_venda == itemProdutoVendido.codi_venda
                                                                                                     && p.codi_produto == itemProdutoVendido.codi_produto
-                                                                                                    && p.qtde_credito_produto == (decimal)qtdeUnidadeVendida);
+                                                                                                    && p.qtde_credito_produto == qtdeUnidadeVendida);
                     if (pesquisaAtendimentoPetVet != null) Contexto.ralritor_animal_atendimento.DeleteObject(pesquisaAtendimentoPetVet);
                 }
                 else

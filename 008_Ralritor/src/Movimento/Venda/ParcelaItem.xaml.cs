@@ -391,7 +391,7 @@ namespace Ralritor.Movimento.Venda
                             situ_conta = "A RECEBER",
                             obse_documento = historico,
                             codi_venda_ralritor = VendaAtual.codi_venda,
-                            codi_bandeira_cartao = codigoBandeiraCartao == 0 ? (short?)null : codigoBandeiraCartao
+                            codi_bandeira_cartao = codigoBandeiraCartao == 0 ? null : codigoBandeiraCartao
                         };
                     break;
             }
@@ -839,13 +839,13 @@ namespace Ralritor.Movimento.Venda
                     {
                         // The second instalment uses the first-to-second interval and the third
                         // onward the second-to-third one; 30 days when unset or zero.
-                        var intervalo = GerenciadorObjetos.EstaNuloOuZero(FormaPagamento.dias_intervalo_prim_segunda) ? (short)30 : FormaPagamento.dias_intervalo_prim_segunda;
+                        var intervalo = GerenciadorObjetos.EstaNuloOuZero(FormaPagamento.dias_intervalo_prim_segunda) ? 30 : FormaPagamento.dias_intervalo_prim_segunda;
                         intervaloPrimeiraParcela = intervalo ?? 30;
                     }
 
                     else if (parcela >= 3)
                     {
-                        var intervalo = GerenciadorObjetos.EstaNuloOuZero(FormaPagamento.dias_intervalo_seg_terceira) ? (short)30 : FormaPagamento.dias_intervalo_seg_terceira;
+                        var intervalo = GerenciadorObjetos.EstaNuloOuZero(FormaPagamento.dias_intervalo_seg_terceira) ? 30 : FormaPagamento.dias_intervalo_seg_terceira;
                         intervaloPrimeiraParcela = intervalo ?? 30;                                                
                     }
 

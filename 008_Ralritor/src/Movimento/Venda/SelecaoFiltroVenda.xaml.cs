@@ -125,7 +125,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     var intNullValue = (int?)item ?? default(int?);
                     if (!intNullValue.HasValue) continue;
-                    var relacionamento = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == (int?)item);
+                    var relacionamento = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == item);
                     itensComboClientes.Add(new ItemCaixaCombinacao { chaveNumerica = item.Value, texto = (relacionamento == null ? "NÃO CADASTRADO" : relacionamento.nome_razao_social)});
                 }
                 itensComboClientes.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -139,7 +139,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     // One query per distinct code; a code missing from the register is still
                     // listed, labelled as not registered.
-                    var funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == (int?)item);
+                    var funcionario = Contexto.geral_funcionario.FirstOrDefault(p => p.codi_funcionario == item);
                     itensComboVendedores.Add(new ItemCaixaCombinacao { chaveNumerica = (item == null ? (short)0 : item.Value), texto = (funcionario == null ? "NÃO CADASTRADO" : funcionario.nome_funcionario)});
                 }
                 itensComboVendedores.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));
@@ -152,7 +152,7 @@ namespace Ralritor.Movimento.Venda
                 {
                     var intNullValue = (int?)item ?? default(int?);
                     if (!intNullValue.HasValue) continue;
-                    var formaPagamento = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == (int?)item);
+                    var formaPagamento = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == item);
                     itensComboFormaPagtos.Add(new ItemCaixaCombinacao { chaveNumerica = (item == null ? (short)0 : item.Value), texto = (formaPagamento == null ? "NÃO CADASTRADA" : formaPagamento.desc_forma_pagamento) });
                 }
                 itensComboFormaPagtos.Insert(0, new ItemCaixaCombinacao(null, 0, "TODAS"));
@@ -162,7 +162,7 @@ namespace Ralritor.Movimento.Venda
                 var itensComboPontosDeAcesso = new List<ItemCaixaCombinacao>();
                 foreach (var item in distinctIdCliente.Select(p => p.codigoPontoAcessoVenda).Distinct())
                 {
-                    var pontoAcesso = Contexto.sistema_ponto_de_acesso.FirstOrDefault(p => p.codi_ponto_de_acesso == (int?)item);
+                    var pontoAcesso = Contexto.sistema_ponto_de_acesso.FirstOrDefault(p => p.codi_ponto_de_acesso == item);
                     itensComboPontosDeAcesso.Add(new ItemCaixaCombinacao { chaveNumerica = (item == null ? (short)0 : item.Value), texto = (pontoAcesso == null ? "NÃO CADASTRADO" : pontoAcesso.nome_ponto_de_acesso) });
                 }
                 itensComboPontosDeAcesso.Insert(0, new ItemCaixaCombinacao(null, 0, "TODOS"));

@@ -700,7 +700,7 @@ namespace Ralritor.Movimento.Venda
                 }
             }
             // Unit prices of 10000 or more need a second confirmation.
-            var prossegue = ItemAtual.valo_unitario < 10000 || MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", atenção! Você confirma o Valor Unitário de R$ " + string.Format("{0:n2}", (object)ItemAtual.valo_unitario) + " ?", CorFundo.Vermelho_Padrao, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim;
+            var prossegue = ItemAtual.valo_unitario < 10000 || MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", atenção! Você confirma o Valor Unitário de R$ " + string.Format("{0:n2}", ItemAtual.valo_unitario) + " ?", CorFundo.Vermelho_Padrao, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim;
             if (!prossegue)
             {
                 if (valorUnitarioTextBox.Focusable) valorUnitarioTextBox.Focus();
@@ -712,7 +712,7 @@ namespace Ralritor.Movimento.Venda
             // the company parameter does not allow selling below cost.
             if (ItemAtual.valo_unitario < Produto.prec_custo_atual_unitario)
             {
-                MensagemAlerta.Exibe(string.Concat(Login.UsuarioRegistrado.nome_usuario, ", O Valor Unitário está ABAIXO do Preço de Custo Atual (R$ ", string.Format("{0:n2}", (object)Produto.prec_custo_atual_unitario), ")"), CorFundo.Amarelo_Alerta);
+                MensagemAlerta.Exibe(string.Concat(Login.UsuarioRegistrado.nome_usuario, ", O Valor Unitário está ABAIXO do Preço de Custo Atual (R$ ", string.Format("{0:n2}", Produto.prec_custo_atual_unitario), ")"), CorFundo.Amarelo_Alerta);
 
                 if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_PERMITE_VENDA_COM_PRECO_ABAIXO_DO_CUSTO_DA_ULTIMA_COMPRA_SN) != "S")
                 {
@@ -741,7 +741,7 @@ namespace Ralritor.Movimento.Venda
             var qtdeDigitada = ItemAtual.qtde_produto;
             // When the sale is in the packaging unit, stock is compared in base units. For
             // example, 3 boxes of 12 gives 36.
-            if (codigoUnidadeMedida == Produto.codi_unidade_medida_embalagem) qtdeDigitada = ItemAtual.qtde_produto * (decimal)Produto.qtde_unidade_embalagem;  //Vendendo por Cx
+            if (codigoUnidadeMedida == Produto.codi_unidade_medida_embalagem) qtdeDigitada = ItemAtual.qtde_produto * Produto.qtde_unidade_embalagem;  //Vendendo por Cx
 
             // Services never check stock, and the check runs only when both stock control and the
             // stock warning are on.

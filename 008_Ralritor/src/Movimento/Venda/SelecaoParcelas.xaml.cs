@@ -748,7 +748,7 @@ namespace Ralritor.Movimento.Venda
             foreach (var item in VendaAtual.ralritor_venda_parcela.Where(p => p.cash_conta_receber != null).ToList())
             {
                 item.cash_conta_receber!.nume_parcela_total = (short)qtdParcelasCriadas;
-                item.cash_conta_receber!.nume_parcela_atual = (short)parcela;
+                item.cash_conta_receber!.nume_parcela_atual = parcela;
                 parcela++;
 
                 if (qtdParcelasCartaoCreditoNaVenda > 1 && item.cash_conta_receber!.codi_bandeira_cartao.EstaNuloOuZero())
@@ -959,21 +959,21 @@ namespace Ralritor.Movimento.Venda
 
             if ((sender == qtdeParcelasTextBox) || (sender == valorTotalTextBox))
                 if ((parcela > 0) && !valorParcelaTextBox.IsEnabled)
-                    valorParcelaTextBox.Text = string.Format("{0:n2}", Math.Round((decimal)valorInformado / parcela, 2));
+                    valorParcelaTextBox.Text = string.Format("{0:n2}", Math.Round(valorInformado / parcela, 2));
 
             if (sender == valorParcelaTextBox)
             {
                 decimal.TryParse(valorParcelaTextBox.Text, out var valorParcelaDigitado);
-                valorInformado = Math.Round((decimal)valorParcelaDigitado * parcela, 2);
+                valorInformado = Math.Round(valorParcelaDigitado * parcela, 2);
 
                 var valorAReceber = (VendaAtual.valo_liquido ?? 0) - VendaAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela) ?? 0;
                 // The total takes the typed instalments when the shortfall exceeds 0.12, else the
                 // larger of the balance and the typed instalments. This tolerance lets small
                 // rounding gaps from per-instalment cents stand.
-                if (!(valorTotalTextBox.IsEnabled) && (((decimal)valorAReceber - (decimal)valorInformado) > (decimal).120 || valorInformado == 0))
+                if (!(valorTotalTextBox.IsEnabled) && ((valorAReceber - valorInformado) > (decimal).120 || valorInformado == 0))
                     valorTotalTextBox.Text = string.Format("{0:n2}", (valorInformado == 0 ? valorAReceber : valorInformado));
                 else if (!(valorTotalTextBox.IsEnabled))
-                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Max((decimal)valorAReceber, (decimal)valorInformado));
+                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Max(valorAReceber, valorInformado));
             }
         }
 
@@ -1048,15 +1048,15 @@ namespace Ralritor.Movimento.Venda
             {
                 var valorAReceber = (VendaAtual.valo_liquido ?? 0) - VendaAtual.ralritor_venda_parcela.Sum(p => p.valo_parcela) ?? 0;
                 if (valorAReceber > 0)
-                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Round((decimal)valorAReceber, 2));
+                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Round(valorAReceber, 2));
 
                 if (valorParcelaTextBox.IsEnabled)
                 {
                     short.TryParse(qtdeParcelasTextBox.Text, out var qtd);
                     if (qtd > 0 && valorAReceber > 0)
-                        valorParcelaTextBox.Text = string.Format("{0:n2}", Math.Round((decimal)valorAReceber / qtd, 2));
+                        valorParcelaTextBox.Text = string.Format("{0:n2}", Math.Round(valorAReceber / qtd, 2));
 
-                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Round((decimal)valorAReceber, 2));
+                    valorTotalTextBox.Text = string.Format("{0:n2}", Math.Round(valorAReceber, 2));
 
                     valorParcelaTextBox.Focus();
                 }

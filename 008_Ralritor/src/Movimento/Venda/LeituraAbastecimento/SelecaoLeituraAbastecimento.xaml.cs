@@ -370,11 +370,11 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                                 short.TryParse(str.Substring(34, 4), out numeroLeitura);
                                 rfidAbastecimento = str.Substring(50, 16);
                                 var funcionario = SeContexto.geral_funcionario.FirstOrDefault(p => p.nume_rfid_funcionario == rfidAbastecimento && "AEV".Contains(p.stat_funcionario));
-                                var codigoFuncionario = funcionario != null ? (short) funcionario.codi_funcionario : (short)0;
+                                var codigoFuncionario = funcionario != null ? funcionario.codi_funcionario : (short)0;
                                 // A reading is identified by concentrator number plus date, so
                                 // re-importing the same file, or reading it from both today's and
                                 // yesterday's list, never adds a duplicate row.
-                                if (!SeContexto.ralritor_leitura_abastecimento.Any(p => (int?) p.nume_leitura_concentrador == (int?) numeroLeitura && p.data_abastecimento == dataAbastecimento))
+                                if (!SeContexto.ralritor_leitura_abastecimento.Any(p => p.nume_leitura_concentrador == numeroLeitura && p.data_abastecimento == dataAbastecimento))
                                 {
                                     var leituraAbastecimento = new ralritor_leitura_abastecimento
                                     {

@@ -273,7 +273,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                                 }
                                 // This check sits inside a branch that requires Count > 0.
                                 if (ListaVendasItens.Count == 0)
-                                    MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Sem regitro(s) para exibir sob os parâmetros selecionados.", CorFundo.Amarelo, (short)10);
+                                    MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Sem regitro(s) para exibir sob os parâmetros selecionados.", CorFundo.Amarelo, 10);
 
                                 // The progress panel is hidden and reset only on a successful run.
                                 // On cancel or an empty result it stays visible with its last
@@ -285,7 +285,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                             else if (OperacaoAsyncCancelada)
                                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", O processamento foi cancelado pelo cliente.", CorFundo.Vermelho);
                             else
-                                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Sem vendas a listar com os parâmetros selecionados.", CorFundo.Amarelo, (short)10);
+                                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Sem vendas a listar com os parâmetros selecionados.", CorFundo.Amarelo, 10);
                         };
                         RelatorioWorker.RunWorkerAsync();
                     }

@@ -77,14 +77,14 @@ namespace Ralritor.Movimento.Venda.Relatorios
             bancoCaixaSelecionado = ((KeyValuePair<int, string>)this.bancoCaixaComboBox.SelectedItem).Key;
             controleCaixaSelecionado = ((KeyValuePair<int, string>)this.caixaDiarioControleComboBox.SelectedItem).Key;
             // vamos verificar os filtros de produtos
-            if (this.produtoComboBox.SelectedIndex > 0 && int.TryParse(((TextBox)this.produtoTextBox).Text, out var codigoDigitado) && codigoDigitado != 0)
+            if (this.produtoComboBox.SelectedIndex > 0 && int.TryParse(this.produtoTextBox.Text, out var codigoDigitado) && codigoDigitado != 0)
             {
                 // A product filter applies only when a product is chosen and its code parses to a
                 // non-zero number; the lookup result's codi_produto becomes the filter id.
                 produtoSelecionado = Fiscal.Produto.ObtemPelaDescricaoOuCodigo
                                         (Titanium.Login.EmpresaRegistrada,
                                           this.produtoComboBox.Text,
-                                          Convert.ToInt32(((TextBox)this.produtoTextBox).Text)).codi_produto;
+                                          Convert.ToInt32(this.produtoTextBox.Text)).codi_produto;
             }
 
             // Index 0 of each product-grouping combo is treated as "all", so its key is never used
