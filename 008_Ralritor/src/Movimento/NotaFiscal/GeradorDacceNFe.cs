@@ -42,8 +42,8 @@ namespace Ralritor.Movimento.NotaFiscal
 			this.Contexto = contexto;
 			// Both municipalities are looked up once when the object is built, so later changes to
 			// the invoice's codes are not seen.
-			this.MunicipioEmitente = contexto.sistema_municipio.FirstOrDefault((sistema_municipio p) => (int?)p.codi_municipio == this.NFe.ide_emit_codi_municipio);
-			this.MunicipioDestinatario = contexto.sistema_municipio.FirstOrDefault((sistema_municipio p) => (int?)p.codi_municipio == this.NFe.ide_dest_codi_municipio);
+			this.MunicipioEmitente = contexto.sistema_municipio.FirstOrDefault((sistema_municipio p) => p.codi_municipio == this.NFe.ide_emit_codi_municipio);
+			this.MunicipioDestinatario = contexto.sistema_municipio.FirstOrDefault((sistema_municipio p) => p.codi_municipio == this.NFe.ide_dest_codi_municipio);
 		}
 
 		/// <summary>

@@ -369,7 +369,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
             // An ICMS base modality that is null or zero defaults to 3. The ST modality defaults
             // to 4 only when null.
-            itemNf.codi_modalidade_bc_icms = combTrib.codi_modalidade_icms.EstaNuloOuZero() ? (short)3 : combTrib.codi_modalidade_icms;
+            itemNf.codi_modalidade_bc_icms = combTrib.codi_modalidade_icms.EstaNuloOuZero() ? 3 : combTrib.codi_modalidade_icms;
             itemNf.perc_aliq_icms_credito_sn = combTrib.perc_aliq_icms_credito_sn;
             itemNf.codi_modalidade_bc_icms_st = combTrib.codi_modalidade_icms_st ?? 4;
             itemNf.perc_valor_agregado_icms_st = percMvaImposto;

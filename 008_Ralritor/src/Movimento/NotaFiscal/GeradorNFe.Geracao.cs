@@ -343,7 +343,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     try
                     {
-                        novoItem.nume_item = (short)contItensProd;
+                        novoItem.nume_item = contItensProd;
                         novoItem.fiscal_st_origem_mercadoria = itemVenda.ralritor_produto.fiscal_st_combinacao.fiscal_st_origem_mercadoria;
                         novoItem.ralritor_produto = itemVenda.ralritor_produto;
                         novoItem.nume_codigo_barras_produto = itemVenda.ralritor_produto.codi_barras.ToString();
@@ -629,7 +629,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     }
                     fiscal_nfe_item novoItem = new fiscal_nfe_item();
 
-                    novoItem.nume_item = (short)contItensProd;
+                    novoItem.nume_item = contItensProd;
                     novoItem.codi_produto = 0;
                     novoItem.fiscal_st_origem_mercadoria = combinacao.fiscal_st_origem_mercadoria;
                     novoItem.nome_produto = itemVenda.desc_produto_servico;

@@ -258,7 +258,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // combo, upper-cased, and no other recipient data.
             if (itemAtual.ide_mod == "65" && itemAtual.codi_relacionamento_destinatario.EstaNuloOuZero())
             {
-                itemAtual.ide_dest_xNome = ((ComboBox)relacionamentoDestinatarioComboBox).Text.ToUpper();
+                itemAtual.ide_dest_xNome = relacionamentoDestinatarioComboBox.Text.ToUpper();
             }
             else if (itemAtual.geral_relacionamento_destinatario != null)
             {
@@ -330,7 +330,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
                     if (itemAtual.fiscal_nfe_item.All(p=>p.codi_cfop != itemAtual.codi_cfop))
                     {
-                        if (MensagemAlerta.Pergunta(@"A CFOP " + ((System.Windows.Controls.ComboBox)this.cfopComboBox).Text.Substring(0, 4) + " NÃO está presente nos itens.\nPosso atribuir a CFOP " + ((System.Windows.Controls.ComboBox)this.cfopComboBox).Text.Substring(0, 4) + " a TODOS os itens da NFe ?", CorFundo.Amarelo, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim)
+                        if (MensagemAlerta.Pergunta(@"A CFOP " + this.cfopComboBox.Text.Substring(0, 4) + " NÃO está presente nos itens.\nPosso atribuir a CFOP " + this.cfopComboBox.Text.Substring(0, 4) + " a TODOS os itens da NFe ?", CorFundo.Amarelo, BotoesVisiveis.Sim_Nao) == BotaoSelecao.Sim)
                         {
                             foreach (var itemMercadoria in itemAtual.fiscal_nfe_item) itemMercadoria.codi_cfop = itemAtual.codi_cfop;
                         }

@@ -86,12 +86,12 @@ namespace Ralritor.Movimento.NotaFiscal
 						// Quantity and cost are passed negated so the same "ENTRADA" movement
 						// reverses what the receipt added.
 						Ralritor.Movimento.Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(item.ralritor_produto,
-													(short)(item.codi_combinacao_grade ?? 0), // Código da combinação da grade
+													item.codi_combinacao_grade ?? 0, // Código da combinação da grade
 													dataEntrada.Value,
 													-quantidade, // Quantidade sempre negativa para os tipos Liquidação e Entrada
 													-valor, // Valor de custo total do estoque (sempre negativo para os tipos Liquidação e Entrada)
 													"ENTRADA",
-													(Login.SeparaEstoquePorEmpresa ? entradaProduto.codi_empresa : (short?)0).Value,
+													(Login.SeparaEstoquePorEmpresa ? entradaProduto.codi_empresa : 0).Value,
 													false,
 													siglaDeposito
 													);

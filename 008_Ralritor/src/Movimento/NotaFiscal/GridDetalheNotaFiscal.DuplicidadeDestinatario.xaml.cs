@@ -28,7 +28,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             fiscal_nfe nota = null;
             var dataAnterior = "";
 
-            var notas = Contexto.fiscal_nfe.Where(p => p.ide_nNF == numeroNfChecar && p.codi_nfe != itemAtual.codi_nfe && p.codi_empresa == (int?) Login.EmpresaRegistrada.codi_empresa && p.ide_mod == itemAtual.ide_mod &&
+            var notas = Contexto.fiscal_nfe.Where(p => p.ide_nNF == numeroNfChecar && p.codi_nfe != itemAtual.codi_nfe && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.ide_mod == itemAtual.ide_mod &&
                                                        p.ide_serie == itemAtual.ide_serie);
             if (ListaNotasFiscais.TipoNotaFiscal == "T") {
                 nota = notas.FirstOrDefault(p => p.codi_relacionamento_emitente == itemAtual.codi_relacionamento_emitente && p.tipo_nfe_entrada_saida == "T");
@@ -41,7 +41,7 @@ namespace Ralritor.Movimento.NotaFiscal {
                 // shows the date without the time.
                 dataAnterior = TrataString.Trunca(nota.ide_dEmi.ToString(), 10);
             } else {
-                var notasArquivo = Contexto.fiscal_nfe_arquivo.Where(p => p.ide_nNF == numeroNfChecar && p.codi_nfe != itemAtual.codi_nfe && p.codi_empresa == (int?) Login.EmpresaRegistrada.codi_empresa &&
+                var notasArquivo = Contexto.fiscal_nfe_arquivo.Where(p => p.ide_nNF == numeroNfChecar && p.codi_nfe != itemAtual.codi_nfe && p.codi_empresa == Login.EmpresaRegistrada.codi_empresa &&
                                                                           p.ide_mod == itemAtual.ide_mod && p.ide_serie == itemAtual.ide_serie);
                 if (ListaNotasFiscais.TipoNotaFiscal == "T") {
                     notaArquivo = notasArquivo.FirstOrDefault(p => p.codi_relacionamento_emitente == itemAtual.codi_relacionamento_emitente && p.tipo_nfe_entrada_saida == "T");
@@ -69,7 +69,7 @@ namespace Ralritor.Movimento.NotaFiscal {
                 // since the context loaded them is not offered again.
                 Contexto.Refresh(RefreshMode.StoreWins, Contexto.fiscal_emissor_nf);
                 // First throws if the company has no issuer record.
-                var emissor = Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == (int?) Login.EmpresaRegistrada.codi_empresa);
+                var emissor = Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
                 // A model other than these two leaves the number and series as they were, yet the
                 // method still returns true.
                 if (ListaNotasFiscais.ModeloNotaFiscal == "55") {

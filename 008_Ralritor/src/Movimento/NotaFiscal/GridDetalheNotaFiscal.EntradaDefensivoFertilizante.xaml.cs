@@ -61,7 +61,7 @@ namespace Ralritor.Movimento.NotaFiscal
                                 tipo_relacionamento = "CF",
                                 tipo_fisica_juridica = "J",
                                 data_cadastro = DateTime.Today,
-                                nume_codigo_reduzido = Contexto.geral_relacionamento.Max(p => p.nume_codigo_reduzido) == null ? (short?)1 : (short?)(Contexto.geral_relacionamento.Max(p => p.nume_codigo_reduzido) + 1),
+                                nume_codigo_reduzido = Contexto.geral_relacionamento.Max(p => p.nume_codigo_reduzido) == null ? 1 : (short?)(Contexto.geral_relacionamento.Max(p => p.nume_codigo_reduzido) + 1),
                                 stat_ativo = true,
                                 stat_restricao = false,
                                 esta_civil = "N",

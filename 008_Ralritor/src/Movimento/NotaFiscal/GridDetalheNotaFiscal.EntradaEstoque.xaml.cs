@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.NotaFiscal
 					valorProduto += Math.Round(entradaProdutoItem.valo_total / entradaProduto.valo_total_produto * valorImpostos, 2);
 
 				// The stock key uses company 0 unless stock is kept per company.
-				GerenciadorEstoqueProdutos.AtualizaEstoque(fiscalNfeItem.ralritor_produto, entradaProdutoItem.codi_combinacao_grade ?? 0, entradaProduto.data_entrada.Value, qtdProduto, valorProduto, "ENTRADA", (Login.SeparaEstoquePorEmpresa ? notaFiscal.codi_empresa : (short)0).Value, false, deposito);
+				GerenciadorEstoqueProdutos.AtualizaEstoque(fiscalNfeItem.ralritor_produto, entradaProdutoItem.codi_combinacao_grade ?? 0, entradaProduto.data_entrada.Value, qtdProduto, valorProduto, "ENTRADA", (Login.SeparaEstoquePorEmpresa ? notaFiscal.codi_empresa : 0).Value, false, deposito);
 				// The cost price is updated from this entry only when the parameter is "S".
 				if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_CUSTO_DOS_PRODUTOS_PELAS_ENTRADAS_SN) == "S")
 				{

@@ -74,7 +74,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     // document, and only when the host window is the ListaNotasFiscais list.
                     selecaoGeracaoXml.Closed += delegate
                     {
-                        if (((Window) selecaoGeracaoXml).DialogResult != true) return;
+                        if (selecaoGeracaoXml.DialogResult != true) return;
 
                         if (nfAtual.tipo_ind_emit == "0" &&
                             System.Windows.Window.GetWindow(this)?.GetType() == typeof(ListaNotasFiscais))
@@ -364,7 +364,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     // An empty recipient company defaults to the registered company, and any
                     // recipient relationship is cleared.
                     if (GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_empresa_destinatario))
-                        itemAtual.codi_empresa_destinatario = (short) EmpresaRegistrada.codi_empresa;
+                        itemAtual.codi_empresa_destinatario = EmpresaRegistrada.codi_empresa;
                     var empresa =
                         Contexto.sistema_empresa.FirstOrDefault(p =>
                             p.codi_empresa == itemAtual.codi_empresa_destinatario);

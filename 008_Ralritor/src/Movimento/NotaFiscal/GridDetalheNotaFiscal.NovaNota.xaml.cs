@@ -61,7 +61,7 @@ namespace Ralritor.Movimento.NotaFiscal
             Item.ide_finNFe = "1";
             Item.tipo_ind_emit = "0";
             Item.ide_indPag = "01";
-            Item.codi_empresa = (short)Login.EmpresaRegistrada.codi_empresa;
+            Item.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
             Item.tipo_nfe_entrada_saida = ListaNotasFiscais.TipoNotaFiscal;
             Item.ide_mod = ListaNotasFiscais.ModeloNotaFiscal;
             Item.tipo_destino_mercadoria = "P";
@@ -98,7 +98,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 dataHoraMovimentoLabel.Content = "Data/Hora Entrada  ";
                 tipoRemetenteComboBox.Visibility = Visibility.Collapsed;
                 tipoRemetenteComboBox.SelectedValue = "R";
-                Item.codi_empresa_destinatario = (short)Login.EmpresaRegistrada.codi_empresa;
+                Item.codi_empresa_destinatario = Login.EmpresaRegistrada.codi_empresa;
                 Item.ide_mod = "55";
                 Item.ide_emit_crt = Login.EmpresaRegistrada.codi_regime_tributario;
                 Item.ide_nNF = 0;
@@ -115,7 +115,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 // requires one.
                 var Emissor = Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
-                Item.codi_empresa_emitente = (short)Login.EmpresaRegistrada.codi_empresa;
+                Item.codi_empresa_emitente = Login.EmpresaRegistrada.codi_empresa;
                 empresaEmitenteStackPanel.Visibility = Visibility.Collapsed;
 
                 if (ListaNotasFiscais.ModeloNotaFiscal == "55")
@@ -137,7 +137,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 // Type "E" sets the registered company as the recipient.
                 if (ListaNotasFiscais.TipoNotaFiscal == "E")
                 {
-                    Item.codi_empresa_destinatario = (short)Login.EmpresaRegistrada.codi_empresa;
+                    Item.codi_empresa_destinatario = Login.EmpresaRegistrada.codi_empresa;
                     dataHoraMovimentoLabel.Content = "Data/Hora Entrada";
                     Item.tipo_destinatario = "E";
                 }

@@ -24,7 +24,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			// The snapshot is read with AsNoTracking, so each record to delete is loaded again
 			// through Contexto by key before DeleteObject. The date range includes both ends, and
 			// type "T" is left out.
-			var lista         = Contexto.fiscal_nfe.Where(p => (p.codi_empresa == (int?)Convert.ToInt32(Login.EmpresaRegistrada.codi_empresa)) && (p.tipo_nfe_entrada_saida != @"T") && (p.ide_dSaiEnt >= (DateTime?)dataInicioChk) && (p.ide_dSaiEnt <= (DateTime?)dataFinalChk)).AsNoTracking().ToList();
+			var lista         = Contexto.fiscal_nfe.Where(p => (p.codi_empresa == Convert.ToInt32(Login.EmpresaRegistrada.codi_empresa)) && (p.tipo_nfe_entrada_saida != @"T") && (p.ide_dSaiEnt >= (DateTime?)dataInicioChk) && (p.ide_dSaiEnt <= (DateTime?)dataFinalChk)).AsNoTracking().ToList();
 			var count         = 0;
 			var mensagem      = @"Nro.";
 
@@ -113,9 +113,9 @@ namespace Ralritor.Movimento.NotaFiscal
 			ralritor_venda venda = null;
 			// The linked sale only triggers a warning here and does not block deletion. It is kept
 			// so its link to the invoice can be cleared further down.
-			if (Contexto.ralritor_venda.Any(p => (p.codi_nfce         == (int?)nfe.codi_nfe) || (p.codi_nfe == (int?)nfe.codi_nfe)))
+			if (Contexto.ralritor_venda.Any(p => (p.codi_nfce         == nfe.codi_nfe) || (p.codi_nfe == nfe.codi_nfe)))
 			{
-				venda = Contexto.ralritor_venda.First(p => (p.codi_nfce == (int?)nfe.codi_nfe) || (p.codi_nfe == (int?)nfe.codi_nfe));
+				venda = Contexto.ralritor_venda.First(p => (p.codi_nfce == nfe.codi_nfe) || (p.codi_nfe == nfe.codi_nfe));
 				MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, atenção ! Essa Nota Fiscal foi gerada pela venda nº {venda.nume_venda_empresa}.", CorFundo.Vermelho);
 			}
 
@@ -172,7 +172,7 @@ namespace Ralritor.Movimento.NotaFiscal
 				// StoreWins reloads the issuer row from the database, so the next-number
 				// comparison uses the current value and not a cached one.
 				Contexto.Refresh(RefreshMode.StoreWins, Contexto.fiscal_emissor_nf);
-				var emissorNf = Contexto.fiscal_emissor_nf.First(p => (p.codi_empresa == (int?)Convert.ToInt32(Login.EmpresaRegistrada.codi_empresa)));
+				var emissorNf = Contexto.fiscal_emissor_nf.First(p => (p.codi_empresa == Convert.ToInt32(Login.EmpresaRegistrada.codi_empresa)));
 				// The number is rolled back only when this invoice was the last one issued. For
 				// example, with ide_nNF 120 and next 121, next becomes 120. Otherwise the gap
 				// stays.

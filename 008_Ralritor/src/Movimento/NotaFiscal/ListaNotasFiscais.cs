@@ -105,7 +105,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
 				/// Se já existir NF-e gravada no sistema.
 				var xmlNf = Contexto.fiscal_nfe.FirstOrDefault(p => p.protNFe_infProt_chNFe == xmlChaveNfe
-					&& p.codi_empresa == (short?)EmpresaRegistrada.codi_empresa);
+					&& p.codi_empresa == EmpresaRegistrada.codi_empresa);
 
 				// A key that already exists for this company counts as a duplicate and ends the
 				// import before the user is asked anything.
@@ -188,7 +188,7 @@ namespace Ralritor.Movimento.NotaFiscal
 					{
 						xmlNotaFiscalCadastrada = Contexto.fiscal_nfe.FirstOrDefault(p => p.ide_nNF == numeroNf
 							&& p.ide_mod == xmlModelo
-							&& p.codi_empresa == (short?)EmpresaRegistrada.codi_empresa
+							&& p.codi_empresa == EmpresaRegistrada.codi_empresa
 							&& p.ide_serie == xmlSerie.ToString()
 							&& (p.ide_emit_cnpj == xmlCnpjEmitente || p.ide_emit_cpf == xmlCnpjEmitente));
 					}
@@ -201,7 +201,7 @@ namespace Ralritor.Movimento.NotaFiscal
 							&& p.ide_mod == xmlModelo
 							&& p.ide_serie == xmlSerie
 							&& (p.ide_emit_cnpj == xmlCnpjEmitente || p.ide_emit_cpf == xmlCnpjEmitente)
-							&& p.codi_empresa == (short?)EmpresaRegistrada.codi_empresa);
+							&& p.codi_empresa == EmpresaRegistrada.codi_empresa);
 					}
 
 					string msg = "";
@@ -289,7 +289,7 @@ namespace Ralritor.Movimento.NotaFiscal
 					record.ide_dest_ie = TrataString.Trunca(Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("dest", "IE", xmlContent), 14);
 					record.sistema_municipio_destinatario = DestinatMunicipio;
 
-					record.codi_empresa = (short)EmpresaRegistrada.codi_empresa;
+					record.codi_empresa = EmpresaRegistrada.codi_empresa;
 
 					/// 
 					/// - LÓGICA PARA GRAVAR NA NF-e INFORMAÇÕES COMO CÓDIGO DA EMPRESA QUE ESTÁ RECEBENDO O ARQUIVO XML, CODIGO DA EMPRESA QUE EMITIU O XML E O RELACIONAMENTO ENVOLVIDO.
@@ -903,7 +903,7 @@ namespace Ralritor.Movimento.NotaFiscal
 						foreach (var itemNfe in record.fiscal_nfe_item.ToList())
 						{
 							/// Localiza Produto pelo codigo do item
-							var produtoBanco = Contexto.ralritor_produto.FirstOrDefault(p => (int?)p.codi_produto == itemNfe.codi_produto);
+							var produtoBanco = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemNfe.codi_produto);
 							if (produtoBanco == null)
 							{
 								MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Item " + itemNfe.nume_item + itemNfe.nume_codigo_barras_produto + " não cadastrado e não associado a um Produto Cadastrado.");
@@ -917,7 +917,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
 							if (combinacao == null)
 							{
-								combinacao = Contexto.fiscal_st_combinacao.FirstOrDefault(p => (int?)p.codi_st_combinacao == (int?)produtoBanco.codi_combinacao_tributaria);
+								combinacao = Contexto.fiscal_st_combinacao.FirstOrDefault(p => p.codi_st_combinacao == produtoBanco.codi_combinacao_tributaria);
 							}
 
 							var st = combinacao;
@@ -1010,7 +1010,7 @@ namespace Ralritor.Movimento.NotaFiscal
 					record.protNFe_infProt_chNFe = xmlChaveNfe;
 					record.protNFe_infProt_nProt = Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("infProt", "nProt", xmlContent);
 					var dataRecebimento = Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("infProt", "dhRecbto", xmlContent);
-					record.protNFe_infProt_dhRecbto = !string.IsNullOrWhiteSpace(dataRecebimento) ? DateTime.Parse(dataRecebimento) : (DateTime?)null;
+					record.protNFe_infProt_dhRecbto = !string.IsNullOrWhiteSpace(dataRecebimento) ? DateTime.Parse(dataRecebimento) : null;
 					record.protNFe_infProt_digVal = Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("infProt", "digVal", xmlContent);
 					record.infAdic_infAdFisco = TrataString.Trunca(Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("infAdic", "infAdFisco", xmlContent), 1000);
 					record.infAdic_infCpl = TrataString.Trunca(Titanium.Utilitarios.GerenciadorXml.TryGetElementValue("infAdic", "infCpl", xmlContent), 2000);
@@ -1059,11 +1059,11 @@ namespace Ralritor.Movimento.NotaFiscal
 						// table is empty. This does not guard against two imports running at the
 						// same time.
 						var maiorCod = Contexto.geral_relacionamento.Max(p => p.nume_codigo_reduzido);
-						var codigoReduzido = (short?)(maiorCod == null ? (int?)null : maiorCod + 1);
+						var codigoReduzido = (short?)(maiorCod == null ? null : maiorCod + 1);
 						xmlEmitenteRel = new geral_relacionamento()
 						{
-							codi_empresa = (short)EmpresaRegistrada.codi_empresa,
-							nume_codigo_reduzido = codigoReduzido == null ? (short)1 : codigoReduzido,
+							codi_empresa = EmpresaRegistrada.codi_empresa,
+							nume_codigo_reduzido = codigoReduzido == null ? 1 : codigoReduzido,
 							tipo_fisica_juridica = string.IsNullOrEmpty(record.ide_emit_cpf) ? "J" : "F",
 							tipo_relacionamento = "F",
 							esta_civil = "N",
@@ -1141,7 +1141,7 @@ namespace Ralritor.Movimento.NotaFiscal
 						{
 							xmlTransportador = new geral_transportador
 							{
-								codi_empresa = (short)EmpresaRegistrada.codi_empresa,
+								codi_empresa = EmpresaRegistrada.codi_empresa,
 								nome_transportador = nomeTransportador,
 								ende_transportador = endereTransportador,
 								sistema_municipio = TransportadorMunicipio,
@@ -1159,7 +1159,7 @@ namespace Ralritor.Movimento.NotaFiscal
 								{
 									xmlTransportadora = new geral_transportadora
 									{
-										codi_empresa = (short)EmpresaRegistrada.codi_empresa,
+										codi_empresa = EmpresaRegistrada.codi_empresa,
 										nome_transportadora = nomeTransportadorTemp,
 										nume_cnpj = cnpjTransportadora,
 										ende_transportadora = endereTransportador,

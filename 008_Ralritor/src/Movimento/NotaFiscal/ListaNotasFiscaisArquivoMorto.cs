@@ -30,7 +30,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
     public Enum PermissaoTela
     {
-      get => (Enum) Permissoes.Ralritor_Movimento_NotaFiscalTL;
+      get => Permissoes.Ralritor_Movimento_NotaFiscalTL;
     }
 
     public ListaBase ListaBaseTela { get; private set; }
@@ -41,21 +41,21 @@ namespace Ralritor.Movimento.NotaFiscal
       {
         // No data is loaded until the compound search window has supplied a filter.
         if (this.Filtro == null)
-          return (IEnumerable<object>) new List<fiscal_nfe_arquivo>();
-        List<fiscal_nfe_arquivo> list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa && p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
+          return new List<fiscal_nfe_arquivo>();
+        List<fiscal_nfe_arquivo> list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
         // When the chosen date range returns nothing but the company does have archived invoices
         // of this type and model, the start date is moved to the newest archived date and the
         // query runs again. The end date stays as it was.
-        if (!list.Any<fiscal_nfe_arquivo>() && ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Any<fiscal_nfe_arquivo>((p => p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal))))
+        if (!list.Any<fiscal_nfe_arquivo>() && ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Any<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal))))
         {
-          IQueryable<fiscal_nfe_arquivo> source = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal)));
+          IQueryable<fiscal_nfe_arquivo> source = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal)));
           DateTime? dataMaisRecente = source.Max<fiscal_nfe_arquivo, DateTime?>(p => p.ide_dSaiEnt);
           // This changes the shared filter start date, so the filter captions and any later query
           // use the moved date. If no invoice has a date, the start date falls back to today.
           SelecaoFiltroNotaFiscal.DataInicialAtual = dataMaisRecente.HasValue ? dataMaisRecente.GetValueOrDefault() : DateTime.Today;
-          list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && p.codi_empresa == (int?) (int) Login.EmpresaRegistrada.codi_empresa)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
+          list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
         }
-        return (IEnumerable<object>) list;
+        return list;
       }
     }
 
@@ -80,31 +80,31 @@ namespace Ralritor.Movimento.NotaFiscal
         CommandTimeout = new int?(480)
       };
       // This flag is read but not used by the code here.
-      bool utilizaSpedContribuicoes = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, (Enum) Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) == "S";
+      bool utilizaSpedContribuicoes = GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_SPED_CONTRIBUICOES_SN) == "S";
       List<DataGridColumn> list = new List<DataGridColumn>()
       {
-        (DataGridColumn) new ColunaTexto("Número", new Binding("ide_nNF"), 0.08, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Modelo", new Binding("ide_mod")
+        new ColunaTexto("Número", new Binding("ide_nNF"), 0.08, AlinhamentoColuna.Central),
+        new ColunaTexto("Modelo", new Binding("ide_mod")
         {
-          Converter = ((IValueConverter) new ConversorModeloNotaFiscal())
+          Converter = new ConversorModeloNotaFiscal()
         }, 0.09, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Série", new Binding("ide_serie"), 0.05, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Emissão", new Binding("ide_dEmi")
+        new ColunaTexto("Série", new Binding("ide_serie"), 0.05, AlinhamentoColuna.Central),
+        new ColunaTexto("Emissão", new Binding("ide_dEmi")
         {
           StringFormat = "{0:d}"
         }, 0.13, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Saída/Entrada", new Binding("ide_dSaiEnt")
+        new ColunaTexto("Saída/Entrada", new Binding("ide_dSaiEnt")
         {
           StringFormat = "{0:d}"
         }, 0.13, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Hora", new Binding("ide_hSaiEnt"), 0.07, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Remetente", new Binding("ide_emit_xNome"), 0.5, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Destinatário", new Binding("ide_dest_xNome"), 0.5, AlinhamentoColuna.Esquerda),
-        (DataGridColumn) new ColunaTexto("Valor Líquido", new Binding("total_ICMSTot_vNF")
+        new ColunaTexto("Hora", new Binding("ide_hSaiEnt"), 0.07, AlinhamentoColuna.Esquerda),
+        new ColunaTexto("Remetente", new Binding("ide_emit_xNome"), 0.5, AlinhamentoColuna.Esquerda),
+        new ColunaTexto("Destinatário", new Binding("ide_dest_xNome"), 0.5, AlinhamentoColuna.Esquerda),
+        new ColunaTexto("Valor Líquido", new Binding("total_ICMSTot_vNF")
         {
           StringFormat = "{0:###,###,##0.00}"
         }, 0.12, AlinhamentoColuna.Central),
-        (DataGridColumn) new ColunaTexto("Situação da Nota", new Binding("situ_nfe"), 0.15, AlinhamentoColuna.Central)
+        new ColunaTexto("Situação da Nota", new Binding("situ_nfe"), 0.15, AlinhamentoColuna.Central)
       };
       // Columns are removed by index, so this relies on the list order above: index 6 is
       // "Remetente" and index 7 is "Destinatário". For "S" and "E" the sender column is dropped
@@ -113,18 +113,18 @@ namespace Ralritor.Movimento.NotaFiscal
         list.RemoveAt(6);
       else if (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "T")
       {
-        list.Add((DataGridColumn) new ColunaTexto("Manifestação", new Binding("protNFe_infProt_chNFe")
+        list.Add(new ColunaTexto("Manifestação", new Binding("protNFe_infProt_chNFe")
         {
-          Converter = ((IValueConverter) new ConversorManifestacaoNFeSimNao())
+          Converter = new ConversorManifestacaoNFeSimNao()
         }, 0.1, AlinhamentoColuna.Direita));
         // The "Manifestação" column is appended before this removal, so index 7 still points to
         // "Destinatário". Third-party invoices keep the sender column instead.
         list.RemoveAt(7);
       }
-      this.ListaBaseTela = new ListaBase(this.Titulo, (ObjectContext) ListaNotasFiscaisArquivoMorto.Contexto, this.Colecao, (IEnumerable<DataGridColumn>) list)
+      this.ListaBaseTela = new ListaBase(this.Titulo, ListaNotasFiscaisArquivoMorto.Contexto, this.Colecao, list)
       {
         TipoTelaDetalhe = typeof (DetalheNotaFiscalArquivoMorto),
-        JanelaPesquisaComposta = (IPesquisaComposta) new SelecaoFiltroNotaFiscal("ARQUIVO-MORTO"),
+        JanelaPesquisaComposta = new SelecaoFiltroNotaFiscal("ARQUIVO-MORTO"),
         TipoJanelaRelatorio = typeof (Relatorios.RelatorioWindowAsync),
         AbrePrimeiroJanelaPesquisaComposta = true
       };
@@ -148,18 +148,18 @@ namespace Ralritor.Movimento.NotaFiscal
         fiscal_nfe_arquivo dataContext = args.Row.DataContext as fiscal_nfe_arquivo;
         if (dataContext != null && dataContext.situ_nfe == "EM CONTINGÊNCIA")
         {
-          args.Row.Background = (Brush) Brushes.Red;
-          args.Row.Foreground = (Brush) Brushes.White;
+          args.Row.Background = Brushes.Red;
+          args.Row.Foreground = Brushes.White;
         }
         else if (dataContext != null && dataContext.situ_nfe == "CANCELADA")
         {
-          args.Row.Background = (Brush) Brushes.White;
-          args.Row.Foreground = (Brush) Brushes.DarkGray;
+          args.Row.Background = Brushes.White;
+          args.Row.Foreground = Brushes.DarkGray;
         }
         else
         {
-          args.Row.Background = (Brush) Brushes.White;
-          args.Row.Foreground = (Brush) Brushes.Black;
+          args.Row.Background = Brushes.White;
+          args.Row.Foreground = Brushes.Black;
         }
       });
       this.ListaBaseTela.OcultaBotaoIncluir = true;
@@ -178,14 +178,14 @@ namespace Ralritor.Movimento.NotaFiscal
         this.ListaBaseTela.AdicionaParametroPesquisa("Data Saída", "ide_dSaiEnt");
         this.ListaBaseTela.AdicionaParametroPesquisa("Destinatário", "ide_dest_xNome");
       }
-      this.ListaBaseTela.AdicionaNovoTituloFiltro("Data de " + (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "S" ? "SAÍDA:" : "ENTRADA:"), (Brush) null, (Brush) Brushes.Black);
-      this.ListaBaseTela.AdicionaNovoTituloFiltro("", (Brush) null, (Brush) Brushes.DarkMagenta);
-      this.ListaBaseTela.AdicionaNovoTituloFiltro("Situação:", (Brush) null, (Brush) Brushes.Black);
-      this.ListaBaseTela.AdicionaNovoTituloFiltro("", (Brush) null, (Brush) Brushes.Green);
+      this.ListaBaseTela.AdicionaNovoTituloFiltro("Data de " + (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "S" ? "SAÍDA:" : "ENTRADA:"), null, Brushes.Black);
+      this.ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.DarkMagenta);
+      this.ListaBaseTela.AdicionaNovoTituloFiltro("Situação:", null, Brushes.Black);
+      this.ListaBaseTela.AdicionaNovoTituloFiltro("", null, Brushes.Green);
       if (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "S")
-        this.ListaBaseTela.AdicionaNovoTituloFiltro("DESTINATÁRIO: TODOS", (Brush) null, (Brush) Brushes.Green);
+        this.ListaBaseTela.AdicionaNovoTituloFiltro("DESTINATÁRIO: TODOS", null, Brushes.Green);
       else if ("ET".Contains(ListaNotasFiscaisArquivoMorto.TipoNotaFiscal))
-        this.ListaBaseTela.AdicionaNovoTituloFiltro("REMETENTE: TODOS", (Brush) null, (Brush) Brushes.Green);
+        this.ListaBaseTela.AdicionaNovoTituloFiltro("REMETENTE: TODOS", null, Brushes.Green);
       this.ListaBaseTela.AdicionaNovoTituloRodape("Total NF");
       this.ListaBaseTela.AdicionaNovoTituloRodape("ET".Contains(ListaNotasFiscaisArquivoMorto.TipoNotaFiscal) ? "(-)Devoluções" : "(-)Canceladas");
       this.ListaBaseTela.AdicionaNovoTituloRodape(" = ");
@@ -200,18 +200,18 @@ namespace Ralritor.Movimento.NotaFiscal
       };
       listaBaseTela2.ListaAtualizada += eventHandler2;
       this.ListaBaseTela.ExcluiSelecionado += new EventHandler(this.ListaBaseExcluiSelecionado);
-      this.AddChild((object) this.ListaBaseTela);
+      this.AddChild(this.ListaBaseTela);
     }
 
     private void exibeFiltrosAtivos()
     {
       // Filter captions are addressed by the order they were added: 1 is the blank magenta date
       // label and 3 is the blank green status label.
-      this.ListaBaseTela.ObterTituloFiltro(1).Content = (object) SelecaoFiltroNotaFiscal.DataInicialAtual.ToShortDateString();
+      this.ListaBaseTela.ObterTituloFiltro(1).Content = SelecaoFiltroNotaFiscal.DataInicialAtual.ToShortDateString();
       Label tituloFiltro = this.ListaBaseTela.ObterTituloFiltro(1);
       // A single date is shown when start and end are equal. Otherwise it shows "start a end".
-      tituloFiltro.Content = (object) (string.Concat(tituloFiltro.Content) + (SelecaoFiltroNotaFiscal.DataInicialAtual == SelecaoFiltroNotaFiscal.DataFinalAtual ? "" : " a " + SelecaoFiltroNotaFiscal.DataFinalAtual.ToShortDateString()));
-      this.ListaBaseTela.ObterTituloFiltro(3).Content = (object) "TODAS";
+      tituloFiltro.Content = string.Concat(tituloFiltro.Content) + (SelecaoFiltroNotaFiscal.DataInicialAtual == SelecaoFiltroNotaFiscal.DataFinalAtual ? "" : " a " + SelecaoFiltroNotaFiscal.DataFinalAtual.ToShortDateString());
+      this.ListaBaseTela.ObterTituloFiltro(3).Content = "TODAS";
     }
 
     public void atualizaTotaisRodape()
@@ -220,8 +220,8 @@ namespace Ralritor.Movimento.NotaFiscal
       // Value is read straight from the nullable sum. Sum over decimal? skips nulls and returns 0
       // for no rows, so an empty grid gives 0.
       decimal valorNotas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-      string rodapeTotal = (this.Filtro == null ? "Total Geral      :" : "Total Filtrado   :") + "       " + string.Format("{0:n0}", (object) quantidadeNotas) + " Notas Fiscais";
-      rodapeTotal = rodapeTotal + "      = Valor R$: " + string.Format("{0:n2}", (object) valorNotas);
+      string rodapeTotal = (this.Filtro == null ? "Total Geral      :" : "Total Filtrado   :") + "       " + string.Format("{0:n0}", quantidadeNotas) + " Notas Fiscais";
+      rodapeTotal = rodapeTotal + "      = Valor R$: " + string.Format("{0:n2}", valorNotas);
       string rodapeLiquido = "Total NF Vendas  : ";
       string rodapeDeducoes;
       int quantidadeCanceladas;
@@ -232,26 +232,26 @@ namespace Ralritor.Movimento.NotaFiscal
         // status, even though the label reads "Devoluções".
         quantidadeCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
         valorCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-        rodapeDeducoes = "(-) " + string.Format("{0:n0}", (object) quantidadeCanceladas) + " Cancelamentos/Devoluções";
-        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", (object) valorCanceladas);
+        rodapeDeducoes = "(-) " + string.Format("{0:n0}", quantidadeCanceladas) + " Cancelamentos/Devoluções";
+        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", valorCanceladas);
         rodapeLiquido = "Total NF Compras: ";
       }
       else
       {
         quantidadeCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Count<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA"));
         valorCanceladas = this.ListaBaseTela.GridPesquisa.Items.Cast<fiscal_nfe_arquivo>().Where<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, bool>) (p => p.situ_nfe == "CANCELADA" || p.situ_nfe == "DENEGADA")).Sum<fiscal_nfe_arquivo>((Func<fiscal_nfe_arquivo, Decimal?>) (p => p.total_ICMSTot_vNF)).Value;
-        rodapeDeducoes = "(-) " + string.Format("{0:n0}", (object) quantidadeCanceladas) + " Canceladas";
-        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", (object) valorCanceladas);
+        rodapeDeducoes = "(-) " + string.Format("{0:n0}", quantidadeCanceladas) + " Canceladas";
+        rodapeDeducoes = rodapeDeducoes + "      = Valor R$: " + string.Format("{0:n2}", valorCanceladas);
       }
       // Net line = total minus cancelled/denied. For example, 10 invoices worth 5,000.00 with 2
       // cancelled worth 800.00 shows 8 invoices and R$ 4,200.00.
-      rodapeLiquido = rodapeLiquido + "       " + string.Format("{0:n0}", (object) (quantidadeNotas - quantidadeCanceladas)) + " Notas Fiscais";
-      rodapeLiquido = rodapeLiquido + "      = Valor R$: " + string.Format("{0:n2}", (object) (valorNotas - valorCanceladas));
+      rodapeLiquido = rodapeLiquido + "       " + string.Format("{0:n0}", quantidadeNotas - quantidadeCanceladas) + " Notas Fiscais";
+      rodapeLiquido = rodapeLiquido + "      = Valor R$: " + string.Format("{0:n2}", valorNotas - valorCanceladas);
       // Footer captions are addressed by the index they were added with in the constructor: 0 is
       // "Total NF", 1 is the deductions line and 2 is the net line.
-      this.ListaBaseTela.ObterTituloRodape(0).Content = (object) rodapeTotal;
-      this.ListaBaseTela.ObterTituloRodape(1).Content = (object) rodapeDeducoes;
-      this.ListaBaseTela.ObterTituloRodape(2).Content = (object) rodapeLiquido;
+      this.ListaBaseTela.ObterTituloRodape(0).Content = rodapeTotal;
+      this.ListaBaseTela.ObterTituloRodape(1).Content = rodapeDeducoes;
+      this.ListaBaseTela.ObterTituloRodape(2).Content = rodapeLiquido;
     }
 
     private void ListaBaseExcluiSelecionado(object sender, EventArgs e)
@@ -265,7 +265,7 @@ namespace Ralritor.Movimento.NotaFiscal
       }
       else
       {
-        if (!MensagemAlerta.ConfirmaExclusao("a Nota Fiscal Nº " + (object) notaFiscal.ide_nNF))
+        if (!MensagemAlerta.ConfirmaExclusao("a Nota Fiscal Nº " + notaFiscal.ide_nNF))
           return;
         // Items are copied to a list first because deleting them while iterating the live
         // navigation collection would change it mid-loop. Each item is fetched again by key and
@@ -277,7 +277,7 @@ namespace Ralritor.Movimento.NotaFiscal
         }
         // Payment rows are found through the archive table by codi_nfe and deleted from that
         // same archive table.
-        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == (int?) notaFiscal.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
+        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == notaFiscal.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
         {
           while (enumerator.MoveNext())
           {
@@ -299,7 +299,7 @@ namespace Ralritor.Movimento.NotaFiscal
       // An empty search text accepts every row.
       if (string.IsNullOrEmpty(this.ListaBaseTela.TextoPesquisa))
         return true;
-      string textoPesquisa = TrataString.RemoveAcentos(this.ListaBaseTela.TextoPesquisa, (string) null);
+      string textoPesquisa = TrataString.RemoveAcentos(this.ListaBaseTela.TextoPesquisa, null);
       fiscal_nfe_arquivo fiscalNfeArquivo = o as fiscal_nfe_arquivo;
       // Number, sender, recipient, value and access key are joined into one string. The search
       // text and this string have accents removed and this string is upper-cased before the
@@ -311,7 +311,7 @@ namespace Ralritor.Movimento.NotaFiscal
         input += fiscalNfeArquivo.ide_dest_xNome;
       string textoComValor = input + "_" + fiscalNfeArquivo.total_ICMSTot_vNF.ToString();
       string textoCompleto = textoComValor + "_" + fiscalNfeArquivo.protNFe_infProt_chNFe;
-      return TrataString.RemoveAcentos(textoCompleto, (string) null).ToUpper().Contains(textoPesquisa);
+      return TrataString.RemoveAcentos(textoCompleto, null).ToUpper().Contains(textoPesquisa);
     }
   }
 }

@@ -69,7 +69,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			double primaryScreenHeight = SystemParameters.PrimaryScreenHeight;
 			this.Left = primaryScreenWidth / 2.0 - base.Width / 2.0;
 			this.Top = primaryScreenHeight * 0.10000000000000001;
-			fiscal_emissor_nf emissor = this.Contexto.fiscal_emissor_nf.First((fiscal_emissor_nf p) => p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa);
+			fiscal_emissor_nf emissor = this.Contexto.fiscal_emissor_nf.First((fiscal_emissor_nf p) => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 			string documentoEmissor = "";
 			if (!string.IsNullOrEmpty(emissor.sistema_empresa.nume_cnpj))
 			{

@@ -87,9 +87,9 @@ namespace Ralritor.Movimento.NotaFiscal
 
             icmsRetidoAnteriorStackPanel.Visibility = icmsUfDestinoStackPanel.Visibility = Visibility.Collapsed;
 
-            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
-            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
-            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
+            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
             PercentualMva = 0;
 
 
@@ -212,9 +212,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 if (st_icms_nf != null) defineCstEditavel(st_icms_nf.codi_situacao_tributaria);
             }
             icmsRetidoAnteriorStackPanel.Visibility = Visibility.Collapsed;
-            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
-            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
-            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? (System.Collections.IEnumerable)new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stIpiComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StIpiSaidaItem().ListaItens : new StIpiEntradaItem().ListaItens;
+            stPisComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
+            stCofinsComboBox.ItemsSource = TipoOperacaoEntradaSaida == "S" ? new StPisCofinsSaidaItem().ListaItens : new StPisCofinsEntradaItem().ListaItens;
             decimal PercentualCreditoOutorgado = 0;
             decimal.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_PERCENTUAL_DE_CREDITO_OUTORGADO_ICMS_MT), out PercentualCreditoOutorgado);
 
@@ -694,7 +694,7 @@ namespace Ralritor.Movimento.NotaFiscal
             }
             // A modality of null or 0 on the combination becomes 3, which the combo box lists as
             // "Valor da Operação". A missing ST modality becomes 4, listed as MVA.
-            ItemAtual.codi_modalidade_bc_icms = GerenciadorObjetos.EstaNuloOuZero(itemCombinacaoTributaria.codi_modalidade_icms) ? (short)3 : itemCombinacaoTributaria.codi_modalidade_icms;
+            ItemAtual.codi_modalidade_bc_icms = GerenciadorObjetos.EstaNuloOuZero(itemCombinacaoTributaria.codi_modalidade_icms) ? 3 : itemCombinacaoTributaria.codi_modalidade_icms;
             ItemAtual.perc_aliq_icms_credito_sn = itemCombinacaoTributaria.perc_aliq_icms_credito_sn;
             if (atualizaSubstTrib)
             {
@@ -715,7 +715,7 @@ namespace Ralritor.Movimento.NotaFiscal
             // Re-selecting the same combination is ignored, so values edited by hand are not
             // overwritten.
             if (combinacao == null || this.CombinacaoTributariaAnterior == ItemAtual.codi_combinacao_tributaria) return;
-            this.CombinacaoTributariaAnterior = ItemAtual.codi_combinacao_tributaria ?? (short)0;
+            this.CombinacaoTributariaAnterior = ItemAtual.codi_combinacao_tributaria ?? 0;
             // The CFOP is taken from the combination only while the CFOP combo box is enabled. A
             // CFOP fixed at note level, or on an item being edited for a note that has a CFOP, is
             // left as it is.

@@ -68,14 +68,14 @@ namespace Ralritor.Movimento.NotaFiscal
 
                         // Only the first nume_parcela gaps are added, capped at three, so parcela
                         // 4 and later share parcela 3's date. Parcela 0 keeps the emission date.
-                        for (var i = 0; i < Math.Min((int)Parcela.nume_parcela, prazoModalidade.Length); i++)
+                        for (var i = 0; i < Math.Min(Parcela.nume_parcela, prazoModalidade.Length); i++)
                         {
                             vencimentoParcela = vencimentoParcela.AddDays(prazoModalidade[i]);
                         }
 
                         // This sets the modality on the entity only; the combo box was filled from
                         // the parcela before this line and is not refreshed here.
-                        Parcela.nume_modalidade = modalidadePadraoFormaVenda.codi_modalidade_venda ?? (short)0;
+                        Parcela.nume_modalidade = modalidadePadraoFormaVenda.codi_modalidade_venda ?? 0;
                     }
 
                     vencimentoTextBox.Text = vencimentoParcela.ToShortDateString();
@@ -165,7 +165,7 @@ namespace Ralritor.Movimento.NotaFiscal
             var selectedItem = meioDePagamentoComboBox.SelectedItem as ItemCaixaCombinacao;
             if (selectedItem == null) return;
 
-            var codigoMeioPagamento = (selectedItem as ItemCaixaCombinacao).chaveNumerica;
+            var codigoMeioPagamento = selectedItem.chaveNumerica;
 
             vencimentoTextBox.Visibility = valorParcelaTextBox.Visibility = numeroDuplicataTextBox.Visibility = Visibility.Visible;
             // Every change of modality clears the bill number. Only modality 6 refills it, with
@@ -341,7 +341,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 if (Parcela.codi_bandeira_cartao_nfe == 0)
                 {
                     var selecaoBandeira = new SelecaoDadosParcelaItem(
-                        (short)Parcela.nume_modalidade,
+                        Parcela.nume_modalidade,
                         Window.GetWindow(this),
                         false);
 

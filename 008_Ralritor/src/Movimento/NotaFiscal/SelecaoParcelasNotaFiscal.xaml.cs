@@ -75,7 +75,7 @@ namespace Ralritor.Movimento.NotaFiscal
             if (!NotaFiscalAtual.fiscal_nfe_modalidade_pagamento.Any())
             {
                 // Cria Parcelas a Partir da Forma de Pagamento                
-                short? numeroParcelas = (short?)FormaPagamento.nume_parcelas == null || FormaPagamento.nume_parcelas == 0 ? (short)1 : FormaPagamento.nume_parcelas;
+                short? numeroParcelas = FormaPagamento.nume_parcelas == null || FormaPagamento.nume_parcelas == 0 ? 1 : FormaPagamento.nume_parcelas;
                 // With a required down payment, the entrada is inserted at position 0 and takes
                 // instalment number 1. The generated instalments then start at 2, and the total is
                 // divided by count + 1. Example: 3 instalments on 100.00 give four parts of 25.00.
@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 decimal? diferencaTotalizador = NotaFiscalAtual.total_ICMSTot_vNF - somaAtual;
                 decimal valorPrimeiraParcela = parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().Parcela.valo_modalidade;
                 decimal? novoValorPrimeiraParcela = valorPrimeiraParcela + diferencaTotalizador;
-                ((System.Windows.Controls.TextBox)parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().valorParcelaTextBox).Text = String.Format("{0:###,###,##0.00}", novoValorPrimeiraParcela);             
+                parcelasStackPanel.FindChildren<SelecaoParcelaItemNotaFiscal>().First().valorParcelaTextBox.Text = String.Format("{0:###,###,##0.00}", novoValorPrimeiraParcela);             
             }
             else //Cria Parcelas por Conta das que estão no Banco de dados
             {

@@ -1209,7 +1209,7 @@ namespace Ralritor.Movimento.NotaFiscal
                                 // Item totals are rounded to cents before they are added. This
                                 // way, vICMSMono in the totals equals the sum of the printed item
                                 // values.
-                                ICMSTot_vICMSMono += Math.Round((decimal)(fator * item.valo_icms_mono_un), 2);
+                                ICMSTot_vICMSMono += Math.Round(fator * item.valo_icms_mono_un, 2);
 
                                 ICMSTot_qBCMono += item.qtde_item ?? 0;
 
@@ -1269,11 +1269,11 @@ namespace Ralritor.Movimento.NotaFiscal
 
                                 xw.WriteEndElement();
 
-                                ICMSTot_vICMSMono += Math.Round((decimal)(fator * item.valo_icms_mono_un), 2);
+                                ICMSTot_vICMSMono += Math.Round(fator * item.valo_icms_mono_un, 2);
 
                                 ICMSTot_qBCMono += item.qtde_item ?? 0;
 
-                                ICMSTot_vICMSMonoReten += Math.Round((decimal)(fator * item.valo_icms_mono_retencao_un), 2);
+                                ICMSTot_vICMSMonoReten += Math.Round(fator * item.valo_icms_mono_retencao_un, 2);
 
                                 ICMSTot_qBCMonoReten += item.qtde_item ?? 0;
 
@@ -1442,8 +1442,8 @@ namespace Ralritor.Movimento.NotaFiscal
 
                                         xw.WriteElementString("vICMSSubstituto", String.Format(culture, "{0:##0.00}", item.valo_icms_st_substituto));
 
-                                        decimal valorIcmsProprioSubstituto = (decimal)(Math.Round((decimal)((item.valo_bc_icms_st_retido * (item.perc_aliq_icms_st_retido))/100 ), 2));
-                                        decimal valorIcmsStRetido = (decimal)(valorIcmsProprioSubstituto - item.valo_icms_st_substituto);
+                                        decimal valorIcmsProprioSubstituto = Math.Round((item.valo_bc_icms_st_retido * (item.perc_aliq_icms_st_retido))/100, 2);
+                                        decimal valorIcmsStRetido = valorIcmsProprioSubstituto - item.valo_icms_st_substituto;
 
                                         xw.WriteElementString("vICMSSTRet", String.Format(culture, "{0:##0.00}", valorIcmsStRetido));
 
@@ -1467,7 +1467,7 @@ namespace Ralritor.Movimento.NotaFiscal
                                 break;
 
                             case ("61"):
-                                decimal valorIcmsMonoRetido = Math.Round((decimal)(fator * item.valo_icms_mono_un), 2);
+                                decimal valorIcmsMonoRetido = Math.Round(fator * item.valo_icms_mono_un, 2);
 
                                 xw.WriteStartElement("ICMS" + cst_icms);
 
@@ -1843,12 +1843,12 @@ namespace Ralritor.Movimento.NotaFiscal
                         xw.WriteStartElement("ICMSUFDest");
 
                         // The value written as vFCPUFDest is calculated from pFCPUFDest.
-                        decimal valor_fcp_destino = Math.Round((item.valo_bc_icms_uf_destino * ((decimal)item.perc_fcp_uf_destino / 100)), 2);
+                        decimal valor_fcp_destino = Math.Round((item.valo_bc_icms_uf_destino * (item.perc_fcp_uf_destino / 100)), 2);
 
                         // The destination ICMS is the base × (destination rate − interstate rate)
                         // / 100, never negative. For example, 1000.00 × (18 − 12) / 100 gives
                         // 60.00.
-                        decimal valor_icms_destino = Math.Round(item.valo_bc_icms_uf_destino * (((decimal)item.perc_icms_uf_destino - (decimal) item.perc_icms_interestadual)/ 100), 2);
+                        decimal valor_icms_destino = Math.Round(item.valo_bc_icms_uf_destino * ((item.perc_icms_uf_destino - item.perc_icms_interestadual)/ 100), 2);
 
                         if (valor_icms_destino < 0)
                             valor_icms_destino = 0;

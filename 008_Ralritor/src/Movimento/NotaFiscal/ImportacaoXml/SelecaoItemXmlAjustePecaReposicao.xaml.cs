@@ -330,7 +330,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
         {
             // The combo selection updates the entry unit label. The cast allows comparison with
             // the nullable item code.
-            var unidadeMedida = Contexto.geral_unidade_medida.FirstOrDefault(p => (int)p.codi_unidade_medida == FiscalNfeItem.codi_unidade_medida);
+            var unidadeMedida = Contexto.geral_unidade_medida.FirstOrDefault(p => p.codi_unidade_medida == FiscalNfeItem.codi_unidade_medida);
             if (unidadeMedida != null) unidadeEntradaLabel.Content = unidadeMedida.unid_medida;
         }
 
