@@ -272,8 +272,7 @@ namespace Ralritor.Movimento.NotaFiscal
         // deleted through the context.
         foreach (fiscal_nfe_item_arquivo item in notaFiscal.fiscal_nfe_item_arquivo.ToList<fiscal_nfe_item_arquivo>())
         {
-          fiscal_nfe_item_arquivo item1 = item;
-          ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.DeleteObject(ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item1.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
+          ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.DeleteObject(ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
         }
         // Payment rows are found through the archive table by codi_nfe and deleted from that
         // same archive table.
@@ -281,8 +280,7 @@ namespace Ralritor.Movimento.NotaFiscal
         {
           while (enumerator.MoveNext())
           {
-            fiscal_nfe_modalidade_pagamento_arquivo parcela1 = enumerator.Current;
-            ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.DeleteObject(parcela1);
+            ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.DeleteObject(enumerator.Current);
           }
         }
         // All deletions are only marked up to this point. The single SaveChanges below applies
