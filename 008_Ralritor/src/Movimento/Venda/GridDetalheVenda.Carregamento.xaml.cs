@@ -100,7 +100,7 @@ namespace Ralritor.Movimento.Venda
 
             // Needs both a booklet model parameter above zero and at least one installment with
             // modality 6.
-            if (codi_impressor_parcela_carne > 0 && itemAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6))
+            if (codi_impressor_parcela_carne > 0 && itemAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)Cash.Utilitarios.TipoMeioDePagamento.CarneLoja))
                 carneButton.Visibility = Visibility.Visible;
 
 

@@ -167,7 +167,7 @@ namespace Ralritor.Movimento.Venda
             // 6 is what the empty-list message below calls A PRAZO/CREDIÁRIO.
             foreach (var contasReceber in venda.ralritor_venda_parcela.Where(p => p.cash_conta_receber != null).ToList())
             {
-                if (contasReceber.nume_modalidade != 6)
+                if (contasReceber.nume_modalidade != (short)TipoMeioDePagamento.CarneLoja)
                 {
                     continue;
                 }

@@ -381,7 +381,7 @@ namespace Ralritor.Movimento.Venda
             int.TryParse(GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_MODELO_CARNE_CREDIARIO), out codigoModeloCarne);
             // The button appears only when a model is configured and at least one instalment uses
             // modality 6.
-            if (codigoModeloCarne > 0 && parcelas.Any(p => p.nume_modalidade == 6))
+            if (codigoModeloCarne > 0 && parcelas.Any(p => p.nume_modalidade == (short)Cash.Utilitarios.TipoMeioDePagamento.CarneLoja))
                 carneButton.Visibility = Visibility.Visible;
 
 

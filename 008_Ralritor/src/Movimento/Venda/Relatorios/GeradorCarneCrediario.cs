@@ -29,7 +29,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
         /// </summary>
         public void ImprimeCarneCrediario(int modelo)
         {
-            var parcelas = VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == 6).OrderBy(p => p.nume_parcela).ToList();
+            var parcelas = VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == (short)Cash.Utilitarios.TipoMeioDePagamento.CarneLoja).OrderBy(p => p.nume_parcela).ToList();
             if (modelo <= 0 || parcelas.Count == 0) return;
 
             var impressora = GerenciadorImpressoras.NomeImpressoraTextoInstalada();

@@ -90,7 +90,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
             if (modeloTicket == 0)
             {
                 // gera espelho de venda, direto na impressora
-                var imprimirConfissaoDivida = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(
+                var imprimirConfissaoDivida = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(
                                                   Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_ESPELHO_DE_VENDA_SN) == "S";
                 // FonteDeDadosLocal is set so the report binds to the lists assigned below rather
                 // than loading its own data.
@@ -139,12 +139,12 @@ namespace Ralritor.Movimento.Venda.Relatorios
                     // There are two flags, one for the block inside the ticket and one for a
                     // separate slip, and both need a modality-6 installment. With both parameters
                     // "S", the debt text can come out twice.
-                    var imprimirConfissaoDivida = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(
+                    var imprimirConfissaoDivida = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(
                                                       Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SN) == "S";
-                    var imprimirConfissaoDividaSeparada = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SEPARADA_PARA_ARQUIVO_SN) == "S";
+                    var imprimirConfissaoDividaSeparada = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SEPARADA_PARA_ARQUIVO_SN) == "S";
                     // The signature line depends only on the presence of a modality-6 installment,
                     // not on any parameter.
-                    bool imprimirAssinatura = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6);
+                    bool imprimirAssinatura = VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja);
                     RelatorioBase relatorio = new RelatorioBase("Ticket de Venda", "", new TicketDeVenda80mm(), false)
                     {
                         FonteDeDadosLocal = true
@@ -660,7 +660,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                         // The connection is closed only after it, because the confession reuses
                         // the open ELGIN connection.
                         Elgin.Corte(1);
-                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(
+                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(
                                 Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SN) ==  "S")
                         {
                             ImprimeConfissaoDividaTicket(modeloImpressora);
@@ -1032,7 +1032,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
                         // The confession slip prints before the final cut, because it cuts the
                         // finished ticket away itself before writing its own header.
-                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(
+                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(
                                 Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SN) == "S")
                         {
                             ImprimeConfissaoDividaTicket(modeloImpressora);
@@ -1393,7 +1393,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
 
                         GerenciadorImpressoras.ImprimeRodapeValrazo(modeloImpressora);
 
-                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == 6) && GerenciadorParametros.ObterParametro(
+                        if (VendaAtual.ralritor_venda_parcela.Any(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja) && GerenciadorParametros.ObterParametro(
                                 Login.EmpresaRegistrada, Parametros.E_UTILIZA_CONFISSAO_DIVIDA_TICKET_SN) == "S")
                         {
                             ImprimeConfissaoDividaTicket(modeloImpressora);
@@ -1429,7 +1429,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
             string temp = "";
             // Only modality-6 installments make up the debt. For example, two installments of
             // 100.00 print as 200.00. Payments of other kinds are left out.
-            decimal? valorTotalPago = VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == 6).Sum(q => q.valo_parcela);
+            decimal? valorTotalPago = VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja).Sum(q => q.valo_parcela);
             string linha = "CNPJ: " + TrataString.FormataCnpj(Login.EmpresaRegistrada.nume_cnpj);
             linha.PadLeft((65 - linha.Length)/2, ' ');
             #region ELGIN 76mm
@@ -1447,7 +1447,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 // The 30-day default is replaced by every installment's date. Each modality-6
                 // installment must have data_vencimento set, or .Value throws.
                 DateTime vencimento = VendaAtual.data_venda.Value.AddDays(30);
-                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == 6))
+                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja))
                 {
                     vencimento = parcela.data_vencimento.Value;
                     // Only the first due-date line carries the label. Later lines are indented by
@@ -1497,7 +1497,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 iRetorno = MP2064.FormataTX("       Data do VENCIMENTO:", 3, 0, 0, 0, 1);
                 int i = 1;
                 DateTime vencimento = VendaAtual.data_venda.Value.AddDays(30);
-                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == 6))
+                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja))
                 {
                     vencimento = parcela.data_vencimento.Value;
                     iRetorno = MP2064.FormataTX((i == 1 ? "" : "                                   ") + vencimento.ToString("dd/MM/yyyy") + " ==> R$ " + string.Format("{0:###,###,##0.00}", parcela.valo_parcela) + "\n", 1, 0, 0, 0, 0);
@@ -1536,7 +1536,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
                 iRetorno = MP2032.FormataTX("       Data do VENCIMENTO:", 3, 0, 0, 0, 1);
                 int i = 1;
                 DateTime vencimento = VendaAtual.data_venda.Value.AddDays(30);
-                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == 6))
+                foreach (var parcela in VendaAtual.ralritor_venda_parcela.Where(p => p.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja))
                 {
                     vencimento = parcela.data_vencimento.Value;
                     iRetorno = MP2032.FormataTX((i == 1 ? "" : "                                   ") + vencimento.ToString("dd/MM/yyyy") + " ==> R$ " + string.Format("{0:###,###,##0.00}", parcela.valo_parcela) + "\n", 1, 0, 0, 0, 0);
