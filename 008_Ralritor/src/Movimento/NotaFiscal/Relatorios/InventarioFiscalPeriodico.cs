@@ -5,7 +5,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
     /// <summary>
     /// The periodic fiscal inventory (Inventário Fiscal Periódico) that RelatorioWindowAsync fills: table 0 the notes (ItemNotasFiscais),
     /// table 1 the units of measure of their items (ItemDaNotasFiscal). Its layout (InventarioFiscalPeriodico.rpt) is
-    /// not in the first commit; the Crystal Reports stand-in writes out the data it is handed.
+    /// not in this repository; the Crystal Reports stand-in writes out the data it is handed.
     /// </summary>
     public class InventarioFiscalPeriodico : global::CrystalDecisions.CrystalReports.Engine.ReportClass
     {

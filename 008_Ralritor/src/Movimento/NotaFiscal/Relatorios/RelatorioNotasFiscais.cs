@@ -4,7 +4,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
 {
     /// <summary>
     /// The list of notes (Relatório de Notas Fiscais) that RelatorioWindowAsync fills with ItemNotasFiscais rows. Its layout (RelatorioNotasFiscais.rpt) is
-    /// not in the first commit; the Crystal Reports stand-in writes out the data it is handed.
+    /// not in this repository; the Crystal Reports stand-in writes out the data it is handed.
     /// </summary>
     public class RelatorioNotasFiscais : global::CrystalDecisions.CrystalReports.Engine.ReportClass
     {

@@ -5,7 +5,7 @@ namespace Ralritor.Movimento.Venda.Relatorios
     /// <summary>
     /// The 80 mm debt-confession slip of a sale (Espelho de Venda) that GeradorTicket and GeradorDanfce print after
     /// the ticket or the DANFCE: table 0 the sale (TicketVenda), table 1 its items. Its layout
-    /// (ConfissaoDeDivida80mm.rpt) is not in the first commit; the Crystal Reports stand-in writes out the data it is
+    /// (ConfissaoDeDivida80mm.rpt) is not in this repository; the Crystal Reports stand-in writes out the data it is
     /// handed.
     /// </summary>
     public class ConfissaoDeDivida80mm : global::CrystalDecisions.CrystalReports.Engine.ReportClass
