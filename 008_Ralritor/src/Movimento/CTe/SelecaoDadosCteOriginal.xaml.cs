@@ -15,7 +15,7 @@ using System.Security.Cryptography;
 namespace Ralritor.Movimento.CTe
 {
     /// <summary>
-    /// Lógica interna para SelecaoDadosAdicionaisCTe.xaml
+    /// Lógica interna para SelecaoDadosCteOriginal.xaml
     /// </summary>
     public partial class SelecaoDadosCteOriginal 
     {
