@@ -19,7 +19,7 @@ namespace Ralritor.Cadastro.Produto
         /// Runs on a visibility change in either direction, so focus is also requested when the
         /// grid is being hidden.
         /// </summary>
-        private void bth(object sender, DependencyPropertyChangedEventArgs args) => PrimeiroCampo.Focus();
+        private void FocarPrimeiroCampo(object sender, DependencyPropertyChangedEventArgs args) => PrimeiroCampo.Focus();
 
         public static bool EstaAlterandoCategoria = false;
     }

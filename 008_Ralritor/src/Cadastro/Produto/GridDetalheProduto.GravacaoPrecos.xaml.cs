@@ -301,37 +301,37 @@ namespace Ralritor.Cadastro.Produto
 		private void precoCompraUnitarioTextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
 			// View.CurrentItem is assumed to be a ralritor_produto here; no null check is made.
-			var obj = View.CurrentItem as ralritor_produto;
-			var qtdeEmbalagem = obj.qtde_unidade_embalagem;
-			var precoCompraFornecedor = obj.prec_compra;
-			obj.prec_custo_atual_unitario = Math.Round(precoCompraFornecedor, 4);
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			var qtdeEmbalagem = itemAtual.qtde_unidade_embalagem;
+			var precoCompraFornecedor = itemAtual.prec_compra;
+			itemAtual.prec_custo_atual_unitario = Math.Round(precoCompraFornecedor, 4);
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				obj.prec_custo_atual_unitario = Math.Round(precoCompraFornecedor + precoCompraFornecedor * (obj.perc_ipi / 100) + precoCompraFornecedor * (obj.perc_frete / 100)
-					+ precoCompraFornecedor * (obj.perc_seguros / 100) + precoCompraFornecedor * (obj.perc_outras / 100) + precoCompraFornecedor * (obj.perc_custo_fixo / 100)
-					+ precoCompraFornecedor * (obj.perc_icms_st / 100) - precoCompraFornecedor * (obj.perc_icms_credito / 100), 4);
-			obj.prec_custo_medio_unitario = obj.prec_custo_atual_unitario;
-			precoMedioUnitarioLabel.Content = string.Format("{0:n4}", obj.prec_custo_medio_unitario);
-			precoCompraEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * obj.prec_compra);
-			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * obj.prec_custo_atual_unitario);
-			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * obj.prec_custo_medio_unitario);
+				itemAtual.prec_custo_atual_unitario = Math.Round(precoCompraFornecedor + precoCompraFornecedor * (itemAtual.perc_ipi / 100) + precoCompraFornecedor * (itemAtual.perc_frete / 100)
+					+ precoCompraFornecedor * (itemAtual.perc_seguros / 100) + precoCompraFornecedor * (itemAtual.perc_outras / 100) + precoCompraFornecedor * (itemAtual.perc_custo_fixo / 100)
+					+ precoCompraFornecedor * (itemAtual.perc_icms_st / 100) - precoCompraFornecedor * (itemAtual.perc_icms_credito / 100), 4);
+			itemAtual.prec_custo_medio_unitario = itemAtual.prec_custo_atual_unitario;
+			precoMedioUnitarioLabel.Content = string.Format("{0:n4}", itemAtual.prec_custo_medio_unitario);
+			precoCompraEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_compra);
+			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_custo_atual_unitario);
+			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_custo_medio_unitario);
 			// Sale prices are refreshed from the new cost afterwards.
 			atualizarPrecoButton_Click();
 		}
 
 		private void qtdeUnidadeEmbalagemTextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = (ralritor_produto)View.CurrentItem;
-			if (obj == null) return;
+			var itemAtual = (ralritor_produto)View.CurrentItem;
+			if (itemAtual == null) return;
 			// Warns, without blocking, when a package unit distinct from the unit of measure is
 			// set but holds 1 or fewer units.
-			if ((obj.codi_unidade_medida_embalagem != obj.codi_unidade_medida_unitaria) &&
-				!GerenciadorObjetos.EstaNuloOuZero(obj.codi_unidade_medida_embalagem) && obj.qtde_unidade_embalagem <= 1)
+			if ((itemAtual.codi_unidade_medida_embalagem != itemAtual.codi_unidade_medida_unitaria) &&
+				!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_unidade_medida_embalagem) && itemAtual.qtde_unidade_embalagem <= 1)
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Quantidade de unidades por embalagem DEVE SER MAIOR que 1.", CorFundo.VERMELHO);
 			// These labels use currency format, while the purchase-price handler formats the same
 			// labels as n2.
-			precoCompraEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)obj.qtde_unidade_embalagem) * obj.prec_compra);
-			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)obj.qtde_unidade_embalagem) * obj.prec_custo_atual_unitario);
-			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)obj.qtde_unidade_embalagem) * obj.prec_custo_medio_unitario);
+			precoCompraEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_compra);
+			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_custo_atual_unitario);
+			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_custo_medio_unitario);
 		}
 
 		/// <summary>
@@ -343,15 +343,15 @@ namespace Ralritor.Cadastro.Produto
 		/// </summary>
 		private void percentualPrecoUnitario1TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
+			var itemAtual = View.CurrentItem as ralritor_produto;
 			// Null or zero cost leaves the price and markup unchanged.
-			if (obj == null || obj.prec_custo_atual_unitario == 0) return;
-			if (!Equals(sender, percentualPrecoUnitario1TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario1 = (obj.prec_unitario1 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0) return;
+			if (!Equals(sender, percentualPrecoUnitario1TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario1 = (itemAtual.prec_unitario1 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
-				var margem1 = 1 + (obj.perc_preco_unitario1 / 100);
-				obj.prec_unitario1 = Math.Round(obj.prec_custo_atual_unitario * margem1, 2);
+				var margem1 = 1 + (itemAtual.perc_preco_unitario1 / 100);
+				itemAtual.prec_unitario1 = Math.Round(itemAtual.prec_custo_atual_unitario * margem1, 2);
 			}
 			// Refreshes the margin labels for the updated price.
 			precoUnitario1TextBox_SourceUpdated(null, null);
@@ -359,28 +359,28 @@ namespace Ralritor.Cadastro.Produto
 
 		private void percentualPrecoUnitario2TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null || obj.prec_custo_atual_unitario == 0) return;
-			if (!Equals(sender, percentualPrecoUnitario2TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario2 = (obj.prec_unitario2 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0) return;
+			if (!Equals(sender, percentualPrecoUnitario2TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario2 = (itemAtual.prec_unitario2 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
-				var margem2 = 1 + (obj.perc_preco_unitario2 / 100);
-				obj.prec_unitario2 = Math.Round(obj.prec_custo_atual_unitario * margem2, 2);
+				var margem2 = 1 + (itemAtual.perc_preco_unitario2 / 100);
+				itemAtual.prec_unitario2 = Math.Round(itemAtual.prec_custo_atual_unitario * margem2, 2);
 			}
 			precoUnitario2TextBox_SourceUpdated(null, null);
 		}
 
 		private void percentualPrecoUnitario3TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null || obj.prec_custo_atual_unitario == 0) return;
-			if (!Equals(sender, percentualPrecoUnitario3TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario3 = (obj.prec_unitario3 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0) return;
+			if (!Equals(sender, percentualPrecoUnitario3TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario3 = (itemAtual.prec_unitario3 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
-				var margem3 = 1 + (obj.perc_preco_unitario3 / 100);
-				obj.prec_unitario3 = Math.Round(obj.prec_custo_atual_unitario * margem3, 2);
+				var margem3 = 1 + (itemAtual.perc_preco_unitario3 / 100);
+				itemAtual.prec_unitario3 = Math.Round(itemAtual.prec_custo_atual_unitario * margem3, 2);
 			}
 			precoUnitario3TextBox_SourceUpdated(null, null);
 		}
@@ -391,45 +391,45 @@ namespace Ralritor.Cadastro.Produto
 		/// </summary>
 		private void percentualPrecoEmbalagem1TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
+			var itemAtual = View.CurrentItem as ralritor_produto;
 			// Zero cost or zero units per package returns before either formula runs.
-			if (obj == null || obj.prec_custo_atual_unitario == 0 || obj.qtde_unidade_embalagem == 0) return;
-			if (!Equals(sender, percentualPrecoEmbalagem1TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_embalagem1 = (obj.prec_embalagem1 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0 || itemAtual.qtde_unidade_embalagem == 0) return;
+			if (!Equals(sender, percentualPrecoEmbalagem1TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_embalagem1 = (itemAtual.prec_embalagem1 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
-				var margem1 = 1 + (obj.perc_preco_embalagem1 / 100);
-				obj.prec_embalagem1 = Math.Round(obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem * margem1, 2);
+				var margem1 = 1 + (itemAtual.perc_preco_embalagem1 / 100);
+				itemAtual.prec_embalagem1 = Math.Round(itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem * margem1, 2);
 			}
 			precoVendaEmbalagem1TextBox_SourceUpdated(null, null);
 		}
 
 		private void percentualPrecoEmbalagem2TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null || obj.prec_custo_atual_unitario == 0 || obj.qtde_unidade_embalagem == 0) return;
-			if (!Equals(sender, percentualPrecoEmbalagem2TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_embalagem2 = (obj.prec_embalagem2 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0 || itemAtual.qtde_unidade_embalagem == 0) return;
+			if (!Equals(sender, percentualPrecoEmbalagem2TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_embalagem2 = (itemAtual.prec_embalagem2 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
-				var margem2 = 1 + (obj.perc_preco_embalagem2 / 100);
-				obj.prec_embalagem2 = Math.Round(obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem * margem2, 2);
+				var margem2 = 1 + (itemAtual.perc_preco_embalagem2 / 100);
+				itemAtual.prec_embalagem2 = Math.Round(itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem * margem2, 2);
 			}
 			precoVendaEmbalagem2TextBox_SourceUpdated(null, null);
 		}
 
 		private void percentualPrecoEmbalagem3TextBox_OnSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null || obj.prec_custo_atual_unitario == 0 || obj.qtde_unidade_embalagem == 0) return;
-			if (!Equals(sender, percentualPrecoEmbalagem3TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_embalagem3 = (obj.prec_embalagem3 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null || itemAtual.prec_custo_atual_unitario == 0 || itemAtual.qtde_unidade_embalagem == 0) return;
+			if (!Equals(sender, percentualPrecoEmbalagem3TextBox) && GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_ATUALIZAR_AUTOMATICAMENTE_O_PRECO_DE_VENDA_AO_ALTERAR_O_PRECO_DE_CUSTO_SN) != "S" && itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_embalagem3 = (itemAtual.prec_embalagem3 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 			else
 			{
 				// Markup 3 for the package can be null and counts as zero, so the price then
 				// equals the package cost.
-				var margem3 = 1 + ((obj.perc_preco_embalagem3 ?? 0) / 100);
-				obj.prec_embalagem3 = Math.Round(obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem * margem3, 2);
+				var margem3 = 1 + ((itemAtual.perc_preco_embalagem3 ?? 0) / 100);
+				itemAtual.prec_embalagem3 = Math.Round(itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem * margem3, 2);
 			}
 			precoVendaEmbalagem3TextBox_SourceUpdated(null, null);
 		}
@@ -442,12 +442,12 @@ namespace Ralritor.Cadastro.Produto
 		/// </summary>
 		private void precoUnitario1TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoUnitario1 = obj.prec_unitario1;
-			var precoCustoUnitarioAtual = obj.prec_custo_atual_unitario;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoUnitario1 = itemAtual.prec_unitario1;
+			var precoCustoUnitarioAtual = itemAtual.prec_custo_atual_unitario;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoUnitarioAtual += ((precoUnitario1 * obj.perc_imposto_federal / 100) + ((precoUnitario1 * obj.perc_icms_venda) / 100) + ((precoUnitario1 * obj.perc_issqn) / 100) + ((precoUnitario1 * obj.perc_comissao_venda) / 100));
+				precoCustoUnitarioAtual += ((precoUnitario1 * itemAtual.perc_imposto_federal / 100) + ((precoUnitario1 * itemAtual.perc_icms_venda) / 100) + ((precoUnitario1 * itemAtual.perc_issqn) / 100) + ((precoUnitario1 * itemAtual.perc_comissao_venda) / 100));
 			if (precoUnitario1 > 0)
 			{
 				precoUnitario1MCRLabel.Content = string.Format("{0:n2}", precoUnitario1 - precoCustoUnitarioAtual);
@@ -456,107 +456,107 @@ namespace Ralritor.Cadastro.Produto
 
 			// Break-even price applies the same rates to cost instead of price: cost 10 with 15%
 			// total gives 11.50.
-			var precoUnitarioMargemZero = obj.prec_custo_atual_unitario +
-				(obj.prec_custo_atual_unitario * obj.perc_imposto_federal / 100) +
-				(obj.prec_custo_atual_unitario * obj.perc_icms_venda / 100) +
-				(obj.prec_custo_atual_unitario * obj.perc_issqn / 100) +
-				((obj.prec_custo_atual_unitario * obj.perc_comissao_venda) / 100);
+			var precoUnitarioMargemZero = itemAtual.prec_custo_atual_unitario +
+				(itemAtual.prec_custo_atual_unitario * itemAtual.perc_imposto_federal / 100) +
+				(itemAtual.prec_custo_atual_unitario * itemAtual.perc_icms_venda / 100) +
+				(itemAtual.prec_custo_atual_unitario * itemAtual.perc_issqn / 100) +
+				((itemAtual.prec_custo_atual_unitario * itemAtual.perc_comissao_venda) / 100);
 			precoUnitarioMargemZeroLabel.Content = string.Format("{0:n2}", precoUnitarioMargemZero);
 			// The stored markup is always based on plain unit cost, never on the loaded cost shown
 			// in the labels.
-			if (obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario1 = (precoUnitario1 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			if (itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario1 = (precoUnitario1 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 		}
 
 		private void precoUnitario2TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoUnitario2 = obj.prec_unitario2;
-			var precoCustoUnitarioAtual = obj.prec_custo_atual_unitario;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoUnitario2 = itemAtual.prec_unitario2;
+			var precoCustoUnitarioAtual = itemAtual.prec_custo_atual_unitario;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoUnitarioAtual += ((precoUnitario2 * obj.perc_imposto_federal / 100) + ((precoUnitario2 * obj.perc_icms_venda) / 100) + ((precoUnitario2 * obj.perc_issqn) / 100) + ((precoUnitario2 * obj.perc_comissao_venda) / 100));
+				precoCustoUnitarioAtual += ((precoUnitario2 * itemAtual.perc_imposto_federal / 100) + ((precoUnitario2 * itemAtual.perc_icms_venda) / 100) + ((precoUnitario2 * itemAtual.perc_issqn) / 100) + ((precoUnitario2 * itemAtual.perc_comissao_venda) / 100));
 			if (precoUnitario2 > 0)
 			{
 				precoUnitario2MCRLabel.Content = string.Format("{0:n2}", precoUnitario2 - precoCustoUnitarioAtual);
 				precoUnitario2MCPLabel.Content = string.Format("{0:p}", (precoUnitario2 - precoCustoUnitarioAtual) / precoUnitario2);
 			}
-			if (obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario2 = (precoUnitario2 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			if (itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario2 = (precoUnitario2 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 		}
 
 		private void precoUnitario3TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoUnitario3 = obj.prec_unitario3;
-			var precoCustoUnitarioAtual = obj.prec_custo_atual_unitario;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoUnitario3 = itemAtual.prec_unitario3;
+			var precoCustoUnitarioAtual = itemAtual.prec_custo_atual_unitario;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoUnitarioAtual += ((precoUnitario3 * obj.perc_imposto_federal / 100) + ((precoUnitario3 * obj.perc_icms_venda) / 100) + ((precoUnitario3 * obj.perc_issqn) / 100) + ((precoUnitario3 * obj.perc_comissao_venda) / 100));
+				precoCustoUnitarioAtual += ((precoUnitario3 * itemAtual.perc_imposto_federal / 100) + ((precoUnitario3 * itemAtual.perc_icms_venda) / 100) + ((precoUnitario3 * itemAtual.perc_issqn) / 100) + ((precoUnitario3 * itemAtual.perc_comissao_venda) / 100));
 			if (precoUnitario3 > 0)
 			{
 				precoUnitario3MCRLabel.Content = string.Format("{0:n2}", precoUnitario3 - precoCustoUnitarioAtual);
 				precoUnitario3MCPLabel.Content = string.Format("{0:p}", (precoUnitario3 - precoCustoUnitarioAtual) / precoUnitario3);
 			}
-			if (obj.prec_custo_atual_unitario > 0)
-				obj.perc_preco_unitario3 = (precoUnitario3 - obj.prec_custo_atual_unitario) / obj.prec_custo_atual_unitario * 100;
+			if (itemAtual.prec_custo_atual_unitario > 0)
+				itemAtual.perc_preco_unitario3 = (precoUnitario3 - itemAtual.prec_custo_atual_unitario) / itemAtual.prec_custo_atual_unitario * 100;
 		}
 
 		private void precoVendaEmbalagem1TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoEmbalagem1 = obj.prec_embalagem1;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoEmbalagem1 = itemAtual.prec_embalagem1;
 			// Package cost base is unit cost times units per package; the rates are added on top
 			// of the package sale price.
-			var precoCustoAtualUnitEmbalagem = obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem;
+			var precoCustoAtualUnitEmbalagem = itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoAtualUnitEmbalagem += ((precoEmbalagem1 * obj.perc_imposto_federal / 100) + ((precoEmbalagem1 * obj.perc_icms_venda) / 100) + ((precoEmbalagem1 * obj.perc_issqn) / 100) + ((precoEmbalagem1 * obj.perc_comissao_venda) / 100));
+				precoCustoAtualUnitEmbalagem += ((precoEmbalagem1 * itemAtual.perc_imposto_federal / 100) + ((precoEmbalagem1 * itemAtual.perc_icms_venda) / 100) + ((precoEmbalagem1 * itemAtual.perc_issqn) / 100) + ((precoEmbalagem1 * itemAtual.perc_comissao_venda) / 100));
 			if (precoEmbalagem1 > 0)
 			{
 				precoEmbalagem1MCRLabel.Content = string.Format("{0:c2}", precoEmbalagem1 - precoCustoAtualUnitEmbalagem);
 				precoEmbalagem1MCPLabel.Content = string.Format("{0:p}", (precoEmbalagem1 - precoCustoAtualUnitEmbalagem) / precoEmbalagem1);
 			}
 			// Guards the markup division when unit cost or units per package is zero.
-			if ((obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) > 0)
-				obj.perc_preco_embalagem1 = (precoEmbalagem1 - (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem))
-					/ (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) * 100;
+			if ((itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) > 0)
+				itemAtual.perc_preco_embalagem1 = (precoEmbalagem1 - (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem))
+					/ (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) * 100;
 		}
 
 		private void precoVendaEmbalagem2TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoEmbalagem2 = obj.prec_embalagem2;
-			var precoCustoAtualUnitEmbalagem = obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoEmbalagem2 = itemAtual.prec_embalagem2;
+			var precoCustoAtualUnitEmbalagem = itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoAtualUnitEmbalagem += ((precoEmbalagem2 * obj.perc_imposto_federal / 100) + ((precoEmbalagem2 * obj.perc_icms_venda) / 100) + ((precoEmbalagem2 * obj.perc_issqn) / 100) + ((precoEmbalagem2 * obj.perc_comissao_venda) / 100));
+				precoCustoAtualUnitEmbalagem += ((precoEmbalagem2 * itemAtual.perc_imposto_federal / 100) + ((precoEmbalagem2 * itemAtual.perc_icms_venda) / 100) + ((precoEmbalagem2 * itemAtual.perc_issqn) / 100) + ((precoEmbalagem2 * itemAtual.perc_comissao_venda) / 100));
 			if (precoEmbalagem2 > 0)
 			{
 				precoEmbalagem2MCRLabel.Content = string.Format("{0:c2}", precoEmbalagem2 - precoCustoAtualUnitEmbalagem);
 				precoEmbalagem2MCPLabel.Content = string.Format("{0:p}", (precoEmbalagem2 - precoCustoAtualUnitEmbalagem) / precoEmbalagem2);
 			}
-			if ((obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) > 0)
-				obj.perc_preco_embalagem2 = (precoEmbalagem2 - (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem))
-					/ (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) * 100;
+			if ((itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) > 0)
+				itemAtual.perc_preco_embalagem2 = (precoEmbalagem2 - (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem))
+					/ (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) * 100;
 		}
 
 		private void precoVendaEmbalagem3TextBox_SourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
 		{
-			var obj = View.CurrentItem as ralritor_produto;
-			if (obj == null) return;
-			var precoEmbalagem3 = obj.prec_embalagem3;
-			var precoCustoAtualUnitEmbalagem = obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem;
+			var itemAtual = View.CurrentItem as ralritor_produto;
+			if (itemAtual == null) return;
+			var precoEmbalagem3 = itemAtual.prec_embalagem3;
+			var precoCustoAtualUnitEmbalagem = itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem;
 			if (custoUnitarioStackPanel.Visibility == Visibility.Visible)
-				precoCustoAtualUnitEmbalagem += ((precoEmbalagem3 * obj.perc_imposto_federal / 100) + ((precoEmbalagem3 * obj.perc_icms_venda) / 100) + ((precoEmbalagem3 * obj.perc_issqn) / 100) + ((precoEmbalagem3 * obj.perc_comissao_venda) / 100));
+				precoCustoAtualUnitEmbalagem += ((precoEmbalagem3 * itemAtual.perc_imposto_federal / 100) + ((precoEmbalagem3 * itemAtual.perc_icms_venda) / 100) + ((precoEmbalagem3 * itemAtual.perc_issqn) / 100) + ((precoEmbalagem3 * itemAtual.perc_comissao_venda) / 100));
 			if (precoEmbalagem3 > 0)
 			{
 				precoEmbalagem3MCRLabel.Content = string.Format("{0:c2}", precoEmbalagem3 - precoCustoAtualUnitEmbalagem);
 				precoEmbalagem3MCPLabel.Content = string.Format("{0:p}", (precoEmbalagem3 - precoCustoAtualUnitEmbalagem) / precoEmbalagem3);
 			}
-			if ((obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) > 0)
-				obj.perc_preco_embalagem3 = (precoEmbalagem3 - (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem))
-					/ (obj.prec_custo_atual_unitario * obj.qtde_unidade_embalagem) * 100;
+			if ((itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) > 0)
+				itemAtual.perc_preco_embalagem3 = (precoEmbalagem3 - (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem))
+					/ (itemAtual.prec_custo_atual_unitario * itemAtual.qtde_unidade_embalagem) * 100;
 		}
 
 		/// <summary>

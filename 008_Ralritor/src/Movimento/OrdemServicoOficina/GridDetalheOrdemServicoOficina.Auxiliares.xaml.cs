@@ -255,10 +255,10 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             internal bool MesmoServicoExecutar(ralritor_o_s_oficina_servico_executar p)
             {
                 int? codiProduto = p.codi_produto;
-                int? codiProduto1 = this.itemProduto.codi_produto;
+                int? codiProdutoItem = this.itemProduto.codi_produto;
                 // Two null product codes count as equal here. A null and a zero do not, because
                 // the HasValue comparison tells them apart.
-                if (codiProduto.GetValueOrDefault() == codiProduto1.GetValueOrDefault() && codiProduto.HasValue == codiProduto1.HasValue)
+                if (codiProduto.GetValueOrDefault() == codiProdutoItem.GetValueOrDefault() && codiProduto.HasValue == codiProdutoItem.HasValue)
                     return this.itemProduto.valo_total == p.valo_total;
                 else
                     return false;
@@ -287,8 +287,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             internal bool MesmoItem(ralritor_o_s_oficina_item p)
             {
                 int? codiProduto = p.codi_produto;
-                int? codiProduto1 = itemProduto.codi_produto;
-                if (codiProduto.GetValueOrDefault() == codiProduto1.GetValueOrDefault() && codiProduto.HasValue == codiProduto1.HasValue)
+                int? codiProdutoItem = itemProduto.codi_produto;
+                if (codiProduto.GetValueOrDefault() == codiProdutoItem.GetValueOrDefault() && codiProduto.HasValue == codiProdutoItem.HasValue)
                     return p.valo_total == itemProduto.valo_total;
                 else
                     return false;

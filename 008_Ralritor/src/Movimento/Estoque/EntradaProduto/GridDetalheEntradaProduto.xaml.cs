@@ -373,14 +373,14 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
                 if (resultado == Titanium.Controles.BotaoSelecao.Nao)
                     return true;
                 var itemProdutos = new List<ItemProdutos>();
-                foreach (var item1 in itemAtual.ralritor_entrada_produto_item) {
+                foreach (var itemEntrada in itemAtual.ralritor_entrada_produto_item) {
                     itemProdutos.Add(new ItemProdutos() {
-                        codigoProduto = item1.codi_produto != null ? (int) item1.codi_produto : 0,
-                        nomeProduto = item1.ralritor_produto.nome_produto,
-                        numeroCodigoBarras = item1.ralritor_produto.codi_barras.ToString(),
-                        codigoGrade =  item1.codi_combinacao_grade ?? 0,
-                        nomeGrade =  item1.ralritor_combinacao_grade == null ? "" : item1.ralritor_combinacao_grade.nome_combinacao_grade,
-                        qtdeEtiquetas = (item1.qtde_produto * (item1.codi_unidade_medida_entrada != item1.ralritor_produto.codi_unidade_medida_unitaria ? item1.ralritor_produto.qtde_unidade_embalagem : 1))
+                        codigoProduto = itemEntrada.codi_produto != null ? (int) itemEntrada.codi_produto : 0,
+                        nomeProduto = itemEntrada.ralritor_produto.nome_produto,
+                        numeroCodigoBarras = itemEntrada.ralritor_produto.codi_barras.ToString(),
+                        codigoGrade =  itemEntrada.codi_combinacao_grade ?? 0,
+                        nomeGrade =  itemEntrada.ralritor_combinacao_grade == null ? "" : itemEntrada.ralritor_combinacao_grade.nome_combinacao_grade,
+                        qtdeEtiquetas = (itemEntrada.qtde_produto * (itemEntrada.codi_unidade_medida_entrada != itemEntrada.ralritor_produto.codi_unidade_medida_unitaria ? itemEntrada.ralritor_produto.qtde_unidade_embalagem : 1))
                     });
                 }
                 var etiqueta = new SelecaoEtiquetaProduto(Contexto, itemProdutos) { Owner = Window.GetWindow(this) };
@@ -1021,14 +1021,14 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
         {
             var itemAtual = View.CurrentItem as ralritor_entrada_produto;
             var itemProdutos = new List<ItemProdutos>();
-            foreach (var item1 in itemAtual.ralritor_entrada_produto_item) {
+            foreach (var itemEntrada in itemAtual.ralritor_entrada_produto_item) {
                 itemProdutos.Add(new ItemProdutos() {
-                    codigoProduto = item1.codi_produto != null ? (int) item1.codi_produto : 0,
-                    nomeProduto = item1.ralritor_produto.nome_produto,
-                    numeroCodigoBarras = item1.ralritor_produto.codi_barras.ToString(),
-                    codigoGrade = item1.codi_combinacao_grade ?? 0,
-                    nomeGrade =  item1.ralritor_combinacao_grade == null ? "" : item1.ralritor_combinacao_grade.nome_combinacao_grade,
-                    qtdeEtiquetas = (item1.qtde_produto * (item1.codi_unidade_medida_entrada != item1.ralritor_produto.codi_unidade_medida_unitaria ? item1.ralritor_produto.qtde_unidade_embalagem : 1))
+                    codigoProduto = itemEntrada.codi_produto != null ? (int) itemEntrada.codi_produto : 0,
+                    nomeProduto = itemEntrada.ralritor_produto.nome_produto,
+                    numeroCodigoBarras = itemEntrada.ralritor_produto.codi_barras.ToString(),
+                    codigoGrade = itemEntrada.codi_combinacao_grade ?? 0,
+                    nomeGrade =  itemEntrada.ralritor_combinacao_grade == null ? "" : itemEntrada.ralritor_combinacao_grade.nome_combinacao_grade,
+                    qtdeEtiquetas = (itemEntrada.qtde_produto * (itemEntrada.codi_unidade_medida_entrada != itemEntrada.ralritor_produto.codi_unidade_medida_unitaria ? itemEntrada.ralritor_produto.qtde_unidade_embalagem : 1))
                 });
             }
             var etiqueta = new SelecaoEtiquetaProduto(Contexto, itemProdutos) { Owner = Window.GetWindow(this) };

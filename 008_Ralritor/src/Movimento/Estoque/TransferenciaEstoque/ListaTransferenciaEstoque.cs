@@ -173,7 +173,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 return true;
 
             var filtro = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
-            var obj = (o as ralritor_transferencia_estoque).codi_transferencia.ToString();
+            var textoComparacao = (o as ralritor_transferencia_estoque).codi_transferencia.ToString();
 
             switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
             {
@@ -185,24 +185,24 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                     // document number and date instead of the code.
                     if (outInt == 0)  // se não é um numero então filtra por documento e data
                     {
-                        obj = "_" + ((ralritor_transferencia_estoque)o).nume_documento;
-                        obj += "_" + (o as ralritor_transferencia_estoque).data_transferencia.ToString();
+                        textoComparacao = "_" + ((ralritor_transferencia_estoque)o).nume_documento;
+                        textoComparacao += "_" + (o as ralritor_transferencia_estoque).data_transferencia.ToString();
                     }
 
                     break;
 
                 case 1:  // data
-                    obj += "_" + (o as ralritor_transferencia_estoque).data_transferencia.ToString();
+                    textoComparacao += "_" + (o as ralritor_transferencia_estoque).data_transferencia.ToString();
                     break;
 
                 case 2:
-                    obj += "_" + (o as ralritor_transferencia_estoque).nume_documento;
+                    textoComparacao += "_" + (o as ralritor_transferencia_estoque).nume_documento;
                     break;
             }
 
             // Accents are removed from both sides so a search ignores them; the match is a
             // substring test.
-            return TrataString.RemoveAcentos(obj).ToUpper().Contains(filtro);
+            return TrataString.RemoveAcentos(textoComparacao).ToUpper().Contains(filtro);
         }
 
         private sealed class tt

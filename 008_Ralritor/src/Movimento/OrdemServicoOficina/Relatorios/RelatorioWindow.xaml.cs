@@ -139,55 +139,55 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                         // added in the constructor, and Contains lets a status value hold more
                         // than one situation code.
                         if(statusOs!="T" && (string.IsNullOrEmpty(item.situ_ordem_servico_oficina) || !statusOs.Contains(item.situ_ordem_servico_oficina))) continue;
-                        var item1 = new OrdemServicoOficinaItem();
+                        var itemRelatorio = new OrdemServicoOficinaItem();
                         // This is one lookup per order. When no payment method matches, the column
                         // is left empty.
                         var forma = ctx.cash_forma_pagamento.FirstOrDefault(p => (int?)p.codi_forma_pagamento==item.codi_forma_pagamento);
-                        item1.situacaoOS = new ConversorSituacaoVenda().Convert(item.situ_ordem_servico_oficina, null, null, null).ToString();
-                        item1.codigoLancamento = item.codi_ordem_servico_oficina;
+                        itemRelatorio.situacaoOS = new ConversorSituacaoVenda().Convert(item.situ_ordem_servico_oficina, null, null, null).ToString();
+                        itemRelatorio.codigoLancamento = item.codi_ordem_servico_oficina;
                         // The yearly number is padded to at least three digits and followed by the
                         // year of the order date, so 7 becomes "007/" plus the year. 1234 stays
                         // "1234". Zero or less gives an empty text.
-                        item1.numeroOsAnual = item.nume_o_s_anual>0 ? item.nume_o_s_anual.ToString().PadLeft(3,'0') + "/" + item.data_ordem_servico_oficina.Value.Year:"";
-                        item1.nomeCliente = "";
-                        item1.numeroOsAnac = "";
+                        itemRelatorio.numeroOsAnual = item.nume_o_s_anual>0 ? item.nume_o_s_anual.ToString().PadLeft(3,'0') + "/" + item.data_ordem_servico_oficina.Value.Year:"";
+                        itemRelatorio.nomeCliente = "";
+                        itemRelatorio.numeroOsAnac = "";
                         // This parameter is read again for every order. "S" shows the aircraft
                         // prefix, maker and model and the ANAC number; otherwise the client's
                         // vehicle is shown when one is linked.
                         if (GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_ORDEM_DE_SERVICO_OFICINA_AERONAUTICA_SN) == "S")
                         {
-                            if (item.nume_o_s_anac > 0) item1.numeroOsAnac = item.nume_o_s_anac.ToString().PadLeft(3, '0') + "/" + item.data_ordem_servico_oficina.Value.Year;
+                            if (item.nume_o_s_anac > 0) itemRelatorio.numeroOsAnac = item.nume_o_s_anac.ToString().PadLeft(3, '0') + "/" + item.data_ordem_servico_oficina.Value.Year;
                             if (item.ralritor_aeronave != null)
                             {
-                                item1.nomeCliente = item.ralritor_aeronave.pref_aeronave ?? "";
-                                if(!(item.ralritor_aeronave.pref_aeronave ?? "").Equals(item.ralritor_aeronave.fabr_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.fabr_aeronave}" ?? "";
-                                if(!(item.ralritor_aeronave.fabr_aeronave ?? "").Equals(item.ralritor_aeronave.mode_aeronave ?? "")) item1.nomeCliente += $" {item.ralritor_aeronave.mode_aeronave}" ?? "";
+                                itemRelatorio.nomeCliente = item.ralritor_aeronave.pref_aeronave ?? "";
+                                if(!(item.ralritor_aeronave.pref_aeronave ?? "").Equals(item.ralritor_aeronave.fabr_aeronave ?? "")) itemRelatorio.nomeCliente += $" {item.ralritor_aeronave.fabr_aeronave}" ?? "";
+                                if(!(item.ralritor_aeronave.fabr_aeronave ?? "").Equals(item.ralritor_aeronave.mode_aeronave ?? "")) itemRelatorio.nomeCliente += $" {item.ralritor_aeronave.mode_aeronave}" ?? "";
                                 // The line break puts the client name, appended later, on the line
                                 // below the aircraft.
-                                if (!string.IsNullOrEmpty(item1.nomeCliente)) item1.nomeCliente += "\n";
+                                if (!string.IsNullOrEmpty(itemRelatorio.nomeCliente)) itemRelatorio.nomeCliente += "\n";
                             }
                         } else if (!GerenciadorObjetos.EstaNuloOuZero(item.codi_veiculo_cliente)) {
                             var vc = ctx.ralritor_veiculo_cliente.FirstOrDefault(p => (int?)p.codi_veiculo_cliente==item.codi_veiculo_cliente);
                             if (vc != null)
                             {
-                                item1.nomeCliente = TrataString.FormataPlacaVeiculo(vc.plac_veiculo);
-                                item1.nomeCliente += $" {vc.ralritor_veiculo_fabricante.nome_fabricante}";
-                                item1.nomeCliente += $" {vc.ralritor_veiculo_modelo.mode_veiculo}";
+                                itemRelatorio.nomeCliente = TrataString.FormataPlacaVeiculo(vc.plac_veiculo);
+                                itemRelatorio.nomeCliente += $" {vc.ralritor_veiculo_fabricante.nome_fabricante}";
+                                itemRelatorio.nomeCliente += $" {vc.ralritor_veiculo_modelo.mode_veiculo}";
                                 // The line break puts the client name on the line below the plate,
                                 // maker and model.
-                                item1.nomeCliente = $"{item1.nomeCliente}\n";
+                                itemRelatorio.nomeCliente = $"{itemRelatorio.nomeCliente}\n";
                             }
                         }
-                        item1.dataHoraOS = item.data_ordem_servico_oficina.Value.ToShortDateString();
+                        itemRelatorio.dataHoraOS = item.data_ordem_servico_oficina.Value.ToShortDateString();
                         // The client name always comes last, after any vehicle or aircraft line.
-                        item1.nomeCliente += item.geral_relacionamento.nome_razao_social;
-                        item1.formaPagamento = forma == null ? "" : forma.desc_forma_pagamento;
-                        item1.valorBrutoOS = item.valo_bruto;
-                        item1.valorDescontoOS = item.valo_desconto;
-                        item1.valorLiquidoOS = item.valo_liquido;
-                        if(item1.valorBrutoOS>0) item1.percentualDescontoOS = Math.Round(item1.valorDescontoOS*100/item1.valorBrutoOS);
-                        item1.observacaoOS = item.obse_ordem_servico_oficina;
-                        lista.Add(item1);
+                        itemRelatorio.nomeCliente += item.geral_relacionamento.nome_razao_social;
+                        itemRelatorio.formaPagamento = forma == null ? "" : forma.desc_forma_pagamento;
+                        itemRelatorio.valorBrutoOS = item.valo_bruto;
+                        itemRelatorio.valorDescontoOS = item.valo_desconto;
+                        itemRelatorio.valorLiquidoOS = item.valo_liquido;
+                        if(itemRelatorio.valorBrutoOS>0) itemRelatorio.percentualDescontoOS = Math.Round(itemRelatorio.valorDescontoOS*100/itemRelatorio.valorBrutoOS);
+                        itemRelatorio.observacaoOS = item.obse_ordem_servico_oficina;
+                        lista.Add(itemRelatorio);
                     }
                     // An empty result stops here, and the report is not opened.
                     if (!lista.Any())
