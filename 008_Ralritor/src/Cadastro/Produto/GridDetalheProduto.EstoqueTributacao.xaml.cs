@@ -292,7 +292,7 @@ namespace Ralritor.Cadastro.Produto
         private void departamentoProdutoComboBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             // The handler can fire before a view or current item exists.
-            if ((object)View == null || View.CurrentItem == null) return;
+            if (View == null || View.CurrentItem == null) return;
             var itemAtual = View.CurrentItem as ralritor_produto;
             int codiDepartamentoProduto = 0;
             if (GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_departamento_produto))

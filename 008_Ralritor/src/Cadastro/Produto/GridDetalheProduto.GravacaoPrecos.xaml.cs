@@ -311,9 +311,9 @@ namespace Ralritor.Cadastro.Produto
 					+ precoCompraFornecedor * (itemAtual.perc_icms_st / 100) - precoCompraFornecedor * (itemAtual.perc_icms_credito / 100), 4);
 			itemAtual.prec_custo_medio_unitario = itemAtual.prec_custo_atual_unitario;
 			precoMedioUnitarioLabel.Content = string.Format("{0:n4}", itemAtual.prec_custo_medio_unitario);
-			precoCompraEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_compra);
-			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_custo_atual_unitario);
-			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:n2}", ((decimal)qtdeEmbalagem) * itemAtual.prec_custo_medio_unitario);
+			precoCompraEmbalagemLabel.Content = string.Format("{0:n2}", qtdeEmbalagem * itemAtual.prec_compra);
+			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:n2}", qtdeEmbalagem * itemAtual.prec_custo_atual_unitario);
+			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:n2}", qtdeEmbalagem * itemAtual.prec_custo_medio_unitario);
 			// Sale prices are refreshed from the new cost afterwards.
 			atualizarPrecoButton_Click();
 		}
@@ -329,9 +329,9 @@ namespace Ralritor.Cadastro.Produto
 				MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Quantidade de unidades por embalagem DEVE SER MAIOR que 1.", CorFundo.VERMELHO);
 			// These labels use currency format, while the purchase-price handler formats the same
 			// labels as n2.
-			precoCompraEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_compra);
-			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_custo_atual_unitario);
-			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:c}", ((decimal)itemAtual.qtde_unidade_embalagem) * itemAtual.prec_custo_medio_unitario);
+			precoCompraEmbalagemLabel.Content = string.Format("{0:c}", itemAtual.qtde_unidade_embalagem * itemAtual.prec_compra);
+			precoCustoAtualEmbalagemLabel.Content = string.Format("{0:c}", itemAtual.qtde_unidade_embalagem * itemAtual.prec_custo_atual_unitario);
+			precoCustoMedioEmbalagemLabel.Content = string.Format("{0:c}", itemAtual.qtde_unidade_embalagem * itemAtual.prec_custo_medio_unitario);
 		}
 
 		/// <summary>

@@ -170,7 +170,7 @@ namespace Ralritor.Cadastro.Produto
             //########################################################################
             // VERIFICA SE AS UNIDADE DE MEDIDA INFORMADAS SÃO IGUAIS
             //########################################################################
-            if (unidadeMedidaNfeStackPanel.Visibility == Visibility.Visible ? possuiUnidadeNfeCheckBox.IsChecked.Value == true ? (int?)item.codi_unidade_medida_unitaria == (int?)item.codi_unidade_medida_nfe : false : false)
+            if (unidadeMedidaNfeStackPanel.Visibility == Visibility.Visible ? possuiUnidadeNfeCheckBox.IsChecked.Value == true ? item.codi_unidade_medida_unitaria == item.codi_unidade_medida_nfe : false : false)
             {
                 Titanium.Controles.MensagemAlerta.Exibe("As unidades de Medida Unitária e para NF-e devem ser distintas entre si.", Titanium.Controles.CorFundo.Vermelho, 0);
                 UnidadeMedidaNfeComboBox.Focus();

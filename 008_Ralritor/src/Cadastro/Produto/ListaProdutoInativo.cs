@@ -379,7 +379,7 @@ namespace Ralritor.Cadastro.Produto
 
                     string mensagemRetorno = "";
                     //Marca e fabricante do produto    
-                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_marca_fabricante == (int?)marcaFabricante.codi_marca_fabricante)) mensagemRetorno = "Marca ou fabricante usada no Cadastro do produto nº " + venda.codi_barras;
+                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_marca_fabricante == marcaFabricante.codi_marca_fabricante)) mensagemRetorno = "Marca ou fabricante usada no Cadastro do produto nº " + venda.codi_barras;
 
                     return mensagemRetorno;
                 });
@@ -391,7 +391,7 @@ namespace Ralritor.Cadastro.Produto
 
                     string mensagemRetorno = "";
                     //Departamento do produto    
-                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_departamento_produto == (int?)departamentoProduto.codi_departamento_produto)) mensagemRetorno = "Grupo de produto usado no Cadastro do produto nº " + venda.codi_barras;
+                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_departamento_produto == departamentoProduto.codi_departamento_produto)) mensagemRetorno = "Grupo de produto usado no Cadastro do produto nº " + venda.codi_barras;
 
                     return mensagemRetorno;
                 });
@@ -402,9 +402,9 @@ namespace Ralritor.Cadastro.Produto
                     var unidadeMedida = itemAVerificar as Titanium.geral_unidade_medida;
 
                     IQueryable<ralritor_produto_inativo> retorno =  contexto.ralritor_produto_inativo.Where(p =>
-                       p.codi_unidade_medida_embalagem == (int?)unidadeMedida.codi_unidade_medida
-                     || p.codi_unidade_medida_nfe == (int?)unidadeMedida.codi_unidade_medida
-                     || p.codi_unidade_medida_unitaria == (int?)unidadeMedida.codi_unidade_medida);             
+                       p.codi_unidade_medida_embalagem == unidadeMedida.codi_unidade_medida
+                     || p.codi_unidade_medida_nfe == unidadeMedida.codi_unidade_medida
+                     || p.codi_unidade_medida_unitaria == unidadeMedida.codi_unidade_medida);             
 
                     // A unit is in use if any of the three unit fields points to it; the message
                     // starts with the prefix once and then lists codes separated by ", ", for
@@ -418,7 +418,7 @@ namespace Ralritor.Cadastro.Produto
                     var localizacaoEstoque = itemAVerificar as ralritor_secao_estoque;
 
                     string mensagemRetorno = "";
-                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_secao_estoque == (int?)localizacaoEstoque.codi_secao_estoque)) mensagemRetorno = "Seção usada no Cadastro do produto nº " + venda.codi_barras;
+                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_secao_estoque == localizacaoEstoque.codi_secao_estoque)) mensagemRetorno = "Seção usada no Cadastro do produto nº " + venda.codi_barras;
 
                     return mensagemRetorno;
                 });
@@ -430,7 +430,7 @@ namespace Ralritor.Cadastro.Produto
 
                     string mensagemRetorno = "";
                     //NCM    
-                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_ncm == (int?)fiscalNcm.codi_ncm)) mensagemRetorno = "NCM usado no Cadastro do produto nº " + venda.codi_barras;
+                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_ncm == fiscalNcm.codi_ncm)) mensagemRetorno = "NCM usado no Cadastro do produto nº " + venda.codi_barras;
 
                     return mensagemRetorno;
                 });
@@ -441,7 +441,7 @@ namespace Ralritor.Cadastro.Produto
                     var fiscalNcm = itemAVerificar as fiscal_natureza_receita_pis_cofins;
 
                     string mensagemRetorno = "";
-                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_natureza_receita_pis_cofins == (int?)fiscalNcm.codi_natureza_receita_pis_cofins)) mensagemRetorno = "Natureza de Receita usada no Cadastro do produto nº " + venda.codi_barras;
+                    foreach (var venda in contexto.ralritor_produto_inativo.Where(p => p.codi_natureza_receita_pis_cofins == fiscalNcm.codi_natureza_receita_pis_cofins)) mensagemRetorno = "Natureza de Receita usada no Cadastro do produto nº " + venda.codi_barras;
 
                     return mensagemRetorno;
                 });
@@ -452,7 +452,7 @@ namespace Ralritor.Cadastro.Produto
                     var itemExitstente = itemAVerificar as fiscal_st_combinacao;
 
                     string mensagemRetorno = "";
-                    IQueryable<ralritor_produto_inativo> retorno = contexto.ralritor_produto_inativo.Where(p=>p.codi_combinacao_tributaria == (int?)itemExitstente.codi_st_combinacao);
+                    IQueryable<ralritor_produto_inativo> retorno = contexto.ralritor_produto_inativo.Where(p=>p.codi_combinacao_tributaria == itemExitstente.codi_st_combinacao);
                     foreach (var venda in retorno)
                     {
                         // Unlike the other rules, every matching bar code is listed, comma

@@ -1346,7 +1346,7 @@ namespace Ralritor.Cadastro.Produto
                 codigoDepartamentoProduto = (short)codigoDepartamentoSelecionado;
             }
             ralritor_departamento_produto departamentoProduto =
-                Contexto.ralritor_departamento_produto.FirstOrDefault(p => (int?)p.codi_departamento_produto == codigoDepartamentoProduto);
+                Contexto.ralritor_departamento_produto.FirstOrDefault(p => p.codi_departamento_produto == codigoDepartamentoProduto);
 
             if (departamentoProduto == null)
                 return;
@@ -1504,7 +1504,7 @@ namespace Ralritor.Cadastro.Produto
         {
             // Pads with '?' up to two characters and takes the first two, so a short or empty unit
             // still gives a two-character suffix.
-            var unidadeMedidaUnitaria = ((string)UnidadeMedidaUnitariaComboBox.Text.PadLeft(2, '?')).Substring(0, 2);
+            var unidadeMedidaUnitaria = UnidadeMedidaUnitariaComboBox.Text.PadLeft(2, '?').Substring(0, 2);
             pesoUnidadeLabel.Content = "Peso (Kg por " + unidadeMedidaUnitaria + ") ";
         }
 
