@@ -1039,7 +1039,7 @@ namespace Ralritor.Movimento.CTe
             tituloDestinatarioLabel.Content = "Destinatário " + municipioDestinatario;
             #endregion  Municipios dos UFs do Remetente
             #region Atualiza Combo do CFOP
-            var cfopCodigoSelecionado = View.IsAddingNew ? (short)0 : itemAtual.codi_cfop;
+            var cfopCodigoSelecionado = View.IsAddingNew ? 0 : itemAtual.codi_cfop;
             List<Titanium.Controles.ItemCaixaCombinacao> listaCfop = new List<Titanium.Controles.ItemCaixaCombinacao>();
             if (TipoCfopEstadualInter == "E")
                 listaCfop = new CfopTransporteEstadualItem().ListaItens;

@@ -23,7 +23,7 @@ namespace Ralritor.Movimento.CTe
 
         public Enum PermissaoTela
         {
-            get { return (Enum) Permissoes.Ralritor_Movimento_CTeTL; }
+            get { return Permissoes.Ralritor_Movimento_CTeTL; }
         }
 
         public ListaBase ListaBaseTela { get; private set; }
@@ -40,15 +40,15 @@ namespace Ralritor.Movimento.CTe
                     // definir periodo pela data de emissão
                     var dataInicial = new DateTime(DateTime.Today.Year, 1, 1);
                     DateTime dataFinal;
-                    if (Contexto.fiscal_cte.Any(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa))
+                    if (Contexto.fiscal_cte.Any(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
                     {
                         // If no bill of this year exists, the range starts at the latest issue
                         // date, so the newest older bills are still shown instead of an empty
                         // list.
-                        dataInicial = Contexto.fiscal_cte.Where(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa && p.ide_dEmi >= dataInicial).Any()
+                        dataInicial = Contexto.fiscal_cte.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.ide_dEmi >= dataInicial).Any()
                             ? dataInicial
-                            : Contexto.fiscal_cte.Where(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa).Max(p => p.ide_dEmi).Value;
-                        dataFinal = Contexto.fiscal_cte.Where(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa).Max(p => p.ide_dEmi) ?? DateTime.Today;
+                            : Contexto.fiscal_cte.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.ide_dEmi).Value;
+                        dataFinal = Contexto.fiscal_cte.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.ide_dEmi) ?? DateTime.Today;
                     }
                     else
                         dataFinal = DateTime.Today;
@@ -60,7 +60,7 @@ namespace Ralritor.Movimento.CTe
 
                 var fimDataFinal = SelecaoFiltroCTe.DataFinalAtual.Date.AddDays(1);
                 var Lista =
-                    Contexto.fiscal_cte.Where(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa
+                    Contexto.fiscal_cte.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                         && p.ide_dEmi >= SelecaoFiltroCTe.DataInicialAtual
                         && p.ide_dEmi < fimDataFinal).OrderByDescending(p => p.codi_cte);
 
@@ -87,7 +87,7 @@ namespace Ralritor.Movimento.CTe
 
             // Adding bills is allowed only when the company is registered as a fiscal document
             // issuer.
-            var permiteIncluir = Contexto.fiscal_emissor_nf.Any(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa);
+            var permiteIncluir = Contexto.fiscal_emissor_nf.Any(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
             var colunas = new List<DataGridColumn>
                               {
@@ -342,7 +342,7 @@ namespace Ralritor.Movimento.CTe
             // Reloads the issuer rows from the database so the next-number counter compared below
             // is current and not the value cached when this screen opened.
             Contexto.Refresh(RefreshMode.StoreWins, Contexto.fiscal_emissor_nf);
-            var emissorAtual = Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa);
+            var emissorAtual = Contexto.fiscal_emissor_nf.First(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa);
 
             // Gives the number back only when this bill holds the last one issued, e.g. next = 101
             // and bill 100 gives next = 100; deleting bill 99 leaves next at 101, so numbers are

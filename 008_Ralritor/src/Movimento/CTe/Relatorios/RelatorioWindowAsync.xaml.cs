@@ -500,11 +500,11 @@ namespace Ralritor.Movimento.CTe.Relatorios
 
                     // There are four municipality lookups and one CFOP lookup per CT-e, each its
                     // own database query.
-                    sistema_municipio ufIni = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == (int?)itemCTe.codi_municipio_ini);
-                    sistema_municipio ufFim = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == (int?)itemCTe.codi_municipio_fim);
-                    sistema_municipio ufRemetente = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == (int?)itemCTe.ide_rem_codi_municipio);
-                    sistema_municipio ufDestinatario = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == (int?)itemCTe.ide_dest_codi_municipio);
-                    fiscal_cfop cfop = ListaCTe.Contexto.fiscal_cfop.FirstOrDefault(p => p.codi_cfop == (int?)itemCTe.codi_cfop);
+                    sistema_municipio ufIni = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == itemCTe.codi_municipio_ini);
+                    sistema_municipio ufFim = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == itemCTe.codi_municipio_fim);
+                    sistema_municipio ufRemetente = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == itemCTe.ide_rem_codi_municipio);
+                    sistema_municipio ufDestinatario = ListaCTe.Contexto.sistema_municipio.FirstOrDefault(p => p.codi_municipio == itemCTe.ide_dest_codi_municipio);
+                    fiscal_cfop cfop = ListaCTe.Contexto.fiscal_cfop.FirstOrDefault(p => p.codi_cfop == itemCTe.codi_cfop);
 
                     // The interstate description is used when the start and end municipalities are
                     // in different states, and the state description otherwise.
