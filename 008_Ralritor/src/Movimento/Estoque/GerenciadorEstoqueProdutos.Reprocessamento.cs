@@ -243,7 +243,7 @@ namespace Ralritor.Movimento.Estoque
                                     var valorTotal = produto.prec_compra * itemLancar.qtde_estoque_inicial;
                                     // When stock is split by company, each grid row posts to its
                                     // own company. Otherwise it posts to company 0.
-                                    AtualizaEstoque(produto, itemLancar.codi_combinacao_grade.Value, produto.data_cadastro.Value, itemLancar.qtde_estoque_inicial, valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? itemLancar.codi_empresa : (short)0).Value, true, "B");
+                                    AtualizaEstoque(produto, itemLancar.codi_combinacao_grade.Value, produto.data_cadastro.Value, itemLancar.qtde_estoque_inicial, valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? itemLancar.codi_empresa : 0).Value, true, "B");
                                     produto.qtde_estoque_inicial = produto.qtde_estoque_inicial + itemLancar.qtde_estoque_inicial;
                                     Contexto.SaveChanges();
                                     // After a grid posting, existe is reset so the extra
@@ -314,13 +314,13 @@ namespace Ralritor.Movimento.Estoque
                         // example, 3 boxes with qtde_unidade_embalagem of 12 give 36. The same
                         // conversion is repeated for every movement type below.
                         if (item.codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.quantidade * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.quantidade * produto.qtde_unidade_embalagem;
 
                         // Any combination code found on a non-grid product is ignored, and a grid
                         // movement with no combination falls back to 0.
                         var codigoCombinacaoGrade = combinacaGrade ? item.codigoCombinacaoGrade ?? 0 : (short)0;
 
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataEntrada.Value, quantidade, item.valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataEntrada.Value, quantidade, item.valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : 0).Value, true, "B");
 
                         Contexto.SaveChanges();
                     }
@@ -344,13 +344,13 @@ namespace Ralritor.Movimento.Estoque
 
                         decimal? quantidade = item.quantidade;
                         if (item.codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.quantidade * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.quantidade * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codigoCombinacaoGrade ?? 0 : (short)0;
 
                         // Sales are posted as negative quantities with zero value, so they lower
                         // the stock but carry no cost in this record.
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataVenda.Value, (-quantidade).Value, 0, "VENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, item.dataVenda.Value, (-quantidade).Value, 0, "VENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
 
@@ -405,7 +405,7 @@ namespace Ralritor.Movimento.Estoque
                             // conversion is applied to the kit quantity.
                             var qtdeBaixa = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == item.codigoProduto).ralritor_produto_composicao_item.First(q => q.codi_produto_item == codigoProdutoAtual);
                             decimal? quantidade = item.quantidade * qtdeBaixa.qtde_produto;
-                            AtualizaEstoque(produto, 0, item.dataVenda.Value, (-quantidade).Value, 0, "BAIXA DE INSUMO ", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : (short)0).Value, true, "B");
+                            AtualizaEstoque(produto, 0, item.dataVenda.Value, (-quantidade).Value, 0, "BAIXA DE INSUMO ", (Titanium.Login.SeparaEstoquePorEmpresa ? item.codigoEmpresa : 0).Value, true, "B");
                             Contexto.SaveChanges();
                         }
                     }
@@ -434,7 +434,7 @@ namespace Ralritor.Movimento.Estoque
                         decimal? quantidade = item.qtde_produto;
 
                         if (codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.qtde_produto * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.qtde_produto * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codi_combinacao_grade ?? 0 : (short)0;
 
@@ -442,7 +442,7 @@ namespace Ralritor.Movimento.Estoque
                         // The pre-sale value is the unit cost times the converted quantity,
                         // rounded to 2 places. A missing unit cost counts as 0.
                         var valorTotal = Math.Round(((item.cust_unitario ?? 0) * quantidade).Value, 2);
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, venda.data_prevenda.Value, (-quantidade).Value, -valorTotal, "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, venda.data_prevenda.Value, (-quantidade).Value, -valorTotal, "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
                     //***** LANÇAMENTOS DE OS *****
@@ -462,12 +462,12 @@ namespace Ralritor.Movimento.Estoque
                         decimal quantidade = item.qtde_produto;
 
                         if (codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.qtde_produto * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.qtde_produto * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codi_combinacao_grade ?? 0 : (short)0;
 
                         var valorTotal = Math.Round(item.cust_unitario * quantidade, 2);
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)item.data_baixa_estoque, -quantidade, -valorTotal, "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? os.codi_empresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)item.data_baixa_estoque, -quantidade, -valorTotal, "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? os.codi_empresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
                     //***** LANÇAMENTOS DE DEVOLUÇÃO *****
@@ -485,12 +485,12 @@ namespace Ralritor.Movimento.Estoque
                         decimal quantidade = item.qtde_devolucao_produto;
 
                         if (codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.qtde_devolucao_produto * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.qtde_devolucao_produto * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codi_combinacao_grade ?? 0 : (short)0;
 
                         var valorTotal = Math.Round(item.cust_unitario * quantidade, 2);
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)venda.data_devolucao, quantidade, valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)venda.data_devolucao, quantidade, valorTotal, "ENTRADA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
                     //***** LANÇAMENTOS DE DEVOLUÇÃO DE TROCA *****
@@ -508,12 +508,12 @@ namespace Ralritor.Movimento.Estoque
                         decimal quantidade = item.qtde_trocada_produto;
 
                         if (codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.qtde_trocada_produto * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.qtde_trocada_produto * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codi_combinacao_grade ?? 0 : (short)0;
 
                         var valorTotal = Math.Round(item.cust_unitario * quantidade, 2);
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)venda.data_devolucao, -quantidade, -valorTotal, "SAIDATROCA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)venda.data_devolucao, -quantidade, -valorTotal, "SAIDATROCA", (Titanium.Login.SeparaEstoquePorEmpresa ? venda.codi_empresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
                     /**********************************************************/
@@ -532,12 +532,12 @@ namespace Ralritor.Movimento.Estoque
                         decimal quantidade = item.qtde_produto;
 
                         if (codigoUnidade == produto.codi_unidade_medida_embalagem)
-                            quantidade = item.qtde_produto * (decimal)produto.qtde_unidade_embalagem;
+                            quantidade = item.qtde_produto * produto.qtde_unidade_embalagem;
 
                         var codigoCombinacaoGrade = combinacaGrade ? item.codi_combinacao_grade ?? 0 : (short)0;
 
                         var valorTotal = Math.Round(item.cust_unitario * quantidade, 2);
-                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)saida.data_saida, -quantidade, -valorTotal, "SAIDA", (Titanium.Login.SeparaEstoquePorEmpresa ? saida.codi_empresa : (short)0).Value, true, "B");
+                        AtualizaEstoque(produto, codigoCombinacaoGrade, (DateTime)saida.data_saida, -quantidade, -valorTotal, "SAIDA", (Titanium.Login.SeparaEstoquePorEmpresa ? saida.codi_empresa : 0).Value, true, "B");
                         Contexto.SaveChanges();
                     }
 

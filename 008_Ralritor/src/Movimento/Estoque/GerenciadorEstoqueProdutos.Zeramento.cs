@@ -655,7 +655,7 @@ namespace Ralritor.Movimento.Estoque
                     if (itensEstoque.Any(p => p.qtdeEstoqueFinal < 0))
                     {
                         TarefaAtual = "Gravando lançamento de Entrada. Aguarde...|";
-                        var ent = new ralritor_entrada_produto { codi_empresa = (short)Login.EmpresaRegistrada.codi_empresa, codi_relacionamento = 1, situ_entrada_produto = "O", esto_balcao_deposito = "B", tipo_entrada = "A" };
+                        var ent = new ralritor_entrada_produto { codi_empresa = Login.EmpresaRegistrada.codi_empresa, codi_relacionamento = 1, situ_entrada_produto = "O", esto_balcao_deposito = "B", tipo_entrada = "A" };
                         // The counterpart is the first party whose name contains "ESTOQUE" or the
                         // company's corporate name. If none is found, a new "ACERTO DE ESTOQUE"
                         // party is created and saved with the header.
@@ -678,7 +678,7 @@ namespace Ralritor.Movimento.Estoque
                         progressoAtual = 1m;
                         // Recounts only the negative lines, so the second progress bar runs from 1
                         // to that count.
-                        progressoTotal = (decimal)itensEstoque.Where(p => p.qtdeEstoqueFinal < 0).Count();
+                        progressoTotal = itensEstoque.Where(p => p.qtdeEstoqueFinal < 0).Count();
 
                         foreach (var itemProduto in itensEstoque.Where(p => p.qtdeEstoqueFinal < 0))
                         {
@@ -706,7 +706,7 @@ namespace Ralritor.Movimento.Estoque
                     if (itensEstoque.Any(p => p.qtdeEstoqueFinal > 0))
                     {
                         TarefaAtual = "Gravando lançamento de Saída. Aguarde...|";
-                        var sai = new ralritor_saida_produto { codi_empresa = (short)Login.EmpresaRegistrada.codi_empresa, tipo_saida = "A", esto_balcao_deposito = "B", data_saida = dataZeramento };
+                        var sai = new ralritor_saida_produto { codi_empresa = Login.EmpresaRegistrada.codi_empresa, tipo_saida = "A", esto_balcao_deposito = "B", data_saida = dataZeramento };
                         var fornec = _contexto.geral_relacionamento.FirstOrDefault(p => p.nome_razao_social.Contains("ESTOQUE") || p.nome_razao_social.Contains(Login.EmpresaRegistrada.nome_razao_social));
                         if (fornec == null)
                         {
@@ -719,7 +719,7 @@ namespace Ralritor.Movimento.Estoque
                         _contexto.SaveChanges();
 
                         progressoAtual = 1m;
-                        progressoTotal = (decimal)itensEstoque.Where(p => p.qtdeEstoqueFinal > 0).Count();
+                        progressoTotal = itensEstoque.Where(p => p.qtdeEstoqueFinal > 0).Count();
 
                         foreach (var itemProduto in itensEstoque.Where(p => p.qtdeEstoqueFinal > 0))
                         {

@@ -50,7 +50,7 @@ namespace Ralritor.Movimento.Estoque
 			{
 				// If reading tipo_produto throws, the product is also skipped and the call reports
 				// success.
-				if ((produtoCadastrado.tipo_produto as String) == "S")
+				if (produtoCadastrado.tipo_produto == "S")
 					return true;
 			}
 			catch (Exception)
@@ -235,7 +235,7 @@ namespace Ralritor.Movimento.Estoque
 		/// </summary>
 		public static Boolean ChecarIntegridadeDoEstoque(ralritor_produto produto, Int32 codigoCombinacaoGrade, Int32 codigoEmpresa)
 		{
-			if (produto == null || (produto.tipo_produto as String) == "S")
+			if (produto == null || produto.tipo_produto == "S")
 				return true;
 			using (var contextoRalritor = new RalritorEntidades(Login.ConexaoStringRalritor))
 			{

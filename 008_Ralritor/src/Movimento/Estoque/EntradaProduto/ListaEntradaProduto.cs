@@ -83,7 +83,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
 
                 // Without a filter the query is materialised at once. With a filter, the delegate
                 // is applied in memory over the date-bounded query.
-                return Filtro == null ? colecaoLinq.ToList() : (IEnumerable<object>)colecaoLinq.Where(Filtro);
+                return Filtro == null ? colecaoLinq.ToList() : colecaoLinq.Where(Filtro);
             }
         }
 

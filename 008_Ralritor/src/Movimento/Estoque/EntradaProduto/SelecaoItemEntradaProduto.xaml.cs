@@ -188,7 +188,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             }
             // The unit is read from the combo rather than the binding. ValidarProduto fills that
             // combo with the unit and, optionally, the package unit.
-            ItemAtual.codi_unidade_medida_entrada = unidadeMedidaComboBox.SelectedValue != null ? (short) unidadeMedidaComboBox.SelectedValue : (short?) null;
+            ItemAtual.codi_unidade_medida_entrada = unidadeMedidaComboBox.SelectedValue != null ? (short) unidadeMedidaComboBox.SelectedValue : null;
             if (ItemAtual.codi_unidade_medida_entrada == null)
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", a Unidade de Medida não foi informada corretamente.", CorFundo.Vermelho, 0);
@@ -732,7 +732,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto
             }
 
             valorReal = Produto.prec_compra;
-            var qtdUnidEmb = (short)Produto.qtde_unidade_embalagem;
+            var qtdUnidEmb = Produto.qtde_unidade_embalagem;
             // The base is prec_compra, but the percentages are applied to the item's unit value.
             // For example, price 10.00, unit value 10.00, freight 5, IPI 10, ICMS credit 12 gives
             // 10 + 0.50 + 1.00 − 1.20 = 10.30.

@@ -442,7 +442,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de compra é a embalagem do produto
                         if (entrada.codi_unidade_medida_entrada == entrada.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)entrada.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= entrada.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.qtdeProdutoEntrada += novoItem.qtdeProduto;
                         novoItem.valorTotalEntrada += entrada.valo_total;
@@ -513,7 +513,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (venda.codi_unidade_medida == venda.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)venda.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= venda.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = (venda.valo_total / venda.qtde_produto).Value;
                         novoItem.valorTotal = venda.valo_total.Value;
@@ -608,7 +608,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                             //A unidade de Medida de venda é a embalagem do produto
                             if (venda.codi_unidade_medida == venda.ralritor_produto.codi_unidade_medida_embalagem)
-                                novoItem.qtdeProduto *= (decimal)venda.ralritor_produto.qtde_unidade_embalagem;
+                                novoItem.qtdeProduto *= venda.ralritor_produto.qtde_unidade_embalagem;
 
                             novoItem.precoUnitario = (venda.valo_total / venda.qtde_produto).Value;
                             novoItem.valorTotal = venda.valo_total.Value;
@@ -672,7 +672,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (venda.codi_unidade_medida == venda.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)venda.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= venda.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = (venda.valo_total / venda.qtde_produto).Value;
                         novoItem.valorTotal = venda.valo_total.Value;
@@ -733,7 +733,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (venda.codi_unidade_medida == venda.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)venda.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= venda.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = (venda.valo_total / venda.qtde_produto).Value;
                         novoItem.valorTotal = venda.valo_total.Value;
@@ -798,7 +798,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (venda.codi_unidade_medida == venda.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)venda.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= venda.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = venda.valo_total / venda.qtde_produto;
                         novoItem.valorTotal = venda.valo_total;
@@ -884,7 +884,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (saida.codi_unidade_medida_saida == saida.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)saida.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= saida.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = saida.valo_total / saida.qtde_produto;
                         novoItem.valorTotal = saida.valo_total;
@@ -957,7 +957,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (transferencia.codi_unidade_medida == transferencia.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)transferencia.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= transferencia.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = transferencia.valo_total / transferencia.qtde_produto;
                         novoItem.valorTotal = transferencia.valo_total;
@@ -1025,7 +1025,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (produtoDevolvido.codi_unidade_medida == produtoDevolvido.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)produtoDevolvido.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= produtoDevolvido.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.qtdeProdutoEntrada += novoItem.qtdeProduto;
                         novoItem.valorTotalEntrada += produtoDevolvido.valo_total;
@@ -1094,7 +1094,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
                         //A unidade de Medida de venda é a embalagem do produto
                         if (produtoTroca.codi_unidade_medida == produtoTroca.ralritor_produto.codi_unidade_medida_embalagem)
-                            novoItem.qtdeProduto *= (decimal)produtoTroca.ralritor_produto.qtde_unidade_embalagem;
+                            novoItem.qtdeProduto *= produtoTroca.ralritor_produto.qtde_unidade_embalagem;
 
                         novoItem.precoUnitario = (produtoTroca.valo_total / produtoTroca.qtde_trocada_produto);
                         novoItem.valorTotal = produtoTroca.valo_total;

@@ -205,8 +205,8 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
 
         private void itensPedidoCompraDataGrid_GotFocus(object sender, RoutedEventArgs e)
         {
-            if (((System.Windows.Controls.DataGrid)itensPedidoCompraDataGrid).CelulaSelecionada() != null)
-                ((System.Windows.Controls.DataGrid)itensPedidoCompraDataGrid).CelulaSelecionada().IsSelected = true;
+            if (itensPedidoCompraDataGrid.CelulaSelecionada() != null)
+                itensPedidoCompraDataGrid.CelulaSelecionada().IsSelected = true;
 
 
             if (itensPedidoCompraDataGrid.SelectedCells.Any() && itensPedidoCompraDataGrid.CurrentCell.Item as ralritor_pedido_compra_item != null)

@@ -31,16 +31,16 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                     var dataFinal = DateTime.Today;
 
                     // Sem pedidos no mês atual, parte da data do último pedido de compra
-                    if (Contexto.ralritor_pedido_compra.Any(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa))
+                    if (Contexto.ralritor_pedido_compra.Any(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa))
                     {
                         // If the month has no orders, the period starts at the latest order date.
                         // For example, if today is 10/05 and the last order is on 20/03, the range
                         // is 20/03 to 10/05.
-                        if (!Contexto.ralritor_pedido_compra.Where(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_pedido_compra >= dataInicial))
+                        if (!Contexto.ralritor_pedido_compra.Where(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_pedido_compra >= dataInicial))
                         {
                             // When company separation is on, every query here is limited to the
                             // logged-in company.
-                            var dataMaxima = Contexto.ralritor_pedido_compra.Where(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa)
+                            var dataMaxima = Contexto.ralritor_pedido_compra.Where(p => !Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa)
                                 .Max(p => p.data_pedido_compra);
 
                             if (dataMaxima != null)
@@ -49,7 +49,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                     }
 
                     // Inclui pedidos com data posterior a hoje
-                    dataFinal = Contexto.ralritor_pedido_compra.Where(p => p.data_pedido_compra > dataFinal && (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa))
+                    dataFinal = Contexto.ralritor_pedido_compra.Where(p => p.data_pedido_compra > dataFinal && (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa))
                         .Max(p => p.data_pedido_compra) ?? DateTime.Today;
 
                     SelecaoFiltroPedidoCompra.DataInicialAtual = dataInicial;
@@ -62,9 +62,9 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
 
                 // Usada para não deixar carregar mais de um mês por vez.
                 return Filtro == null
-                    ? Contexto.ralritor_pedido_compra.Where(p => (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa) && (p.data_pedido_compra >= SelecaoFiltroPedidoCompra.DataInicialAtual && p.data_pedido_compra <= SelecaoFiltroPedidoCompra.DataFinalAtual))
+                    ? Contexto.ralritor_pedido_compra.Where(p => (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa) && (p.data_pedido_compra >= SelecaoFiltroPedidoCompra.DataInicialAtual && p.data_pedido_compra <= SelecaoFiltroPedidoCompra.DataFinalAtual))
                         .OrderByDescending(p => p.data_pedido_compra).ThenByDescending(p => p.codi_pedido_compra).ToList()
-                    : Contexto.ralritor_pedido_compra.Where(p => (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Titanium.Login.EmpresaRegistrada.codi_empresa) && (p.data_pedido_compra >= SelecaoFiltroPedidoCompra.DataInicialAtual && p.data_pedido_compra <= SelecaoFiltroPedidoCompra.DataFinalAtual))
+                    : Contexto.ralritor_pedido_compra.Where(p => (!Titanium.Login.SeparaEstoquePorEmpresa || p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa) && (p.data_pedido_compra >= SelecaoFiltroPedidoCompra.DataInicialAtual && p.data_pedido_compra <= SelecaoFiltroPedidoCompra.DataFinalAtual))
                         .OrderByDescending(p => p.data_pedido_compra).ThenByDescending(p => p.codi_pedido_compra).Where(Filtro);
             }
         }

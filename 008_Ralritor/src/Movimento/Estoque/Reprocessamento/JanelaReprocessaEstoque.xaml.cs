@@ -109,7 +109,7 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
 
             produtoComboBox.ItemsSource = new List<Titanium.Controles.ItemCaixaCombinacao>
             {
-                new Titanium.Controles.ItemCaixaCombinacao((string) null, 0, "TODOS")
+                new Titanium.Controles.ItemCaixaCombinacao(null, 0, "TODOS")
             };
             produtoComboBox.SelectedIndex = 0;
             produtoTextBox.Focus();

@@ -542,7 +542,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                             return;
                         }
                         var itemVenda = new ralritor_venda_item();
-                        itemVenda.codi_produto = (int?)produto.codi_produto;
+                        itemVenda.codi_produto = produto.codi_produto;
                         // The unit is always the product's unit unit, so packaging quantities are
                         // converted to base units.
                         itemVenda.codi_unidade_medida = produto.codi_unidade_medida_unitaria;

@@ -132,7 +132,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                     // to base units before it goes back to stock. For example, 3 boxes of 12 units
                     // return 36 units.
                     if (item.codi_unidade_medida_saida == item.ralritor_produto.codi_unidade_medida_embalagem)
-                        qtdeFaturar = item.qtde_produto * (decimal)item.ralritor_produto.qtde_unidade_embalagem;
+                        qtdeFaturar = item.qtde_produto * item.ralritor_produto.qtde_unidade_embalagem;
 
                     // The cost is rounded to cents after the unit conversion. For example, a unit
                     // cost of 1.235 over 36 units gives 44.46.
@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                     // The negated cost goes with the "SAIDA" movement, so deleting the output puts
                     // the quantity and cost back into stock. Company 0 is used when stock is not
                     // separated by company.
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(item.ralritor_produto, item.codi_combinacao_grade ?? 0, (DateTime)dataMovimento, qtdeFaturar, -valorMovimento, "SAIDA", Login.SeparaEstoquePorEmpresa ? itemSaida.codi_empresa.Value : (short)0, balcaoOuDeposito: itemSaida.esto_balcao_deposito);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(item.ralritor_produto, item.codi_combinacao_grade ?? 0, dataMovimento, qtdeFaturar, -valorMovimento, "SAIDA", Login.SeparaEstoquePorEmpresa ? itemSaida.codi_empresa.Value : (short)0, balcaoOuDeposito: itemSaida.esto_balcao_deposito);
                 }
 
                 (ListaBaseTela.Contexto as RalritorEntidades).ralritor_saida_produto.DeleteObject((ralritor_saida_produto)ListaBaseTela.ItemSelecionado);
@@ -199,7 +199,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
 
                 // Without a filter the query is materialised. With a filter, the Func is applied
                 // in memory to the ordered result.
-                return Filtro == null ? lista.ToList() : lista.Where(Filtro) as IEnumerable<Object>;
+                return Filtro == null ? lista.ToList() : lista.Where(Filtro);
             }
         }
         // Filtro que pode ser aplicado

@@ -35,14 +35,14 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                     // month does the start move back to the latest transfer date, so the list
                     // opens on recent data instead of an empty month. The outer Any guards Max
                     // against running on an empty set.
-                    if (Contexto.ralritor_transferencia_estoque.Any(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa))
-                        if (!Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_transferencia >= tt.dataInicial))
-                            tt.dataInicial = Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa).Max(p => p.data_transferencia).Value;
+                    if (Contexto.ralritor_transferencia_estoque.Any(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
+                        if (!Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_transferencia >= tt.dataInicial))
+                            tt.dataInicial = Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.data_transferencia).Value;
 
                     // The end date is pushed out to the latest transfer dated after today, so
                     // future-dated transfers are listed; with none, Max yields null and the end
                     // stays at today.
-                    tt.dataFinal = Contexto.ralritor_transferencia_estoque.Where(p => p.data_transferencia > tt.dataFinal && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)).Max(p => p.data_transferencia) ?? DateTime.Today;
+                    tt.dataFinal = Contexto.ralritor_transferencia_estoque.Where(p => p.data_transferencia > tt.dataFinal && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).Max(p => p.data_transferencia) ?? DateTime.Today;
 
                     SelecaoFiltroTransferenciaEstoque.DataInicialAtual = tt.dataInicial;
                     // The shown end date is never earlier than today, even when the latest
@@ -52,7 +52,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 }
 
                 var q = Contexto.ralritor_transferencia_estoque
-                    .Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa)
+                    .Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                     .Where(p => p.data_transferencia >= SelecaoFiltroTransferenciaEstoque.DataInicialAtual && p.data_transferencia <= SelecaoFiltroTransferenciaEstoque.DataFinalAtual)
                     .OrderByDescending(p => p.data_transferencia)
                     .ThenByDescending(p => p.codi_transferencia);
@@ -143,7 +143,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 // Items entered in the packaging unit are converted to base units, e.g. 3 boxes of
                 // 12 give 36, because stock is updated in base units.
                 if (codi_unidade_medida == STATransfItem.ralritor_produto.codi_unidade_medida_embalagem)
-                    qtdeMudaUniEmbalagem = STATransfItem.qtde_produto * (decimal)STATransfItem.ralritor_produto.qtde_unidade_embalagem;
+                    qtdeMudaUniEmbalagem = STATransfItem.qtde_produto * STATransfItem.ralritor_produto.qtde_unidade_embalagem;
 
                 // Runs before the stock updates for each item so they apply to checked stock rows
                 // for this product, grid combination and company.

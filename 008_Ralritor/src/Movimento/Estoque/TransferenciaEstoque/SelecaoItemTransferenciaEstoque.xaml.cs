@@ -118,7 +118,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             // A quantity entered in the packaging unit is converted to base units, e.g. 3 packs of
             // 12 gives 36.
             if (codigoUnidadeMedida == produto.codi_unidade_medida_embalagem)
-                qtdeProduto = ItemAtual.qtde_produto * (decimal)produto.qtde_unidade_embalagem;
+                qtdeProduto = ItemAtual.qtde_produto * produto.qtde_unidade_embalagem;
 
             // Items without a grid combination are checked with combination 0.
             GerenciadorEstoqueProdutos.ChecarIntegridadeDoEstoque(produto, ItemAtual.codi_combinacao_grade.GetValueOrDefault(), Login.EmpresaRegistrada.codi_empresa);

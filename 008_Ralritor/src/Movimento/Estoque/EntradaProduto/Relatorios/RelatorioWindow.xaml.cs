@@ -128,7 +128,7 @@ namespace Ralritor.Movimento.Estoque.EntradaProduto.Relatorios
             // supplier through.
             var entradaProduto = contexto.ralritor_entrada_produto.Where(p => p.situ_entrada_produto != "C" && 
                p.data_entrada >= dataInicial && p.data_entrada <= dataFinal &&
-            (Login.SeparaEstoquePorEmpresa == false || p.codi_empresa == (int?)Login.EmpresaRegistrada.codi_empresa) &&
+            (Login.SeparaEstoquePorEmpresa == false || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa) &&
             (fornecedorSelecionado == 0 || fornecedorSelecionado == p.codi_relacionamento)).ToList();
 
             foreach (var itEntradaProduto in entradaProduto)

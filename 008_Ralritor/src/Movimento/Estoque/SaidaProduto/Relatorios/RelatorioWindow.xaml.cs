@@ -129,7 +129,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto.Relatorios
                     .Where(p => p.data_saida >= _dataInicial &&
                                 p.data_saida <= _dataFinal &&
                                 (Login.SeparaEstoquePorEmpresa == false || //sem separação de estoque por empresa
-                                p.codi_empresa == (int)Login.EmpresaRegistrada.codi_empresa)
+                                p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)
                                 &&
                                 (_codiFornecedor == 0 ||
                                  p.codi_relacionamento == _codiFornecedor)).ToList();

@@ -148,7 +148,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque.Relatorios
                             dataTransferencia = saidaItem.ralritor_transferencia_estoque.data_transferencia.Value,
                             numeDocumento = saidaItem.ralritor_transferencia_estoque.nume_documento,
                             valorCustoVenda = (decimal)cust,
-                            valorLiquidoVenda = (decimal)saidaItem.valo_total,
+                            valorLiquidoVenda = saidaItem.valo_total,
                             NomeProduto = saidaItem.ralritor_produto.nome_produto,
                             UnidadeMedida = saidaItem.geral_unidade_medida.desc_unidade_medida,
                             Quantidade = TrataString.FormataDecimais(saidaItem.qtde_produto, 9, 9),
