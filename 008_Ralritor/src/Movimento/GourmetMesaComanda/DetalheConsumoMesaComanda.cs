@@ -55,7 +55,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 				// item add and return actions.
 				detalheBase.iniciaVisualizacao(ItemEdicao);
 
-				((FrameworkElement) detalheBase.gravarButton).Visibility = Visibility.Collapsed;
+				detalheBase.gravarButton.Visibility = Visibility.Collapsed;
 			}
 		}
 	}

@@ -219,8 +219,8 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                 decimal qtde_antiga = valorOriginal;
                 if (itemEditado.codi_unidade_medida == itemEditado.ralritor_produto.codi_unidade_medida_embalagem)
                 {
-                    qtde_nova = (quantidadeOriginal * (decimal)(itemEditado.ralritor_produto.qtde_unidade_embalagem));
-                    qtde_antiga = (valorOriginal * (decimal)(itemEditado.ralritor_produto.qtde_unidade_embalagem));
+                    qtde_nova = (quantidadeOriginal * itemEditado.ralritor_produto.qtde_unidade_embalagem);
+                    qtde_antiga = (valorOriginal * itemEditado.ralritor_produto.qtde_unidade_embalagem);
                 }
 
                 var produtoEditado = ContextoRalritor.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEditado.codi_produto);

@@ -100,7 +100,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             // Quantity and value are negated because a sale is an outflow; with stock not split by
             // company the company code falls back to 0.
             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, selecao.DataVenda, -qtde.Value, -selecao.ItemAtual.valo_total.Value, "VENDA",
-               (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short?) null) ?? 0, false, "B");
+               (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : null) ?? 0, false, "B");
             
             //Caso o controle de insumos esteja ativo, efetua a baixa dos itens
             if (UtilizaBaixaDeInsumosIngredientes)
@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
                     // Each ingredient drops by sold quantity times its recipe amount, e.g. 3
                     // dishes using 0.2 kg lower it by 0.6 kg, valued at current unit cost.
                     GerenciadorEstoqueProdutos.AtualizaEstoque(produtoIngrediente, 0, itemAtual.data_abertura.Value, -qtde.Value * itemIngrediente.qtde_produto, -itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (qtde.Value * itemIngrediente.qtde_produto), "VENDA",
-                        (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short?) 0).Value, false, "B");
+                        (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
                 }
             }
 
@@ -227,7 +227,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto, 0, itemAtual.data_abertura.Value,
                 qtde.Value,
                 itemEditado.valo_total.Value, "DEVOLUÇÃO",
-                (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short?) 0) ?? 0);
+                (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0) ?? 0);
 
             //Apagar o item da venda de consumo
             Contexto.DeleteObject(itemEditado);
@@ -242,7 +242,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
                     // Ingredients are restocked with the same quantity times recipe amount used
                     // when they were taken out.
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(produtoIngrediente, 0, itemAtual.data_abertura.Value, qtde.Value * itemIngrediente.qtde_produto, itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (qtde.Value * itemIngrediente.qtde_produto), "DEVOLUÇÃO", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short?) 0).Value);
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(produtoIngrediente, 0, itemAtual.data_abertura.Value, qtde.Value * itemIngrediente.qtde_produto, itemIngrediente.ralritor_produto.prec_custo_atual_unitario * (qtde.Value * itemIngrediente.qtde_produto), "DEVOLUÇÃO", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value);
                 }
             }
 
@@ -254,7 +254,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             itensConsumoMesaComandaDataGrid.Items.Refresh();
 
             //Colocar a MESA/COMANDA com status Abertura se não tiver nenhum produto na tabela
-            if ((Contexto as GourmetEntidades).gourmet_mesa_controle_item.Any())
+            if (Contexto.gourmet_mesa_controle_item.Any())
             {
                 itemAtual.stat_mesa_controle = "A";
             }

@@ -207,9 +207,9 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
             var codigoFormaPagamento =  itemAtual.codi_forma_pagamento;
 
-            var codiFormaPagamento = ContextoRalritor.cash_forma_pagamento.First(p => (int?)p.codi_forma_pagamento == codigoFormaPagamento);
+            var codiFormaPagamento = ContextoRalritor.cash_forma_pagamento.First(p => p.codi_forma_pagamento == codigoFormaPagamento);
 
-            var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => (int)p.codi_relacionamento == (int?)itemAtual.codi_relacionamento_cliente);
+            var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
 
             // The customer is replaced by the payment method's default customer when there is
             // none, when it already is a payment method's default customer, or when its short code
@@ -294,7 +294,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
 
             if (!GerenciadorObjetos.EstaNuloOuZero(itemAtual.codi_relacionamento_cliente))
             {
-                var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => (int)p.codi_relacionamento == (int?)itemAtual.codi_relacionamento_cliente);
+                var cliente = Contexto.geral_relacionamento.FirstOrDefault(p => p.codi_relacionamento == itemAtual.codi_relacionamento_cliente);
 
                 // The customer's name replaces a placeholder containing "CLIENTE", or always for
                 // customers with short code above 10; CNPJ takes precedence over CPF.

@@ -359,7 +359,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             ItemAtual.data_item = DateTime.Parse(agora.ToShortDateString());
             // Stock is kept in the base unit, so a packaged sale is converted first. Example: 2
             // boxes with qtde_unidade_embalagem 12 check against 24 units of stock.
-            if (unidadeMedida == sp.codi_unidade_medida_embalagem) quantidadeVendida = ItemAtual.qtde_produto * (decimal)sp.qtde_unidade_embalagem;
+            if (unidadeMedida == sp.codi_unidade_medida_embalagem) quantidadeVendida = ItemAtual.qtde_produto * sp.qtde_unidade_embalagem;
             // VALIDA VENDA SEM ESTOQUE DISPONÍVEL
             if (MapaDeMesas.UtilizaControleDeEstoque && MapaDeMesas.UtilizaAvisoEstoqueNaoDisponivelNaVenda)
             {
@@ -484,7 +484,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             decimal? quantidadeParaAtualizarEstoque = ItemAtual.qtde_produto;
             // Stock is lowered by the base-unit quantity and the total value, both negated, so the
             // call records an outflow.
-            if (unidadeMedida == sp.codi_unidade_medida_embalagem) quantidadeParaAtualizarEstoque = ItemAtual.qtde_produto * (decimal)sp.qtde_unidade_embalagem;
+            if (unidadeMedida == sp.codi_unidade_medida_embalagem) quantidadeParaAtualizarEstoque = ItemAtual.qtde_produto * sp.qtde_unidade_embalagem;
             GerenciadorEstoqueProdutos.AtualizaEstoque(produto,0, agora,-(decimal)quantidadeParaAtualizarEstoque,-(decimal)ItemAtual.valo_total,"VENDA",Login.EmpresaRegistrada.codi_empresa,false,"B");
             // Both contexts are saved only after stock is updated, so item, sale totals and stock
             // change together in one pass.
