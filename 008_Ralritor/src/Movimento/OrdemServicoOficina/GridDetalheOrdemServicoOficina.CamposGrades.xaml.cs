@@ -595,7 +595,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     if (qtdeDevolverAoEstoque != 0)
 
                         Ralritor.Movimento.Estoque.GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto,
-                            0, itemProduto.data_baixa_estoque.Value, (decimal) qtdeDevolverAoEstoque, 0,
+                            0, itemProduto.data_baixa_estoque.Value, qtdeDevolverAoEstoque, 0,
                             "PREVENDA", (short) (Titanium.Login.SeparaEstoquePorEmpresa
                                     ? Titanium.Login.EmpresaRegistrada.codi_empresa
                                     : 0),balcaoOuDeposito:"B");

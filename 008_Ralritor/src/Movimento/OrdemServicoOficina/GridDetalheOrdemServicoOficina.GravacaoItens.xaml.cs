@@ -323,7 +323,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 // still has its product, date and cost. Company 0 is used when stock is not
                 // separated by company.
                 GerenciadorEstoqueProdutos.AtualizaEstoque(itemProduto.ralritor_produto, itemProduto.codi_combinacao_grade ?? 0, itemProduto.data_baixa_estoque.Value,
-                    quantidadeBaixar, itemProduto.cust_total, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+                    quantidadeBaixar, itemProduto.cust_total, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
 
                 // The item row is deleted only after its stock movement has been reversed.
                 Contexto.ralritor_o_s_oficina_item.DeleteObject(itemProduto);
@@ -437,7 +437,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                         quantidadeBaixar = octItemProduto.qtde_produto * octItemProduto.ralritor_produto.qtde_unidade_embalagem;
 
                     GerenciadorEstoqueProdutos.AtualizaEstoque(octItemProduto.ralritor_produto, octItemProduto.codi_combinacao_grade ?? 0, octItemProduto.data_baixa_estoque.Value,
-                    quantidadeBaixar, octItemProduto.cust_total, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+                    quantidadeBaixar, octItemProduto.cust_total, "PREVENDA", (Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
 
                     Contexto.ralritor_o_s_oficina_item.DeleteObject(octItemProduto);
                 }

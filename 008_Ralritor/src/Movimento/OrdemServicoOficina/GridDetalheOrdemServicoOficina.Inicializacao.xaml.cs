@@ -42,7 +42,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
                         // The cast to int? is needed to match the nullable product code on the
                         // item.
-                        itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => (int?) p.codi_produto == itemAusente.codi_produto);
+                        itemAusente.ralritor_produto = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemAusente.codi_produto);
                     }
                 }
             }
@@ -90,7 +90,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             novoItem.valo_liquido = 0;
             novoItem.codi_ordem_servico_oficina = 0;
             novoItem.codi_orcamento = 0;
-            novoItem.valo_custo_ordem_servico_oficina = (decimal) 0;
+            novoItem.valo_custo_ordem_servico_oficina = 0;
 
             novoItem.nome_consumidor = "";
 
@@ -237,7 +237,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 }
             }
 
-            ((DetalheBase) TreeHelper.TryFindParent<DetalheBase>(this)).GravaRegistro();
+            TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro();
             if (!VerificaDescontoUsuario()) return false;
 			// Only an invoiced order goes on to the instalment screen; any other status is saved
 			// as it stands.

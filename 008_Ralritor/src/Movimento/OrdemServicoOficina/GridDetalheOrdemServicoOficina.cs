@@ -445,7 +445,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             itemAtual.ralritor_o_s_oficina_item.Add(itemProduto);
             var qtdeBaixa = itemProduto.qtde_produto * (itemProduto.codi_unidade_medida == produto.codi_unidade_medida_embalagem ? produto.qtde_unidade_embalagem : 1);
             GerenciadorEstoqueProdutos.AtualizaEstoque(produto, itemProduto.codi_combinacao_grade ?? 0, itemProduto.data_baixa_estoque.Value,
-                -qtdeBaixa, -itemProduto.cust_total, "PREVENDA", (SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short)0).Value, false, "B");
+                -qtdeBaixa, -itemProduto.cust_total, "PREVENDA", (SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0).Value, false, "B");
             AtualizaTotais();
             return TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true);
         }
@@ -675,8 +675,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 // boxes of 12 becoming 3 boxes gives 24 and 36.
                 if (itemEditado.codi_unidade_medida == itemEditado.ralritor_produto.codi_unidade_medida_embalagem)
                 {
-                    qtdeEstoqueAntes = qtdeAntes * (decimal) itemEditado.ralritor_produto.qtde_unidade_embalagem;
-                    qtdeEstoqueDepois = qtdeDepois * (decimal) itemEditado.ralritor_produto.qtde_unidade_embalagem;
+                    qtdeEstoqueAntes = qtdeAntes * itemEditado.ralritor_produto.qtde_unidade_embalagem;
+                    qtdeEstoqueDepois = qtdeDepois * itemEditado.ralritor_produto.qtde_unidade_embalagem;
                 }
 
                 // The difference passed is before minus after, so raising a quantity from 24 to 36
@@ -684,7 +684,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 // quantity edit because novoValor is only reassigned in the total column.
                 // data_baixa_estoque.Value throws if the item has no stock date.
                 if (qtdeEstoqueAntes != qtdeEstoqueDepois)
-                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemEditado.ralritor_produto, itemEditado.codi_combinacao_grade ?? 0, itemEditado.data_baixa_estoque.Value, (qtdeEstoqueAntes - qtdeEstoqueDepois), (novoValor - valorAntes), "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? empresa : (short)0).Value, false, "B");
+                    GerenciadorEstoqueProdutos.AtualizaEstoque(itemEditado.ralritor_produto, itemEditado.codi_combinacao_grade ?? 0, itemEditado.data_baixa_estoque.Value, (qtdeEstoqueAntes - qtdeEstoqueDepois), (novoValor - valorAntes), "PREVENDA", (Titanium.Login.SeparaEstoquePorEmpresa ? empresa : 0).Value, false, "B");
             }
 
             AtualizaTotais();

@@ -48,7 +48,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
                     // This query is only used to find the date bounds of the default period,
                     // always for the logged-in company.
                     var osNaoFaturadasCanceladas = from p in Contexto.ralritor_o_s_oficina
-                                   where p.codi_empresa == (short?)Login.EmpresaRegistrada.codi_empresa
+                                   where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa
                                    select new { p.data_ordem_servico_oficina, p.situ_ordem_servico_oficina };
 
                     if ( osNaoFaturadasCanceladas.Any() ) {
@@ -88,7 +88,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
                 // "T" turns off the status filter. Any other value is matched with Contains, so a
                 // filter like "AF" accepts each of its letters as a status code.
                 listaRalritorCaixa = ( from p in Contexto.ralritor_o_s_oficina
-                                    where p.codi_empresa == (short?)Login.EmpresaRegistrada.codi_empresa &&
+                                    where p.codi_empresa == Login.EmpresaRegistrada.codi_empresa &&
                                           p.data_ordem_servico_oficina >= SelecaoFiltroOSOficina.DataInicialAtual &&
                                           p.data_ordem_servico_oficina <= SelecaoFiltroOSOficina.DataFinalAtual &&
                                          (SelecaoFiltroOSOficina.StatusOSAtual == "T" ||
@@ -250,7 +250,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
                 // If the item was sold in the product's packaging unit, convert it to single
                 // units. For example, 2 packages of 12 units return 24 units.
                 if ( unidadeMedida == osOficinaItem.ralritor_produto.codi_unidade_medida_embalagem )
-                    quantidadeUnidades = osOficinaItem.qtde_produto * (decimal) osOficinaItem.ralritor_produto.qtde_unidade_embalagem;
+                    quantidadeUnidades = osOficinaItem.qtde_produto * osOficinaItem.ralritor_produto.qtde_unidade_embalagem;
                 // The cast throws if data_baixa_estoque is null.
                 GerenciadorEstoqueProdutos.AtualizaEstoque( osOficinaItem.ralritor_produto, 
                                                             osOficinaItem.codi_combinacao_grade ?? 0, 
@@ -258,7 +258,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
                                                             quantidadeUnidades, 
                                                             osOficinaItem.cust_total, 
                                                             "PREVENDA", 
-                                                            ( Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : (short) 0 ).Value,
+                                                            ( Login.SeparaEstoquePorEmpresa ? itemAtual.codi_empresa : 0 ).Value,
                                                             false, "B" );
             }
             ((RalritorEntidades) ListaBaseTela.Contexto).ralritor_o_s_oficina.First( p => p.codi_ordem_servico_oficina == itemAtual.codi_ordem_servico_oficina ).situ_ordem_servico_oficina = "C";

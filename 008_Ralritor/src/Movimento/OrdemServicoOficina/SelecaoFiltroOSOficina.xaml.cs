@@ -21,7 +21,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina {
 		/// today.
 		/// </summary>
 		public static DateTime DataInicialAtual = DateTime.MinValue, DataFinalAtual = DateTime.MinValue;
-		public static Int16 ClienteAtual = (Int16)0;
+		public static Int16 ClienteAtual = 0;
 		public static String StatusOSAtual;
 		public new event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		/// <summary>

@@ -70,7 +70,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 valo_total = 0.0m,
                 cust_unitario = 0.0m,
                 cust_total = 0.0m,
-                codi_unidade_medida = (short?) (unMed?.chaveNumerica ?? 0),
+                codi_unidade_medida = unMed?.chaveNumerica ?? 0,
 
                 tipo_produto = "S"
             };

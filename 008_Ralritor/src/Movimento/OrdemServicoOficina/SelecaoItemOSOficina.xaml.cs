@@ -355,7 +355,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             var unidadeMedida =
                 Contexto.geral_unidade_medida.FirstOrDefault(
-                    p => (int) p.codi_unidade_medida == ItemAtual.codi_unidade_medida);
+                    p => p.codi_unidade_medida == ItemAtual.codi_unidade_medida);
 
 
             // When the unit is not found, the first list price is used instead.
@@ -891,7 +891,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             //Verificar Quantidade em ESTOQUE
 
             var CodigoUnidadeMedida = ItemAtual.codi_unidade_medida;
-            var unidadeMedida = Contexto.geral_unidade_medida.FirstOrDefault(p => (int)p.codi_unidade_medida == CodigoUnidadeMedida);
+            var unidadeMedida = Contexto.geral_unidade_medida.FirstOrDefault(p => p.codi_unidade_medida == CodigoUnidadeMedida);
             var nomenclaturaUnidade = unidadeMedida == null ? "" : unidadeMedida.unid_medida;
 
             decimal quantidadeCalculoSaldo = ItemAtual.qtde_produto;

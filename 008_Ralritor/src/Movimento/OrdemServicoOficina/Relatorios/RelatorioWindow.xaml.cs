@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                         var itemRelatorio = new OrdemServicoOficinaItem();
                         // This is one lookup per order. When no payment method matches, the column
                         // is left empty.
-                        var forma = ctx.cash_forma_pagamento.FirstOrDefault(p => (int?)p.codi_forma_pagamento==item.codi_forma_pagamento);
+                        var forma = ctx.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento==item.codi_forma_pagamento);
                         itemRelatorio.situacaoOS = new ConversorSituacaoVenda().Convert(item.situ_ordem_servico_oficina, null, null, null).ToString();
                         itemRelatorio.codigoLancamento = item.codi_ordem_servico_oficina;
                         // The yearly number is padded to at least three digits and followed by the
@@ -167,7 +167,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
                                 if (!string.IsNullOrEmpty(itemRelatorio.nomeCliente)) itemRelatorio.nomeCliente += "\n";
                             }
                         } else if (!GerenciadorObjetos.EstaNuloOuZero(item.codi_veiculo_cliente)) {
-                            var vc = ctx.ralritor_veiculo_cliente.FirstOrDefault(p => (int?)p.codi_veiculo_cliente==item.codi_veiculo_cliente);
+                            var vc = ctx.ralritor_veiculo_cliente.FirstOrDefault(p => p.codi_veiculo_cliente==item.codi_veiculo_cliente);
                             if (vc != null)
                             {
                                 itemRelatorio.nomeCliente = TrataString.FormataPlacaVeiculo(vc.plac_veiculo);

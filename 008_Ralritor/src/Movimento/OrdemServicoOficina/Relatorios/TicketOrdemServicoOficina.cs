@@ -144,8 +144,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina.Relatorios
 
             // The salesperson and payment method are looked up by nullable code. When nothing
             // matches, the code below prints an empty string.
-            var funcionarioVendedor = new RalritorEntidades(Login.ConexaoStringRalritor).geral_funcionario.FirstOrDefault(p => (int?)p.codi_funcionario == (int?)OrdemServicoOficina.codi_funcionario_vendedor);
-            var formaPagamento = new RalritorEntidades(Login.ConexaoStringRalritor).cash_forma_pagamento.FirstOrDefault(p => (int?)p.codi_forma_pagamento == (int?)OrdemServicoOficina.codi_forma_pagamento);
+            var funcionarioVendedor = new RalritorEntidades(Login.ConexaoStringRalritor).geral_funcionario.FirstOrDefault(p => p.codi_funcionario == OrdemServicoOficina.codi_funcionario_vendedor);
+            var formaPagamento = new RalritorEntidades(Login.ConexaoStringRalritor).cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == OrdemServicoOficina.codi_forma_pagamento);
 
             this.FormaPagamento = formaPagamento == null ? "" : formaPagamento.desc_forma_pagamento;
             this.DataHoraOrdemServicoOficina = OrdemServicoOficina.data_ordem_servico_oficina.Value.ToShortDateString();
