@@ -83,7 +83,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
                     // Only modalities 3, 5 and 6 get due dates. Any other modality leaves
                     // data_vencimento null.
-                    if (parcela.nume_modalidade == 3 || parcela.nume_modalidade == 5 || parcela.nume_modalidade == 6)
+                    if (parcela.nume_modalidade == (short)TipoMeioDePagamento.CARTAO_CREDITO || parcela.nume_modalidade == (short)TipoMeioDePagamento.CHEQUE_A_PRAZO || parcela.nume_modalidade == (short)TipoMeioDePagamento.CarneLoja)
                     {
                         // Instalment 1 is due after the first interval, instalment 2 after the
                         // first plus the second-interval field. Example with both at 30: today+30,
@@ -205,7 +205,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             var parcela = new ralritor_o_s_oficina_parcela
             {
                 nume_parcela = 1,
-                nume_modalidade = 1,
+                nume_modalidade = (short)TipoMeioDePagamento.DINHEIRO,
                 valo_parcela = Math.Round(OrdemServicoAtual.valo_bruto / ((FormaPagamento.nume_parcelas ?? 1) + 1), 2, MidpointRounding.AwayFromZero),
                 data_vencimento = null,
                 codi_cliente = OrdemServicoAtual.codi_relacionamento_cliente
