@@ -51,7 +51,7 @@ namespace Ralritor.Cadastro.Produto
                               {
                                 // ReportProgress passes the task text to the UI thread; the
                                 // percentage is always 0 because only the text is shown.
-                                gerenciadorProdutoInativo.TarefaAtualModificada += (param0, param1) => geracaoWorker.ReportProgress(0, gerenciadorProdutoInativo.TarefaAtual);
+                                gerenciadorProdutoInativo.TarefaAtualModificada += (o, args) => geracaoWorker.ReportProgress(0, gerenciadorProdutoInativo.TarefaAtual);
                                 var resultado = gerenciadorProdutoInativo.ExecutaInativarProduto(dataMovimento, Contexto);
                                 if (resultado == "Sucesso")
                                 {

@@ -473,7 +473,7 @@ namespace Ralritor.Cadastro.Produto
                 TipoTelaDetalhe = typeof(DetalheProduto),
                 JanelaPesquisaComposta = new SelecaoFiltroProduto(Contexto)
             };
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 // The composite filter replaces the text search from here on; Colecao applies it
                 // in memory.
@@ -482,7 +482,7 @@ namespace Ralritor.Cadastro.Produto
                 ExibeFiltrosAtivos();
             };
 
-            ListaBaseTela.AplicaFiltroTextoPesquisa += (param0, param1) =>
+            ListaBaseTela.AplicaFiltroTextoPesquisa += (o, args) =>
             {
                 // Se a lista estiver restrita apenas às últimas vendas, carrega TODOS os produtos ao se realizar uma nova pesquisa
                 if (ExibeSomenteOsUltimosMovimentados &&
@@ -500,7 +500,7 @@ namespace Ralritor.Cadastro.Produto
             ListaBaseTela.TotalRegistrosNaTabelaSource = TotalRegistrosTabelaProdutos;
             ListaBaseTela.ExibeSomenteOsUltimosMovimentados = ExibeSomenteOsUltimosMovimentados;
 
-            ListaBaseTela.ListaFechada += (param0, param1) =>
+            ListaBaseTela.ListaFechada += (o, args) =>
             {
                 // Clears the static search text so the next list opened does not start filtered.
                 SelecaoFiltroProduto.OcorrenciaAtual = "";

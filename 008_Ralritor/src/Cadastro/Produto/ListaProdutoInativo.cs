@@ -132,7 +132,7 @@ namespace Ralritor.Cadastro.Produto
 
             // After the compound filter window confirms, its filter replaces the current one, the
             // list reloads from the top, and the filter labels are refreshed.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista();

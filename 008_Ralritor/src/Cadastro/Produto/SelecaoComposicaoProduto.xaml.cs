@@ -36,7 +36,7 @@ namespace Ralritor.Cadastro.Produto
                     ForEach(receitaItem =>
                     {
                         composicaoStackPanel.Children.Add(receitaItem);
-                        receitaItem.ComposicaoItemGravado += (param0, param1) =>
+                        receitaItem.ComposicaoItemGravado += (o, args) =>
                         {
                             finalizarButton.Focus();
                             AtualizaTotalizadores();
@@ -96,7 +96,7 @@ namespace Ralritor.Cadastro.Produto
         {
             var novaComposicao = new ralritor_produto_composicao_item();
             var novaComposicaoItem = new SelecaoComposicaoProdutoItem(novaComposicao, Contexto);
-            novaComposicaoItem.ComposicaoItemGravado += (param0, param1) =>
+            novaComposicaoItem.ComposicaoItemGravado += (o, args) =>
             {
                 AtualizaTotalizadores();
             };

@@ -44,8 +44,8 @@ namespace Ralritor.Cadastro.Produto
             if (produtoInsumoComboBox.ItemsSource == null)
                 produtoInsumoComboBox.ItemsSource = new ProdutoItem(p => "PESCU".Contains(p.tipo_produto)).ListaItens;
 
-            GotFocus += (param0, param1) => { Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { Background = Brushes.Transparent; };
 
             //Caso seja um produto novo, exibe componentes preparados para inclusão 
             if (!ComposicaoItem.codi_produto_item.HasValue)

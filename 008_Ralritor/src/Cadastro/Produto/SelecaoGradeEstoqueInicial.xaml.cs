@@ -35,7 +35,7 @@ namespace Ralritor.Cadastro.Produto
 				{
 					gradeItem.IsEnabled = PermitirEditarEstoqueInicial;
 					gradesStackPanel.Children.Add(gradeItem);
-					gradeItem.GradeGravada += (param0, param1) =>
+					gradeItem.GradeGravada += (o, args) =>
 					{
 						finalizarButton.Focus();
 						AtualizaTotalizadores();
@@ -86,7 +86,7 @@ namespace Ralritor.Cadastro.Produto
 			var novaGrade = new ralritor_estoque_inicial_grade_produto();
 			var item = new SelecaoGradeEstoqueInicialItem(novaGrade, Contexto, AceitaQuantidadeFracionada);
 
-			item.GradeGravada += (param0, param1) =>
+			item.GradeGravada += (o, args) =>
 			{
 				AtualizaTotalizadores();
 			};

@@ -53,11 +53,11 @@ namespace Ralritor.Cadastro.Produto
             else
                 quantidadeGradeTextBox.Text = string.Format("{0:n0}", quantidadeInicial);
 
-            GotFocus += delegate(object param0, RoutedEventArgs param1)
+            GotFocus += delegate(object o, RoutedEventArgs args)
             {
                 Background = Brushes.Thistle;
             };
-            LostFocus += delegate(object param0, RoutedEventArgs param1)
+            LostFocus += delegate(object o, RoutedEventArgs args)
             {
                 Background = Brushes.Transparent;
             };

@@ -113,7 +113,7 @@ namespace Ralritor.Movimento.CTe
                 TipoJanelaRelatorio = typeof(RelatorioWindowAsync)
             };
 
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);
@@ -287,7 +287,7 @@ namespace Ralritor.Movimento.CTe
             var selecaoGeracaoXml = new SelecaoTransmissaoCTe(itemAtual, Contexto, AcaoCTe.TRANSMITIR) { Owner = Window.GetWindow(this) };
             // The status is changed only when the result text contains "Sucesso"; a closed or
             // failed dialog leaves the stored status unchanged.
-            selecaoGeracaoXml.Closed += (param0, param1) =>
+            selecaoGeracaoXml.Closed += (o, args) =>
             {
                 if (selecaoGeracaoXml.Resultado != null && selecaoGeracaoXml.Resultado.Contains("Sucesso"))
                 {

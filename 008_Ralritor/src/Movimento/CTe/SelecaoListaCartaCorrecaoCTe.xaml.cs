@@ -220,7 +220,7 @@ namespace Ralritor.Movimento.CTe
 
                 {Owner = GetWindow(this)};
 
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
 
                 {
                     cartasCorrecaoDataGrid.ItemsSource = CTe.fiscal_cte_carta_correcao;
@@ -259,7 +259,7 @@ namespace Ralritor.Movimento.CTe
 
                 {Owner = GetWindow(this)};
 
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
 
                 cartasCorrecaoItemDataGrid.ItemsSource = cartaCorrecao.fiscal_cte_carta_correcao_item;
 
@@ -332,7 +332,7 @@ namespace Ralritor.Movimento.CTe
 
                 selecaoGeracaoXml.Owner = GetWindow(this);
 
-                selecaoGeracaoXml.Closed += (param0, param1) =>
+                selecaoGeracaoXml.Closed += (o, args) =>
 
                 {
                     // The outer success event is raised only when the transmission result text

@@ -51,7 +51,7 @@ namespace Ralritor.Movimento.CTe
             // Releases the certificate when the window closes, on every path, including the early
             // Close calls in this constructor. The null check covers windows that close before a
             // certificate is loaded.
-            Closed += (param0, param1) => CertificadoSelecionado?.Reset();
+            Closed += (o, args) => CertificadoSelecionado?.Reset();
 
             // This check must stay ahead of First below. First throws when no emitter row matches
             // the logged-in company.

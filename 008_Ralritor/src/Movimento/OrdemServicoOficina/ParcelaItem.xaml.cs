@@ -63,8 +63,8 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                 vencimentoTextBox.Visibility = Visibility.Collapsed;
             }
 
-            GotFocus += (param0, param1) => { this.Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { this.Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { this.Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { this.Background = Brushes.Transparent; };
 
             if (!Parcela.codi_ordem_servico_oficina.HasValue)
             {

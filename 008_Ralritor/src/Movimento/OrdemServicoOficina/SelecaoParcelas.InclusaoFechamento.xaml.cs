@@ -50,7 +50,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             };
 
             var itemParcela = new ParcelaItem(parcela, FormaPagamento, Contexto);
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 finalizarButton.Focus();
                 AtualizaTotalizadores();

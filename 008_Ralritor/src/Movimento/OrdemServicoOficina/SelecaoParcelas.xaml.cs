@@ -108,7 +108,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                     // receives any remainder as a new row, the second-to-last gets the remaining
                     // balance typed into the last row, and any other row moves focus to the next
                     // row.
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -170,7 +170,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
                     parcelasStackPanel.Children.Add(itemParcela);
 
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -221,7 +221,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
             itemParcela.meioDePagamentoComboBox.ItemsSource = meioPagamentoEntrada;
             itemParcela.meioDePagamentoComboBox.SelectedIndex = 0;
 
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 AtualizaTotalizadores();
                 // When the down payment is the only row, saving it creates a row for the remaining
@@ -242,7 +242,7 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             // Deleting the down payment immediately recreates it, so a required down payment
             // cannot be removed.
-            itemParcela.ParcelaExcluida += (param0, param1) =>
+            itemParcela.ParcelaExcluida += (o, args) =>
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, ao excluir uma parcela de ENTRADA, é necessário inserir uma nova entrada.", CorFundo.Alerta);
                 CriaParcelaEntrada();

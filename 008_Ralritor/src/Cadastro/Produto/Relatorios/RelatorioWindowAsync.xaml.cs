@@ -235,7 +235,7 @@ namespace Ralritor.Cadastro.Produto.Relatorios
                 // Subscribed on the worker thread so that every assignment to TarefaAtual sends a
                 // progress report. The same handler turns a cancel request into
                 // OperacaoAsyncCancelada, which the loop in CarregaDadosRelatorio polls.
-                EventHandler tarefaAtualHandler = (param0, param1) =>
+                EventHandler tarefaAtualHandler = (o, e) =>
                 {
                     // The user state must contain '|', because ProgressChanged splits it and reads
                     // index 1. Every value given to TarefaAtual in CarregaDadosRelatorio has one.

@@ -266,7 +266,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
                 // This handler runs on every status change. It turns a pending cancel request into
                 // the static OperacaoAsyncCancelada flag, which every loop in CarregaColecaoAsync
                 // checks.
-                TarefaAtualModificada += (param0, param1) =>
+                TarefaAtualModificada += (o, e) =>
                 {
                     CarregaListaWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                     if (CarregaListaWorker.CancellationPending)

@@ -277,7 +277,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
                 return;
             }
 
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // A repeated selection is merged into an existing line only when product, unit,
                 // grade combination and unit price all match. The same product at another price

@@ -52,7 +52,7 @@ namespace Ralritor.Movimento.Estoque.PedidoCompra
             };
             // After a composite filter is chosen, the list is reloaded with that predicate and the
             // filter captions are rewritten to match.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

@@ -274,8 +274,8 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
                         // The progress relay is attached to a static event inside DoWork.
                         // Cancellation is only noticed when the current task text changes, so a
                         // long single step runs to its end before it stops.
-                        tarefaHandler = delegate(object param0,
-                            EventArgs param1)
+                        tarefaHandler = delegate(object o,
+                            EventArgs e)
                         {
                             SelecaoFiltroFichaEstoqueProduto.CarregaListaWorker.ReportProgress(
                                 SelecaoFiltroFichaEstoqueProduto.PercentualProgresso,
@@ -465,8 +465,8 @@ namespace Ralritor.Movimento.Estoque.Reprocessamento
 
                 estoqueWorker.DoWork += delegate(object o, DoWorkEventArgs args)
                 {
-                    gerenciadorEstoque.TarefaAtualModificada += delegate(object param0,
-                        EventArgs param1)
+                    gerenciadorEstoque.TarefaAtualModificada += delegate(object o,
+                        EventArgs e)
                     {
                         estoqueWorker.ReportProgress(
                             gerenciadorEstoque.PercentualProgresso,

@@ -334,7 +334,7 @@ namespace Ralritor.Movimento.Estoque.SaidaProduto
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario+", é necessário entrar em modo de edição para alterar itens da Saída de Produto.", CorFundo.Vermelho);
                 return;
             }
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // The line is added and its stock posted before the save, so both are stored in
                 // one save.

@@ -408,7 +408,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                 return;
             }
 
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // The item is attached to the transfer before stock moves, so the later totals
                 // include it.

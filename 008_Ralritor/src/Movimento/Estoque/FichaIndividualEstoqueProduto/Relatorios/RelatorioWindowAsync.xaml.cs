@@ -200,7 +200,7 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto.Relatorios
                 // TarefaAtual. ReportProgress hands the status to the UI thread. Cancellation is
                 // only noticed when TarefaAtual changes; while the sort runs, CancelAsync has no
                 // effect.
-                TarefaAtualModificada += (param0, param1) =>
+                TarefaAtualModificada += (o, e) =>
                 {
                     // UserState carries TarefaAtual, which ProgressChanged splits on '|' into
                     // status and elapsed time.
