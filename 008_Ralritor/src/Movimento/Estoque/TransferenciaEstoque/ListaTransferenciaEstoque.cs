@@ -29,25 +29,25 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
                     // Default period is the first of the current month to today; it is only
                     // computed while no filter has been chosen, and it seeds the filter window's
                     // current values.
-                    var tt = new tt { dataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), dataFinal = DateTime.Today };
+                    var periodo = new PeriodoPadrao { dataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), dataFinal = DateTime.Today };
 
                     // Only when the company has transfers at all and none falls in the current
                     // month does the start move back to the latest transfer date, so the list
                     // opens on recent data instead of an empty month. The outer Any guards Max
                     // against running on an empty set.
                     if (Contexto.ralritor_transferencia_estoque.Any(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa))
-                        if (!Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_transferencia >= tt.dataInicial))
-                            tt.dataInicial = Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.data_transferencia).Value;
+                        if (!Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Any(p => p.data_transferencia >= periodo.dataInicial))
+                            periodo.dataInicial = Contexto.ralritor_transferencia_estoque.Where(p => !Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa).Max(p => p.data_transferencia).Value;
 
                     // The end date is pushed out to the latest transfer dated after today, so
                     // future-dated transfers are listed; with none, Max yields null and the end
                     // stays at today.
-                    tt.dataFinal = Contexto.ralritor_transferencia_estoque.Where(p => p.data_transferencia > tt.dataFinal && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).Max(p => p.data_transferencia) ?? DateTime.Today;
+                    periodo.dataFinal = Contexto.ralritor_transferencia_estoque.Where(p => p.data_transferencia > periodo.dataFinal && (!Login.SeparaEstoquePorEmpresa || p.codi_empresa == Login.EmpresaRegistrada.codi_empresa)).Max(p => p.data_transferencia) ?? DateTime.Today;
 
-                    SelecaoFiltroTransferenciaEstoque.DataInicialAtual = tt.dataInicial;
+                    SelecaoFiltroTransferenciaEstoque.DataInicialAtual = periodo.dataInicial;
                     // The shown end date is never earlier than today, even when the latest
                     // transfer is older.
-                    SelecaoFiltroTransferenciaEstoque.DataFinalAtual = tt.dataFinal < DateTime.Today ? DateTime.Today : tt.dataFinal;
+                    SelecaoFiltroTransferenciaEstoque.DataFinalAtual = periodo.dataFinal < DateTime.Today ? DateTime.Today : periodo.dataFinal;
                     SelecaoFiltroTransferenciaEstoque.EstoqueBalcaoDepositoAtual = "T";
                 }
 
@@ -205,7 +205,7 @@ namespace Ralritor.Movimento.Estoque.TransferenciaEstoque
             return TrataString.RemoveAcentos(textoComparacao).ToUpper().Contains(filtro);
         }
 
-        private sealed class tt
+        private sealed class PeriodoPadrao
         {
             public DateTime dataInicial;
             public DateTime dataFinal;
