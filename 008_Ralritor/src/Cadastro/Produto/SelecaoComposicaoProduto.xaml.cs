@@ -65,8 +65,7 @@ namespace Ralritor.Cadastro.Produto
             CustoTotal = 0;
             foreach (var itemInsumo in ProdutoAtual.ralritor_produto_composicao_item)
             {
-                var itemInsumo1 = itemInsumo;
-                var produtoInsumo = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemInsumo1.codi_produto_item);
+                var produtoInsumo = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemInsumo.codi_produto_item);
                 if (produtoInsumo != null)
                     CustoTotal += itemInsumo.qtde_produto * produtoInsumo.prec_custo_atual_unitario;
             }

@@ -107,8 +107,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             {
                 foreach (var itemIngrediente in itemProduto.ralritor_produto_composicao_item)
                 {
-                    var itemProduto1 = itemIngrediente;
-                    var produtoIngrediente = ContextoRalritor.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemProduto1.codi_produto_item);
+                    var produtoIngrediente = ContextoRalritor.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
 
                     // Each ingredient drops by sold quantity times its recipe amount, e.g. 3
                     // dishes using 0.2 kg lower it by 0.6 kg, valued at current unit cost.
@@ -237,8 +236,7 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             {
                 foreach (var itemIngrediente in itemProduto.ralritor_produto_composicao_item)
                 {
-                    var itemProduto1 = itemIngrediente;
-                    var produtoIngrediente = ContextoRalritor.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemProduto1.codi_produto_item);
+                    var produtoIngrediente = ContextoRalritor.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemIngrediente.codi_produto_item);
 
                     // Ingredients are restocked with the same quantity times recipe amount used
                     // when they were taken out.
