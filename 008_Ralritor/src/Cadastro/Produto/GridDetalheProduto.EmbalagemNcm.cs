@@ -48,7 +48,7 @@ namespace Ralritor.Cadastro.Produto
                         precoEmbalagem3MCPLabel.Visibility = percentualPrecoEmbalagem3TextBox.Visibility =
                             precoVendaEmbalagem3TextBox.Visibility = Visibility.Visible;
                 }
-                if (ListaProduto.Usa3precos || ListaProduto.Usa3precos)
+                if (ListaProduto.Usa2precos || ListaProduto.Usa3precos)
                 {
                     descricaoPrecoEmb2Label.Visibility = precoAnteriorEmb2Label.Visibility = precoEmbalagem2MCRLabel.Visibility =
                         precoEmbalagem2MCPLabel.Visibility = percentualPrecoEmbalagem2TextBox.Visibility =
