@@ -258,10 +258,10 @@ namespace Ralritor.Movimento.ContasReceberAgrupamentoComNfe
                     //*************Criei essa Rotina para buscar a vencimento final para carregar a tela******************
                     var gruposEmAberto =
                         Contexto.cash_agrupamento_conta_receber.Where(p => p.valo_aberto > 0);
-                    // The range ends at the latest due date among groups still open. The due date is
-                    // not nullable, so the null check always passes, and with no open group Max throws.
-                    var vecto = gruposEmAberto.Max(p => p.data_vencimento);
-                    if (vecto != null) SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = vecto;
+                    // The range ends at the latest due date among groups still open, or today if
+                    // there are none: Max over the nullable date returns null when no row matches.
+                    var vecto = gruposEmAberto.Max(p => (DateTime?)p.data_vencimento);
+                    if (vecto != null) SelecaoFiltroContasReceberAgrupamento.DataFinalAtual = vecto.Value;
                     //*********************************************************************
                     SelecaoFiltroContasReceberAgrupamento.SituacaoAtual = "TODAS";
                     // Every open group is listed whatever its due date. Settled groups are listed
