@@ -26,7 +26,7 @@ namespace Cash.Cadastro.CarteiraCobranca
             this.detalheBase.GridDetalheDados.Children.Add(this.detalhe);
 
             // posiciona o foco em algum campo da DetalheBase quando ela for exibida
-            this.Loaded += (param0, param1) => {
+            this.Loaded += (o, args) => {
                 if (this.detalheBase.EstaEditando)
                     this.detalhe.PrimeiroCampo.Focus();
                 else
@@ -48,7 +48,7 @@ namespace Cash.Cadastro.CarteiraCobranca
             }
 
             // posiciona o foco em algum campo da GridDetalhe quando ela for exibida
-            this.Loaded += (param0, param1) => {
+            this.Loaded += (o, args) => {
                 if (ItemEdicao == null)
                     this.detalhe.PrimeiroCampo.Focus();
                 else

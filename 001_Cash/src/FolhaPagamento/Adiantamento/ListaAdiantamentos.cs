@@ -89,7 +89,7 @@ namespace Cash.FolhaPagamento.Adiantamento
             // first footer child. It starts collapsed until an employee filter is applied.
             ListaBaseTela.RodapeStackPanel.Children.Add(new SaldoContaStackPanel { Visibility = Visibility.Collapsed });
             AddChild(ListaBaseTela);
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 //Carrega o filtro de pesquisa
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;

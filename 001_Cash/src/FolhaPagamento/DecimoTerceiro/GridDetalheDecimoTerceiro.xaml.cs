@@ -181,7 +181,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             lista.ListaBaseTela.TipoComboBoxItem = typeof(EventosFolhaPagamentoItem);
             // After a search pick, an amount already above 0 is replaced by the event's fixed
             // value only if the user confirms; otherwise the fixed value is copied directly.
-            lista.ListaBaseTela.ItemPesquisaSelecaoSucesso += (param0, param1) => {
+            lista.ListaBaseTela.ItemPesquisaSelecaoSucesso += (o, args) => {
                 if ((View.CurrentItem as cash_folha_decimo_terceiro)?.valo_lancamento > 0)
                 {
                     var texto = "O evento selecionado possui um valor fixo de " + string.Format("{0:c}", (lista.ListaBaseTela.ItemSelecionado as cash_evento_folha_pagamento).valo_fixo) +

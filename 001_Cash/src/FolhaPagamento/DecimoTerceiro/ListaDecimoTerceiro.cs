@@ -64,7 +64,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro
             ListaBaseTela.AdicionaNovoTituloFiltro("PARCELA: TODAS", null, null);
 
             AddChild(ListaBaseTela);
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 var codigo = SelecaoFiltroDecimoTerceiro.CodigoFuncionarioAtual;

@@ -297,8 +297,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
 
             var lista = new ListaEventosFolhaPagamento { ListaBaseTela = { AbertaComoPopup = true, ComboBoxRetornoPesquisa = this.movimentoEventoComboBox, TipoComboBoxItem = typeof(EventosFolhaPagamentoItem) } };
 
-            lista.ListaBaseTela.ItemPesquisaSelecaoSucesso += (param0,
-                                                               param1) =>
+            lista.ListaBaseTela.ItemPesquisaSelecaoSucesso += (o,
+                                                               args) =>
                                                               {
                                                                   // If the entry already has an amount, the user is
                                                                   // asked before it is overwritten. A null fixed value

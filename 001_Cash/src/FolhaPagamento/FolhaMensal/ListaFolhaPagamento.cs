@@ -504,7 +504,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             }
 
             var selecao = new SelecaoGeracaoContaPagar(movimento);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Conta a pagar gerada com sucesso.",
                     CorFundo.Verde);
             selecao.Owner = Window.GetWindow(this);
@@ -623,7 +623,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
             }
 
             var selecao = new SelecaoDescontoProgramado(lancamentoSelecionado);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
             };
             selecao.Owner = Window.GetWindow(this);

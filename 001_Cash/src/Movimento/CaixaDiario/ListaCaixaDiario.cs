@@ -78,7 +78,7 @@ namespace Cash.Movimento.CaixaDiario {
             };
             // After a filter is chosen, the list is refreshed and the header labels rebuilt, in
             // that order.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) => {
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) => {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);
                 exibeFiltrosAtivos();
@@ -327,7 +327,7 @@ namespace Cash.Movimento.CaixaDiario {
                 if (GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_UTILIZA_CAIXA_DIARIO_COM_DIA_UNICO_SN) == "S") {
                     aberturaOk = false;
                     var selecao = new SelecaoDataCaixaDiario(Contexto, SelecaoFiltroCaixaDiario.CodigoBancoCaixaDiarioAtual);
-                    selecao.SelecaoSucesso += (param0, param1) => {
+                    selecao.SelecaoSucesso += (o, args) => {
                         dataMovimento = selecao.DataCaixaDiario;
                         aberturaOk = true;
                         selecao.Close();

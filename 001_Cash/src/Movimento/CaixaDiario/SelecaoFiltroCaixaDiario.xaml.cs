@@ -277,7 +277,7 @@ namespace Cash.Movimento.CaixaDiario
                     // only when ChecaIntegridadeCaixaDiario sets a new task text. The handler is
                     // added to the form's event on each confirm and is never removed, so handlers
                     // from earlier runs stay attached.
-                    TarefaAtualModificada += (param0, param1) =>
+                    TarefaAtualModificada += (o, e) =>
                     {
                         if (CarregaListaWorker.CancellationPending)
                         {

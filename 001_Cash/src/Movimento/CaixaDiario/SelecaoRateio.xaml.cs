@@ -64,7 +64,7 @@ namespace Cash.Movimento.CaixaDiario
 
                     lancamentosPanel.Children.Add(itemRateio);
 
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                         if (ValorARatear < 0)
@@ -78,7 +78,7 @@ namespace Cash.Movimento.CaixaDiario
                         }
                     };
 
-                    itemRateio.LostFocus += (param0, param1) => AtualizaTotais();
+                    itemRateio.LostFocus += (o, args) => AtualizaTotais();
 
                     itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
                     {
@@ -245,7 +245,7 @@ namespace Cash.Movimento.CaixaDiario
             lancamentosPanel.Children.Add(itemRateio);
 
             itemRateio.centroCustoComboBox.Focus();
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
                 if (ValorARatear < 0)
@@ -257,7 +257,7 @@ namespace Cash.Movimento.CaixaDiario
                     itemRateio.valorTextBox.Focus();
                 }
             };
-            itemRateio.LostFocus += (param0, param1) => AtualizaTotais();
+            itemRateio.LostFocus += (o, args) => AtualizaTotais();
             itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
             {
                 if (args.NewFocus as TitaniumButton != null)

@@ -59,7 +59,7 @@ namespace Cash.Movimento.CaixaDiario
                         }
                     };
                     lancamentosPanel.Children.Add(itemRateio);
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                         // A negative remainder means this line pushed the total past the entry
@@ -71,7 +71,7 @@ namespace Cash.Movimento.CaixaDiario
                         AtualizaTotais();
                         itemRateio.contaRateioComboBox.Focus();
                     };
-                    itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+                    itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
                     itemRateio.valorTextBox.LostKeyboardFocus += (o, args) =>
                     {
                         // Only moving focus from the value box onto a navigation button, such as
@@ -200,7 +200,7 @@ namespace Cash.Movimento.CaixaDiario
             };
             itemRateio.excluirButton.Click += excluirButton_OnClick;
             lancamentosPanel.Children.Add(itemRateio);
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
                 if (ValorARatear >= 0) return;
@@ -210,7 +210,7 @@ namespace Cash.Movimento.CaixaDiario
                 itemRateio.valorTextBox.Focus();
             };
 
-            itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+            itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
             // Se clicar fora do Item ou Focar no Botão Confirmar entra a Possibilidade de Novo Rateio
             itemRateio.valorTextBox.LostKeyboardFocus += (o, args) =>
             {

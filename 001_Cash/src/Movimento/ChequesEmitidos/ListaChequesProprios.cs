@@ -91,7 +91,7 @@ namespace Cash.Movimento.ChequesEmitidos
                                     JanelaPesquisaComposta = new SelecaoFiltroChequesEmitidos(),
                                     AbrePrimeiroJanelaPesquisaComposta = true
                                 };
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
                                                                        {
                                                                            // The filter comes from the search window and is
                                                                            // kept here, because Colecao applies it on every
@@ -195,7 +195,7 @@ namespace Cash.Movimento.ChequesEmitidos
                 return;
             }
             var janelaSelecao = new SelecaoChequesBaixar(chequesSelecionados, Contexto);
-            janelaSelecao.SelecaoSucesso += (param0, param1) =>
+            janelaSelecao.SelecaoSucesso += (o, args) =>
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", Blz.Cheques baixados com sucesso.", CorFundo.Verde);
                 ListaBaseTela.TextoPesquisaTextBox.Focus();

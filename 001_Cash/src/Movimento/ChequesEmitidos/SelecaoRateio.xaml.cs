@@ -76,7 +76,7 @@ namespace Cash.Movimento.ChequesEmitidos
                     };
 
                     lancamentosPanel.Children.Add(itemRateio);
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
 
@@ -91,7 +91,7 @@ namespace Cash.Movimento.ChequesEmitidos
                             itemRateio.centroCustoComboBox.Focus();
                         }
                     };
-                    itemRateio.LostFocus += (param0, param1) =>
+                    itemRateio.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                     };
@@ -226,7 +226,7 @@ namespace Cash.Movimento.ChequesEmitidos
             itemRateio.excluirButton.Click += excluirButton_OnClick;
             lancamentosPanel.Children.Add(itemRateio);
             itemRateio.centroCustoComboBox.Focus();
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
 
@@ -240,7 +240,7 @@ namespace Cash.Movimento.ChequesEmitidos
                     itemRateio.valorTextBox.Focus();
                 }
             };
-            itemRateio.LostFocus += (param0, param1) =>
+            itemRateio.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
             };

@@ -58,7 +58,7 @@ namespace Cash.Movimento.ChequesRecebidos
                     };
                     lancamentosPanel.Children.Add(itemRateio);
 
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                         // Same overshoot check as in CriaNovoRateio, but focus goes back to the
@@ -72,7 +72,7 @@ namespace Cash.Movimento.ChequesRecebidos
                             itemRateio.centroCustoComboBox.Focus();
                         }
                     };
-                    itemRateio.LostFocus += (param0, param1) =>
+                    itemRateio.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                     };
@@ -214,7 +214,7 @@ namespace Cash.Movimento.ChequesRecebidos
             lancamentosPanel.Children.Add(itemRateio);
             itemRateio.centroCustoComboBox.Focus();
 
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
                 // An overshooting value is reset to zero and focus returned so the user retypes
@@ -228,7 +228,7 @@ namespace Cash.Movimento.ChequesRecebidos
                     itemRateio.valorTextBox.Focus();
                 }
             };
-            itemRateio.LostFocus += (param0, param1) =>
+            itemRateio.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
             };

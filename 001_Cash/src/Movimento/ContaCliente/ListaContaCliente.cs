@@ -66,7 +66,7 @@ namespace Cash.Movimento.ContaCliente
 
             this.AddChild(this.ListaBaseTela);
 
-            this.ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            this.ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 this.Filtro = this.ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 var codigo = SelecaoFiltroContaCliente.CodigoRelacionamentoAtual;

@@ -91,7 +91,7 @@ namespace Cash.Movimento.ContaComissao
 			                	};
 			// After each filter selection, the list is reloaded first and only then are the seller
 			// and season titles shown, so the titles match the new data.
-			ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+			ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
 			                                                       	{
 																Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
 			                                                       		ListaBaseTela.AtualizaLista(false);

@@ -70,7 +70,7 @@ namespace Cash.Movimento.ContaCorrente
 
                     lancamentosPanel.Children.Add(itemRateio);
 
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
 
@@ -89,7 +89,7 @@ namespace Cash.Movimento.ContaCorrente
                         }
                     };
 
-                    itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+                    itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
 
                     itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
                     {
@@ -261,7 +261,7 @@ namespace Cash.Movimento.ContaCorrente
 
             // Same overflow check as for existing rows, but focus returns to the value box with
             // the text selected so it can be retyped at once.
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
 
@@ -279,7 +279,7 @@ namespace Cash.Movimento.ContaCorrente
             };
 
 
-            itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+            itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
 
             itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
             {

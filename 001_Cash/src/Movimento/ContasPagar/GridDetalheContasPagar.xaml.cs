@@ -295,7 +295,7 @@ namespace Cash.Movimento.ContasPagar
             // run or the user has closed the dialog.
             bool rateioOk = false;
             var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // Only splits with a positive value are added. The next loop deletes every stored
                 // split not returned by the dialog, so removed lines disappear from both the
@@ -427,7 +427,7 @@ namespace Cash.Movimento.ContasPagar
                 if (MensagemAlerta.Pergunta(Login.UsuarioRegistrado.nome_usuario + ", você deseja informar algum pagamento dessa conta ? " , CorFundo.Cinza, BotoesVisiveis.SimENao) == BotaoSelecao.Primeiro)
                 {
                     var selecaoPagamento = new SelecaoPagamento(Window.GetWindow(this), itemAtual, Contexto);
-                    selecaoPagamento.Closed += (param0, param1) => AtualizaValor(null, null);
+                    selecaoPagamento.Closed += (o, args) => AtualizaValor(null, null);
                     selecaoPagamento.ShowDialog();
                 }
             }
@@ -484,7 +484,7 @@ namespace Cash.Movimento.ContasPagar
             var itemAtual = (View.CurrentItem as cash_conta_pagar);
             var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
 
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 foreach (var geralContaPagarRateio in selecao.Rateios.Where(p => p.valo_rateio > 0))
                     itemAtual.cash_conta_pagar_rateio.Add(geralContaPagarRateio);
@@ -594,7 +594,7 @@ namespace Cash.Movimento.ContasPagar
                     CorFundo.Amarela);
                 rateioButton.Focus();
                 var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
-                selecao.SelecaoSucesso += (param0, param1) =>
+                selecao.SelecaoSucesso += (o, args) =>
                 {
                     foreach (var geralContaPagarRateio in selecao.Rateios.Where(p => p.valo_rateio > 0))
                         itemAtual.cash_conta_pagar_rateio.Add(geralContaPagarRateio);
@@ -632,7 +632,7 @@ namespace Cash.Movimento.ContasPagar
 
             var selecaoPagamento = new SelecaoPagamento(Window.GetWindow(this), itemAtual, Contexto);
 
-            selecaoPagamento.Closed += (param0, param1) =>
+            selecaoPagamento.Closed += (o, args) =>
             {
                 AtualizaValor(null, null);
 
@@ -754,7 +754,7 @@ namespace Cash.Movimento.ContasPagar
             }
             var itemAtual = View.CurrentItem as cash_conta_pagar;
             var selecao = new SelecaoAcrescimoDesconto(Window.GetWindow(this), itemAtual, 'A');
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaValor(null, null);
                 selecao.Close();
@@ -832,7 +832,7 @@ namespace Cash.Movimento.ContasPagar
             }
             var itemAtual = View.CurrentItem as cash_conta_pagar;
             var selecao = new SelecaoAcrescimoDesconto(Window.GetWindow(this), itemAtual, 'D');
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaValor(null, null);
                 selecao.Close();

@@ -149,7 +149,7 @@ namespace Cash.Movimento.ContasPagar
             };
             // The order matters. The list must be refreshed before the labels and totals are
             // rebuilt, because the totals are read from the grid's current items.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
                                                                        {
                                                                            Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                                                                            ListaBaseTela.AtualizaLista(false);

@@ -173,10 +173,10 @@ namespace Cash.Movimento.ContasPagar
 					// numbers when the other kind sits between. Settled bills get read-only rows.
 					acrescimoDescontoItem = new SelecaoAcrescimoDescontoItem(acrescimoDesconto, ContaPagar.situ_conta.Equals("LIQUIDADA"), ContaPagar.cash_conta_pagar_dedu_acres.ToList().IndexOf(acrescimoDesconto));
 					lancamentosPanel.Children.Add(acrescimoDescontoItem);
-					acrescimoDescontoItem.excluirButton.Click += (param0, param1) => ExcluirItem();
+					acrescimoDescontoItem.excluirButton.Click += (o, args) => ExcluirItem();
 					// Totals refresh on each row's focus loss, since edits reach the entity only
 					// through bindings.
-					acrescimoDescontoItem.LostFocus += (param0, param1) => AtualizaTotais();
+					acrescimoDescontoItem.LostFocus += (o, args) => AtualizaTotais();
 				}
 				AtualizaTotais();
 			}
@@ -233,8 +233,8 @@ namespace Cash.Movimento.ContasPagar
 
 			SelecaoAcrescimoDescontoItem acrescimoDescontoItem = new SelecaoAcrescimoDescontoItem(novoItem, false, lancamentosPanel.Children.Count);
 			lancamentosPanel.Children.Add(acrescimoDescontoItem);
-			acrescimoDescontoItem.excluirButton.Click += (param0, param1) => ExcluirItem();
-			acrescimoDescontoItem.LostFocus += (param0, param1) => AtualizaTotais();
+			acrescimoDescontoItem.excluirButton.Click += (o, args) => ExcluirItem();
+			acrescimoDescontoItem.LostFocus += (o, args) => AtualizaTotais();
 
 			novoAcrescimoDescontoButton.Focus();
 

@@ -28,7 +28,7 @@ namespace Cash.Movimento.ContasPagar
 
             // The picker closes as soon as it loses activation; an exception from Close, for
             // example when the window is already closing, is swallowed.
-            Deactivated += (param0, param1) =>
+            Deactivated += (o, args) =>
                 {
                     try
                     {
@@ -40,7 +40,7 @@ namespace Cash.Movimento.ContasPagar
                 };
             // On closing, focus goes back to Owner, which was set only when the owner window was
             // visible.
-            Closing += (param0, param1) => { if (Owner != null) Owner.Focus(); };
+            Closing += (o, args) => { if (Owner != null) Owner.Focus(); };
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)

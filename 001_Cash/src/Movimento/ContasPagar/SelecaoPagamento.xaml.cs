@@ -33,7 +33,7 @@ namespace Cash.Movimento.ContasPagar
             // This static flag is true only while a payment window is open. Other code can read
             // it.
             EstaPagando = true;
-            Closed += (param0, param1) =>
+            Closed += (o, args) =>
                       {
                           EstaPagando = false;
                       };
@@ -83,15 +83,15 @@ namespace Cash.Movimento.ContasPagar
                 {
                     var itemPagamento = new SelecaoPagamentoItem(pagamento, true, ContaPagar.cash_conta_pagar_pagamento.ToList().IndexOf(pagamento));
                     lancamentosPanel.Children.Add(itemPagamento);
-                    itemPagamento.excluirButton.Click += (param0, param1) =>
+                    itemPagamento.excluirButton.Click += (o, args) =>
                                                          {
                                                              ExcluirItem();
                                                          };
-                    itemPagamento.gravarButton.Click += (param0, param1) =>
+                    itemPagamento.gravarButton.Click += (o, args) =>
                                                         {
                                                             GravarItem();
                                                         };
-                    itemPagamento.LostFocus += (param0, param1) =>
+                    itemPagamento.LostFocus += (o, args) =>
                                                {
                                                    AtualizaTotais();
                                                };
@@ -286,11 +286,11 @@ namespace Cash.Movimento.ContasPagar
                         if (result == MessageBoxResult.OK)
                         {
                             SelecaoAcrescimoDesconto acrescimo = new SelecaoAcrescimoDesconto(GetWindow(this), ContaPagar, 'A');
-                            acrescimo.SelecaoSucesso += (param0, param1) =>
+                            acrescimo.SelecaoSucesso += (o, args) =>
                                                         {
                                                             ContaPagar = acrescimo.ContaPagar;
                                                         };
-                            acrescimo.Loaded += (param0, param1) =>
+                            acrescimo.Loaded += (o, args) =>
                                                 {
                                                     var deducaoAcrescimo = new cash_conta_pagar_dedu_acres();
                                                     deducaoAcrescimo.tipo_dedu_acres = "A";
@@ -698,11 +698,11 @@ namespace Cash.Movimento.ContasPagar
 
             // The row's index is its position in the list of payments.
             var itemPagamento = new SelecaoPagamentoItem(novoPagamento, false, Pagamentos.Count);
-            itemPagamento.excluirButton.Click += (param0, param1) =>
+            itemPagamento.excluirButton.Click += (o, args) =>
                                                  {
                                                      ExcluirItem();
                                                  };
-            itemPagamento.gravarButton.Click += (param0, param1) =>
+            itemPagamento.gravarButton.Click += (o, args) =>
                                                 {
                                                     GravarItem();
                                                 };
@@ -722,7 +722,7 @@ namespace Cash.Movimento.ContasPagar
                                                    AtualizaTotais();
                                                    confirmarButton.Focus();
                                                };
-            itemPagamento.valorTextBox.SourceUpdated += (param0, param1) =>
+            itemPagamento.valorTextBox.SourceUpdated += (o, args) =>
                                                         {
                                                             AtualizaTotais();
                                                             // This checks the bill's stored open amount, not the
@@ -752,7 +752,7 @@ namespace Cash.Movimento.ContasPagar
             {
                 var bancos = new CashEntidades(Login.ConexaoStringCash).cash_banco_caixa.ToList();
                 itemPagamento.vencimentoChequeTextBox.Text = DateTime.Today.ToString("dd/MM/yyyy");
-                itemPagamento.contaCaixaBancoComboBox.SelectionChanged += (param0, param1) =>
+                itemPagamento.contaCaixaBancoComboBox.SelectionChanged += (o, args) =>
                                                                           {
                                                                               if (itemPagamento.contaCaixaBancoComboBox.SelectedValue == null)
                                                                                   return;

@@ -54,7 +54,7 @@ namespace Cash.Movimento.ContasPagar
                     };
 
                     lancamentosPanel.Children.Add(itemRateio);
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                         // Lines loaded from the bill are kept when over-split. Their value goes
@@ -72,7 +72,7 @@ namespace Cash.Movimento.ContasPagar
                         else if(ValorARatear > 0)
                             novoRateioButton_Click(null, null);
                     };
-                    itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+                    itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
                     itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
                     {
                         // This reacts only when focus moves from the vehicle/machine box to a
@@ -219,7 +219,7 @@ namespace Cash.Movimento.ContasPagar
             };
             itemRateio.excluirButton.Click += excluirButton_OnClick;
             lancamentosPanel.Children.Add(itemRateio);
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
                 // An over-split on a newly created line discards that line entirely. An over-split
@@ -242,7 +242,7 @@ namespace Cash.Movimento.ContasPagar
                 if (ValorARatear > 0)
                     KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Insert);
             };
-            itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+            itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
             itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
             {
                 if (args.NewFocus is TitaniumButton)

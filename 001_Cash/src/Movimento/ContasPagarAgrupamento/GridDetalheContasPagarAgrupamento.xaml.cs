@@ -524,7 +524,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             listaConta.Owner = Window.GetWindow(this);
 
             listaConta.SelecaoSucesso
-                += (param0, param1) =>
+                += (o, args) =>
                         {
                             itemAtual.cash_conta_pagar_agrupamento_item.Add(listaConta.ItemAtual);
                             // The gross value is updated right away from the open values, before

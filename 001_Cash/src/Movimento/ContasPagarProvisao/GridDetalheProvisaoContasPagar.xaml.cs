@@ -269,7 +269,7 @@ namespace Cash.Movimento.ContasPagarProvisao
             var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
 
             var rateioOk = false;
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // New allocation lines with a value are attached to the header. The next loop then
                 // deletes any attached line whose key is not in the selection. Lines still
@@ -446,7 +446,7 @@ namespace Cash.Movimento.ContasPagarProvisao
             var itemAtual = View.CurrentItem as cash_conta_pagar_provisao;
 
             var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 foreach (var geralContaPagarRateio in selecao.Rateios.Where(p => p.valo_rateio > 0))
                 {

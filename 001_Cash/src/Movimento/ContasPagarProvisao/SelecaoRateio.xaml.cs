@@ -48,7 +48,7 @@ namespace Cash.Movimento.ContasPagarProvisao
                         }
                     };
                     lancamentosPanel.Children.Add(itemRateio);
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                           if (ValorARatear < 0)
@@ -71,7 +71,7 @@ namespace Cash.Movimento.ContasPagarProvisao
 
 
                     };
-                    itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+                    itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
                     itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
                     {
                         // A line is added automatically only when focus leaves the machine
@@ -198,7 +198,7 @@ namespace Cash.Movimento.ContasPagarProvisao
             itemRateio.excluirButton.Click += excluirButton_OnClick;
 
             lancamentosPanel.Children.Add(itemRateio);
-            itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+            itemRateio.valorTextBox.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
                 if (ValorARatear < 0)
@@ -224,7 +224,7 @@ namespace Cash.Movimento.ContasPagarProvisao
                 if (ValorARatear > 0)
                     KeyboardSimulator.KeyPress(System.Windows.Forms.Keys.Insert);
             };
-            itemRateio.LostFocus += (param0, param1) => { AtualizaTotais(); };
+            itemRateio.LostFocus += (o, args) => { AtualizaTotais(); };
             itemRateio.veiculoMaquinaComboBox.LostKeyboardFocus += (o, args) =>
             {
                 if (args.NewFocus is TitaniumButton)

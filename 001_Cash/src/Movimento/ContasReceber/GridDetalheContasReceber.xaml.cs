@@ -257,7 +257,7 @@ namespace Cash.Movimento.ContasReceber
                 // After inserting, the rateio screen opens right away. If it is closed without
                 // success, the entry is kept with no rateio, which baixaButton_Click then checks.
                 var selecao = new SelecaoRateio(Window.GetWindow(this), View.CurrentItem as cash_conta_receber);
-                selecao.SelecaoSucesso += (param0, param1) =>
+                selecao.SelecaoSucesso += (o, args) =>
                 {
                     // Sync rule: rateios with a positive value are attached. Any attached rateio
                     // whose id is not in the returned list is deleted from the database and from
@@ -397,7 +397,7 @@ namespace Cash.Movimento.ContasReceber
             }
 
             var selecao = new SelecaoRateio(Window.GetWindow(this), View.CurrentItem as cash_conta_receber);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 foreach (var rateio in selecao.Rateios.Where(p => p.valo_rateio > 0))
                     (View.CurrentItem as cash_conta_receber).cash_conta_receber_rateio.Add(rateio);
@@ -447,7 +447,7 @@ namespace Cash.Movimento.ContasReceber
                     MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", Rateio inconsistente. Corrija antes de efetuar a Baixa.", CorFundo.Laranja);
                     baixaButton.Focus();
                     var selecao = new SelecaoRateio(Window.GetWindow(this), itemAtual);
-                    selecao.SelecaoSucesso += (param0, param1) =>
+                    selecao.SelecaoSucesso += (o, args) =>
                     {
                         foreach (var rateio in selecao.Rateios.Where(p => p.valo_rateio > 0))
                             itemAtual.cash_conta_receber_rateio.Add(rateio);
@@ -763,7 +763,7 @@ namespace Cash.Movimento.ContasReceber
             }
 
             var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_DEDUCAO);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaTotais(null, null);
                 selecao.Close();
@@ -831,7 +831,7 @@ namespace Cash.Movimento.ContasReceber
             }
             TipoAcrescimoDeducao tipo = TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_ACRESCIMO;
             var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, tipo);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaTotais(null, null);
                 selecao.Close();
@@ -891,7 +891,7 @@ namespace Cash.Movimento.ContasReceber
             }
 
             var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_JUROS);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaTotais(null, null);
                 selecao.Close();
@@ -948,7 +948,7 @@ namespace Cash.Movimento.ContasReceber
             }
 
             var selecao = new SelecaoAcrescimoDesconto(Contexto, Window.GetWindow(this), View.CurrentItem as cash_conta_receber, TipoAcrescimoDeducao.E_DEDUCAO_ACRESCIMO_MULTA);
-            selecao.SelecaoSucesso += (param0, param1) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 AtualizaTotais(null, null);
                 selecao.Close();

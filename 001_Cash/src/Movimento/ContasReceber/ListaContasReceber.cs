@@ -140,7 +140,7 @@ namespace Cash.Movimento.ContasReceber
             // After a filter is chosen, the list is reloaded first and the headers and totals are
             // updated after it. The totals are summed from the grid's items, so they must follow
             // the reload.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

@@ -37,11 +37,11 @@ namespace Cash.Movimento.ContasReceber
 
             // GotFocus and LostFocus bubble up from the child text boxes, so the whole row stays
             // highlighted while any field inside it has focus.
-            this.GotFocus += (param0, param1) =>
+            this.GotFocus += (o, args) =>
             {
                 Background = Brushes.Thistle;
             };
-            this.LostFocus += (param0, param1) =>
+            this.LostFocus += (o, args) =>
             {
                 Background = Brushes.Transparent;
             };

@@ -126,7 +126,7 @@ namespace Cash.Movimento.ContasReceber
                 AcrescimoDescontos.Add(c);
                 SelecaoAcrescimoDescontoItem t = new SelecaoAcrescimoDescontoItem(c, ContaReceber);
                 lancamentosPanel.Children.Add(t);
-                t.excluirButton.Click += (param0, param1) => ExcluirItem();
+                t.excluirButton.Click += (o, args) => ExcluirItem();
                 t.LostFocus += (sender1, e1) => AtualizaTotais();
             }
             AtualizaTotais();
@@ -342,7 +342,7 @@ namespace Cash.Movimento.ContasReceber
             AcrescimoDescontos.Add(c);
 
             SelecaoAcrescimoDescontoItem t = new SelecaoAcrescimoDescontoItem(c, ContaReceber);
-            t.excluirButton.Click += (param0, param1) => ExcluirItem();
+            t.excluirButton.Click += (o, args) => ExcluirItem();
             t.LostFocus += (sender1, e1) => AtualizaTotais();
             lancamentosPanel.Children.Add(t);
             confirmarButton.Focus();

@@ -57,7 +57,7 @@ namespace Cash.Movimento.ContasReceber
                         }
                     };
                     lancamentosPanel.Children.Add(itemRateio);
-                    itemRateio.valorTextBox.LostFocus += (param0, param1) =>
+                    itemRateio.valorTextBox.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                         // On overflow the line is reset to zero and totals are recomputed, so the
@@ -70,7 +70,7 @@ namespace Cash.Movimento.ContasReceber
                             itemRateio.centroCustoComboBox.Focus();
                         }
                     };
-                    itemRateio.LostFocus += (param0, param1) =>
+                    itemRateio.LostFocus += (o, args) =>
                     {
                         AtualizaTotais();
                     };
@@ -220,7 +220,7 @@ namespace Cash.Movimento.ContasReceber
                 if (args.NewFocus is TitaniumButton && ValorARatear > 0 && itemRateio.Rateio.valo_rateio > 0)
                     novoRateioButton_Click(null, null);
             };
-            itemRateio.LostFocus += (param0, param1) =>
+            itemRateio.LostFocus += (o, args) =>
             {
                 AtualizaTotais();
             };

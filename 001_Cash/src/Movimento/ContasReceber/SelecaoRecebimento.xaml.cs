@@ -39,7 +39,7 @@ namespace Cash.Movimento.ContasReceber
                         Background = System.Windows.Media.Brushes.Transparent
                     };
                     parcelasStackPanel.Children.Add(itemRecebimento);
-                    itemRecebimento.RecebimentoExcluido += (param0, param1) =>
+                    itemRecebimento.RecebimentoExcluido += (o, args) =>
                     {
                         RecebimentoGravado?.Invoke(null, null);
                     };
@@ -152,7 +152,7 @@ namespace Cash.Movimento.ContasReceber
 
                 RecebimentoGravado?.Invoke(null, null);
             };
-            itemRecebimento.RecebimentoExcluido += (param0, param1) =>
+            itemRecebimento.RecebimentoExcluido += (o, args) =>
             {
                 RecebimentoGravado?.Invoke(null, null);
             };

@@ -91,7 +91,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 JanelaPesquisaComposta = new Cash.Movimento.ContasReceberAgrupamento.SelecaoFiltroContasReceberAgrupamento()
             };
 
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 // The filter is copied from the selection window so Colecao applies it on the next
                 // refresh.
@@ -100,7 +100,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 exibeFiltrosAtivos();
             };
 
-            ListaBaseTela.incluirButton.Click += (param0, param1) =>
+            ListaBaseTela.incluirButton.Click += (o, args) =>
             {
                 ListaBaseTela.AtualizaLista(false);
             };

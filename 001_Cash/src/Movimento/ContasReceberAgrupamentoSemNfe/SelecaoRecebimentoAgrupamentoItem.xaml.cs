@@ -50,8 +50,8 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
 
             if (Recebimento.data_recebimento.EstaNullOuMinValue()) dataRecebimentoTextBox.Text = DateTime.Today.ToShortDateString();
 
-            GotFocus += (param0, param1) => { Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { Background = Brushes.Transparent; };
 
             ValorTrocoDinheiro = 0;
             // The change panel exists only when the parent allows voucher change.

@@ -109,7 +109,7 @@ namespace Cash.Movimento.Reprocessamento
                 // This handler runs on the worker thread. ReportProgress hands the text to
                 // ProgressChanged on the UI thread, which is the only place the labels are
                 // touched.
-                gerenciadorLimite.TarefaAtualModificada += (param0, param1) =>
+                gerenciadorLimite.TarefaAtualModificada += (o, args) =>
                 {
                     if (EstoqueWorker.CancellationPending) throw new OperationCanceledException();
                     EstoqueWorker.ReportProgress(gerenciadorLimite.PercentualProgresso, gerenciadorLimite.TarefaAtual);

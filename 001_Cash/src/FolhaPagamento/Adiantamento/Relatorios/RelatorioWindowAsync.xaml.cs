@@ -222,7 +222,7 @@ namespace Cash.FolhaPagamento.Adiantamento.Relatorios
                     // This subscription is added on every run and never removed, so each later
                     // generation adds one more handler and reports progress once per accumulated
                     // handler.
-                    TarefaAtualModificada += (param0, param1) =>
+                    TarefaAtualModificada += (o, args) =>
                     {
                         // Reports from the worker thread; ProgressChanged is raised on the UI
                         // thread, which is why the labels can be set there directly.

@@ -203,7 +203,7 @@ namespace Cash.FolhaPagamento.DecimoTerceiro.Relatorios
                 // The handler is added on every generation and never removed, so each later run
                 // reports progress once per earlier subscription; it also keeps calling
                 // ReportProgress on this run's worker from whatever thread sets TarefaAtual.
-                TarefaAtualModificada += (param0, param1) => RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
+                TarefaAtualModificada += (o, args) => RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                 string resposta = CarregaDadosRelatorio(dataInicial, dataFinal, codigoFuncionarioSelecionado, parcelaSelecionada);
                 if (((BackgroundWorker)o).CancellationPending)
                 {

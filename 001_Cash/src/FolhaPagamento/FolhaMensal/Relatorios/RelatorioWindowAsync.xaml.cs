@@ -217,7 +217,7 @@ namespace Cash.FolhaPagamento.FolhaMensal.Relatorios
 				// A new handler is added on every generation and none is removed, so after N runs
 				// each TarefaAtual change reports progress N times, including through earlier
 				// workers.
-				TarefaAtualModificada += (param0, param1) => RelatorioWorker.ReportProgress(this.PercentualProgresso, this.TarefaAtual);
+				TarefaAtualModificada += (o, args) => RelatorioWorker.ReportProgress(this.PercentualProgresso, this.TarefaAtual);
 				
 				string retorno = CarregaDadosRelatorio(dataInicial, dataFinal, codigoFuncionarioSelecionado, centroDeCustoSelecionado);
 				if (((BackgroundWorker)o).CancellationPending) {
