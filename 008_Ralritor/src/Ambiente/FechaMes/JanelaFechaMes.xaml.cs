@@ -120,7 +120,7 @@ namespace Ralritor.Ambiente.FechaMes
                 {
                     // Raised on the worker thread, so progress goes through ReportProgress to
                     // reach the UI thread in ProgressChanged.
-                    gerenciadorFechaMes.TarefaAtualModificada += (param0, param1) =>
+                    gerenciadorFechaMes.TarefaAtualModificada += (o, args) =>
                     {
                         geracaoWorker.ReportProgress(0,
                             "Fechar até " + dataFinalMes.ToShortDateString() + " -> " +

@@ -85,7 +85,7 @@ namespace Ralritor.Cadastro.Imovel
             // After the compound filter window succeeds, its filter is taken over and the list and
             // filter header are refreshed.
             ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso +=
-                (param0, param1) =>
+                (o, args) =>
                 {
                     Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                     ListaBaseTela.AtualizaLista(false);

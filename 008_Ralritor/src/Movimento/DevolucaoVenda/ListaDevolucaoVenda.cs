@@ -109,7 +109,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
             // When the filter window confirms, its filter is kept so the default period is no
             // longer recomputed. The list and the header are then refreshed.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

@@ -78,8 +78,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 var itemParcela = new SelecaoPagamentoSaldoDevolucaoItem(devolucaoVendaParcela,
                                                                          Contexto);
                 parcelasStackPanel.Children.Add(itemParcela);
-                itemParcela.ParcelaGravada += (param0,
-                                               param1) =>
+                itemParcela.ParcelaGravada += (o,
+                                               args) =>
                 {
                     finalizarButton.Focus();
                     AtualizaTotalizadores();
@@ -128,8 +128,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                     var itemParcela = new SelecaoPagamentoSaldoDevolucaoItem(devolucaoVendaParcela,
                                                                              Contexto);
                     parcelasStackPanel.Children.Add(itemParcela);
-                    itemParcela.ParcelaGravada += (param0,
-                                                   param1) =>
+                    itemParcela.ParcelaGravada += (o,
+                                                   args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -201,8 +201,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 };
             var itemParcela = new SelecaoPagamentoSaldoDevolucaoItem(devolucaoVendaParcela,
                                                                      Contexto);
-            itemParcela.ParcelaGravada += (param0,
-                                           param1) =>
+            itemParcela.ParcelaGravada += (o,
+                                           args) =>
             {
                 finalizarButton.Focus();
                 AtualizaTotalizadores();

@@ -56,8 +56,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
                 vencimentoTextBox.Visibility = Visibility.Collapsed;
             }
 
-            GotFocus += (param0, param1) => { Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { Background = Brushes.Transparent; };
 
             if (Parcela.codi_devolucao_venda == null)
             {

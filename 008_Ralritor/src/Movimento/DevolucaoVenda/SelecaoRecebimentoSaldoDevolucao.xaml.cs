@@ -78,7 +78,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                 parcelasStackPanel.Children.Add(itemParcela);
 
-                itemParcela.ParcelaGravada += (param0, param1) =>
+                itemParcela.ParcelaGravada += (o, args) =>
                 {
                     finalizarButton.Focus();
 
@@ -127,7 +127,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
                     // Rows built from stored installments always append a new installment while a
                     // positive remainder exists, whatever their position in the list.
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
 
@@ -214,7 +214,7 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
             var itemParcela = new SelecaoRecebimentoSaldoDevolucaoItem( parcela, Contexto);
 
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 finalizarButton.Focus();
 

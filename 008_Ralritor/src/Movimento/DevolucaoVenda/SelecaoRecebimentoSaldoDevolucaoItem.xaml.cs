@@ -56,8 +56,8 @@ namespace Ralritor.Movimento.DevolucaoVenda
 
             // Highlights the row that holds keyboard focus so the active instalment is visible in
             // the list.
-            GotFocus += (param0, param1) => { Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { Background = Brushes.Transparent; };
 
             // An instalment with no return code is unsaved and editable. A saved one is read-only
             // and can only be deleted.

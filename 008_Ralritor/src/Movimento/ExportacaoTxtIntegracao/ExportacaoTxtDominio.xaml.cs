@@ -153,7 +153,7 @@ namespace Ralritor.Movimento.ExportacaoTxtIntegracao
             {
                 // The handler is attached inside DoWork so the progress events are raised from the
                 // worker thread and marshalled by ReportProgress to the UI thread.
-                geradorTxt.TarefaAtualModificada += (param0, param1) => geracaoWorker.ReportProgress(0, geradorTxt.TarefaAtual);
+                geradorTxt.TarefaAtualModificada += (o, args) => geracaoWorker.ReportProgress(0, geradorTxt.TarefaAtual);
                 var resultado = geradorTxt.ExecutaGeracaoDominio(arquivoTxt, dataInicial, dataFinal);
                 if (resultado == "Sucesso")
                     args.Result = true;

@@ -176,7 +176,7 @@ namespace Ralritor.Movimento.ExportacaoTxtIntegracao
       {
         // ReportProgress is raised on the UI thread, so the handler below can update the owner's
         // status text. Each progress report carries the generator's current task name.
-        geradorTxt.TarefaAtualModificada += (param0, param1) =>
+        geradorTxt.TarefaAtualModificada += (o, args) =>
           geracaoWorker.ReportProgress(0, geradorTxt.TarefaAtual);
 
         string retorno = geradorTxt.ExecutaGeracaoSimp(arquivoTxt, dataInicial, dataFinal, arquivoFilial1, arquivoFilial2);

@@ -341,7 +341,7 @@ namespace Ralritor.Movimento.MDFe
 
                 // instancia janela para informar senha do certificado e inicia emissão via web
                 var selecaoGeracaoXml = new SelecaoTransmissaoMDFe(itemAtual, Contexto, AcaoMDFe.TRANSMITIR) {Owner = Window.GetWindow(this) };
-                selecaoGeracaoXml.Closed += (param0, e1) =>
+                selecaoGeracaoXml.Closed += (o, args) =>
                 {
                     // Resultado is read only when the dialog closes. Only a result containing
                     // "Sucesso" is persisted, and a result also containing "Contingência" switches

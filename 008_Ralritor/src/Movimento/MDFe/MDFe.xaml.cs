@@ -357,7 +357,7 @@ namespace Ralritor.Movimento.MDFe
 				var selecaoGeracaoXml = new SelecaoTransmissaoMDFe(itemAtual, Contexto, AcaoMDFe.TRANSMITIR, "", 0, 0, "", false);
 				// The dialog's Resultado text decides the outcome: it must contain "Sucesso", and
 				// if it also contains "Contingência" the state becomes EM CONTINGÊNCIA.
-				selecaoGeracaoXml.Closed += (param0, param1) =>
+				selecaoGeracaoXml.Closed += (o, args) =>
 				{
 					if (selecaoGeracaoXml.Resultado != null && selecaoGeracaoXml.Resultado.Contains("Sucesso"))
 					{
@@ -749,7 +749,7 @@ namespace Ralritor.Movimento.MDFe
 			// ENCERRADO.
 			var permiteLancar = !"TRANSMITIDO_CANCELADO_ENCERRADO".Contains(itemAtual.situ_mdfe);
 			var selecaoVeiculo = new SelecaoVeiculoMDFe(Contexto, itemAtual, permiteLancar);
-			selecaoVeiculo.SelecaoSucesso += (param0, param1) =>
+			selecaoVeiculo.SelecaoSucesso += (o, args) =>
 				{
 					if (itemAtual.situ_mdfe == "NOVO")
 					{
@@ -782,7 +782,7 @@ namespace Ralritor.Movimento.MDFe
 		{
 			var itemAtual = View.CurrentItem as fiscal_mdfe;
 			var selecaoDadosAdicionaisMDFe = new SelecaoDadosAdicionaisMDFe(View.CurrentItem as fiscal_mdfe);
-			selecaoDadosAdicionaisMDFe.SelecaoSucesso += (param0, param1) =>
+			selecaoDadosAdicionaisMDFe.SelecaoSucesso += (o, args) =>
 				{
 					if (itemAtual.situ_mdfe == "NOVO")
 					{
@@ -857,7 +857,7 @@ namespace Ralritor.Movimento.MDFe
 			}
 			MontaChave(itemAtual);
 			var selecaoGeracaoXml = new SelecaoTransmissaoMDFe(itemAtual, Contexto, AcaoMDFe.TRANSMITIR, "", 0, 0, "", false) { Owner = Window.GetWindow(this) };
-			selecaoGeracaoXml.Closed += (param0, param1) =>
+			selecaoGeracaoXml.Closed += (o, args) =>
 			{
 				if (selecaoGeracaoXml.Resultado != null && selecaoGeracaoXml.Resultado.Contains("Sucesso"))
 				{
@@ -1315,7 +1315,7 @@ namespace Ralritor.Movimento.MDFe
 		{
 			var itemAtual = View.CurrentItem as fiscal_mdfe;
 			var selecaoFrete = new SelecaoFrete(Contexto, itemAtual);
-			selecaoFrete.SelecaoSucesso += (param0, param1) =>
+			selecaoFrete.SelecaoSucesso += (o, args) =>
 				{
 					if (itemAtual.situ_mdfe == "NOVO")
 					{
@@ -1333,7 +1333,7 @@ namespace Ralritor.Movimento.MDFe
 		{
 			var itemAtual = View.CurrentItem as fiscal_mdfe;
 			var selecaoCiotSeguro = new SelecaoCiotSeguro(Contexto, itemAtual);
-			selecaoCiotSeguro.SelecaoSucesso += (param0, param1) =>
+			selecaoCiotSeguro.SelecaoSucesso += (o, args) =>
 				{
 					if (itemAtual.situ_mdfe == "NOVO")
 					{
@@ -1364,7 +1364,7 @@ namespace Ralritor.Movimento.MDFe
 		{
 			var itemAtual = View.CurrentItem as fiscal_mdfe;
 			var selecaoProdutoPredominante = new SelecaoProdutoPredominante(Contexto, itemAtual) { Owner = Window.GetWindow(this) };
-			selecaoProdutoPredominante.SelecaoSucesso += (param0, param1) =>
+			selecaoProdutoPredominante.SelecaoSucesso += (o, args) =>
 				{
 					if (itemAtual.situ_mdfe == "NOVO")
 					{

@@ -72,7 +72,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
 
 
             //Configura a tela de pesquisa composta
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 // The filter from the composite search window is stored before the list reloads,
                 // so the reload can use it. The filter titles are updated after the reload.
@@ -892,7 +892,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
         private void BaixarXmlButton_OnClick(object sender, RoutedEventArgs e)
         {
             var janela = new SelecaoDownloadNotaFiscal(Contexto) { Owner = Window.GetWindow(this) };
-            janela.SelecaoSucesso += (param0, param1) => { };
+            janela.SelecaoSucesso += (o, args) => { };
             try
             {
                 janela.ShowDialog();
@@ -1079,7 +1079,7 @@ namespace Ralritor.Movimento.ManifestacaoDestinatario
             // SelecaoSucesso is raised. The transmission reads it from there.
             var janelaJustificativaRecusa = new SelecaoJustificativaRecusa(itemSelecionado, Contexto);
 
-            janelaJustificativaRecusa.SelecaoSucesso += (param0, param1) =>
+            janelaJustificativaRecusa.SelecaoSucesso += (o, args) =>
             {
                 var frotaNfe = new fiscal_nfe
                 {

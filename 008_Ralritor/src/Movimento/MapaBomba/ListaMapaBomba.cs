@@ -98,7 +98,7 @@ namespace Ralritor.Movimento.MapaBomba
                                      };
 
             // -> Assina eventos da Janela de pesquisa composta
-            this.ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            this.ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 // The filter is copied from the search window before the list refresh, which reads
                 // it through Colecao.

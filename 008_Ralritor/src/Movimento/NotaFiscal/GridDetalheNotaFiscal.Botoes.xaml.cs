@@ -83,7 +83,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
             short codigoCfopItem = (short)itemAtual.codi_cfop;
             var selecao = new SelecaoItemNotaFiscal((fiscal_nfe)View.CurrentItem, Contexto, TipoCfopEntradaSaida, TipoCfopEstadualInter, codigoCfopItem, DestPessoaFisicaJuridica, optanteSimples) { Owner = Window.GetWindow(this) };
-            selecao.SelecaoSucesso += (param0, param1) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(); };
+            selecao.SelecaoSucesso += (o, args) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(); };
             selecao.Top = 200;
             selecao.ShowDialog();
         }
@@ -147,7 +147,7 @@ namespace Ralritor.Movimento.NotaFiscal
             {
                 bool nfAlteravel = !"TRANSMITIDA_CANCELADA".Contains(nf.situ_nfe);
                 var tNfe = new SelecaoTransporteNotaFiscal(nf, Contexto, nfAlteravel);
-                tNfe.SelecaoSucesso += (param0, param1) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true); };
+                tNfe.SelecaoSucesso += (o, args) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true); };
                 tNfe.Owner = Window.GetWindow(this);
                 tNfe.ShowDialog();
             }
@@ -428,7 +428,7 @@ namespace Ralritor.Movimento.NotaFiscal
             else
             {
                 var selecao = new SelecaoDadosAdicionaisNotaFiscal((fiscal_nfe)View.CurrentItem);
-                selecao.SelecaoSucesso += (param0, param1) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true); };
+                selecao.SelecaoSucesso += (o, args) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true); };
                 selecao.Owner = Window.GetWindow(this);
                 selecao.ShowDialog();
             }
@@ -461,7 +461,7 @@ namespace Ralritor.Movimento.NotaFiscal
             }
 
             var selecao = new SelecaoItemNotaFiscal((fiscal_nfe_item)itemSelecionado, Contexto, TipoCfopEntradaSaida, TipoCfopEstadualInter, DestPessoaFisicaJuridica, edicaoItemPermitida, usaCreditoOutogardoMt);
-            selecao.SelecaoSucesso += (param0, param1) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(); };
+            selecao.SelecaoSucesso += (o, args) => { TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(); };
             selecao.Top = 200;
             selecao.Owner = Window.GetWindow(this);
             selecao.ShowDialog();

@@ -107,7 +107,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 // The dialog does the actual cancellation. Its success event is ignored, and the
                 // state is read back from the store afterwards.
                 var selecaoCancelmento = new SelecaoNotaFiscalCancelamento(itemAtual, Contexto) { Owner = Window.GetWindow(this) };
-                selecaoCancelmento.SelecaoSucesso += (param0, param1) => { };
+                selecaoCancelmento.SelecaoSucesso += (o, args) => { };
                 selecaoCancelmento.ShowDialog();
 
                 cancelamentoButton.Focus();

@@ -376,7 +376,7 @@ namespace Ralritor.Movimento.NotaFiscal {
             var janelaDeSelecaoCartasCorrecao = new SelecaoCartaDeCorrecaoLista(nfe, Contexto) {Owner = Window.GetWindow(this)};
             // The list is refreshed after the letter dialog succeeds, so a changed situation
             // appears in the grid.
-            janelaDeSelecaoCartasCorrecao.SelecaoSucesso += (param0, param1) => {
+            janelaDeSelecaoCartasCorrecao.SelecaoSucesso += (o, args) => {
                 ListaBaseTela.AtualizaLista(false);
             };
             janelaDeSelecaoCartasCorrecao.ShowDialog();

@@ -176,7 +176,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			}
 			SelecaoCartaDeCorrecao selecaoCartaDeCorrecao = new SelecaoCartaDeCorrecao(this.NotaFiscal, this.Contexto);
 			selecaoCartaDeCorrecao.Owner = Window.GetWindow(this);
-			selecaoCartaDeCorrecao.SelecaoSucesso += delegate(object param0, EventArgs param1)
+			selecaoCartaDeCorrecao.SelecaoSucesso += delegate(object o, EventArgs args)
 			{
 				this.cartasCorrecaoDataGrid.ItemsSource = this.NotaFiscal.fiscal_nfe_carta_correcao;
 			};

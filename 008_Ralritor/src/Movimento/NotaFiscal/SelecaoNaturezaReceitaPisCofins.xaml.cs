@@ -208,7 +208,7 @@ namespace Ralritor.Movimento.NotaFiscal {
                         AplicaAlteracaoWorker.WorkerReportsProgress = true;
                         AplicaAlteracaoWorker.WorkerSupportsCancellation = true;
                         AplicaAlteracaoWorker.DoWork += delegate(object o, System.ComponentModel.DoWorkEventArgs args) {
-                            TarefaAtualModificada += delegate(System.Object param0, System.EventArgs param1) {
+                            TarefaAtualModificada += delegate(System.Object o, System.EventArgs args) {
                                 AplicaAlteracaoWorker.ReportProgress(0, TarefaAtual);
                             };
                             TarefaAtual = ((((("Agrupando NFs de Saídas emitidas de " + DataInicial.ToShortDateString()) 

@@ -39,8 +39,8 @@ namespace Ralritor.Movimento.NotaFiscal
             numeroDuplicataTextBox.Text = Parcela.nume_duplicata;
             meioDePagamentoComboBox.SelectedValue = Parcela.nume_modalidade;
             valorParcelaTextBox.Text = string.Format("{0:###,###,##0.00}", Parcela.valo_modalidade);
-            GotFocus += (param0, param1) => Background = Brushes.LightGoldenrodYellow;
-            LostFocus += (param0, param1) => Background = Brushes.Transparent;
+            GotFocus += (o, args) => Background = Brushes.LightGoldenrodYellow;
+            LostFocus += (o, args) => Background = Brushes.Transparent;
 
             if (Parcela.codi_nfe == null)
             {

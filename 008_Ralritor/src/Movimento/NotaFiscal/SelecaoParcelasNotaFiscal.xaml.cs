@@ -136,7 +136,7 @@ namespace Ralritor.Movimento.NotaFiscal
                     var itemParcela = new SelecaoParcelaItemNotaFiscal(parcela, NotaFiscalAtual, Contexto);
                     parcelasStackPanel.Children.Add(itemParcela);                    
 
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores(0);
@@ -178,7 +178,7 @@ namespace Ralritor.Movimento.NotaFiscal
                 {
                     var itemParcela = new SelecaoParcelaItemNotaFiscal(parcela, NotaFiscalAtual, Contexto);
                     parcelasStackPanel.Children.Add(itemParcela);
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -237,7 +237,7 @@ namespace Ralritor.Movimento.NotaFiscal
             itemParcela.meioDePagamentoComboBox.ItemsSource = lista;
             itemParcela.meioDePagamentoComboBox.SelectedIndex = 0;
 
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 AtualizaTotalizadores();
                 // Only the entrada is on screen, so the remainder of the total becomes the next
@@ -260,7 +260,7 @@ namespace Ralritor.Movimento.NotaFiscal
             };
             // An entrada cannot simply disappear. Deleting it warns the user and immediately
             // recreates a fresh one at the top.
-            itemParcela.ParcelaExcluida += (param0, param1) =>
+            itemParcela.ParcelaExcluida += (o, args) =>
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario +
                                      ", ao excluir uma parcela de ENTRADA, é necessário inserir uma nova entrada.", CorFundo.Alerta);
@@ -324,7 +324,7 @@ namespace Ralritor.Movimento.NotaFiscal
             };
 
             var itemParcela = new SelecaoParcelaItemNotaFiscal(parcela, NotaFiscalAtual, Contexto);
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 finalizarButton.Focus();
                 AtualizaTotalizadores();

@@ -42,8 +42,8 @@ namespace Ralritor.Movimento.PreVenda
                 vencimentoTextBox.Visibility = Visibility.Hidden;
             }
 
-            GotFocus += (param0, param1) => { Background = Brushes.Thistle; };
-            LostFocus += (param0, param1) => { Background = Brushes.Transparent; };
+            GotFocus += (o, args) => { Background = Brushes.Thistle; };
+            LostFocus += (o, args) => { Background = Brushes.Transparent; };
 
 
             if (Parcela.codi_prevenda == null)

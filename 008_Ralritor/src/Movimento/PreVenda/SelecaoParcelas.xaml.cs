@@ -95,7 +95,7 @@ namespace Ralritor.Movimento.PreVenda
                     var itemParcela = new ParcelaItem(parcela, FormaPagamento, Contexto);
 
                     parcelasStackPanel.Children.Add(itemParcela);
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -155,7 +155,7 @@ namespace Ralritor.Movimento.PreVenda
                     }
 
                     parcelasStackPanel.Children.Add(itemParcela);
-                    (itemParcela).ParcelaGravada += (param0, param1) =>
+                    (itemParcela).ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -213,7 +213,7 @@ namespace Ralritor.Movimento.PreVenda
             itemParcelaEntrada.meioDePagamentoComboBox.ItemsSource = meiosDePagamento;
             itemParcelaEntrada.meioDePagamentoComboBox.SelectedIndex = 0;
 
-            itemParcelaEntrada.ParcelaGravada += (param0, param1) =>
+            itemParcelaEntrada.ParcelaGravada += (o, args) =>
             {
                 AtualizaTotalizadores();
 
@@ -233,7 +233,7 @@ namespace Ralritor.Movimento.PreVenda
 
             // Deleting the down payment immediately creates a new one, so a required down payment
             // cannot be removed.
-            itemParcelaEntrada.ParcelaExcluida += (param0, param1) =>
+            itemParcelaEntrada.ParcelaExcluida += (o, args) =>
             {
                 MensagemAlerta.Exibe($"{UsuarioRegistrado.nome_usuario}, ao excluir uma parcela de ENTRADA, é necessário inserir uma nova entrada.");
 
@@ -298,7 +298,7 @@ namespace Ralritor.Movimento.PreVenda
             };
 
             var itemParcela = new ParcelaItem(parcela, FormaPagamento, Contexto);
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
             {
                 finalizarButton.Focus();
                 AtualizaTotalizadores();

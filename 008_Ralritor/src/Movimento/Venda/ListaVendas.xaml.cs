@@ -215,7 +215,7 @@ namespace Ralritor.Movimento.Venda
                 }
             }
             if (!GerenciadorPermissoes.UsuarioAtualPossui(Permissoes.Ralritor_Movimento_Venda_EmiteRelatoriosDeVendasSN, TipoPermissao.Sim, exibeAviso: false)) ListaBaseTela.OcultaBotaoRelatorio = true;
-            ListaBaseTela.ListaAtualizada += (param0, param1) =>
+            ListaBaseTela.ListaAtualizada += (o, args) =>
             {
                 // On every list refresh, sales with data_venda equal to DateTime.MinValue are
                 // removed together with their items.

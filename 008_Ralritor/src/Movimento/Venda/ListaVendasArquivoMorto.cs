@@ -168,7 +168,7 @@ namespace Ralritor.Movimento.Venda
             };
             // After the filter window confirms, take its filter, reload the list and refresh the
             // labels describing the active filters.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

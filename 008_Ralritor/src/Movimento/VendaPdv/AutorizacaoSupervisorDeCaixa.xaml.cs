@@ -131,7 +131,7 @@ namespace Ralritor.Movimento.VendaPdv
         private void senhaPassword_TextChanged(object sender, RoutedEventArgs e)
         {
             this.Temporizador.Interval = 200;
-            this.Temporizador.Elapsed += (param0, param1) =>
+            this.Temporizador.Elapsed += (o, args) =>
             {
                 if (this.Temporizador.Interval == 200)
                     this.Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>

@@ -281,7 +281,7 @@ namespace Ralritor.Movimento.VendaPdv
             // Each text change adds another Elapsed handler, so handlers pile up for as long as
             // the timer lives. The first tick, at 200 ms, switches the interval to 10 so the
             // prompt runs once. Text typed in faster than 200 ms is accepted as a scanner read.
-            Temporizador.Elapsed += (param0, param1) =>
+            Temporizador.Elapsed += (o, args) =>
                         {
                             Action mudarLabel2 = null;
                             if (Temporizador.Interval == 200)

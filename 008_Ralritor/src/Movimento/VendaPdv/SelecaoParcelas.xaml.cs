@@ -276,7 +276,7 @@ namespace Ralritor.Movimento.VendaPdv
                     parcela.codi_cliente = vendaAtual.codi_relacionamento_cliente;
                     var itemParcela = new ParcelaItem(VendaAtual, parcela, FormaPagamento, Contexto);
                     parcelasStackPanel.Children.Add(itemParcela);
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
 
@@ -320,7 +320,7 @@ namespace Ralritor.Movimento.VendaPdv
                 {
                     var itemParcela = new ParcelaItem(VendaAtual, parcela, FormaPagamento, Contexto);
                     parcelasStackPanel.Children.Add(itemParcela);
-                    itemParcela.ParcelaGravada += (param0, param1) =>
+                    itemParcela.ParcelaGravada += (o, args) =>
                     {
                         finalizarButton.Focus();
                         AtualizaTotalizadores();
@@ -371,7 +371,7 @@ namespace Ralritor.Movimento.VendaPdv
             };
             var itemParcelaEntrada = new ParcelaItem(VendaAtual, parcela, FormaPagamento, Contexto);
             itemParcelaEntrada.meioDePagamentoComboBox.IsReadOnly = true;
-            itemParcelaEntrada.ParcelaGravada += (param0, param1) =>
+            itemParcelaEntrada.ParcelaGravada += (o, args) =>
             {
                 AtualizaTotalizadores();
                 // When the entry is the only item, saving it either adds a remainder instalment
@@ -506,7 +506,7 @@ namespace Ralritor.Movimento.VendaPdv
                 codi_cliente = VendaAtual.codi_relacionamento_cliente
             };
             var itemParcela = new ParcelaItem(VendaAtual, parcelaNova, FormaPagamento, Contexto);
-            itemParcela.ParcelaGravada += (param0, param1) =>
+            itemParcela.ParcelaGravada += (o, args) =>
                 {
                     finalizarButton.Focus();
                     AtualizaTotalizadores();

@@ -147,7 +147,7 @@ namespace Ralritor.Cadastro.Imovel.Relatorios
             {
                 // A handler is added to the static event for this run and removed when the
                 // data has been loaded.
-                EventHandler progressoHandler = (param0, param1) =>
+                EventHandler progressoHandler = (o, e) =>
                 {
                     RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                     // Cancellation is checked only when TarefaAtual is set. The loop then stops at

@@ -28,7 +28,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.OrigemMercadoria
 
             // Focus is set again on load because focus calls made in the constructor can be lost
             // before the control is shown.
-            this.Loaded += (param0, param1) =>
+            this.Loaded += (o, args) =>
             {
                 if (detalheBase.EstaEditando)
                     detalhe.PrimeiroCampo.Focus();

@@ -30,7 +30,7 @@ namespace Ralritor.Cadastro.TabelasFiscais.PisCofins
 
             // Focus is set again once the control is loaded, using the editing state DetalheBase
             // has at that moment, so the focus set in the constructor does not stand alone.
-            this.Loaded += (param, param1) =>
+            this.Loaded += (o, args) =>
             {
                 if (detalheBase.EstaEditando) 
                     detalhe.PrimeiroCampo.Focus(); 

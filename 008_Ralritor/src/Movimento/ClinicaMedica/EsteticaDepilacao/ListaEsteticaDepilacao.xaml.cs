@@ -74,7 +74,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao
             IPesquisaComposta ipesquisaComposta = ListaBaseTela.JanelaPesquisaComposta;
             // After a composite search succeeds, its filter replaces the current one and the list
             // and filter labels are refreshed.
-            ipesquisaComposta.SelecaoSucesso += (param0, param1) =>
+            ipesquisaComposta.SelecaoSucesso += (o, args) =>
 												{
 													Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
 													ListaBaseTela.AtualizaLista();

@@ -229,7 +229,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
             RelatorioWorker = new BackgroundWorker();
             RelatorioWorker.WorkerReportsProgress = true;
             RelatorioWorker.WorkerSupportsCancellation = true;
-            RelatorioWorker.DoWork += (obj, param) =>
+            RelatorioWorker.DoWork += (o, args) =>
             {
                 var st = new System.Diagnostics.Stopwatch();
                 st.Start();

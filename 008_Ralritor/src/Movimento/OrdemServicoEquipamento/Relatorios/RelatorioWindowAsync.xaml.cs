@@ -213,7 +213,7 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento.Relatorios
             {
                 // The handler runs on the worker thread, so the progress and text reach the UI
                 // only through ReportProgress.
-                geradorRelatorio.TarefaAtualModificada += (param0, param1) =>
+                geradorRelatorio.TarefaAtualModificada += (o, args) =>
                     RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
                 object resultWorker = geradorRelatorio.CarregaDadosRelatorio(dataInicial, dataFinal, clienteSelecionado, situacaoSelecionada);
                 if (resultWorker == "Sucesso")

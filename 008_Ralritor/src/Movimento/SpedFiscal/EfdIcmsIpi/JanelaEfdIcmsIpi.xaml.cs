@@ -157,7 +157,7 @@ namespace Ralritor.Movimento.SpedFiscal.EfdIcmsIpi
       {    
         // The handler is attached inside DoWork, so it fires on the worker thread. ReportProgress
         // hands the text to ProgressChanged on the UI thread.
-        geradorEfdIcmsIpi.TarefaAtualModificada += (param0, param1) => geracaoWorker.ReportProgress(0, geradorEfdIcmsIpi.TarefaAtual);
+        geradorEfdIcmsIpi.TarefaAtualModificada += (o, args) => geracaoWorker.ReportProgress(0, geradorEfdIcmsIpi.TarefaAtual);
 
         var retornoGeracao = geradorEfdIcmsIpi.ExecutaGeracaoEfd(arquivoTxt, tipoArquivo, gerarSemMovimento, dataInicioEfd, dataFinalEfd, contexto);
         if (retornoGeracao == "Sucesso")

@@ -109,7 +109,7 @@ namespace Ralritor.Movimento.SpedFiscal.InventarioFiscal
          {
             // Every change to TarefaAtual reports progress through this worker. The cancellation
             // check also runs here, so the loops stop at their next OperacaoAsyncCancelada test.
-            TarefaAtualModificada += (param0, param1) =>
+            TarefaAtualModificada += (o, e) =>
             {
                CarregaListaWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                if (CarregaListaWorker.CancellationPending)

@@ -235,7 +235,7 @@ namespace Ralritor.Movimento.ClinicaMedica.EsteticaDepilacao.Relatorios
                     // The handler is attached to the separate generator instance, not to this
                     // window. Every TarefaAtual assignment inside CarregaDadosRelatorio therefore
                     // reports progress and checks for cancellation on the worker thread.
-                    geradorRelatorio.TarefaAtualModificada += (param0, param1) =>
+                    geradorRelatorio.TarefaAtualModificada += (o, e) =>
                     {
                         RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
 

@@ -321,7 +321,7 @@ namespace Ralritor.Movimento.PetVet.AtendimentoAnimal.Relatorios
             RelatorioWorker.DoWork += (o, args) =>
             {
                 // Separa as thread da tela para n dar erro de referência distinta, quando for executado o work
-                geradorRelatorio.TarefaAtualModificada += (param0, param1) =>
+                geradorRelatorio.TarefaAtualModificada += (o, e) =>
                 {
                     RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso,
                         geradorRelatorio.TarefaAtual);

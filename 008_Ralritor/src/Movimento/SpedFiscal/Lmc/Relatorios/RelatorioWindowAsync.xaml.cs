@@ -327,7 +327,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
           // TarefaAtual raises this event on every assignment, so PercentualProgresso must be
           // updated before TarefaAtual is set. Otherwise the previous percentage is reported.
           // ReportProgress marshals the update to the UI thread through ProgressChanged.
-          geradorRelatorio.TarefaAtualModificada += (param0, param1) => RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
+          geradorRelatorio.TarefaAtualModificada += (o, args) => RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
 
           var retorno = geradorRelatorio.CarregaDadosRelatorio(dataInicial, dataFinal, produtoSelecionado, relatorioSelecionado, filtroSelecionado);
 

@@ -330,7 +330,7 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
             // so the window on screen only learns about progress through ReportProgress. The
             // UserState is the TarefaAtual text, which must always hold a '|' because
             // ProgressChanged indexes [1] after the split.
-            geradorRelatorio.TarefaAtualModificada += (param0, param1) =>
+            geradorRelatorio.TarefaAtualModificada += (o, args) =>
             {
                RelatorioWorker.ReportProgress(geradorRelatorio.PercentualProgresso, geradorRelatorio.TarefaAtual);
             };
