@@ -142,7 +142,7 @@ namespace Ralritor.Movimento.OrdemServicoEquipamento
                                 };
             // Runs after the filter window succeeds: store its predicate, reload the list, then
             // refresh the period and status captions.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
                                                                        {
                                                                            Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                                                                            ListaBaseTela.AtualizaLista(false);

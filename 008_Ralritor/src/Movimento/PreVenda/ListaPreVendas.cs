@@ -108,7 +108,7 @@ namespace Ralritor.Movimento.PreVenda
                 JanelaPesquisaComposta = new SelecaoFiltroPreVenda(Contexto)
             };
 
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 // The filter is stored before the refresh. Once Filtro is non-null, Colecao stops
                 // resetting the period to the full range.

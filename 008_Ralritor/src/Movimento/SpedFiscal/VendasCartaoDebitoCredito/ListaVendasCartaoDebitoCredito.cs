@@ -96,7 +96,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasCartaoDebitoCredito
             };
 
             // A confirmed composite selection replaces the whole filter and reloads the list.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista(false);

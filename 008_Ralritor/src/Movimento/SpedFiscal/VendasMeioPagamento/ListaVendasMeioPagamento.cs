@@ -80,7 +80,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
                 JanelaPesquisaComposta = new SelecaoFiltroVendasMeioPagamento()
             };
 
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 ListaBaseTela.AtualizaLista();
@@ -94,7 +94,7 @@ namespace Ralritor.Movimento.SpedFiscal.VendasMeioPagamento
             ListaBaseTela.ExcluiSelecionado += ListaBaseExcluiSelecionado;
             // Footer totals are recomputed from the visible grid rows after every refresh, so they
             // follow the active filter and search.
-            ListaBaseTela.ListaAtualizada += (_, __) => { atualizaTotaisRodape(); };
+            ListaBaseTela.ListaAtualizada += (o, args) => { atualizaTotaisRodape(); };
 
             this.AddChild(ListaBaseTela);
 
