@@ -147,7 +147,7 @@ namespace Frota.Movimento.ControlePneu
 
             // After a successful composite search, the chosen predicate is stored, the labels are
             // refreshed from the static selection, and the list is reloaded.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 exibeFiltrosAtivos();

@@ -185,7 +185,7 @@ namespace Frota.Movimento.ManutencaoVeiculoMaquina
 
             // This runs only when the selection window reports success. Cancelling the window adds
             // nothing and saves nothing.
-            selecao.SelecaoSucesso += (_, __) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 (View.CurrentItem as frota_manutencao).frota_manutencao_item.Add(selecao.ItemAtual);
                 AtualizaTotaisManutencaoVeiculoMaquina();

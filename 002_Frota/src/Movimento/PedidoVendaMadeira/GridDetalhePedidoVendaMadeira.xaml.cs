@@ -370,7 +370,7 @@ namespace Frota.Movimento.PedidoVendaMadeira
             var selecao = new SelecaoPedidoVendaMadeiraItem { Owner = Window.GetWindow(this) };
 
             //evento para o clique no botao 'Incluir' da janela de pesquisa
-            selecao.SelecaoSucesso += (_, __) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // An item with the same product, unit and unit price merges into the existing line
                 // instead of adding a new one.

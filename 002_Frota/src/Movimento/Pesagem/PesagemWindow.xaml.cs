@@ -29,12 +29,12 @@ namespace Frota.Movimento.Pesagem
 
             // The window dims itself while another window, such as a detail popup, is active, and
             // returns to full opacity when activated again.
-            Deactivated += (_, __) =>
+            Deactivated += (o, args) =>
                 {
                     OpacityMask = Brushes.Black;
                     Opacity     = 0.3;
                 };
-            Activated += (_, __) => {Opacity = 1;};
+            Activated += (o, args) => {Opacity = 1;};
 
             Owner = owner;
 
@@ -210,12 +210,12 @@ namespace Frota.Movimento.Pesagem
             var detalhePesagem = new DetalhePesagem(Contexto, null);
 
             var janela =  new Popup(detalhePesagem, Window.GetWindow(this));
-            janela.Deactivated += (_, __) =>
+            janela.Deactivated += (o, args) =>
                 {
                     janela.OpacityMask = Brushes.Black;
                     janela.Opacity     = 0.6;
                 };
-            janela.Activated += (_, __) =>
+            janela.Activated += (o, args) =>
                 {
                     janela.Opacity = 1;
                     // Returning from the popup moves focus back to the search box.

@@ -161,7 +161,7 @@ namespace Frota.Movimento.RomaneioDeCargaMadeira
 			// After a successful pick the item is added and the record saved, then the method
 			// calls itself so the selection window opens again for the next line. The loop ends
 			// when the user closes the window without a successful selection.
-			selecaoMadeiraSerrada.SelecaoSucesso += (_, __) =>
+			selecaoMadeiraSerrada.SelecaoSucesso += (o, args) =>
 			{
 				if (selecaoMadeiraSerrada.ItemRomaneioDeCargaMadeira != null)
 				{

@@ -391,7 +391,7 @@ namespace Frota.Movimento.Almoxarifado.EntradasAlmoxarifado {
 
             SelecaoItemEntradasAmoxarifado selecao = new SelecaoItemEntradasAmoxarifado(itemAtual.data_entrada.Value) {Owner = Window.GetWindow(this)};
 
-            selecao.SelecaoSucesso += (_, __) => {
+            selecao.SelecaoSucesso += (o, args) => {
                 short codigoVeiculoMaquinaSaidaPeca = selecao.CodigoVeiculoMaquinaSaidaPeca;
 
                 // Tenta localizar Item na lista para adicionar a quantidade, não vai adicionar outro na lista.

@@ -107,7 +107,7 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina
             // After the composite search succeeds, its filter is copied here, the labels are
             // refreshed and the list is reloaded. Colecao then skips the default month logic
             // because Filtro is no longer null.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) => 
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) => 
             { 
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro; 
                 exibeFiltrosAtivos(); 

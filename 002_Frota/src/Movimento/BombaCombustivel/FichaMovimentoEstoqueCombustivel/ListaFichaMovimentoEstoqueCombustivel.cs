@@ -311,7 +311,7 @@ namespace Frota.Movimento.BombaCombustivel.FichaMovimentoEstoqueCombustivel
 
             // After a successful filter selection, the filter is stored and the grid, header and
             // footer are rebuilt.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 exibeFiltrosAtivosERodape();

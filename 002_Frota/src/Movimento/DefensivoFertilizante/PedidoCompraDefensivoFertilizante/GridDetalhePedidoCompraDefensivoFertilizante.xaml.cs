@@ -261,7 +261,7 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
             {
                 Owner = Window.GetWindow(this)
             };
-            selecao.SelecaoSucesso += (_, __) =>
+            selecao.SelecaoSucesso += (o, args) =>
             {
                 // A selection that matches an existing line on both product and unit price is
                 // merged into that line by adding quantity and total; the same product at a

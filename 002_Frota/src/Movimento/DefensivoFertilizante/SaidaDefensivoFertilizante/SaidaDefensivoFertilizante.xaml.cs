@@ -283,7 +283,7 @@ namespace Frota.Movimento.DefensivoFertilizante.SaidaDefensivoFertilizante
                         {
                             Owner = Window.GetWindow(this)
                         };
-                        selecao.SelecaoSucesso += (_, __) =>
+                        selecao.SelecaoSucesso += (o, args) =>
                         {
                             // A selection with the same product and the same unit cost is merged
                             // into the existing line. A different unit cost becomes a separate

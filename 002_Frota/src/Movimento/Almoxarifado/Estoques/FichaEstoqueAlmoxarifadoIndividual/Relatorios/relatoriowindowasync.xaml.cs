@@ -162,7 +162,7 @@ namespace Frota.Movimento.Almoxarifado.Estoques.FichaEstoqueAlmoxarifadoIndividu
                     // A new handler is attached on every run and never removed. From the second
                     // run on, each change of TarefaAtual reaches every earlier handler too, and
                     // each of those reads the static RelatorioWorker.
-                    TarefaAtualModificada += (_, __) =>
+                    TarefaAtualModificada += (o, args) =>
                     {
                         RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                     };

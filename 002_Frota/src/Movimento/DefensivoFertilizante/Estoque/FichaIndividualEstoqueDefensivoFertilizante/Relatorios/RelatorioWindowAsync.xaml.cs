@@ -197,7 +197,7 @@ namespace Frota.Movimento.DefensivoFertilizante.Estoque.FichaIndividualEstoqueDe
                 // PercentualProgresso through ReportProgress. ReportProgress delivers the values
                 // to the UI thread. Cancellation is checked only at these points. Setting
                 // args.Cancel makes RunWorkerCompleted see Cancelled and skip the report.
-                TarefaAtualModificada += (_, __) =>
+                TarefaAtualModificada += (o, e) =>
                 {
                     RelatorioWorker.ReportProgress(PercentualProgresso, TarefaAtual);
                     if (!RelatorioWorker.CancellationPending) return;
