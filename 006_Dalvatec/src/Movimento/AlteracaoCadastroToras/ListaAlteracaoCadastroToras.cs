@@ -87,7 +87,7 @@ namespace Dalvatec.Movimento.AlteracaoCadastroToras
 
             // Order matters: the filter is stored before the labels are refreshed and the list
             // reloaded, so both reflect the new selection.
-            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (_, __) =>
+            ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (o, args) =>
             {
                 Filtro = ListaBaseTela.JanelaPesquisaComposta.Filtro;
                 exibeFiltrosAtivos();
