@@ -243,7 +243,7 @@ namespace Ralritor.Movimento.NotaFiscal
         /// <summary>
         ///     Aplica o filtro da pesquisa composta e atualiza a lista.
         /// </summary>        
-        private void AplicaFiltroPesquisaComposta(object param0, EventArgs param1)
+        private void AplicaFiltroPesquisaComposta(object o, EventArgs args)
         {
             // The composite filter must be copied before the refresh, because the list reads it
             // when it updates.
@@ -286,9 +286,9 @@ namespace Ralritor.Movimento.NotaFiscal
         /// <summary>
         ///     Evento realizado a cada atualização da lista.
         /// </summary>
-        /// <param name="param0">Objeto acionador.</param>
-        /// <param name="param1">Argumentos.</param>
-        private void ListaAtualizada(object param0, EventArgs param1)
+        /// <param name="o">Objeto acionador.</param>
+        /// <param name="args">Argumentos.</param>
+        private void ListaAtualizada(object o, EventArgs args)
         {
             exibeFiltrosAtivos();
             atualizaTotaisRodape();
