@@ -328,8 +328,7 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoXml
 
         private void unidadeMedidaUnitariaComboBox_SourceUpdated(object sender, DataTransferEventArgs e)
         {
-            // The combo selection updates the entry unit label. The cast allows comparison with
-            // the nullable item code.
+            // The combo selection updates the entry unit label.
             var unidadeMedida = Contexto.geral_unidade_medida.FirstOrDefault(p => p.codi_unidade_medida == FiscalNfeItem.codi_unidade_medida);
             if (unidadeMedida != null) unidadeEntradaLabel.Content = unidadeMedida.unid_medida;
         }
