@@ -328,8 +328,8 @@ namespace Ralritor.Cadastro.Produto
           var codiCombinacaoGrade = 0;
           if (!string.IsNullOrEmpty(combinacaoGradeComboBox.Text))
           {
-            var gradeTemp = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.nome_combinacao_grade == combinacaoGradeComboBox.Text);
-            if (gradeTemp != null) codiCombinacaoGrade = gradeTemp.codi_combinacao_grade;
+            var combinacaoDigitada = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.nome_combinacao_grade == combinacaoGradeComboBox.Text);
+            if (combinacaoDigitada != null) codiCombinacaoGrade = combinacaoDigitada.codi_combinacao_grade;
           }
           if (codiCombinacaoGrade == 0)
           {
@@ -559,8 +559,8 @@ namespace Ralritor.Cadastro.Produto
           // grade in this case.
           if (combinacaoGradeComboBox.SelectedValue == null && painelCombinacaoGrade.Visibility == Visibility.Visible && !string.IsNullOrEmpty(combinacaoGradeComboBox.Text))
           {
-            var combTemp = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.nome_combinacao_grade == combinacaoGradeComboBox.Text);
-            if (combTemp != null) itemGrade.ralritor_combinacao_grade = combTemp;
+            var combinacaoDigitada = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.nome_combinacao_grade == combinacaoGradeComboBox.Text);
+            if (combinacaoDigitada != null) itemGrade.ralritor_combinacao_grade = combinacaoDigitada;
           }
           itemGrade.codi_produto = produtoAtual.codi_produto;
           itemGrade.qtde_estoque_inicial = qtdeLarg;
@@ -589,10 +589,10 @@ namespace Ralritor.Cadastro.Produto
           var itemCol = 1;
           var itensLin = 3;
           var cap = new StringBuilder();
-          var prod1 = "";
-          var prod2 = "";
-          var prod3 = "";
-          var prod4 = "";
+          var precoFormatado = "";
+          var marcaFabricante = "";
+          var descricaoGrade = "";
+          var referenciaFabricante = "";
           // The EPSON path prints rows directly and returns, so none of the EPL or ZPL code below
           // runs for it.
           if (tipoImpressora.Contains("EPSONLX300"))
@@ -606,8 +606,8 @@ namespace Ralritor.Cadastro.Produto
 
             // Each pass of the loop handles one printed row. That is 5 labels for layout 6 and 3
             // for any other layout, and zz advances by the same step.
-            var modgondola4 = tipoEtiqueta == 6 ? 5 : 3;
-            for (var zz = 0; zz < qtdeLarg; zz += modgondola4)
+            var etiquetasPorLinha = tipoEtiqueta == 6 ? 5 : 3;
+            for (var zz = 0; zz < qtdeLarg; zz += etiquetasPorLinha)
             {
               var primeiraLinha = "";
               if (tipoEtiqueta == 6)
@@ -615,45 +615,45 @@ namespace Ralritor.Cadastro.Produto
                 // ESC followed by a control byte sets the dot-matrix print mode. The same sequence
                 // is sent again after each row of layout 6.
                 RawPrinterHelper.SendStringToPrinter(impressora, Convert.ToChar(27).ToString() + Convert.ToChar(18) + Convert.ToChar(18));
-                for (var xx = 0; xx < modgondola4; xx++)
+                for (var xx = 0; xx < etiquetasPorLinha; xx++)
                 {
-                  var produtoTemp4 = new { codigoProduto = 0 };
+                  var itemColuna = new { codigoProduto = 0 };
                   // The last row can be shorter than the step. The break stops it from reading
                   // past listaLoop when zz + xx reaches the total.
                   if (zz + xx == qtdeLarg) break;
-                  ralritor_produto produtoTemp3 = null;
-                  produtoTemp4 = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
-                  if (produtoTemp4.codigoProduto > 0)
-                    produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == produtoTemp4.codigoProduto);
-                  if (produtoTemp3 != null) primeiraLinha += "Ref." + produtoTemp3.codi_barras + "  ".PadLeft(5, ' ');
+                  ralritor_produto produtoEtiqueta = null;
+                  itemColuna = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
+                  if (itemColuna.codigoProduto > 0)
+                    produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemColuna.codigoProduto);
+                  if (produtoEtiqueta != null) primeiraLinha += "Ref." + produtoEtiqueta.codi_barras + "  ".PadLeft(5, ' ');
                   else primeiraLinha += "         ";
                 }
                 RawPrinterHelper.SendStringToPrinter(impressora, primeiraLinha + "\n");
 
                 // This line switches to condensed mode before the price captions.
                 primeiraLinha = char.ConvertFromUtf32(27) + char.ConvertFromUtf32(15);
-                for (var xx = 0; xx < modgondola4; xx++)
+                for (var xx = 0; xx < etiquetasPorLinha; xx++)
                 {
-                  var produtoTemp5 = new { codigoProduto = 0 };
+                  var itemColuna = new { codigoProduto = 0 };
                   if (zz + xx == qtdeLarg) break;
-                  ralritor_produto produtoTemp3 = null;
-                  produtoTemp5 = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
-                  if (produtoTemp5.codigoProduto > 0)
-                    produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == produtoTemp5.codigoProduto);
-                  if (produtoTemp3 != null) primeiraLinha += "  A VISTA".PadRight(21, ' ');
+                  ralritor_produto produtoEtiqueta = null;
+                  itemColuna = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
+                  if (itemColuna.codigoProduto > 0)
+                    produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemColuna.codigoProduto);
+                  if (produtoEtiqueta != null) primeiraLinha += "  A VISTA".PadRight(21, ' ');
                   else primeiraLinha += "         ";
                 }
                 RawPrinterHelper.SendStringToPrinter(impressora, primeiraLinha + "\n");
                 primeiraLinha = "";
-                for (var xx = 0; xx < modgondola4; xx++)
+                for (var xx = 0; xx < etiquetasPorLinha; xx++)
                 {
-                  var produtoTemp6 = new { codigoProduto = 0 };
+                  var itemColuna = new { codigoProduto = 0 };
                   if (zz + xx == qtdeLarg) break;
-                  ralritor_produto produtoTemp3 = null;
-                  produtoTemp6 = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
-                  if (produtoTemp6.codigoProduto > 0)
-                    produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == produtoTemp6.codigoProduto);
-                  if (produtoTemp3 != null) primeiraLinha += " R$ " + string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1).PadRight(17, ' ');
+                  ralritor_produto produtoEtiqueta = null;
+                  itemColuna = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
+                  if (itemColuna.codigoProduto > 0)
+                    produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemColuna.codigoProduto);
+                  if (produtoEtiqueta != null) primeiraLinha += " R$ " + string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1).PadRight(17, ' ');
                   else primeiraLinha += "         ";
                 }
                 RawPrinterHelper.SendStringToPrinter(impressora, primeiraLinha + "\n\n");
@@ -664,34 +664,34 @@ namespace Ralritor.Cadastro.Produto
               if (tipoEtiqueta == 8)
               {
                 primeiraLinha = "^XA^LH0,0^FS^LL189^FS";
-                for (var xx = 0; xx < modgondola4; xx++)
+                for (var xx = 0; xx < etiquetasPorLinha; xx++)
                 {
-                  var produtoTemp7 = new { codigoProduto = 0 };
+                  var itemColuna = new { codigoProduto = 0 };
                   if (zz + xx == qtdeLarg) break;
-                  ralritor_produto produtoTemp3 = null;
-                  produtoTemp7 = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
-                  if (produtoTemp7.codigoProduto > 0)
-                    produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == produtoTemp7.codigoProduto);
-                  if (produtoTemp3 != null)
+                  ralritor_produto produtoEtiqueta = null;
+                  itemColuna = new { codigoProduto = listaLoop[zz + xx].codi_produto ?? 0 };
+                  if (itemColuna.codigoProduto > 0)
+                    produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemColuna.codigoProduto);
+                  if (produtoEtiqueta != null)
                   {
-                    prod1 = string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1);
+                    precoFormatado = string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
                     if (xx == 0)
                     {
-                      primeiraLinha += "^FO65,25^A0N,40,40^FDRef." + produtoTemp3.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
+                      primeiraLinha += "^FO65,25^A0N,40,40^FDRef." + produtoEtiqueta.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
                       primeiraLinha += "^FO65,65^A0N,30,30^FDA VISTA^FS";
-                      primeiraLinha += "^FO65,95^A0N,30,30^FDR$ " + prod1 + "^FS";
+                      primeiraLinha += "^FO65,95^A0N,30,30^FDR$ " + precoFormatado + "^FS";
                     }
                     else if (xx == 1)
                     {
-                      primeiraLinha += "^FO350,25^A0N,40,40^FDRef." + produtoTemp3.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
+                      primeiraLinha += "^FO350,25^A0N,40,40^FDRef." + produtoEtiqueta.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
                       primeiraLinha += "^FO350,65^A0N,30,30^FDA VISTA^FS";
-                      primeiraLinha += "^FO350,95^A0N,30,30^FDR$ " + prod1 + "^FS";
+                      primeiraLinha += "^FO350,95^A0N,30,30^FDR$ " + precoFormatado + "^FS";
                     }
                     else if (xx == 2)
                     {
-                      primeiraLinha += "^FO630,25^A0N,40,40^FDRef." + produtoTemp3.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
+                      primeiraLinha += "^FO630,25^A0N,40,40^FDRef." + produtoEtiqueta.codi_barras + "  ".PadLeft(5, ' ') + "^FS";
                       primeiraLinha += "^FO630,65^A0N,30,30^FDA VISTA^FS";
-                      primeiraLinha += "^FO630,95^A0N,30,30^FDR$ " + prod1 + "^FS";
+                      primeiraLinha += "^FO630,95^A0N,30,30^FDR$ " + precoFormatado + "^FS";
                     }
                   }
                 }
@@ -706,7 +706,7 @@ namespace Ralritor.Cadastro.Produto
           // append to it, and the job is sent when the row closes.
           foreach (var item in listaLoop)
           {
-            var produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == item.codi_produto);
+            var produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == item.codi_produto);
             if (itemCol == 1)
             {
               cap = new StringBuilder();
@@ -726,46 +726,46 @@ namespace Ralritor.Cadastro.Produto
               }
             }
             var nomeProduto = "";
-            nomeProduto = TrataString.RemoveAcentos(produtoTemp3.nome_produto);
-            prod4 = string.IsNullOrEmpty(produtoTemp3.nume_referencia_fabricante) ? "" : "Ref:" + TrataString.RemoveAcentos(produtoTemp3.nume_referencia_fabricante);
-            prod2 = produtoTemp3.geral_marca_fabricante == null ? "" : produtoTemp3.geral_marca_fabricante.nome_marca_fabricante;
-            var key = produtoTemp3.codi_barras.ToString();
+            nomeProduto = TrataString.RemoveAcentos(produtoEtiqueta.nome_produto);
+            referenciaFabricante = string.IsNullOrEmpty(produtoEtiqueta.nume_referencia_fabricante) ? "" : "Ref:" + TrataString.RemoveAcentos(produtoEtiqueta.nume_referencia_fabricante);
+            marcaFabricante = produtoEtiqueta.geral_marca_fabricante == null ? "" : produtoEtiqueta.geral_marca_fabricante.nome_marca_fabricante;
+            var key = produtoEtiqueta.codi_barras.ToString();
 
-            prod3 = "";
+            descricaoGrade = "";
             if (!GerenciadorObjetos.EstaNuloOuZero(item.codi_combinacao_grade))
             {
               // This applies to items that have a grade combination and a short barcode. The key
               // becomes "300" + the grade code padded to 4 digits + the barcode padded to 6
               // digits, which is 13 digits. Example: grade 12 and barcode 4567 give 3000012004567.
               // ValidarProduto reads the last 6 digits back when such a code is scanned.
-              if (key.Length < 7) key = "300" + item.codi_combinacao_grade.ToString().PadLeft(4, '0') + produtoTemp3.codi_barras.ToString().PadLeft(6, '0');
+              if (key.Length < 7) key = "300" + item.codi_combinacao_grade.ToString().PadLeft(4, '0') + produtoEtiqueta.codi_barras.ToString().PadLeft(6, '0');
               var combinacaoItem = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.codi_combinacao_grade == item.codi_combinacao_grade);
               if (combinacaoItem != null)
               {
-                if (combinacaoItem.ralritor_grade_produto_cor != null) prod3 += "Cor:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_cor.nome_grade_produto_cor);
-                if (combinacaoItem.ralritor_grade_produto_lote != null) prod3 += " Lote:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_lote.nome_grade_produto_lote);
-                if (combinacaoItem.ralritor_grade_produto_tamanho != null) prod3 += " Tam:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
-                if (combinacaoItem.ralritor_grade_produto_vencimento != null) prod3 += " Vencto:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
+                if (combinacaoItem.ralritor_grade_produto_cor != null) descricaoGrade += "Cor:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_cor.nome_grade_produto_cor);
+                if (combinacaoItem.ralritor_grade_produto_lote != null) descricaoGrade += " Lote:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_lote.nome_grade_produto_lote);
+                if (combinacaoItem.ralritor_grade_produto_tamanho != null) descricaoGrade += " Tam:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
+                if (combinacaoItem.ralritor_grade_produto_vencimento != null) descricaoGrade += " Vencto:" + TrataString.RemoveAcentos(combinacaoItem.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
               }
             }
-            var prod5 = "";
+            var linhaReferencia = "";
             // Reference plus grade text must fit in 23 characters. If both together are longer,
             // only the grade text is kept, cut to 23. Example: 10 plus 18 characters is 28, so
             // only the 18-character grade text is used.
-            if (prod3.Length + prod4.Length > 23)
-              prod5 = prod3.Trim().Length > 23 ? prod3.Trim().Substring(0, 23) : prod3.Trim();
+            if (descricaoGrade.Length + referenciaFabricante.Length > 23)
+              linhaReferencia = descricaoGrade.Trim().Length > 23 ? descricaoGrade.Trim().Substring(0, 23) : descricaoGrade.Trim();
             else
-              prod5 = prod4 + prod3;
+              linhaReferencia = referenciaFabricante + descricaoGrade;
 
-            prod1 = string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1);
+            precoFormatado = string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
             // The barcode is always padded to 13 digits for the bar symbol.
-            var med3 = key.PadLeft(13, '0');
-            var mod3 = "";
+            var codigoBarras13 = key.PadLeft(13, '0');
+            var simbologia = "";
             if (tipoImpressora == "EPL")
             {
               // Barcode symbology: a key that passes the EAN check-digit test uses "F". Any other
               // key uses "D".
-              mod3 = TrataString.VerificaDigitoEan(key) ? "F" : "D";
+              simbologia = TrataString.VerificaDigitoEan(key) ? "F" : "D";
               if (tipoEtiqueta == 1)
               {
                 #region Etiqueta Tipo 1 EPL2 - 3x33 - 3 x item
@@ -776,24 +776,24 @@ namespace Ralritor.Cadastro.Produto
                     cap.AppendLine("10120000057" + (margEsquerda+5).ToString().PadLeft(4, '0') + cntEmpresa);
                   else
                     cap.AppendLine("19000000057" + (margEsquerda+5).ToString().PadLeft(4, '0') + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
                     // Prices of 1000 or more use the smaller font, and prices under 100 start a
                     // few dots further right, so the price stays inside the label.
-                    var fonte = produtoTemp3.prec_unitario1 <  1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? ((margEsquerda+55).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+50).ToString().PadLeft(4, '0') + "R$ ");
-                    cap.AppendLine("19" + fonte + "30000054" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 <  1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? ((margEsquerda+55).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+50).ToString().PadLeft(4, '0') + "R$ ");
+                    cap.AppendLine("19" + fonte + "30000054" + valor + precoFormatado);
                   }
                   // Names shorter than 15 characters start further right. Longer names are cut to
                   // 23 characters.
-                  var margItemCol6 = produtoTemp3.nome_produto.Length < 15 ? (margEsquerda+25).ToString().PadLeft(4, '0') : (margEsquerda+8).ToString().PadLeft(4, '0');
-                  cap.AppendLine("19120000039" + margItemCol6 + (produtoTemp3.nome_produto.Length > 23 ? produtoTemp3.nome_produto.Substring(0, 23) : produtoTemp3.nome_produto));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "420300002" + (margEsquerda+10).ToString().PadLeft(4, '0') + med3);
+                  var margItemCol6 = produtoEtiqueta.nome_produto.Length < 15 ? (margEsquerda+25).ToString().PadLeft(4, '0') : (margEsquerda+8).ToString().PadLeft(4, '0');
+                  cap.AppendLine("19120000039" + margItemCol6 + (produtoEtiqueta.nome_produto.Length > 23 ? produtoEtiqueta.nome_produto.Substring(0, 23) : produtoEtiqueta.nome_produto));
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "420300002" + (margEsquerda+10).ToString().PadLeft(4, '0') + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("19000000033" + margItemCol6 + prod5);
-                    cap.AppendLine("1" + mod3 + "420200005" + (margEsquerda+10).ToString().PadLeft(4, '0') + med3);
+                    cap.AppendLine("19000000033" + margItemCol6 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "420200005" + (margEsquerda+10).ToString().PadLeft(4, '0') + codigoBarras13);
                   }
                 }
                 if (itemCol == 2)
@@ -803,20 +803,20 @@ namespace Ralritor.Cadastro.Produto
                     cap.AppendLine("10120000057" + (margEsquerda+145).ToString().PadLeft(4, '0') + cntEmpresa);
                   else
                     cap.AppendLine("19000000057" + (margEsquerda+145).ToString().PadLeft(4, '0') + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? ((margEsquerda+195).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+190).ToString().PadLeft(4, '0') + "R$");
-                    cap.AppendLine("19" + fonte + "30000054" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? ((margEsquerda+195).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+190).ToString().PadLeft(4, '0') + "R$");
+                    cap.AppendLine("19" + fonte + "30000054" + valor + precoFormatado);
                   }
-                  var margItemCol7 = produtoTemp3.nome_produto.Length < 15 ? (margEsquerda+175).ToString().PadLeft(4, '0') : (margEsquerda+145).ToString().PadLeft(4, '0');
-                  cap.AppendLine("19120000039" + margItemCol7 + (produtoTemp3.nome_produto.Length > 23 ? produtoTemp3.nome_produto.Substring(0, 23) : produtoTemp3.nome_produto));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "420300002" + (margEsquerda+145).ToString().PadLeft(4, '0') + med3);
+                  var margItemCol7 = produtoEtiqueta.nome_produto.Length < 15 ? (margEsquerda+175).ToString().PadLeft(4, '0') : (margEsquerda+145).ToString().PadLeft(4, '0');
+                  cap.AppendLine("19120000039" + margItemCol7 + (produtoEtiqueta.nome_produto.Length > 23 ? produtoEtiqueta.nome_produto.Substring(0, 23) : produtoEtiqueta.nome_produto));
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "420300002" + (margEsquerda+145).ToString().PadLeft(4, '0') + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("19000000033" + margItemCol7 + prod5);
-                    cap.AppendLine("1" + mod3 + "420200005" + (margEsquerda+145).ToString().PadLeft(4, '0') + med3);
+                    cap.AppendLine("19000000033" + margItemCol7 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "420200005" + (margEsquerda+145).ToString().PadLeft(4, '0') + codigoBarras13);
                   }
                 }
                 if (itemCol == 3)
@@ -826,20 +826,20 @@ namespace Ralritor.Cadastro.Produto
                     cap.AppendLine("10120000057" + (margEsquerda+280).ToString().PadLeft(4, '0') + cntEmpresa);
                   else
                     cap.AppendLine("19000000057" + (margEsquerda+280).ToString().PadLeft(4, '0') + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? ((margEsquerda+330).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+325).ToString().PadLeft(4, '0') + "R$");
-                    cap.AppendLine("19" + fonte + "30000054" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? ((margEsquerda+330).ToString().PadLeft(4, '0') + "R$ ") : ((margEsquerda+325).ToString().PadLeft(4, '0') + "R$");
+                    cap.AppendLine("19" + fonte + "30000054" + valor + precoFormatado);
                   }
-                  var margItemCol8 = produtoTemp3.nome_produto.Length < 15 ? (margEsquerda+305).ToString().PadLeft(4, '0') : (margEsquerda+280).ToString().PadLeft(4, '0');
-                  cap.AppendLine("19120000039" + margItemCol8 + (produtoTemp3.nome_produto.Length > 23 ? produtoTemp3.nome_produto.Substring(0, 23) : produtoTemp3.nome_produto));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "420300002" + (margEsquerda+285).ToString().PadLeft(4, '0') + med3);
+                  var margItemCol8 = produtoEtiqueta.nome_produto.Length < 15 ? (margEsquerda+305).ToString().PadLeft(4, '0') : (margEsquerda+280).ToString().PadLeft(4, '0');
+                  cap.AppendLine("19120000039" + margItemCol8 + (produtoEtiqueta.nome_produto.Length > 23 ? produtoEtiqueta.nome_produto.Substring(0, 23) : produtoEtiqueta.nome_produto));
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "420300002" + (margEsquerda+285).ToString().PadLeft(4, '0') + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("19000000033" + margItemCol8 + prod5);
-                    cap.AppendLine("1" + mod3 + "420200005" + (margEsquerda+285).ToString().PadLeft(4, '0') + med3);
+                    cap.AppendLine("19000000033" + margItemCol8 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "420200005" + (margEsquerda+285).ToString().PadLeft(4, '0') + codigoBarras13);
                   }
                 }
                 #endregion
@@ -851,60 +851,60 @@ namespace Ralritor.Cadastro.Produto
                 {
                   cap.AppendLine("10120000075" + "0020" + ldpEmpresa);
                   cap.AppendLine("10120000065" + "0020" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
-                    cap.AppendLine("19" + fonte + "30000067" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
+                    cap.AppendLine("19" + fonte + "30000067" + valor + precoFormatado);
                   }
                   var margItemCol1 = nomeProduto.Length < 15 ? "0030" : "0023";
                   cap.AppendLine("19120000050" + margItemCol1 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000020020" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000020020" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("19000000042" + margItemCol1 + prod5);
-                    cap.AppendLine("1" + mod3 + "4202000100020" + med3);
+                    cap.AppendLine("19000000042" + margItemCol1 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "4202000100020" + codigoBarras13);
                   }
                 }
                 else if (itemCol == 2)
                 {
                   cap.AppendLine("10120000075" + "0160" + ldpEmpresa);
                   cap.AppendLine("10120000065" + "0160" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000067" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000067" + valor + precoFormatado);
                   }
                   var margItemCol2 = nomeProduto.Length < 15 ? "0190" : "0160";
                   cap.AppendLine("19120000050" + margItemCol2 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000020160" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000020160" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("1" + mod3 + "4202000100160" + med3);
-                    cap.AppendLine("19000000042" + margItemCol2 + prod5);
+                    cap.AppendLine("1" + simbologia + "4202000100160" + codigoBarras13);
+                    cap.AppendLine("19000000042" + margItemCol2 + linhaReferencia);
                   }
                 }
                 else if (itemCol == 3)
                 {
                   cap.AppendLine("10120000075" + "0295" + ldpEmpresa);
                   cap.AppendLine("10120000065" + "0295" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000067" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000067" + valor + precoFormatado);
                   }
                   var margItemCol3 = nomeProduto.Length < 15 ? "0320" : "0295";
                   cap.AppendLine("19120000050" + margItemCol3 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000020295" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000020295" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("19000000042" + margItemCol3 + prod5);
-                    cap.AppendLine("1" + mod3 + "4202000100300" + med3);
+                    cap.AppendLine("19000000042" + margItemCol3 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "4202000100300" + codigoBarras13);
                   }
                 }
                 #endregion
@@ -916,102 +916,102 @@ namespace Ralritor.Cadastro.Produto
                 {
                   cap.AppendLine("10120000070" + "0020" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0020" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol1 = nomeProduto.Length < 15 ? "0030" : "0023";
                   cap.AppendLine("19120000040" + margItemCol1 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000000020" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000000020" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("1" + mod3 + "4202000000020" + med3);
-                    cap.AppendLine("190200000260" + "020" + prod5 + "   " + (mod3 == "D" ? med3 : ""));
+                    cap.AppendLine("1" + simbologia + "4202000000020" + codigoBarras13);
+                    cap.AppendLine("190200000260" + "020" + linhaReferencia + "   " + (simbologia == "D" ? codigoBarras13 : ""));
                   }
                 }
                 else if (itemCol == 2)
                 {
                   cap.AppendLine("10120000070" + "0160" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0160" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol2 = nomeProduto.Length < 15 ? "0190" : "0160";
                   cap.AppendLine("19120000040" + margItemCol2 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000000160" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000000160" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("1" + mod3 + "4202000000160" + med3);
-                    cap.AppendLine("190200000260" + "160" + prod5 + "   " + (mod3 == "D" ? med3 : ""));
+                    cap.AppendLine("1" + simbologia + "4202000000160" + codigoBarras13);
+                    cap.AppendLine("190200000260" + "160" + linhaReferencia + "   " + (simbologia == "D" ? codigoBarras13 : ""));
                   }
                 }
                 else if (itemCol == 3)
                 {
                   cap.AppendLine("10120000070" + "0295" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0295" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol3 = nomeProduto.Length < 15 ? "0320" : "0295";
                   cap.AppendLine("19120000040" + margItemCol3 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("1" + mod3 + "4203000000295" + med3);
+                  if (string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("1" + simbologia + "4203000000295" + codigoBarras13);
                   else
                   {
-                    cap.AppendLine("190200000260" + "295" + prod5 + "   " + (mod3 == "D" ? med3 : ""));
-                    cap.AppendLine("1" + mod3 + "4202000000300" + med3);
+                    cap.AppendLine("190200000260" + "295" + linhaReferencia + "   " + (simbologia == "D" ? codigoBarras13 : ""));
+                    cap.AppendLine("1" + simbologia + "4202000000300" + codigoBarras13);
                   }
                 }
                 #endregion
               }
               else if (tipoEtiqueta == 11 || tipoEtiqueta == 12) {
                 #region Etiqueta Tipo 11 EPL2 - 2x33  - Código e Preço - 3 x item
-                var precoVista = "A VISTA " + "R$ " + string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1);
+                var precoVista = "A VISTA " + "R$ " + string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
                 var precoAtacado = "";
                 // The second price is printed only when the two-price parameter is on and the
                 // product has a positive second price.
-                if (Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_UTILIZA_DOIS_PRECOS_PRODUTO_SN) == "S" && produtoTemp3.prec_unitario2 > 0)
-                  precoAtacado = "ATACADO R$ " + string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario2);
+                if (Titanium.Utilitarios.GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Parametros.E_UTILIZA_DOIS_PRECOS_PRODUTO_SN) == "S" && produtoEtiqueta.prec_unitario2 > 0)
+                  precoAtacado = "ATACADO R$ " + string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario2);
                 if (itemCol == 1)
                 {
                   if (tipoEtiqueta == 11) { 
                     cap.AppendLine("19000000034"+"0022"+" Ref.");
-                    cap.AppendLine("19240000003"+"0020"+produtoTemp3.codi_barras);
+                    cap.AppendLine("19240000003"+"0020"+produtoEtiqueta.codi_barras);
                     cap.AppendLine("19000000008"+"0050"+precoVista);
                     cap.AppendLine("19000000000"+"0045"+precoAtacado);
                     // Characters 6 to 13 of the padded key, 8 digits, are encoded here. For a
                     // 13-digit EAN that leaves out the first 5 digits.
-                    cap.AppendLine("1D5303000160050"+med3.Substring(5,8));
+                    cap.AppendLine("1D5303000160050"+codigoBarras13.Substring(5,8));
                   }
                 }
                 else if (itemCol == 2)
                 {
                   if (tipoEtiqueta == 11) { 
                     cap.AppendLine("190000000340160 Ref.");
-                    cap.AppendLine("192400000030158"+produtoTemp3.codi_barras);
+                    cap.AppendLine("192400000030158"+produtoEtiqueta.codi_barras);
                     cap.AppendLine("190000000080190"+precoVista);
                     cap.AppendLine("190000000000185"+precoAtacado);
-                    cap.AppendLine("1D5303000160188"+med3.Substring(5,8));
+                    cap.AppendLine("1D5303000160188"+codigoBarras13.Substring(5,8));
                   }
                 }
                 else if (itemCol == 3)
                 {
                   if (tipoEtiqueta == 11) { 
                     cap.AppendLine("190000000340297 Ref.");
-                    cap.AppendLine("192400000030295"+produtoTemp3.codi_barras);
+                    cap.AppendLine("192400000030295"+produtoEtiqueta.codi_barras);
                     cap.AppendLine("190000000080333"+precoVista);
                     cap.AppendLine("190000000000328"+precoAtacado);
-                    cap.AppendLine("1D5303000160325"+med3.Substring(5,8));
+                    cap.AppendLine("1D5303000160325"+codigoBarras13.Substring(5,8));
                   }
                 }
                 #endregion
@@ -1023,84 +1023,84 @@ namespace Ralritor.Cadastro.Produto
                 {
                   cap.AppendLine("10120000070" + "0020" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0020" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0060" + ("R$ ") : "0055" + ("R$ ");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol1 = nomeProduto.Length < 15 ? "0030" : "0023";
                   cap.AppendLine("19120000040" + margItemCol1 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
-                    if (mod3 == "D")
+                    if (simbologia == "D")
                     {
                       cap.AppendLine("102300000300020" + "Cod. " + key);
-                      cap.AppendLine("1" + mod3 + "4202000000020" + med3);
+                      cap.AppendLine("1" + simbologia + "4202000000020" + codigoBarras13);
                     }
                     else
-                      cap.AppendLine("1" + mod3 + "4203000000020" + med3);
+                      cap.AppendLine("1" + simbologia + "4203000000020" + codigoBarras13);
                   }
                   else
                   {
-                    cap.AppendLine("19000000034" + margItemCol1 + prod5);
-                    cap.AppendLine("1" + mod3 + "4202000000020" + med3);
+                    cap.AppendLine("19000000034" + margItemCol1 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "4202000000020" + codigoBarras13);
                   }
                 }
                 else if (itemCol == 2)
                 {
                   cap.AppendLine("10120000070" + "0160" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0160" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0205" + ("R$ ") : "0200" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol2 = nomeProduto.Length < 15 ? "0190" : "0160";
                   cap.AppendLine("19120000040" + margItemCol2 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
-                    if (mod3 == "D")
+                    if (simbologia == "D")
                     {
                       cap.AppendLine("102300000300160" + "Cod. " + key);
-                      cap.AppendLine("1" + mod3 + "4202000000160" + med3);
+                      cap.AppendLine("1" + simbologia + "4202000000160" + codigoBarras13);
                     }
                     else
-                      cap.AppendLine("1" + mod3 + "4203000000160" + med3);
+                      cap.AppendLine("1" + simbologia + "4203000000160" + codigoBarras13);
                   }
                   else
                   {
-                    cap.AppendLine("1" + mod3 + "4202000000160" + med3);
-                    cap.AppendLine("19000000034" + margItemCol2 + prod5);
+                    cap.AppendLine("1" + simbologia + "4202000000160" + codigoBarras13);
+                    cap.AppendLine("19000000034" + margItemCol2 + linhaReferencia);
                   }
                 }
                 else if (itemCol == 3)
                 {
                   cap.AppendLine("10120000070" + "0295" + ldpEmpresa);
                   cap.AppendLine("10120000060" + "0295" + cntEmpresa);
-                  if (produtoTemp3.prec_unitario1 > 0)
+                  if (produtoEtiqueta.prec_unitario1 > 0)
                   {
-                    var fonte = produtoTemp3.prec_unitario1 < 1000 ? "2" : "1";
-                    var valor = produtoTemp3.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
-                    cap.AppendLine("19" + fonte + "30000053" + valor + prod1);
+                    var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                    var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0340" + ("R$ ") : "0335" + ("R$");
+                    cap.AppendLine("19" + fonte + "30000053" + valor + precoFormatado);
                   }
                   var margItemCol3 = nomeProduto.Length < 15 ? "0320" : "0295";
                   cap.AppendLine("19120000040" + margItemCol3 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
-                    if (mod3 == "D")
+                    if (simbologia == "D")
                     {
                       cap.AppendLine("102300000300295" + "Cod. " + key);
-                      cap.AppendLine("1" + mod3 + "4202000000295" + med3);
+                      cap.AppendLine("1" + simbologia + "4202000000295" + codigoBarras13);
                     }
                     else
-                      cap.AppendLine("1" + mod3 + "4203000000295" + med3);
+                      cap.AppendLine("1" + simbologia + "4203000000295" + codigoBarras13);
                   }
                   else
                   {
-                    cap.AppendLine("19000000034" + margItemCol3 + prod5);
-                    cap.AppendLine("1" + mod3 + "4202000000300" + med3);
+                    cap.AppendLine("19000000034" + margItemCol3 + linhaReferencia);
+                    cap.AppendLine("1" + simbologia + "4202000000300" + codigoBarras13);
                   }
                 }
                 #endregion
@@ -1111,7 +1111,7 @@ namespace Ralritor.Cadastro.Produto
                 // The price digits are packed without separators and padded to 8 characters.
                 // Example: "1.234,50" becomes "00123450". Layout 13 prints this in place of the
                 // "Cod." text.
-                var preco = prod1.Replace(".", "").Replace(",", "").PadLeft(8, '0');
+                var preco = precoFormatado.Replace(".", "").Replace(",", "").PadLeft(8, '0');
                 var tipoItem4 = 0;
                 if (tipoEtiqueta == 13)
                 {
@@ -1121,7 +1121,7 @@ namespace Ralritor.Cadastro.Produto
                 {
                   var margItemCol1 = nomeProduto.Length < 15 ? "0030" : "0023";
                   cap.AppendLine("19120000050" + margItemCol1 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
                     if(tipoItem4 == 0)
                       cap.AppendLine("1923000001000"+"20Cod. "+key);
@@ -1130,7 +1130,7 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                    cap.AppendLine("19020000034"+margItemCol1+prod5);
+                    cap.AppendLine("19020000034"+margItemCol1+linhaReferencia);
                     if(tipoItem4 == 0)
                       cap.AppendLine("1923000001000"+"20Cod. "+key);
                     else 
@@ -1142,7 +1142,7 @@ namespace Ralritor.Cadastro.Produto
                 {
                   var margItemCol2 = nomeProduto.Length < 15 ? "0190" : "0160";
                   cap.AppendLine("19120000050" + margItemCol2 + (nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
                     if(tipoItem4 == 0)
                       cap.AppendLine("192300000100"+"160Cod. "+key);
@@ -1151,7 +1151,7 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                    cap.AppendLine("19020000034"+margItemCol2+prod5);
+                    cap.AppendLine("19020000034"+margItemCol2+linhaReferencia);
                     if(tipoItem4 == 0)
                       cap.AppendLine("192300000100"+"160Cod. "+key);
                     else 
@@ -1163,7 +1163,7 @@ namespace Ralritor.Cadastro.Produto
                 {
                   var margItemCol3 = nomeProduto.Length < 15 ? "0320" : "0295";
                   cap.AppendLine("19120000050"+margItemCol3+(nomeProduto.Length > 23 ? TrataString.RemoveAcentos(nomeProduto.Substring(0, 23)) : TrataString.RemoveAcentos(nomeProduto)));
-                  if (string.IsNullOrEmpty(prod5))
+                  if (string.IsNullOrEmpty(linhaReferencia))
                   {
                     if(tipoItem4 == 0)
                       cap.AppendLine("192300000100"+"295Cod. "+key);
@@ -1172,7 +1172,7 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                      cap.AppendLine("19020000034"+margItemCol3+prod5);
+                      cap.AppendLine("19020000034"+margItemCol3+linhaReferencia);
                     if(tipoItem4 == 0)
                       cap.AppendLine("192300000100"+"295Cod. "+key);
                     else 
@@ -1187,7 +1187,7 @@ namespace Ralritor.Cadastro.Produto
             {
               // ZPL symbology: keys that pass the EAN check use "E30", and all others use "1".
               // Keys shorter than 13 digits skip this choice and are drawn with type 1.
-              mod3 = TrataString.VerificaDigitoEan(key) ? "E30" : "1";
+              simbologia = TrataString.VerificaDigitoEan(key) ? "E30" : "1";
               if (tipoEtiqueta == 1)
               {
                 #region Etiqueta Tipo 1 ZPL - 3 x item
@@ -1195,11 +1195,11 @@ namespace Ralritor.Cadastro.Produto
                 if (itemCol == 1)
                 {
                   cap.AppendLine("A035,05,0,1,1,1,N,\"" + nomeProduto + "\"");
-                  if (!string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("A035,20,0,1,1,1,N,\"" + prod5 + "\"");
-                  cap.AppendLine("A080,32,0,2,1,1,N,\" R$ " + prod1 + "\"");
+                  if (!string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("A035,20,0,1,1,1,N,\"" + linhaReferencia + "\"");
+                  cap.AppendLine("A080,32,0,2,1,1,N,\" R$ " + precoFormatado + "\"");
                   // A short key is barcoded as is, padded to at least 6 digits. A 13-digit key
-                  // uses the padded med3 with the symbology chosen above.
+                  // uses the padded codigoBarras13 with the symbology chosen above.
                   if (key.Length < 13)
                   {
                     if (key.Length < 6)
@@ -1210,17 +1210,17 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                    cap.AppendLine("B010,050,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A060,105,0,2,1,1,N,\"" + med3 + "\"");
+                    cap.AppendLine("B010,050,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A060,105,0,2,1,1,N,\"" + codigoBarras13 + "\"");
                   }
                   cap.AppendLine("A010,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                 }
                 else if (itemCol == 2)
                 {
                   cap.AppendLine("A315,05,0,1,1,1,N,\"" + nomeProduto + "\"");
-                  if (!string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("A315,20,0,1,1,1,N,\"" + prod5 + "\"");
-                  cap.AppendLine("A360,32,0,2,1,1,N,\" R$ " + prod1 + "\"");
+                  if (!string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("A315,20,0,1,1,1,N,\"" + linhaReferencia + "\"");
+                  cap.AppendLine("A360,32,0,2,1,1,N,\" R$ " + precoFormatado + "\"");
                   if (key.Length < 13)
                   {
                     if (key.Length < 6)
@@ -1231,17 +1231,17 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                    cap.AppendLine("B290,50,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A340,105,0,2,1,1,N,\"" + med3 + "\"");
+                    cap.AppendLine("B290,50,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A340,105,0,2,1,1,N,\"" + codigoBarras13 + "\"");
                   }
                   cap.AppendLine("A300,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                 }
                 else if (itemCol == 3)
                 {
                   cap.AppendLine("A590,05,0,1,1,1,N,\"" + nomeProduto + "\"");
-                  if (!string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("A590,20,0,1,1,1,N,\"" + prod5 + "\"");
-                  cap.AppendLine("A630,32,0,2,1,1,N,\" R$ " + prod1 + "\"");
+                  if (!string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("A590,20,0,1,1,1,N,\"" + linhaReferencia + "\"");
+                  cap.AppendLine("A630,32,0,2,1,1,N,\" R$ " + precoFormatado + "\"");
                   if (key.Length < 13)
                   {
                     if (key.Length < 6)
@@ -1252,8 +1252,8 @@ namespace Ralritor.Cadastro.Produto
                   }
                   else
                   {
-                    cap.AppendLine("B580,50,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A610,105,0,2,1,1,N,\"" + med3 + "\"");
+                    cap.AppendLine("B580,50,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A610,105,0,2,1,1,N,\"" + codigoBarras13 + "\"");
                   }
                   cap.AppendLine("A580,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                 }
@@ -1270,12 +1270,12 @@ namespace Ralritor.Cadastro.Produto
 
                 if (itemCol == 1)
                 {
-                  cap.AppendLine("A250,040,0,1,2,3,N,\"" + prod3 + "\"");
+                  cap.AppendLine("A250,040,0,1,2,3,N,\"" + descricaoGrade + "\"");
                   cap.AppendLine("A080,125,0,2,2,3,R,\" " + ldpEmpresa + " " + cntEmpresa + " \"");
                   cap.AppendLine("A100,225,0,1,1,3,N,\"" + nomeProduto + "\"");
-                  cap.AppendLine("A100,270,0,1,1,2,N,\"" + prod2 + "\"");
-                  if (!string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("A100,310,0,1,1,2,N,\"" + prod4 + "\"");
+                  cap.AppendLine("A100,270,0,1,1,2,N,\"" + marcaFabricante + "\"");
+                  if (!string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("A100,310,0,1,1,2,N,\"" + referenciaFabricante + "\"");
                   if (key.Length < 13)
                   {
                     if (key.Length < 6)
@@ -1283,28 +1283,28 @@ namespace Ralritor.Cadastro.Produto
                     else
                       cap.AppendLine("B180,350,0,1,2,3,52,N,\"" + key + "\"");
                     cap.AppendLine("A180,405,0,2,2,2,N,\"" + key + "\"");
-                    cap.AppendLine("A130,530,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoTemp3.codi_barras + "\"");
+                    cap.AppendLine("A130,530,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoEtiqueta.codi_barras + "\"");
                   }
                   else
                   {
-                    cap.AppendLine("B120,350,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
+                    cap.AppendLine("B120,350,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
                     // For a grade key, only its last 6 digits are printed as text under the bar.
-                    if (med3.StartsWith("300"))
+                    if (codigoBarras13.StartsWith("300"))
                       cap.AppendLine("A180,405,0,2,2,2,N,\"" + key.Substring(7, 6) + "\"");
                     else
-                      cap.AppendLine("A160,405,0,2,1,2,N,\"" + med3 + "\"");
-                    cap.AppendLine("A110,530,0,1,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoTemp3.codi_barras + "\"");
+                      cap.AppendLine("A160,405,0,2,1,2,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A110,530,0,1,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoEtiqueta.codi_barras + "\"");
                   }
-                  cap.AppendLine("A110,470,0,2,2,3,N,\" R$ " + prod1 + "\"");
+                  cap.AppendLine("A110,470,0,2,2,3,N,\" R$ " + precoFormatado + "\"");
                 }
                 else if (itemCol == 2)
                 {
-                  cap.AppendLine("A580,040,0,1,2,3,N,\"" + prod3 + "\"");
+                  cap.AppendLine("A580,040,0,1,2,3,N,\"" + descricaoGrade + "\"");
                   cap.AppendLine("A440,125,0,2,2,3,R,\" " + ldpEmpresa + " " + cntEmpresa + " \"");
                   cap.AppendLine("A440,225,0,1,1,3,N,\"" + nomeProduto + "\"");
-                  cap.AppendLine("A440,270,0,1,1,2,N,\"" + prod2 + "\"");
-                  if (!string.IsNullOrEmpty(prod5))
-                    cap.AppendLine("A440,310,0,1,1,2,N,\"" + prod4 + "\"");
+                  cap.AppendLine("A440,270,0,1,1,2,N,\"" + marcaFabricante + "\"");
+                  if (!string.IsNullOrEmpty(linhaReferencia))
+                    cap.AppendLine("A440,310,0,1,1,2,N,\"" + referenciaFabricante + "\"");
                   if (key.Length < 13)
                   {
                     if (key.Length < 6)
@@ -1312,18 +1312,18 @@ namespace Ralritor.Cadastro.Produto
                     else
                       cap.AppendLine("B520,350,0,1,2,3,52,N,\"" + key + "\"");
                     cap.AppendLine("A520,405,0,2,2,2,N,\"" + key + "\"");
-                    cap.AppendLine("A480,530,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoTemp3.codi_barras + "\"");
+                    cap.AppendLine("A480,530,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoEtiqueta.codi_barras + "\"");
                   }
                   else
                   {
-                    cap.AppendLine("B460,350,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    if (med3.StartsWith("300"))
+                    cap.AppendLine("B460,350,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    if (codigoBarras13.StartsWith("300"))
                       cap.AppendLine("A520,405,0,2,2,2,N,\"" + key.Substring(7, 6) + "\"");
                     else
-                      cap.AppendLine("A500,405,0,2,1,2,N,\"" + med3 + "\"");
-                    cap.AppendLine("A450,530,0,1,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoTemp3.codi_barras + "\"");
+                      cap.AppendLine("A500,405,0,2,1,2,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A450,530,0,1,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + " Cód." + produtoEtiqueta.codi_barras + "\"");
                   }
-                  cap.AppendLine("A460,470,0,2,2,3,N,\" R$ " + prod1 + "\"");
+                  cap.AppendLine("A460,470,0,2,2,3,N,\" R$ " + precoFormatado + "\"");
                 }
                 #endregion
               }
@@ -1341,10 +1341,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B060,40,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B040,50,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B040,50,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B010,050,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A030,100,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B010,050,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A030,100,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A020,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                   }
                   else if (tipoEtiqueta == 12)
@@ -1352,10 +1352,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B010,05,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B010,05,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B010,05,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B010,05,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A030,70,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B010,05,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A030,70,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A020,98,0,2,1,1,N,\"Cod." + key + "\"");
                   }
                 }
@@ -1368,10 +1368,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B340,40,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B320,50,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B320,50,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B290,50,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A310,100,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B290,50,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A310,100,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A300,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                   }
                   if (tipoEtiqueta == 12)
@@ -1379,10 +1379,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B290,05,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B290,05,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B290,05,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B290,05,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A310,070,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B290,05,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A310,070,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A300,098,0,2,1,1,N,\"Cod.:" + key + "\"");
                   }
                 }
@@ -1395,10 +1395,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B610,40,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B590,50,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B590,50,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B580,50,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A590,100,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B580,50,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A590,100,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A580,128,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                   }
                   if (tipoEtiqueta == 12)
@@ -1406,10 +1406,10 @@ namespace Ralritor.Cadastro.Produto
                     if (key.Length < 6)
                       cap.AppendLine("B580,05,0,1,2,3,52,N,\"" + key.PadLeft(3, '0') + "\"");
                     else if (key.Length < 13)
-                      cap.AppendLine("B580,05,0,1,1,2,52,N,\"" + med3 + "\"");
+                      cap.AppendLine("B580,05,0,1,1,2,52,N,\"" + codigoBarras13 + "\"");
                     else
-                      cap.AppendLine("B580,05,0," + mod3 + ",2,2,52,N,\"" + med3 + "\"");
-                    cap.AppendLine("A590,70,0,2,1,1,N,\"A VISTA R$ " + prod1 + "\"");
+                      cap.AppendLine("B580,05,0," + simbologia + ",2,2,52,N,\"" + codigoBarras13 + "\"");
+                    cap.AppendLine("A590,70,0,2,1,1,N,\"A VISTA R$ " + precoFormatado + "\"");
                     cap.AppendLine("A580,98,0,2,1,1,N,\"Cod.:" + key + "\"");
                   }
                 }
@@ -1441,26 +1441,26 @@ namespace Ralritor.Cadastro.Produto
         {
             foreach (var item in listaLoop) {
                 var itemEtiq = item;
-                var produtoTemp1 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEtiq.codi_produto);
+                var produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEtiq.codi_produto);
                 var cap = new StringBuilder();            
-                var prod5 = "";
-                if (produtoTemp1 != null) prod5 = string.IsNullOrEmpty(produtoTemp1.nume_referencia_fabricante) ? "" : "Ref: " + TrataString.RemoveAcentos(produtoTemp1.nume_referencia_fabricante);
+                var linhaReferencia = "";
+                if (produtoEtiqueta != null) linhaReferencia = string.IsNullOrEmpty(produtoEtiqueta.nume_referencia_fabricante) ? "" : "Ref: " + TrataString.RemoveAcentos(produtoEtiqueta.nume_referencia_fabricante);
                 // The grade details come from the combination entity attached to the item. For
                 // grid items that entity is never set, so no grade text is added.
                 if (!GerenciadorObjetos.EstaNuloOuZero(item.codi_combinacao_grade))
                 {
                     if (itemEtiq.ralritor_combinacao_grade != null)
                     {
-                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_cor != null) prod5 += " Cor:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_cor.nome_grade_produto_cor);
-                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_lote != null) prod5 += " Lote:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_lote.nome_grade_produto_lote);
-                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_tamanho != null) prod5 += " Tam:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
-                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_vencimento != null) prod5 += " Vencto:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
+                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_cor != null) linhaReferencia += " Cor:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_cor.nome_grade_produto_cor);
+                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_lote != null) linhaReferencia += " Lote:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_lote.nome_grade_produto_lote);
+                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_tamanho != null) linhaReferencia += " Tam:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
+                        if (itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_vencimento != null) linhaReferencia += " Vencto:" + TrataString.RemoveAcentos(itemEtiq.ralritor_combinacao_grade.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
 
                     }
                 }
-                if (!string.IsNullOrEmpty(prod5)) prod5 += " ";
-                prod5 += "Cod." + produtoTemp1.codi_barras;
-                var prod1 = string.Format("{0:###,###,##0.00}", produtoTemp1.prec_unitario1);
+                if (!string.IsNullOrEmpty(linhaReferencia)) linhaReferencia += " ";
+                linhaReferencia += "Cod." + produtoEtiqueta.codi_barras;
+                var precoFormatado = string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
 
                 if (tipoImpressora == "EPL")
                 {
@@ -1471,42 +1471,42 @@ namespace Ralritor.Cadastro.Produto
                   // are sent.
                   if (tipoEtiquetaJoias == 1)
                   {
-                    var mod3 = (TrataString.VerificaDigitoEan(produtoTemp1.codi_barras.ToString())) ? "F" : "D";
-                    var med3 = produtoTemp1.codi_barras.ToString().PadLeft(13,'0');
+                    var simbologia = (TrataString.VerificaDigitoEan(produtoEtiqueta.codi_barras.ToString())) ? "F" : "D";
+                    var codigoBarras13 = produtoEtiqueta.codi_barras.ToString().PadLeft(13,'0');
                     // With no extra info and no second price, the label shows price, short name,
                     // code text and barcode. Otherwise it shows the long name, extra info and both
                     // described prices.
-                    if (String.IsNullOrEmpty(produtoTemp1.info_adicionais) && produtoTemp1.prec_unitario2 == 0)
+                    if (String.IsNullOrEmpty(produtoEtiqueta.info_adicionais) && produtoEtiqueta.prec_unitario2 == 0)
                     {
-                      if (produtoTemp1.prec_unitario1 > 0)
+                      if (produtoEtiqueta.prec_unitario1 > 0)
                       {
-                        var fonte = produtoTemp1.prec_unitario1 < 1000 ? "2" : "1";
-                        var valor = produtoTemp1.prec_unitario1 < 100 ? "0015" + ("R$ ") : "0010" + ("R$ ");
-                        cap.AppendLine("19" + fonte + "20000000" + valor + prod1);
+                        var fonte = produtoEtiqueta.prec_unitario1 < 1000 ? "2" : "1";
+                        var valor = produtoEtiqueta.prec_unitario1 < 100 ? "0015" + ("R$ ") : "0010" + ("R$ ");
+                        cap.AppendLine("19" + fonte + "20000000" + valor + precoFormatado);
                       }
-                      var margItemCol9 = produtoTemp1.nome_produto.Length < 15 ? "0025" : "0008";
-                      cap.AppendLine("19120000015" + margItemCol9 + (produtoTemp1.nome_produto.Length > 18 ? produtoTemp1.nome_produto.Substring(0, 18) : produtoTemp1.nome_produto));
+                      var margItemCol9 = produtoEtiqueta.nome_produto.Length < 15 ? "0025" : "0008";
+                      cap.AppendLine("19120000015" + margItemCol9 + (produtoEtiqueta.nome_produto.Length > 18 ? produtoEtiqueta.nome_produto.Substring(0, 18) : produtoEtiqueta.nome_produto));
                       // Text under 11 characters uses the larger font.
-                      if (prod5.Length < 11) 
-                        cap.AppendLine("192000000240105" + prod5);
+                      if (linhaReferencia.Length < 11) 
+                        cap.AppendLine("192000000240105" + linhaReferencia);
                       else { 
-                        cap.AppendLine("191000000240105" + prod5);
+                        cap.AppendLine("191000000240105" + linhaReferencia);
                       }
-                      cap.AppendLine("1" + mod3 + "3201800000105" + med3);
+                      cap.AppendLine("1" + simbologia + "3201800000105" + codigoBarras13);
                     }
                     else
                     {
-                      cap.AppendLine("191100000290010" + (produtoTemp1.nome_produto.Length > 35 ? produtoTemp1.nome_produto.Substring(0, 35) : produtoTemp1.nome_produto));
-                      if (!String.IsNullOrEmpty(produtoTemp1.info_adicionais))
+                      cap.AppendLine("191100000290010" + (produtoEtiqueta.nome_produto.Length > 35 ? produtoEtiqueta.nome_produto.Substring(0, 35) : produtoEtiqueta.nome_produto));
+                      if (!String.IsNullOrEmpty(produtoEtiqueta.info_adicionais))
                       {
-                        if (produtoTemp1.info_adicionais.Length < 11)
-                          cap.AppendLine("192000000200010" + produtoTemp1.info_adicionais);
+                        if (produtoEtiqueta.info_adicionais.Length < 11)
+                          cap.AppendLine("192000000200010" + produtoEtiqueta.info_adicionais);
                         else
-                          cap.AppendLine("191000000200010" + produtoTemp1.info_adicionais.PadRight(20, ' ').Substring(0, 20));
+                          cap.AppendLine("191000000200010" + produtoEtiqueta.info_adicionais.PadRight(20, ' ').Substring(0, 20));
                       }
-                      if (produtoTemp1.prec_unitario1 > 0) cap.AppendLine("19000000011" + "0010"+DescricaoPreco1 + " R$:" + string.Format("{0:###,###,##0.00}", produtoTemp1.prec_unitario1));
-                      if (produtoTemp1.prec_unitario2 > 0) cap.AppendLine("19000000002" + "0010"+DescricaoPreco2 + " R$:" + string.Format("{0:###,###,##0.00}", produtoTemp1.prec_unitario2));
-                      cap.AppendLine("1" + mod3 + "3201800020095" + med3);
+                      if (produtoEtiqueta.prec_unitario1 > 0) cap.AppendLine("19000000011" + "0010"+DescricaoPreco1 + " R$:" + string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1));
+                      if (produtoEtiqueta.prec_unitario2 > 0) cap.AppendLine("19000000002" + "0010"+DescricaoPreco2 + " R$:" + string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario2));
+                      cap.AppendLine("1" + simbologia + "3201800020095" + codigoBarras13);
                     }
                   }
                   cap.AppendLine("E");
@@ -1520,25 +1520,25 @@ namespace Ralritor.Cadastro.Produto
                   {
                     // Codes below 100000 are barcoded padded to 5 digits. Longer codes are padded
                     // to 13.
-                    if (produtoTemp1.codi_barras < 100000L)
+                    if (produtoEtiqueta.codi_barras < 100000L)
                     {
-                      cap.AppendLine("B280,18,0,1,2,3,52,N,\"" + produtoTemp1.codi_barras.ToString().PadLeft(5, '0') + "\"");
-                      cap.AppendLine("A300,01,0,2,1,1,N,\"Cód.:" + produtoTemp1.codi_barras + "\"");
+                      cap.AppendLine("B280,18,0,1,2,3,52,N,\"" + produtoEtiqueta.codi_barras.ToString().PadLeft(5, '0') + "\"");
+                      cap.AppendLine("A300,01,0,2,1,1,N,\"Cód.:" + produtoEtiqueta.codi_barras + "\"");
                     }
                     else
                     {
-                      cap.AppendLine("B280,18,0,1,1,2,52,N,\"" + produtoTemp1.codi_barras.ToString().PadLeft(13, '0') + "\"");
-                      cap.AppendLine("A280,01,0,2,1,1,N,\"" + produtoTemp1.codi_barras.ToString() + "\"");
+                      cap.AppendLine("B280,18,0,1,1,2,52,N,\"" + produtoEtiqueta.codi_barras.ToString().PadLeft(13, '0') + "\"");
+                      cap.AppendLine("A280,01,0,2,1,1,N,\"" + produtoEtiqueta.codi_barras.ToString() + "\"");
                     }
                     // The name is cut or padded to exactly 25 characters, then printed on two
                     // lines of 14 and 11 characters.
-                    var prod3 = TrataString.Trunca(produtoTemp1.nome_produto, 25).PadRight(25, ' ');
-                    cap.AppendLine("A480,01,0,2,1,1,N,\"" + prod3.Substring(0, 14) + "\"");
-                    cap.AppendLine("A480,23,0,2,1,1,N,\"" + prod3.Substring(14, 11) + "\"");
+                    var nomeProduto = TrataString.Trunca(produtoEtiqueta.nome_produto, 25).PadRight(25, ' ');
+                    cap.AppendLine("A480,01,0,2,1,1,N,\"" + nomeProduto.Substring(0, 14) + "\"");
+                    cap.AppendLine("A480,23,0,2,1,1,N,\"" + nomeProduto.Substring(14, 11) + "\"");
                     cap.AppendLine("A480,38,0,2,1,1,N,\"--------------\"");
-                    if (produtoTemp1.prec_unitario1 > 0)
+                    if (produtoEtiqueta.prec_unitario1 > 0)
                     {
-                      var val = string.Format("{0:n2}", produtoTemp1.prec_unitario1);
+                      var val = string.Format("{0:n2}", produtoEtiqueta.prec_unitario1);
                       cap.AppendLine("A500,53,0,2,1,1,N,\"R$ \"");
                       cap.AppendLine("A530,53,0,2,1,1,N,\"" + val + "\"");
                     }
@@ -1556,7 +1556,7 @@ namespace Ralritor.Cadastro.Produto
           foreach (var item in listaLoop)
           {
             var itemEtiq = item;
-            var produtoTemp3 = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEtiq.codi_produto);
+            var produtoEtiqueta = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEtiq.codi_produto);
             var cap = new StringBuilder();
             // Shelf layout 1 only. For other values, an empty job is still sent.
             if (tipoEtiquetaGondola == 1)
@@ -1566,51 +1566,51 @@ namespace Ralritor.Cadastro.Produto
                 cap.AppendLine("\u0002L");
                 cap.AppendLine("H14");
                 cap.AppendLine("D22");
-                var imp4 = produtoTemp3.nome_produto.Length > 35 ? 35 : produtoTemp3.nome_produto.Length;
-                cap.AppendLine("190000000750021" + TrataString.RemoveAcentos(produtoTemp3.nome_produto.Substring(0, imp4)));
-                if (produtoTemp3.geral_marca_fabricante != null)
-                  cap.AppendLine("190000000550021" + TrataString.RemoveAcentos(produtoTemp3.geral_marca_fabricante.nome_marca_fabricante));
+                var tamanhoNome = produtoEtiqueta.nome_produto.Length > 35 ? 35 : produtoEtiqueta.nome_produto.Length;
+                cap.AppendLine("190000000750021" + TrataString.RemoveAcentos(produtoEtiqueta.nome_produto.Substring(0, tamanhoNome)));
+                if (produtoEtiqueta.geral_marca_fabricante != null)
+                  cap.AppendLine("190000000550021" + TrataString.RemoveAcentos(produtoEtiqueta.geral_marca_fabricante.nome_marca_fabricante));
                 cap.AppendLine("122200000240027R$");
-                var prod1 = string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1);
+                var precoFormatado = string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
                 // The price and unit move left as the price grows. The bands are under 10, under
                 // 100, under 1000, under 10000, and anything above.
-                if (produtoTemp3.prec_unitario1 < 10)
+                if (produtoEtiqueta.prec_unitario1 < 10)
                 {
-                  cap.AppendLine("122200000240115" + prod1);
-                  cap.AppendLine("131100000300245" + produtoTemp3.geral_unidade_medida_unitaria.unid_medida);
-                  if (produtoTemp3.geral_unidade_medida_embalagem != null) 
-                    cap.AppendLine("190000000300285" + produtoTemp3.geral_unidade_medida_embalagem.unid_medida);
+                  cap.AppendLine("122200000240115" + precoFormatado);
+                  cap.AppendLine("131100000300245" + produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida);
+                  if (produtoEtiqueta.geral_unidade_medida_embalagem != null) 
+                    cap.AppendLine("190000000300285" + produtoEtiqueta.geral_unidade_medida_embalagem.unid_medida);
                 }
-                else if (produtoTemp3.prec_unitario1 < 100)
+                else if (produtoEtiqueta.prec_unitario1 < 100)
                 {
-                  cap.AppendLine("122200000240105" + prod1);
-                  cap.AppendLine("131100000300245" + produtoTemp3.geral_unidade_medida_unitaria.unid_medida);
-                  if (produtoTemp3.geral_unidade_medida_embalagem != null)
-                    cap.AppendLine("190000000300285" + produtoTemp3.geral_unidade_medida_embalagem.unid_medida);
+                  cap.AppendLine("122200000240105" + precoFormatado);
+                  cap.AppendLine("131100000300245" + produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida);
+                  if (produtoEtiqueta.geral_unidade_medida_embalagem != null)
+                    cap.AppendLine("190000000300285" + produtoEtiqueta.geral_unidade_medida_embalagem.unid_medida);
                 }
-                else if (produtoTemp3.prec_unitario1 < 1000)
+                else if (produtoEtiqueta.prec_unitario1 < 1000)
                 {
-                  cap.AppendLine("122200000240095" + prod1);
-                  cap.AppendLine("131100000300245" + produtoTemp3.geral_unidade_medida_unitaria.unid_medida);
-                  if (produtoTemp3.geral_unidade_medida_embalagem != null)
-                    cap.AppendLine("190000000300285" + produtoTemp3.geral_unidade_medida_embalagem.unid_medida);
+                  cap.AppendLine("122200000240095" + precoFormatado);
+                  cap.AppendLine("131100000300245" + produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida);
+                  if (produtoEtiqueta.geral_unidade_medida_embalagem != null)
+                    cap.AppendLine("190000000300285" + produtoEtiqueta.geral_unidade_medida_embalagem.unid_medida);
                 }
-                else if (produtoTemp3.prec_unitario1 < 10000)
+                else if (produtoEtiqueta.prec_unitario1 < 10000)
                 {
-                  cap.AppendLine("122200000240075" + prod1);
-                  cap.AppendLine("131100000300285" + produtoTemp3.geral_unidade_medida_unitaria.unid_medida);
-                  if (produtoTemp3.geral_unidade_medida_embalagem != null)
-                    cap.AppendLine("190000000100285" + produtoTemp3.geral_unidade_medida_embalagem.unid_medida);
+                  cap.AppendLine("122200000240075" + precoFormatado);
+                  cap.AppendLine("131100000300285" + produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida);
+                  if (produtoEtiqueta.geral_unidade_medida_embalagem != null)
+                    cap.AppendLine("190000000100285" + produtoEtiqueta.geral_unidade_medida_embalagem.unid_medida);
                 }
                 else
                 {
-                  cap.AppendLine("122200000240075" + prod1);
-                  cap.AppendLine("131100000300295" + produtoTemp3.geral_unidade_medida_unitaria.unid_medida);
-                  if (produtoTemp3.geral_unidade_medida_embalagem != null)
-                    cap.AppendLine("190000000100295" + produtoTemp3.geral_unidade_medida_embalagem.unid_medida);
+                  cap.AppendLine("122200000240075" + precoFormatado);
+                  cap.AppendLine("131100000300295" + produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida);
+                  if (produtoEtiqueta.geral_unidade_medida_embalagem != null)
+                    cap.AppendLine("190000000100295" + produtoEtiqueta.geral_unidade_medida_embalagem.unid_medida);
                 }
                 cap.AppendLine("190000000010110Cod.");
-                cap.AppendLine("19000000001015" + "0" + produtoTemp3.codi_barras);
+                cap.AppendLine("19000000001015" + "0" + produtoEtiqueta.codi_barras);
                 // Names shorter than 7 characters get an extra line. Names of 18 or more are
                 // printed as their first two words.
                 if (Titanium.Login.EmpresaRegistrada.nome_fantasia.Length < 7)
@@ -1634,19 +1634,19 @@ namespace Ralritor.Cadastro.Produto
                 cap.AppendLine("CHR(10)");
                 cap.AppendLine("S4");
                 cap.AppendLine("N");
-                var nomeProduto = TrataString.RemoveAcentos(produtoTemp3.nome_produto);
+                var nomeProduto = TrataString.RemoveAcentos(produtoEtiqueta.nome_produto);
                 if (nomeProduto.Length>38) nomeProduto = nomeProduto.Substring(0,38);
-                var prod1 = string.Format("{0:###,###,##0.00}", produtoTemp3.prec_unitario1);
-                var prod2 = (produtoTemp3.geral_marca_fabricante == null ? "" : TrataString.RemoveAcentos(produtoTemp3.geral_marca_fabricante.nome_marca_fabricante));
-                var prod5 = produtoTemp3.geral_unidade_medida_unitaria.unid_medida;
+                var precoFormatado = string.Format("{0:###,###,##0.00}", produtoEtiqueta.prec_unitario1);
+                var marcaFabricante = (produtoEtiqueta.geral_marca_fabricante == null ? "" : TrataString.RemoveAcentos(produtoEtiqueta.geral_marca_fabricante.nome_marca_fabricante));
+                var unidadeMedida = produtoEtiqueta.geral_unidade_medida_unitaria.unid_medida;
                 // x = margin + offset, written with at least 3 digits. Example: margin 0 and
                 // offset 50 give "050".
                 cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",005,0,1,2,5,N,\"" + nomeProduto + "\"");
-                cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",065,0,1,1,2,N,\"" + prod2 + "\"");
+                cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",065,0,1,1,2,N,\"" + marcaFabricante + "\"");
                 cap.AppendLine("A" + (margEsquerda + 200).ToString().PadLeft(3, '0') + ",070,0,5,1,2,N,\"" + "R$"+"\"");
-                cap.AppendLine("A" + (margEsquerda + 320).ToString().PadLeft(3, '0') + ",070,0,5,1,2,N,\"" + prod1+"  "+prod5+"\"");
+                cap.AppendLine("A" + (margEsquerda + 320).ToString().PadLeft(3, '0') + ",070,0,5,1,2,N,\"" + precoFormatado+"  "+unidadeMedida+"\"");
                 cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",150,0,2,1,1,N,\"Codigo\"");
-                cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",170,0,2,1,1,N,\"" + produtoTemp3.codi_barras + "\"");
+                cap.AppendLine("A" + (margEsquerda + 50).ToString().PadLeft(3, '0') + ",170,0,2,1,1,N,\"" + produtoEtiqueta.codi_barras + "\"");
                 cap.AppendLine("A" + (margEsquerda + 440).ToString().PadLeft(3, '0') + ",170,0,2,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
                 cap.AppendLine("P1");
                 cap.AppendLine("CHR(10)");
@@ -1659,15 +1659,15 @@ namespace Ralritor.Cadastro.Produto
         {
           var ctd = 0;
             var cap = new StringBuilder();
-            var prod3 = "";
-            var prod1 = "";
+            var nomeProduto = "";
+            var precoFormatado = "";
             var key = "";
-            var prod5 = "";
-            var prod4 = "";
-            var prod2 = "";
+            var linhaReferencia = "";
+            var referenciaFabricante = "";
+            var marcaFabricante = "";
             foreach (var item in listaLoop) {
-                var itemEmpresa = item;
-                var produtoItem = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEmpresa.codi_produto);
+                var itemEtiq = item;
+                var produtoItem = Contexto.ralritor_produto.FirstOrDefault(p => p.codi_produto == itemEtiq.codi_produto);
                 cap = new StringBuilder();
                 if (tipoImpressora == "EPL")
                 {
@@ -1681,10 +1681,10 @@ namespace Ralritor.Cadastro.Produto
                   cap.AppendLine("S4");
                   cap.AppendLine("N");
                 }
-                prod3 = TrataString.RemoveAcentos(produtoItem.nome_produto);
-                prod4 = string.IsNullOrEmpty(produtoItem.nume_referencia_fabricante) ? "" : "Ref:" + TrataString.RemoveAcentos(produtoItem.nume_referencia_fabricante);
+                nomeProduto = TrataString.RemoveAcentos(produtoItem.nome_produto);
+                referenciaFabricante = string.IsNullOrEmpty(produtoItem.nume_referencia_fabricante) ? "" : "Ref:" + TrataString.RemoveAcentos(produtoItem.nume_referencia_fabricante);
                 key = produtoItem.codi_barras.ToString();
-                prod5 = "";
+                linhaReferencia = "";
                 if (!GerenciadorObjetos.EstaNuloOuZero(item.codi_combinacao_grade))
                 {
                   // The same 13-digit grade key as the 3-column layouts, but here it is built
@@ -1692,23 +1692,23 @@ namespace Ralritor.Cadastro.Produto
                   key = "300" + item.codi_combinacao_grade.ToString().PadLeft(4, '0') + produtoItem.codi_barras.ToString().PadLeft(6, '0');
                   if (item.ralritor_combinacao_grade != null)
                   {
-                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_cor != null) prod5 += "Cor:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_cor.nome_grade_produto_cor);
-                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_lote != null) prod5 += " Lote:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_lote.nome_grade_produto_lote);
-                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_tamanho != null) prod5 += " Tam:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
-                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_vencimento != null) prod5 += " Vencto:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
+                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_cor != null) linhaReferencia += "Cor:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_cor.nome_grade_produto_cor);
+                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_lote != null) linhaReferencia += " Lote:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_lote.nome_grade_produto_lote);
+                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_tamanho != null) linhaReferencia += " Tam:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_tamanho.nome_grade_produto_tamanho);
+                    if (item.ralritor_combinacao_grade.ralritor_grade_produto_vencimento != null) linhaReferencia += " Vencto:" + TrataString.RemoveAcentos(item.ralritor_combinacao_grade.ralritor_grade_produto_vencimento.nome_grade_produto_vencimento);
                   }
                 }
                 // The same 23-character rule as the 3-column layouts.
-                if ((prod4 + prod5).Length > 23)
-                  prod5 = prod5.Trim().Length > 23 ? prod5.Trim().Substring(0, 23) : prod5.Trim();
+                if ((referenciaFabricante + linhaReferencia).Length > 23)
+                  linhaReferencia = linhaReferencia.Trim().Length > 23 ? linhaReferencia.Trim().Substring(0, 23) : linhaReferencia.Trim();
                 else
-                  prod5 = prod4 + prod5;
-                prod1 = string.Format("{0:###,###,##0.00}", produtoItem.prec_unitario1);
-                var med3 = key.PadLeft(13, '0');
-                var mod3 = "";
+                  linhaReferencia = referenciaFabricante + linhaReferencia;
+                precoFormatado = string.Format("{0:###,###,##0.00}", produtoItem.prec_unitario1);
+                var codigoBarras13 = key.PadLeft(13, '0');
+                var simbologia = "";
                 if (tipoImpressora == "EPL")
                 {
-                  mod3 = TrataString.VerificaDigitoEan(key) ? "F" : "D";
+                  simbologia = TrataString.VerificaDigitoEan(key) ? "F" : "D";
                   if (tipoEtiquetaEmbalagem == 1)
                   {
                     cap.AppendLine("1900000006500" + "05" + ldpEmpresa);
@@ -1717,43 +1717,43 @@ namespace Ralritor.Cadastro.Produto
                     {
                       var fonte = produtoItem.prec_unitario1 < 1000 ? "2" : "1";
                       var valor = produtoItem.prec_unitario1 < 100 ? "0055" + ("R$ ") : "0050" + ("R$ ");
-                      cap.AppendLine("19" + fonte + "30000054" + valor + prod1);
+                      cap.AppendLine("19" + fonte + "30000054" + valor + precoFormatado);
                     }
                     var margItemCol1 = produtoItem.nome_produto.Length < 15 ? "0025" : "0008";
                     cap.AppendLine("19120000039" + margItemCol1 + (produtoItem.nome_produto.Length > 23 ? produtoItem.nome_produto.Substring(0, 23) : produtoItem.nome_produto));
-                    if (string.IsNullOrEmpty(prod5))
-                      cap.AppendLine("1" + mod3 + "4203000020010" + med3);
+                    if (string.IsNullOrEmpty(linhaReferencia))
+                      cap.AppendLine("1" + simbologia + "4203000020010" + codigoBarras13);
                     else
                     {
-                      cap.AppendLine("19000000030" + margItemCol1 + prod5);
-                      cap.AppendLine("1" + mod3 + "4202000020010" + med3);
+                      cap.AppendLine("19000000030" + margItemCol1 + linhaReferencia);
+                      cap.AppendLine("1" + simbologia + "4202000020010" + codigoBarras13);
                     }
                   }
                 }
                 if (tipoImpressora.Contains("ZPL"))
                 {
-                  mod3 = TrataString.VerificaDigitoEan(key) ? "E30" : "1";
+                  simbologia = TrataString.VerificaDigitoEan(key) ? "E30" : "1";
                   if (tipoEtiquetaEmbalagem == 1)
                   {
-                    // In this layout prod4 is reused for the company CNPJ line, replacing the
+                    // In this layout referenciaFabricante is reused for the company CNPJ line, replacing the
                     // reference.
-                    prod4 = string.IsNullOrEmpty(Titanium.Login.EmpresaRegistrada.nume_cnpj) ? "" : ("CNPJ " + TrataString.FormataCnpj(Titanium.Login.EmpresaRegistrada.nume_cnpj));
-                    prod2 = (produtoItem.geral_marca_fabricante == null ? "" : TrataString.RemoveAcentos(produtoItem.geral_marca_fabricante.nome_marca_fabricante));
-                    if (prod3.Length > 43)
-                      prod3 = prod3.Substring(0, 43);
+                    referenciaFabricante = string.IsNullOrEmpty(Titanium.Login.EmpresaRegistrada.nume_cnpj) ? "" : ("CNPJ " + TrataString.FormataCnpj(Titanium.Login.EmpresaRegistrada.nume_cnpj));
+                    marcaFabricante = (produtoItem.geral_marca_fabricante == null ? "" : TrataString.RemoveAcentos(produtoItem.geral_marca_fabricante.nome_marca_fabricante));
+                    if (nomeProduto.Length > 43)
+                      nomeProduto = nomeProduto.Substring(0, 43);
                     // The font size is chosen by name length, capped at 43 characters.
-                    if (prod3.Length > 38)
-                      cap.AppendLine("A115,05,0,3,1,1,N,\"" + prod3 + "\"");
-                    else if (prod3.Length > 19)
-                      cap.AppendLine("A115,05,0,4,1,1,N,\"" + prod3 + "\"");
+                    if (nomeProduto.Length > 38)
+                      cap.AppendLine("A115,05,0,3,1,1,N,\"" + nomeProduto + "\"");
+                    else if (nomeProduto.Length > 19)
+                      cap.AppendLine("A115,05,0,4,1,1,N,\"" + nomeProduto + "\"");
                     else
-                      cap.AppendLine("A115,05,0,4,2,1,N,\"" + prod3 + "\"");
-                    cap.AppendLine("A115,30,0,3,1,1,N,\"" + prod2 + "\"");
-                    if (!string.IsNullOrEmpty(prod5))
-                      cap.AppendLine("A280,55,0,4,1,1,N,\"" + prod5 + "\"");
-                    cap.AppendLine("B250,090,0," + mod3 + ",3,3,72,B,\"" + med3 + "\"");
+                      cap.AppendLine("A115,05,0,4,2,1,N,\"" + nomeProduto + "\"");
+                    cap.AppendLine("A115,30,0,3,1,1,N,\"" + marcaFabricante + "\"");
+                    if (!string.IsNullOrEmpty(linhaReferencia))
+                      cap.AppendLine("A280,55,0,4,1,1,N,\"" + linhaReferencia + "\"");
+                    cap.AppendLine("B250,090,0," + simbologia + ",3,3,72,B,\"" + codigoBarras13 + "\"");
                     cap.AppendLine("A255,210,0,4,1,1,N,\"" + ldpEmpresa + " " + cntEmpresa + "\"");
-                    cap.AppendLine("A255,240,0,3,1,1,N,\""+prod4+"\"");
+                    cap.AppendLine("A255,240,0,3,1,1,N,\""+referenciaFabricante+"\"");
                   }
                 }
 
@@ -1966,9 +1966,9 @@ namespace Ralritor.Cadastro.Produto
           marcaFabricante      = produtoAtual.geral_marca_fabricante == null ?"" : produtoAtual.geral_marca_fabricante.nome_marca_fabricante,
           precoUnitarioVenda = produtoAtual.prec_unitario1,
         };
-        var gradeTemp = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.codi_combinacao_grade == codigoGrade);
+        var combinacaoGrade = Contexto.ralritor_combinacao_grade.FirstOrDefault(p => p.codi_combinacao_grade == codigoGrade);
         novoItemLista.codigoGrade = codigoGrade;
-        novoItemLista.nomeGrade = gradeTemp == null ? "" : gradeTemp.nome_combinacao_grade;
+        novoItemLista.nomeGrade = combinacaoGrade == null ? "" : combinacaoGrade.nome_combinacao_grade;
         novoItemLista.qtdeEtiquetas = qtdeEtq;
         ListaEtiquetas.Add(novoItemLista);
       }
