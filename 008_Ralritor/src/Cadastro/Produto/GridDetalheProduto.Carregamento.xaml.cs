@@ -325,7 +325,7 @@ namespace Ralritor.Cadastro.Produto
                     }
                     // The leading line break puts the sale on its own line under the entry text.
                     // It keeps "Não localizada" unless a matching sale is found below.
-                    string str = @"
+                    string textoUltimaVenda = @"
 Venda  : Não localizada";
                     // Sales with situ_venda "C" are left out of both the existence check and the
                     // lookup.
@@ -344,14 +344,14 @@ Venda  : Não localizada";
                         if (ultimaVenda != null)
                         {
                             // A null unit price is shown as 0.
-                            str = @"
+                            textoUltimaVenda = @"
 Venda  : " + ultimaVenda.data_venda.Value.ToShortDateString() +
                                   @"   " + ultimaVenda.NomeConsumidor.Trunca(30) +
                                   @" - Preço Un: R$ " +
                                   TrataString.FormataDecimais(ultimaVenda.valo_unitario ?? 0, 2, 9);
                         }
                     }
-                    dataUltimoMovimento.Text += str;
+                    dataUltimoMovimento.Text += textoUltimaVenda;
                 }
                 if (itemAtual.geral_unidade_medida_unitaria != null)
                     unidadeUnitariaLabel.Content = itemAtual.geral_unidade_medida_unitaria.unid_medida;
