@@ -52,7 +52,7 @@ namespace Ralritor.Cadastro.Produto
                 RalritorEntidades.CommandTimeout = 1440;
 
                 DateTime TimeIni = DateTime.Now;
-                string s = "";
+                string tempoDecorrido = "";
 
                 TarefaAtual = "Carregando a Lista de Produtos Ativos...";
                 var ListaProdutosSemMovimento = RalritorEntidades.ralritor_produto.Where(p => (p.tipo_produto != "S" && p.qtde_estoque_balcao <= 0 && p.qtde_estoque_deposito <= 0) &&
@@ -208,8 +208,8 @@ namespace Ralritor.Cadastro.Produto
                     {
                         break;
                     }
-                    s = GerenciadorTempo.TempoDecorridoHhMmSs(TimeIni, DateTime.Now);
-                    TarefaAtual = "Inativando Produtos sem movimento desde " + dataMovimento.ToShortDateString() + " " + ConionProdutos + " / " + TotalProdutos + " em " + s;
+                    tempoDecorrido = GerenciadorTempo.TempoDecorridoHhMmSs(TimeIni, DateTime.Now);
+                    TarefaAtual = "Inativando Produtos sem movimento desde " + dataMovimento.ToShortDateString() + " " + ConionProdutos + " / " + TotalProdutos + " em " + tempoDecorrido;
                     ConionProdutos++;
 
 
