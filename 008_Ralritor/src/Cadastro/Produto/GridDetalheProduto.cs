@@ -263,31 +263,31 @@ namespace Ralritor.Cadastro.Produto
 
                 // Each dimension must parse as a decimal greater than 0. Empty or non-numeric text
                 // fails here.
-                if (!(decimal.TryParse(alturaTextBox.Text, out decimal v1) && v1 > 0))
+                if (!(decimal.TryParse(alturaTextBox.Text, out decimal altura) && altura > 0))
                 {
                     Titanium.Controles.MensagemAlerta.Exibe($"{Titanium.Login.UsuarioRegistrado.nome_usuario}, altura inválida.", Titanium.Controles.CorFundo.Cinza, 0);
                     alturaTextBox.Focus();
                     return false;
                 }
-                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().altu_peca_metro = v1;
+                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().altu_peca_metro = altura;
 
-                if (!(decimal.TryParse(comprimentoTextBox.Text, out decimal v2) && v2 > 0))
+                if (!(decimal.TryParse(comprimentoTextBox.Text, out decimal comprimento) && comprimento > 0))
                 {
                     Titanium.Controles.MensagemAlerta.Exibe($"{Titanium.Login.UsuarioRegistrado.nome_usuario}, Comprimento inválido.", Titanium.Controles.CorFundo.Cinza, 0);
                     comprimentoTextBox.Focus();
                     return false;
                 }
-                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().comp_peca_metro = v2;
+                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().comp_peca_metro = comprimento;
 
-                if (!(decimal.TryParse(larguraTextBox.Text, out decimal v3) && v3 > 0))
+                if (!(decimal.TryParse(larguraTextBox.Text, out decimal largura) && largura > 0))
                 {
                     Titanium.Controles.MensagemAlerta.Exibe($"{Titanium.Login.UsuarioRegistrado.nome_usuario}, Largura inválida.", Titanium.Controles.CorFundo.Cinza, 0);
                     larguraTextBox.Focus();
                     return false;
                 }
-                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().larg_peca_metro = v3;
+                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().larg_peca_metro = largura;
 
-                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().tota_peca_metro_cubico = v1 * v3 * v2; // CALCULA
+                (View.CurrentItem as ralritor_produto).ralritor_cubicagem_produto.First().tota_peca_metro_cubico = altura * largura * comprimento; // CALCULA
                 aceitaCubicagemCheckBox.IsChecked = true;
             }
 
