@@ -24,22 +24,22 @@ namespace Ralritor.Utilitarios
             {
                 // Whole tables are loaded into memory, hence the long timeout.
                 contexto.CommandTimeout = 780;
-                foreach (Ralritor.ralritor_venda_base vendaTemp in contexto.ralritor_venda_base.ToList())
-                    if (vendaTemp.data_venda < DateTime.Today.AddDays(-1))
-                        contexto.ralritor_venda_base.DeleteObject(vendaTemp);
+                foreach (Ralritor.ralritor_venda_base vendaBase in contexto.ralritor_venda_base.ToList())
+                    if (vendaBase.data_venda < DateTime.Today.AddDays(-1))
+                        contexto.ralritor_venda_base.DeleteObject(vendaBase);
 
                 // The drafts are saved first so that the orphan checks below see them as gone.
                 contexto.SaveChanges();
                 // Items left with a null ralritor_venda_base are orphans, whether from the deletion
                 // above or from earlier runs.
-                foreach (Ralritor.ralritor_venda_base_item vendaTemp in contexto.ralritor_venda_base_item.ToList())
-                    if (vendaTemp.ralritor_venda_base == null)
-                        contexto.ralritor_venda_base_item.DeleteObject(vendaTemp);
+                foreach (Ralritor.ralritor_venda_base_item itemVendaBase in contexto.ralritor_venda_base_item.ToList())
+                    if (itemVendaBase.ralritor_venda_base == null)
+                        contexto.ralritor_venda_base_item.DeleteObject(itemVendaBase);
 
                 contexto.SaveChanges();
-                foreach (Ralritor.ralritor_venda_base_parcela vendaTemp in contexto.ralritor_venda_base_parcela.ToList())
-                    if (vendaTemp.ralritor_venda_base == null)
-                        contexto.ralritor_venda_base_parcela.DeleteObject(vendaTemp);
+                foreach (Ralritor.ralritor_venda_base_parcela parcelaVendaBase in contexto.ralritor_venda_base_parcela.ToList())
+                    if (parcelaVendaBase.ralritor_venda_base == null)
+                        contexto.ralritor_venda_base_parcela.DeleteObject(parcelaVendaBase);
 
                 contexto.SaveChanges();
             }
