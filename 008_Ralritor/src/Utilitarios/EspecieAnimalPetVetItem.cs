@@ -24,8 +24,8 @@ public class EspecieAnimalPetVetItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<ralritor_animal_especie> list = ralritorEntidades.ralritor_animal_especie.AsNoTracking<ralritor_animal_especie>().ToList<ralritor_animal_especie>();
-      foreach (ralritor_animal_especie ralritorAnimalEspecie in list)
+      List<ralritor_animal_especie> especies = ralritorEntidades.ralritor_animal_especie.AsNoTracking<ralritor_animal_especie>().ToList<ralritor_animal_especie>();
+      foreach (ralritor_animal_especie ralritorAnimalEspecie in especies)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         caixaCombinacao.chaveNumerica = ralritorAnimalEspecie.codi_animal_especie;
