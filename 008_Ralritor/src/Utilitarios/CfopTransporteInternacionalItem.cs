@@ -25,8 +25,8 @@ public class CfopTransporteInternacionalItem
     {
       // Only rows whose international code is exactly 7358 are read, so the list may hold several
       // rows with the same label.
-      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_internacional == "7358")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
-      foreach (fiscal_cfop fiscalCfop in list)
+      List<fiscal_cfop> cfops = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_internacional == "7358")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      foreach (fiscal_cfop fiscalCfop in cfops)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalCfop.codi_cfop,
