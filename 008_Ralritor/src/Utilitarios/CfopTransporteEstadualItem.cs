@@ -26,8 +26,8 @@ public class CfopTransporteEstadualItem
     {
       // Contains("535") matches any code holding that substring, so 5350 to 5359 come back along
       // with 5360, 5931 and 5932.
-      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_estadual.Contains("535") || q.cfop_estadual == "5360" || q.cfop_estadual == "5931" || q.cfop_estadual == "5932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
-      foreach (fiscal_cfop fiscalCfop in list)
+      List<fiscal_cfop> cfops = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_estadual.Contains("535") || q.cfop_estadual == "5360" || q.cfop_estadual == "5931" || q.cfop_estadual == "5932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      foreach (fiscal_cfop fiscalCfop in cfops)
       {
         // 5350 and 5358 match the substring filter above but are left out of the list; keep this
         // check if that filter changes.
