@@ -26,8 +26,8 @@ public class CfopTransporteInterestadualItem
     {
       // Contains("635") matches any code holding that substring, so 6350 to 6359 come back along
       // with 6360, 6931 and 6932.
-      List<fiscal_cfop> list = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_interestadual.Contains("635") || q.cfop_interestadual == "6360" || q.cfop_interestadual == "6931" || q.cfop_interestadual == "6932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
-      foreach (fiscal_cfop fiscalCfop in list)
+      List<fiscal_cfop> cfops = ralritorEntidades.fiscal_cfop.Where<fiscal_cfop>((System.Linq.Expressions.Expression<System.Func<fiscal_cfop, bool>>) (q => q.cfop_interestadual.Contains("635") || q.cfop_interestadual == "6360" || q.cfop_interestadual == "6931" || q.cfop_interestadual == "6932")).AsNoTracking<fiscal_cfop>().ToList<fiscal_cfop>();
+      foreach (fiscal_cfop fiscalCfop in cfops)
       {
         // 6350 and 6358 match the substring filter above but are left out of the list.
         if (fiscalCfop.cfop_interestadual == "6350" || fiscalCfop.cfop_interestadual == "6358")
