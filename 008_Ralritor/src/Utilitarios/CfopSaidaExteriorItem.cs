@@ -26,8 +26,8 @@ public class CfopSaidaExteriorItem
     {
       // Only exit rows ("S") with a non-empty international code are kept; the key is codi_cfop
       // and the text shows the international code first.
-      var list = ralritorEntidades.fiscal_cfop.Where(p => p.tipo_entrada_saida == "S" && p.cfop_internacional != "").Select(q => new { q.codi_cfop, q.desc_cfop, q.cfop_internacional }).AsNoTracking().ToList();
-      foreach (var cfop in list)
+      var cfops = ralritorEntidades.fiscal_cfop.Where(p => p.tipo_entrada_saida == "S" && p.cfop_internacional != "").Select(q => new { q.codi_cfop, q.desc_cfop, q.cfop_internacional }).AsNoTracking().ToList();
+      foreach (var cfop in cfops)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = cfop.codi_cfop,
