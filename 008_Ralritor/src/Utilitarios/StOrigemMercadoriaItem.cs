@@ -23,8 +23,8 @@ public class StOrigemMercadoriaItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_origem_mercadoria> list = ralritorEntidades.fiscal_st_origem_mercadoria.AsNoTracking<fiscal_st_origem_mercadoria>().ToList<fiscal_st_origem_mercadoria>();
-      foreach (fiscal_st_origem_mercadoria origemMercadoria in list)
+      List<fiscal_st_origem_mercadoria> origensMercadoria = ralritorEntidades.fiscal_st_origem_mercadoria.AsNoTracking<fiscal_st_origem_mercadoria>().ToList<fiscal_st_origem_mercadoria>();
+      foreach (fiscal_st_origem_mercadoria origemMercadoria in origensMercadoria)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         caixaCombinacao.chaveNumerica = origemMercadoria.codi_st_origem_mercadoria;
