@@ -23,8 +23,8 @@ public class StIcmsNfItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_icms_nf> list = ralritorEntidades.fiscal_st_icms_nf.AsNoTracking<fiscal_st_icms_nf>().ToList<fiscal_st_icms_nf>();
-      foreach (fiscal_st_icms_nf fiscalStIcmsNf in list)
+      List<fiscal_st_icms_nf> situacoesIcms = ralritorEntidades.fiscal_st_icms_nf.AsNoTracking<fiscal_st_icms_nf>().ToList<fiscal_st_icms_nf>();
+      foreach (fiscal_st_icms_nf fiscalStIcmsNf in situacoesIcms)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id, not the displayed situation code; a stored selection refers to
