@@ -24,8 +24,8 @@ public class StIcmsEcfItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_icms_ecf> list = ralritorEntidades.fiscal_st_icms_ecf.AsNoTracking<fiscal_st_icms_ecf>().ToList<fiscal_st_icms_ecf>();
-      foreach (fiscal_st_icms_ecf fiscalStIcmsEcf in list)
+      List<fiscal_st_icms_ecf> situacoesIcms = ralritorEntidades.fiscal_st_icms_ecf.AsNoTracking<fiscal_st_icms_ecf>().ToList<fiscal_st_icms_ecf>();
+      foreach (fiscal_st_icms_ecf fiscalStIcmsEcf in situacoesIcms)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id codi_st_icms_ecf, while the label shows the situation code, as in
