@@ -23,8 +23,8 @@ public class StCsosnItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<fiscal_st_csosn> list = ralritorEntidades.fiscal_st_csosn.AsNoTracking<fiscal_st_csosn>().ToList<fiscal_st_csosn>();
-      foreach (fiscal_st_csosn fiscalStCsosn in list)
+      List<fiscal_st_csosn> situacoesCsosn = ralritorEntidades.fiscal_st_csosn.AsNoTracking<fiscal_st_csosn>().ToList<fiscal_st_csosn>();
+      foreach (fiscal_st_csosn fiscalStCsosn in situacoesCsosn)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         // The key is the row id codi_st_csosn; the label shows the situation code and description.
