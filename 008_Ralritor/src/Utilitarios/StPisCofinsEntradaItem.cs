@@ -25,8 +25,8 @@ public class StPisCofinsEntradaItem
     {
       // Entries use ids above 10 and exits use ids up to 10, the reverse of the IPI split; the
       // boundary must match StPisCofinsSaidaItem.
-      List<fiscal_st_pis_cofins> list = ralritorEntidades.fiscal_st_pis_cofins.Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins > 10)).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
-      foreach (fiscal_st_pis_cofins fiscalStPisCofins in list)
+      List<fiscal_st_pis_cofins> situacoesPisCofins = ralritorEntidades.fiscal_st_pis_cofins.Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins > 10)).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
+      foreach (fiscal_st_pis_cofins fiscalStPisCofins in situacoesPisCofins)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStPisCofins.codi_st_pis_cofins,
