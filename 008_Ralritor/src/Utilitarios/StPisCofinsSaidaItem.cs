@@ -25,8 +25,8 @@ public class StPisCofinsSaidaItem
     {
       // Ids up to and including 10 count as exit; this boundary must match the entry list's ">
       // 10".
-      List<fiscal_st_pis_cofins> list = ralritorEntidades.fiscal_st_pis_cofins.Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins <= 10)).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
-      foreach (fiscal_st_pis_cofins fiscalStPisCofins in list)
+      List<fiscal_st_pis_cofins> situacoesPisCofins = ralritorEntidades.fiscal_st_pis_cofins.Where<fiscal_st_pis_cofins>((System.Linq.Expressions.Expression<System.Func<fiscal_st_pis_cofins, bool>>) (p => p.codi_st_pis_cofins <= 10)).AsNoTracking<fiscal_st_pis_cofins>().ToList<fiscal_st_pis_cofins>();
+      foreach (fiscal_st_pis_cofins fiscalStPisCofins in situacoesPisCofins)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStPisCofins.codi_st_pis_cofins,
