@@ -25,8 +25,8 @@ public class StIpiEntradaItem
     {
       // Ids up to and including 7 count as entry; the exit list takes ids above 7, so the two
       // lists never overlap and every row is in one of them.
-      List<fiscal_st_ipi> list = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi <= 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
-      foreach (fiscal_st_ipi fiscalStIpi in list)
+      List<fiscal_st_ipi> situacoesIpi = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi <= 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
+      foreach (fiscal_st_ipi fiscalStIpi in situacoesIpi)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStIpi.codi_st_ipi,
