@@ -25,8 +25,8 @@ public class StIpiSaidaItem
     {
       // Ids above 7 count as exit; this boundary must match the entry list's "<= 7" or rows would
       // be lost or shown twice.
-      List<fiscal_st_ipi> list = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi > 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
-      foreach (fiscal_st_ipi fiscalStIpi in list)
+      List<fiscal_st_ipi> situacoesIpi = ralritorEntidades.fiscal_st_ipi.Where<fiscal_st_ipi>((System.Linq.Expressions.Expression<System.Func<fiscal_st_ipi, bool>>) (p => p.codi_st_ipi > 7)).AsNoTracking<fiscal_st_ipi>().ToList<fiscal_st_ipi>();
+      foreach (fiscal_st_ipi fiscalStIpi in situacoesIpi)
         ListaItens.Add(new ItemCaixaCombinacao()
         {
           chaveNumerica = fiscalStIpi.codi_st_ipi,
