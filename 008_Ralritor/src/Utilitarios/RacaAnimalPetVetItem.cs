@@ -26,8 +26,8 @@ public class RacaAnimalPetVetItem
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
       // No filter and no order here; items come in whatever order the database returns.
-      List<ralritor_animal_raca> list = ralritorEntidades.ralritor_animal_raca.AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
-      foreach (ralritor_animal_raca ralritorAnimalRaca in list)
+      List<ralritor_animal_raca> racas = ralritorEntidades.ralritor_animal_raca.AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
+      foreach (ralritor_animal_raca ralritorAnimalRaca in racas)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         caixaCombinacao.chaveNumerica = ralritorAnimalRaca.codi_animal_raca;
@@ -48,8 +48,8 @@ public class RacaAnimalPetVetItem
     ListaItens = new List<ItemCaixaCombinacao>();
     using (RalritorEntidades ralritorEntidades = new RalritorEntidades(Titanium.Login.ConexaoStringRalritor))
     {
-      List<ralritor_animal_raca> list = ralritorEntidades.ralritor_animal_raca.Where<ralritor_animal_raca>(filtro).OrderBy<ralritor_animal_raca, string>((System.Linq.Expressions.Expression<Func<ralritor_animal_raca, string>>) (p => p.nome_raca)).AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
-      foreach (ralritor_animal_raca ralritorAnimalRaca in list)
+      List<ralritor_animal_raca> racas = ralritorEntidades.ralritor_animal_raca.Where<ralritor_animal_raca>(filtro).OrderBy<ralritor_animal_raca, string>((System.Linq.Expressions.Expression<Func<ralritor_animal_raca, string>>) (p => p.nome_raca)).AsNoTracking<ralritor_animal_raca>().ToList<ralritor_animal_raca>();
+      foreach (ralritor_animal_raca ralritorAnimalRaca in racas)
       {
         ItemCaixaCombinacao caixaCombinacao = new ItemCaixaCombinacao();
         caixaCombinacao.chaveNumerica = ralritorAnimalRaca.codi_animal_raca;
