@@ -11,7 +11,7 @@ using Titanium.Utilitarios;
 namespace Frota.Cadastro.LocalizacaoPeca
 {
     /// <summary>
-    /// Interaction logic for localizacaopeca.xaml
+    /// Interaction logic for LocalizacaoPeca.xaml
     /// </summary>
     public partial class GridDetalheLocalizacaoPeca : UserControl, IDetalheGrid
     {

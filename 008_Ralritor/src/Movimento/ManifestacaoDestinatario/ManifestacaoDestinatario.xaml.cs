@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace Ralritor.Movimento.ManifestacaoDestinatario
 {
     /// <summary>
-    /// Interaction logic for manifestacaodestinatario.xaml
+    /// Interaction logic for ManifestacaoDestinatario.xaml
     /// </summary>
     public partial class GridDetalheManifestacaoDestinatario : UserControl
     {

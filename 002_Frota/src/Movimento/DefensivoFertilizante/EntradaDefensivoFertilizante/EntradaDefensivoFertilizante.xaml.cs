@@ -15,7 +15,7 @@ using MouseKeyboardLibrary;
 namespace Frota.Movimento.DefensivoFertilizante.EntradaDefensivoFertilizante
 {
     /// <summary>
-    /// Interação lógica para entradadefensivofertilizante.xaml
+    /// Interação lógica para EntradaDefensivoFertilizante.xaml
     /// </summary>
     public partial class GridDetalheEntradaDefensivoFertilizante : UserControl, IDetalheGrid, System.ComponentModel.INotifyPropertyChanged
     {

@@ -10,7 +10,7 @@ using static Titanium.Login;
 namespace Ralritor.Cadastro.TabelasFiscais.Ncm
 {
     /// <summary>
-    /// Interaction logic for ncm.xaml
+    /// Interaction logic for Ncm.xaml
     /// </summary>
     public partial class GridDetalheNcm : IDetalheGrid
     {
