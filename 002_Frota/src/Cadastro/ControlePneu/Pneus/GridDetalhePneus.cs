@@ -57,17 +57,17 @@ namespace Frota.Cadastro.ControlePneu.Pneus
 
         public bool AntesDeGravar()
         {
-            // Any matches a tyre with the same number, including the one being edited when an
-            // existing record is saved.
+            // Any matches another tyre with the same number; the own code is excluded so an
+            // existing record saved without changing its number passes.
             var codigoNumePneuAtual = (View.CurrentItem as frota_pneu).nume_pneu;
+            var codigoPneuAtual = (View.CurrentItem as frota_pneu).codi_pneu;
 
-            if (Contexto.frota_pneu.Any(p => p.nume_pneu == codigoNumePneuAtual))
+            if (Contexto.frota_pneu.Any(p => p.nume_pneu == codigoNumePneuAtual && p.codi_pneu != codigoPneuAtual))
             {
                 MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", este Pneu já foi cadastrado.", corFundo: CorFundo.Amarela);
                 numeroPneuTextBox.Focus();
-                // The duplicate only brings a yellow warning; returning true still lets the save
-                // go ahead.
-                return true;
+                // The duplicate is refused: returning false stops the save.
+                return false;
             }
 
             return true;
