@@ -29,7 +29,6 @@ namespace Frota.Movimento.DefensivoFertilizante.PedidoCompraDefensivoFertilizant
             dataInicialTextBox.Text = SelecaoFiltroPedidoCompraDefensivoFertilizante.DataInicialAtual.ToShortDateString();
             dataFinalTextBox.Text = SelecaoFiltroPedidoCompraDefensivoFertilizante.DataFinalAtual.ToShortDateString();
 
-            fornecedorComboBox.ItemsSource = new RelacionamentosItem(p => p.tipo_relacionamento.Contains("F"), "TODOS").ListaItens;
             fornecedorComboBox.SelectedValue = SelecaoFiltroPedidoCompraDefensivoFertilizante.FornecedorAtual;
 
             selecaoRelatorioListBox.ItemsSource = Relatorios;
