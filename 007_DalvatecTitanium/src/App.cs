@@ -15,6 +15,8 @@ namespace DalvatecTitanium {
 
         public App() {
 		    AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+            // On the UI thread a not-implemented feature shows its notice and is marked handled, so the application goes on.
+            DispatcherUnhandledException += (s, e) => { if (e.Exception is NotImplementedException) { CurrentDomain_UnhandledException(s, new UnhandledExceptionEventArgs(e.Exception, false)); e.Handled = true; } };
 
             Titanium.Settings.Default.Sistema = "Dalvatec";
             Titanium.Settings.Default.CodigoSoftware = 3;
@@ -50,7 +52,8 @@ namespace DalvatecTitanium {
         }
 
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e) {
-            // Unfinished features show a notice and do not shut the application down.
+            // Unfinished features show a notice; on the UI thread the Dispatcher handler above then keeps
+            // the application running, on another thread the runtime still ends it.
             if (e.ExceptionObject is NotImplementedException) {
                 Microsoft.Windows.Controls.MessageBox.Show("Esta função está em desenvolvimento. Caso necessite utilizá-la, solicite contato com o Suporte Técnico Vetra Soft através do telefone (00) 5555 0100.");
             } else if ((e.ExceptionObject as Exception).Message == "The underlying provider failed on Open.") {
