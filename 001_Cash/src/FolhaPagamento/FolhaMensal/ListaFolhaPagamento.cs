@@ -924,6 +924,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     var eventoCreditoNoProximoMes =
                         Contexto.cash_folha_pagamento.ToList()
                             .SingleOrDefault(p => p.codi_evento == codigoEventoSaldoCredor
+                                          && p.codi_funcionario == itemFuncionario.Key
                                           && p.data_lancamento >= primeiroDiaPeriodoAtual
                                           && p.data_lancamento <= ultimoDiaPeriodoAtual);
 
@@ -954,6 +955,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     var eventoQueZerouNoMenosMes =
                         Contexto.cash_folha_pagamento.ToList()
                             .SingleOrDefault(p => p.codi_evento == codigoEventoSaldoCredor
+                                          && p.codi_funcionario == itemFuncionario.Key
                                           && p.data_lancamento >= diaInicialAnterior
                                           && p.data_lancamento <= diaFinalAnterior);
 
