@@ -73,11 +73,9 @@ namespace Cash.Movimento.ChequesEmitidos
                 string hist = "CHEQUE COMPENSADO " + cheque.desc_cheque_proprio;
 
                 cash_conta_corrente novo = new cash_conta_corrente();
-                // The entry is saved once before its fields are filled, so the required columns
-                // must accept the default values at that point. The second save writes the real
-                // values.
+                // The entry is saved with the cheque's clearing date by the one save below, once
+                // its fields are filled.
                 Contexto.cash_conta_corrente.AddObject(novo);
-                Contexto.SaveChanges();
                 novo.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
                 novo.codi_cheque_proprio = cheque.codi_cheque_proprio;
                 novo.data_movimento = chequeBanco.data_compensacao;
