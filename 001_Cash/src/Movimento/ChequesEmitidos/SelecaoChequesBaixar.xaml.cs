@@ -79,8 +79,8 @@ namespace Cash.Movimento.ChequesEmitidos
                 novo.codi_empresa = Login.EmpresaRegistrada.codi_empresa;
                 novo.codi_cheque_proprio = cheque.codi_cheque_proprio;
                 novo.data_movimento = chequeBanco.data_compensacao;
-                // A null cheque number throws here through .Value.
-                novo.nume_documento = "CH." + cheque.nume_cheque_proprio.Value;
+                // A null cheque number leaves the document as "CH.".
+                novo.nume_documento = "CH." + cheque.nume_cheque_proprio;
                 // "D" records the cleared cheque as a debit on the bank account.
                 novo.tipo_movimento = "D";
                 // Truncated to 45 and 150 characters to fit the ledger columns.
