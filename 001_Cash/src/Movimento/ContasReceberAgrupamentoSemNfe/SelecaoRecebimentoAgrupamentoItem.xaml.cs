@@ -559,6 +559,48 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                         Contexto.cash_caixa_diario.AddObject(caixaDiario);
                     }
 
+                    // Store credit and vouchers settle the receivables as cash does: each one gets
+                    // its share of the amount received, up to its own open value, and a payment row.
+                    if (Recebimento.nume_modalidade == 7 || Recebimento.nume_modalidade == 14)
+                    {
+                        foreach (cash_agrupamento_conta_receber_item itemAgrupamentoContaReceber in AgrupamentoAtual.cash_agrupamento_conta_receber_item.ToList())
+                        {
+                            cash_conta_receber contaReceber = Contexto.cash_conta_receber.FirstOrDefault(p => p.codi_conta_receber == itemAgrupamentoContaReceber.codi_conta_receber);
+                            if (contaReceber == null) continue;
+
+                            decimal valorRecebimentoContaReceber = valorRecebimentoRestante;
+                            if (itemAtual != quantidadeItensAgrupamento)
+                            {
+                                decimal porcentagemNoRecebimento = contaReceber.valo_aberto.Value / AgrupamentoAtual.valo_aberto;
+                                valorRecebimentoContaReceber = Math.Round(saldoRecebimento * porcentagemNoRecebimento, 2);
+                            }
+
+                            if ((saldoRecebimento >= AgrupamentoAtual.valo_aberto) ||
+                                (valorRecebimentoContaReceber > contaReceber.valo_aberto))
+                            {
+                                valorRecebimentoContaReceber = contaReceber.valo_aberto.Value;
+                            }
+
+                            valorRecebimentoRestante -= valorRecebimentoContaReceber;
+
+                            itemAtual++;
+
+                            contaReceber.valo_liquidado = contaReceber.valo_liquidado + valorRecebimentoContaReceber;
+                            contaReceber.valo_aberto = contaReceber.valo_liquido - contaReceber.valo_liquidado;
+
+                            contaReceber.cash_conta_receber_recebimento.Add(new cash_conta_receber_recebimento
+                            {
+                                codi_conta_receber = contaReceber.codi_conta_receber,
+                                valo_recebimento = valorRecebimentoContaReceber,
+                                codi_agrupamento_conta_receber_recebimento = Recebimento.codi_agrupamento_conta_receber_recebimento,
+                                data_recebimento = Recebimento.data_recebimento,
+                                nume_modalidade = Recebimento.nume_modalidade,
+                                codi_empresa = EmpresaRegistrada.codi_empresa,
+                                codi_banco_caixa = codigoBancoCaixa
+                            });
+                        }
+                    }
+
                     break;
 
                     #endregion
