@@ -419,6 +419,9 @@ namespace Cash.Movimento.ContasReceber
 
         private void CalcularButton_Click(object sender, RoutedEventArgs e)
         {
+            // Nothing to calculate until the filter has listed the receivables.
+            if (ListaItensAgrupados == null) return;
+
             decimal juros = 0;
             if (!decimal.TryParse(percJurosAtrasoTextBox.Text.Replace(".", ","), out juros))
             {
