@@ -19,7 +19,7 @@ namespace Cash.Movimento.ContasPagar
     /// <summary>
     ///     Lógica interna para SelecaoAgrupamento.xaml
     /// </summary>
-    public partial class SelecaoAgrupamento : Window
+    public partial class SelecaoAgrupamento : Window, INotifyPropertyChanged
     {
         private readonly List<cash_conta_pagar> ContasPagar;
 
@@ -55,6 +55,8 @@ namespace Cash.Movimento.ContasPagar
 
             if (contasPagar[0].codi_carteira_cobranca.HasValue)
                 CodigoCarteira = contasPagar[0].codi_carteira_cobranca.Value;
+            // The values above were set after DataContext, so the bindings are told to read them.
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
 
             numeroContasLabel.Content = contasPagar.Count;
             // The "c" format uses the current culture's currency symbol and decimals. For example,
