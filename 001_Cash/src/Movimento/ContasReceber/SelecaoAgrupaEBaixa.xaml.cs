@@ -19,7 +19,7 @@ namespace Cash.Movimento.ContasReceber
     /// <summary>
     /// Lógica interna para SelecaoAgrupaEBaixa.xaml
     /// </summary>
-    public partial class SelecaoAgrupaEBaixa : Window
+    public partial class SelecaoAgrupaEBaixa : Window, INotifyPropertyChanged
     {
         private CashEntidades Contexto;
 
@@ -32,6 +32,8 @@ namespace Cash.Movimento.ContasReceber
         public DateTime DataInicial { get => _DataInicial; set => _DataInicial = value; }
         public DateTime DataFinal { get => _DataFinal; set => _DataFinal = value; }
 
+        public event PropertyChangedEventHandler PropertyChanged;
+
 
         public SelecaoAgrupaEBaixa(CashEntidades contexto, short codigoRelacionamento)
         {
@@ -42,6 +44,8 @@ namespace Cash.Movimento.ContasReceber
             CodigoRelacionamento = codigoRelacionamento;
             DataInicial = SelecaoFiltroContasReceber.DataInicialAtual;
             DataFinal = SelecaoFiltroContasReceber.DataFinalAtual;
+            // The values above were set after DataContext, so the bindings are told to read them.
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(null));
 
             CarregaRelacionamentosMovimentados();
             percJurosAtrasoTextBox.defineEditavel(false);
