@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Titanium.Controles;
+using Titanium.Utilitarios;
 
 namespace Titanium.Ambiente.Usuarios
 {
@@ -62,7 +63,7 @@ namespace Titanium.Ambiente.Usuarios
 				return;
 			}
 
-			if (senhaCompae != Usuario.senh_usuario)
+			if (new ValrazoCrypto(3637, 4515).Criptografa(senhaCompae) != Usuario.senh_usuario)
 			{
 				TentativasRestantes--;
 				if (TentativasRestantes <= 0)
