@@ -137,7 +137,7 @@ namespace Titanium.Ambiente.Usuarios
         private void ReiniciarSenhaButton_OnClick(object sender, RoutedEventArgs e) {
             if (System.Windows.MessageBox.Show("Ao confirmar, a senha do usuário se tornará igual a seu login. Deseja reiniciar a senha?", "Confirmação",
                     MessageBoxButton.YesNo) != MessageBoxResult.Yes) return;
-            (View.CurrentItem as sistema_usuario).senh_usuario = (View.CurrentItem as sistema_usuario).logi_usuario;
+            (View.CurrentItem as sistema_usuario).senh_usuario = new ValrazoCrypto(3637, 4515).Criptografa((View.CurrentItem as sistema_usuario).logi_usuario);
             Contexto.SaveChanges();
             MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", senha reiniciada com sucesso", CorFundo.VERDE);
         }
