@@ -236,8 +236,10 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             internal void autorizacaoDesconto_Closed(object sender, EventArgs e)
             {
-                // This assumes the dialog exposes the authorising user's code once it is closed.
-                // The result is set to true however the dialog was closed.
+                // The dialog sets the authorising user's code only when a user authorises, so a
+                // dialog cancelled or closed with the code still 0 leaves the result false.
+                if (this.autorizacaoDesconto.CodigoUsuarioAutorizacaoDesconto == 0)
+                    return;
                 this.escopoUsuario.itemAtual.codi_usuario_responsavel = new short?(this.autorizacaoDesconto.CodigoUsuarioAutorizacaoDesconto);
                 this.resultadoAutorizacaoDesconto = true;
             }
