@@ -462,12 +462,13 @@ namespace Ralritor.Ambiente.FechaMes
                         // This loads every stock record dated on or before the month end, across
                         // all products.
                         var listaEstoqueProdutoAntigo = _ralritorEntidades.ralritor_estoque_produto.Where(p => p.data_estoque <= ultimoDiaMesProcessamento).ToList();
-                        // With one record or none there is nothing to archive. Otherwise the loop
-                        // stops before the last record in the list, so that one stays in the live
-                        // table.
+                        // The latest record of each product, grade combination and company stays in
+                        // the live table as its balance; the older ones are archived.
+                        var ultimosEstoques = new HashSet<ralritor_estoque_produto>(listaEstoqueProdutoAntigo.GroupBy(p => new { p.codi_produto, p.codi_combinacao_grade, p.codi_empresa }).Select(g => g.OrderBy(p => p.data_estoque).Last()));
+                        // With one record or none there is nothing to archive.
                         if (listaEstoqueProdutoAntigo.Count() > 1)
                         {
-                        for (var index = 0; index < listaEstoqueProdutoAntigo.Count() - 1; index++)
+                        for (var index = 0; index < listaEstoqueProdutoAntigo.Count(); index++)
                         {
                             if (exibeAndamento)
                             {
@@ -475,6 +476,8 @@ namespace Ralritor.Ambiente.FechaMes
                                 TarefaAtual = "Arquivando Estoque histórico até " + dataMesDaSimulacao.ToShortDateString() +
                                             " " + index + " de " + totalProdutos + " Produtos, em " + tempoDecorrido;
                             }
+                            if (ultimosEstoques.Contains(listaEstoqueProdutoAntigo[index]))
+                                continue;
                             
                                 // Each record is copied to the archive table and removed from the
                                 // live table. Both changes go out together in the save at the end
