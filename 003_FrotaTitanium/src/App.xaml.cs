@@ -27,6 +27,8 @@ namespace FrotaTitanium
         {
             // Subscribed first so exceptions thrown later in this constructor reach the handler.
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+            // On the UI thread a not-implemented feature shows its notice and is marked handled, so the application goes on.
+            DispatcherUnhandledException += (s, e) => { if (e.Exception is NotImplementedException) { CurrentDomain_UnhandledException(s, new UnhandledExceptionEventArgs(e.Exception, false)); e.Handled = true; } };
             Settings.Default.Sistema = "Frota";
             Settings.Default.CodigoSoftware = 10;
 

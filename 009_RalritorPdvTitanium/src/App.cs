@@ -19,6 +19,8 @@ namespace RalritorPdvTitanium {
         
         public App () {
             System.AppDomain.CurrentDomain.UnhandledException += new System.UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+            // On the UI thread a not-implemented feature shows its notice and is marked handled, so the application goes on.
+            DispatcherUnhandledException += (s, e) => { if (e.Exception is NotImplementedException) { CurrentDomain_UnhandledException(s, new UnhandledExceptionEventArgs(e.Exception, false)); e.Handled = true; } };
             Titanium.Settings.Default.Sistema = "RalritorPdv";
             Titanium.Settings.Default.CodigoSoftware = 2;
 
