@@ -64,7 +64,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
                 new ColunaTexto("Lançto", new Binding("codi_comissao_produto"), 0.08, AlinhamentoColuna.Esquerda),
                 new ColunaTexto("Funcionário", new Binding("geral_funcionario.nome_funcionario"), 0.5, AlinhamentoColuna.Esquerda),
                 new ColunaTexto("% Vda.Própria", new Binding("perc_comissao_venda_propria"){ StringFormat="{0:n2}"}, 0.1, AlinhamentoColuna.Esquerda),
-                new ColunaTexto("% Vda.Outros", new Binding("perc_comissao_venda_propria"){ StringFormat="{0:n2}"}, 0.1, AlinhamentoColuna.Esquerda),
+                new ColunaTexto("% Vda.Outros", new Binding("perc_comissao_venda_outro"){ StringFormat="{0:n2}"}, 0.1, AlinhamentoColuna.Esquerda),
                 new ColunaTexto("Início", new Binding("data_inicio"){ StringFormat="{0:d}"}, 0.1, AlinhamentoColuna.Esquerda),
                 new ColunaTexto("Válida até", new Binding("data_fim"){ StringFormat="{0:d}"}, 0.1, AlinhamentoColuna.Esquerda)
             };
