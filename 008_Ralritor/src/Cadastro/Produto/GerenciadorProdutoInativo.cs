@@ -106,8 +106,8 @@ namespace Ralritor.Cadastro.Produto
                     }
                 }
                 TarefaAtual = "Carregando a Lista de Vendas a partir de " + dataMovimento.ToShortDateString() + " Arquivo Morto...";
-                foreach (var itemMovimentado in RalritorEntidades.ralritor_venda_item
-                     .Where(p => p.ralritor_venda != null && p.ralritor_venda.data_venda >= dataMovimento)
+                foreach (var itemMovimentado in RalritorEntidades.ralritor_venda_item_arquivo
+                     .Where(p => p.ralritor_venda_arquivo != null && p.ralritor_venda_arquivo.data_venda >= dataMovimento)
                      .Select(p => p.codi_produto).Distinct().ToList())
                 {
                     if (!ListaProdutosMovimentados.Exists(p => p == itemMovimentado))
