@@ -116,7 +116,7 @@ namespace Ralritor.Cadastro.ComissaoProduto
             // case-sensitive.
             var pesquisa = TrataString.RemoveAcentos(ListaBaseTela.TextoPesquisa);
 
-            var funcionario = TrataString.RemoveAcentos(comissao.geral_funcionario.nome_funcionario);
+            var funcionario = TrataString.RemoveAcentos(comissao.geral_funcionario?.nome_funcionario);
             
             return funcionario.Contains(pesquisa);
 
