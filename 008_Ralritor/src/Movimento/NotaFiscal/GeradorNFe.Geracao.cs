@@ -948,6 +948,8 @@ namespace Ralritor.Movimento.NotaFiscal
 
                         venda.nume_nfce = nfe.ide_nNF;
                     }
+                    else
+                        nfe.ide_nNF = venda.nume_nfce;
                     // The save makes the generated key codi_nfe available, and that key is then
                     // linked to the sale.
                     Contexto.SaveChanges();
@@ -976,6 +978,8 @@ namespace Ralritor.Movimento.NotaFiscal
 
                         venda.nume_nfe = nfe.ide_nNF;
                     }
+                    else
+                        nfe.ide_nNF = venda.nume_nfe;
                     Contexto.SaveChanges();
 
                     venda.codi_nfe = nfe.codi_nfe;
