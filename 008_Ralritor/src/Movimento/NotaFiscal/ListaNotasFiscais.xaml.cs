@@ -318,11 +318,12 @@ namespace Ralritor.Movimento.NotaFiscal
             }
 
             // The condition is a substring test against one joined string, so any situ_nfe that is
-            // a piece of it (including an empty string) passes; when it fails, only a message is
-            // shown and transmission still goes ahead.
+            // a piece of it (including an empty string) passes; when it fails, a message is shown
+            // and nothing is transmitted.
             if (!("GRAVADA_EM CONTINGÊNCIA_TRANSMITIDA").Contains(itemAtual.situ_nfe))
             {
                 MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", esta NF-e já está " + itemAtual.situ_nfe + " !", CorFundo.Vermelho);
+                return;
             }
 
             if (itemAtual.tipo_ind_emit == "1")
