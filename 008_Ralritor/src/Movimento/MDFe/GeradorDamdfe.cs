@@ -243,7 +243,7 @@ namespace Ralritor.Movimento.MDFe.Relatorios
             var url = "https://dfe-portal.svrs.rs.gov.br/mdfe/qrCode?chMDFe=" +
                       MDFe.protMDFe_infProt_chMDFe +
                       "&tpAmb=" +
-                      MDFe.ide_tpEmis;
+                      MDFe.ide_tpAmb;
 
             // In contingency the QR URL carries an RSA-SHA1 signature of the access key made with
             // the company certificate.
