@@ -234,13 +234,9 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                 var st = new System.Diagnostics.Stopwatch();
                 st.Start();
 
-                // The whole query and load loop runs inside Dispatcher.Invoke, so it executes on
-                // the UI thread; the worker thread only waits for it. ProgressChanged events are
-                // therefore queued and drawn only when this delegate returns, and a click on Sair
-                // can be handled no sooner than that.
-                Dispatcher.Invoke(
-                    new Action(
-                () =>
+                // The query and load loop run on the worker thread, so progress is drawn and Sair
+                // can be clicked while they run; only the panel and the report go through the
+                // Dispatcher.
                     {
                         // The backing field is set first without raising TarefaAtualModificada;
                         // the property setter on the next line then raises the event with the text
@@ -323,8 +319,8 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
                                 if (RelatorioWorker.CancellationPending)
                                 {
                                     // Setting the list to null is the cancellation signal: the
-                                    // second Dispatcher block returns early when it sees null, and
-                                    // no report is created.
+                                    // Dispatcher block after the load returns early when it sees
+                                    // null, and no report is created.
                                     ListaNFiscais = null;
                                     Dispatcher.Invoke(
                                 new Action(
@@ -502,7 +498,7 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
 
                             #endregion
                         }
-                    }));
+                    }
 
                 Dispatcher.Invoke(
                     new Action(
