@@ -296,18 +296,16 @@ namespace Ralritor.Movimento.NotaFiscal.Relatorios
 
                                 if (!string.IsNullOrWhiteSpace(ocorrenciasItens))
                                 {
-                                    temocorrencia = true;
-                                    // ocorrenciasItens is overwritten with the result for this
-                                    // note, so the next note is checked against that result
-                                    // instead of the text the user typed.
-                                    ocorrenciasItens = VerificaOcorrenciaNosItens(ocorrenciasItens, nfe.codi_nfe);
+                                    // With item text typed, the note goes in only when one of its
+                                    // items holds that text; the product is then not looked at.
+                                    temocorrencia = VerificaOcorrenciaNosItens(ocorrenciasItens, nfe.codi_nfe) == "TodoItem";
                                 }
 
                                 if (ocorrenciasItens == "TodoItem" || temocorrencia)
                                 {
                                     ListaNFiscais.Add(new ItemNotasFiscais(nfe));
                                 }
-                                else
+                                else if (string.IsNullOrWhiteSpace(ocorrenciasItens))
                                 {
                                     foreach (var itemNfe in itensNfeConsulta)
                                     {
