@@ -49,8 +49,8 @@ namespace Ralritor.Movimento.PedtVet.AtendimentoAnimal
             string msg;
             msg = "";
 
-            foreach (var item in (PropriedadeStatic.EntidadeRalritor().ralritor_animal_atendimento.Where(p => p.codi_animal == cadastro.codi_produto)))
-                msg = "Este Animal está vinculado ao Atendimento nº " + item.codi_animal_atendimento + ".\n";
+            foreach (var item in (PropriedadeStatic.EntidadeRalritor().ralritor_animal_atendimento.Where(p => p.codi_produto == cadastro.codi_produto)))
+                msg = "Este Produto está vinculado ao Atendimento nº " + item.codi_animal_atendimento + ".\n";
             return (msg);
         }
     }
