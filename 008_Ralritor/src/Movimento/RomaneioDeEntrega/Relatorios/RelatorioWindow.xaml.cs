@@ -97,7 +97,9 @@ namespace Ralritor.Movimento.RomaneioDeEntrega.Relatorios
 
                 var codigoCliente = Convert.ToInt32(clienteSelecionado);
 
-                var espelhoLista = contexto.ralritor_orcamento.Where(p => p.data_orcamento >= dataInicial && p.data_orcamento <= dataFinal && (codigoCliente == 0 || codigoCliente == p.codi_relacionamento_cliente)).ToList();
+                var espelhoLista = contexto.ralritor_romaneio_entrega.Where(p => p.codi_empresa == Login.EmpresaRegistrada.codi_empresa && p.data_romaneio >= dataInicial && p.data_romaneio <= dataFinal && (p.situ_romaneio == ComboBoxItens.SituacaoRomaneios.Aberto || p.situ_romaneio == ComboBoxItens.SituacaoRomaneios.Fechado)).ToList();
+                foreach (var romaneio in espelhoLista)
+                    romaneioDeEntregaListaParaExportar.AddRange(new EspelhoRomaneioDeEntrega(romaneio).EspelhoRomaneioDeEntregaItemLista);
 
                 if (!romaneioDeEntregaListaParaExportar.Any())
                 {
