@@ -446,6 +446,8 @@ namespace Ralritor.Movimento.SpedFiscal.Lmp.Relatorios
                      TarefaAtual = "Calculando Inventário..." + itemProdutoLmp.nome_produto + "|";
                      TarefaAtual += tempoDecorrido + "  Processando " + contadorLoopExterno + " de " + totalLooping + " itens";
                      contadorLoopExterno++;
+                     // Only days whose closing stock matches the chosen filter are listed.
+                     if (filtroSelecionado == "N" && itemLmp.esto_final >= 0 || filtroSelecionado == "Z" && itemLmp.esto_final != 0 || filtroSelecionado == "P" && itemLmp.esto_final <= 0) continue;
 
                      // cria o registro LMP de compras
                      var itemLmpLinhaUnica = new ItemLMP { dataMovimento = itemLmp.data_lmp.Value, nomeProduto = nomeProdutoContinuo, estoqueInicial = itemLmp.esto_inicial };
