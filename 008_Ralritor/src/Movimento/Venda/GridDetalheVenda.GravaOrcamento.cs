@@ -172,6 +172,22 @@ namespace Ralritor.Movimento.Venda
                     Contexto.ralritor_venda_item.DeleteObject(itemProduto);
                 }
 
+                // Unregistered items move to the quote as they are, with no stock to return.
+                foreach (ralritor_venda_item_nao_cad itemNaoCad in venda.ralritor_venda_item_nao_cad.ToList())
+                {
+                    orcamento.ralritor_orcamento_item_nao_cad.Add(new ralritor_orcamento_item_nao_cad
+                    {
+                        desc_produto_servico = itemNaoCad.desc_produto_servico,
+                        codi_unidade_medida = itemNaoCad.codi_unidade_medida,
+                        qtde_produto = itemNaoCad.qtde_produto,
+                        valo_unitario = itemNaoCad.valo_unitario,
+                        valo_desconto = itemNaoCad.valo_desconto,
+                        perc_desconto = itemNaoCad.perc_desconto,
+                        valo_total = itemNaoCad.valo_total,
+                    });
+                    Contexto.ralritor_venda_item_nao_cad.DeleteObject(itemNaoCad);
+                }
+
                 Titanium.Utilitarios.Trava.LiberaTravas(venda, Login.UsuarioRegistrado.codi_usuario);
 
                 Contexto.ralritor_orcamento.AddObject(orcamento);
