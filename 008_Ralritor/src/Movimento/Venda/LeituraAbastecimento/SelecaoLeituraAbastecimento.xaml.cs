@@ -314,6 +314,7 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                 {
                     using (RalritorEntidades SeContexto = new RalritorEntidades(Login.ConexaoStringRalritor))
                     {
+                        var arquivosLidos = new List<string>();
                         foreach (var arquivo in arquivos)
                         {
                             var nomeArquivo = GerenciadorArquivos.ObterNomeDoArquivo(arquivo);
@@ -325,11 +326,12 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                             string horizonteFimDoPeriodo = DateTime.Today.Date.AddDays(-1).Date.Day.ToString().PadLeft(2, '0') + DateTime.Today.Date.AddDays(-1).Date.Month.ToString().PadLeft(2, '0');
 
                             // Only files whose name starts with today's or yesterday's day and
-                            // month (ddMM, e.g. "0503" for 5 March) are imported, yet every .TXT
-                            // file in the folder is deleted after a successful save, so files of
-                            // other days are discarded without being read.
+                            // month (ddMM, e.g. "0503" for 5 March) are imported, and only those
+                            // are deleted after a successful save; files of other days stay in
+                            // the folder.
                             if (nomeArquivo.Substring(0, 4) == horizonteHoje || nomeArquivo.Substring(0, 4) == horizonteFimDoPeriodo)
                             {
+                                arquivosLidos.Add(arquivo);
                                 var (codigoBico, dataAbastecimento, numeroLeitura, rfidAbastecimento) = ("", DateTime.MinValue, (short)0, "");
 
                                 var sr = new StreamReader(arquivo);
@@ -397,12 +399,12 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
 
                         try
                         {
-                            // Files are deleted only after SaveChanges succeeds, so a failed save
-                            // leaves them in the folder to be read again on the next refresh. Any
-                            // exception here is swallowed and the list falls back to the database
-                            // query below.
+                            // The files read are deleted only after SaveChanges succeeds, so a
+                            // failed save leaves them in the folder to be read again on the next
+                            // refresh. Any exception here is swallowed and the list falls back to
+                            // the database query below.
                             SeContexto.SaveChanges();
-                            foreach (var arquivo in arquivos)
+                            foreach (var arquivo in arquivosLidos)
                                 GerenciadorArquivos.DeletarArquivo(arquivo);
 
                             // This query runs on the shared Contexto, not on SeContexto, so rows
