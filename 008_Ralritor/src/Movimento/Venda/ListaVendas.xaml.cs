@@ -648,7 +648,7 @@ namespace Ralritor.Movimento.Venda
             MensagemAlerta.Exibe($"{Login.UsuarioRegistrado.nome_usuario}, Ok. A venda nº {itemAtual.nume_venda_empresa} foi EXCLUÍDA do Banco de Dados.");
         }
         /// <summary>
-        /// Matches a sale against the search text without accents. The search index picks which
+        /// Matches a sale against the search text without accents. The search option picks which
         /// field is compared; the gross and net values are always added to the text searched.
         /// </summary>
         public bool AplicaPesquisa(object o)
@@ -658,23 +658,25 @@ namespace Ralritor.Movimento.Venda
             ralritor_venda item = (ralritor_venda)o;
             string itemString = item.nume_venda_empresa.ToString();
             itemString = $"{itemString}_{item.nome_consumidor}_{item.obse_venda}";
-            switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
+            // The option is told by its title, as the NFC-e and NF-e entries are there only when
+            // their parameters are on; "Data e Hora" keeps the combined default text.
+            switch ((ListaBaseTela.ParametroPesquisaComboBox.SelectedItem as ComboBoxItem)?.Content as string)
             {
-                case 0:
+                case "Nº Venda":
                     double.TryParse(stringPesquisada, out double valorBase);
                     // A positive number that is part of the sale number narrows the search to that
                     // number alone; any other text falls back to number, consumer and note
                     // together.
                     if (valorBase > 0 && item.nume_venda_empresa.ToString().Contains(stringPesquisada)) itemString = item.nume_venda_empresa.ToString();
                     break;
-                case 1:
+                case "Consumidor":
                     itemString = item.nome_consumidor;
                     break;
-                case 2:
+                case "Nº NFC-e":
                     double.TryParse(stringPesquisada, out valorBase);
                     if (valorBase > 0 && item.nume_nfce.ToString().Contains(stringPesquisada)) itemString = item.nume_nfce.ToString();
                     break;
-                case 3:
+                case "Nº NF-e":
                     double.TryParse(stringPesquisada, out valorBase);
                     if (valorBase > 0 && item.nume_nfe.ToString().Contains(stringPesquisada)) itemString = item.nume_nfe.ToString();
                     break;

@@ -252,26 +252,26 @@ namespace Ralritor.Movimento.Venda
             var conteudo = venda.nume_venda_empresa + "_" + venda.nome_consumidor + "_" + venda.obse_venda;
 
             double num;
-            // Index follows the order of AdicionaParametroPesquisa calls, which shift when the
-            // NFC-e option is off and NF-e is on, so case 2 then holds the NF-e entry.
-            switch (ListaBaseTela.ParametroPesquisaComboBox.SelectedIndex)
+            // The option is told by its title, as the NFC-e and NF-e entries are there only when
+            // their parameters are on; "Data" keeps the combined default text.
+            switch ((ListaBaseTela.ParametroPesquisaComboBox.SelectedItem as ComboBoxItem)?.Content as string)
             {
-                case 0:
+                case "Nº Venda":
                     // A numeric search that matches the number narrows the text to that number
                     // alone; otherwise the combined default text is kept.
                     double.TryParse(pesquisa, out num);
                     if (num > 0 && venda.nume_venda_empresa.ToString().Contains(pesquisa))
                         conteudo = venda.nume_venda_empresa.ToString();
                     break;
-                case 1:
+                case "Consumidor":
                     conteudo = venda.nome_consumidor;
                     break;
-                case 2:
+                case "Nº NFC-e":
                     double.TryParse(pesquisa, out num);
                     if (num > 0 && venda.nume_nfce.ToString().Contains(pesquisa))
                         conteudo = venda.nume_nfce.ToString();
                     break;
-                case 3:
+                case "Nº NF-e":
                     double.TryParse(pesquisa, out num);
                     if (num > 0 && venda.nume_nfe.ToString().Contains(pesquisa))
                         conteudo = venda.nume_nfe.ToString();
