@@ -34,10 +34,14 @@ namespace Titanium.Controles
 		public void trocarUsuarioButton_OnClick(object sender, RoutedEventArgs e)
 		{
 			Login.UsuarioRegistrado.data_hora_logout = DateTime.Now;
-			// Replaces the shared context before saving, so the logout time set on the line above
-			// is not saved by this new context.
+			// Saved by the context that tracks the user before the shared context is replaced; as
+			// on quitting, a failed logout save must not stop the switch.
+			try
+			{
+				Login.ContextoTitanium.SaveChanges();
+			}
+			catch { }
 			Login.ContextoTitanium = new TitaniumEntidades(Login.ConexaoStringTitanium){CommandTimeout = 600};
-			Login.ContextoTitanium.SaveChanges();
 
 			botaoClicado = "T";
             // Throws if no one subscribed to NotificaSaidaSistema.
