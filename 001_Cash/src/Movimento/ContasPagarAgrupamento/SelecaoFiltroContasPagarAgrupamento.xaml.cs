@@ -200,7 +200,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
         /// </summary>
         private void limpaFiltrosButton_Click(object sender, RoutedEventArgs e)
         {
-            var contasPagarAgrupamento = new CashEntidades(ConexaoStringCash).cash_agrupamento_conta_receber.ToList();
+            var contasPagarAgrupamento = new CashEntidades(ConexaoStringCash).cash_conta_pagar_agrupamento.ToList();
 
             DataInicial = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
