@@ -98,7 +98,7 @@ namespace Cash.Movimento.ContasPagarAgrupamento
         /// <summary>
         /// The predicate reads the static values at call time, not when the getter runs, so a later
         /// change in this dialog alters lists that are already filtered. Every item must be a
-        /// cash_agrupamento_conta_receber; any other type makes the cast return null and the access
+        /// cash_conta_pagar_agrupamento; any other type makes the cast return null and the access
         /// throw.
         /// </summary>
         public Func<object, bool> Filtro
@@ -107,15 +107,15 @@ namespace Cash.Movimento.ContasPagarAgrupamento
             {
                 return (p =>
                         (
-                            (p as cash_agrupamento_conta_receber).data_vencimento >= DataInicial 
+                            (p as cash_conta_pagar_agrupamento).data_vencimento >= DataInicial 
                                 && 
-                            (p as cash_agrupamento_conta_receber).data_vencimento <= DataFinal
+                            (p as cash_conta_pagar_agrupamento).data_vencimento <= DataFinal
                         )
                             && 
-                        (CodigoCliente == 0 || (p as cash_agrupamento_conta_receber).codi_relacionamento == CodigoCliente)
+                        (CodigoCliente == 0 || (p as cash_conta_pagar_agrupamento).codi_relacionamento == CodigoCliente)
                             &&
-                        (Situacao == "TODAS" || (Situacao == "RECEBIDAS" && (p as cash_agrupamento_conta_receber).valo_aberto == 0) || (Situacao == "A RECEBER" && (p as cash_agrupamento_conta_receber).valo_aberto > 0)
-                        || (Situacao == "VENCIDAS" && (p as cash_agrupamento_conta_receber).valo_aberto > 0 && (p as cash_agrupamento_conta_receber).data_vencimento < DateTime.Today))
+                        (Situacao == "TODAS" || (Situacao == "RECEBIDAS" && (p as cash_conta_pagar_agrupamento).valo_aberto == 0) || (Situacao == "A RECEBER" && (p as cash_conta_pagar_agrupamento).valo_aberto > 0)
+                        || (Situacao == "VENCIDAS" && (p as cash_conta_pagar_agrupamento).valo_aberto > 0 && (p as cash_conta_pagar_agrupamento).data_vencimento < DateTime.Today))
                        );
             }
         }
