@@ -442,6 +442,8 @@ namespace Ralritor.Movimento.SpedFiscal.Lmc.Relatorios
               TarefaAtual = "Calculando Inventário..." + nomeProduto + '|';
               TarefaAtual = TarefaAtual + tempoDecorrido + "  Processando " + i + " de " + total + " itens";
               i++;
+              // Only days whose closing stock matches the chosen filter are listed.
+              if (filtroSelecionado == "N" && itemMovimento.esto_final >= 0 || filtroSelecionado == "Z" && itemMovimento.esto_final != 0 || filtroSelecionado == "P" && itemMovimento.esto_final <= 0) continue;
 
               var itemLmc = new ItemLMC();
 
