@@ -43,11 +43,13 @@ namespace Ralritor.Movimento.GourmetMesaComanda
             }
 
             ralritor_venda_item itemVendaEditado = null;
-            // The sale item is matched by product code only, so if a product appears more than
-            // once in the sale, only the first matching line receives the new values.
+            // The sale item is matched by product code and the tab line's values before this edit,
+            // so a product that appears more than once updates its own line; failing that, the
+            // first line of the product receives the new values.
             ralritor_venda venda = ContextoRalritor.ralritor_venda.FirstOrDefault(p => p.codi_venda == itemAtual.codi_venda);
             if (venda != null)
-                itemVendaEditado = venda.ralritor_venda_item.FirstOrDefault(p => p.codi_produto == itemEditado.codi_produto);
+                itemVendaEditado = venda.ralritor_venda_item.FirstOrDefault(p => p.codi_produto == itemEditado.codi_produto && p.qtde_produto == itemEditado.qtde_produto && p.valo_total == itemEditado.valo_total)
+                                   ?? venda.ralritor_venda_item.FirstOrDefault(p => p.codi_produto == itemEditado.codi_produto);
 
             DateTime? dataLancamento = itemEditado.data_item;
             Decimal outValue = 0;
