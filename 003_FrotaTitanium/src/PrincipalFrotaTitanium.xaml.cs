@@ -440,7 +440,7 @@ namespace FrotaTitanium
 
         private void fecharButton_Click(object sender, RoutedEventArgs e)
         {
-            PopupSair popup = new PopupSair();
+            PopupSair popup = new PopupSair { Owner = this };
             // The active tab index is saved before the exit prompt, so it is stored even if the
             // user cancels.
             Titanium.Utilitarios.GerenciadorParametros.DefineParametro(Login.UsuarioRegistrado, Parametros.IndiceAbaAtiva, panoramaTabControl.SelectedIndex.ToString());
