@@ -131,11 +131,10 @@ namespace Ralritor.Movimento.NotaFiscal
                 selecao.nomeConsumidorTextBox.Text = venda.nome_consumidor;
                 selecao.SelecaoSucesso += delegate
                 {
-                    // The digits are padded on the left with spaces to 11 characters, so a CPF
-                    // typed with fewer digits will not have length 11 at the check further down.
+                    // The dialog accepts only a blank box or a valid 11-digit CPF, so a blank one
+                    // leaves the document empty and the generation is cancelled below.
                     cpfDestinatario =
-                        Titanium.Utilitarios.TrataString.RemoveNaoNumeros(selecao.cpfTextBox.Text).PadLeft(11, ' ')
-                            .Substring(0, 11);
+                        Titanium.Utilitarios.TrataString.RemoveNaoNumeros(selecao.cpfTextBox.Text);
                     venda.nume_cpf_cnpj = cpfDestinatario;
                     if (!string.IsNullOrEmpty(selecao.nomeConsumidorTextBox.Text))
                     {
