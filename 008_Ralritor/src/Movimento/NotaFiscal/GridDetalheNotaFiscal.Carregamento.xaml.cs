@@ -147,13 +147,11 @@ namespace Ralritor.Movimento.NotaFiscal
 				relacionamentoDestinatarioComboBox.Width = 440;
 				if (itemAtual != null)
 				{
-					// codigoRelacionamentoDestinatario is reassigned only after this query is
-					// built. EF evaluates the captured variable when ListaItens enumerates, which
-					// happens before that reassignment, so the value used is still 0.
+					// The invoice's own recipient is set before the query, which EF runs at once,
+					// so it stays in the list even when inactive or with a reduced code up to 10.
+					codigoRelacionamentoDestinatario = itemAtual.codi_relacionamento_destinatario ?? 0;
 					relacionamentoDestinatarioComboBox.ItemsSource = new RelacionamentosItem(p => p.codi_relacionamento == codigoRelacionamentoDestinatario || p.nume_codigo_reduzido > 10 && p.stat_ativo, "").ListaItens;
                     relacionamentoDestinatarioComboBox.Text = itemAtual.ide_dest_xNome;
-
-					codigoRelacionamentoDestinatario = itemAtual.codi_relacionamento_destinatario ?? 0;
 					
 					if (itemAtual.tipo_destino_mercadoria == "P")
 					{
