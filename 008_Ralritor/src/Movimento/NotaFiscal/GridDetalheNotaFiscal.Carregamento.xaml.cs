@@ -61,7 +61,7 @@ namespace Ralritor.Movimento.NotaFiscal
 			// The selection is captured before ItemsSource is replaced, so it can be restored
 			// after the list is rebuilt. A null selection becomes 0.
 			var relacionamentoSelecionado = relacionamentoDestinatarioComboBox.SelectedValue ?? 0;
-			codigoRelacionamentoDestinatario = 0;
+			codigoRelacionamentoDestinatario = itemAtual == null ? 0 : itemAtual.codi_relacionamento_destinatario ?? 0;
 
 			if (ListaNotasFiscais.TipoNotaFiscal == "S")
 			{
@@ -93,10 +93,9 @@ namespace Ralritor.Movimento.NotaFiscal
 				{
 					listaOperacaoPresencial.RemoveAll(p => p.chaveCaractere == "4");
 
-					// codigoRelacionamentoDestinatario is still 0 here, so the first clause only
-					// keeps a relationship whose code is 0. The stricter customer-only filter
-					// applies when no finalidade is picked (index -1) or the first one is
-					// selected.
+					// The first clause keeps the invoice's saved recipient even when it fails the
+					// filter. The stricter customer-only filter applies when no finalidade is
+					// picked (index -1) or the first one is selected.
 					if (finalidadeNFeComboBox.SelectedIndex < 1)
 					    listaRelacionamento = new RelacionamentosItem(p => p.codi_relacionamento == codigoRelacionamentoDestinatario || p.tipo_relacionamento.Contains("C") && p.nume_codigo_reduzido > 10 && p.stat_ativo, "").ListaItens;
                     else
