@@ -672,7 +672,8 @@ namespace Ralritor.Movimento.NotaFiscal.ImportacaoTxt
                                 nfe.transp_xNome = NfeTxt.Transp.Transporta.xNome;
                                 nfe.transp_xEnder = NfeTxt.Transp.Transporta.xEnder;
 
-                                var munTransp = Contexto.sistema_municipio.FirstOrDefault(p => p.codi_ibge == NfeTxt.Transp.Transporta.xMun);
+                                // The transporter carries the municipality's name and UF, not its IBGE code.
+                                var munTransp = Contexto.sistema_municipio.FirstOrDefault(p => p.esta_municipio == NfeTxt.Transp.Transporta.UF && p.nome_municipio == NfeTxt.Transp.Transporta.xMun);
                                 var codMunTransp = munTransp != null ? munTransp.codi_municipio : 0;
                                 // An unknown transporter municipality is stored as 0.
                                 nfe.transp_codi_municipio = (short)codMunTransp;
