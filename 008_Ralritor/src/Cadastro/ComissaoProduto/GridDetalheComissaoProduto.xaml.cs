@@ -187,8 +187,8 @@ namespace Ralritor.Cadastro.ComissaoProduto
             else
             {
                 ralritor_comissao_produto_item selecionado = listaProdutosDataGrid.SelectedItem as ralritor_comissao_produto_item;
+                if (selecionado == null) return;
 
-                // Throws when no grid row is selected, because selecionado is then null.
                 string nomeProduto = selecionado.ralritor_produto.nome_produto;
 
                 if (MensagemAlerta.Pergunta("Deseja excluir o Produto " + nomeProduto + " ?",
