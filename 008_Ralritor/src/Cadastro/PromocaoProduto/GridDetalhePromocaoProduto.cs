@@ -176,6 +176,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
             }
 
             var itemSelecionado = listaProdutosDataGrid.SelectedItem as ralritor_promocao_produto_associacao;
+            if (itemSelecionado == null) return;
             var nomeProduto = itemSelecionado.ralritor_produto.nome_produto;
             BotaoSelecao perguntaExclusao = MensagemAlerta.Pergunta("Deseja Excluir o Produto " + nomeProduto + " ?", CorFundo.Alerta, BotoesVisiveis.SimNao);
 
