@@ -184,16 +184,6 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             var codiFormaPagamento = itemAtual.codi_forma_pagamento;
 
-            // Installments are deleted whenever an item is added, because the order total will
-            // change. The deletion is only applied to the database when the context is saved.
-            var parcelasParaRemover = itemAtual.ralritor_o_s_oficina_parcela.ToList();
-
-            if (parcelasParaRemover.Any())
-            {
-                foreach (var parcela in itemAtual.ralritor_o_s_oficina_parcela.ToList())
-                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(parcela);
-            }
-
             if (ItemAlterado != null)
             {
                 // On a new order, or when the saved date is still empty, the stored date is taken
@@ -240,6 +230,16 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             selecao.SelecaoSucesso += (o, v) =>
             {
+                // Installments are deleted whenever an item is added, because the order total will
+                // change. The deletion is only applied to the database when the context is saved.
+                var parcelasParaRemover = itemAtual.ralritor_o_s_oficina_parcela.ToList();
+
+                if (parcelasParaRemover.Any())
+                {
+                    foreach (var parcela in itemAtual.ralritor_o_s_oficina_parcela.ToList())
+                        Contexto.ralritor_o_s_oficina_parcela.DeleteObject(parcela);
+                }
+
                 if (LancaItemIncluido(itemAtual, selecao.ItemAtual)) selecao.LimparTela();
                 barraRolagemItemFinal();
             };
@@ -302,15 +302,6 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             var codiFormaPagamento = itemAtual.codi_forma_pagamento;
 
-            // Same installment reset as for catalogued items.
-            var parcelasParaRemover = itemAtual.ralritor_o_s_oficina_parcela.ToList();
-
-            if (parcelasParaRemover.Any())
-            {
-                foreach (var parcela in itemAtual.ralritor_o_s_oficina_parcela.ToList())
-                    Contexto.ralritor_o_s_oficina_parcela.DeleteObject(parcela);
-            }
-
             if (ItemAlterado != null)
             {
                 if (View.IsAddingNew || ItemAlterado.data_ordem_servico_oficina == null)
@@ -350,6 +341,15 @@ namespace Ralritor.Movimento.OrdemServicoOficina
 
             selecao.SelecaoSucesso += (o, v) =>
             {
+                // Same installment reset as for catalogued items.
+                var parcelasParaRemover = itemAtual.ralritor_o_s_oficina_parcela.ToList();
+
+                if (parcelasParaRemover.Any())
+                {
+                    foreach (var parcela in itemAtual.ralritor_o_s_oficina_parcela.ToList())
+                        Contexto.ralritor_o_s_oficina_parcela.DeleteObject(parcela);
+                }
+
                 itemAtual.ralritor_o_s_oficina_item_nao_cad.Add(selecao.ItemAtualOSOficinaNaoCad);
                 AtualizaTotais();
                 if (TreeHelper.TryFindParent<DetalheBase>(this).GravaRegistro(true)) selecao.LimparTela();
