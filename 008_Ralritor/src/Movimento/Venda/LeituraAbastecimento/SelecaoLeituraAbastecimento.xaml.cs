@@ -89,10 +89,13 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
             if (!(this.abastecimentosPendentesListView.SelectedItem is ralritor_leitura_abastecimento itemSelecionado)) return;
 
             // Sold litres are recomputed from sale items of all non-cancelled sales ("C") linked
-            // to this reading and date, instead of trusting the cached value on the listed row.
+            // to this reading and date, plus this sale's items not saved yet, instead of trusting
+            // the cached value on the listed row.
             itemSelecionado.qtde_litros_venda = Contexto.ralritor_venda_item.Where(p => p.codi_leitura_abastecimento == itemSelecionado.codi_leitura_abastecimento //
                                                                                               && p.data_abastecimento == itemSelecionado.data_abastecimento //
                                                                                               && p.ralritor_venda.situ_venda != "C").Sum(q => q.qtde_produto) ?? 0;
+            itemSelecionado.qtde_litros_venda += this.VendaAtual.ralritor_venda_item.Where(p => p.EntityState == EntityState.Added && p.codi_leitura_abastecimento == itemSelecionado.codi_leitura_abastecimento //
+                                                                                              && p.data_abastecimento == itemSelecionado.data_abastecimento).Sum(q => q.qtde_produto) ?? 0;
 
             //Já Fechada, não exibe
             if (itemSelecionado.qtde_litros_venda >= itemSelecionado.qtde_litros)
