@@ -578,7 +578,9 @@ namespace Ralritor.Movimento.ContratoRecorrencia
 
                 // Generation fills nume_boleto on the listed entities; the loop below polls them
                 // every 500 ms on the UI thread and waits with no timeout until all have a number.
-                GerenciadorBoletos.GerarBoleto(usuarioCash, null, contaBancoBoleto, listaContasReceberAGerarBoletos);
+                // A refused generation has shown its message and numbers none, so it ends here.
+                if (!GerenciadorBoletos.GerarBoleto(usuarioCash, null, contaBancoBoleto, listaContasReceberAGerarBoletos))
+                    return;
 
                 var temPendente = true;
                 while (temPendente)
