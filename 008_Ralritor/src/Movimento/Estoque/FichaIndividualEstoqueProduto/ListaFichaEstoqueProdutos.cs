@@ -37,8 +37,8 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
 
 			var utilizaEstoqueDeposito =  GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_UTILIZA_ESTOQUE_DEPOSITO_SN) == "S";
 			var colEstoqueBalcao =  GerenciadorParametros.ObterParametro(Login.EmpresaRegistrada, Parametros.E_DESCRICAO_ESTOQUE_BALCAO);
-			// Fractional products show three decimals; the flag is read once here, so changing the
-			// product later does not change the grid mask.
+			// Fractional products show three decimals; each product the filter chooses sets the
+			// mask again below.
 			var mascaraQuantidadesGrid = (SelecaoFiltroFichaEstoqueProduto.ProdutoFracionavel ? "{0:n3}" : "{0:n0}");
 			// The custom counter name is used only when the deposit stock is enabled and a name is
 			// set; otherwise the header is "Estoque".
@@ -88,6 +88,10 @@ namespace Ralritor.Movimento.Estoque.FichaIndividualEstoqueProduto
             // titles, footer and list.
             ListaBaseTela.JanelaPesquisaComposta.SelecaoSucesso += (sender, e) =>
             {
+                var mascaraProduto = SelecaoFiltroFichaEstoqueProduto.ProdutoFracionavel ? "{0:n3}" : "{0:n0}";
+                foreach (var coluna in Colunas.OfType<DataGridBoundColumn>().Where(c => ((Binding)c.Binding).StringFormat == mascaraQuantidadesGrid))
+                    coluna.Binding = new Binding(((Binding)coluna.Binding).Path.Path) { StringFormat = mascaraProduto };
+                mascaraQuantidadesGrid = mascaraProduto;
                 if (tipoEstoque == TipoEstoque.Fisico)
                 {
                     // First throws if the selected product code is not in ralritor_produto.
