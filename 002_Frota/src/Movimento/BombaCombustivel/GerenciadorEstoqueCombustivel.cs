@@ -223,7 +223,7 @@ namespace Frota.Movimento.BombaCombustivel
         /// <summary>
         /// Deletes every stock row for all pumps, then rebuilds the history pump by pump from
         /// entries, vehicle fuelling, other exits and sales. Any exception, including a partial
-        /// failure after the delete, is swallowed.
+        /// failure after the delete, reaches the caller.
         /// </summary>
         public void ReprocessaEstoque()
         {
@@ -435,6 +435,7 @@ namespace Frota.Movimento.BombaCombustivel
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
