@@ -277,6 +277,8 @@ namespace Frota.Movimento.BombaCombustivel
 
                         /// Adiciona elementos na lista do estoque na ordem de data_movimento;
                         var lista = new List<FichaMovimentoEstoqueCombustivel.ItemEstoqueCombustivel>();
+                        // Each exit's setter for its unit and total cost, used below when it has none.
+                        var gravaCusto = new Dictionary<FichaMovimentoEstoqueCombustivel.ItemEstoqueCombustivel, Action<Decimal, Decimal>>();
 
                         /// adiciona ENTRADAS
                         foreach (frota_entrada_combustivel entradaCombustivel in Contexto.frota_entrada_combustivel.Where(p => p.codi_bomba_combustivel == codigoBombaSelecionada).AsNoTracking().ToList())
@@ -293,7 +295,7 @@ namespace Frota.Movimento.BombaCombustivel
                         }
 
                         /// adiciona SAIDAS - ABASTECIMENTO
-                        foreach (frota_abastecimento_veiculo_maquina saidaAbastecimento in Contexto.frota_abastecimento_veiculo_maquina.Where(p => p.codi_bomba_combustivel == codigoBombaSelecionada).AsNoTracking().ToList())
+                        foreach (frota_abastecimento_veiculo_maquina saidaAbastecimento in Contexto.frota_abastecimento_veiculo_maquina.Where(p => p.codi_bomba_combustivel == codigoBombaSelecionada).ToList())
                         {
                             var item = new FichaMovimentoEstoqueCombustivel.ItemEstoqueCombustivel();
                             item.codigoBombaCombustivel = (Int16)saidaAbastecimento.codi_bomba_combustivel;
@@ -302,12 +304,13 @@ namespace Frota.Movimento.BombaCombustivel
                             item.qtdeLitros = (Decimal)saidaAbastecimento.qtde_litros;
                             item.precoUnitario = (Decimal)saidaAbastecimento.cust_unitario;
                             item.valorTotal = (Decimal)saidaAbastecimento.cust_total;
+                            gravaCusto[item] = (c, t) => { saidaAbastecimento.cust_unitario = c; saidaAbastecimento.cust_total = t; };
 
                             lista.Add(item);
                         }
 
                         /// adiciona SAIDAS - SUCATA
-                        foreach (frota_outra_saida_combustivel saidaSucata in Contexto.frota_outra_saida_combustivel.Where(p => p.codi_bomba_combustivel == codigoBombaSelecionada).AsNoTracking().ToList())
+                        foreach (frota_outra_saida_combustivel saidaSucata in Contexto.frota_outra_saida_combustivel.Where(p => p.codi_bomba_combustivel == codigoBombaSelecionada).ToList())
                         {
                             var item = new FichaMovimentoEstoqueCombustivel.ItemEstoqueCombustivel();
                             item.codigoBombaCombustivel = (Int16)saidaSucata.codi_bomba_combustivel;
@@ -316,6 +319,7 @@ namespace Frota.Movimento.BombaCombustivel
                             item.qtdeLitros = (Decimal)saidaSucata.qtde_litros;
                             item.precoUnitario = (Decimal)saidaSucata.cust_unitario;
                             item.valorTotal = (Decimal)saidaSucata.cust_total;
+                            gravaCusto[item] = (c, t) => { saidaSucata.cust_unitario = c; saidaSucata.cust_total = t; };
 
                             lista.Add(item);
                         }
@@ -344,11 +348,12 @@ namespace Frota.Movimento.BombaCombustivel
 
                             item.precoUnitario = (Decimal)(saidaCombustivel.cust_unitario != null ? saidaCombustivel.cust_unitario : 0);
                             item.valorTotal = (Decimal)(saidaCombustivel.cust_total != null ? saidaCombustivel.cust_total : 0);
+                            gravaCusto[item] = (c, t) => { saidaCombustivel.cust_unitario = c; saidaCombustivel.cust_total = t; };
 
                             lista.Add(item);
                         }
-                        // Sales are read tracked, unlike the other movements, so the costs filled
-                        // in above can be saved here.
+                        // Sales are read tracked, like the other exits, so the costs filled in
+                        // above can be saved here.
                         if (salvarContexto)
                         {
                             Contexto.SaveChanges();
@@ -428,8 +433,10 @@ namespace Frota.Movimento.BombaCombustivel
                             {
                                 item.precoUnitario = custoMedio;
                                 item.valorTotal = Math.Round(custoMedio * item.qtdeLitros, 2);
+                                gravaCusto[item](item.precoUnitario, item.valorTotal);
                             }
                         }
+                        Contexto.SaveChanges();
 
                     }
                 }
