@@ -55,7 +55,7 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
         private void selecaoRelatorioListBox_SelectionChanged(object sender,
            System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            // Only indexes 0 to 2 change the filter panels; any other index keeps the layout of
+            // Only indexes 0 to 3 change the filter panels; any other index keeps the layout of
             // the previous selection.
             switch (selecaoRelatorioListBox.SelectedIndex)
             {
@@ -76,10 +76,11 @@ namespace Frota.Movimento.PedidoVendaMadeira.Relatorios
                     break;
 
                 case 2:
+                case 3:
                     FuncionarioStackPanel.Visibility = System.Windows.Visibility.Visible;
                     ClienteStackPanel.Visibility = System.Windows.Visibility.Collapsed;
                     naoFiltrosLabel.Visibility = System.Windows.Visibility.Collapsed;
-                    VendasStackPanel.Visibility = System.Windows.Visibility.Collapsed;
+                    VendasStackPanel.Visibility = System.Windows.Visibility.Visible;
                     periodoStackPanel.Visibility = System.Windows.Visibility.Visible;
                     break;
             }
