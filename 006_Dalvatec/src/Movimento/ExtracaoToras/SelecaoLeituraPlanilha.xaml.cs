@@ -88,9 +88,16 @@ namespace Dalvatec.Movimento.ExtracaoToras
             if (MensagemAlerta.Pergunta($"{Login.UsuarioRegistrado.nome_usuario}, você confirma a gravação das TORAS listadas ?",
                 corFundoJanela: CorFundo.Azul) == BotaoSelecao.NAO) return;
                    
+            System.Data.Common.DbTransaction transacao = null;
+            var gravadas = new List<dalvatec_extracao_tora>();
             try
             {
                 MensagemStatus.ExibeStatus("Gravando os lançamentos...");
+
+                // One transaction for the whole sheet, so a failure midway rolls back the logs
+                // saved before it.
+                Contexto.Connection.Open();
+                transacao = Contexto.Connection.BeginTransaction();
 
                 foreach (var tora in ListaPendentes)
                 {
@@ -120,9 +127,9 @@ namespace Dalvatec.Movimento.ExtracaoToras
                     cadastroTora.tipo_origem_tora = "E";
 
                     Contexto.dalvatec_extracao_tora.AddObject(extracao);
+                    gravadas.Add(extracao);
                     // Saving each log one at a time yields its generated extraction key, which is
-                    // copied onto the registered log afterward. A failure midway leaves the logs
-                    // saved before it in place.
+                    // copied onto the registered log afterward.
                     Contexto.SaveChanges();
 
                     cadastroTora.codi_extracao_tora = extracao.codi_extracao_tora;
@@ -130,6 +137,9 @@ namespace Dalvatec.Movimento.ExtracaoToras
 
                 // Saves the codi_extracao_tora set on the last log in the loop.
                 Contexto.SaveChanges();
+                transacao.Commit();
+                transacao = null;
+                Contexto.Connection.Close();
 
                 // Throws if nothing subscribed, and the catch would then report it as a save
                 // error.
@@ -139,6 +149,13 @@ namespace Dalvatec.Movimento.ExtracaoToras
             }
             catch (Exception ex)
             {
+                if (transacao != null)
+                {
+                    transacao.Rollback();
+                    Contexto.Connection.Close();
+                    // The rolled-back logs leave the shared context, so no later save stores them.
+                    gravadas.ForEach(p => { Contexto.Detach(p.dalvatec_cadastro_tora); Contexto.Detach(p); });
+                }
                 MensagemAlerta.Exibe("Erro:" + ex,
                     corFundo: CorFundo.Laranja);
             }
