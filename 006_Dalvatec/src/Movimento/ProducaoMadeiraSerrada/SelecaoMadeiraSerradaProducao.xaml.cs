@@ -20,6 +20,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
         public dalvatec_producao_madeira_serrada_item ItemProducaoMadeiraSerrada { get; set; }
         public event EventHandler SelecaoSucesso;
         public bool ItemValido = true;
+        private bool pecaConfirmada;
 
         public SelecaoMadeiraSerradaProducao(DalvatecEntidades contexto, dalvatec_producao_madeira_serrada producaoAtual, dalvatec_producao_madeira_serrada_item pecaAtual = null)
         {
@@ -35,7 +36,7 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
         public void LimparTela()
         {
             // When editing, the passed item itself becomes the DataContext, so bound fields change
-            // it directly and no copy is made.
+            // it directly and no copy is made; Window_Closing restores it unless confirmed.
             ItemProducaoMadeiraSerrada = (PecaAtual == null ? new dalvatec_producao_madeira_serrada_item() : PecaAtual);
             DataContext = ItemProducaoMadeiraSerrada;
 
@@ -142,10 +143,18 @@ namespace Dalvatec.Movimento.ProducaoMadeiraSerrada
                     }
                 }
 
+                pecaConfirmada = true;
                 // The subscriber receives no arguments and reads ItemProducaoMadeiraSerrada
                 // itself.
                 SelecaoSucesso(null, null);
             }
+        }
+
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // An edited piece closed without confirming gets its stored values back.
+            if (PecaAtual != null && !pecaConfirmada && PecaAtual.EntityState == System.Data.EntityState.Modified)
+                Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, PecaAtual);
         }
 
         private void CancelarButton_Click(object sender, RoutedEventArgs e)
