@@ -463,9 +463,9 @@ namespace Titanium.Cadastro.PontoAcesso
 
         private void multiBancoLoginCheckBox_Checked(object sender, RoutedEventArgs e)
         {
-            var multiBanco = Environment.GetEnvironmentVariable("MULTI_BANCO_TITANIUM");
+            var multiBanco = Environment.GetEnvironmentVariable("MULTI_BANCO_TITANIUM", EnvironmentVariableTarget.User);
 
-            // When the variable is already "S" nothing is written and the flag stays false, so no
+            // When the user variable is already "S" nothing is written and the flag stays false, so no
             // restart is forced.
             if (multiBanco == "S") return;
 
