@@ -208,6 +208,8 @@ namespace Titanium.Controles
 
         private void EditarButton_OnClick(object sender, RoutedEventArgs e)
         {
+            // A box focused while not yet editable got no tooltip, which this and cancel use.
+            if (ToolTip == null) textoTextBox_OnGotFocus(null, null);
             (ToolTip as ToolTip).Content = "Pressione 'F9' para confirmar a edição do texto ou 'Esc' para cancelá-la.";
             (ToolTip as ToolTip).Placement = System.Windows.Controls.Primitives.PlacementMode.Bottom;
             textoTextBox.IsReadOnly = false;
