@@ -820,7 +820,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     }
 
                     // The counterpart entry in the previous month takes the value of the last
-                    // balance entry found above.
+                    // balance entry found above; with no such entry there is none to make.
                     var eventoQueZerouNoMenosMes =
                         Contexto.cash_folha_pagamento.ToList()
                             .SingleOrDefault(p => p.codi_evento == codigoEventoSaldoDevedor
@@ -828,7 +828,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                                           && p.data_lancamento >= diaInicialAnterior
                                           && p.data_lancamento <= diaFinalAnterior);
 
-                    if (eventoQueZerouNoMenosMes == null)
+                    if (eventoQueZerouNoMenosMes == null && valorSaldoDevedorAtual != null)
                     {
                         var itemEvento = Contexto.cash_evento_folha_pagamento.First(p => p.nume_evento == 43);
 
@@ -847,7 +847,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         Contexto.cash_folha_pagamento.AddObject(eventoQueZerouNoMenosMes);
 
                     }
-                    else
+                    else if (eventoQueZerouNoMenosMes != null)
                     {
                         eventoQueZerouNoMenosMes.valo_lancamento = valorSaldoDevedorAtual.valo_lancamento;
                     }
