@@ -952,6 +952,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         eventoCreditoNoProximoMes.valo_lancamento = saldoACompensar;
                     }
 
+                    // With no earlier credit-balance entry there is none to zero.
                     var eventoQueZerouNoMenosMes =
                         Contexto.cash_folha_pagamento.ToList()
                             .SingleOrDefault(p => p.codi_evento == codigoEventoSaldoCredor
@@ -959,7 +960,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                                           && p.data_lancamento >= diaInicialAnterior
                                           && p.data_lancamento <= diaFinalAnterior);
 
-                    if (eventoQueZerouNoMenosMes == null)
+                    if (eventoQueZerouNoMenosMes == null && valorSaldoCredorAtual != null)
                     {
                         var itemEvento = Contexto.cash_evento_folha_pagamento.First(p => p.nume_evento == 42);
 
@@ -978,7 +979,7 @@ namespace Cash.FolhaPagamento.FolhaMensal
                         Contexto.cash_folha_pagamento.AddObject(eventoQueZerouNoMenosMes);
 
                     }
-                    else
+                    else if (eventoQueZerouNoMenosMes != null)
                     {
                         eventoQueZerouNoMenosMes.valo_lancamento = valorSaldoCredorAtual.valo_lancamento;
                     }
