@@ -417,6 +417,10 @@ namespace Cash.Movimento.ContasReceber
             }
             catch (Exception ex)
             {
+                // The list's reload puts back only the entry; its rows and the slip would stay
+                // deleted or cancelled in the shared context for the next save, so all are re-read.
+                Contexto.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Deleted | System.Data.EntityState.Modified).ToList()
+                    .ForEach(p => Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, p.Entity));
                 ExcecaoValrazo.mostrarMensagem("Não foi possível EXCLUIR o Lançamento.", null, ex, false);
             }
                         
