@@ -770,9 +770,10 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     .DefaultIfEmpty(new cash_folha_pagamento { valo_lancamento = 0 })
                     .Sum(p => p.valo_lancamento.Value);
 
-                // Takes the last entry of the debit-balance event for the employee in any month,
-                // in the order the database returned them.
-                var valorSaldoDevedorAtual = Contexto.cash_folha_pagamento.ToList().LastOrDefault(p => p.codi_evento == codigoEventoSaldoDevedor && p.codi_funcionario == itemFuncionario.Key);
+                // Takes the last entry of the debit-balance event for the employee in any month
+                // before this one (not the entry this button posts), in the order the database
+                // returned them.
+                var valorSaldoDevedorAtual = Contexto.cash_folha_pagamento.ToList().LastOrDefault(p => p.codi_evento == codigoEventoSaldoDevedor && p.codi_funcionario == itemFuncionario.Key && p.data_lancamento < primeiroDiaPeriodoAtual);
 
                 // The balance carried over is credits - debits, plus the last balance entry if
                 // there is one. For example, 1000 - 700 + 50 gives 350.
@@ -906,8 +907,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
                     .Sum(p => p.valo_lancamento.Value);
 
                 // Same rule as for the debit balance: take the last entry of the credit-balance
-                // event for the employee.
-                var valorSaldoCredorAtual = Contexto.cash_folha_pagamento.ToList().LastOrDefault(p => p.codi_evento == codigoEventoSaldoCredor && p.codi_funcionario == itemFuncionario.Key);
+                // event for the employee before this month.
+                var valorSaldoCredorAtual = Contexto.cash_folha_pagamento.ToList().LastOrDefault(p => p.codi_evento == codigoEventoSaldoCredor && p.codi_funcionario == itemFuncionario.Key && p.data_lancamento < primeiroDiaPeriodoAtual);
 
                 if (valorSaldoCredorAtual == null)
                     saldoACompensar =
