@@ -44,7 +44,8 @@ namespace Titanium.Controles
             IsThreeState = false;
             // On load a null IsChecked becomes false. If IsChecked is bound, the binding is
             // replaced by one on the same Path with target notifications, so a null pushed from
-            // the source is turned back into false. Only the Path is carried into the new binding.
+            // the source is turned back into false. Path, mode, converter and source are carried
+            // into the new binding.
             this.Loaded += delegate
             {
                 if (!IsChecked.HasValue)
@@ -59,8 +60,18 @@ namespace Titanium.Controles
                 {
                     NotifyOnSourceUpdated = true,
                     NotifyOnTargetUpdated = true,
-                    Path = exp.ParentBinding.Path
+                    Path = exp.ParentBinding.Path,
+                    Mode = exp.ParentBinding.Mode,
+                    Converter = exp.ParentBinding.Converter,
+                    ConverterParameter = exp.ParentBinding.ConverterParameter,
+                    ConverterCulture = exp.ParentBinding.ConverterCulture
                 };
+                if (exp.ParentBinding.Source != null)
+                    newBinding.Source = exp.ParentBinding.Source;
+                else if (exp.ParentBinding.ElementName != null)
+                    newBinding.ElementName = exp.ParentBinding.ElementName;
+                else if (exp.ParentBinding.RelativeSource != null)
+                    newBinding.RelativeSource = exp.ParentBinding.RelativeSource;
 
                 // This is subscribed before SetBinding, so the first value the new binding
                 // transfers is also checked.
