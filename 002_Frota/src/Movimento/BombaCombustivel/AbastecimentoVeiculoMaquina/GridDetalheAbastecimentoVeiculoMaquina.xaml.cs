@@ -174,9 +174,9 @@ namespace Frota.Movimento.BombaCombustivel.AbastecimentoVeiculoMaquina {
 		private void calcularTotal_LostFocus(object sender, RoutedEventArgs e) {
 			frota_abastecimento_veiculo_maquina item = (View.CurrentItem as frota_abastecimento_veiculo_maquina);
 			decimal qtdeLitros;
-			// Minus signs are stripped so typed litres count as positive; unparsable text leaves 0
-			// and gives a total of 0.
-			Decimal.TryParse(qtdeLitrosTextBox.Text.Replace("-", ""), out qtdeLitros);
+			// The sign is kept, as in the stored litres, so negative litres give a negative total;
+			// unparsable text leaves 0 and gives a total of 0.
+			Decimal.TryParse(qtdeLitrosTextBox.Text, out qtdeLitros);
 
 			// With a pump chosen, the pump's average cost on the fill date replaces any typed unit
 			// price.
