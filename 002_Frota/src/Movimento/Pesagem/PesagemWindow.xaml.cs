@@ -55,9 +55,10 @@ namespace Frota.Movimento.Pesagem
 
             Contexto = new FrotaEntidades(Titanium.Login.ConexaoStringFrota);
             
-            // The view is built over an in-memory list, so Filter works on it; until the first
-            // keystroke the grid shows Contexto.frota_pesagem directly, unfiltered.
-            View = CollectionViewSource.GetDefaultView(Contexto.frota_pesagem.ToList());
+            // The view is built over an in-memory list of the logged-in company's weighings, so
+            // Filter works on it; the grid shows it from the start, unfiltered until the first
+            // keystroke.
+            View = CollectionViewSource.GetDefaultView(Contexto.frota_pesagem.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).ToList());
 
        
             var listaColunas = new List<DataGridColumn>{
@@ -74,7 +75,7 @@ namespace Frota.Movimento.Pesagem
             foreach (DataGridColumn col in listaColunas)
                 DatagridPesquisa.Columns.Add(col);
 
-            DatagridPesquisa.DataContext = Contexto.frota_pesagem;
+            DatagridPesquisa.DataContext = View;
         }
 
         private void Window_OnPreviewKeyDown(object sender, KeyEventArgs e)
@@ -150,8 +151,7 @@ namespace Frota.Movimento.Pesagem
             // AplicaFiltro for every item, so each change re-filters the whole list.
             View.Filter = AplicaFiltro;
 
-            // The grid is switched to the view here, so filtering only takes effect after the
-            // search box changes at least once.
+            // The grid is set to the view again here, since a delete replaces View with a new one.
             DatagridPesquisa.ItemsSource = View;
         }
 
@@ -291,8 +291,8 @@ namespace Frota.Movimento.Pesagem
             // StoreWins reloads entities from the database, so a failed delete still leaves the
             // context matching stored data before the grid is rebuilt.
             Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, Contexto.frota_pesagem);
-            // After a delete the list comes from a query limited to the logged-in company and
-            // ordered newest ticket first, unlike the unfiltered list loaded in the constructor.
+            // After a delete the list comes from a query limited to the logged-in company, as in
+            // the constructor, and ordered newest ticket first.
             View = CollectionViewSource.GetDefaultView(Contexto.frota_pesagem.Where(p => p.codi_empresa == Titanium.Login.EmpresaRegistrada.codi_empresa).OrderByDescending(p => p.codi_pesagem).ToList());
 
             DatagridPesquisa.ItemsSource = View;
