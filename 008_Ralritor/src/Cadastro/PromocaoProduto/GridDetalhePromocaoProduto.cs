@@ -489,7 +489,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
             {
                 var chaveCaracter = ((tipoPromocaoCombobox.SelectedItem as ItemCaixaCombinacao).chaveCaractere);
                 // "A" shows only the initial quantity. "F" shows client and payment method but no
-                // quantities. "Q" shows the final quantity and leaves the initial panel as it was.
+                // quantities. "Q" shows both quantities.
                 if (chaveCaracter == "A")
                 {
                     qtdeInicialStackPanel.Visibility = Visibility.Visible;
@@ -506,6 +506,7 @@ namespace Ralritor.Cadastro.PromocaoProduto
                 }
                 else if (chaveCaracter == "Q")
                 {
+                    qtdeInicialStackPanel.Visibility = Visibility.Visible;
                     qtdeFinalStackPanel.Visibility = Visibility.Visible;
                     qtdeFinalStackPanel.IsEnabled = true;
                     clienteStackPanel.Visibility = Visibility.Hidden;
