@@ -645,18 +645,18 @@ namespace Ralritor.Movimento.OrdemServicoOficina
                         itemEditado.valo_unitario += (diferenca / quantidade);
                     else if (diferenca < 0)
                     {
-                        // Example: old total 100, new total 90 adds 10 to the line discount. The
-                        // unit price is then reset to the table price for the payment method, and
-                        // the percentage is recomputed against that price, not the one shown
-                        // before.
-                        itemEditado.valo_desconto = itemEditado.valo_desconto + -diferenca;
+                        // Example: quantity 4 at a table price of 25 and a new total of 90 give a
+                        // line discount of 10. The discount is measured against the table price for
+                        // the payment method, so a unit price changed before goes back to it; a total
+                        // still at or above the table value keeps no discount and sets the unit price.
+                        var forma = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == itemAtual.codi_forma_pagamento);
+                        itemEditado.valo_desconto = Math.Max(GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto,
+                                                                        itemEditado.codi_unidade_medida,
+                                                                        forma) * quantidade - novoValor, 0);
                         // percDesconto temporarily holds the discount amount, not a percentage; it
                         // is only used as the numerator below.
                         percDesconto = itemEditado.valo_desconto;
-                        var forma = Contexto.cash_forma_pagamento.FirstOrDefault(p => p.codi_forma_pagamento == itemAtual.codi_forma_pagamento);
-                        itemEditado.valo_unitario = GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto,
-                                                                        itemEditado.codi_unidade_medida,
-                                                                        forma);
+                        itemEditado.valo_unitario = (novoValor + percDesconto) / quantidade;
                         itemEditado.perc_desconto = percDesconto == 0 ? 0 : percDesconto * 100 / (itemEditado.valo_unitario * quantidade);
                     }
 
