@@ -20,7 +20,7 @@ namespace Ralritor.Movimento.Venda
     public class ListaVendas : UserControl, ILista
     {
         public static bool AbertaModoLancamento;
-        public static RalritorEntidades Contexto;
+        public RalritorEntidades Contexto;
         private ListaBase listaBaseTela ;
         private Func<object, bool> filtro ;
         public  Enum PermissaoTela { get { return Permissoes.Ralritor_Movimento_VendaTL; } } 
@@ -695,8 +695,7 @@ namespace Ralritor.Movimento.Venda
         {
             if (GerenciadorParametros.ObterParametro(Titanium.Login.EmpresaRegistrada, Titanium.Parametros.E_UTILIZA_CONTROLE_DE_CLIENTES_PETVET) != "S") return false;
             bool gerouCredito = false;
-            // This call replaces the static Contexto with the context passed in.
-            Contexto = contexto;
+            var Contexto = contexto;
             ralritor_animal_atendimento itemAtend;
 
             if (operacao == "EXCLUIR") //Ao excluir a venda, excluir também o crédito lançado no sistema pet vet
@@ -795,7 +794,7 @@ namespace Ralritor.Movimento.Venda
             // Sales dated before 01/11/2024 never create or remove session credits.
             if (itemProdutoVendido.ralritor_venda.data_venda.Value.Date < new DateTime(2024, 11, 1)) return false;
             bool gerouCredito = false;
-            Contexto = contexto;
+            var Contexto = contexto;
             ralritor_estetica_depilacao itemEstetica;
 
             if (operacao == "EXCLUIR") //Ao excluir a venda, excluir também o crédito de sessões lançado
