@@ -308,9 +308,11 @@ namespace Ralritor.Movimento.Venda
                     }
                 }
 
-                // Items that are not registered products are copied without any stock movement. No
-                // existing unregistered item is checked, so choosing the quote again adds them
-                // again.
+                // Items that are not registered products are copied without any stock movement.
+                // They carry no link to the quote, so those already on the sale are removed first,
+                // as the service-order handler does, and choosing the quote again adds none twice.
+                foreach (var itemNaoCad in itemAtual.ralritor_venda_item_nao_cad.ToList())
+                    Contexto.ralritor_venda_item_nao_cad.DeleteObject(itemNaoCad);
                 var itensNaoConsiderados = itemSelecionado.ralritor_orcamento_item_nao_cad.ToList();
                 foreach (var itemNaoConsiderado in itensNaoConsiderados)
                 {
