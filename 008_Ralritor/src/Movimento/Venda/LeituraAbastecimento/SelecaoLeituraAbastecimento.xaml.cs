@@ -340,6 +340,13 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                                 var sr = new StreamReader(arquivo);
                                 var str = sr.ReadToEnd().Replace("\0", "");
                                 sr.Close();
+                                // A file shorter than its last field (RFID, ending at 66), such as
+                                // one still being written, stays in the folder for a later refresh.
+                                if (str.Length < 66)
+                                {
+                                    arquivosLidos.Remove(arquivo);
+                                    continue;
+                                }
                                 decimal valoTotal = 0, qtdeLitros = 0, precoUnitario = 0, qtdeTotalizador = 0;
 
                                 // The first two characters of the file content are skipped; the
@@ -365,11 +372,20 @@ namespace Ralritor.Movimento.Venda.LeituraAbastecimento
                                 var bombaCombustivel = SeContexto.ralritor_bomba_combustivel.FirstOrDefault(p => p.codi_bico_horus == codigoBico);
                                 // The year is not in the file, so the current year is used; a
                                 // reading from 31 December imported on 1 January gets the new
-                                // year. short.Parse throws on non-numeric day, month, hour or
-                                // minute, and the exception is not caught here.
-                                dataAbastecimento = new DateTime(DateTime.Today.Year, short.Parse(str.Substring(32, 2)), short.Parse(str.Substring(26, 2)));
+                                // year. A file whose day, month, hour or minute is not a valid
+                                // number stays in the folder and is not imported.
+                                TimeSpan horaAbastecimento;
+                                try
+                                {
+                                    dataAbastecimento = new DateTime(DateTime.Today.Year, short.Parse(str.Substring(32, 2)), short.Parse(str.Substring(26, 2)));
 
-                                var horaAbastecimento = new TimeSpan(short.Parse(str.Substring(28, 2)), short.Parse(str.Substring(30, 2)), 0);
+                                    horaAbastecimento = new TimeSpan(short.Parse(str.Substring(28, 2)), short.Parse(str.Substring(30, 2)), 0);
+                                }
+                                catch (Exception)
+                                {
+                                    arquivosLidos.Remove(arquivo);
+                                    continue;
+                                }
 
                                 numeroLeitura = 0;
                                 short.TryParse(str.Substring(34, 4), out numeroLeitura);
