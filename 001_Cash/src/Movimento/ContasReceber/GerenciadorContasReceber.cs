@@ -649,8 +649,8 @@ namespace Cash.Movimento.ContasReceber
                             #region Ajusta Forma de  Pagamento da Parcela se não Tiver
 
                             // An installment without a payment form inherits the form from its
-                            // sale. This change is saved with the settlement.
-                            if (parcela.codi_forma_pagamento.EstaNuloOuZero()) parcela.codi_forma_pagamento = parcela.ralritor_venda.codi_forma_pagamento;
+                            // sale, when it has one. This change is saved with the settlement.
+                            if (parcela.codi_forma_pagamento.EstaNuloOuZero() && parcela.ralritor_venda != null) parcela.codi_forma_pagamento = parcela.ralritor_venda.codi_forma_pagamento;
 
                             #endregion
 
