@@ -1442,7 +1442,7 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                     Contexto.cash_cheque_recebido.DeleteObject(chequeRecebido);
                 }
             }
-            else if (Recebimento.nume_modalidade == 13 || Recebimento.nume_modalidade == 15 || Recebimento.nume_modalidade == 21 || Recebimento.nume_modalidade == 17)
+            else if (Recebimento.nume_modalidade == 12 || Recebimento.nume_modalidade == 13 || Recebimento.nume_modalidade == 15 || Recebimento.nume_modalidade == 21 || Recebimento.nume_modalidade == 17)
             {
                 cash_conta_corrente contaCorrente = Contexto.cash_conta_corrente.FirstOrDefault(p => p.codi_agrupamento_conta_receber_recebimento == Recebimento.codi_agrupamento_conta_receber_recebimento);
                 // Bank-type payments are reversed through a contra bank entry. If no entry is
@@ -1451,6 +1451,40 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 {
                     excluirButton.Focus();
                     return;
+                }
+            }
+            else if (Recebimento.nume_modalidade == 7)
+            {
+                // The voucher taken as payment is found as the constructor finds it. Its register
+                // entry (found by the document text it was saved with) and its redemption on the
+                // voucher control account are reversed, and the voucher is open again.
+                cash_vale_haver valeHaverBaixado = Contexto.cash_vale_haver.FirstOrDefault(p => p.codi_agrupamento_recebimento_baixa == Recebimento.codi_agrupamento_conta_receber_recebimento &&
+                                                                                                p.tipo_baixa_vale_haver == (short) TipoBaixaValeHaver.AGRUPAMENTO_SEM_NFE &&
+                                                                                                !p.stat_cancelado);
+                if (valeHaverBaixado != null)
+                {
+                    string documentoValeHaver = TrataString.Trunca("VH-" + valeHaverBaixado.codi_vale_haver + " /AGR." + AgrupamentoAtual.codi_agrupamento_conta_receber, 20);
+                    cash_caixa_diario caixaDiarioEstornar = Contexto.cash_caixa_diario.FirstOrDefault(
+                        p => p.nume_documento == documentoValeHaver && p.tipo_origem_movimento == (short) TipoCaixaDiario.ABERTURA_VALE_HAVER
+                             && p.codi_caixa_diario_estorno == 0 && p.codi_caixa_diario_estornado == 0);
+                    if (caixaDiarioEstornar != null && GerenciadorCaixaDiario.GeraEstorno(Contexto, caixaDiarioEstornar) == null)
+                    {
+                        excluirButton.Focus();
+                        return;
+                    }
+
+                    foreach (cash_conta_corrente baixaValeHaver in valeHaverBaixado.cash_conta_corrente.Where(p => p.tipo_movimento == "D" && p.codi_conta_corrente_estorno == 0 && p.codi_conta_corrente_estornado == 0).ToList())
+                    {
+                        if (GerenciadorContaCorrente.GeraEstorno(baixaValeHaver) == null)
+                        {
+                            excluirButton.Focus();
+                            return;
+                        }
+                    }
+
+                    valeHaverBaixado.data_baixa = null;
+                    valeHaverBaixado.tipo_baixa_vale_haver = 0;
+                    valeHaverBaixado.codi_agrupamento_recebimento_baixa = 0;
                 }
             }
 
