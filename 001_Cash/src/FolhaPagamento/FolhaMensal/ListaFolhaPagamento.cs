@@ -839,8 +839,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             codi_evento = itemEvento.codi_evento,
                             codi_funcionario = (short)itemFuncionario.Key,
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesas_Compra_Serv)),
-                            nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
-                            data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
+                            nume_documento = $"{ diaFinalAnterior.Month.ToString().PadLeft(2, '0') }/{ diaFinalAnterior.Year }",
+                            data_documento = diaFinalAnterior, data_lancamento = diaFinalAnterior,
                             hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = valorSaldoDevedorAtual.valo_lancamento
@@ -971,8 +971,8 @@ namespace Cash.FolhaPagamento.FolhaMensal
                             codi_evento = itemEvento.codi_evento,
                             codi_funcionario = (short)itemFuncionario.Key,
                             nume_conta_despesa = Convert.ToInt32(GerenciadorParametros.ObterParametro(EmpresaRegistrada, Parametros.Numero_Conta_Despesa_Salario_Base)),
-                            nume_documento = $"{ ultimoDiaPeriodoAtual.Month.ToString().PadLeft(2, '0') }/{ ultimoDiaPeriodoAtual.Year }",
-                            data_documento = ultimoDiaPeriodoAtual, data_lancamento = ultimoDiaPeriodoAtual,
+                            nume_documento = $"{ diaFinalAnterior.Month.ToString().PadLeft(2, '0') }/{ diaFinalAnterior.Year }",
+                            data_documento = diaFinalAnterior, data_lancamento = diaFinalAnterior,
                             hist_lancamento = itemEvento.hist_padrao,
                             tipo_provento_desconto = itemEvento.tipo_provento_desconto,
                             valo_lancamento = valorSaldoCredorAtual.valo_lancamento
