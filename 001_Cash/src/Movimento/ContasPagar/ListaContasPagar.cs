@@ -334,6 +334,11 @@ namespace Cash.Movimento.ContasPagar
             }
             catch (Exception ex)
             {
+                // The list's reload puts back only the bill; the payroll debit and the commission
+                // entry would stay deleted or changed in the shared context for the next save, so
+                // all are re-read.
+                Contexto.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Deleted | System.Data.EntityState.Modified).ToList()
+                    .ForEach(p => Contexto.Refresh(System.Data.Objects.RefreshMode.StoreWins, p.Entity));
                 ExcecaoValrazo.mostrarMensagem("Não foi possível EXCLUIR o Lançamento.", ex: ex);
             }
         }
