@@ -1567,6 +1567,11 @@ namespace Cash.Movimento.ContasReceberAgrupamentoSemNfe
                 // A change voucher that cannot be cancelled aborts the reversal before the save.
                 if (valeHaverTroco != null && !GerenciadorValeHaver.CancelaValeHaver(Contexto, valeHaverTroco, "EXCLUSÃO DO RECEBIMENTO - AGRUPAMENTO DE CONTAS A RECEBER"))
                     return;
+
+                // The register entry made for a change voucher on a cash payment is reversed too.
+                cash_caixa_diario caixaDiarioValeHaverTroco = valeHaverTroco == null ? null : Contexto.cash_caixa_diario.FirstOrDefault(p => p.codi_caixa_diario == valeHaverTroco.codi_caixa_diario_origem);
+                if (caixaDiarioValeHaverTroco != null && GerenciadorCaixaDiario.GeraEstorno(Contexto, caixaDiarioValeHaverTroco) == null)
+                    return;
             }
 
             Contexto.DeleteObject(Recebimento);
