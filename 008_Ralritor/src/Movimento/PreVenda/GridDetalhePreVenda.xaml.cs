@@ -1165,8 +1165,10 @@ namespace Ralritor.Movimento.PreVenda
                     valorTotalAtual = result;
 
                     // A higher total raises the unit price by the difference per unit. A lower
-                    // total adds the difference as discount and resets the unit price to the
-                    // original. For example, 100.00 to 90.00 over 10 units adds 10.00 of discount.
+                    // total is taken as discount off the original price, and the unit price is set
+                    // so that price times quantity minus discount gives the typed total. For
+                    // example, 10 units at an original 10.00 and a total of 90.00 give 10.00 of
+                    // discount; a total still at or above the original value keeps no discount.
                     var diferencaValorTotal = valorTotalAtual - valorTotalAnterior;
                     if (diferencaValorTotal > 0)
                     {
@@ -1175,8 +1177,8 @@ namespace Ralritor.Movimento.PreVenda
                     }
                     else if (diferencaValorTotal < 0)
                     {
-                        itemEditado.valo_desconto += (-diferencaValorTotal);
-                        itemEditado.valo_unitario = Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, itemEditado.codi_unidade_medida, itemAtual.cash_forma_pagamento);
+                        itemEditado.valo_desconto = Math.Max(Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, itemEditado.codi_unidade_medida, itemAtual.cash_forma_pagamento) * quantidade - valorTotalAtual, 0);
+                        itemEditado.valo_unitario = (valorTotalAtual + itemEditado.valo_desconto) / quantidade;
                         itemEditado.perc_desconto = itemEditado.valo_desconto == 0 ? 0 : (((decimal)itemEditado.valo_desconto * 100) /((decimal)itemEditado.valo_unitario * quantidade));
                     }
                     break;
