@@ -1422,10 +1422,12 @@ namespace Ralritor.Movimento.VendaPdv
 
                     else if (diferenca < 0)
                     {
-                        itemEditado.valo_desconto += -diferenca;
+                        // A lower total becomes discount off the original price (4 units at 25.00 and a
+                        // total of 90.00 give 10.00); the unit price keeps the rebuilt total as typed.
+                        itemEditado.valo_desconto = Math.Max(Ralritor.Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, itemEditado.codi_unidade_medida, itemAtual.cash_forma_pagamento) * qtdeDepoisAlt - totalItemDepoisAlt, 0);
                         // Nao deixa criar desconto alterando o total do item, passar para o desconto.
                         decimal valorDigitado = itemEditado.valo_desconto ?? 0;
-                        itemEditado.valo_unitario = Ralritor.Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, itemEditado.codi_unidade_medida, itemAtual.cash_forma_pagamento);
+                        itemEditado.valo_unitario = (totalItemDepoisAlt + valorDigitado) / qtdeDepoisAlt;
                         itemEditado.perc_desconto = valorDigitado != 0 ? (valorDigitado * 100) / (itemEditado.valo_unitario * qtdeDepoisAlt) : 0;
                     }
                     break;
