@@ -907,19 +907,17 @@ namespace Ralritor.Movimento.Orcamento
 					var valorTotalOriginal = itemEditado.valo_total = valorEmDecimal;
 					quantidade = itemEditado.qtde_produto ?? 0;
 					// A higher total is absorbed by raising the unit price. A lower total is
-					// absorbed by adding discount and resetting the price to the catalogue price,
-					// so a cut never lowers the stored price below it.
+					// absorbed by a discount off the catalogue price, so a cut never lowers the
+					// stored price below it.
 					var valoDiferencaSobreDesconto = valorTotalOriginal - valoAtual;
 
 					if (valoDiferencaSobreDesconto > 0)
 						itemEditado.valo_unitario += (valoDiferencaSobreDesconto) / quantidade;
 					else if (valoDiferencaSobreDesconto < 0)
 					{
-						// Example: a total lowered from 40.00 to 36.00 adds 4.00 to the line
-						// discount.
-						itemEditado.valo_desconto += -valoDiferencaSobreDesconto;
-						valorDesconto = itemEditado.valo_desconto ?? 0;
-
+						// Example: quantity 4 at a catalogue price of 10.00 and a total lowered to
+						// 36.00 give a line discount of 4.00; a total still at or above the catalogue
+						// value keeps no discount, and the unit price is set to keep the total.
 						itemEditado.valo_unitario = Utilitarios.GerenciadorProdutos.PrecoOriginalDoProduto(itemEditado.ralritor_produto, 
 																						 itemEditado.codi_unidade_medida,
 																					  itemAtual.cash_forma_pagamento);
@@ -930,6 +928,8 @@ namespace Ralritor.Movimento.Orcamento
 						if (itemEditado.comp_peca_metro > 0)
 							itemEditado.valo_unitario *= itemEditado.comp_peca_metro;
 
+						itemEditado.valo_desconto = valorDesconto = Math.Max((itemEditado.valo_unitario ?? 0) * quantidade - valorEmDecimal, 0);
+						itemEditado.valo_unitario = (valorEmDecimal + valorDesconto) / quantidade;
 						itemEditado.perc_desconto = valorDesconto == 0 ? 0 : (valorDesconto * 100) / (itemEditado.valo_unitario * quantidade);
 					}
 					break;
