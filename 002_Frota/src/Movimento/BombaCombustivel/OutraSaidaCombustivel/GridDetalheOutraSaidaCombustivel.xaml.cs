@@ -264,9 +264,10 @@ namespace Frota.Movimento.BombaCombustivel.OutraSaidaCombustivel
 
             if (View.CurrentItem as frota_outra_saida_combustivel != null)
             {
-                // Minus signs are stripped, so negative input counts as positive; text that cannot
-                // be parsed leaves 0.
-                decimal.TryParse(qtdeLitrosTextBox.Text.Replace("-", ""), out quantidade);
+                // The litres keep their sign, as in the stored litres, so negative litres give a
+                // negative total; the price loses its minus sign, and text that cannot be parsed
+                // leaves 0.
+                decimal.TryParse(qtdeLitrosTextBox.Text, out quantidade);
                 decimal.TryParse(precoUnitarioTextBox.Text.Replace("-", "").Replace("R$", ""), out preco);
 
                 frota_outra_saida_combustivel entrada = View.CurrentItem as frota_outra_saida_combustivel;
