@@ -17,10 +17,13 @@ namespace Ralritor.Movimento.NotaFiscal
   {
     /// <summary>
     /// The context and the type and model are static, so every instance of this list shares them.
-    /// Creating a new instance replaces the context and type for all of them.
+    /// Creating a new instance replaces the static context and type, so each list queries and
+    /// deletes through its own copies of them, taken when it is created.
     /// </summary>
     public static RalritorEntidades Contexto;
     public static string TipoNotaFiscal = "S";
+    private readonly RalritorEntidades contextoLista;
+    private readonly string tipoNotaFiscalLista;
     /// <summary>
     /// A null model would disable the model filter in the queries. "55" and "65" also choose the
     /// title suffix for outgoing invoices.
@@ -42,18 +45,18 @@ namespace Ralritor.Movimento.NotaFiscal
         // No data is loaded until the compound search window has supplied a filter.
         if (this.Filtro == null)
           return new List<fiscal_nfe_arquivo>();
-        List<fiscal_nfe_arquivo> list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
+        List<fiscal_nfe_arquivo> list = this.contextoLista.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.tipo_nfe_entrada_saida == this.tipoNotaFiscalLista && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
         // When the chosen date range returns nothing but the company does have archived invoices
         // of this type and model, the start date is moved to the newest archived date and the
         // query runs again. The end date stays as it was.
-        if (!list.Any<fiscal_nfe_arquivo>() && ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Any<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal))))
+        if (!list.Any<fiscal_nfe_arquivo>() && this.contextoLista.fiscal_nfe_arquivo.Any<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == this.tipoNotaFiscalLista && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal))))
         {
-          IQueryable<fiscal_nfe_arquivo> source = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal)));
+          IQueryable<fiscal_nfe_arquivo> source = this.contextoLista.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa && p.tipo_nfe_entrada_saida == this.tipoNotaFiscalLista && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal)));
           DateTime? dataMaisRecente = source.Max<fiscal_nfe_arquivo, DateTime?>(p => p.ide_dSaiEnt);
           // This changes the shared filter start date, so the filter captions and any later query
           // use the moved date. If no invoice has a date, the start date falls back to today.
           SelecaoFiltroNotaFiscal.DataInicialAtual = dataMaisRecente.HasValue ? dataMaisRecente.GetValueOrDefault() : DateTime.Today;
-          list = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.tipo_nfe_entrada_saida == ListaNotasFiscaisArquivoMorto.TipoNotaFiscal && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
+          list = this.contextoLista.fiscal_nfe_arquivo.Where<fiscal_nfe_arquivo>((p => p.ide_dSaiEnt >= SelecaoFiltroNotaFiscal.DataInicialAtual && p.ide_dSaiEnt <= SelecaoFiltroNotaFiscal.DataFinalAtual && (ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal == null || p.ide_mod == ListaNotasFiscaisArquivoMorto.ModeloNotaFiscal) && p.tipo_nfe_entrada_saida == this.tipoNotaFiscalLista && p.codi_empresa == (int) Login.EmpresaRegistrada.codi_empresa)).OrderByDescending<fiscal_nfe_arquivo, int?>(p => p.ide_nNF).ToList<fiscal_nfe_arquivo>();
         }
         return list;
       }
@@ -63,7 +66,7 @@ namespace Ralritor.Movimento.NotaFiscal
 
     public ListaNotasFiscaisArquivoMorto(string tipoNotaFiscal)
     {
-      ListaNotasFiscaisArquivoMorto.TipoNotaFiscal = tipoNotaFiscal;
+      ListaNotasFiscaisArquivoMorto.TipoNotaFiscal = this.tipoNotaFiscalLista = tipoNotaFiscal;
       this.Titulo = ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "S" ? "Notas Fiscais de Saída" : "Notas Fiscais de Entrada - " + (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "T" ? "Emitida por Terceiros" : "Emissão Própria");
       if (ListaNotasFiscaisArquivoMorto.TipoNotaFiscal == "S")
       {
@@ -75,7 +78,7 @@ namespace Ralritor.Movimento.NotaFiscal
       this.Titulo += " [ARQUIVO MORTO] ";
       // The long command timeout suits large archive queries. The same context is also used for
       // deletes.
-      ListaNotasFiscaisArquivoMorto.Contexto = new RalritorEntidades(Login.ConexaoStringRalritor)
+      ListaNotasFiscaisArquivoMorto.Contexto = this.contextoLista = new RalritorEntidades(Login.ConexaoStringRalritor)
       {
         CommandTimeout = new int?(480)
       };
@@ -226,7 +229,7 @@ namespace Ralritor.Movimento.NotaFiscal
       string rodapeDeducoes;
       int quantidadeCanceladas;
       decimal valorCanceladas;
-      if ("ET".Contains(ListaNotasFiscaisArquivoMorto.TipoNotaFiscal))
+      if ("ET".Contains(this.tipoNotaFiscalLista))
       {
         // For incoming types the subtracted rows are still those with CANCELADA or DENEGADA
         // status, even though the label reads "Devoluções".
@@ -272,21 +275,21 @@ namespace Ralritor.Movimento.NotaFiscal
         // deleted through the context.
         foreach (fiscal_nfe_item_arquivo item in notaFiscal.fiscal_nfe_item_arquivo.ToList<fiscal_nfe_item_arquivo>())
         {
-          ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.DeleteObject(ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
+          this.contextoLista.fiscal_nfe_item_arquivo.DeleteObject(this.contextoLista.fiscal_nfe_item_arquivo.Where<fiscal_nfe_item_arquivo>((p => p.codi_nfe_item == item.codi_nfe_item)).First<fiscal_nfe_item_arquivo>());
         }
         // Payment rows are found through the archive table by codi_nfe and deleted from that
         // same archive table.
-        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == notaFiscal.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
+        using (List<fiscal_nfe_modalidade_pagamento_arquivo>.Enumerator enumerator = this.contextoLista.fiscal_nfe_modalidade_pagamento_arquivo.Where<fiscal_nfe_modalidade_pagamento_arquivo>(p => p.codi_nfe == notaFiscal.codi_nfe).ToList<fiscal_nfe_modalidade_pagamento_arquivo>().GetEnumerator())
         {
           while (enumerator.MoveNext())
           {
-            ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_modalidade_pagamento_arquivo.DeleteObject(enumerator.Current);
+            this.contextoLista.fiscal_nfe_modalidade_pagamento_arquivo.DeleteObject(enumerator.Current);
           }
         }
         // All deletions are only marked up to this point. The single SaveChanges below applies
         // items, payments and the invoice together, so it must stay after the loops.
-        ListaNotasFiscaisArquivoMorto.Contexto.fiscal_nfe_arquivo.DeleteObject(notaFiscal);
-        ListaNotasFiscaisArquivoMorto.Contexto.SaveChanges();
+        this.contextoLista.fiscal_nfe_arquivo.DeleteObject(notaFiscal);
+        this.contextoLista.SaveChanges();
         this.ListaBaseTela.AtualizaLista(false);
         MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", nota Fiscal excluída com sucesso");
       }
