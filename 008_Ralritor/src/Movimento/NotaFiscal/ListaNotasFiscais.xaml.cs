@@ -355,14 +355,17 @@ namespace Ralritor.Movimento.NotaFiscal
 
             telaTransmissaoNfe.Owner = Window.GetWindow(this);
 
-            // Any exception thrown while the transmission dialog is open is discarded, so the
-            // retry check below still runs against whatever Resultado holds.
+            // Any exception thrown while the transmission dialog is open is shown to the user, and
+            // the retry check below does not run.
             try
             {
                 telaTransmissaoNfe.ShowDialog();
             }
-            catch (Exception)
-            { }
+            catch (Exception exception)
+            {
+                MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", ocorreu um erro ao processar a transmissão: " + exception.Message, CorFundo.Vermelho);
+                return;
+            }
 
             // When the transmission dialog reports a result asking to locate the invoice or to
             // transmit again, the whole handler runs again with null sender and args, repeating
