@@ -199,7 +199,11 @@ namespace Ralritor.Movimento.NotaFiscal
                 {
                     selecaoGeracaoXml.ShowDialog();
                 }
-                catch (Exception){}
+                catch (Exception exception)
+                {
+                    MensagemAlerta.Exibe(Titanium.Login.UsuarioRegistrado.nome_usuario + ", ocorreu um erro ao processar a transmissão: " + exception.Message, CorFundo.Vermelho);
+                    return;
+                }
 
                 // The same result is checked again after ShowDialog returns, so a retry starts
                 // from here only when the Closed handler has not already started one.

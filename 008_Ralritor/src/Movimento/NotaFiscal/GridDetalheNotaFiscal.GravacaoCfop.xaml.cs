@@ -88,8 +88,9 @@ namespace Ralritor.Movimento.NotaFiscal
                     {
                         selecaoGeracaoXml.ShowDialog();
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
+                        MensagemAlerta.Exibe(UsuarioRegistrado.nome_usuario + ", ocorreu um erro ao processar a transmissão: " + exception.Message, CorFundo.Vermelho);
                     }
                 }
             }
