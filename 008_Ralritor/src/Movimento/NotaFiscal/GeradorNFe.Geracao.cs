@@ -449,24 +449,26 @@ namespace Ralritor.Movimento.NotaFiscal
                     }
 
                     // A later sale line merges into an existing invoice line when product,
-                    // purchase order, order item, unit and the tax-exempt flag all match. This
-                    // keeps the same product from appearing twice on the invoice.
+                    // purchase order, order item, unit, unit price and the tax-exempt flag all
+                    // match. This keeps the same product from appearing twice on the invoice.
                     bool stat_item_nf_repetido = nfe.fiscal_nfe_item.Any(p =>
                         p.codi_produto == itemVendaVarrido.ralritor_produto.codi_produto
                         && p.nume_pedido_compra == itemVendaVarrido.nume_pedido_compra
                         && p.qtde_item_pedido_compra == itemVendaVarrido.qtde_item_pedido_compra
                         && p.codi_unidade_medida == novoItem.codi_unidade_medida
+                        && p.valo_unitario == novoItem.valo_unitario
                         && p.ralritor_produto.stat_gera_nfe_sem_impostos ==
                         itemVendaVarrido.ralritor_produto.stat_gera_nfe_sem_impostos);
                     fiscal_nfe_item itemNf;
                     if (stat_item_nf_repetido)           
                     {
-                        // The line to merge into is looked up by unit price instead of by purchase
-                        // order. If no line matches on price, First throws, and the outer catch
-                        // reports the error.
+                        // The line to merge into is looked up by the same fields as the check
+                        // above, so First finds the line that check found.
                         pred = p =>
                             p.codi_produto ==
                             itemVendaVarrido.ralritor_produto.codi_produto
+                            && p.nume_pedido_compra == itemVendaVarrido.nume_pedido_compra
+                            && p.qtde_item_pedido_compra == itemVendaVarrido.qtde_item_pedido_compra
                             && p.valo_unitario == novoItem.valo_unitario
                             && p.codi_unidade_medida == novoItem.codi_unidade_medida
                             && p.ralritor_produto.stat_gera_nfe_sem_impostos ==
