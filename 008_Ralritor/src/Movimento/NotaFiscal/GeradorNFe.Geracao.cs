@@ -601,9 +601,9 @@ namespace Ralritor.Movimento.NotaFiscal
                 else if (estDoc == "N")
                     nfe.ide_natOp = nfe.ide_natOp.Replace("*", "INTERNACIONAL");
 
-                // Items not registered as products restart the item number at 1, so their numbers
-                // overlap with those of the registered items already added.
-                contItensProd = 1;
+                // Items not registered as products are numbered on from the registered items
+                // already added.
+                contItensProd = (short)(nfe.fiscal_nfe_item.Count + 1);
                 var listaItensVendaNaoCadastrados = venda.ralritor_venda_item_nao_cad.Where(
                     p =>
                         p.stat_nota_fiscal
