@@ -545,6 +545,10 @@ namespace Ralritor.Movimento.NotaFiscal
             // Executa algo quando a tarefa em background é finalizada
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
+
                 // The window closes between the failure and success messages. Both messages are
                 // skipped in automatic mode.
                 if (!Resultado.Contains("Sucesso")&& !TransmissaoAutomatica)
