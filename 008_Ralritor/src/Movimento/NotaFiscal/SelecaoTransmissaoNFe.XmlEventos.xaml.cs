@@ -447,6 +447,10 @@ namespace Ralritor.Movimento.NotaFiscal
 
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
+
                 if (!TransmissaoAutomatica)
                 {
                     // A null Resultado or text about catalog, remote server or congestion is
@@ -581,6 +585,9 @@ namespace Ralritor.Movimento.NotaFiscal
             // Executa algo quando a tarefa em background é finalizada
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
 
                 // The outcome is always shown, in green or red, even in automatic mode.
                 if (Resultado.Contains("Sucesso"))
@@ -616,6 +623,10 @@ namespace Ralritor.Movimento.NotaFiscal
             };
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
+
                 if (!Resultado.Contains("Sucesso"))
                     MensagemAlerta.Exibe(Resultado, CorFundo.Vermelha);
 
@@ -642,6 +653,10 @@ namespace Ralritor.Movimento.NotaFiscal
             };
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
+
                 // Codes containing "596" or an event duplicate are not shown as errors, since the
                 // manifestation is treated as already recorded.
                 if (!Resultado.Contains("Sucesso") && !Resultado.Contains("596") && !Resultado.Contains("Duplicidade de evento"))
@@ -671,6 +686,10 @@ namespace Ralritor.Movimento.NotaFiscal
             // Executa algo quando a tarefa em background é finalizada
             worker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
             {
+                // An exception in the background work takes the place of the result.
+                if (args.Error != null)
+                    Resultado = "OCORREU UM ERRO DURANTE A TRANSMISSÃO.\nMensagem: " + args.Error.Message;
+
                 if (!Resultado.Contains("Sucesso"))
                     MensagemAlerta.Exibe(Resultado, CorFundo.Vermelha);
 
