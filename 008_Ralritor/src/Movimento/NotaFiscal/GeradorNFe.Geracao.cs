@@ -1140,15 +1140,15 @@ namespace Ralritor.Movimento.NotaFiscal
                                     transmitirNF = false;                                   
                             }                                                                         
                         };
-                        // Exceptions from the transmission dialog are ignored so the loop can
-                        // decide on its own whether to retry.
+                        // Exceptions from the transmission dialog are shown to the user, and the
+                        // loop still decides on its own whether to retry.
                         try
                         {                                
                             selecaoGeracaoXml.ShowDialog();                                                                        
                         }
-                        catch (Exception)
+                        catch (Exception exception)
                         {
-
+                            MensagemAlerta.Exibe(Login.UsuarioRegistrado.nome_usuario + ", ocorreu um erro ao processar a transmissão: " + exception.Message, CorFundo.Vermelho);
                         }
                         // A transmitted invoice, or one left in contingency, ends the retries.
                         transmitida = nfe.situ_nfe == "TRANSMITIDA";
